@@ -375,8 +375,9 @@ namespace ZvitInterface
 		SentOk,
 		Partner_DPA_rejected,
 		sProfExp,
-		_NOT_DEFINED,
-		CREATION,
+		// no send state: the filters that read it add no condition for short.MaxValue (UCOptionsIFRS)
+		_NOT_DEFINED = short.MaxValue,
+		CREATION = sProfExp + 2,
 		FOR_SIGN,
 		BUH_SIGN,
 		DIR_SIGN,

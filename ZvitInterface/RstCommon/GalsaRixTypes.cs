@@ -63,10 +63,11 @@ namespace ZvitInterface.RstCommon
 		RWB,
 		AktNotLivingPeople,
 		Document9,
-		IFRS,
 		PNTaxDoc,
 		NotDefined,
 		PerDoc,
 		Основной = Main,
+		// the IFRS register's filter panel (UCAllControlsIFRS) is the one whose state options (UCOptionsIFRS) are filled for REQUIRED
+		IFRS = REQUIRED,
 	}
 }

@@ -32,13 +32,17 @@ namespace ZvitInterface.RstCommon
 				case GalsaRixTypes.ExciseEquipRst:
 				case GalsaRixTypes.ExciseLicence:
 				case GalsaRixTypes.ELS_FENOTICE:
-				// the IFRS register's packages (their documents are its extraction rows)
+				// the IFRS register's packages (their documents are its extraction rows); the register asks the server under ifrs
 				case GalsaRixTypes.DocList:
+				case GalsaRixTypes.ifrs:
 				// the RRO register's documents (query) and their extraction rows
 				case GalsaRixTypes.ZRIPAZV:
 					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
 					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
 					cfg.IsDataSet = true;
+					// the server's condition of the IFRS register's data set: the organisation's cards
+					if (rstType == GalsaRixTypes.ifrs)
+						cfg.Conditions.Add(new Condition() { Name = "IDORG", DataType = typeof(int), Type = ConditionType.In });
 					break;
 				default:
 					foreach (DataColumn column in new ZvitData.V2.DFDocsDS.GALSARIXDataTable().Columns)
@@ -79,6 +83,30 @@ namespace ZvitInterface.RstCommon
 			{ "SDOCTYPE_E", "RC.SDOCTYPE" }
 		};
 
+		/// <summary>
+		/// The columns of the IFRS register's data set: the organisation's report cards (CARD C) with their forms (FORM F);
+		/// the packages' and documents' values that no table holds (route, the parties' codes, the XBRL file, the order
+		/// among the documents) come empty.
+		/// </summary>
+		private static readonly Dictionary<string, string> IfrsColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "CODE", "C.CODE" }, { "IDPARENT", "COALESCE(C.IDPARENT, 0)" }, { "IDORG", "C.IDORG" }, { "FCODE", "C.FORM" },
+			{ "CHARCODE", "F.CHARCODE" }, { "DOCNAME", "F.NAME" }, { "PERTYPE", "C.PERTYPE" }, { "PERDATE", "C.PERDATE" },
+			{ "STATUS", "C.STATUS" }, { "SENDSTT", "COALESCE(C.SENDSTT, 0)" }, { "CONSOLED", "COALESCE(C.CONSOLED, 0)" },
+			{ "INTRASH", "COALESCE(C.INTRASH, 0)" }, { "CRTDATE", "C.CRTDATE" }, { "MODDATE", "C.MODDATE" }
+		};
+
+		private const string IfrsEmptyColumns = ", CAST(NULL AS INTEGER) AS ROUTE, 0 AS READONLYTMPL, 0 AS SORTCODE, 0 AS SORTNUM"
+			+ ", CAST(NULL AS VARCHAR(20)) AS EDRPOU_KUA, CAST(NULL AS VARCHAR(20)) AS EDRPOU_A, CAST(NULL AS VARCHAR(20)) AS EDRPOU_AK"
+			+ ", CAST(NULL AS VARCHAR(20)) AS EDRPOU_F, CAST(NULL AS VARCHAR(20)) AS EDRPOU_P, CAST(NULL AS VARCHAR(20)) AS PEDRPOU"
+			+ ", CAST(NULL AS VARCHAR(255)) AS XBRLDOC";
+
+		/// <summary>
+		/// The groups of the forms a package is made of: the taxonomies and the auditor's report that the register's add
+		/// offers (FormSelectReportIFRS).
+		/// </summary>
+		private static readonly string[] IfrsGroups = { "I00010", "X00010", "R00010", "Y00010", "B00010", "Q10410" };
+
 		private const string CardFrom = " FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE AND RC.IDORG = C.IDORG";
 
 		/// <summary>
@@ -115,16 +143,18 @@ namespace ZvitInterface.RstCommon
 		/// one named after a column compares that column with its value(s), given as parameters; one without a value, or
 		/// naming no column, narrows nothing. Options: "rights" with "iduser" keeps the kinds the user's roles are not
 		/// barred from (rdaccess restrictkind 1) and marks the ones they may only read (restrictkind 2) in READONLYTMPL;
-		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX have a query: the
-		/// data sets' queries of the other registers are not known.
+		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX and the IFRS register
+		/// have a query: the data sets' queries of the other registers are not known.
 		/// </summary>
 		public RstQuery CreateQuery(Dictionary<string, object> options, bool summaries, Dictionary<string, SrvSortOrder> sorting = null)
 		{
-			if (IsDataSet)
+			if (IsDataSet && RstType != GalsaRixTypes.ifrs)
 				throw new NotSupportedException("The query of the register " + RstType + " is not known.");
 
 			RstQuery query = new RstQuery();
 			Func<string, bool> option = name => options != null && options.ContainsKey(name) && options[name] is bool && (bool)options[name];
+			if (IsDataSet)
+				return CreateIfrsQuery(query, option("extraction"), summaries);
 			bool rights = option("rights") && options.ContainsKey("iduser");
 			if (rights)
 				query.ParamValues["iduser"] = options["iduser"];
@@ -185,8 +215,40 @@ namespace ZvitInterface.RstCommon
 			return query;
 		}
 
+		/// <summary>
+		/// The IFRS register's query: its packages ("query": the cards with no parent of the forms of the package groups) or
+		/// their documents ("extraction": the cards under such a package), by the conditions on the cards' columns, the
+		/// newest period first; with summaries the packages' count.
+		/// </summary>
+		private RstQuery CreateIfrsQuery(RstQuery query, bool documents, bool summaries)
+		{
+			StringBuilder where = new StringBuilder(" WHERE (");
+			for (int i = 0; i < IfrsGroups.Length; i++)
+				where.Append(i == 0 ? "" : " OR ").Append(documents ? "PF" : "F").Append(".CHARCODE LIKE :").Append(Param(query, IfrsGroups[i] + "%"));
+			where.Append(documents ? ") AND P.IDPARENT IS NULL" : ") AND C.IDPARENT IS NULL");
+			foreach (Condition condition in Conditions)
+			{
+				string expression = ConditionExpression(condition, query, IfrsColumns);
+				if (!string.IsNullOrEmpty(expression))
+					where.Append(" AND (").Append(expression).Append(")");
+			}
+			string from = documents
+				? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT INNER JOIN FORM PF ON PF.CODE = P.FORM LEFT JOIN FORM F ON F.CODE = C.FORM"
+				: " FROM CARD C INNER JOIN FORM F ON F.CODE = C.FORM";
+			if (summaries)
+			{
+				query.Text = "SELECT CAST(COUNT(*) AS INTEGER) AS CNT" + from + where;
+				return query;
+			}
+			StringBuilder select = new StringBuilder();
+			foreach (KeyValuePair<string, string> column in IfrsColumns)
+				select.Append(select.Length == 0 ? "" : ", ").Append(column.Value).Append(" AS ").Append(column.Key);
+			query.Text = "SELECT " + select + IfrsEmptyColumns + from + where + " ORDER BY C.PERDATE DESC, C.CODE DESC";
+			return query;
+		}
+
 		/// <summary>The SQL of one condition (values as the query's parameters), or null where it narrows nothing.</summary>
-		private static string ConditionExpression(Condition condition, RstQuery query)
+		private static string ConditionExpression(Condition condition, RstQuery query, Dictionary<string, string> columns = null)
 		{
 			if (condition.SectionConditions != null)
 			{
@@ -199,7 +261,7 @@ namespace ZvitInterface.RstCommon
 				return condition.DefaultSection.RawExpression;
 
 			string column;
-			if (condition.Name == null || !CardColumns.TryGetValue(condition.Name, out column) && !ExciseColumns.TryGetValue(condition.Name, out column))
+			if (condition.Name == null || !(columns ?? CardColumns).TryGetValue(condition.Name, out column) && (columns != null || !ExciseColumns.TryGetValue(condition.Name, out column)))
 				return null;
 			switch (condition.Type)
 			{
@@ -266,11 +328,11 @@ namespace ZvitInterface.RstCommon
 			}
 		}
 
-		/// <summary>A new parameter of the query with that value; its name.</summary>
+		/// <summary>A new parameter of the query with that value (an enumeration's by its number); its name.</summary>
 		private static string Param(RstQuery query, object value)
 		{
 			string name = "p" + query.ParamValues.Count;
-			query.ParamValues[name] = value;
+			query.ParamValues[name] = value is Enum ? Convert.ToInt32(value) : value;
 			return name;
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using ezvit;
@@ -16,53 +17,37 @@ using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
+using ZvitServerData;
 using ZvitShared.Helpers;
 
 namespace Tests.ZvitDocFlowGUI
 {
-    /// <summary>The IFRS register: it lists the server's packages with their documents under them.</summary>
+    /// <summary>
+    /// The IFRS register: it asks the server's IDFDocsV2 (DFDocsMgrV2 over the PostgreSQL test database, across the binary
+    /// formatter of its channel) under its type ifrs and lists the organisation's packages with their documents under them.
+    /// </summary>
     public class IFRSTgrRstTests
     {
-        /// <summary>The columns the register reads of a package's or document's row.</summary>
-        private static DataTable Table(DataSet ds, string name)
-        {
-            DataTable t = ds.Tables.Add(name);
-            foreach (string c in new[] { "CODE", "IDPARENT", "IDORG", "FCODE" })
-                t.Columns.Add(c, typeof(long));
-            foreach (string c in new[] { "CHARCODE", "DOCNAME", "EDRPOU_KUA", "EDRPOU_A", "EDRPOU_AK", "EDRPOU_F", "EDRPOU_P", "PEDRPOU", "XBRLDOC" })
-                t.Columns.Add(c, typeof(string));
-            foreach (string c in new[] { "STATUS", "SENDSTT", "CONSOLED", "ROUTE", "READONLYTMPL", "SORTCODE", "SORTNUM" })
-                t.Columns.Add(c, typeof(int));
-            return t;
-        }
-
-        private static DataSet Packages()
-        {
-            var ds = new DataSet();
-            DataTable query = Table(ds, "query");
-            DataTable docs = Table(ds, "EXTRACTION");
-            foreach (var (code, parent, charCode, name) in new[] { (701L, 0L, "I0001001", "Пакет 1"), (702L, 0L, "I0001001", "Пакет 2"),
-                (711L, 701L, "I0101001", "Звіт 1"), (712L, 701L, "I0102001", "Звіт 2") })
-            {
-                DataRow row = (parent == 0 ? query : docs).NewRow();
-                row["CODE"] = code;
-                row["IDPARENT"] = parent;
-                row["IDORG"] = 11L;
-                row["CHARCODE"] = charCode;
-                row["DOCNAME"] = name;
-                foreach (string c in new[] { "STATUS", "SENDSTT", "CONSOLED", "READONLYTMPL", "SORTCODE", "SORTNUM" })
-                    row[c] = 0;
-                row["ROUTE"] = 2;
-                foreach (string c in new[] { "EDRPOU_KUA", "EDRPOU_A", "EDRPOU_AK", "EDRPOU_F", "EDRPOU_P", "PEDRPOU" })
-                    row[c] = "";
-                row.Table.Rows.Add(row);
-            }
-            return ds;
-        }
+        // Codes of this test's rows, far above what the sequences hand out.
+        private const long Form = 920000101, Card = 920000060;
 
         [Fact]
         public void TheRegisterListsThePackagesWithTheirDocuments()
         {
+            // a package of the general taxonomy's group of this month with one document under it
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE BETWEEN @card AND @card + 1", "card", Card);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'I0001001', 'Загальна таксономія')", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form + 1, 'I0101001', 'Звіт про фінансовий стан')", "form", Form);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@card, 11, @form, 0, @date, 0, 0)",
+                    "card", Card, "form", Form, "date", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1));
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@card + 1, 11, @form + 1, @card, 0, @date, 0, 0)",
+                    "card", Card, "form", Form, "date", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1));
+            }
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
             try
@@ -87,13 +72,20 @@ namespace Tests.ZvitDocFlowGUI
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
                     services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
+                    var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
+                    services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     DFDocSeekRstParams asked = null;
                     services.Add<IDFDocsV2>((method, args) =>
                     {
                         if (method != "GetMinGalsaRix")
                             return null;
                         asked = (DFDocSeekRstParams)args[0];
-                        return (new LightweightSerializableDS<DataSet>(Packages()), asked);
+                        var stream = new System.IO.MemoryStream();
+                        var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        formatter.Serialize(stream, server.GetMinGalsaRix(ref asked));
+                        stream.Position = 0;
+                        return formatter.Deserialize(stream);
                     });
 
                     using (var main = new FormMain())
@@ -104,8 +96,8 @@ namespace Tests.ZvitDocFlowGUI
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCIFRSTgrRst>());
                         Assert.Equal(GalsaRixTypes.ifrs, asked.RstType);
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
-                        Assert.Equal(new[] { "Пакет 1", "Пакет 2" }, grid.Rows.Select(r => (string)r.Cells["DOCNAME"].Value).ToArray());
-                        Assert.Equal(new[] { "I0101001", "I0102001" }, grid.Rows[0].ChildBands[0].Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
+                        Assert.Equal(new[] { "Загальна таксономія" }, grid.Rows.Select(r => (string)r.Cells["DOCNAME"].Value).ToArray());
+                        Assert.Equal(new[] { "I0101001" }, grid.Rows[0].ChildBands[0].Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
                         // the register's row timer stopped and the register let go before the window
                         ((System.Windows.Forms.Timer)typeof(UCRstBase).GetField("_DelayTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rst)).Dispose();
                         rst.Dispose();
