@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
 using ezvit;
 using Infragistics.Win.UltraWinGrid;
@@ -15,6 +16,7 @@ using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
+using ZvitServerData;
 using ZvitShared.Helpers;
 
 namespace Tests.ZvitDocFlowGUI
@@ -46,22 +48,37 @@ namespace Tests.ZvitDocFlowGUI
             return ds;
         }
 
+        /// <summary>A fuel excise invoice of today is listed, and the register's menu reads its row (its processing mark PROCSPEC).</summary>
         [Fact]
         public void TheFuelRegisterListsTheServersExciseDocuments()
         {
-            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise);
+            const long card = 920000070;
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card, 12, 0, 0, 'Акцизна накладна')", "card", card);
+                db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, NUM, DOCDATE, CHARCODE) VALUES (@card, 12, 2, 10120, 'АН-5', @date, 'J1203201')",
+                    "card", card, "date", DateTime.Today);
+            }
+            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise, 12, (rst, grid) =>
+            {
+                Assert.Equal(new[] { "АН-5" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+                rst.UpdateMenu();
+            });
         }
 
         [Fact]
         public void TheAlcoholRegisterListsTheServersExciseDocuments()
         {
-            Lists<UCExciseAlcoRst>(UCExciseAlcoRst.Run, GalsaRixTypes.GalsaRixExciseAlco);
+            Lists<UCExciseAlcoRst>(UCExciseAlcoRst.Run, GalsaRixTypes.GalsaRixExciseAlco, 11, (rst, grid) => Assert.Empty(grid.Rows));
         }
 
-        private static void Lists<T>(Action run, GalsaRixTypes type) where T : System.Windows.Forms.UserControl
+        private static void Lists<T>(Action run, GalsaRixTypes type, long firm, Action<T, UltraGrid> check) where T : System.Windows.Forms.UserControl
         {
             Ctx ctx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = firm };
             try
             {
                 using (var services = new FakeServices())
@@ -69,7 +86,7 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IOrg>((method, args) =>
                     {
                         var orgs = new OrgDS();
-                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                        orgs.OrgShortList.AddOrgShortListRow(0, firm, "", "12345678", "First Ltd", "First");
                         return orgs;
                     });
                     // the licence stand-in: every module refused
@@ -108,7 +125,7 @@ namespace Tests.ZvitDocFlowGUI
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<T>());
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
                         Assert.Equal(type, asked);
-                        Assert.Empty(grid.Rows);
+                        check(rst, grid);
                         ExciseLicenseRstTests.StopDelayTimer(rst);
                     }
                 }
