@@ -2516,9 +2516,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's note (CARD.NOTATION, as SetNotationFromUser writes it); null for none.</summary>
 		public string GetDocNotation(long cardCode)
 		{
-			throw new NotImplementedException();
+			object value = Read("SELECT NOTATION FROM CARD WHERE CODE = @code", cardCode);
+			return value == null || value == DBNull.Value ? null : (string)value;
 		}
 
 		public string GetSenderDept(long cardCode)
