@@ -16,7 +16,7 @@ namespace ZvitServerDataFB
     /// form and period, its key drawn from GEN_CARD_ID; and a card's values in its form's tables (ICardTablesData);
     /// the names of the cards' sending states. The members of IRepData for which no query is written throw NotImplementedException.
     /// </summary>
-    public class RepDataMgr : ZvitServerData.IRepData
+    public partial class RepDataMgr : ZvitServerData.IRepData
     {
         public long CreateDocument(DocCrtParam p)
         {
@@ -166,9 +166,6 @@ namespace ZvitServerDataFB
         public DataTable FindSppQuery(long idorg, DateTime perdate) { throw new NotImplementedException(); }
         public bool UpdateCardByCardCode(long cardcode, string docname, int status) { throw new NotImplementedException(); }
         public int GetPartByDocSign(long DocSignId) { throw new NotImplementedException(); }
-        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, RepListCalCard calcard, bool forCalendar, long userID, bool edit_form) { throw new NotImplementedException(); }
-        public RepDS.REPRSTDOCCNTDataTable GetRepRstExpiredDocCount(RepListForSignRstParams5 prms, long userID, bool edit_form, bool hideUread) { throw new NotImplementedException(); }
-        public RstDocUreadDates[] GetRstDocUseradDates(long idOrg, long userId, bool byPeriods, EPeriodType curPerType, DateTime curPerDate, ZFormPartSubSys subSys, DocMoveType moveType, List<int> formCodes) { throw new NotImplementedException(); }
         public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID) { throw new NotImplementedException(); }
         public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID, long movetype) { throw new NotImplementedException(); }
         public UprocDocList GetUprocessedReps(long idOrg) { throw new NotImplementedException(); }
@@ -207,14 +204,6 @@ namespace ZvitServerDataFB
         public long SeekVATReturnDoc(long orgCode, int rstType, DateTime dataR, string nomR) { throw new NotImplementedException(); }
         public DataTable GetAblincksCardTable(long CardCode, bool AddCons) { throw new NotImplementedException(); }
         public DataTable GetAblincksCardTableWithoutMoveType(long CardCode) { throw new NotImplementedException(); }
-        public long SaveConsProp(ConsolidationProperty cp, long IDOrg, long UserId) { throw new NotImplementedException(); }
-        public DataTable GetConsRst(int perType, DateTime perDate) { throw new NotImplementedException(); }
-        public DataTable GetConsTmpl() { throw new NotImplementedException(); }
-        public ConsolidationProperty GetConsProp(long code) { throw new NotImplementedException(); }
-        public DataTable GetConsDocs(long code, string cpid, bool reports) { throw new NotImplementedException(); }
-        public void DelConsProp(long code) { throw new NotImplementedException(); }
-        public DataTable GetConsRules(int formCode) { throw new NotImplementedException(); }
-        public void SetConsRules(int formCode, DataTable rules) { throw new NotImplementedException(); }
         public RepDS.CARDTABLESDataTable GetRtfCardTables() { throw new NotImplementedException(); }
         public List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent) { throw new NotImplementedException(); }
         public void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr) { throw new NotImplementedException(); }
