@@ -2960,6 +2960,27 @@ CREATE TABLE RDCARD (
   PQSTTDATE TIMESTAMP
 );
 
+/* The primary documents' register (IRTFsDataMgr.GetGalsaRix2): the card's own code and its contract kind (PCTTYPE),
+   and the contracts' operations, appointments and notes, whose unread ones each row counts; as in db/pg. */
+ALTER TABLE RDCARD ADD CODE BIGINT;
+ALTER TABLE RDCARD ADD PCTTYPE INTEGER;
+CREATE TABLE RDOPERS (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  RDCODE BIGINT,
+  UREAD SMALLINT,
+  STT SMALLINT
+);
+CREATE TABLE RDAPPOINTMENT (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  CARDCODE BIGINT,
+  UREAD SMALLINT
+);
+CREATE TABLE RDNOTE (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  CARDCODE BIGINT,
+  UREAD SMALLINT
+);
+
 /* Files for signing: an organisation's folders, the packages (SIGNFILE_M), their files (SIGNFILE_D) in a state
    (SIGNFILE_STATE), the operations on a package by its GUID (SIGNFILE_OPER; a user's unread ones are marked in
    CARDDOCUREAD, DOCTYPE 8) and a file's detached signatures (SIGNFILE_P7S). The layer's inserts take the keys back
