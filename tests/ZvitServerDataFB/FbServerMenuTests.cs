@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using MELVILIA.Config;
@@ -95,6 +97,62 @@ namespace Tests.ZvitServerDataFB
                 prms.SaveNNXchgMode(Firm, NNXchgMode.WORK_WITHOUT_GOV);
                 prms.SaveNNXchgMode(Firm, NNXchgMode.IIT);
                 Assert.Equal(NNXchgMode.IIT, prms.GetNNXchgMode(Firm));
+            });
+        }
+        /// <summary>
+        /// Підсистеми → Документи за п'ятьма періодами (and Документи на основі встановленого періоду): the server on
+        /// Firebird lists the organisation's card in its period (IReps.GetRepRst), and not in the next.
+        /// </summary>
+        [Fact]
+        public void TheServerOnFirebirdListsTheOrganisationsDocumentsOfAPeriod()
+        {
+            const long form = Firm + 1;
+            const int part = 900000322;
+            DateTime perDate = new DateTime(2024, 3, 1);
+            Fb("DELETE FROM CARD WHERE FORM = @form", "form", form);
+            Fb("DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+            Fb("DELETE FROM GROUPS WHERE CODE = @part", "part", part);
+            Fb("DELETE FROM PART WHERE CODE = @part", "part", part);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", form);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000001', 'Форма')", "form", form);
+            Fb("INSERT INTO PART (CODE, NAME) VALUES (@part, 'Розділ')", "part", part);
+            Fb("INSERT INTO GROUPS (CODE, NAME) VALUES (@part, 'Група')", "part", part);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @part, @part)", "form", form, "part", part);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, DOCNAME) VALUES (@form, @firm, @form, @pertype, @perdate, 1, 'Звіт')",
+                "form", form, "firm", Firm, "pertype", (int)EPeriodType.Month, "perdate", perDate);
+
+            Served<IReps>("Reps", reps =>
+            {
+                var prms = new RepListForSignRstParams { IDOrg = Firm, PartCode = -1, PartSubSystem = -1, PerType = EPeriodType.Month, PerDateBeg = perDate };
+                var listed = Assert.Single(reps.GetRepRst(prms, RepListCalCard.CalendarCard, false, 1, false));
+                Assert.Equal(form, listed.CODE);
+                Assert.Equal("Звіт", listed.NAME);
+                prms.PerDateBeg = perDate.AddMonths(1);
+                Assert.Empty(reps.GetRepRst(prms, RepListCalCard.CalendarCard, false, 1, false));
+            });
+        }
+
+        /// <summary>
+        /// Підсистеми → Консолідація звітності: a setup saved twice on Firebird is kept once under its Guid, listed in its
+        /// period's register with its last name, without documents yet, and read back whole.
+        /// </summary>
+        [Fact]
+        public void TheServerOnFirebirdKeepsAConsolidationSetupInItsPeriodsRegister()
+        {
+            Guid id = new Guid("6f1c2a0e-46a0-4f1b-9c3d-000900000321");
+            DateTime perDate = new DateTime(2031, 12, 1);
+            Fb("DELETE FROM CONSPROP WHERE CPID = @id", "id", id.ToString());
+            var cp = new ConsolidationProperty { Id = id, Name = "Річна зведена", GroupName = "Тест", IdOrg = Firm, PerType = EPeriodType.Year, PerDate = perDate };
+
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SaveConsProp(cp, 1L);
+                cp.Name = "Річна зведена (зміна)";
+                reps.SaveConsProp(cp, 1L);
+                DataRow row = reps.GetConsRst((int)EPeriodType.Year, perDate).Rows.Cast<DataRow>().Single(r => (string)r["CPID"] == id.ToString());
+                Assert.Equal("Річна зведена (зміна)", row["NAME"]);
+                Assert.Empty(reps.GetConsDocs(id.ToString(), PacketFormType.Report).Rows);
+                Assert.Equal(0, reps.GetConsProp(Convert.ToInt64(row["CODE"])).CompareTo(cp));
             });
         }
     }
