@@ -1335,6 +1335,9 @@ namespace ZvitDocFlowServer.Rst.V2
 
         private void AddCommandParams(DbCommand cmd, Dictionary<string, object> values)
         {
+            // The served Firebird client marks parameters by '@' alone, as GetGalsaRix sends them.
+            if (ZvData.DB.DbKind == RDBMS.FB)
+                cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
             cmd.Parameters.Clear();
             foreach (var pair in values)
             {
