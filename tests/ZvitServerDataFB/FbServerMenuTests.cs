@@ -121,6 +121,31 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Підсистеми → Фінансова звітність за МСФЗ (a data-set register of IDFDocsV2.GetMinGalsaRix) lists the organisation's
+        /// package with its document under it on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheIfrsRegisterListsThePackageWithItsDocumentOnFirebird()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'I0001001', 'Загальна таксономія')", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'I0101001', 'Звіт про фінансовий стан')", "form", Firm + 2);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@firm, @firm, @form, 0, @month, 0, 0)", "firm", Firm, "form", Firm + 1, "month", month);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @firm, 0, @month, 0, 0)",
+                "code", Firm + 1, "firm", Firm, "form", Firm + 2, "month", month);
+
+            Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
+            {
+                var prms = new global::ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams { RstType = global::ZvitInterface.RstCommon.GalsaRixTypes.ifrs, IdOrg = Firm, IdUser = 1, Conditions = new global::ZvitInterface.RstCommon.ConditionsCollection() };
+                System.Data.DataSet ds = docs.GetMinGalsaRix(ref prms).dataTable.DS;
+                Assert.Equal(Firm, Convert.ToInt64(Assert.Single(ds.Tables["query"].Rows.Cast<System.Data.DataRow>())["CODE"]));
+                Assert.Equal(Firm + 1, Convert.ToInt64(Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CODE"]));
+            });
+        }
+
+        /// <summary>
         /// Підсистеми → Додаток 5: a packet's appendices are read by their parent card (IRepData.GetCardCodesByIdParent of
         /// the Firebird layer), with the names of their forms.
         /// </summary>
