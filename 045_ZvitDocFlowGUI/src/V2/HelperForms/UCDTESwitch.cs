@@ -287,10 +287,11 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                 Period = Convert.ToDateTime(ParseDate(p));
 
             // The stored combo index is applied after Period so it overrides the month found from
-            // the date, which may match several items.
+            // the date, which may match several items. The register restores in its constructor,
+            // before Load fills the combo, so an index the combo does not hold yet is left out.
             p = GetParam(cfg, SETK_PERIOD_IDX);
             int idx;
-            if (!string.IsNullOrEmpty(p) && int.TryParse(p, out idx) && idx > -1)
+            if (!string.IsNullOrEmpty(p) && int.TryParse(p, out idx) && idx > -1 && idx < cmbMonth.Items.Count)
             {
                 cmbMonth.SelectedIndex = idx;
             }
