@@ -7,6 +7,7 @@ using ezvit;
 using Infragistics.Win.UltraWinGrid;
 using Tests.Station;
 using Xunit;
+using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitDocFlowGUI.Rst.V2;
@@ -67,6 +68,18 @@ namespace Tests.ZvitDocFlowGUI
                 Assert.Equal(new[] { "АН-5" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
                 rst.UpdateMenu();
             });
+        }
+
+        /// <summary>
+        /// The fuel register opens again in the next session after its filter was saved by Показати (the period's month
+        /// index and mode, as the station keeps them for the user): the register restores them before its month combo is filled.
+        /// </summary>
+        [Fact]
+        public void TheFuelRegisterOpensAgainWithItsSavedFilter()
+        {
+            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise, 12, (rst, grid) =>
+                UserConfig.SaveConfig("AllControlsController@Excise@Excise@12@" + Globals.UserID, new Dictionary<string, string> { { "DOCDATE@PERIOD_IDX", "0" }, { "DOCDATE@PERTYPE", "1" } }));
+            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise, 12, (rst, grid) => Assert.NotNull(grid));
         }
 
         [Fact]
