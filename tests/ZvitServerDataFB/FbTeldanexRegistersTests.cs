@@ -14,9 +14,10 @@ using ZvitServerData;
 namespace Tests.ZvitServerDataFB
 {
     /// <summary>
-    /// The registers of the pension fund's reports (Додаток 4, 5, Налаштування звітності філій) on Firebird: the application
-    /// server on the Firebird database of db/fb/create.sh answers the calls of their first step (list, add) through its TCP
-    /// channel, as the station calls them. The reports' forms are the tests' own rows: a fresh database holds none.
+    /// The registers of the pension fund's reports (Додаток 4, 5, Об’єднана звітність ПДФО та ЄСВ, Налаштування звітності
+    /// філій) on Firebird: the application server on the Firebird database of db/fb/create.sh answers the calls of their
+    /// first step (list, add) through its TCP channel, as the station calls them. The reports' forms are the tests' own
+    /// rows: a fresh database holds none.
     /// </summary>
     public class FbTeldanexRegistersTests
     {
@@ -128,6 +129,29 @@ namespace Tests.ZvitServerDataFB
                 depts[0]["CC" + (Firm + 7)] = true;
                 corp.SaveDeptsForms(Firm, depts);
                 Assert.True((bool)((DataTable)corp.GetDeptsForms(Firm)).Rows[0]["CC" + (Firm + 7)]);
+            });
+        }
+
+        /// <summary>
+        /// Об’єднана звітність ПДФО та ЄСВ: with no report of the month the register lists the report's form in force (its
+        /// group J05001); the report added, it lists the report.
+        /// </summary>
+        [Fact]
+        public void TheJointReportIsAddedAndListedOnFirebird()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm + 1);
+            Fb("DELETE FROM FORM WHERE CODE = @form OR GRPCODE = 'J05001'", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ')", "form", Firm + 1);
+            Served(objects =>
+            {
+                var reps = (IReps)objects(typeof(IReps), "Reps");
+                var esv = (IEsv1Df)objects(typeof(IEsv1Df), "Esv1Df");
+                Esv1DfRstReportLevel1 form = Assert.Single(esv.GetRst(Firm + 1, true, month, EPeriodType.Month, false, 1));
+                Assert.Equal((int)Firm + 1, form.FormCode);
+                Assert.Null(form.CardCode);
+                long made = reps.CreateDocument(new DocCrtParam { IDOrg = Firm + 1, OrgEDRPOU = "12345678", FormCode = Firm + 1, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+                Assert.Equal(made, Assert.Single(esv.GetRst(Firm + 1, true, month, EPeriodType.Month, false, 1)).CardCode);
             });
         }
     }
