@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Creates a fresh Firebird 3 database (Debian's firebird3.0-server) for the server's Firebird data layer:
-# localhost:/var/lib/firebird/3.0/data/zvit.fdb, owned by the user ZVIT (password zvit), with the tables of
-# schema.sql. Installs and starts the server when it is not there. Runs as root.
+# localhost:/var/lib/firebird/3.0/data/zvit.fdb, made by SYSDBA with the tables of schema.sql, which the user ZVIT
+# (password zvit) reads and writes (it makes no tables). Installs and starts the server when it is not there. Runs as root.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 db=/var/lib/firebird/3.0/data/zvit.fdb
