@@ -27,6 +27,8 @@ namespace ZvitInterface.RTFDoc
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.ZRTFTemplateImplData> RtfDodTmplList;
 		public int SDocType;
 		public ZvitData.RTFTmplDS TmplDS;
+		// the designer's own link row of a child template (a data row is no serializable member)
+		[NonSerialized]
 		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
 		public bool isCopied;
 

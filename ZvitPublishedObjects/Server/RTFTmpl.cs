@@ -316,7 +316,7 @@ namespace ZvitPublishedObjects.Server
 		public bool IsDuplCharcode(string charCode, object currentFirm, string gUID)
 		{
 			object v = DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDUSERTMPL WHERE CHARCODE = @charcode AND COALESCE(ARCH_VER, 0) = 0 AND (ORGCODE IS NULL OR ORGCODE = @org)"
-				+ " AND (CAST(@guid AS varchar) IS NULL OR GUID IS NULL OR GUID <> @guid)",
+				+ " AND (CAST(@guid AS varchar(50)) IS NULL OR GUID IS NULL OR GUID <> @guid)",
 				"charcode", charCode, "org", Convert.ToInt64(currentFirm), "guid", string.IsNullOrEmpty(gUID) ? DBNull.Value : (object)gUID);
 			return Convert.ToInt64(v) > 0;
 		}
@@ -348,9 +348,9 @@ namespace ZvitPublishedObjects.Server
 		{
 			var rows = new DataTable();
 			DB.FillTableNC(rows, "SELECT * FROM RDUSERTMPL WHERE CHARCODE = @charcode AND COALESCE(ARCH_VER, 0) = 0"
-				+ " AND (CAST(@guid AS varchar) IS NULL OR GUID = @guid) AND (CAST(@owner AS varchar) IS NULL OR OWNEREDRPOU = @owner)"
+				+ " AND (CAST(@guid AS varchar(50)) IS NULL OR GUID = @guid) AND (CAST(@owner AS varchar(20)) IS NULL OR OWNEREDRPOU = @owner)"
 				+ " AND (ORGCODE IS NULL OR ORGCODE = @org OR OWNEREDRPOU IS NOT NULL)"
-				+ " ORDER BY CASE WHEN ORGCODE = @org THEN 0 WHEN ORGCODE IS NULL THEN 1 ELSE 2 END, CODE DESC LIMIT 1",
+				+ " ORDER BY CASE WHEN ORGCODE = @org THEN 0 WHEN ORGCODE IS NULL THEN 1 ELSE 2 END, CODE DESC FETCH FIRST 1 ROWS ONLY",
 				"charcode", charCode, "guid", string.IsNullOrEmpty(tmplGuid) ? DBNull.Value : (object)tmplGuid,
 				"owner", string.IsNullOrEmpty(ownerEDRPOU) ? DBNull.Value : (object)ownerEDRPOU, "org", currentFirm);
 			return ReadTemplate(rows);

@@ -480,6 +480,13 @@ CREATE TABLE CARD (
   NOTES BLOB SUB_TYPE TEXT,
   TAG INTEGER
 );
+/* A card inserted without its code takes the next of GEN_CARD_ID (as PostgreSQL's serial CODE; IRTFs.CreateRTFDocument). */
+SET TERM ^;
+CREATE TRIGGER CARD_BI FOR CARD BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CARD_ID;
+END^
+SET TERM ;^
 
 /* Consolidation setups (IReps.SaveConsProp, the register's GetConsRst, GetConsProp): CPID the setup's Guid, the
    organisation and user that saved it, its name and group, whether it is a template (TMPL 1), the period it is for,
@@ -776,7 +783,9 @@ CREATE TABLE RDUSERTMPL (
   ARCH_VER INTEGER DEFAULT 0,
   GB_ACCESS SMALLINT,
   /* A template published to others (IRTFsDataMgr.GetTemplateParams looks for one not published). */
-  PUBLISHED SMALLINT
+  PUBLISHED SMALLINT,
+  /* The template's document: its binary string as windows-1251 bytes (IRTFTmpl.SaveRTFTemplate), as PostgreSQL's. */
+  RTFDOC BLOB SUB_TYPE BINARY
 );
 
 /* The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own. */
@@ -2957,7 +2966,9 @@ CREATE TABLE RDCARD (
   ROUTEPOSITION INTEGER,
   DOC_OUTID VARCHAR(100),
   PRNQRYSTT INTEGER,
-  PQSTTDATE TIMESTAMP
+  PQSTTDATE TIMESTAMP,
+  /* The document's own copy of its template (IRTFs.CreateRTFDocument; GetRTFScalarTmplData reads it), as PostgreSQL's. */
+  DATA BLOB SUB_TYPE BINARY
 );
 
 /* The primary documents' register (IRTFsDataMgr.GetGalsaRix2): the card's own code and its contract kind (PCTTYPE),
