@@ -24,7 +24,7 @@ namespace Tests.ZvitServerDataFB
         private const long Firm = 900000321;
         private const string FbConnection = "DataSource=localhost;Database=/var/lib/firebird/3.0/data/zvit.fdb;User=ZVIT;Password=zvit;Charset=UTF8";
 
-        private static void Fb(string sql, params object[] prms)
+        internal static void Fb(string sql, params object[] prms)
         {
             var db = (IZvData)Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
             using (DbConnection con = db.NewConnect(FbConnection))
@@ -32,7 +32,7 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>The server's published object of that name and interface, given to the job; the server stopped after.</summary>
-        private static void Served<T>(string name, Action<T> job)
+        internal static void Served<T>(string name, Action<T> job)
         {
             System.Transactions.Transaction.Current = null;
             int port = Tests.EvreTix.ArchiveMngrFbTests.FreePort();

@@ -1,0 +1,59 @@
+using System.Linq;
+using MelleLia;
+using Xunit;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using static Tests.ZvitServerDataFB.FbServerMenuTests;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// First steps of two main-menu items over the application server on Firebird, through its TCP channel as the station
+    /// calls them: a primary documents' template added and kept, the accounts' notices monitor's register of a month.
+    /// </summary>
+    public class FbTemplatesAccOpenCloseTests
+    {
+        private const long Firm = 900000461;
+        private const int Group = 900000461;
+
+        /// <summary>
+        /// Шаблони первинних документів → Додати запис: the server's new template comes over the channel (its designer's
+        /// link row is no serializable member), the template saved through it is listed among the firm's, and the primary
+        /// documents' register makes a document of it (its body the document's data).
+        /// </summary>
+        [Fact]
+        public void ANewTemplateComesOverTheChannelAndIsKept()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+            Fb("DELETE FROM RDCARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IRTFTmpl>("RTFTmpl", tmpls =>
+            {
+                ZRTFTemplateImplData tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, Group);
+                Assert.Equal(Group, tmpl.TmplDS.RDTEMPLATE[0].IDGRP);
+                tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT946";
+                tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт робіт";
+                tmpls.SaveRTFTemplate(tmpl);
+                Assert.Equal("Акт робіт", tmpls.GetTemplates((int)Firm, RTFDocPart.Primary).Single(r => r.CHARCODE == "ACT946").NAME);
+            });
+            Served<IRTFs>("RTFs", rtfs => Assert.True(
+                rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT946", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true) > 0));
+        }
+
+        /// <summary>
+        /// Монітор повідомлень про відкриття/закриття рахунків → Реєстр on a month without notices: the state list's count
+        /// table holds its All row (32767, which the view always lists and selects) with none counted, and the register is empty.
+        /// </summary>
+        [Fact]
+        public void TheNoticesRegisterOfAnEmptyMonthCountsItsAllRow()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            var month = new System.DateTime(2031, 5, 1);
+            Served<IAccOpenClose>("AccOpenClose", server =>
+            {
+                AccOpenCloseRstDS cnt = server.GetAccOpenCloseRstCnt(Firm, 1, month, "DPI20101");
+                Assert.Equal(0, cnt.Rst101Cnt.Single(r => r.STT == 32767).CNT);
+                Assert.Empty(server.GetAccOpenCloseRst(Firm, 1, month, "DPI20101", 32767).Rst);
+            });
+        }
+    }
+}
