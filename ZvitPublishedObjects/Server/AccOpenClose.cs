@@ -78,7 +78,10 @@ namespace ZvitPublishedObjects.Server
 			retData.AcceptChanges();
 		}
 
-		/// <summary>The type's count table (Rst101Cnt, Rst201Cnt, Rst301Cnt): all the month's notices (DocSendStt.ALL), then each state's.</summary>
+		/// <summary>
+		/// The type's count table (Rst101Cnt, Rst201Cnt, Rst301Cnt): all the month's notices (under 32767, DocSendStt._NOT_DEFINED,
+		/// the one row the monitor's state list shows even when empty), then each state's.
+		/// </summary>
 		public AccOpenCloseRstDS GetAccOpenCloseRstCnt(long firm, long userId, DateTime perDate, string docType)
 		{
 			AccOpenCloseRstDS ds = new AccOpenCloseRstDS();
@@ -86,7 +89,7 @@ namespace ZvitPublishedObjects.Server
 			if (cnt == null)
 				return ds;
 			List<DataRow> cards = MonthCards(firm, perDate, docType);
-			cnt.Rows.Add((int)DocSendStt.ALL, "Усі", cards.Count);
+			cnt.Rows.Add((int)DocSendStt._NOT_DEFINED, "Усі", cards.Count);
 			foreach (IGrouping<int, DataRow> state in cards.GroupBy(c => SendStt(c)).OrderBy(g => g.Key))
 				cnt.Rows.Add(state.Key, Convert.ToString(state.First()["SENDSTTNAME"]), state.Count());
 			ds.AcceptChanges();
@@ -99,7 +102,7 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// The month's notices of the type in the state (ALL: every state; RemindHour: the unsent ones, made before now:
+		/// The month's notices of the type in the state (ALL or the count table's 32767: every state; RemindHour: the unsent ones, made before now:
 		/// the call names no hours, and the reminder's hours are the client's setting).
 		/// </summary>
 		public AccOpenCloseRstDS GetAccOpenCloseRst(long firm, long userId, DateTime perDate, string docType, int sendStt)
@@ -107,7 +110,7 @@ namespace ZvitPublishedObjects.Server
 			AccOpenCloseRstDS ds = new AccOpenCloseRstDS();
 			foreach (DataRow card in MonthCards(firm, perDate, docType))
 			{
-				if (sendStt == RemindHour ? !IsOverdue(card, 0) : sendStt != (int)DocSendStt.ALL && SendStt(card) != sendStt)
+				if (sendStt == RemindHour ? !IsOverdue(card, 0) : sendStt != (int)DocSendStt.ALL && sendStt != (int)DocSendStt._NOT_DEFINED && SendStt(card) != sendStt)
 					continue;
 				AccOpenCloseRstDS.RstRow row = ds.Rst.NewRstRow();
 				row.CODE = Convert.ToInt64(card["CODE"]);

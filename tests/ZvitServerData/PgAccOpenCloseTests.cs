@@ -56,7 +56,7 @@ namespace Tests.ZvitServerData
 
 			AccOpenCloseRstDS cnt = server.GetAccOpenCloseRstCnt(Org, 1, perDate, "DPI20101");
 			Assert.Equal(1, cnt.Rst101Cnt.Single(r => r.STT == (int)DocSendStt.Sent).CNT);
-			Assert.Equal(1, cnt.Rst101Cnt.Single(r => r.STT == (int)DocSendStt.ALL).CNT);
+			Assert.Equal(1, cnt.Rst101Cnt.Single(r => r.STT == (int)DocSendStt._NOT_DEFINED).CNT);
 		}
 	}
 }
