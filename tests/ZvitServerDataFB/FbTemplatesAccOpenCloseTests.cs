@@ -19,7 +19,8 @@ namespace Tests.ZvitServerDataFB
         /// <summary>
         /// Шаблони первинних документів → Додати запис: the server's new template comes over the channel (its designer's
         /// link row is no serializable member), the template saved through it is listed among the firm's, and the primary
-        /// documents' register makes a document of it (its body the document's data).
+        /// documents' register makes a document of it (its body the document's data); the designer's book of contract types
+        /// is read.
         /// </summary>
         [Fact]
         public void ANewTemplateComesOverTheChannelAndIsKept()
@@ -37,6 +38,7 @@ namespace Tests.ZvitServerDataFB
             });
             Served<IRTFs>("RTFs", rtfs => Assert.True(
                 rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT946", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true) > 0));
+            Served<IRefBook>("RefBook", books => Assert.NotNull(books.GetSprTable("HBPCTTYP")));
         }
 
         /// <summary>
