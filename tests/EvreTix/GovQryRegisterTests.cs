@@ -77,5 +77,54 @@ namespace Tests.EvreTix
                 Assert.True(filter.Width > 0);
             }
         }
+
+        /// <summary>
+        /// Дії → Створити запит (addgovqry) on the register in the station's main window: a command of the menu, it offers
+        /// the request types the server lists (GOVQRYKIND with their forms' names) to choose.
+        /// </summary>
+        [Fact]
+        public void TheCreateQueryCommandOffersTheServersRequestTypes()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM GOVQRYKIND WHERE FORMCODE = @form", "form", Form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1300101', 'J13001', 'Запит щодо стану розрахунків', 0)", "form", Form);
+                db.Execute(con, "INSERT INTO GOVQRYKIND (FORMCODE, QRYTYPE) VALUES (@form, 1)", "form", Form);
+            }
+            var offered = new System.Collections.Generic.List<object>();
+            try
+            {
+                using (CompanyParamsTests.ServerObjects())
+                using (var main = new ezvit.FormMain())
+                using (Timer answering = RegisterRun.Answering(f =>
+                {
+                    if (f is global::EvreTix.Doc.FormChooseReqType)
+                    {
+                        offered.AddRange(f.Controls.OfType<ListBox>().Single().Items.Cast<object>());
+                        f.Close();
+                    }
+                }, m => { }))
+                {
+                    global::EvreTix.Doc.UCGovQry.Run(main);
+                    main.Show();
+                    Application.DoEvents();
+                    answering.Start();
+                    var tool = Assert.IsType<Infragistics.Win.UltraWinToolbars.ButtonTool>(main.GetMenuItemByName("addgovqry"));
+                    tool.PerformClick();
+                }
+                Assert.Equal("Запит щодо стану розрахунків", ((System.Collections.Generic.KeyValuePair<int, string>)Assert.Single(offered)).Value);
+            }
+            finally
+            {
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM GOVQRYKIND WHERE FORMCODE = @form", "form", Form);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                }
+            }
+        }
     }
 }
