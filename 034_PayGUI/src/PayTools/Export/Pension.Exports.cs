@@ -11,7 +11,8 @@ namespace PayGUI.PayTools.Export
     using PayData;
     using PayGUI.PayEnv;
 
-    public class Exports : UserControl, EvreTix.ITabUserControl2
+    // IMenuProc: the main window hands the tab its UpdateMenu when the tab becomes the current one
+    public class Exports : UserControl, EvreTix.ITabUserControl2, IMenuProc
     {
         private IMainWindow _MainWindow;
 
