@@ -241,8 +241,18 @@ namespace Infragistics.Win.UltraWinGrid
         public bool UseEditorMaskSettings { get; set; }
         public bool HasCellAppearance { get { return CellAppearance != null && (!CellAppearance.BackColor.IsEmpty || !CellAppearance.ForeColor.IsEmpty); } }
         private EmbeddableEditorBase editor;
-        /// <summary>The editor of the column's cells.</summary>
-        public EmbeddableEditorBase Editor { get { return editor ?? (editor = new EditorWithText()); } set { editor = value; } }
+        /// <summary>The editor of the column's cells: a combo's for a drop-down style or a value list, else a text's.</summary>
+        public EmbeddableEditorBase Editor
+        {
+            get
+            {
+                bool combo = Style == ColumnStyle.DropDown || Style == ColumnStyle.DropDownList || Style == ColumnStyle.DropDownValidate || ValueList != null;
+                if (editor == null || (combo && editor.GetType() == typeof(EditorWithText)))
+                    editor = combo ? new EditorWithCombo() : new EditorWithText();
+                return editor;
+            }
+            set { editor = value; }
+        }
         public void ResetMinWidth() { MinWidth = 0; }
         public void ResetMaxWidth() { MaxWidth = 0; }
         public void ResetStyle() { Style = ColumnStyle.Default; }
