@@ -247,5 +247,32 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(0, reps.GetConsProp(Convert.ToInt64(row["CODE"])).CompareTo(cp));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Пошук документів: the search over all kinds of documents counts and lists the organisation's tax
+        /// invoice of the period and its primary document on Firebird (ISearch over SearchDocMrg, NAKLSTATUS).
+        /// </summary>
+        [Fact]
+        public void TheSearchFindsTheOrganisationsDocumentsOnFirebird()
+        {
+            DateTime day = new DateTime(2024, 3, 5);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@firm, @firm, 0, 'Податкова накладна')", "firm", Firm);
+            Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, N3) VALUES (@firm, @firm, 1, @day, '7', 'ТОВ Покупець')", "firm", Firm, "day", day);
+            Fb("DELETE FROM HBSDOC WHERE CODE = @type", "type", Firm);
+            Fb("INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@code, @firm, 0, 'Акт робіт')", "code", Firm + 1, "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@code, @firm, 2, @type, @day, '17', 1200, '30000000', 'Будівельник')",
+                "code", Firm + 1, "firm", Firm, "type", Firm, "day", day);
+
+            Served<ISearch>("Search", search =>
+            {
+                var all = new System.Collections.Generic.List<int> { 0 };
+                DateTime beg = new DateTime(2024, 3, 1), end = new DateTime(2024, 4, 1);
+                Assert.Equal(2, search.GetSearchDocCount(Firm, beg, end, "", "", "", "", all, "", null, false, "=", null));
+                var found = ((DataTable)search.GetSearchDoc(Firm, beg, end, "", "", "", "", all, "", null, false, "=", null)).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "Будівельник", "ТОВ Покупець" }, found.Select(r => (string)r["PNAME"]).OrderBy(n => n));
+            });
+        }
     }
 }
