@@ -1,89 +1,80 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using Tests.ZvitCorpGUI;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
+using ZvitServerData;
 
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The register of files for signing (Signing.UCSignFile) from the main window's menu: refreshed, it shows the
-    /// firm's folders from the server's ISignFile in a tree, each with the count of its documents, counted up to the
-    /// root.
+    /// The register of files for signing (Signing.UCSignFile) from the main window's menu, through the server's ISignFile
+    /// on the PostgreSQL database: opened, it shows the folders' tree (the root with the incoming folder); a folder added
+    /// under the root (Додати, its name in the folder dialog) is kept by the server and shown in the tree.
     /// </summary>
     public class SignFileFoldersTests
     {
-        private sealed class MainWindow : RealProxy
-        {
-            public readonly List<UserControl> Tabs = new List<UserControl>();
-
-            public MainWindow() : base(typeof(IMainWindow)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result = null;
-                switch (call.MethodName)
-                {
-                    case "get_TabUserControls": result = Tabs.ToArray(); break;
-                    case "LinkControl": Tabs.Add((UserControl)call.Args[0]); break;
-                    case "ActivateControl": case "ApplySubSysSubColor": break;
-                    case "GetSubSysColor": result = System.Drawing.Color.White; break;
-                    case "GetLeftPartWidth": result = 200; break;
-                    case "GetButtonToolByName": case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
-                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
-                }
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
+        private const long Org = 900015300;
 
         [Fact]
-        public void TheFirmsFoldersAreShownWithTheirDocumentCounts()
+        public void AFolderAddedUnderTheRootIsKeptAndShown()
         {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Org);
+
+            var window = new ReportEditorOpenTests.MainWindow();
             IMainWindow mainWindow = Globals.MainWindow;
             long firm = Globals.CurrentFirm;
-            var window = new MainWindow();
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = 3;
+            Globals.CurrentFirm = Org;
+            var server = new global::ZvitPublishedObjects.Server.SignFile();
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(ISignFile))
+                .With(typeof(ISignFile), ReportEditorOpenTests.Served(typeof(ISignFile), server));
+            var host = new Form();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += delegate
+            {
+                // the folder dialog: its name typed, then OK
+                foreach (var dlg in Application.OpenForms.OfType<global::EvreTix.Signing.UCFolderDlg>().ToList())
+                {
+                    dlg.Controls.OfType<TextBox>().Single().Text = "Договори";
+                    dlg.DialogResult = DialogResult.OK;
+                }
+            };
             try
             {
-                using (new ServedObjects()
-                    .Serve<ISignFile>("GetSignFileFolders", a =>
-                    {
-                        var folders = new SignFileDS();
-                        folders.SIGNFILE_FOLDER.Rows.Add(folders.SIGNFILE_FOLDER.NewRow().ItemArray);
-                        SignFileDS.SIGNFILE_FOLDERRow row = folders.SIGNFILE_FOLDER[0];
-                        row.CODE = 12;
-                        row.FOLDERNAME = "Договори";
-                        row.SetIDPARENTNull();
-                        return folders;
-                    })
-                    .Serve<ISignFile>("GetSignFileFolderCount", a => (long)a[0] == 12 ? 2 : 0)
-                    .Serve<ISignFile>("GetSIGNFILE_LOAD", a => new SignFileDS()))
-                {
-                    global::EvreTix.Signing.UCSignFile.Run(Globals.MainWindow);
-                    var register = (global::EvreTix.Signing.UCSignFile)window.Tabs[0];
-                    register.RefreshView();
+                // What mnuSignFile's handler runs once CanRunModule allows Sign.
+                global::EvreTix.Signing.UCSignFile.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.Signing.UCSignFile>(window.Tabs.Single());
+                host.Controls.Add(register);
+                host.Show(); // its Load fills the tree
+                var tree = (UltraTree)typeof(global::EvreTix.Signing.UCSignFile).GetField("UTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraTreeNode root = Assert.Single(tree.Nodes.Cast<UltraTreeNode>());
+                Assert.Equal("-1", Assert.Single(root.Nodes.Cast<UltraTreeNode>()).Key);
 
-                    var tree = (UltraTree)typeof(global::EvreTix.Signing.UCSignFile)
-                        .GetField("UTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                    Assert.EndsWith("(2)", tree.Nodes[0].Text);
-                    Assert.Equal("Договори  (2)", tree.GetNodeByKey("12").Text);
-                    register.Dispose();
-                }
+                answer.Start();
+                typeof(global::EvreTix.Signing.UCSignFile).GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                answer.Stop();
+
+                SignFileDS.SIGNFILE_FOLDERRow kept = Assert.Single(server.GetSignFileFolders(Org).SIGNFILE_FOLDER.Cast<SignFileDS.SIGNFILE_FOLDERRow>());
+                Assert.Equal("Договори", kept.FOLDERNAME);
+                Assert.True(kept.IsIDPARENTNull());
+                Assert.Equal("Договори", tree.GetNodeByKey(kept.CODE.ToString()).Text);
+                Assert.Same(tree.Nodes[0], tree.GetNodeByKey(kept.CODE.ToString()).Parent);
             }
             finally
             {
+                answer.Dispose();
+                host.Dispose();
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
             }

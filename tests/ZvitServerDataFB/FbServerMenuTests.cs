@@ -274,5 +274,24 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(new[] { "Будівельник", "ТОВ Покупець" }, found.Select(r => (string)r["PNAME"]).OrderBy(n => n));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Підписання файлів: a folder added under the root is kept on Firebird and listed with the
+        /// organisation's folders, without documents yet (ISignFile over SignFileMrg).
+        /// </summary>
+        [Fact]
+        public void AFolderForSigningIsAddedAndListedOnFirebird()
+        {
+            Fb("DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @firm", "firm", Firm);
+
+            Served<ISignFile>("SignFile", sign =>
+            {
+                long code = sign.AppendFolder(Firm, 0, "Договори");
+                var kept = Assert.Single(sign.GetSignFileFolders(Firm).SIGNFILE_FOLDER.Cast<global::ZvitData.SignFileDS.SIGNFILE_FOLDERRow>());
+                Assert.Equal(code, kept.CODE);
+                Assert.Equal("Договори", kept.FOLDERNAME);
+                Assert.Equal(0, sign.GetSignFileFolderCount(code, Firm));
+            });
+        }
     }
 }
