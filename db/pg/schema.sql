@@ -3261,6 +3261,10 @@ CREATE TABLE IF NOT EXISTS NAKLSTATUS (
   CODE integer PRIMARY KEY,
   STATUSNAME varchar
 );
+-- The partners of the documents in the exchange (IDFDocs.GetPartnersInDFPriority, the document status monitor's partners):
+-- the firm's code where the firm is the partner of a tax invoice or correction (FIRM_EDRPOU).
+ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS FIRM_EDRPOU varchar;
+ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS FIRM_EDRPOU varchar;
 
 -- The organisation's export of documents to PDF by part of the program (the settings window's PDF page, its grid's
 -- parts 1 to 6); the columns of OrgDS.PDFEXPORTPARAMS.

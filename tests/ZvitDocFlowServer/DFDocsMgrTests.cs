@@ -134,5 +134,25 @@ namespace Tests.ZvitDocFlowServer
                 global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
             }
         }
+
+        /// <summary>
+        /// Підсистеми → Монітор статусів документів, its partners' tab: the partners of the documents in the exchange
+        /// (RDINPROC), the newest document's first: an outgoing act's buyer and an incoming tax invoice's seller
+        /// (FJ1201002_MAIN.FIRM_EDRPOU).
+        /// </summary>
+        [Fact]
+        public void ThePartnersOfTheDocumentsInTheExchangeComeNewestFirst()
+        {
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                Run(con, "INSERT INTO RDINPROC (CARDCODE, IDORG, ISCARD) VALUES (@org + 2, @org2, 0)", Card, Org);
+                Run(con, "INSERT INTO RDINPROC (CARDCODE, IDORG, ISCARD) VALUES (@org + 9, @org2, 0)", Card, Org);
+                Run(con, "UPDATE FJ1201002_MAIN SET NAKL_TYPE = 0, FIRM_EDRPOU = '11223344' WHERE CARDCODE = @org + 9", Card);
+            }
+
+            IDFDocs docs = MELVILIAEnvironment.GetObject<IDFDocs>();
+            Assert.Equal(new[] { "87654321", "11223344" }, docs.GetPartnersInDFPriority(Org));
+        }
     }
 }
