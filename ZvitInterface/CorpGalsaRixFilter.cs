@@ -24,5 +24,11 @@ namespace ZvitInterface
 			Kind = kind;
 			Name = name;
 		}
+
+		/// <summary>The navigator's lists show an item by its value's text.</summary>
+		public override string ToString()
+		{
+			return Name;
+		}
 	}
 }

@@ -693,7 +693,8 @@ namespace ZvitServerDataFB
                         command.Parameters.AddWithValue("PERTYPE", (int)pars.perType);
                         command.Parameters.AddWithValue("PERDATE", pars.perDate.Date);
                     }
-                    if (pars.code.HasValue)
+                    // The navigator's node of all organisations has code 0.
+                    if (pars.code.HasValue && pars.code.Value != 0)
                     {
                         query.Append(pars.isFolder ? " and O.IDFOLDER = @CODE " : " and C.IDORG = @CODE ");
                         command.Parameters.AddWithValue("CODE", pars.code.Value);

@@ -621,7 +621,8 @@ namespace ZvitServerDataOra
                         cmd.Parameters.AddWithValue("PERTYPE", (int)pars.perType);
                         cmd.Parameters.AddWithValue("PERDATE", pars.perDate.Date);
                     }
-                    if (pars.code.HasValue)
+                    // The navigator's node of all organisations has code 0.
+                    if (pars.code.HasValue && pars.code.Value != 0)
                     {
                         sq.Append(pars.isFolder ? " and O.IDFOLDER = :CODE " : " and C.IDORG = :CODE ");
                         cmd.Parameters.AddWithValue("CODE", pars.code.Value);

@@ -608,8 +608,8 @@ namespace ZvitServerDataPg
                     cmd.Parameters.AddWithValue("PERTYPE", (int)pars.perType);
                     cmd.Parameters.AddWithValue("PERDATE", pars.perDate.Date);
                 }
-                // The navigator's organisation, or the organisations of its folder.
-                if (pars.code.HasValue)
+                // The navigator's organisation, or the organisations of its folder (its node of all organisations: code 0).
+                if (pars.code.HasValue && pars.code.Value != 0)
                 {
                     sql.Append(pars.isFolder ? " and O.IDFOLDER = :CODE " : " and C.IDORG = :CODE ");
                     cmd.Parameters.AddWithValue("CODE", pars.code.Value);

@@ -1,134 +1,78 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using ezvit;
+using Tests.EvreTix;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
-using Tests.Station;
 using Xunit;
 using ZvitCorpGUI.GalsaRix;
 using ZvitData;
 using ZvitInterface;
-using ZvitInterface.Adm;
-using ZvitInterface.ExeCryptor;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared.Helpers;
 
 namespace Tests.ZvitCorpGUI
 {
     /// <summary>
-    /// The incoming reports' register (UCIncRst), past the licence check, as the main window's menu item runs it: the status chosen in its navigator
-    /// is the one the server is asked the rows of, so the register shows only the documents in that state.
+    /// The incoming reports' register (UCIncRst), past the licence check, as the main window's menu item runs it, through
+    /// the server's objects on the PostgreSQL database: the branch's two received reports of the register's period are
+    /// listed under the navigator's folder of all documents, and the status chosen narrows them to the documents in that state.
     /// </summary>
     public class IncRstStatusTests
     {
+        private const long Branch = 900015400, Form = 900015400;
+
         [Fact]
         public void ChoosingAStatusNarrowsTheRegistersRows()
         {
             Ctx ctx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
-            SubSystemAccess.ResetCache();
+            long current = Globals.CurrentFirm;
             try
             {
-            using (var services = new FakeServices())
-            {
-                services.Add<IOrg>((method, args) =>
+                using (OrgWizardTests.ServerObjects())
                 {
-                    if (method == "GetOrgDateBeg")
-                        return new DateTime(2019, 1, 1);
-                    var orgs = new OrgDS();
-                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                    return orgs;
-                });
-                // the licence stand-in: every module refused
-                services.Add<IProtect>((method, args) =>
-                {
-                    if (method != "CanRunModule")
-                        args[5] = null;
-                    return false;
-                });
-                services.Add<IManageRolesData>((method, args) =>
-                    method == "GetBannedSubSystems" ? (object)new Dictionary<long, List<long>>() : new SubSystemSettingsCollection());
-                services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? (object)true : null);
-                services.Add<IReps>((method, args) =>
-                {
-                    if (method == "GetPeriodList")
-                        return Enumerable.Range(1, 12).Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList();
-                    throw new NotSupportedException(method);
-                });
-                // Two documents of the branch: one signed, one sent.
-                var docs = new[] { new { Code = 1L, Stan = DocSendStt.SIGNED }, new { Code = 2L, Stan = DocSendStt.SENDED } };
-                services.Add<ICorpGalsaRix>((method, args) =>
-                {
-                    switch (method)
+                    ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Branch);
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
+                    ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@org, '31400154', 'ТОВ Філія', 'Філія')", "org", Branch);
+                    // a form of the register's subsystem (SIGNCMPL; mnuIncRst's register is Doc's)
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form, 'J0100115', 'Баланс', @subsys)", "form", Form, "subsys", (int)ZFormPartSubSys.Doc);
+                    using (var main = new FormMain())
                     {
-                        case "GetOrgsWithFolders":
-                            var orgs = new DataTable();
-                            foreach (string c in new[] { "CODE", "NAME", "EDRPOU", "DEPT", "CHILDCOUNT", "FOLDERCODE", "FOLDERIDPARENT", "FOLDERNAME" })
-                                orgs.Columns.Add(c);
-                            orgs.Rows.Add(12, "Branch", "87654321", "", 0, null, null, null);
-                            return orgs;
-                        case "GetCntTable":
-                            var cnt = new RepDS.REPRSTDOCCNTDataTable();
-                            foreach (string c in new[] { "NAVKIND", "STAN", "STATUS", "CNT" })
-                                cnt.Columns.Add(c, typeof(int));
-                            foreach (var d in docs)
-                                cnt.Rows.Add((int)CorpGalsaRixFilterKind.Part, (int)d.Stan, 0, 1);
-                            return cnt;
-                        case "GetDocsRstDS":
-                            var status = (CorpGalsaRixFilter)args[2];
-                            var ds = new DataSet();
-                            var rst = ds.Tables.Add("Table1");
-                            // The register's columns (those its grid shows and those it reads).
-                            foreach (string c in new[] { "CODE", "IDPARENT", "FORMCODE", "CHARCODE", "NAME", "GRPNAME", "IMPDATE", "KIND", "KINDNAME", "ORG",
-                                "ORGNAME", "ORGEDRPOU", "PARTCODE", "PARTNAME", "STAN", "STANNAME", "SENDSTT", "SENDSTTNAME", "DPACD", "ORIGDPACD", "SP_TO",
-                                "SPATO", "NOTATION", "MODUSERNAME", "MODDATE", "DATA_R", "NOM_R", "PERTYPE", "PERDATE", "UREADMARK" })
-                                rst.Columns.Add(c);
-                            foreach (var d in docs.Where(d => status.States.Count == 0 || status.States.Contains(d.Stan)))
-                            {
-                                DataRow row = rst.Rows.Add();
-                                row["CODE"] = d.Code;
-                                row["FORMCODE"] = 5;
-                                row["CHARCODE"] = "J0100115";
-                                row["NAME"] = "Report " + d.Code;
-                                row["ORG"] = 12;
-                                row["STAN"] = row["SENDSTT"] = (int)d.Stan;
-                                row["PERTYPE"] = 0;
-                                row["PERDATE"] = new DateTime(2020, 1, 1);
-                            }
-                            // The packets' documents (none here) hang under their packet.
-                            var packed = rst.Clone();
-                            packed.TableName = "Table2";
-                            ds.Tables.Add(packed);
-                            ds.Relations.Add(rst.Columns["CODE"], packed.Columns["IDPARENT"]);
-                            return ds;
+                        Assert.True(main.SelectOrg(Branch));
+                        Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Branch };
+                        // What mnuIncRst's handler runs once CanRunModule allows SubSysIncRst.
+                        UCIncRst.Run(main);
+                        var register = Assert.IsType<UCIncRst>(main.TabUserControls.Single());
+
+                        // one report signed, one sent, received in the register's period
+                        object period = typeof(UCIncRst).GetField("_PerCombo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        object perType = period.GetType().GetProperty("PerType").GetValue(period), perDate = period.GetType().GetProperty("PerDate").GetValue(period);
+                        foreach (var (code, stan) in new[] { (Branch, DocSendStt.SIGNED), (Branch + 1, DocSendStt.SENDED) })
+                            ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, FORM, MOVETYPE, PERTYPE, PERDATE, SENDSTT, STATUS) VALUES (@code, @org, @form, @move, @pertype, @perdate, @stan, 0)",
+                                "code", code, "org", Branch, "form", Form, "move", (int)DocMoveType.dmtIN, "pertype", (int)(EPeriodType)perType, "perdate", ((DateTime)perDate).Date, "stan", (int)stan);
+                        register.RefreshView();
+
+                        var grid = (UltraGrid)typeof(UCIncRst).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        Assert.Equal(2, grid.Rows.Count);
+                        var folders = (UltraListView)typeof(UCIncRst).GetField("lvNav", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        Assert.Contains("Усі документи", folders.Items.Cast<UltraListViewItem>().Select(i => i.Text));
+
+                        var statuses = (UltraListView)typeof(UCIncRst).GetField("lvStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        var signed = statuses.Items.Cast<UltraListViewItem>().Single(i => ((CorpGalsaRixFilter)i.Value).States.Contains(DocSendStt.SIGNED));
+                        signed.Activate();
+
+                        Assert.Equal(new[] { Branch.ToString() }, grid.Rows.Select(r => Convert.ToString(r.Cells["CODE"].Value)).ToArray());
                     }
-                    throw new NotSupportedException(method);
-                });
-
-                using (var main = new FormMain())
-                {
-                    // What mnuIncRst's handler runs once CanRunModule allows SubSysIncRst.
-                    UCIncRst.Run(main);
-                    var register = Assert.IsType<UCIncRst>(main.TabUserControls.Single());
-                    var grid = (UltraGrid)typeof(UCIncRst).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                    Assert.Equal(2, grid.Rows.Count);
-
-                    var statuses = (UltraListView)typeof(UCIncRst).GetField("lvStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                    var signed = statuses.Items.Cast<UltraListViewItem>().Single(i => ((CorpGalsaRixFilter)i.Value).States.Contains(DocSendStt.SIGNED));
-                    signed.Activate();
-
-                    Assert.Equal(new[] { "1" }, grid.Rows.Select(r => Convert.ToString(r.Cells["CODE"].Value)).ToArray());
                 }
-            }
             }
             finally
             {
                 Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Branch);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
             }
         }
     }

@@ -293,5 +293,33 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(0, sign.GetSignFileFolderCount(code, Firm));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Реєстр вхідних звітів on Firebird: the period's received report is listed under the navigator's
+        /// node of all organisations (its code 0), and under its own organisation's, not another's.
+        /// </summary>
+        [Fact]
+        public void TheReceivedReportIsListedUnderAllOrganisationsOnFirebird()
+        {
+            DateTime perDate = new DateTime(2024, 3, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM ORG WHERE CODE = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Firm + 3);
+            Fb("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '31400155', 'ТОВ Філія')", "firm", Firm);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form, 'J0100115', 'Баланс', @subsys)", "form", Firm + 3, "subsys", (int)ZFormPartSubSys.Doc);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, MOVETYPE, PERTYPE, PERDATE, SENDSTT, STATUS) VALUES (@firm, @firm, @form, @move, @pertype, @perdate, 0, 0)",
+                "firm", Firm, "form", Firm + 3, "move", (int)DocMoveType.dmtIN, "pertype", (int)EPeriodType.Month, "perdate", perDate);
+
+            Served<ICorpGalsaRix>("CorpGalsaRix", corp =>
+            {
+                var filters = new CorpGalsaRixFilters();
+                var pars = new CorpGalsaRixDSParams { isAdm = true, perType = EPeriodType.Month, perDate = perDate, subSys = ZFormPartSubSys.Doc, partFilter = -1, code = 0 };
+                Assert.Equal(Firm, Convert.ToInt64(Assert.Single(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows.Cast<DataRow>())["CODE"]));
+                pars.code = Firm;
+                Assert.Single(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows);
+                pars.code = Firm + 1;
+                Assert.Empty(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows);
+            });
+        }
     }
 }
