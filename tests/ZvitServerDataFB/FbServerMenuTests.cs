@@ -257,13 +257,13 @@ namespace Tests.ZvitServerDataFB
         {
             DateTime day = new DateTime(2024, 3, 5);
             Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
-            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@firm, @firm, 0, 'Податкова накладна')", "firm", Firm);
-            Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, N3) VALUES (@firm, @firm, 1, @day, '7', 'ТОВ Покупець')", "firm", Firm, "day", day);
+            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@code, @firm, 0, 'Податкова накладна')", "code", Firm + 10, "firm", Firm);
+            Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, N3) VALUES (@code, @firm, 1, @day, '7', 'ТОВ Покупець')", "code", Firm + 10, "firm", Firm, "day", day);
             Fb("DELETE FROM HBSDOC WHERE CODE = @type", "type", Firm);
             Fb("INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", Firm);
-            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@code, @firm, 0, 'Акт робіт')", "code", Firm + 1, "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@code, @firm, 0, 'Акт робіт')", "code", Firm + 11, "firm", Firm);
             Fb("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@code, @firm, 2, @type, @day, '17', 1200, '30000000', 'Будівельник')",
-                "code", Firm + 1, "firm", Firm, "type", Firm, "day", day);
+                "code", Firm + 11, "firm", Firm, "type", Firm, "day", day);
 
             Served<ISearch>("Search", search =>
             {
