@@ -247,5 +247,79 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(0, reps.GetConsProp(Convert.ToInt64(row["CODE"])).CompareTo(cp));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Пошук документів: the search over all kinds of documents counts and lists the organisation's tax
+        /// invoice of the period and its primary document on Firebird (ISearch over SearchDocMrg, NAKLSTATUS).
+        /// </summary>
+        [Fact]
+        public void TheSearchFindsTheOrganisationsDocumentsOnFirebird()
+        {
+            DateTime day = new DateTime(2024, 3, 5);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@code, @firm, 0, 'Податкова накладна')", "code", Firm + 10, "firm", Firm);
+            Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, N3) VALUES (@code, @firm, 1, @day, '7', 'ТОВ Покупець')", "code", Firm + 10, "firm", Firm, "day", day);
+            Fb("DELETE FROM HBSDOC WHERE CODE = @type", "type", Firm);
+            Fb("INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@code, @firm, 0, 'Акт робіт')", "code", Firm + 11, "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@code, @firm, 2, @type, @day, '17', 1200, '30000000', 'Будівельник')",
+                "code", Firm + 11, "firm", Firm, "type", Firm, "day", day);
+
+            Served<ISearch>("Search", search =>
+            {
+                var all = new System.Collections.Generic.List<int> { 0 };
+                DateTime beg = new DateTime(2024, 3, 1), end = new DateTime(2024, 4, 1);
+                Assert.Equal(2, search.GetSearchDocCount(Firm, beg, end, "", "", "", "", all, "", null, false, "=", null));
+                var found = ((DataTable)search.GetSearchDoc(Firm, beg, end, "", "", "", "", all, "", null, false, "=", null)).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "Будівельник", "ТОВ Покупець" }, found.Select(r => (string)r["PNAME"]).OrderBy(n => n));
+            });
+        }
+
+        /// <summary>
+        /// Підсистеми → Підписання файлів: a folder added under the root is kept on Firebird and listed with the
+        /// organisation's folders, without documents yet (ISignFile over SignFileMrg).
+        /// </summary>
+        [Fact]
+        public void AFolderForSigningIsAddedAndListedOnFirebird()
+        {
+            Fb("DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @firm", "firm", Firm);
+
+            Served<ISignFile>("SignFile", sign =>
+            {
+                long code = sign.AppendFolder(Firm, 0, "Договори");
+                var kept = Assert.Single(sign.GetSignFileFolders(Firm).SIGNFILE_FOLDER.Cast<global::ZvitData.SignFileDS.SIGNFILE_FOLDERRow>());
+                Assert.Equal(code, kept.CODE);
+                Assert.Equal("Договори", kept.FOLDERNAME);
+                Assert.Equal(0, sign.GetSignFileFolderCount(code, Firm));
+            });
+        }
+
+        /// <summary>
+        /// Підсистеми → Реєстр вхідних звітів on Firebird: the period's received report is listed under the navigator's
+        /// node of all organisations (its code 0), and under its own organisation's, not another's.
+        /// </summary>
+        [Fact]
+        public void TheReceivedReportIsListedUnderAllOrganisationsOnFirebird()
+        {
+            DateTime perDate = new DateTime(2024, 3, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM ORG WHERE CODE = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Firm + 3);
+            Fb("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '31400155', 'ТОВ Філія')", "firm", Firm);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form, 'J0100115', 'Баланс', @subsys)", "form", Firm + 3, "subsys", (int)ZFormPartSubSys.Doc);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, MOVETYPE, PERTYPE, PERDATE, SENDSTT, STATUS) VALUES (@firm, @firm, @form, @move, @pertype, @perdate, 0, 0)",
+                "firm", Firm, "form", Firm + 3, "move", (int)DocMoveType.dmtIN, "pertype", (int)EPeriodType.Month, "perdate", perDate);
+
+            Served<ICorpGalsaRix>("CorpGalsaRix", corp =>
+            {
+                var filters = new CorpGalsaRixFilters();
+                var pars = new CorpGalsaRixDSParams { isAdm = true, perType = EPeriodType.Month, perDate = perDate, subSys = ZFormPartSubSys.Doc, partFilter = -1, code = 0 };
+                Assert.Equal(Firm, Convert.ToInt64(Assert.Single(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows.Cast<DataRow>())["CODE"]));
+                pars.code = Firm;
+                Assert.Single(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows);
+                pars.code = Firm + 1;
+                Assert.Empty(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows);
+            });
+        }
     }
 }
