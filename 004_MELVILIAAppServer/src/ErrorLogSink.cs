@@ -31,6 +31,15 @@ namespace MELVILIA.AppServer
 			ServerProcessing processing = _Next.ProcessMessage(sinkStack, requestMsg, requestHeaders, requestStream,
 				out responseMsg, out responseHeaders, out responseStream);
 			LogError(requestMsg as IMethodMessage, responseMsg as IMethodReturnMessage);
+			// An exception the binary formatter cannot write (the Firebird client's IscException, inside its FbException) goes
+			// as its message alone, as the data layers give a database's refusal; else the client gets a serialization error.
+			Exception failure = (responseMsg as IMethodReturnMessage)?.Exception;
+			for (Exception e = failure; e != null; e = e.InnerException)
+				if (!e.GetType().IsSerializable)
+				{
+					responseMsg = new ReturnMessage(new Exception(failure.Message), requestMsg as IMethodCallMessage);
+					break;
+				}
 			return processing;
 		}
 

@@ -59,15 +59,7 @@ namespace ZvitServerDataFB
                     cmd.Parameters.AddWithValue("CONSOLED", (int)p.Consoled);
                     cmd.Parameters.AddWithValue("GRPID", (object)p.GrpId ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("PORTALCODE", p.Portal);
-                    try
-                    {
-                        cmd.ExecuteNonQuery();
-                    }
-                    catch (FbException ex)
-                    {
-                        // As the layer's other managers: the driver's message alone, as the station cannot take an FbException.
-                        throw new Exception(ex.Message);
-                    }
+                    cmd.ExecuteNonQuery();
                 }
                 return cardCode;
             }
