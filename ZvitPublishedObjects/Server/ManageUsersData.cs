@@ -125,10 +125,10 @@ namespace ZvitPublishedObjects.Server
 			return row.IsNull(column) ? DBNull.Value : row[column];
 		}
 
-		/// <summary>The user's group; none for 0, the tree's root.</summary>
+		/// <summary>The user's group; none for 0, the tree's root (-1000 on the users' screen, whose root a new user is added under).</summary>
 		private static object GroupOf(ManageUsersDS.IUserRow row)
 		{
-			return row.IsNull("idwg") || row.idwg == 0 ? (object)DBNull.Value : row.idwg;
+			return row.IsNull("idwg") || row.idwg == 0 || row.idwg == -1000 ? (object)DBNull.Value : row.idwg;
 		}
 
 		/// <summary>Deletes the user with the user's roles; 0 when done.</summary>

@@ -1,73 +1,99 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using ezvit;
 using EvreTix.Adm.UserAcc;
-using Infragistics.Win.UltraWinGrid;
-using Tests.Station;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitInterface;
-using ZvitInterface.ExeCryptor;
 
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The administration menu's items, past the licence check: the roles' item opens the roles (UCManageRoles) and the
-    /// users' item the users of the stored groups (UCAdminUsers), each as a tab of the main window.
+    /// The administration menu's items, past the licence check, over the server's objects on the PostgreSQL database: the
+    /// roles' item (UCManageRoles) opens a new role's editor, the users' item (UCAdminUsers) adds a user under its root Всі.
     /// </summary>
     public class AdmMenuTests
     {
-        [Fact]
-        public void TheRolesAndUsersItemsOpenTheirViews()
+        private const long Firm = 900000461;
+
+        private static void Tool(object view, string key)
         {
-            using (var services = new FakeServices())
+            view.GetType().GetMethod(key + "_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new ButtonTool(key) });
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Runs the job in the main window on the organisation that holds no licence key (a fresh one).</summary>
+        private static void InMain(Action<FormMain> job)
+        {
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
             {
-                services.Add<IOrg>((method, args) =>
+                using (CompanyParamsTests.ServerObjects())
                 {
-                    var orgs = new OrgDS();
-                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                    return orgs;
-                });
-                services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
-                services.Add<IUser>((method, args) => new global::ZvitInterface.Adm.SecureParams());
-                services.Add<IManageUsersData>((method, args) =>
-                {
-                    if (method == "GetTableWorkGroups")
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '46146146', 'ТОВ Адміністрування', 'Адміністрування')", "code", Firm);
+                    using (var main = new FormMain())
                     {
-                        var groups = new ManageUsersDS.WorkgroupsDataTable();
-                        groups.AddWorkgroupsRow(1, 0, "Бухгалтерія", "");
-                        return groups;
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Assert.True(main.SelectOrg(Firm));
+                        job(main);
                     }
-                    var users = new ManageUsersDS.IUserDataTable();
-                    users.AddIUserRow(0, 0, 0, 0, "", "Адміністратор", 0, "", 0, 0, "Admin", "", "", 0, 0);
-                    users.AddIUserRow(0, 0, 0, 0, "", "Бухгалтер Іван", 1, "", 0, 0, "buh", "", "", 0, 7);
-                    return users;
-                });
-
-                services.Add<IManageRolesData>((method, args) =>
-                {
-                    if (method != "GetRoleCust")
-                        return null;
-                    var roles = new ManageRolesDS.RoleCustDataTable();
-                    roles.AddRoleCustRow(-1, "Адміністратор");
-                    roles.AddRoleCustRow(5, "Бухгалтерія");
-                    return roles;
-                });
-
-                using (var main = new FormMain())
-                {
-                    // What mnuAdmRoles' and mnuAdmUsers' handlers run once CanRunModule allows Administration.
-                    UCManageRoles.Run(main);
-                    var roles = (UCManageRoles)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCManageRoles>());
-                    UltraGrid rolesGrid = (UltraGrid)roles.Controls.Find("gridRoles", true).Single();
-                    Assert.Equal(new[] { "Адміністратор", "Бухгалтерія" }, rolesGrid.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
-
-                    UCAdminUsers.Run(main);
-                    var view = (UCAdminUsers)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCAdminUsers>());
-                    UltraGrid grid = (UltraGrid)view.Controls.Find("gridUsers", true).Single();
-                    Assert.Equal(new[] { "Admin", "buh" }, grid.Rows.Select(r => (string)r.Cells["name"].Value).ToArray());
                 }
             }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            }
+        }
+
+        /// <summary>
+        /// Адміністрування → Ролі → Додати: the new role's editor reads the licence's subsystems of an organisation that has no
+        /// licence key (its KEY came back null and the read threw); with no key, no subsystem is licensed (the role's tree then
+        /// holds none of the licensed modules: the licence stand-in refuses them).
+        /// </summary>
+        [Fact]
+        public void TheRolesItemsNewRoleReadsTheSubsystemsOfAnOrganisationWithNoKey()
+        {
+            InMain(main =>
+            {
+                // What mnuAdmRoles' handler runs once CanRunModule allows Administration.
+                UCManageRoles.Run(main);
+                Tool(Assert.Single(main.TabUserControls.OfType<UCManageRoles>()), "add");
+                var subTree = Field<UCRolesSubTree>(Assert.Single(main.TabUserControls.OfType<UCEditRoles>()), "ucRolesTree2");
+                // the first step of its Load as the tab shows it
+                typeof(UCRolesSubTree).GetMethod("LoadLicSubSystems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(subTree, null);
+                Assert.Empty(Field<System.Collections.Generic.List<int>>(subTree, "_licSubSystems"));
+            });
+        }
+
+        /// <summary>
+        /// Адміністрування → Користувачі → Створити картку користувача with the root Всі chosen (key -1000): the user's card
+        /// saves the user with no group (the root's key went to IUSER.IDWG, which no work group holds).
+        /// </summary>
+        [Fact]
+        public void TheUsersItemAddsAUserUnderTheRoot()
+        {
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46'");
+                UCAdminUsers.Run(main);
+                Tool(Assert.Single(main.TabUserControls.OfType<UCAdminUsers>()), "add_rec");
+                var card = Assert.Single(main.TabUserControls.OfType<UCAdminRoles>());
+                card.Controls.Find("Login_ultraTextEditor", true).Single().Text = "buh46";
+                card.Controls.Find("PIB_ultraTextEditor", true).Single().Text = "Бухгалтер Іван";
+                Tool(card, "save");
+                Assert.Equal(DBNull.Value, ZvData.DB.ExecuteScalarNC("SELECT IDWG FROM IUSER WHERE NAME = 'buh46'") ?? 0);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46'");
+            });
         }
     }
 }

@@ -287,8 +287,8 @@ namespace EvreTix.Adm.UserAcc
             }
             var orgObjects = (object[])org.GetOrgFieldsByCode(Globals.CurrentFirm, new[] { "\"KEY\"", "FORMPART" });
 
-            // KEY is the first field requested, so index 0 holds it.
-            var key = orgObjects[0].ToString();
+            // KEY is the first field requested, so index 0 holds it (null while the organisation has no key).
+            var key = Convert.ToString(orgObjects[0]);
 
             var exist = !string.IsNullOrEmpty(key);
 
