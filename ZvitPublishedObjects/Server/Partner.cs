@@ -112,18 +112,21 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// Writes the partners' rows of the set (HBPARTNERONE, HBPARTNER) to HBPARTNER: the changed by their code, the new
-		/// with a code of GEN_HBPARTNER_ID, the deleted removed; the columns HBPARTNER has. The set comes back accepted.
+		/// Writes the groups' rows of the set (HBPARTNERGRP) to HBPARTNERGRP and the partners' rows (HBPARTNERONE, HBPARTNER) to
+		/// HBPARTNER: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
+		/// GEN_HBPARTNER_ID), the deleted removed; the columns the table has. The set comes back accepted.
 		/// </summary>
 		public ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS)
 		{
-			var cols = new DataTable();
-			DB.FillTableNC(cols, "SELECT * FROM HBPARTNER WHERE 1 = 0");
-			DB.TabColsToUpper(cols);
 			using (DbConnection con = DB.NewConnect())
 			{
-				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERONE, partnerDS.HBPARTNER })
+				// the groups first: the list adds a group on its own, then its partners
+				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER })
 				{
+					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : "HBPARTNER";
+					var cols = new DataTable();
+					DB.FillTableNC(cols, "SELECT * FROM " + dbTable + " WHERE 1 = 0");
+					DB.TabColsToUpper(cols);
 					var names = new List<string>();
 					foreach (DataColumn c in table.Columns)
 						if (c.ColumnName != "CODE" && cols.Columns.Contains(c.ColumnName))
@@ -132,7 +135,7 @@ namespace ZvitPublishedObjects.Server
 					{
 						if (row.RowState == DataRowState.Deleted)
 						{
-							DB.Execute(con, "DELETE FROM HBPARTNER WHERE CODE = @code", "code", row["CODE", DataRowVersion.Original]);
+							DB.Execute(con, "DELETE FROM " + dbTable + " WHERE CODE = @code", "code", row["CODE", DataRowVersion.Original]);
 							continue;
 						}
 						if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
@@ -146,16 +149,16 @@ namespace ZvitPublishedObjects.Server
 						if (row.RowState == DataRowState.Added)
 						{
 							if (row.IsNull("CODE") || Convert.ToInt64(row["CODE"]) <= 0)
-								row["CODE"] = DB.Gen_Id(con, "GEN_HBPARTNER_ID");
+								row["CODE"] = DB.Gen_Id(con, "GEN_" + dbTable + "_ID");
 							prms.Add("CODE");
 							prms.Add(row["CODE"]);
-							DB.Execute(con, "INSERT INTO HBPARTNER (CODE, " + string.Join(", ", names) + ") VALUES (@CODE, @" + string.Join(", @", names) + ")", prms.ToArray());
+							DB.Execute(con, "INSERT INTO " + dbTable + " (CODE, " + string.Join(", ", names) + ") VALUES (@CODE, @" + string.Join(", @", names) + ")", prms.ToArray());
 						}
 						else
 						{
 							prms.Add("CODE");
 							prms.Add(row["CODE"]);
-							DB.Execute(con, "UPDATE HBPARTNER SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
+							DB.Execute(con, "UPDATE " + dbTable + " SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
 						}
 					}
 				}

@@ -88,7 +88,8 @@ namespace Tests.EvreTix
                     var roles = new ZvitPublishedObjects.Server.ManageRolesData();
                     var journal = new ZvitPublishedObjects.Server.JournalEvents();
                     var books = new ZvitPublishedObjects.Server.RefBook();
-                    services.Add<IPartner>((m, a) => Served(partner, m, a));
+                    // a data set goes to the server and comes back as a copy, as over the channel
+                    services.Add<IPartner>((m, a) => Served(partner, m, m == "DataSetUpdate" ? new object[] { ((PartnerDS)a[0]).Copy() } : a));
                     services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
                     services.Add<IJournalEvents>((m, a) => Served(journal, m, a));
                     services.Add<IRefBook>((m, a) => Served(books, m, a));
@@ -220,6 +221,31 @@ namespace Tests.EvreTix
                 typeof(UCPartnerRst).GetMethod("del_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new ButtonTool("del_rec") });
                 Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org"));
                 Assert.Empty(Names(partners));
+            });
+        }
+
+        /// <summary>
+        /// A group added on the list (Додати with the groups in front) is written to HBPARTNERGRP with its code, so that a
+        /// partner can then be added to it (the server's DataSetUpdate left the groups' rows out: the new group had no code).
+        /// </summary>
+        [Fact]
+        public void AGroupIsAddedWithItsCodeAndTakesAPartner()
+        {
+            Open((view, partners) =>
+            {
+                Tool<formPartnerGrpEdit>(view, "add", dlg =>
+                {
+                    var boxes = dlg.Controls.OfType<TextBox>().ToArray();
+                    boxes[0].Text = "3";
+                    boxes[1].Text = "Інші";
+                    dlg.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+                Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM HBPARTNERGRP WHERE IDORG = @org AND NUM = 3"));
+                // the new group chosen in the groups' list
+                var bsGrp = (BindingSource)typeof(UCPartnerRst).GetField("bsGrp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                bsGrp.Position = bsGrp.List.Cast<System.Data.DataRowView>().ToList().FindIndex(r => (string)r["NAME"] == "Інші");
+                Tool(view, "add_rec", Card("33333333", "ТОВ Третій"));
+                Assert.Equal(3L, Scalar("SELECT G.NUM FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '33333333'"));
             });
         }
     }
