@@ -316,10 +316,11 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 
-		/// <summary>The largest code of the users.</summary>
+		/// <summary>The code for a new user: one above the users' largest (the users' screen opens a new card, and the directory's
+		/// import numbers its users, from it; the largest itself is a user's, the administrator's on a fresh database).</summary>
 		public long GetMaxUserCode()
 		{
-			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(RCD) FROM IUSER"));
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(RCD) FROM IUSER")) + 1;
 		}
 
 		/// <summary>True when the roles of REL_USER_ROLE_ORG decide the access to templates (FIRM.OLDUSERS above 0).</summary>

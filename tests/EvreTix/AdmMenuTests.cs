@@ -77,7 +77,8 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// Адміністрування → Користувачі → Створити картку користувача with the root Всі chosen (key -1000): the user's card
-        /// saves the user with no group (the root's key went to IUSER.IDWG, which no work group holds).
+        /// saves the user with no group (the root's key went to IUSER.IDWG, which no work group holds) under a code of its own
+        /// (the card took the largest user's, the administrator's, and its save wrote the new login over the administrator).
         /// </summary>
         [Fact]
         public void TheUsersItemAddsAUserUnderTheRoot()
@@ -92,6 +93,7 @@ namespace Tests.EvreTix
                 card.Controls.Find("PIB_ultraTextEditor", true).Single().Text = "Бухгалтер Іван";
                 Tool(card, "save");
                 Assert.Equal(DBNull.Value, ZvData.DB.ExecuteScalarNC("SELECT IDWG FROM IUSER WHERE NAME = 'buh46'") ?? 0);
+                Assert.Equal("Admin", ZvData.DB.ExecuteScalarNC("SELECT NAME FROM IUSER WHERE RCD = 0"));
                 ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46'");
             });
         }
