@@ -24,6 +24,10 @@ namespace ZvitPublishedObjects.Server
 			return DataFactory.GetZInterface<IPersonSprData>();
 		}
 
+		/// <summary>The persons with the names of their tax inspection, department and identity document, which the card shows.</summary>
+		private const string Persons = "SELECT P.*, T.NAME AS TAXINSPNAME, D.NAME AS DEPNAME, H.NAME AS DOCNAME FROM PHYSPERSONS P"
+			+ " LEFT JOIN HBTAXINSP T ON T.NUM = P.TAXINSPNUM LEFT JOIN HBDEPART D ON D.CODE = P.DEPID LEFT JOIN HBDOCS H ON H.CODE = P.DOCCODE";
+
 		/// <summary>
 		/// The firm's persons (PHYSPERSONS); with the flag given, those whose NOTUSED mark equals it (thin: the callers
 		/// in the tree pass none or null, and read all).
@@ -32,14 +36,21 @@ namespace ZvitPublishedObjects.Server
 		{
 			var rows = new DataTable();
 			if (p2.HasValue)
-				DB.FillTableNC(rows, "SELECT * FROM PHYSPERSONS WHERE IDORG = @org AND COALESCE(NOTUSED, 0) = @notused ORDER BY NAME, CODE", "org", currentFirm, "notused", p2.Value ? 1 : 0);
+				DB.FillTableNC(rows, Persons + " WHERE P.IDORG = @org AND COALESCE(P.NOTUSED, 0) = @notused ORDER BY P.NAME, P.CODE", "org", currentFirm, "notused", p2.Value ? 1 : 0);
 			else
-				DB.FillTableNC(rows, "SELECT * FROM PHYSPERSONS WHERE IDORG = @org ORDER BY NAME, CODE", "org", currentFirm);
+				DB.FillTableNC(rows, Persons + " WHERE P.IDORG = @org ORDER BY P.NAME, P.CODE", "org", currentFirm);
 			DB.TabColsToUpper(rows);
 			var persons = new PersonDS.PHYSPERSONSDataTable();
 			foreach (DataColumn c in rows.Columns)
 				if (!persons.Columns.Contains(c.ColumnName))
 					persons.Columns.Add(c.ColumnName, c.DataType);
+			// a person added on the list (the card's Додати) has a code below zero until the save gives the table's own
+			if (persons.Columns.Contains("CODE"))
+			{
+				persons.Columns["CODE"].AutoIncrement = true;
+				persons.Columns["CODE"].AutoIncrementSeed = -1;
+				persons.Columns["CODE"].AutoIncrementStep = -1;
+			}
 			foreach (DataRow r in rows.Rows)
 			{
 				DataRow n = persons.NewRow();

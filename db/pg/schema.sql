@@ -2707,6 +2707,12 @@ CREATE TABLE IF NOT EXISTS PHYSPERSONSEXP (
 );
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS SIGNIMAGE bytea;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS SIGNIMAGEBIN bytea;
+-- The person's card (PersonEdit): whether the person's e-mail is used, and the kinds of identity documents it names (HBDOCS).
+ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS USEEMAIL integer;
+CREATE TABLE IF NOT EXISTS HBDOCS (
+  CODE bigint PRIMARY KEY,
+  NAME varchar
+);
 
 -- The medical institution's card (IRefBook.GetMedicalInstitutionsCard/SaveMedicalInstitutionsCard, UCMedicalInstitutionsCard):
 -- the firm's departments, each department's bed profiles and its staff with their specialty (CODE from GEN_<table>_ID, as
