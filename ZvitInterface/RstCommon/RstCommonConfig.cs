@@ -63,7 +63,8 @@ namespace ZvitInterface.RstCommon
 		/// <summary>
 		/// The columns of the query of the registers that bind GALSARIX: the organisation's document cards (CARD C) with
 		/// their documents' data (RDCARD RC), each column by the expression that gives it; a card's processing mark
-		/// (PROCSPEC) is 0, as the first register's query (DFDocsMgr) gives it for the cards.
+		/// (PROCSPEC) and archive mark (ISARCHIVE) are 0 and its end of route (ROUTEEND) that of its processing (RDINPROC)
+		/// or 0, as the first register's query (DFDocsMgr) gives them for the cards.
 		/// </summary>
 		private static readonly Dictionary<string, string> CardColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
 		{
@@ -75,7 +76,7 @@ namespace ZvitInterface.RstCommon
 			{ "PDEPT", "RC.PDEPT" }, { "PINDTAXNUM", "RC.PINDTAXNUM" }, { "EXPDATE", "C.EXPDATE" }, { "SIGNERNAME", "C.SIGNERNAME" },
 			{ "CHECKCONTR", "RC.CHECKCONTR" }, { "KVTSTT", "C.KVTSTT" }, { "NEXTSTT", "RC.NEXTSIGNSTT" }, { "IDORG", "RC.IDORG" },
 			{ "NOTATION", "C.NOTATION" }, { "TTNNUM", "RC.TTN_NUM" }, { "GUID", "RC.GUID" }, { "OWNEREDRPOU", "RC.OWNEREDRPOU" },
-			{ "SIDESIGN", "RC.SIDESIGN" }, { "PROCSPEC", "0" }
+			{ "SIDESIGN", "RC.SIDESIGN" }, { "PROCSPEC", "0" }, { "ISARCHIVE", "0" }, { "ROUTEEND", "COALESCE((SELECT MAX(RI.ROUTEEND) FROM RDINPROC RI WHERE RI.CARDCODE = C.CODE), 0)" }
 		};
 
 		/// <summary>The columns of the excise documents' registers that the query gives (besides the cards' columns).</summary>

@@ -157,7 +157,17 @@ namespace ZvitPublishedObjects.Server
 		{
 			return TypedRows.Fill(new NaklDS.NAKL_DEFAULTSDataTable(), "SELECT * FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", currentFirm);
 		}
-		public ZvitInterface.NaklInfo2 GetNaklDocProps(long cardCode, object charCode) { throw new NotImplementedException(); }
+		/// <summary>The invoice's (or correction's) properties as its main table keeps them: its sending states with the
+		/// tax office (SEND_DPA) and the partner (SEND_PERSON), 0 where none; no table holds its ignoring of the route
+		/// (the form's N21/N23), nor its minus or the buyer's registration: not ignored, false. None where the card is
+		/// neither (its callers read that as no document record).</summary>
+		public ZvitInterface.NaklInfo2 GetNaklDocProps(long cardCode, object charCode)
+		{
+			int sendDpa, sendPerson;
+			if (!GetNaklSendStatuses(cardCode, charCode, out sendDpa, out sendPerson))
+				return null;
+			return new ZvitInterface.NaklInfo2 { IgnoreRoute = ZvitInterface.IgnoreRouteType.No, SendDPA = sendDpa, SendPerson = sendPerson };
+		}
 		public string GetNaklPartnerName(long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetNaklRstData5_2(ZvitInterface.NaklRstParam param) { throw new NotImplementedException(); }
