@@ -22,68 +22,38 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The excise registers over UCExciseLicenseRstBase (licences, fuel licences, equipment): past the licence check (what
-    /// their menu items run once allowed) each asks IExciseLicense for its type, first the states' counters, then the rows
-    /// of the picked state group outside the bin, and lists them with the group's name.
+    /// their menu items run once allowed), through the server's objects on the PostgreSQL database (ExciseLicense and the
+    /// rest of the published objects), each lists the organisation's filing of its part of this month outside the bin.
     /// </summary>
     public class ExciseLicenseRstTests
     {
-        private static DataSet Answer(ExciseLicenseRstParams rp)
-        {
-            var ds = new DataSet();
-            if (rp.Summaries)
-            {
-                DataTable s = ds.Tables.Add("SUMMARIES");
-                foreach (string c in new[] { "SENDSTT", "STATUS", "INTRASH", "REC_COUNT" })
-                    s.Columns.Add(c, typeof(int));
-                s.Rows.Add((int)DocSendStt.Draft, (int)DocStatus.dsNew, 0, 1);
-                s.Rows.Add((int)DocSendStt.Draft, (int)DocStatus.dsNew, 1, 3);
-                return ds;
-            }
-            foreach (string name in new[] { "query", "extraction" })
-            {
-                DataTable t = ds.Tables.Add(name);
-                foreach (string c in new[] { "CODE", "IDPARENT", "FCODE", "FORM" })
-                    t.Columns.Add(c, typeof(long));
-                foreach (string c in new[] { "SENDSTT", "STATUS", "SDOCTYPE", "INTRASH", "PROCSTATUS" })
-                    t.Columns.Add(c, typeof(int));
-                foreach (string c in new[] { "CHARCODE", "DOCNAME", "DOCNUM", "SENDSTTNAME", "MODUNAME" })
-                    t.Columns.Add(c, typeof(string));
-                t.Columns.Add("DOCDATE", typeof(DateTime));
-            }
-            // the server relates the rows to their extraction rows
-            ds.Relations.Add("R", ds.Tables["query"].Columns["CODE"], ds.Tables["extraction"].Columns["IDPARENT"]);
-            ds.Tables["query"].Rows.Add(701L, DBNull.Value, 5L, 5L, (int)DocSendStt.Draft, (int)DocStatus.dsNew, 0, 0, 0, "J1", "Заява", "Л-1", "", "", new DateTime(2024, 3, 5));
-            return ds;
-        }
+        private const long Firm = 920000321, Form = 920000322, Card = 920000323;
 
-        private static List<ExciseLicenseRstParams> Serve(FakeServices services)
+        /// <summary>
+        /// The organisation with a filing of the register's part (FORM.SIGNCMPL) of this month outside the bin and one in the bin;
+        /// the register's asks of the server's ExciseLicense are kept.
+        /// </summary>
+        private static List<ExciseLicenseRstParams> Serve(FakeServices services, ZFormPartSubSys part)
         {
-            services.Add<IOrg>((method, args) =>
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Firm);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+            global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", Form);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Firm);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Firm);
+            global::ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form, 'J0000001', 'Заява', @part)", "form", Form, "part", (int)part);
+            for (int i = 0; i < 2; i++)
             {
-                if (method == "GetOrgDateBeg")
-                    return new DateTime(2023, 1, 1);
-                var orgs = new OrgDS();
-                orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                return orgs;
-            });
-            // the licence stand-in: every module refused
-            services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
-            // the month combos list the server's months
-            services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
-                : method == "GetPeriodList" ? Enumerable.Range(1, 12).Select(m => new PeriodInfo { PerMonth = m, PerType = EPeriodType.Month, PerName = "Місяць " + m, PerDesc = "Місяць " + m }).ToList()
-                : (object)null);
-            services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
-                : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-            services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
-            services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
-            // no signing queue set for the firm
-            services.Add<IRTFSignSettings>((method, args) => method == "GetSignInfoList" ? new SignInfo[0] : null);
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, FORM, SENDSTT, STATUS, INTRASH, PERTYPE, PERDATE, MOVETYPE) VALUES (@card, @org, @form, 0, 0, @bin, @month, @date, 0)",
+                    "card", Card + i, "org", Firm, "form", Form, "bin", i, "month", (int)EPeriodType.Month, "date", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1));
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM) VALUES (@card, @org, 2, 0, @date, @num)",
+                    "card", Card + i, "org", Firm, "date", DateTime.Today, "num", "Л-" + (i + 1));
+            }
+            var server = new global::ZvitPublishedObjects.Server.ExciseLicense();
             var asked = new List<ExciseLicenseRstParams>();
             services.Add<IExciseLicense>((method, args) =>
             {
-                var rp = (ExciseLicenseRstParams)args[0];
-                asked.Add(rp);
-                return Answer(rp);
+                asked.Add((ExciseLicenseRstParams)args[0]);
+                return server.GetRstDS((ExciseLicenseRstParams)args[0]);
             });
             return asked;
         }
@@ -104,24 +74,25 @@ namespace Tests.ZvitDocFlowGUI
             }
         }
 
-        private static void Opens<T>(Action run, GalsaRixTypes type, Action<T, List<ExciseLicenseRstParams>> more = null) where T : UCRstBase
+        private static void Opens<T>(Action run, GalsaRixTypes type, ZFormPartSubSys part, Action<T, List<ExciseLicenseRstParams>> more = null) where T : UCRstBase
         {
             Ctx ctx = Globals.Ctx;
             long firm = Globals.CurrentFirm;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
-            // the register names its kept settings after the current firm
-            Globals.CurrentFirm = 11;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
             // the register keeps the user's last state group in the user's config (named before it knows its user): none kept yet
             foreach (string user in new[] { "0", "1", Globals.UserID.ToString() })
-                global::ZvitClientInterface.UserConfig.SaveConfig(typeof(T).Name + "11@" + user, new Dictionary<string, string>());
+                global::ZvitClientInterface.UserConfig.SaveConfig(typeof(T).Name + Firm + "@" + user, new Dictionary<string, string>());
             try
             {
-                using (var services = new FakeServices())
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
-                    List<ExciseLicenseRstParams> asked = Serve(services);
+                    List<ExciseLicenseRstParams> asked = Serve(services, part);
                     using (var main = new FormMain())
                     {
                         main.Show();
+                        // the organisation chosen as the current one (the main window takes the first of the server's list);
+                        // the register names its kept settings after it
+                        Globals.LoadOrgParams(Firm);
                         // what the menu item runs once CanRunModule allows the register's subsystem
                         run();
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<T>());
@@ -130,7 +101,7 @@ namespace Tests.ZvitDocFlowGUI
                         // the rows' ask: outside the bin, the firm's
                         ExciseLicenseRstParams rows = asked.Last(rp => !rp.Summaries);
                         Assert.Equal(0, Convert.ToInt32(rows.Conditions.Single(c => c.Name == "INTRASH").Value));
-                        Assert.Equal(11L, Convert.ToInt64(rows.Conditions.Single(c => c.Name == "IDORG").Value));
+                        Assert.Equal(Firm, Convert.ToInt64(rows.Conditions.Single(c => c.Name == "IDORG").Value));
                         Assert.Equal(new[] { "Л-1" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
                         more?.Invoke(rst, asked);
                         StopDelayTimer(rst);
@@ -147,7 +118,7 @@ namespace Tests.ZvitDocFlowGUI
         [Fact]
         public void TheLicenceRegisterListsItsFilings()
         {
-            Opens<UCExciseLicenseRst>(UCExciseLicenseRst.Run, GalsaRixTypes.ExciseLicence);
+            Opens<UCExciseLicenseRst>(UCExciseLicenseRst.Run, GalsaRixTypes.ExciseLicence, ZFormPartSubSys.RTFExcise);
         }
 
         /// <summary>
@@ -157,12 +128,12 @@ namespace Tests.ZvitDocFlowGUI
         [Fact]
         public void TheBinIsCountedApartAndAskedAlone()
         {
-            Opens<UCExciseLicenseRst>(UCExciseLicenseRst.Run, GalsaRixTypes.ExciseLicence, (rst, asked) =>
+            Opens<UCExciseLicenseRst>(UCExciseLicenseRst.Run, GalsaRixTypes.ExciseLicence, ZFormPartSubSys.RTFExcise, (rst, asked) =>
             {
                 var nav = (UltraListView)rst.Controls.Find("ulvNav", true).Single();
                 Assert.Equal(1, ((RstNavItem)nav.Items["All"].Value).Count);
                 UltraListViewItem bin = nav.Items["InTrash"];
-                Assert.Equal(3, ((RstNavItem)bin.Value).Count);
+                Assert.Equal(1, ((RstNavItem)bin.Value).Count);
                 int before = asked.Count;
                 nav.ActiveItem = bin;
                 for (int i = 0; i < 50 && asked.Count == before; i++)
@@ -170,19 +141,21 @@ namespace Tests.ZvitDocFlowGUI
                 ExciseLicenseRstParams rows = asked.Last(rp => !rp.Summaries);
                 Assert.Equal(1, Convert.ToInt32(rows.Conditions.Single(c => c.Name == "INTRASH").Value));
                 Assert.DoesNotContain(rows.Conditions, c => c.Name == "SENDSTT" || c.Name == "STATUS");
+                var grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
+                Assert.Equal(new[] { "Л-2" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
             });
         }
 
         [Fact]
         public void TheFuelLicenceRegisterListsItsFilings()
         {
-            Opens<UCExciseLicenseFuelRst>(UCExciseLicenseFuelRst.Run, GalsaRixTypes.ELS_FENOTICE);
+            Opens<UCExciseLicenseFuelRst>(UCExciseLicenseFuelRst.Run, GalsaRixTypes.ELS_FENOTICE, ZFormPartSubSys.ELS_FUEL);
         }
 
         [Fact]
         public void TheEquipmentRegisterListsItsFilings()
         {
-            Opens<UCExciseEquipRst>(UCExciseEquipRst.Run, GalsaRixTypes.ExciseEquipRst);
+            Opens<UCExciseEquipRst>(UCExciseEquipRst.Run, GalsaRixTypes.ExciseEquipRst, ZFormPartSubSys.Excise);
         }
     }
 }

@@ -1,20 +1,12 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using ezvit;
 using Infragistics.Win.UltraWinGrid;
-using Tests.Station;
 using Xunit;
 using ZvitClientInterface.Client;
-using ZvitData;
-using ZvitData.V2;
 using ZvitDocFlowGUI.Rst.V2;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitInterface;
-using ZvitInterface.ExeCryptor;
-using ZvitInterface.DocFlow;
-using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
 
@@ -22,75 +14,62 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The waybill register (a V2 register over UCRstBase): past the licence check (what the main window's item runs once
-    /// the licence allows its module), it lists the waybills the server gives for the register's type, each with the name of its state.
+    /// the licence allows its module), through the server's objects on the PostgreSQL database, it opens on the period
+    /// panel's month (this one: the panel has no period kinds) and lists the organisation's waybills of that month.
     /// </summary>
     public class WayBillRstTests
     {
+        private const long Org = 920000301, Card = 920000310;
+
         [Fact]
-        public void TheRegisterOpensWithTheServersWaybills()
+        public void TheRegisterOpensWithTheMonthsWaybills()
         {
+            // a waybill of this month and one of a year ago
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
+            var days = new[] { DateTime.Today, DateTime.Today.AddYears(-1) };
+            for (int i = 0; i < days.Length; i++)
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, 'ТТН')",
+                    "card", Card + i, "org", Org, "date", days[i]);
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, TTN_NUM) VALUES (@card, @org, 2, @sdoc, @date, @num, @num)",
+                    "card", Card + i, "org", Org, "sdoc", (int)SDoc.TONRegSingle, "date", days[i], "num", "ТТН-" + (i + 1));
+            }
             Ctx ctx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
             try
             {
-                using (var services = new FakeServices())
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
-                    services.Add<IOrg>((method, args) =>
-                    {
-                        var orgs = new OrgDS();
-                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                        return orgs;
-                    });
-                    // the licence stand-in: every module refused
-                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable() : null);
-                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
-                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
-                    GalsaRixTypes asked = GalsaRixTypes.Undefined;
+                    var server = (IDFDocsV2)Activator.CreateInstance(Type.GetType("ZvitDocFlowServer.Rst.V2.DFDocsMgrV2, ZvitDocFlowServer", true));
                     services.Add<IDFDocsV2>((method, args) =>
                     {
-                        if (method != "GetGalsaRix")
-                            return null;
-                        var prms = (DFDocSeekRstParams)args[0];
-                        asked = prms.RstType;
-                        var ds = new DFDocsDS();
-                        DFDocsDS.GALSARIXRow row = ds.GALSARIX.NewGALSARIXRow();
-                        row.CODE = 501;
-                        row.DOCNUM = "ТТН-7";
-                        row.DOCDATE = new DateTime(2024, 3, 5);
-                        row.SENDSTT = (int)DocSendStt.NotSend;
-                        row.SDOCTYPE = (int)SDoc.TONRegSingle;
-                        row.ROUTE = 0;
-                        row.INTRASH = 0;
-                        row.READONLYTMPL = 0;
-                        ds.GALSARIX.AddGALSARIXRow(row);
-                        // the organisation's state names come with the rows
-                        prms.StatusNav = new Dictionary<long, RDStatusGroup>
-                        {
-                            { 11, new RDStatusGroup(11, new Dictionary<int, RDStatusDescr> { { (int)DocSendStt.NotSend, new RDStatusDescr { Name = "Не відправлено" } } }) }
-                        };
-                        return (new LightweightSerializableDS<DataSet>(ds), prms);
+                        try { return typeof(IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
                     });
-
                     using (var main = new FormMain())
                     {
                         // shown, as the program shows it, so that the register's tab loads
                         main.Show();
+                        // the organisation chosen as the current one (the main window takes the first of the server's list,
+                        // another test's where the database holds more)
+                        Globals.LoadOrgParams(Org);
                         // What mnuWayBillRst's handler runs once CanRunModule allows GalsaRixWayBill.
                         UCWayBillRst.Run();
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCWayBillRst>());
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
-                        Assert.Equal(GalsaRixTypes.WayBill, asked);
-                        Assert.Equal(new[] { "ТТН-7" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
-                        Assert.Equal("Не відправлено", grid.Rows[0].Cells["SENDSTTNAME"].Value);
+                        Assert.Equal(new[] { "ТТН-1" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
                     }
                 }
             }
             finally
             {
                 Globals.Ctx = ctx;
+                global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
             }
         }
     }
