@@ -60,6 +60,7 @@ namespace Tests.ZvitDocFlowGUI
             global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM) VALUES (@card, @org, 1, @sdoc, @date, 'РН-12')",
                 "card", Card, "org", Org, "sdoc", (int)SDoc.RN, "date", DateTime.Today);
             Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
             Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
             // each message box shown is answered OK
             var boxes = new Timer { Interval = 200 };
@@ -68,7 +69,6 @@ namespace Tests.ZvitDocFlowGUI
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 box?.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First(b => b.Text == "OK").PerformClick();
             };
-            boxes.Start();
             try
             {
                 using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
@@ -88,6 +88,7 @@ namespace Tests.ZvitDocFlowGUI
                         main.Show();
                         // the organisation chosen as the current one (the main window takes the first of the server's list)
                         Globals.LoadOrgParams(Org);
+                        boxes.Start();
                         // What mnuDFDocsRst's handler runs once CanRunModule allows DocFlowRst.
                         UCDFDocsRst.Run();
                         using (var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRst>()))
@@ -101,6 +102,8 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
                 boxes.Dispose();
             }
         }

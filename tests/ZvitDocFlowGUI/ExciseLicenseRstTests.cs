@@ -77,7 +77,7 @@ namespace Tests.ZvitDocFlowGUI
         private static void Opens<T>(Action run, GalsaRixTypes type, ZFormPartSubSys part, Action<T, List<ExciseLicenseRstParams>> more = null) where T : UCRstBase
         {
             Ctx ctx = Globals.Ctx;
-            long firm = Globals.CurrentFirm;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
             // the register keeps the user's last state group in the user's config (named before it knows its user): none kept yet
             foreach (string user in new[] { "0", "1", Globals.UserID.ToString() })
@@ -112,6 +112,7 @@ namespace Tests.ZvitDocFlowGUI
             {
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
             }
         }
 

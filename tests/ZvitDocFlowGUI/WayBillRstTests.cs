@@ -38,6 +38,7 @@ namespace Tests.ZvitDocFlowGUI
                     "card", Card + i, "org", Org, "sdoc", (int)SDoc.TONRegSingle, "date", days[i], "num", "ТТН-" + (i + 1));
             }
             Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
             Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
             try
             {
@@ -67,6 +68,8 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
                 global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
                 global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                 global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
