@@ -24,12 +24,14 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
-    /// The document flow register (UCDFDocsRst, a V2 register over UCRstBase): past the licence check, through the server's
-    /// objects on the PostgreSQL database, it lists the organisation's documents of this month under the register's type
-    /// (DF); its request of paper copies asks only for those not asked yet.
+    /// The document flow register (UCDFDocsRst, a V2 register over UCRstBase): past the licence check, it lists the
+    /// documents the server gives for the register's type (DF); its request of paper copies asks only for those not asked yet.
     /// </summary>
     public class DFDocsRstTests
     {
+        // The export's ask of the server: the file's name, the register's parameters and the columns' headers.
+        private static (string file, DFDocSeekRstParams seek, List<RstColumnHeader> headers) _Exported;
+
         [Fact]
         public void TheRegisterOpensWithTheServersDocuments()
         {
@@ -41,54 +43,118 @@ namespace Tests.ZvitDocFlowGUI
             });
         }
 
-        private const long Org = 920000351, Card = 920000352;
-
         /// <summary>
-        /// The register opened over the server's objects on the PostgreSQL database (DFDocsMgrV2 and the published
-        /// objects), the organisation's received invoice of today in the database (a card of no form: the forms' templates
-        /// come only from the maker's updates, so its properties cannot be opened and the register asks to refresh); the
-        /// message box is answered OK.
+        /// The export to Excel (the register's tool exportExcel): the file chosen in the save dialog is asked of the server
+        /// with the register's parameters and its shown columns, the server's temporary file is written to it, and the
+        /// user is told the export is done.
         /// </summary>
-        private static void Opened(Action<DFDocSeekRstParams> asked, Action<UCDFDocsRst, UltraGrid> check)
+        [Fact]
+        public void TheExportWritesTheServersFileUnderTheChosenName()
         {
-            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
-            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
-            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
-            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, 'Рахунок-накладна')",
-                "card", Card, "org", Org, "date", DateTime.Today);
-            global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM) VALUES (@card, @org, 1, @sdoc, @date, 'РН-12')",
-                "card", Card, "org", Org, "sdoc", (int)SDoc.RN, "date", DateTime.Today);
-            Ctx ctx = Globals.Ctx;
-            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
-            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
-            // each message box shown is answered OK
-            var boxes = new Timer { Interval = 200 };
-            boxes.Tick += (s, e) =>
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dfdocs-export-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "rst.xlsx");
+            // the save dialog answered with the file, then the box that tells the export is done
+            Timer answer = global::Tests.EvreTix.MailBoxTests.FileDialogAnswer("Save", name => file);
+            var done = new Timer { Interval = 200 };
+            bool told = false;
+            done.Tick += (s, e) =>
             {
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                box?.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                if (box == null) return;
+                done.Stop();
+                told = true;
+                box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
             };
+            _Exported = default;
             try
             {
-                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
+                Opened(prms => { }, (rst, grid) =>
                 {
-                    services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
-                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
+                    answer.Start();
+                    done.Start();
+                    // what the main window's tool click runs: the view's <key>_Execute
+                    typeof(UCDFDocsRst).GetMethod("exportExcel_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rst, new object[] { new ButtonTool("exportExcel") });
+                });
+                Assert.Equal(file, _Exported.file);
+                Assert.Equal(GalsaRixTypes.DF, _Exported.seek.RstType);
+                Assert.Contains("DOCNUM", _Exported.headers.SelectMany(h => h.NestedColums).Select(c => c.FieldName));
+                Assert.Equal(new byte[] { 0x50, 0x4B, 3, 4 }, System.IO.File.ReadAllBytes(file));
+                Assert.True(told);
+            }
+            finally
+            {
+                answer.Dispose();
+                done.Dispose();
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        private static void Opened(Action<DFDocSeekRstParams> asked, Action<UCDFDocsRst, UltraGrid> check)
+        {
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    services.Add<IOrg>((method, args) =>
+                    {
+                        var orgs = new OrgDS();
+                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                        return orgs;
+                    });
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
+                    services.Add<IReps>(OrDefault<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
+                        : method == "GetMinCardJournal" ? new DocJournalDS.CARDJOURNALOPERDataTable() : null));
+                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
+                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
+                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
+                    services.Add<ISignSettings>((method, args) => null);
+                    services.Add<INakl>(OrDefault<INakl>((method, args) => null));
+                    services.Add<IStartupConnect>(OrDefault<IStartupConnect>((method, args) => null));
+                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
+                    services.Add<IRTFs>(OrDefault<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null));
+                    services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? true : (object)null);
+                    services.Add<IProgress>((method, args) => method == "ReadTempFileStream" ? new byte[] { 0x50, 0x4B, 3, 4 } : null);
                     services.Add<IDFDocsV2>((method, args) =>
                     {
-                        if (args.Length > 0 && args[0] is DFDocSeekRstParams)
-                            asked((DFDocSeekRstParams)args[0]);
-                        try { return typeof(IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
-                        catch (TargetInvocationException e) { throw e.InnerException; }
+                        var prms = (DFDocSeekRstParams)args[0];
+                        // the sums the register asks apart: none
+                        if (method == "GetGalsaRix3")
+                            return ((DataTable)null, prms);
+                        if (method == "GetRstExportedXLS")
+                        {
+                            _Exported = ((string)args[4], prms, (List<RstColumnHeader>)args[1]);
+                            return Guid.NewGuid();
+                        }
+                        asked(prms);
+                        var ds = new DFDocsDS();
+                        DFDocsDS.GALSARIXRow row = ds.GALSARIX.NewGALSARIXRow();
+                        row.CODE = 601;
+                        row.DOCNUM = "РН-12";
+                        row.DOCDATE = new DateTime(2024, 4, 2);
+                        row.SENDSTT = (int)DocSendStt.NotSend;
+                        row.SDOCTYPE = (int)SDoc.RN;
+                        row.ROUTE = 0;
+                        row.IDORG = 11;
+                        row.ROUTEEND = 0;
+                        row.PROCSPEC = 0;
+                        row.ISCARD = 1;
+                        row.ISARCHIVE = 0;
+                        // a received document (its tax office and partner states given): no sending asked of it
+                        row.SENDDPA = 0;
+                        row.SENDPERSON = 0;
+                        row.INTRASH = 0;
+                        row.READONLYTMPL = 0;
+                        ds.GALSARIX.AddGALSARIXRow(row);
+                        return (Serializer2.DataTableCustomFormatter.Serialize(ds.GALSARIX.Copy(), true), prms);
                     });
 
                     using (var main = new FormMain())
                     {
                         main.Show();
-                        // the organisation chosen as the current one (the main window takes the first of the server's list)
-                        Globals.LoadOrgParams(Org);
-                        boxes.Start();
                         // What mnuDFDocsRst's handler runs once CanRunModule allows DocFlowRst.
                         UCDFDocsRst.Run();
                         using (var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRst>()))
@@ -102,9 +168,6 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
-                Globals.CurrentFirm = firm;
-                Globals.CurrentFirmResolved = resolved;
-                boxes.Dispose();
             }
         }
 
@@ -134,6 +197,16 @@ namespace Tests.ZvitDocFlowGUI
                 global::ZvitShared.GUIDispatchers.MsgBox.Host = host;
             }
             Assert.Equal(new[] { PrnQryStt.Sent, PrnQryStt.Delivered, PrnQryStt.Sent }, states.Values.ToArray());
+        }
+
+        // The server's answer, or the empty value of the method's type (false, 0) where the test gives none.
+        private static Func<string, object[], object> OrDefault<T>(Func<string, object[], object> answer)
+        {
+            return (method, args) =>
+            {
+                Type type = typeof(T).GetMethods().First(m => m.Name == method).ReturnType;
+                return answer(method, args) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
+            };
         }
     }
 }

@@ -121,6 +121,39 @@ namespace Tests.ZvitDocFlowServer
             }
         }
 
+        /// <summary>
+        /// Документи товарно-розрахункових систем (DF) with a listed card: its end of route (as its processing ends it) and
+        /// archive mark come with it, which the register's menu reads; and the invoice's properties its menu asks of the
+        /// current document (INakl.GetNaklDocProps): none for a card that is no invoice, an invoice's sending states.
+        /// </summary>
+        [Fact]
+        public void TheDocumentFlowRegistersCardComesWithItsEndOfRouteAndTheInvoicesStates()
+        {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                Run(con, "DELETE FROM CARD WHERE IDORG = @org OR CODE BETWEEN @card + 40 AND @card + 41", Org, Card);
+                Run(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card + 40, @org, 0, 0, 'РН')", Org, Card);
+                Run(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, NUM) VALUES (@card + 40, @org, 1, 60, 'РН-12')", Org, Card);
+                Run(con, "INSERT INTO RDINPROC (CARDCODE, IDORG, ROUTEEND) VALUES (@card + 40, @org, 1)", Org, Card);
+                Run(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card + 41, @org, 0, 0, 'ПН')", Org, Card);
+                Run(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, SEND_PERSON, SEND_DPA) VALUES (@card + 41, @org, 3, 12)", Org, Card);
+            }
+            var seek = new DFDocSeekRstParams { RstType = GalsaRixTypes.DF, IdOrg = Org, IdUser = 0, Conditions = new ConditionsCollection() };
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRTFs>("get_StatusNames", args => new Dictionary<int, RDStatusDescr>()))
+            {
+                DataRow row = MELVILIAEnvironment.GetObject<IDFDocsV2>().GetGalsaRix(seek).dataTable.DS.Tables["GALSARIX"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(1, Convert.ToInt32(row["ROUTEEND"]));
+                Assert.Equal(0, Convert.ToInt32(row["ISARCHIVE"]));
+            }
+            var nakl = new ZvitPublishedObjects.Server.Nakl();
+            Assert.Null(nakl.GetNaklDocProps(Card + 40, 0L));
+            NaklInfo2 props = nakl.GetNaklDocProps(Card + 41, 0L);
+            Assert.Equal(12, props.SendDPA);
+            Assert.Equal(3, props.SendPerson);
+        }
+
         private static void Run(DbConnection con, string sql, params object[] values)
         {
             using (DbCommand cmd = con.CreateCommand())
