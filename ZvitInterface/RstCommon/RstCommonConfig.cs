@@ -40,8 +40,8 @@ namespace ZvitInterface.RstCommon
 					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
 					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
 					cfg.IsDataSet = true;
-					// the server's condition of the IFRS register's data set: the organisation's cards
-					if (rstType == GalsaRixTypes.ifrs)
+					// the server's condition of the IFRS and RRO registers' data sets: the organisation's cards
+					if (rstType == GalsaRixTypes.ifrs || rstType == GalsaRixTypes.ZRIPAZV)
 						cfg.Conditions.Add(new Condition() { Name = "IDORG", DataType = typeof(int), Type = ConditionType.In });
 					break;
 				default:
@@ -108,6 +108,22 @@ namespace ZvitInterface.RstCommon
 		/// </summary>
 		private static readonly string[] IfrsGroups = { "I00010", "X00010", "R00010", "Y00010", "B00010", "Q10410" };
 
+		/// <summary>The part (FORMPRT.PART) of the cash registers' (RRO/PRRO) forms, as the documents' print takes it.</summary>
+		public const int RROPart = 58;
+
+		/// <summary>
+		/// The columns of the RRO register's data set: the organisation's cards (CARD C) of the RRO forms (FORM F), the
+		/// card's period as the document's date; a document's number and parties, which no table holds for a card, are
+		/// not given.
+		/// </summary>
+		private static readonly Dictionary<string, string> RroColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "CODE", "C.CODE" }, { "IDPARENT", "COALESCE(C.IDPARENT, 0)" }, { "IDORG", "C.IDORG" }, { "FCODE", "C.FORM" },
+			{ "CHARCODE", "F.CHARCODE" }, { "DOCNAME", "COALESCE(C.DOCNAME, F.NAME)" }, { "DOCDATE", "C.PERDATE" }, { "PERTYPE", "C.PERTYPE" },
+			{ "STATUS", "C.STATUS" }, { "SENDSTT", "COALESCE(C.SENDSTT, 0)" }, { "CARDFLAGS", "COALESCE(C.FLAGS, 0)" },
+			{ "INTRASH", "COALESCE(C.INTRASH, 0)" }, { "CRTDATE", "C.CRTDATE" }, { "MODDATE", "C.MODDATE" }
+		};
+
 		private const string CardFrom = " FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE AND RC.IDORG = C.IDORG";
 
 		/// <summary>
@@ -144,16 +160,18 @@ namespace ZvitInterface.RstCommon
 		/// one named after a column compares that column with its value(s), given as parameters; one without a value, or
 		/// naming no column, narrows nothing. Options: "rights" with "iduser" keeps the kinds the user's roles are not
 		/// barred from (rdaccess restrictkind 1) and marks the ones they may only read (restrictkind 2) in READONLYTMPL;
-		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX and the IFRS register
-		/// have a query: the data sets' queries of the other registers are not known.
+		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX and the IFRS and RRO
+		/// registers have a query: the data sets' queries of the other registers are not known.
 		/// </summary>
 		public RstQuery CreateQuery(Dictionary<string, object> options, bool summaries, Dictionary<string, SrvSortOrder> sorting = null)
 		{
-			if (IsDataSet && RstType != GalsaRixTypes.ifrs)
+			if (IsDataSet && RstType != GalsaRixTypes.ifrs && RstType != GalsaRixTypes.ZRIPAZV)
 				throw new NotSupportedException("The query of the register " + RstType + " is not known.");
 
 			RstQuery query = new RstQuery();
 			Func<string, bool> option = name => options != null && options.ContainsKey(name) && options[name] is bool && (bool)options[name];
+			if (RstType == GalsaRixTypes.ZRIPAZV)
+				return CreateRroQuery(query, option("extraction"), summaries);
 			if (IsDataSet)
 				return CreateIfrsQuery(query, option("extraction"), summaries);
 			bool rights = option("rights") && options.ContainsKey("iduser");
@@ -245,6 +263,36 @@ namespace ZvitInterface.RstCommon
 			foreach (KeyValuePair<string, string> column in IfrsColumns)
 				select.Append(select.Length == 0 ? "" : ", ").Append(column.Value).Append(" AS ").Append(column.Key);
 			query.Text = "SELECT " + select + IfrsEmptyColumns + from + where + " ORDER BY C.PERDATE DESC, C.CODE DESC";
+			return query;
+		}
+
+		/// <summary>
+		/// The RRO register's query: its documents ("query": the cards with no parent of the RRO forms, those of the part
+		/// RROPart) or their sub-reports ("extraction": the cards under such a document), by the conditions on the cards'
+		/// columns, the newest period first; with summaries the documents' count.
+		/// </summary>
+		private RstQuery CreateRroQuery(RstQuery query, bool documents, bool summaries)
+		{
+			StringBuilder where = new StringBuilder(" WHERE EXISTS (SELECT 1 FROM FORMPRT FP WHERE FP.FORM = ")
+				.Append(documents ? "P" : "C").Append(".FORM AND FP.PART = :").Append(Param(query, RROPart))
+				.Append(documents ? ") AND P.IDPARENT IS NULL" : ") AND C.IDPARENT IS NULL");
+			foreach (Condition condition in Conditions)
+			{
+				string expression = ConditionExpression(condition, query, RroColumns);
+				if (!string.IsNullOrEmpty(expression))
+					where.Append(" AND (").Append(expression).Append(")");
+			}
+			string from = documents ? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT LEFT JOIN FORM F ON F.CODE = C.FORM"
+				: " FROM CARD C LEFT JOIN FORM F ON F.CODE = C.FORM";
+			if (summaries)
+			{
+				query.Text = "SELECT CAST(COUNT(*) AS INTEGER) AS CNT" + from + where;
+				return query;
+			}
+			StringBuilder select = new StringBuilder();
+			foreach (KeyValuePair<string, string> column in RroColumns)
+				select.Append(select.Length == 0 ? "" : ", ").Append(column.Value).Append(" AS ").Append(column.Key);
+			query.Text = "SELECT " + select + from + where + " ORDER BY C.PERDATE DESC, C.CODE DESC";
 			return query;
 		}
 

@@ -1518,14 +1518,23 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The RRO forms of the group (FORMPRT of the RRO part, RstCommonConfig.RROPart) of an organisation (J) or of a person (F).</summary>
 		public object GetRROForms(bool isCurrFirmJur, int p2)
 		{
-			throw new NotImplementedException();
+			DataTable forms = new DataTable("FORM");
+			DB.FillTableNC(forms, "SELECT F.CODE, F.CHARCODE, F.NAME, F.DATEBEG, F.DATEEND, F.EMAILABLE FROM FORM F WHERE F.CHARCODE LIKE @kind" +
+				" AND EXISTS (SELECT 1 FROM FORMPRT P WHERE P.FORM = F.CODE AND P.PART = @part AND P.GRP = @grp) ORDER BY F.CHARCODE",
+				"kind", (isCurrFirmJur ? "J" : "F") + "%", "part", ZvitInterface.RstCommon.RstCommonConfig.RROPart, "grp", p2);
+			return forms;
 		}
 
+		/// <summary>The groups (GROUPS) of the RRO forms (FORMPRT of the RRO part, RstCommonConfig.RROPart).</summary>
 		public System.Data.DataTable GetRROGrp()
 		{
-			throw new NotImplementedException();
+			DataTable groups = new DataTable("GROUPS");
+			DB.FillTableNC(groups, "SELECT DISTINCT G.CODE, G.NAME FROM FORMPRT P JOIN GROUPS G ON G.CODE = P.GRP WHERE P.PART = @part ORDER BY G.CODE",
+				"part", ZvitInterface.RstCommon.RstCommonConfig.RROPart);
+			return groups;
 		}
 
 		public long GetRTFCardCodeByFileName(object docOriginalName, object firmCode)
