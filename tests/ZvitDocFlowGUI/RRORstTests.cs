@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
 using ezvit;
 using Infragistics.Win.UltraWinGrid;
@@ -16,19 +17,44 @@ using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
+using ZvitServerData;
 using ZvitShared.Helpers;
 
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The register of the cash registers' (RRO/PRRO) documents: its menu item is refused by the licence stand-in; past the
-    /// check (what the item runs once the licence allows its module) it lists the documents the server gives for its type.
+    /// check (what the item runs once the licence allows its module) it asks the server's IReps for the RRO forms' groups
+    /// (those of the forms of the PRRO part 58) and IDFDocsV2 (DFDocsMgrV2 over the PostgreSQL test database) for its
+    /// documents, and lists the organisation's RRO document with its sub-report under it.
     /// </summary>
     public class RRORstTests
     {
+        // Codes of this test's rows, far above what the sequences hand out.
+        private const long Form = 920000201, Card = 920000210;
+        private const int Group = 920000;
+
         [Fact]
         public void TheRegisterOpensWithTheServersDocuments()
         {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE BETWEEN @card AND @card + 1", "card", Card);
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM BETWEEN @form AND @form + 1", "form", Form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Form);
+                db.Execute(con, "DELETE FROM GROUPS WHERE CODE = @grp", "grp", Group);
+                db.Execute(con, "INSERT INTO GROUPS (CODE, NAME) VALUES (@grp, 'J13 Звітність РРО')", "grp", Group);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1399901', 'Звіт РРО')", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form + 1, 'J1360101', 'Довільний документ')", "form", Form);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, @grp)", "form", Form, "grp", Group);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form + 1, 58, @grp)", "form", Form, "grp", Group);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@card, 11, @form, 40, @date, 0, 0)",
+                    "card", Card, "form", Form, "date", DateTime.Today);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@card + 1, 11, @form + 1, @card, 40, @date, 0, 0)",
+                    "card", Card, "form", Form, "date", DateTime.Today);
+            }
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
             try
@@ -43,23 +69,16 @@ namespace Tests.ZvitDocFlowGUI
                     });
                     // the licence stand-in: every module refused
                     services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
-                    services.Add<IReps>((method, args) =>
-                    {
-                        if (method == "GetCardSttNames")
-                            return new DocJournalDS.CARDSENDSTTDataTable();
-                        if (method != "GetRROGrp")
-                            return null;
-                        // the groups of the cash registers' forms, for the panel's list
-                        var groups = new DataTable();
-                        groups.Columns.Add("CODE", typeof(int));
-                        groups.Columns.Add("NAME");
-                        groups.Rows.Add(1, "J13 Звіти РРО");
-                        return groups;
-                    });
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
                     services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
+                    // the server's documents, as its TCP channel hands them over (the binary formatter)
+                    var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
+                    services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     GalsaRixTypes asked = GalsaRixTypes.Undefined;
                     services.Add<IDFDocsV2>((method, args) =>
                     {
@@ -67,16 +86,11 @@ namespace Tests.ZvitDocFlowGUI
                             return null;
                         var prms = (DFDocSeekRstParams)args[0];
                         asked = prms.RstType;
-                        var ds = new DataSet();
-                        DataTable query = ds.Tables.Add("query");
-                        query.Columns.Add("CODE", typeof(long));
-                        query.Columns.Add("DOCNUM");
-                        query.Columns.Add("STATUS", typeof(int));
-                        query.Columns.Add("SENDSTT", typeof(int));
-                        query.Columns.Add("CHARCODE");
-                        query.Rows.Add(801L, "Z-12", 0, 0, "J1312001");
-                        ds.Tables.Add("EXTRACTION").Columns.Add("IDPARENT", typeof(long));
-                        return (new LightweightSerializableDS<DataSet>(ds), prms);
+                        var stream = new System.IO.MemoryStream();
+                        var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        formatter.Serialize(stream, server.GetMinGalsaRix(ref prms));
+                        stream.Position = 0;
+                        return formatter.Deserialize(stream);
                     });
 
                     using (var main = new FormMain())
@@ -88,7 +102,8 @@ namespace Tests.ZvitDocFlowGUI
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCRRORst>());
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
                         Assert.Equal(GalsaRixTypes.ZRIPAZV, asked);
-                        Assert.Equal(new[] { "Z-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+                        Assert.Equal(new[] { "J1399901" }, grid.Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
+                        Assert.Equal(new[] { "J1360101" }, grid.Rows[0].ChildBands[0].Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
                         ExciseLicenseRstTests.StopDelayTimer(rst);
                     }
                 }

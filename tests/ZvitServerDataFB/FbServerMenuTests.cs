@@ -247,5 +247,32 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(0, reps.GetConsProp(Convert.ToInt64(row["CODE"])).CompareTo(cp));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Реєстр документів РРО/ПРРО (a data-set register of IDFDocsV2.GetMinGalsaRix) lists the organisation's
+        /// document of an RRO form (of the PRRO part 58) with its sub-report under it on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheRroRegisterListsTheDocumentWithItsSubReportOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORMPRT WHERE FORM BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1399901', 'Звіт РРО')", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1360101', 'Довільний документ')", "form", Firm + 2);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, 1)", "form", Firm + 1);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, 1)", "form", Firm + 2);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@firm, @firm, @form, 40, @day, 0, 0)", "firm", Firm, "form", Firm + 1, "day", DateTime.Today);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @firm, 40, @day, 0, 0)",
+                "code", Firm + 1, "firm", Firm, "form", Firm + 2, "day", DateTime.Today);
+
+            Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
+            {
+                var prms = new global::ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams { RstType = global::ZvitInterface.RstCommon.GalsaRixTypes.ZRIPAZV, IdOrg = Firm, IdUser = 1, Conditions = new global::ZvitInterface.RstCommon.ConditionsCollection(), RetSummaries = true };
+                System.Data.DataSet ds = docs.GetMinGalsaRix(ref prms).dataTable.DS;
+                Assert.Equal("J1399901", Assert.Single(ds.Tables["query"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+                Assert.Equal("J1360101", Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+            });
+        }
     }
 }
