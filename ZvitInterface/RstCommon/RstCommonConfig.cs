@@ -40,8 +40,8 @@ namespace ZvitInterface.RstCommon
 					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
 					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
 					cfg.IsDataSet = true;
-					// the server's condition of the IFRS and RRO registers' data sets: the organisation's cards
-					if (rstType == GalsaRixTypes.ifrs || rstType == GalsaRixTypes.ZRIPAZV)
+					// the server's condition of the IFRS, RRO and bank incomes' registers' data sets: the organisation's cards
+					if (rstType == GalsaRixTypes.ifrs || rstType == GalsaRixTypes.ZRIPAZV || rstType == GalsaRixTypes.BankInc)
 						cfg.Conditions.Add(new Condition() { Name = "IDORG", DataType = typeof(int), Type = ConditionType.In });
 					break;
 				default:
@@ -112,16 +112,23 @@ namespace ZvitInterface.RstCommon
 		public const int RROPart = 58;
 
 		/// <summary>
-		/// The columns of the RRO register's data set: the organisation's cards (CARD C) of the RRO forms (FORM F), the
-		/// card's period as the document's date; a document's number and parties, which no table holds for a card, are
-		/// not given.
+		/// The groups (FORM.GRPCODE) of the collection orders that the bank incomes' monitor (BankInc) lists: the order and
+		/// the letter of its recall, to which the register's "create linked" adds the bank's notices under them.
 		/// </summary>
-		private static readonly Dictionary<string, string> RroColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		private static readonly string[] BankIncGroups = { "J17201", "J17202" };
+
+		/// <summary>
+		/// The columns of the RRO and bank incomes' registers' data sets: the organisation's cards (CARD C) of their forms
+		/// (FORM F), the card's period as the document's date; a document's number and parties, which no table holds for a
+		/// card, are not given, and the certificate's state (CERTSTT, CERTSTTNAME) comes empty.
+		/// </summary>
+		private static readonly Dictionary<string, string> CardSetColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
 		{
 			{ "CODE", "C.CODE" }, { "IDPARENT", "COALESCE(C.IDPARENT, 0)" }, { "IDORG", "C.IDORG" }, { "FCODE", "C.FORM" },
 			{ "CHARCODE", "F.CHARCODE" }, { "DOCNAME", "COALESCE(C.DOCNAME, F.NAME)" }, { "DOCDATE", "C.PERDATE" }, { "PERTYPE", "C.PERTYPE" },
 			{ "STATUS", "C.STATUS" }, { "SENDSTT", "COALESCE(C.SENDSTT, 0)" }, { "CARDFLAGS", "COALESCE(C.FLAGS, 0)" },
-			{ "INTRASH", "COALESCE(C.INTRASH, 0)" }, { "CRTDATE", "C.CRTDATE" }, { "MODDATE", "C.MODDATE" }
+			{ "INTRASH", "COALESCE(C.INTRASH, 0)" }, { "CRTDATE", "C.CRTDATE" }, { "MODDATE", "C.MODDATE" },
+			{ "CONSOLED", "COALESCE(C.CONSOLED, 0)" }, { "CERTSTT", "CAST(NULL AS INTEGER)" }, { "CERTSTTNAME", "CAST(NULL AS VARCHAR(250))" }
 		};
 
 		private const string CardFrom = " FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE AND RC.IDORG = C.IDORG";
@@ -160,18 +167,22 @@ namespace ZvitInterface.RstCommon
 		/// one named after a column compares that column with its value(s), given as parameters; one without a value, or
 		/// naming no column, narrows nothing. Options: "rights" with "iduser" keeps the kinds the user's roles are not
 		/// barred from (rdaccess restrictkind 1) and marks the ones they may only read (restrictkind 2) in READONLYTMPL;
-		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX and the IFRS and RRO
-		/// registers have a query: the data sets' queries of the other registers are not known.
+		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX and the IFRS, RRO and
+		/// bank incomes' registers have a query: the data sets' queries of the other registers are not known.
 		/// </summary>
 		public RstQuery CreateQuery(Dictionary<string, object> options, bool summaries, Dictionary<string, SrvSortOrder> sorting = null)
 		{
-			if (IsDataSet && RstType != GalsaRixTypes.ifrs && RstType != GalsaRixTypes.ZRIPAZV)
+			if (IsDataSet && RstType != GalsaRixTypes.ifrs && RstType != GalsaRixTypes.ZRIPAZV && RstType != GalsaRixTypes.BankInc)
 				throw new NotSupportedException("The query of the register " + RstType + " is not known.");
 
 			RstQuery query = new RstQuery();
 			Func<string, bool> option = name => options != null && options.ContainsKey(name) && options[name] is bool && (bool)options[name];
-			if (RstType == GalsaRixTypes.ZRIPAZV)
-				return CreateRroQuery(query, option("extraction"), summaries);
+			if (RstType == GalsaRixTypes.ZRIPAZV || RstType == GalsaRixTypes.BankInc)
+			{
+				// the states' navigation (asked without the "summaries" option) counts the documents themselves
+				bool states = summaries && !option("summaries");
+				return CreateCardSetQuery(query, option("extraction") && !states, summaries, states);
+			}
 			if (IsDataSet)
 				return CreateIfrsQuery(query, option("extraction"), summaries);
 			bool rights = option("rights") && options.ContainsKey("iduser");
@@ -267,30 +278,43 @@ namespace ZvitInterface.RstCommon
 		}
 
 		/// <summary>
-		/// The RRO register's query: its documents ("query": the cards with no parent of the RRO forms, those of the part
-		/// RROPart) or their sub-reports ("extraction": the cards under such a document), by the conditions on the cards'
-		/// columns, the newest period first; with summaries the documents' count.
+		/// The RRO and bank incomes' registers' query: their documents ("query": the organisation's cards with no parent of
+		/// the RRO forms, those of the part RROPart, or of the collection orders' groups BankIncGroups) or the cards under
+		/// such a document ("extraction": the RRO sub-reports, the bank's notices), by the conditions on the cards' columns,
+		/// the newest period first; with summaries the documents' count, or for the states' navigation (asked with the rows
+		/// of both) the count of each sending state (its name of CARDSENDSTT), status and recycle bin mark.
 		/// </summary>
-		private RstQuery CreateRroQuery(RstQuery query, bool documents, bool summaries)
+		private RstQuery CreateCardSetQuery(RstQuery query, bool documents, bool summaries, bool states)
 		{
-			StringBuilder where = new StringBuilder(" WHERE EXISTS (SELECT 1 FROM FORMPRT FP WHERE FP.FORM = ")
-				.Append(documents ? "P" : "C").Append(".FORM AND FP.PART = :").Append(Param(query, RROPart))
-				.Append(documents ? ") AND P.IDPARENT IS NULL" : ") AND C.IDPARENT IS NULL");
+			string doc = documents ? "P" : "C";
+			StringBuilder where = new StringBuilder(" WHERE ");
+			if (RstType == GalsaRixTypes.ZRIPAZV)
+				where.Append("EXISTS (SELECT 1 FROM FORMPRT FP WHERE FP.FORM = ").Append(doc).Append(".FORM AND FP.PART = :").Append(Param(query, RROPart)).Append(")");
+			else
+				where.Append("EXISTS (SELECT 1 FROM FORM DF WHERE DF.CODE = ").Append(doc).Append(".FORM AND DF.GRPCODE IN (:")
+					.Append(Param(query, BankIncGroups[0])).Append(", :").Append(Param(query, BankIncGroups[1])).Append("))");
+			where.Append(" AND ").Append(doc).Append(".IDPARENT IS NULL");
 			foreach (Condition condition in Conditions)
 			{
-				string expression = ConditionExpression(condition, query, RroColumns);
+				string expression = ConditionExpression(condition, query, CardSetColumns);
 				if (!string.IsNullOrEmpty(expression))
 					where.Append(" AND (").Append(expression).Append(")");
 			}
 			string from = documents ? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT LEFT JOIN FORM F ON F.CODE = C.FORM"
 				: " FROM CARD C LEFT JOIN FORM F ON F.CODE = C.FORM";
+			if (states)
+			{
+				query.Text = "SELECT COALESCE(C.SENDSTT, 0) AS SENDSTT, S.NAME AS SENDSTTNAME, C.STATUS, COALESCE(C.INTRASH, 0) AS INTRASH, CAST(COUNT(*) AS INTEGER) AS REC_COUNT"
+					+ from + " LEFT JOIN CARDSENDSTT S ON S.CODE = C.SENDSTT" + where + " GROUP BY COALESCE(C.SENDSTT, 0), S.NAME, C.STATUS, COALESCE(C.INTRASH, 0)";
+				return query;
+			}
 			if (summaries)
 			{
 				query.Text = "SELECT CAST(COUNT(*) AS INTEGER) AS CNT" + from + where;
 				return query;
 			}
 			StringBuilder select = new StringBuilder();
-			foreach (KeyValuePair<string, string> column in RroColumns)
+			foreach (KeyValuePair<string, string> column in CardSetColumns)
 				select.Append(select.Length == 0 ? "" : ", ").Append(column.Value).Append(" AS ").Append(column.Key);
 			query.Text = "SELECT " + select + from + where + " ORDER BY C.PERDATE DESC, C.CODE DESC";
 			return query;
