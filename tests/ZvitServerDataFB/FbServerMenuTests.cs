@@ -274,5 +274,35 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal("J1360101", Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Монітор обробки інкасових доручень (a data-set register of IDFDocsV2.GetMinGalsaRix) counts the
+        /// organisation's collection orders of the month by state and lists the order with the bank's notice under it on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheBankIncomesMonitorCountsAndListsTheOrdersOnFirebird()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, GRPCODE) VALUES (@form, 'J1720101', 'Інкасове доручення', 'J17201')", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, GRPCODE) VALUES (@form, 'J1620101', 'Повідомлення', 'J16201')", "form", Firm + 2);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@firm, @firm, @form, 0, @month, 0, 0)", "firm", Firm, "form", Firm + 1, "month", month);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @firm, 0, @month, 0, 0)",
+                "code", Firm + 1, "firm", Firm, "form", Firm + 2, "month", month);
+
+            Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
+            {
+                var conditions = new global::ZvitInterface.RstCommon.ConditionsCollection
+                {
+                    new global::ZvitInterface.RstCommon.Condition { Name = "PERDATE", DataType = typeof(DateTime), Type = global::ZvitInterface.RstCommon.ConditionType.Equal, Value = month }
+                };
+                var prms = new global::ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams { RstType = global::ZvitInterface.RstCommon.GalsaRixTypes.BankInc, IdOrg = Firm, IdUser = 1, Conditions = conditions, RetStatusNav = true };
+                System.Data.DataSet ds = docs.GetMinGalsaRix(ref prms).dataTable.DS;
+                Assert.Equal(1, Convert.ToInt32(Assert.Single(ds.Tables["SUMMARIES"].Rows.Cast<System.Data.DataRow>())["REC_COUNT"]));
+                Assert.Equal("J1720101", Assert.Single(ds.Tables["query"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+                Assert.Equal("J1620101", Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+            });
+        }
     }
 }
