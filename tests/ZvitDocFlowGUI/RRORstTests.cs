@@ -104,6 +104,9 @@ namespace Tests.ZvitDocFlowGUI
                         Assert.Equal(GalsaRixTypes.ZRIPAZV, asked);
                         Assert.Equal(new[] { "J1399901" }, grid.Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
                         Assert.Equal(new[] { "J1360101" }, grid.Rows[0].ChildBands[0].Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
+                        // the add's choice: the group of the RRO forms and the organisation's (J) forms in it
+                        Assert.Contains(reps.GetRROGrp().Rows.Cast<DataRow>(), r => Convert.ToInt32(r["CODE"]) == Group);
+                        Assert.Equal(new[] { "J1360101", "J1399901" }, ((DataTable)reps.GetRROForms(true, Group)).Rows.Cast<DataRow>().Select(r => (string)r["CHARCODE"]).ToArray());
                         ExciseLicenseRstTests.StopDelayTimer(rst);
                     }
                 }
