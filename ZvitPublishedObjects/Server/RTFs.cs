@@ -524,7 +524,7 @@ namespace ZvitPublishedObjects.Server
 				return cardCode;
 			}
 		}
-		public string DCardCodeForChapters { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+		public string DCardCodeForChapters { get; set; }
 		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }

@@ -304,5 +304,20 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal("J1620101", Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
             });
         }
+
+        /// <summary>
+        /// A listed document's props on Firebird (the RRO register's first row): its signing register (DOCSIGN) and its
+        /// routes (RDCARD.DATA) are read, none yet.
+        /// </summary>
+        [Fact]
+        public void AListedDocumentsSigningAndRoutesAreReadOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, STATUS, SENDSTT) VALUES (@firm, @firm, 0, 0)", "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG) VALUES (@firm, @firm)", "firm", Firm);
+
+            Served<IReps>("Reps", reps => Assert.Empty(reps.GetDocumentSigningData(Firm, null)));
+            Served<IRTFs>("RTFs", rtfs => Assert.Empty(rtfs.GetDocRoutes(Firm)));
+        }
     }
 }
