@@ -480,23 +480,6 @@ namespace EvreTix.UniImport
 
            bSource.DataSource = dsTmpl.Tables["IUTEMPLATE"];
 
-		   /*
-			* 2 зв'язка для таблиці налаштувань
-			*/
-		   bSourceSub.DataSource = bSource;
-		   bSourceSub.DataMember = "relMAIN";
-
-            /*
-            * 2 зв'язка для первинного клюва документа
-            */
-            bSourceSubPK.DataSource = bSource;
-            bSourceSubPK.DataMember = "relMAINPK";
-
-            /*
-			* 3 зв'язка для закладок
-			*/
-            bSourceSubTab.DataSource = bSourceSub;
-			bSourceSubTab.DataMember = "relTMPL";
 
 			uceDocType.DataSource = ObjHelper.UniImp.GetDocTypToImport();
 			uceDocType.DisplayMember = "NAME";
@@ -591,6 +574,26 @@ namespace EvreTix.UniImport
 				bSource.AddNew();
 				bSource.EndEdit();
 			}
+
+			// The sub sources bind once the master row exists: Mono's BindingSource finds no relation on the child list
+			// of an empty parent ("dataMember").
+		   /*
+			* 2 зв'язка для таблиці налаштувань
+			*/
+		   bSourceSub.DataSource = bSource;
+		   bSourceSub.DataMember = "relMAIN";
+
+            /*
+            * 2 зв'язка для первинного клюва документа
+            */
+            bSourceSubPK.DataSource = bSource;
+            bSourceSubPK.DataMember = "relMAINPK";
+
+            /*
+			* 3 зв'язка для закладок
+			*/
+            bSourceSubTab.DataSource = bSourceSub;
+			bSourceSubTab.DataMember = "relTMPL";
 
 			
 
