@@ -262,9 +262,9 @@ namespace Tests.ZvitServerDataFB
             Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1360101', 'Довільний документ')", "form", Firm + 2);
             Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, 1)", "form", Firm + 1);
             Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, 1)", "form", Firm + 2);
-            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@firm, @firm, @form, 40, @day, 0, 0)", "firm", Firm, "form", Firm + 1, "day", DateTime.Today);
-            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @firm, 40, @day, 0, 0)",
-                "code", Firm + 1, "firm", Firm, "form", Firm + 2, "day", DateTime.Today);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, 40, @day, 0, 0)", "code", Firm + 5, "firm", Firm, "form", Firm + 1, "day", DateTime.Today);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @code - 1, 40, @day, 0, 0)",
+                "code", Firm + 6, "firm", Firm, "form", Firm + 2, "day", DateTime.Today);
 
             Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
             {
@@ -287,9 +287,9 @@ namespace Tests.ZvitServerDataFB
             Fb("DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Firm + 1);
             Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, GRPCODE) VALUES (@form, 'J1720101', 'Інкасове доручення', 'J17201')", "form", Firm + 1);
             Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, GRPCODE) VALUES (@form, 'J1620101', 'Повідомлення', 'J16201')", "form", Firm + 2);
-            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@firm, @firm, @form, 0, @month, 0, 0)", "firm", Firm, "form", Firm + 1, "month", month);
-            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @firm, 0, @month, 0, 0)",
-                "code", Firm + 1, "firm", Firm, "form", Firm + 2, "month", month);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, 0, @month, 0, 0)", "code", Firm + 5, "firm", Firm, "form", Firm + 1, "month", month);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @code - 1, 0, @month, 0, 0)",
+                "code", Firm + 6, "firm", Firm, "form", Firm + 2, "month", month);
 
             Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
             {
