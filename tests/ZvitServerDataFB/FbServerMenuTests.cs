@@ -321,5 +321,77 @@ namespace Tests.ZvitServerDataFB
                 Assert.Empty(corp.GetDocsRstDS(pars, filters.PartItems[0], filters.StatusItems[0]).Tables["Table1"].Rows);
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Реєстр документів РРО/ПРРО (a data-set register of IDFDocsV2.GetMinGalsaRix) lists the organisation's
+        /// document of an RRO form (of the PRRO part 58) with its sub-report under it on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheRroRegisterListsTheDocumentWithItsSubReportOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORMPRT WHERE FORM BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1399901', 'Звіт РРО')", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1360101', 'Довільний документ')", "form", Firm + 2);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, 1)", "form", Firm + 1);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, 58, 1)", "form", Firm + 2);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, 40, @day, 0, 0)", "code", Firm + 5, "firm", Firm, "form", Firm + 1, "day", DateTime.Today);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @code - 1, 40, @day, 0, 0)",
+                "code", Firm + 6, "firm", Firm, "form", Firm + 2, "day", DateTime.Today);
+
+            Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
+            {
+                var prms = new global::ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams { RstType = global::ZvitInterface.RstCommon.GalsaRixTypes.ZRIPAZV, IdOrg = Firm, IdUser = 1, Conditions = new global::ZvitInterface.RstCommon.ConditionsCollection(), RetSummaries = true };
+                System.Data.DataSet ds = docs.GetMinGalsaRix(ref prms).dataTable.DS;
+                Assert.Equal("J1399901", Assert.Single(ds.Tables["query"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+                Assert.Equal("J1360101", Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+            });
+        }
+
+        /// <summary>
+        /// Підсистеми → Монітор обробки інкасових доручень (a data-set register of IDFDocsV2.GetMinGalsaRix) counts the
+        /// organisation's collection orders of the month by state and lists the order with the bank's notice under it on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheBankIncomesMonitorCountsAndListsTheOrdersOnFirebird()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, GRPCODE) VALUES (@form, 'J1720101', 'Інкасове доручення', 'J17201')", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME, GRPCODE) VALUES (@form, 'J1620101', 'Повідомлення', 'J16201')", "form", Firm + 2);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, 0, @month, 0, 0)", "code", Firm + 5, "firm", Firm, "form", Firm + 1, "month", month);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT, PERTYPE, PERDATE, STATUS, SENDSTT) VALUES (@code, @firm, @form, @code - 1, 0, @month, 0, 0)",
+                "code", Firm + 6, "firm", Firm, "form", Firm + 2, "month", month);
+
+            Served<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>("DFDocsMgrV2", docs =>
+            {
+                var conditions = new global::ZvitInterface.RstCommon.ConditionsCollection
+                {
+                    new global::ZvitInterface.RstCommon.Condition { Name = "PERDATE", DataType = typeof(DateTime), Type = global::ZvitInterface.RstCommon.ConditionType.Equal, Value = month }
+                };
+                var prms = new global::ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams { RstType = global::ZvitInterface.RstCommon.GalsaRixTypes.BankInc, IdOrg = Firm, IdUser = 1, Conditions = conditions, RetStatusNav = true };
+                System.Data.DataSet ds = docs.GetMinGalsaRix(ref prms).dataTable.DS;
+                Assert.Equal(1, Convert.ToInt32(Assert.Single(ds.Tables["SUMMARIES"].Rows.Cast<System.Data.DataRow>())["REC_COUNT"]));
+                Assert.Equal("J1720101", Assert.Single(ds.Tables["query"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+                Assert.Equal("J1620101", Assert.Single(ds.Tables["extraction"].Rows.Cast<System.Data.DataRow>())["CHARCODE"]);
+            });
+        }
+
+        /// <summary>
+        /// A listed document's props on Firebird (the RRO register's first row): its signing register (DOCSIGN) and its
+        /// routes (RDCARD.DATA) are read, none yet.
+        /// </summary>
+        [Fact]
+        public void AListedDocumentsSigningAndRoutesAreReadOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, STATUS, SENDSTT) VALUES (@firm, @firm, 0, 0)", "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG) VALUES (@firm, @firm)", "firm", Firm);
+
+            Served<IReps>("Reps", reps => Assert.Empty(reps.GetDocumentSigningData(Firm, null)));
+            Served<IRTFs>("RTFs", rtfs => Assert.Empty(rtfs.GetDocRoutes(Firm)));
+        }
     }
 }
