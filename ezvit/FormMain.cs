@@ -47,6 +47,7 @@ namespace ezvit
         private ToolStripControlHost _ModernControl;
         private LicInfo _LicInfo;
         private int _RefreshLocks;
+        private bool _RefreshPosted;
         private bool _WaitLocked;
         private int _Percent = 100;
 
@@ -68,7 +69,7 @@ namespace ezvit
             LoadMenu(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", MainMenuXml));
             _Toolbars.ToolClick += Toolbars_ToolClick;
             _Toolbars.DockWithinContainer = this;
-            _Tabs.SelectedIndexChanged += delegate { UpdateCurrentMenu(); };
+            _Tabs.SelectedIndexChanged += delegate { UpdateCurrentMenu(); RefreshShownView(); };
             _Orgs.SelectedIndexChanged += Orgs_SelectedIndexChanged;
 
             Globals.MainWindow = this;
@@ -192,14 +193,43 @@ namespace ezvit
                         if (doc != null) { view = doc; handler = ToolHandler(doc, e.Tool.Key); }
                     }
                     if (view != null && !((view as IDocumentOperation)?.DefaultMenuProc(e.Tool) ?? false))
-                        handler?.Invoke(view, new object[] { e.Tool });
+                    {
+                        // Оновити of a view without its own handler is the main window's refresh of the current view
+                        if (handler == null && e.Tool.Key == "refresh")
+                            RefreshView(true);
+                        else
+                            handler?.Invoke(view, new object[] { e.Tool });
+                    }
                 }
             }
             catch (Exception ex)
             {
-                Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-                MsgBox.Show(inner.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowError(ex);
             }
+        }
+
+        private static void ShowError(Exception ex)
+        {
+            Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+            MsgBox.Show(inner.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// A view reads its data when its tab becomes the current one (UCDeptTermSet: "RefreshView performs the first
+        /// load"; the journals keep their status text "for the next RefreshView" while another tab is current): once the
+        /// code that opened or activated the tab is done, the current tab's view is refreshed.
+        /// </summary>
+        private void RefreshShownView()
+        {
+            if (_RefreshPosted || !IsHandleCreated)
+                return;
+            _RefreshPosted = true;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                _RefreshPosted = false;
+                try { RefreshView(true); }
+                catch (Exception ex) { ShowError(ex); }
+            });
         }
 
         private static MethodInfo ToolHandler(object view, string key)
@@ -575,7 +605,7 @@ namespace ezvit
 
         public void LinkControl(UserControl control)
         {
-            Ui(() => { TabPage page = NewPage(control); _Tabs.TabPages.Add(page); _Tabs.SelectedTab = page; });
+            Ui(() => { TabPage page = NewPage(control); _Tabs.TabPages.Add(page); _Tabs.SelectedTab = page; RefreshShownView(); });
         }
 
         public void LinkControlBeforeThis(UserControl control)
@@ -585,6 +615,7 @@ namespace ezvit
                 TabPage page = NewPage(control);
                 _Tabs.TabPages.Insert(Math.Max(_Tabs.SelectedIndex, 0), page);
                 _Tabs.SelectedTab = page;
+                RefreshShownView();
             });
         }
 
