@@ -91,8 +91,8 @@ namespace Tests.EvreTix
         }
 
         /// <summary>Підсистеми → Розсилки державних органів (mnuGovPosting, no licence named): the register opens in the
-        /// main window and, refreshed, lists the firm's postings of this year that the server's GovPosting reads from the
-        /// database.</summary>
+        /// main window, which refreshes it once its tab is shown, so it lists the firm's postings of this year that the
+        /// server's GovPosting reads from the database; Оновити (the register has no handler of its own) reads them again.</summary>
         [Fact]
         public void TheMenuItemListsTheServersPostings()
         {
@@ -119,12 +119,18 @@ namespace Tests.EvreTix
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
                 using (var main = new ezvit.FormMain())
                 {
+                    main.Show();
                     Assert.True(main.RunCommand("mnuGovPosting"));
                     var register = (global::EvreTix.Posting.UCGovPosting)Assert.Single(main.TabUserControls);
-                    main.RefreshView(true); // the main window's refresh: the view reads its year
+                    Application.DoEvents();
                     var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(global::EvreTix.Posting.UCGovPosting)
                         .GetField("ugPost", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                     Assert.Equal("p182.xml", Assert.Single(grid.Rows).Cells["FILENAME"].Value);
+
+                    using (var con = db.NewConnect())
+                        db.Execute(con, "INSERT INTO GOVPOSTING (FILENAME, IDORG, PDATE, RCVDATE) VALUES ('p183.xml', 900000182, @date, @date)", "date", DateTime.Today);
+                    main.GetButtonToolByName("refresh").PerformClick();
+                    Assert.Equal(2, grid.Rows.Count);
                 }
             }
             finally
