@@ -49,6 +49,7 @@ namespace Tests.ZvitDocFlowGUI
                 t.Columns.Add(c, typeof(int));
             t.Columns.Add("CERTSTTNAME", typeof(string));
             t.Columns.Add("CHARCODE", typeof(string));
+            t.Columns.Add("FCODE", typeof(long)).DefaultValue = 5L; // the card's form, which the current row's document reads
             if (states == null || states.Contains(DocSendStt.SENDSTT_BASE))
             {
                 t.Rows.Add(601L, "ІД-1", (int)DocSendStt.SENDSTT_BASE, 0);

@@ -74,7 +74,8 @@ namespace Tests.ZvitDocFlowGUI
                         query.Columns.Add("STATUS", typeof(int));
                         query.Columns.Add("SENDSTT", typeof(int));
                         query.Columns.Add("CHARCODE");
-                        query.Rows.Add(801L, "Z-12", 0, 0, "J1312001");
+                        query.Columns.Add("FCODE", typeof(long)); // the card's form, which the menu reads of the current row
+                        query.Rows.Add(801L, "Z-12", 0, 0, "J1312001", 5L);
                         ds.Tables.Add("EXTRACTION").Columns.Add("IDPARENT", typeof(long));
                         return (new LightweightSerializableDS<DataSet>(ds), prms);
                     });
