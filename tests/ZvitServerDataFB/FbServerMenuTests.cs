@@ -247,5 +247,27 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(0, reps.GetConsProp(Convert.ToInt64(row["CODE"])).CompareTo(cp));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Монітор повідомлень про відкриття/закриття рахунків: the year's totals count the organisation's
+        /// notice of this month on Firebird (the Firebird layer's IAccOpenCloseData).
+        /// </summary>
+        [Fact]
+        public void TheYearsAccountNoticesAreCountedOnFirebird()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Firm + 3);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'DPI20101', 'Повідомлення про відкриття рахунку')", "form", Firm + 3);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, CRTDATE, STATUS, SENDSTT) VALUES (@firm, @firm, @form, 0, @month, @month, 0, 0)",
+                "firm", Firm, "form", Firm + 3, "month", month);
+
+            Served<global::MelleLia.IAccOpenClose>("AccOpenClose", acc =>
+            {
+                acc.GetYearTotals(Firm, month.Year, out global::MelleLia.AccOpenDS totals, out global::MelleLia.AccOpenDS responses);
+                DataRow row = totals.YearTotals.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["MONTH"]) == month.Month);
+                Assert.Equal(1, Convert.ToInt32(row["MONTOTAL"]));
+            });
+        }
     }
 }
