@@ -2718,6 +2718,22 @@ CREATE TABLE CARDJOURNALOPER (
   REASON VARCHAR(1000),
   CLIENTIP VARCHAR(50)
 );
+/* The signing register of a document (IReps.GetDocumentSigningData, RepDS.DOCSIGN): each file of the card to sign,
+   its signed data (SIGNFILE), the signatures made (SIGNNUM) and its state. */
+CREATE SEQUENCE GEN_DOCSIGN_ID;
+CREATE TABLE DOCSIGN (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  CARDCODE BIGINT REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FILENAME VARCHAR(255),
+  FILETYPE INTEGER,
+  GOVFILENM VARCHAR(255),
+  SIGNFILE BLOB,
+  SIGNNUM INTEGER,
+  STATE NUMERIC(18,4),
+  TSPOCSP INTEGER,
+  SIGNTYPE INTEGER,
+  HREFWASSEND INTEGER
+);
 /* The mail's address book: the addresses of each kind (RCVTYPE, MailAddrType), an organisation's own (RCVORG) or for all. */
 CREATE TABLE ADDRBOOK (
   CODE BIGINT NOT NULL PRIMARY KEY,

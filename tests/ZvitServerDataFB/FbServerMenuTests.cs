@@ -269,5 +269,25 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(1, Convert.ToInt32(row["MONTOTAL"]));
             });
         }
+
+        /// <summary>
+        /// Підсистеми → Реєстр податкових накладних on Firebird: a card's signing register (DOCSIGN) is read without its
+        /// signed data.
+        /// </summary>
+        [Fact]
+        public void ACardsSigningRowsAreReadWithoutTheirDataOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, STATUS, SENDSTT) VALUES (@firm, @firm, 0, 0)", "firm", Firm);
+            Fb("INSERT INTO DOCSIGN (CODE, CARDCODE, FILENAME, SIGNFILE, SIGNNUM) VALUES (@firm, @firm, 'J1201016.XML', @data, 1)",
+                "firm", Firm, "data", new byte[] { 1, 2 });
+
+            Served<IReps>("Reps", reps =>
+            {
+                DataRow row = Assert.Single(reps.GetDocSignRowWithOutData(Firm).Rows.Cast<DataRow>());
+                Assert.Equal("J1201016.XML", row["FILENAME"]);
+                Assert.Equal(DBNull.Value, row["SIGNFILE"]);
+            });
+        }
     }
 }
