@@ -2768,6 +2768,8 @@ CREATE TABLE CARDJOURNALOPER (
   REASON VARCHAR(1000),
   CLIENTIP VARCHAR(50)
 );
+/* DOCSIGN's generator, which the layer's AddCards names. */
+CREATE SEQUENCE GEN_DOCSIGN_ID;
 /* The mail's address book: the addresses of each kind (RCVTYPE, MailAddrType), an organisation's own (RCVORG) or for all. */
 CREATE TABLE ADDRBOOK (
   CODE BIGINT NOT NULL PRIMARY KEY,
@@ -3016,9 +3018,6 @@ CREATE TABLE RDCARD (
    and the contracts' operations, appointments and notes, whose unread ones each row counts; as in db/pg. */
 ALTER TABLE RDCARD ADD CODE BIGINT;
 ALTER TABLE RDCARD ADD PCTTYPE INTEGER;
-/* A primary document's own copy of its template's document (its binary string as windows-1251 bytes), as in db/pg:
-   IRTFs.GetDocRoutes reads its routes from it. */
-ALTER TABLE RDCARD ADD DATA BLOB;
 CREATE TABLE RDOPERS (
   CODE BIGINT NOT NULL PRIMARY KEY,
   RDCODE BIGINT,
