@@ -747,10 +747,17 @@ namespace ezvit
         {
             if (_RefreshLocks > 0)
                 return;
+            // a view that asks for a refresh from its own RefreshView (a blank invoice's editor: RefreshViewSpecial) is in the
+            // refresh already running: the views are locked meanwhile, as LockRefreshView locks them
             Ui(() =>
             {
-                foreach (UserControl control in onlyCurrent ? new[] { GetCurTab() }.Where(c => c != null).ToArray() : TabUserControls)
-                    CallView(control, "RefreshView");
+                _RefreshLocks++;
+                try
+                {
+                    foreach (UserControl control in onlyCurrent ? new[] { GetCurTab() }.Where(c => c != null).ToArray() : TabUserControls)
+                        CallView(control, "RefreshView");
+                }
+                finally { _RefreshLocks--; }
             });
         }
 

@@ -274,9 +274,6 @@ namespace EvreTix.Signing
                 _GridCtrl = new GridController(uGrSignFile_M);
             _GridCtrl.LoadView();
             UpdateGrid();
-            // The folders' tree (the root and the incoming folder, then the firm's) is filled on opening, as Оновити fills it:
-            // adding a folder puts it under the tree's selected node.
-            RefreshView();
 
         }
 
