@@ -55,7 +55,8 @@ namespace Tests.EvreTix
                 global::EvreTix.Signing.UCSignFile.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.Signing.UCSignFile>(window.Tabs.Single());
                 host.Controls.Add(register);
-                host.Show(); // its Load fills the tree
+                host.Show();
+                register.RefreshView(); // the main window's refresh of the tab it shows fills the tree
                 var tree = (UltraTree)typeof(global::EvreTix.Signing.UCSignFile).GetField("UTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 UltraTreeNode root = Assert.Single(tree.Nodes.Cast<UltraTreeNode>());
                 Assert.Equal("-1", Assert.Single(root.Nodes.Cast<UltraTreeNode>()).Key);

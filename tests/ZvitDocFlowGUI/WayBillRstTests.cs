@@ -19,7 +19,7 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class WayBillRstTests
     {
-        private const long Org = 920000301, Card = 920000310;
+        private const long Org = 920000701, Card = 920000710;
 
         [Fact]
         public void TheRegisterOpensWithTheMonthsWaybills()

@@ -13,7 +13,7 @@ namespace Tests.ZvitServerDataFB
     /// </summary>
     public class FbTemplatesAccOpenCloseTests
     {
-        private const long Firm = 900000461;
+        private const long Firm = 900000471;
         private const int Group = 900000461;
 
         /// <summary>
