@@ -131,7 +131,7 @@ namespace EvreTix {
                     return;
             }
             string key = KeyField(desc);
-            if (dt.Columns.Contains(key))
+            if (dt.Columns.Contains(key) && row[key] == DBNull.Value)
                 row[key] = -1;
             if (dt.Columns.Contains("IDORG"))
                 row["IDORG"] = Client.Globals.CurrentFirm;

@@ -417,7 +417,7 @@ namespace ZvitServerDataFB
                     {
                         sb.Append("\"" + field.Name.ToUpper() + "\",");
                         sbv.Append("@" + field.Name + ",");
-                        if (field.Name != sprDesc.PrimaryKeyField)
+                        if (field.Name != sprDesc.PrimaryKeyField || !field.Dont_req) // a key the user types (HBTAXINSP's NUM) is stored as typed
                             cmd.Parameters.Add(field.Name, dt.Rows[0][field.Name]);
                     }
                     if (sprDesc.HBMixType > 0)
@@ -454,8 +454,13 @@ namespace ZvitServerDataFB
                     cmd.CommandText = sb.ToString();
                     try
                     {
-                        NewPrimaryKey = Convert.ToInt64(DBConnect.Gen_Id(conn, "GEN_" + tableName + "_ID"));
-                        cmd.Parameters.Add(sprDesc.PrimaryKeyField, NewPrimaryKey);
+                        if (cmd.Parameters.Contains(sprDesc.PrimaryKeyField))
+                            NewPrimaryKey = Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
+                        else
+                        {
+                            NewPrimaryKey = Convert.ToInt64(DBConnect.Gen_Id(conn, "GEN_" + tableName + "_ID"));
+                            cmd.Parameters.Add(sprDesc.PrimaryKeyField, NewPrimaryKey);
+                        }
                         cmd.ExecuteNonQuery();
                     }
                     catch (Exception ex)

@@ -420,7 +420,7 @@ namespace ZvitServerDataPg
                     StringBuilder paramList = new StringBuilder(" VALUES (");
                     foreach (ZvitSprField field in sprDesc.FieldList)
                     {
-                        if (field.Name == sprDesc.PrimaryKeyField) continue;
+                        if (field.Name == sprDesc.PrimaryKeyField && field.Dont_req) continue; // a key the user types (HBTAXINSP's NUM) is stored as typed
                         sql.Append("");
                         sql.Append(field.Name);
                         sql.Append("");

@@ -939,5 +939,22 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { 900000012 }, offered(0, (SDoc)11));
             Assert.Equal(new[] { 900000010 }, offered(user, SDoc.Undefined));
         }
+
+        /// <summary>A tax inspection added on Firebird, as the books' list (UCZvitSpr) adds it: the book is keyed by the
+        /// code (NUM) the user types, so the row is stored under that code (no generator of its own).</summary>
+        [Fact]
+        public void TaxInspectionIsAddedUnderItsTypedCode()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBTAXINSP WHERE NUM = '2650'");
+            var insps = new DataTable("HBTAXINSP");
+            insps.Columns.Add("NUM", typeof(string));
+            insps.Columns.Add("NAME", typeof(string));
+            insps.Rows.Add("2650", "ДПІ у Печерському районі");
+            var spr = Create<IZvitSprData>("ZvitSprDataManager");
+            Assert.Equal(2650L, spr.InsertRow(new global::ZvitPublishedObjects.Server.RefBook().GetZvitSprConfigById(8), insps, 0));
+            Assert.Equal("ДПІ у Печерському районі", spr.GetRecordDirect("HBTAXINSP", "NUM", "2650").Rows[0]["NAME"]);
+        }
     }
 }
