@@ -533,11 +533,15 @@ namespace EvreTix
                 IRefBook refSrv =
                     (IRefBook)
                     MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IRefBook));
-                curDr["CODE"] = -1;
+                bool coded = curDr.Table.Columns.Contains("CODE"); // a book keyed by the code the user types (HBTAXINSP's NUM) has none
+                if (coded)
+                    curDr["CODE"] = -1;
                 try
                 {
                     curDr.Table.Rows.Add(curDr);
-                    curDr["CODE"] = refSrv.InsertRow(sprId, curDr.Table.GetChanges(), Client.Globals.CurrentFirm);
+                    long code = refSrv.InsertRow(sprId, curDr.Table.GetChanges(), Client.Globals.CurrentFirm);
+                    if (coded)
+                        curDr["CODE"] = code;
                     curDr.Table.AcceptChanges();
                 }
                 catch (ConstraintException)
