@@ -50,6 +50,29 @@ namespace Tests.EvreTix
             });
         }
 
+        [Fact]
+        public void AnEmptyRegisterOpens()
+        {
+            // a firm with no report (a fresh database's first period): the list is still the two related tables, each a
+            // band, and no row is activated
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()))))
+            {
+                run.Window.Interop1C = new ezvit.ClientInterop1C(); // the main window's and the firm's (no department), which the
+                Globals.CurrentFirmDept = string.Empty;             // menu's update reads with no row active
+                global::EvreTix.TELDANEX.Contribution.UCContribution.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UCContribution>(run.Window.Tabs.Single());
+                register.RefreshView(); // the main window's refresh
+                var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.Empty(grid.Rows);
+                Assert.Equal("relMAIN", grid.DisplayLayout.Bands[1].Key); // the reports' forms, the relation's table
+                Assert.True(grid.DisplayLayout.Bands[1].Columns["IDPARENT"].Hidden);
+                Assert.Empty(run.Window.Messages);
+                register.Dispose();
+            }
+        }
+
         /// <summary>What mnuContribution's handler runs once CanRunModule allows Contribution, for the firm's one report of the month; all undone after.</summary>
         private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.UCContribution, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {

@@ -322,8 +322,9 @@ namespace EvreTix.TELDANEX.Contribution
             }
             else
             {
-                // This fallback indexes Rows[0] without checking the count.
-                ugDocTree.Rows[0].Activate();
+                // The fallback activates the first row, if the list has any (a firm's first period has none).
+                if (ugDocTree.Rows.Count > 0)
+                    ugDocTree.Rows[0].Activate();
                 if (ugDocTree.ActiveRow != null)
                     ugDocTree.ActiveCell = ugDocTree.ActiveRow.Cells["CHARCODE"];
                 UpdateMenu();
