@@ -902,6 +902,9 @@ namespace PayGUI.PayTools
             Env.Instance().Handbooks.ReinitHotSprGlobal();
             foreach (KeyValuePair<ToolsControlKey, UserControl> item in ToolsControl)
             {
+                // A tab never shown was never loaded (its Load fills it, as the tab control makes a page's controls
+                // when it is shown): it has nothing to save.
+                if (!item.Value.Created) continue;
                 ControlFocused(item.Value, 2);
                 // Reapplied after each save so the method tab's visibility follows the current
                 // Profil.
