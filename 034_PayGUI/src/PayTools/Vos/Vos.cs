@@ -433,8 +433,8 @@ namespace PayGUI.PayTools.Vos
 
 		/// <summary>
 		/// Order matters here. The category groups must exist before the first group and item are
-		/// selected, and the grid must be bound before SetDetail reads the current row. The code
-		/// assumes the first group's list has at least one item.
+		/// selected, and the grid must be bound before SetDetail reads the current row. The first
+		/// group's first item is chosen when the firm has one (a fresh firm has no groups of kinds of pay).
 		/// </summary>
 		private void Vos_Load(object sender, EventArgs e)
 		{
@@ -443,8 +443,11 @@ namespace PayGUI.PayTools.Vos
 			vo_edit.InitVo(Group, uebCategory, vo_edit.ZrpVosGroup, true);
 			setGroupEvent();
 			uebCategory.ActiveGroup = uebCategory.Groups[0];
+			if (((UltraListView)uebCategory.ActiveGroup.Container.Controls[0]).Items.Count > 0)
+			{
 			((UltraListView)uebCategory.ActiveGroup.Container.Controls[0]).ActiveItem = ((UltraListView)uebCategory.ActiveGroup.Container.Controls[0]).Items[0];
 			((UltraListView)uebCategory.ActiveGroup.Container.Controls[0]).SelectedItems.Add(((UltraListView)uebCategory.ActiveGroup.Container.Controls[0]).Items[0], true);
+			}
 			vo_edit.SetGrid(dtbindingSource, vo_edit.ZrpVos, ugVo, AutoFitStyle.ExtendLastColumn, true);
 			SetDetail();
 			StartInForm();
