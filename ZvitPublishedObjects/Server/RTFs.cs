@@ -424,7 +424,37 @@ namespace ZvitPublishedObjects.Server
 		public System.Data.DataTable GetBankAccounts(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode) { throw new NotImplementedException(); }
-		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The linked documents' tree of the cards: the main document (the card's CARD.IDPARENT, or the card itself where it
+		/// has none; its IDPARENT empty) and the cards linked under it. The organisations, the row count and the flags are not
+		/// applied (no file shows their rule).
+		/// </summary>
+		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default)
+		{
+			var prms = new List<object>();
+			var names = new List<string>();
+			for (int i = 0; i < cardCodes.Count; i++)
+			{
+				names.Add("@c" + i);
+				prms.Add("c" + i);
+				prms.Add(cardCodes[i]);
+			}
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT C.CODE, NULLIF(C.IDPARENT, 0) AS IDPARENT, C.DOCNAME, C.GRPID, C.NOTATION, C.IDORG, C.STATUS, C.SENDSTT,"
+				+ " R.NUM AS DOCNUM, R.DOCDATE, R.DOGNUM, R.DOCSUM, R.ROUTE, R.SDOCTYPE, R.CHARCODE FROM CARD C LEFT JOIN RDCARD R ON R.CARDCODE = C.CODE"
+				+ " WHERE EXISTS (SELECT 1 FROM CARD S WHERE S.CODE IN (" + string.Join(", ", names) + ")"
+				+ " AND COALESCE(NULLIF(S.IDPARENT, 0), S.CODE) IN (C.CODE, C.IDPARENT)) ORDER BY C.CODE", prms.ToArray());
+			DB.TabColsToUpper(rows);
+			var result = new ZvitData.RTFDocDS.RDLINKSRSTDataTable();
+			foreach (DataRow row in rows.Rows)
+			{
+				var linked = result.NewRDLINKSRSTRow();
+				foreach (DataColumn col in rows.Columns)
+					linked[col.ColumnName] = row[col];
+				result.AddRDLINKSRSTRow(linked);
+			}
+			return result;
+		}
 		/// <summary>
 		/// The primary document's card as the RTF view reads and writes it (RTFTmplDS.RDCARD: the RDCARD row with CARD's
 		/// name and document id); the document's body (DATA) too, unless the second argument is false (the callers pass
@@ -568,7 +598,15 @@ namespace ZvitPublishedObjects.Server
 			return v == null || v == DBNull.Value ? ZvitInterface.RDRestrictionKind.None : (ZvitInterface.RDRestrictionKind)Convert.ToInt32(v);
 		}
 		public byte[] GetRTFPDFByGuid(object gUID) { throw new NotImplementedException(); }
-		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID) { throw new NotImplementedException(); }
+		/// <summary>What the template of the card's document (its char code and GUID, as IRTFTmpl.OpenRTFTemplate finds it for the card's firm) says of it; null where the card has none.</summary>
+		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID)
+		{
+			var card = GetRTFTemplate(cODE, false);
+			if (card.Count == 0 || card[0].IsCHARCODENull())
+				return null;
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(card[0].CHARCODE, card[0].IsIDORGNull() ? 0 : card[0].IDORG, card[0].IsGUIDNull() ? null : card[0].GUID, Convert.ToInt64(userID), null);
+			return tmpl == null ? null : new ZvitInterface.RTFDoc.RTFTemplate(card[0].CHARCODE, tmpl.RtfDocTmpl);
+		}
 		public byte[] GetRTFXSDByGuid(object gUID) { throw new NotImplementedException(); }
 		public void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType) { throw new NotImplementedException(); }
 		/// <summary>The sending side's EDRPOU of the document (RDCARD.PSNDEDRPOU; the caller takes its firm's as "sent by us"); no e-mail is kept with the card, so none.</summary>

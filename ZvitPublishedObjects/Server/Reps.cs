@@ -1991,9 +1991,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Whether the card has neither a note (GetNotationHistory) nor a tag's history (TAGHISTORY).
+		/// </summary>
 		public bool IsNotationTagHistoryEmpty(object cODE)
 		{
-			throw new NotImplementedException();
+			return ToLong(Read("SELECT COUNT(*) FROM CARD C WHERE C.CODE = @code AND (C.NOTATION IS NOT NULL"
+				+ " OR EXISTS (SELECT 1 FROM TAGHISTORY T WHERE T.CARDCODE = C.CODE))", Convert.ToInt64(cODE))) == 0;
 		}
 
 		public string LoadCardComment(object cODE)

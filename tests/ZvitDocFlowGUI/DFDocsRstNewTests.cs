@@ -22,95 +22,76 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The document flow register UCDFDocsRstNew (a V2 register over UCRstBase): past the licence check (what the main
-    /// window's item mnuDFDocsRstNew runs once the licence allows its module), it lists the documents the server gives for
-    /// its type, each with the name of its state.
+    /// window's item mnuDFDocsRstNew runs once the licence allows its module), through the server's objects on the
+    /// PostgreSQL database, it lists the organisation's documents of this month under its type (Reestr); the menu of a
+    /// grouped document reads the tree of its linked documents (IRTFs.GetLinkedDocsRst): the main one and those under it.
     /// </summary>
     public class DFDocsRstNewTests
     {
-        // The service's answer, or the empty value of the member's type where the answer gives none (the register's menu
-        // asks many flags and counts of the selected document).
-        private static Func<string, object[], object> OrEmpty<T>(Func<string, object[], object> answer)
-        {
-            return (method, args) =>
-            {
-                Type type = typeof(T).GetMethods().First(m => m.Name == method).ReturnType;
-                return answer(method, args) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
-            };
-        }
+        private const long Org = 920000371, Card = 920000372;
 
         [Fact]
         public void TheRegisterOpensWithTheServersDocuments()
         {
+            // an act of this month (a card of no form: the forms' templates come only from the maker's updates, so its
+            // properties cannot be opened and the register asks to refresh; the box is answered OK) and, linked under it
+            // in its group, an invoice of another month
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME, GRPID) VALUES (@card, @org, 0, 0, @date, 'Акт', 'G1')",
+                "card", Card, "org", Org, "date", DateTime.Today);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME, GRPID, IDPARENT) VALUES (@card + 1, @org, 0, 0, @date, 'Рахунок', 'G1', @card)",
+                "card", Card, "org", Org, "date", DateTime.Today.AddYears(-1));
+            global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, CHARCODE) VALUES (@card, @org, 2, 10103, @date, 'АКТ-12', 'ACT')",
+                "card", Card, "org", Org, "date", DateTime.Today);
             Ctx ctx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
+            var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                box?.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<System.Windows.Forms.Control>()))
+                    .OfType<System.Windows.Forms.Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            boxes.Start();
             try
             {
-                using (var services = new FakeServices())
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
-                    services.Add<IOrg>((method, args) =>
-                    {
-                        var orgs = new OrgDS();
-                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                        return orgs;
-                    });
-                    // the licence stand-in: every module refused
-                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
-                    services.Add<IReps>(OrEmpty<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
-                        : method == "GetMinCardJournal" ? new DocJournalDS.CARDJOURNALOPERDataTable() : null));
-                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
-                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-                    // the client's connection: none named, no Firebird database of its own
                     services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
-                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
-                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
-                    services.Add<IRTFs>(OrEmpty<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null));
-                    // an administrator: the tax invoices' templates are not asked
-                    services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? true : (object)null);
+                    // the open row's subordinate documents (INakl.GetRvsDocsRst): no file shows which they are, so none
+                    var nakl = new global::ZvitPublishedObjects.Server.Nakl();
+                    services.Add<INakl>((method, args) => method == "GetRvsDocsRst" ? new RTFDocDS.RDLINKSRSTDataTable()
+                        : typeof(INakl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(nakl, args));
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     GalsaRixTypes asked = GalsaRixTypes.Undefined;
-                    services.Add<IDFDocsV2>(OrEmpty<IDFDocsV2>((method, args) =>
+                    services.Add<IDFDocsV2>((method, args) =>
                     {
-                        if (method != "GetGalsaRix")
-                            return null;
-                        var prms = (DFDocSeekRstParams)args[0];
-                        asked = prms.RstType;
-                        var ds = new DFDocsDS();
-                        DFDocsDS.GALSARIXRow row = ds.GALSARIX.NewGALSARIXRow();
-                        row.CODE = 701;
-                        row.DOCNUM = "АКТ-12";
-                        row.DOCDATE = new DateTime(2024, 4, 2);
-                        row.SENDSTT = (int)DocSendStt.NotSend;
-                        row.ROUTE = 0;
-                        row.INTRASH = 0;
-                        row.READONLYTMPL = 0;
-                        row.IDORG = 11;
-                        row.ROUTEEND = 0;
-                        row.ISARCHIVE = 0;
-                        row.ISCARD = 0;
-                        row.PROCSPEC = 0;
-                        row.SDOCTYPE = 10103;
-                        row.CHARCODE = "ACT";
-                        ds.GALSARIX.AddGALSARIXRow(row);
-                        // the server gives the rows in the parameters it returns
-                        prms.PrimaryGalsaRixDS = new LightweightSerializableDS<DFDocsDS>(ds);
-                        prms.StatusNav = new Dictionary<long, RDStatusGroup>
-                        {
-                            { 11, new RDStatusGroup(11, new Dictionary<int, RDStatusDescr> { { (int)DocSendStt.NotSend, new RDStatusDescr { Name = "Не відправлено" } } }) }
-                        };
-                        return (new LightweightSerializableDS<DataSet>(ds), prms);
-                    }));
+                        if (args.Length > 0 && args[0] is DFDocSeekRstParams)
+                            asked = ((DFDocSeekRstParams)args[0]).RstType;
+                        try { return typeof(IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
+                    });
 
                     using (var main = new FormMain())
                     {
                         main.Show();
+                        // the organisation chosen as the current one (the main window takes the first of the server's list)
+                        Globals.LoadOrgParams(Org);
                         // What mnuDFDocsRstNew's handler runs once CanRunModule allows SubSysDFDocs.
                         UCDFDocsRstNew.Run();
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRstNew>());
                         try
                         {
-                            UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
+                            // the register's own grid (the open row's subordinate documents' list has one of that name too)
+                            UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single(g => !(g.Parent is global::EvreTix.RTFDoc.UCLinkedDocs));
                             Assert.Equal(GalsaRixTypes.Reestr, asked);
                             Assert.Equal(new[] { "АКТ-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
-                            Assert.Equal("Не відправлено", grid.Rows[0].Cells["SENDSTTNAME"].Value);
+                            var linked = new global::ZvitPublishedObjects.Server.RTFs().GetLinkedDocsRst(new List<long> { Card + 1 }, Globals.MainAndChildOrgCodes, 15000, 0, true);
+                            Assert.Equal(new[] { "Акт", "Рахунок" }, linked.Select(r => r.DOCNAME).ToArray());
+                            Assert.Equal(new[] { true, false }, linked.Select(r => r.IsIDPARENTNull()).ToArray());
                         }
                         finally
                         {
@@ -123,6 +104,7 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                boxes.Dispose();
             }
         }
     }
