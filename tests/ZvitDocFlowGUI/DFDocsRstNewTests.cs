@@ -65,6 +65,11 @@ namespace Tests.ZvitDocFlowGUI
                     var nakl = new global::ZvitPublishedObjects.Server.Nakl();
                     services.Add<INakl>((method, args) => method == "GetRvsDocsRst" ? new RTFDocDS.RDLINKSRSTDataTable()
                         : typeof(INakl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(nakl, args));
+                    // the kinds' book as a fresh database has it, empty (other tests' kinds have no NUM, which the register's
+                    // kinds list reads)
+                    var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
+                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable()
+                        : typeof(IRTFTmpl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(tmpl, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     GalsaRixTypes asked = GalsaRixTypes.Undefined;
                     services.Add<IDFDocsV2>((method, args) =>
