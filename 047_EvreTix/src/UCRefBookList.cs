@@ -511,9 +511,9 @@ namespace EvreTix
             while (dgvDict.Selected.Rows.Count != 0)
             {
                 #region
-                string code = dgvDict.Selected.Rows[i].Cells["CODE"].Value.ToString();
-                refSrv.DeleteRow(Client.Globals.CurrentFirm, code,
-                    Convert.ToInt32(((UltraListView)ubLeft.ActiveGroup.Container.Controls[0]).ActiveItem.Key));
+                int sprId = Convert.ToInt32(((UltraListView)ubLeft.ActiveGroup.Container.Controls[0]).ActiveItem.Key);
+                string code = dgvDict.Selected.Rows[i].Cells[ObjHelper.GetRefBook.GetZvitSprConfigById(sprId).PrimaryKeyField].Value.ToString(); // the book's key (HBTAXINSP's NUM)
+                refSrv.DeleteRow(Client.Globals.CurrentFirm, code, sprId);
                 dgvDict.Selected.Rows[i].Delete(false);
                 #endregion
             }
@@ -575,9 +575,8 @@ namespace EvreTix
                 else dr = null;
                 if (dr == null)
                     return;
-                string code = dr["CODE"].ToString();
-
                 int sprId = Convert.ToInt32(((UltraListView)ubLeft.ActiveGroup.Container.Controls[0]).ActiveItem.Key);
+                string code = dr[ObjHelper.GetRefBook.GetZvitSprConfigById(sprId).PrimaryKeyField].ToString(); // the book's key (HBTAXINSP's NUM)
                 EditSpr form = new EditSpr(false, null, edit);
                 form.LoadForm(dr, sprId);
                 form.ShowDialog();

@@ -389,7 +389,7 @@ namespace ZvitServerDataFB
                     }
                 }
             }
-            return Convert.ToInt64(dt.Rows[0]["CODE"]);
+            return Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
         }
         //вставить
         public long InsertRow(ZvitSprDesc sprDesc, DataTable dt, long IDOrg)

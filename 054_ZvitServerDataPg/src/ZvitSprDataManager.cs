@@ -383,7 +383,7 @@ namespace ZvitServerDataPg
                         try
                         {
                             cmd.ExecuteNonQuery();
-                            return Convert.ToInt64(dt.Rows[0]["CODE"]);
+                            return Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
                         }
                         catch (NpgsqlException ex)
                         {
@@ -392,7 +392,7 @@ namespace ZvitServerDataPg
                     }
                 }
             }
-            return Convert.ToInt64(dt.Rows[0]["CODE"]);
+            return Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
         }
 
         public long InsertRow(ZvitSprDesc sprDesc, DataTable dt, long IDOrg)

@@ -187,5 +187,21 @@ namespace Tests.ZvitServerData
             Assert.Equal(2650L, books.InsertRow(8, insps.GetChanges(), 0));
             Assert.Equal("ДПІ у Печерському районі", books.GetRecord(8, "NUM", "2650")["NAME"]);
         }
+
+        /// <summary>As the books' list (UCRefBookList) edits and deletes a tax inspection, by the book's key NUM (the book has no CODE).</summary>
+        [Fact]
+        public void TaxInspectionIsChangedAndDeletedByItsCode()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM = @num", "num", "2651");
+            ZvData.DB.ExecuteNC("INSERT INTO HBTAXINSP (NUM, NAME) VALUES (@num, 'ДПІ')", "num", "2651");
+            IRefBook books = new RefBook();
+            string err;
+            DataTable changed = books.GetSpr(8, 0, true, false, out err).Select("NUM = '2651'").CopyToDataTable();
+            changed.Rows[0]["NAME"] = "ДПІ у Шевченківському районі";
+            books.UpdateRow(0, "2651", 8, changed);
+            Assert.Equal("ДПІ у Шевченківському районі", books.GetRecord(8, "NUM", "2651")["NAME"]);
+            books.DeleteRow(0, "2651", 8);
+            Assert.Empty(books.GetSpr(8, 0, true, false, out err).Select("NUM = '2651'"));
+        }
     }
 }

@@ -157,6 +157,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (row.ListObject is DataRowView) ((DataRowView)row.ListObject).Delete();
             else if (List != null && !List.IsFixedSize) List.Remove(row.ListObject);
             rows.Remove(row);
+            row.Selected = false; // a deleted row leaves the selection (UCRefBookList deletes while Selected.Rows has any)
             if (Grid != null) Grid.RefreshView();
         }
 
