@@ -1,7 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using global::EvreTix.Spr.Persons;
+using Tests.ZvitCorpGUI;
 using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
 using ZvitData;
+using ZvitInterface;
 
 namespace Tests.EvreTix
 {
@@ -36,6 +47,86 @@ namespace Tests.EvreTix
             {
                 ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
                 ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM = '4646'");
+            }
+        }
+
+        // The main window, answering OK to the card's warnings (kept to be seen).
+        private sealed class MainWindowSayingOk : RealProxy
+        {
+            public readonly List<string> Said = new List<string>();
+
+            public MainWindowSayingOk() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                if (call.MethodName != "SafeMsgBox") return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+                Said.Add((string)call.Args[0]);
+                return new ReturnMessage(DialogResult.OK, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private static T Field<T>(object card, string name)
+        {
+            return (T)typeof(PersonEdit).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+        }
+
+        /// <summary>
+        /// A person typed in the card that Додати запис opens on the list's new row is saved on OK through the server's
+        /// IPersonSpr, after the warning of an empty field: on Mono the card's BindingSource does not pass on its bindings'
+        /// BindingComplete, so the card never counted itself changed, OK closed it unsaved and the closing CancelEdit read
+        /// back the removed new row ("This row has been removed from a table").
+        /// </summary>
+        [Fact]
+        public void APersonTypedInTheCardIsSavedOnOkAfterAWarning()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
+            var server = new ZvitPublishedObjects.Server.PersonSpr();
+            long firm = Globals.CurrentFirm;
+            IMainWindow mainWindow = Globals.MainWindow;
+            var window = new MainWindowSayingOk();
+            var served = new ServedObjects();
+            foreach (MethodInfo method in typeof(IPersonSpr).GetMethods())
+                served.Serve<IPersonSpr>(method.Name, a => typeof(ZvitPublishedObjects.Server.PersonSpr).GetMethods()
+                    .First(m => m.Name == method.Name && m.GetParameters().Length == a.Length).Invoke(server, a));
+            EventHandler fill = null;
+            fill = (s, e) =>
+            {
+                PersonEdit card = Application.OpenForms.OfType<PersonEdit>().FirstOrDefault();
+                if (card == null || !card.Visible) return;
+                Application.Idle -= fill;
+                MethodInfo ok = typeof(PersonEdit).GetMethod("ubtnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                ok.Invoke(card, new object[] { card, EventArgs.Empty });
+                foreach (var typed in new[] { Tuple.Create("utxtINN", "123456780"), Tuple.Create("utxtLName", "Шевченко"), Tuple.Create("utxtFName", "Тарас") })
+                {
+                    Control box = Field<Control>(card, typed.Item1);
+                    box.Focus();
+                    box.Text = typed.Item2;
+                    Field<Control>(card, "utxtMName").Focus();
+                }
+                object sex = Field<object>(card, "uceSex");
+                sex.GetType().GetProperty("SelectedIndex").SetValue(sex, 0);
+                ok.Invoke(card, new object[] { card, EventArgs.Empty });
+                if (card.Visible) card.DialogResult = DialogResult.Cancel; // not saved: the test fails instead of waiting
+            };
+            Globals.CurrentFirm = Firm;
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            try
+            {
+                DataRowView drv = server.GetPersons(Firm).DefaultView.AddNew();
+                drv["IDORG"] = Firm;
+                Application.Idle += fill;
+                PersonEdit.CallPersonEdit(drv, true);
+                Assert.Equal("Поле \"Ідентифікаційний номер\" обов'язкове для заповнення!", window.Said.First());
+                Assert.Equal("Шевченко Тарас", server.GetPersons(Firm).Select("NUM = '123456780'").Single()["NAME"]);
+            }
+            finally
+            {
+                Application.Idle -= fill;
+                served.Dispose();
+                Globals.CurrentFirm = firm;
+                Globals.MainWindow = mainWindow;
+                ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
             }
         }
     }

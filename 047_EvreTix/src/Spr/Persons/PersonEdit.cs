@@ -175,7 +175,9 @@ namespace EvreTix.Spr.Persons
 
             frm.ShowDialog();
             // Any edit left pending after the dialog closes is discarded. A save already done in
-            // FormClosing has committed its changes by this point.
+            // FormClosing has committed its changes by this point. The bindings are suspended first: Mono's CancelEdit
+            // pushes the row back to the controls, and a new person's row it cancels is removed (RowNotInTableException).
+            frm.dtbindingSource.SuspendBinding();
             frm.dtbindingSource.CancelEdit();
             frm.Dispose();
 
@@ -218,6 +220,10 @@ namespace EvreTix.Spr.Persons
             ucheNRC.DataBindings.Add("Checked", dtbindingSource, "NRC", true);
             uteTn.DataBindings.Add("Value", dtbindingSource, "TN", true);
             utxtUnzr.DataBindings.Add("Text", dtbindingSource, "UNIQEDR", true);
+            // Mono's BindingSource does not pass on its bindings' BindingComplete, which marks the card changed (else OK
+            // closed a new person's card unsaved, and the closing CancelEdit read back the removed new row)
+            foreach (Binding binding in dtbindingSource.CurrencyManager.Bindings)
+                binding.BindingComplete += dtbindingSource_BindingComplete;
 
             sprSettings.InitControls();
 
@@ -786,6 +792,7 @@ namespace EvreTix.Spr.Persons
                 }
                 else
                 {
+                    dtbindingSource.SuspendBinding();
                     dtbindingSource.CancelEdit();
                 }
             }
