@@ -358,15 +358,9 @@ namespace ZvitServerDataFB
                         }
                         sb.Remove(sb.Length - 1, 1);
 
-                        sb.Append(" WHERE " + sprDesc.PrimaryKeyField.ToUpper() + " = @" + sprDesc.PrimaryKeyField);
-                        if (cmd.Parameters.Contains(sprDesc.PrimaryKeyField))
-                        {
-                            cmd.Parameters[sprDesc.PrimaryKeyField].Value = (object)selectedRowNumber;
-                        }
-                        else
-                        {
-                            cmd.Parameters.Add(sprDesc.PrimaryKeyField, (object)selectedRowNumber);
-                        }
+                        // the row is found by its key as it was: a key the user types (HBTAXINSP's NUM) may be changed, as on PostgreSQL
+                        sb.Append(" WHERE " + sprDesc.PrimaryKeyField.ToUpper() + " = @KEY_" + sprDesc.PrimaryKeyField);
+                        cmd.Parameters.Add("KEY_" + sprDesc.PrimaryKeyField, (object)selectedRowNumber);
 
                         cmd.Connection = conn;
                         cmd.CommandText = sb.ToString();

@@ -957,26 +957,26 @@ namespace Tests.ZvitServerData
             Assert.Equal("ДПІ у Печерському районі", spr.GetRecordDirect("HBTAXINSP", "NUM", "2650").Rows[0]["NAME"]);
         }
 
-        /// <summary>A tax inspection changed and deleted on Firebird, as the books' list (UCRefBookList) does it: by the book's key NUM (the book has no CODE).</summary>
+        /// <summary>A tax inspection changed (its typed code too, as on PostgreSQL) and deleted on Firebird, as the books' list (UCRefBookList) does it: by the book's key NUM (the book has no CODE).</summary>
         [Fact]
         public void TaxInspectionIsChangedAndDeletedByItsCode()
         {
             var db = Create<IZvData>("ZvDataMgr");
             using (DbConnection con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM HBTAXINSP WHERE NUM = '2651'");
+                db.Execute(con, "DELETE FROM HBTAXINSP WHERE NUM IN ('2651', '26517')");
                 db.Execute(con, "INSERT INTO HBTAXINSP (NUM, NAME) VALUES ('2651', 'ДПІ')");
             }
             var insps = new DataTable("HBTAXINSP");
             insps.Columns.Add("NUM", typeof(string));
             insps.Columns.Add("NAME", typeof(string));
-            insps.Rows.Add("2651", "ДПІ у Шевченківському районі");
+            insps.Rows.Add("26517", "ДПІ у Шевченківському районі");
             var spr = Create<IZvitSprData>("ZvitSprDataManager");
             ZvitSprDesc desc = new global::ZvitPublishedObjects.Server.RefBook().GetZvitSprConfigById(8);
-            Assert.Equal(2651L, spr.UpdateRow(0, "2651", desc, insps));
-            Assert.Equal("ДПІ у Шевченківському районі", spr.GetRecordDirect("HBTAXINSP", "NUM", "2651").Rows[0]["NAME"]);
-            spr.DeleteRow(0, "2651", desc);
-            Assert.Null(spr.GetRecordDirect("HBTAXINSP", "NUM", "2651"));
+            Assert.Equal(26517L, spr.UpdateRow(0, "2651", desc, insps));
+            Assert.Equal("ДПІ у Шевченківському районі", spr.GetRecordDirect("HBTAXINSP", "NUM", "26517").Rows[0]["NAME"]);
+            spr.DeleteRow(0, "26517", desc);
+            Assert.Null(spr.GetRecordDirect("HBTAXINSP", "NUM", "26517"));
         }
     }
 }
