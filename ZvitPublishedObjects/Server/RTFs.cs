@@ -439,21 +439,10 @@ namespace ZvitPublishedObjects.Server
 				prms.Add("c" + i);
 				prms.Add(cardCodes[i]);
 			}
-			var rows = new DataTable();
-			DB.FillTableNC(rows, "SELECT C.CODE, NULLIF(C.IDPARENT, 0) AS IDPARENT, C.DOCNAME, C.GRPID, C.NOTATION, C.IDORG, C.STATUS, C.SENDSTT,"
+			return TypedRows.Fill(new ZvitData.RTFDocDS.RDLINKSRSTDataTable(), "SELECT C.CODE, NULLIF(C.IDPARENT, 0) AS IDPARENT, C.DOCNAME, C.GRPID, C.NOTATION, C.IDORG, C.STATUS, C.SENDSTT,"
 				+ " R.NUM AS DOCNUM, R.DOCDATE, R.DOGNUM, R.DOCSUM, R.ROUTE, R.SDOCTYPE, R.CHARCODE FROM CARD C LEFT JOIN RDCARD R ON R.CARDCODE = C.CODE"
 				+ " WHERE EXISTS (SELECT 1 FROM CARD S WHERE S.CODE IN (" + string.Join(", ", names) + ")"
 				+ " AND COALESCE(NULLIF(S.IDPARENT, 0), S.CODE) IN (C.CODE, C.IDPARENT)) ORDER BY C.CODE", prms.ToArray());
-			DB.TabColsToUpper(rows);
-			var result = new ZvitData.RTFDocDS.RDLINKSRSTDataTable();
-			foreach (DataRow row in rows.Rows)
-			{
-				var linked = result.NewRDLINKSRSTRow();
-				foreach (DataColumn col in rows.Columns)
-					linked[col.ColumnName] = row[col];
-				result.AddRDLINKSRSTRow(linked);
-			}
-			return result;
 		}
 		/// <summary>
 		/// The primary document's card as the RTF view reads and writes it (RTFTmplDS.RDCARD: the RDCARD row with CARD's
