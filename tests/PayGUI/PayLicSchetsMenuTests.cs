@@ -1,6 +1,10 @@
 using System.Linq;
+using System.Windows.Forms;
 using ezvit;
+using MELVILIA.Config;
+using MELVILIA.Config.ClassConfig;
 using PayGUI.PayLicSchet;
+using PayGUI.Wizards;
 using PayInterface;
 using Tests.Station;
 using Xunit;
@@ -8,38 +12,68 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
+using ZvitShared.Helpers;
 
 namespace Tests.PayGUI
 {
     /// <summary>
-    /// Зарплата → Кадрові дані (mnuZrpLicSchets), past the licence check: the personal accounts' register asks the server
-    /// for the firm's payroll parameters and, when the server has none for it, opens no tab.
+    /// Зарплата → Кадрові дані (mnuZrpLicSchets), past the licence check, over the server's payroll objects on the test
+    /// database: a firm with no payroll parameters gets the set-up wizard first, and without it no register opens.
     /// </summary>
     public class PayLicSchetsMenuTests
     {
+        private const long Firm = 920000476;
+
+        /// <summary>The wizard closed unfinished: no tab opens and the firm stays without payroll parameters.</summary>
         [Fact]
-        public void WithoutTheFirmsPayrollParametersNoRegisterOpens()
+        public void AFirmWhoseSetUpWizardIsClosedUnfinishedOpensNoRegister()
         {
-            var asked = new System.Collections.Generic.List<string>();
-            using (var services = new FakeServices())
+            System.Transactions.Transaction.Current = null;
+            IDMFEnvironment saved = MELVILIAEnvironment.CurrEnvironment;
+            Ctx ctx = Globals.Ctx;
+            var server = new PayRegistersMenuTests.ServerObjects();
+            bool shown = false;
+            var close = new Timer { Interval = 200 };
+            close.Tick += (s, e) =>
             {
-                services.Add<IOrg>((method, args) =>
+                foreach (Form wizard in Application.OpenForms.OfType<WizardInit>().ToList())
                 {
-                    var orgs = new OrgDS();
-                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                    return orgs;
-                });
-                services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
-                services.Add<IZrpInit>((method, args) => { asked.Add(method + " " + args[0]); return true; });
-                services.Add<IPayEnvr>((method, args) => { asked.Add(method + " " + args[0]); return null; });
+                    shown = true;
+                    wizard.Close();
+                }
+            };
+            try
+            {
+                using (var fakes = new FakeServices())
+                {
+                    fakes.Add<IOrg>((method, args) =>
+                    {
+                        var orgs = new OrgDS();
+                        orgs.OrgShortList.AddOrgShortListRow(0, Firm, "", "12345678", "First Ltd", "First");
+                        return orgs;
+                    });
+                    fakes.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
+                    server.Objects[typeof(IOrg)] = fakes.GetObject(typeof(IOrg));
+                    server.Objects[typeof(IProtect)] = fakes.GetObject(typeof(IProtect));
+                }
+                MELVILIAEnvironment.CurrEnvironment = server.Environment;
+                Globals.Ctx = new CtxDetached { IdUser = Firm, FirmCode = Firm };
 
                 using (var main = new FormMain())
                 {
+                    close.Start();
                     // What mnuZrpLicSchets' handler runs once CanRunModule allows Zrp.
                     PayLicSchets.Run(main);
+                    Assert.True(shown);
                     Assert.Empty(Globals.MainWindow.TabUserControls.OfType<PayLicSchets>());
-                    Assert.Equal(new[] { "ExistFirm 11", "GetParams 11" }, asked);
                 }
+                Assert.False(MELVILIAEnvironment.GetObject<IZrpInit>().ExistFirm(Firm));
+            }
+            finally
+            {
+                close.Dispose();
+                Globals.Ctx = ctx;
+                MELVILIAEnvironment.CurrEnvironment = saved;
             }
         }
     }
