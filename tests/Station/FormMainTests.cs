@@ -57,6 +57,7 @@ namespace Tests.Station
                     // A tool click reaches the current view's method named after the tool's key.
                     var view = new ToolView();
                     main.LinkControl(view);
+                    Assert.Equal("Інструменти", view.Parent.Text); // the tab is titled with the view's caption
                     main.GetButtonToolByName("add").PerformClick();
                     Assert.Equal("add", view.Executed);
 
@@ -97,6 +98,7 @@ namespace Tests.Station
         private class ToolView : System.Windows.Forms.UserControl
         {
             public string Executed;
+            public string Caption { get { return "Інструменти"; } }
 
             private void add_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
             {
