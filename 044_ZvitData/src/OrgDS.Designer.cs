@@ -6220,6 +6220,12 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnORG = new global::System.Data.DataColumn("ORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnORG);
+                // The account's editor (FormOrgBnkEdit) binds its type and currency with their books' names and the bank's code.
+                base.Columns.Add("ACCTYPE", typeof(int));
+                base.Columns.Add("CURRENCY", typeof(int));
+                base.Columns.Add("ACCTYPENAME", typeof(string));
+                base.Columns.Add("CURRNAME", typeof(string));
+                base.Columns.Add("IKOD", typeof(string));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
