@@ -284,6 +284,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // a click on the row the view already shows as current (its first row, when shown) activates it too
+            if (ViewRow(e.RowIndex) != lastActiveRow) OnViewCurrentCellChanged(sender, e);
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
         }
