@@ -49,10 +49,10 @@ namespace ZvitDocFlowServer.Rst
             // the last branch added.
             string xLimConditions = null;
 
-            // Oracle subtracts timestamps as an interval, so the zero and the hour limit must be
-            // intervals there. The other engines compare against a plain number.
-            string daysZeroConst = DB.DbKind == RDBMS.Oracle ? "NUMTODSINTERVAL( 0, 'DAY' )" : " 0 ";
-            string hoursExpLimConst = DB.DbKind == RDBMS.Oracle ? "NUMTODSINTERVAL( :ExpLTE, 'HOUR' )" : " :ExpLTE ";
+            // Oracle and PostgreSQL subtract timestamps as an interval, so the zero and the hour limit
+            // must be intervals there. The other engines compare against a plain number.
+            string daysZeroConst = DB.DbKind == RDBMS.Oracle ? "NUMTODSINTERVAL( 0, 'DAY' )" : DB.DbKind == RDBMS.PostgreSQL ? " INTERVAL '0 day' " : " 0 ";
+            string hoursExpLimConst = DB.DbKind == RDBMS.Oracle ? "NUMTODSINTERVAL( :ExpLTE, 'HOUR' )" : DB.DbKind == RDBMS.PostgreSQL ? " :ExpLTE * INTERVAL '1 hour' " : " :ExpLTE ";
 
             bool haveXLimits = false;
             // Starts at -1. GetFilterConditions raises it through ref, and ClearPartnerData runs
@@ -593,7 +593,7 @@ namespace ZvitDocFlowServer.Rst
                         DB.AddParamValue( dbCmd, "ExpLTE", rstParams.ExpiredNoLongerThan.Value );
 
                     if (rstParams.RIStatus.HasValue && xLimConditions != null)
-                        DB.AddParamValue(dbCmd, "ISLIMITEXC", rstParams.RIStatus.Value == -1 );
+                        DB.AddParamValue(dbCmd, "ISLIMITEXC", rstParams.RIStatus.Value == -1 ? 1 : 0 );
 
                     // Bound only when the text uses it. The comparison uses the server's local
                     // time.

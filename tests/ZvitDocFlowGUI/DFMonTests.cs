@@ -7,73 +7,65 @@ using Infragistics.Win.UltraWinTree;
 using Tests.Station;
 using Xunit;
 using ZvitClientInterface.Client;
-using ZvitData;
-using ZvitData.V2;
 using ZvitDocFlowGUI.Rst;
-using ZvitDocFlowInterface;
 using ZvitDocFlowInterface.Rst;
-using ZvitInterface;
-using ZvitInterface.ExeCryptor;
 using ZvitShared.Helpers;
 
 namespace Tests.ZvitDocFlowGUI
 {
-    /// <summary>The documents' states monitor: the operations' tree from the server's counts, the grid from the node picked.</summary>
+    /// <summary>
+    /// The documents' states monitor (Монітор статусів документів) over the server's objects on the PostgreSQL database
+    /// (IDFDocs, IDFDocParams): the operations' tree from the counts of the documents in the exchange, the grid from the
+    /// node picked.
+    /// </summary>
     public class DFMonTests
     {
+        // Codes of this test's rows (the organisation, its cards, the exchange's state and the document kinds), far above
+        // what the sequences hand out.
+        private const long Org = 920000561, Card = 920000562;
+        private const int State = 920000561, Act = 31001, Bill = 31002, Xchg = 31001;
+
         [Fact]
         public void TheMonitorListsTheDocumentsOfTheOperationPicked()
         {
+            Clean();
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO RISTT (CODE, NAME, SORTORDER) VALUES (@state, 'Очікує підпису', 1)", "state", State);
+            global::ZvData.DB.ExecuteNC("INSERT INTO RISTTORG (IDORG, SENDSTT, SDOCTYPE, RISTTCODE) VALUES (@org, 0, -1, @state)", "org", Org, "state", State);
+            global::ZvData.DB.ExecuteNC("INSERT INTO RDXCHGROUTES (CODE, NAME) VALUES (@xchg, 'Партнер')", "xchg", Xchg);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSDOC (CODE, NAME) VALUES (@act, 'Акт'), (@bill, 'Рахунок')", "act", Act, "bill", Bill);
+            // a day's limit of the outgoing acts and bills
+            global::ZvData.DB.ExecuteNC("INSERT INTO RDDOCXCHGLIM (IDORG, SDOCTYPE, XCHGCODE, HASLIMIT, TIMELIMIT) VALUES (@org, @act, @xchg, 1, 24), (@org, @bill, @xchg, 1, 24)",
+                "org", Org, "act", Act, "bill", Bill, "xchg", Xchg);
+            // two outgoing acts and a bill in the exchange with the partner, entered now
+            foreach (var (card, type, num) in new[] { (Card, Act, "А-1"), (Card + 1, Act, "А-2"), (Card + 2, Bill, "Р-1") })
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, @num)",
+                    "card", card, "org", Org, "date", DateTime.Today, "num", num);
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, PARTCODE, CHARCODE, DOCDATE, NUM) VALUES (@card, @org, 2, @type, 7, 'AKT', @date, @num)",
+                    "card", card, "org", Org, "type", type, "date", DateTime.Today, "num", num);
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDINPROC (CARDCODE, IDORG, ISCARD, XCHGCODE, POINTENTERED) VALUES (@card, @org, 0, @xchg, @now)",
+                    "card", card, "org", Org, "xchg", Xchg, "now", DateTime.Now);
+            }
             Ctx ctx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
             try
             {
-                using (var services = new FakeServices())
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
-                    services.Add<IOrg>((method, args) =>
-                    {
-                        var orgs = new OrgDS();
-                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                        return orgs;
-                    });
-                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
-                        : method.StartsWith("CanProcess") ? KeyChkResult.ErrKeyAbsent : (object)false);
-                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection() : null);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable() : null);
-                    services.Add<global::ZvitInterface.DocFlow.IDFDocParams>((method, args) => new Dictionary<int, string> { { 0, "Підписано" } });
-                    var asked = new List<DFDocMonRstParams>();
+                    var server = Activator.CreateInstance(Type.GetType("ZvitDocFlowServer.Rst.DFDocsMgr, ZvitDocFlowServer"), true);
                     services.Add<IDFDocs>((method, args) =>
                     {
-                        if (method == "GetMonOpers")
-                        {
-                            var ops = new DFDocsDS.MONOPERSDataTable();
-                            ops.AddMONOPERSRow(2, "Акт", 0, 2, 10100, 1, "Партнер");
-                            ops.AddMONOPERSRow(1, "Рахунок", 0, 2, 10200, 1, "Партнер");
-                            return ops;
-                        }
-                        if (method != "GetMonGalsaRix")
-                            return null;
-                        var p = (DFDocMonRstParams)args[0];
-                        asked.Add(p);
-                        var rows = new DFDocsDS.GALSARIXDataTable();
-                        foreach (var (code, type, num) in new[] { (801L, 10100, "А-1"), (802L, 10100, "А-2"), (803L, 10200, "Р-1") })
-                            if (p.SDocType == null || p.SDocType == type)
-                            {
-                                var r = rows.NewGALSARIXRow();
-                                r.CODE = code;
-                                r.SDOCTYPE = type;
-                                r.DOCNUM = num;
-                                r.DOCNAME = num;
-                                r.ROUTE = 2;
-                                r.ISCARD = 1;
-                                rows.AddGALSARIXRow(r);
-                            }
-                        return rows;
+                        try { return typeof(IDFDocs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
                     });
 
                     using (var main = new FormMain())
                     {
                         main.Show();
+                        // the organisation chosen as the current one (the main window takes the first of the server's list)
+                        Globals.LoadOrgParams(Org);
                         // What mnuDFMon's handler runs once CanRunModule allows DocFlow.
                         UCDFMon.Run();
                         var mon = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFMon>());
@@ -84,8 +76,7 @@ namespace Tests.ZvitDocFlowGUI
 
                         // the user's pick: the acts of the exchange only
                         tree.ActiveNode = acts;
-                        Assert.Equal(10100, asked.Last().SDocType);
-                        Assert.Equal(new[] { "А-1", "А-2" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+                        Assert.Equal(new[] { "А-1", "А-2" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).OrderBy(n => n).ToArray());
                         mon.Dispose();
                     }
                 }
@@ -93,7 +84,23 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
+                Clean();
             }
+        }
+
+        // This test's rows out (the shared books' too: other tests' registers read the kinds' book)
+        private static void Clean()
+        {
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDDOCXCHGLIM WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM RISTTORG WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM RISTT WHERE CODE = @state", "state", State);
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDXCHGROUTES WHERE CODE = @xchg", "xchg", Xchg);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSDOC WHERE CODE IN (@act, @bill)", "act", Act, "bill", Bill);
         }
     }
 }
