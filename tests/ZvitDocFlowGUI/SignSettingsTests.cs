@@ -11,41 +11,41 @@ using ZvitDocFlowGUI.SignSettings;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
-using Tests.ZvitCorpGUI;
 
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
-    /// The signing settings of the firm's documents: the rules come from the server; a rule renamed is saved with its
-    /// route and steps as they were shown.
+    /// The signing settings of the firm's documents (Налаштування підписання) over the server's objects on the PostgreSQL
+    /// database (IRTFSignSettings, ISignSettings): the firm's rule in the database is listed; renamed and saved, it is kept
+    /// under the new name with its route and steps as they were.
     /// </summary>
     public class SignSettingsTests
     {
+        // Codes of this test's rows, far above what the sequences hand out.
+        private const long Org = 920000571, Rule = 920000572;
+
         [Fact]
         public void ARenamedRuleIsSavedWithItsRouteAndSteps()
         {
-            var saved = new List<HBSignsMatrix>();
-            var head = new List<HBSignsMatrix> { new HBSignsMatrix { Code = 5, Name = "Вихідні", Priority = 1, Org = 1, Route = RTFDocRoute.dsrOut } };
-            var step = new HBOrgSignsMatrix { Code = 7, MatrixCode = 5, SignerCode = (int)DocSignState.Director, Signers = new List<HBSignsDrfoMatrix>() };
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBORGSIGNSMATRIX WHERE MATRIXCODE IN (SELECT CODE FROM HBSIGNSMATRIX WHERE ORG = @org)", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSIGNSMATRIX WHERE ORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSIGNSMATRIX (CODE, ORG, NAME, PRIORITY, ROUTE, USEAUTO, AUTOSIGN, AUTOVISA) VALUES (@rule, @org, 'Вихідні', 1, @route, 0, 0, 0)",
+                "rule", Rule, "org", Org, "route", (int)RTFDocRoute.dsrOut);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBORGSIGNSMATRIX (CODE, MATRIXCODE, SIGNERCODE) VALUES (@rule + 1, @rule, @signer)",
+                "rule", Rule, "signer", (int)DocSignState.Director);
             Ctx oldCtx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
             try
             {
-                using (new ServedObjects()
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
-                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => null)
-                    .Serve<IRTFSignSettings>("GetSettingsHead", a => head)
-                    .Serve<IRTFSignSettings>("GetSettingsDetails", a => new HBSignsMatrix
-                    {
-                        Code = 5, Signs = new List<HBOrgSignsMatrix> { step }, Responsibles = new List<HBMatrixPerson>(),
-                        Conditions = new List<MatrixCondition> { new MatrixCondition { Code = RTFSSConditionType.csSum } }
-                    })
-                    .Serve<IRTFSignSettings>("SaveSettings", a => { saved.Add((HBSignsMatrix)a[0]); return new List<Tuple<int, int>>(); })
-                    .Serve<ISignSettings>("GetSignerDefNames", a => new Dictionary<DocSignState, string> { { DocSignState.Director, "Директор" } })
-                    .Serve<IJournalEvents>("CurrentEvent", a => null))
+                using (Tests.EvreTix.OrgWizardTests.ServerObjects())
                 using (var main = new FormMain())
                 {
                     main.Show();
+                    // the organisation chosen as the current one (the main window takes the first of the server's list)
+                    Globals.LoadOrgParams(Org);
                     // What the menu item mnuSignSettings runs once CanRunModule allows DocFlow.
                     UCPDocSignSettings.Run();
                     var settings = Assert.IsType<UCPDocSignSettings>(Assert.Single(main.TabUserControls));
@@ -59,16 +59,17 @@ namespace Tests.ZvitDocFlowGUI
                     name.Value = "Вихідні (директор)";
                     typeof(UCPDocSignSettings).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(settings, new object[] { null });
-
-                    HBSignsMatrix rule = Assert.Single(saved);
-                    Assert.Equal("Вихідні (директор)", rule.Name);
-                    Assert.Equal(RTFDocRoute.dsrOut, rule.Route);
-                    Assert.Same(step, Assert.Single(rule.Signs));
                 }
+                HBSignsMatrix rule = new global::ZvitPublishedObjects.Server.RTFSignSettings().GetSettingsDetails(Org, null, 0, (int)Rule);
+                Assert.Equal("Вихідні (директор)", rule.Name);
+                Assert.Equal(RTFDocRoute.dsrOut, rule.Route);
+                Assert.Equal((int)DocSignState.Director, Assert.Single(rule.Signs).SignerCode);
             }
             finally
             {
                 Globals.Ctx = oldCtx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
             }
         }
 
