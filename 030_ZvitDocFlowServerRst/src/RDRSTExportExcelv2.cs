@@ -420,7 +420,8 @@ namespace ZvitDocFlowServer.Rst
 
                 for (int i = 0; i < _RstParams.WrappedReader.DataReader.FieldCount; i++)
                 {
-                    string ss = _RstParams.WrappedReader.DataReader.GetName(i);
+                    // PostgreSQL names the reader's fields in lower case; the columns are named in upper case.
+                    string ss = _RstParams.WrappedReader.DataReader.GetName(i).ToUpperInvariant();
                     if (ss == "SENDDPA")
                     {
                         iSendDpa = i;

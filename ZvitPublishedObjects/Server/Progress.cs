@@ -8,8 +8,8 @@ namespace ZvitPublishedObjects.Server
 	/// <summary>
 	/// The progress of the server's long operations (kept by id until the client drops it) and the server's temporary
 	/// files that the client reads by id (files of the server's temporary folder named by the id, as
-	/// IArchive.ExportDocument writes them). The members the client's archive manager and exports do not call throw
-	/// NotImplementedException.
+	/// IArchive.ExportDocument and the registers' Excel exports write them). The members the client's archive manager
+	/// and exports do not call throw NotImplementedException.
 	/// </summary>
 	public class Progress : MarshalByRefObject, IProgress
 	{
@@ -68,9 +68,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>A new, empty temporary file of the server, by its id.</summary>
 		public Guid GetTmpFileId()
 		{
-			throw new NotImplementedException();
+			Guid id = Guid.NewGuid();
+			File.WriteAllBytes(TempFile(id), new byte[0]);
+			return id;
 		}
 
 		public FileStream GetTmpFileStream()
@@ -83,14 +86,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		// Each read opens the file anew, at its beginning: no position is kept to move.
 		public void SeekToBegin(Guid fileId)
 		{
-			throw new NotImplementedException();
 		}
 
+		/// <summary>Appends the buffer's first bytesRead bytes (the whole buffer where none are counted) to the file.</summary>
 		public void WriteBufferToTempFile(Guid fileStreamID, byte[] buffer, int bytesRead = default)
 		{
-			throw new NotImplementedException();
+			using (var file = new FileStream(TempFile(fileStreamID), FileMode.Append, FileAccess.Write))
+				file.Write(buffer, 0, bytesRead == 0 ? buffer.Length : bytesRead);
 		}
 	}
 }

@@ -24,14 +24,12 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
-    /// The document flow register (UCDFDocsRst, a V2 register over UCRstBase): past the licence check, it lists the
-    /// documents the server gives for the register's type (DF); its request of paper copies asks only for those not asked yet.
+    /// The document flow register (UCDFDocsRst, a V2 register over UCRstBase): past the licence check, through the server's
+    /// objects on the PostgreSQL database, it lists the organisation's documents of this month under the register's type
+    /// (DF) and exports them to Excel; its request of paper copies asks only for those not asked yet.
     /// </summary>
     public class DFDocsRstTests
     {
-        // The export's ask of the server: the file's name, the register's parameters and the columns' headers.
-        private static (string file, DFDocSeekRstParams seek, List<RstColumnHeader> headers) _Exported;
-
         [Fact]
         public void TheRegisterOpensWithTheServersDocuments()
         {
@@ -44,9 +42,9 @@ namespace Tests.ZvitDocFlowGUI
         }
 
         /// <summary>
-        /// The export to Excel (the register's tool exportExcel): the file chosen in the save dialog is asked of the server
-        /// with the register's parameters and its shown columns, the server's temporary file is written to it, and the
-        /// user is told the export is done.
+        /// The export to Excel (the register's tool exportExcel): the server's workbook of the register's rows (its
+        /// temporary file, IProgress) is written under the file chosen in the save dialog, and the user is told the export
+        /// is done.
         /// </summary>
         [Fact]
         public void TheExportWritesTheServersFileUnderTheChosenName()
@@ -54,107 +52,90 @@ namespace Tests.ZvitDocFlowGUI
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dfdocs-export-" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
             string file = System.IO.Path.Combine(folder, "rst.xlsx");
-            // the save dialog answered with the file, then the box that tells the export is done
+            // the save dialog answered with the file
             Timer answer = global::Tests.EvreTix.MailBoxTests.FileDialogAnswer("Save", name => file);
-            var done = new Timer { Interval = 200 };
-            bool told = false;
-            done.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                done.Stop();
-                told = true;
-                box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            _Exported = default;
+            _Boxes.Clear();
             try
             {
                 Opened(prms => { }, (rst, grid) =>
                 {
                     answer.Start();
-                    done.Start();
                     // what the main window's tool click runs: the view's <key>_Execute
                     typeof(UCDFDocsRst).GetMethod("exportExcel_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rst, new object[] { new ButtonTool("exportExcel") });
                 });
-                Assert.Equal(file, _Exported.file);
-                Assert.Equal(GalsaRixTypes.DF, _Exported.seek.RstType);
-                Assert.Contains("DOCNUM", _Exported.headers.SelectMany(h => h.NestedColums).Select(c => c.FieldName));
-                Assert.Equal(new byte[] { 0x50, 0x4B, 3, 4 }, System.IO.File.ReadAllBytes(file));
-                Assert.True(told);
+                Assert.Contains(_Boxes, b => b.Contains("Експорт в Excel завершено успішно"));
+                // the workbook (a zip of its parts) holds the listed document's number
+                using (var book = new System.IO.Compression.ZipArchive(System.IO.File.OpenRead(file)))
+                using (var strings = new System.IO.StreamReader(book.GetEntry("xl/sharedStrings.xml").Open()))
+                    Assert.Contains("РН-12", strings.ReadToEnd());
             }
             finally
             {
                 answer.Dispose();
-                done.Dispose();
                 System.IO.Directory.Delete(folder, true);
             }
         }
 
+        private const long Org = 920000551, Card = 920000552;
+
+        // The texts of the message boxes the register showed.
+        private static readonly List<string> _Boxes = new List<string>();
+
+        /// <summary>
+        /// The register opened over the server's objects on the PostgreSQL database (DFDocsMgrV2 and the published
+        /// objects), the organisation's received invoice of today in the database (a card of no form: the forms' templates
+        /// come only from the maker's updates, so its properties cannot be opened and the register asks to refresh); the
+        /// message box is kept and answered OK.
+        /// </summary>
         private static void Opened(Action<DFDocSeekRstParams> asked, Action<UCDFDocsRst, UltraGrid> check)
         {
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, 'Рахунок-накладна')",
+                "card", Card, "org", Org, "date", DateTime.Today);
+            global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM) VALUES (@card, @org, 1, @sdoc, @date, 'РН-12')",
+                "card", Card, "org", Org, "sdoc", (int)SDoc.RN, "date", DateTime.Today);
             Ctx ctx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
+            // each message box shown is kept and answered OK
+            var boxes = new Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                    _Boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                box?.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
             try
             {
-                using (var services = new FakeServices())
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
-                    services.Add<IOrg>((method, args) =>
-                    {
-                        var orgs = new OrgDS();
-                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                        return orgs;
-                    });
-                    // the licence stand-in: every module refused
-                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
-                    services.Add<IReps>(OrDefault<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
-                        : method == "GetMinCardJournal" ? new DocJournalDS.CARDJOURNALOPERDataTable() : null));
-                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
-                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
-                    services.Add<ISignSettings>((method, args) => null);
-                    services.Add<INakl>(OrDefault<INakl>((method, args) => null));
-                    services.Add<IStartupConnect>(OrDefault<IStartupConnect>((method, args) => null));
-                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
-                    services.Add<IRTFs>(OrDefault<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null));
-                    services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? true : (object)null);
-                    services.Add<IProgress>((method, args) => method == "ReadTempFileStream" ? new byte[] { 0x50, 0x4B, 3, 4 } : null);
+                    services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
+                    // the kinds' book as a fresh database has it, empty: other tests' kinds have no NUM (the schema's book
+                    // has none), which the register's kinds list reads for a kind of no short name; its load then throws
+                    // while Mono's TabControl shows the new tab, and the tab's adding fails ('ControlCollection does not
+                    // have that many controls') in the whole suite only
+                    var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
+                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable()
+                        : typeof(IRTFTmpl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(tmpl, args));
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     services.Add<IDFDocsV2>((method, args) =>
                     {
-                        var prms = (DFDocSeekRstParams)args[0];
-                        // the sums the register asks apart: none
-                        if (method == "GetGalsaRix3")
-                            return ((DataTable)null, prms);
-                        if (method == "GetRstExportedXLS")
-                        {
-                            _Exported = ((string)args[4], prms, (List<RstColumnHeader>)args[1]);
-                            return Guid.NewGuid();
-                        }
-                        asked(prms);
-                        var ds = new DFDocsDS();
-                        DFDocsDS.GALSARIXRow row = ds.GALSARIX.NewGALSARIXRow();
-                        row.CODE = 601;
-                        row.DOCNUM = "РН-12";
-                        row.DOCDATE = new DateTime(2024, 4, 2);
-                        row.SENDSTT = (int)DocSendStt.NotSend;
-                        row.SDOCTYPE = (int)SDoc.RN;
-                        row.ROUTE = 0;
-                        row.IDORG = 11;
-                        row.ROUTEEND = 0;
-                        row.PROCSPEC = 0;
-                        row.ISCARD = 1;
-                        row.ISARCHIVE = 0;
-                        // a received document (its tax office and partner states given): no sending asked of it
-                        row.SENDDPA = 0;
-                        row.SENDPERSON = 0;
-                        row.INTRASH = 0;
-                        row.READONLYTMPL = 0;
-                        ds.GALSARIX.AddGALSARIXRow(row);
-                        return (Serializer2.DataTableCustomFormatter.Serialize(ds.GALSARIX.Copy(), true), prms);
+                        if (args.Length > 0 && args[0] is DFDocSeekRstParams)
+                            asked((DFDocSeekRstParams)args[0]);
+                        try { return typeof(IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (TargetInvocationException e) { throw e.InnerException; }
                     });
 
                     using (var main = new FormMain())
                     {
                         main.Show();
+                        // the organisation chosen as the current one (the main window takes the first of the server's list)
+                        Globals.LoadOrgParams(Org);
+                        boxes.Start();
                         // What mnuDFDocsRst's handler runs once CanRunModule allows DocFlowRst.
                         UCDFDocsRst.Run();
                         using (var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRst>()))
@@ -168,45 +149,39 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
+                boxes.Dispose();
             }
         }
 
+        /// <summary>
+        /// The request of paper copies (PrintQuerySender) over the server's IRTFs: of the documents not asked yet, waiting
+        /// and delivered, the delivered one keeps its state, the others are marked sent (RDCARD.PRNQRYSTT).
+        /// </summary>
         [Fact]
         public void ThePaperCopiesAreAskedOnlyOfTheDocumentsNotAskedYet()
         {
-            var states = new Dictionary<long, PrnQryStt> { { 1, PrnQryStt.Unknown }, { 2, PrnQryStt.Delivered }, { 3, PrnQryStt.Waiting } };
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE CARDCODE BETWEEN @card + 1 AND @card + 3", "card", Card);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE CODE BETWEEN @card + 1 AND @card + 3", "card", Card);
+            foreach (var (code, state) in new[] { (Card + 1, (object)DBNull.Value), (Card + 2, PrnQryStt.Delivered), (Card + 3, PrnQryStt.Waiting) })
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS) VALUES (@card, @org, 0, 0)", "card", code, "org", Org);
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, PRNQRYSTT) VALUES (@card, @stt)", "card", code, "stt", state is PrnQryStt ? (object)(int)(PrnQryStt)state : state);
+            }
             var host = global::ZvitShared.GUIDispatchers.MsgBox.Host;
             global::ZvitShared.GUIDispatchers.MsgBox.Host = (text, caption, buttons, icon) => DialogResult.OK;
             try
             {
-                using (var services = new FakeServices())
-                {
-                    services.Add<IRTFs>((method, args) =>
-                    {
-                        if (method == "GetDocPrnStt")
-                            return states[(long)args[0]];
-                        if (method == "SaveDocPrnStt")
-                            states[(long)args[0]] = (PrnQryStt)args[1];
-                        return null;
-                    });
-                    new PrintQuerySender(new CtxDetached(), new List<long> { 1, 2 }, new List<long> { 3 }).SendQuery(false);
-                }
+                using (Tests.EvreTix.OrgWizardTests.ServerObjects())
+                    new PrintQuerySender(new CtxDetached(), new List<long> { Card + 1, Card + 2 }, new List<long> { Card + 3 }).SendQuery(false);
             }
             finally
             {
                 global::ZvitShared.GUIDispatchers.MsgBox.Host = host;
             }
-            Assert.Equal(new[] { PrnQryStt.Sent, PrnQryStt.Delivered, PrnQryStt.Sent }, states.Values.ToArray());
-        }
-
-        // The server's answer, or the empty value of the method's type (false, 0) where the test gives none.
-        private static Func<string, object[], object> OrDefault<T>(Func<string, object[], object> answer)
-        {
-            return (method, args) =>
-            {
-                Type type = typeof(T).GetMethods().First(m => m.Name == method).ReturnType;
-                return answer(method, args) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
-            };
+            var rtfs = new global::ZvitPublishedObjects.Server.RTFs();
+            Assert.Equal(new[] { PrnQryStt.Sent, PrnQryStt.Delivered, PrnQryStt.Sent }, new[] { Card + 1, Card + 2, Card + 3 }.Select(rtfs.GetDocPrnStt).ToArray());
         }
     }
 }
