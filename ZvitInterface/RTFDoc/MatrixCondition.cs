@@ -5,7 +5,7 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class MatrixCondition
 	{
-		public RTFSSConditionType Code;
-		public string Value;
+		public RTFSSConditionType Code { get; set; }
+		public string Value { get; set; }
 	}
 }

@@ -16,8 +16,8 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The signing settings of the firm's documents (Налаштування підписання) over the server's objects on the PostgreSQL
-    /// database (IRTFSignSettings, ISignSettings): the firm's rule in the database is listed; renamed and saved, it is kept
-    /// under the new name with its route and steps as they were.
+    /// database (IRTFSignSettings, ISignSettings): the firm's rule in the database is listed under its name; renamed and
+    /// saved, it is kept under the new name with its route and steps as they were.
     /// </summary>
     public class SignSettingsTests
     {
@@ -53,6 +53,7 @@ namespace Tests.ZvitDocFlowGUI
                     // The user picks the rule in the list.
                     var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
                     rules.ActiveRow = rules.Rows[0];
+                    Assert.Equal("Вихідні", rules.Rows[0].Cells["NAME"].Value);
 
                     var name = (UltraTextEditor)Field(settings, "edMatrixName");
                     Assert.Equal("Вихідні", name.Text);
