@@ -187,7 +187,7 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.RTFDocDS.RDGROUPDataTable GetGroups(int p1, int partCode, bool p3) { throw new NotImplementedException(); }
 
 		/// <summary>
-		/// The book of the documents' kinds (HBSDOC: code and name), without the typed table's check column: the pages
+		/// The book of the documents' kinds (HBSDOC: code, name and short name NUM), without the typed table's check column: the pages
 		/// that offer the kinds to tick add their own (UCProcIncomingSett).
 		/// </summary>
 		public ZvitData.RTFTmplDS.HBSDOCDataTable GetHBSDOCSpr()
@@ -195,7 +195,7 @@ namespace ZvitPublishedObjects.Server
 			var kinds = new ZvitData.RTFTmplDS.HBSDOCDataTable();
 			kinds.Columns.Remove(kinds.CHECKEDColumn);
 			using (DbConnection con = DB.NewConnect())
-				DB.FillTable(con, kinds, "SELECT CODE, NAME FROM HBSDOC ORDER BY CODE");
+				DB.FillTable(con, kinds, "SELECT CODE, NAME, NUM FROM HBSDOC ORDER BY CODE");
 			return kinds;
 		}
 

@@ -1031,7 +1031,8 @@ CREATE TABLE ADDRBOOK (
 -- The kinds of primary documents (RDCARD.SDOCTYPE) and the names of the cards' sending states (CARD.SENDSTT).
 CREATE TABLE HBSDOC (
   CODE integer PRIMARY KEY,
-  NAME varchar
+  NAME varchar,
+  NUM varchar(50)
 );
 
 CREATE TABLE CARDSENDSTT (

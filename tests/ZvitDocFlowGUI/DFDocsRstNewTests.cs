@@ -39,6 +39,9 @@ namespace Tests.ZvitDocFlowGUI
             global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
             global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
             global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            // a kind of the kinds' book with no short label of the register's own: its list shows the kind's NUM
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSDOC WHERE CODE = @type", "type", (int)Card);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSDOC (CODE, NAME, NUM) VALUES (@type, 'Кошторис', 'КШТ')", "type", (int)Card);
             global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Перша', 'ТОВ Перша')", "org", Org);
             global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME, GRPID) VALUES (@card, @org, 0, 0, @date, 'Акт', 'G1')",
                 "card", Card, "org", Org, "date", DateTime.Today);
@@ -65,11 +68,6 @@ namespace Tests.ZvitDocFlowGUI
                     var nakl = new global::ZvitPublishedObjects.Server.Nakl();
                     services.Add<INakl>((method, args) => method == "GetRvsDocsRst" ? new RTFDocDS.RDLINKSRSTDataTable()
                         : typeof(INakl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(nakl, args));
-                    // the kinds' book as a fresh database has it, empty (other tests' kinds have no NUM, which the register's
-                    // kinds list reads)
-                    var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
-                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable()
-                        : typeof(IRTFTmpl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(tmpl, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     GalsaRixTypes asked = GalsaRixTypes.Undefined;
                     services.Add<IDFDocsV2>((method, args) =>
@@ -94,6 +92,8 @@ namespace Tests.ZvitDocFlowGUI
                             UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single(g => !(g.Parent is global::EvreTix.RTFDoc.UCLinkedDocs));
                             Assert.Equal(GalsaRixTypes.Reestr, asked);
                             Assert.Equal(new[] { "АКТ-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+                            Assert.Contains(rst.Controls.Find("ucOptions", true).OfType<UltraCombo>().Select(c => c.DataSource).OfType<DataTable>()
+                                .SelectMany(t => t.Rows.Cast<DataRow>()), r => (int)r["CODE"] == (int)Card && (string)r["VCODE"] == "КШТ");
                             var linked = new global::ZvitPublishedObjects.Server.RTFs().GetLinkedDocsRst(new List<long> { Card + 1 }, Globals.MainAndChildOrgCodes, 15000, 0, true);
                             Assert.Equal(new[] { "Акт", "Рахунок" }, linked.Select(r => r.DOCNAME).ToArray());
                             Assert.Equal(new[] { true, false }, linked.Select(r => r.IsIDPARENTNull()).ToArray());

@@ -33,7 +33,7 @@ namespace Tests.ZvitServerData
             {
                 db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Card);
                 db.Execute(con, "DELETE FROM HBSDOC WHERE CODE = @type", "type", DocType);
-                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", DocType);
+                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME, NUM) VALUES (@type, 'Акт', 'Акт')", "type", DocType);
                 db.Execute(con, "INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@card, @org, 0, 'Акт робіт')", "card", Card, "org", Org);
                 db.Execute(con, "INSERT INTO RDCARD (CARDCODE, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@card, 2, @type, @date, '17', 1200, '30000000', 'Будівельник')",
                     "card", Card, "type", DocType, "date", new DateTime(2026, 3, 5));

@@ -30,7 +30,7 @@ namespace Tests.EvreTix.RTFDoc
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                 db.Execute(con, "DELETE FROM HBSDOC WHERE CODE = @type", "type", DocType);
-                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", DocType);
+                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME, NUM) VALUES (@type, 'Акт', 'Акт')", "type", DocType);
                 db.Execute(con, "INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@org, @org, 0, 'Акт робіт')", "org", Org);
                 db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@org, @org, 2, @type, @date, '17', 1200, '30000000', 'Будівельник')",
                     "org", Org, "type", DocType, "date", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1).AddDays(4));
