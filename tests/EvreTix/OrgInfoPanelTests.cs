@@ -12,38 +12,36 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The panel of an organisation in the rights of a role (UCOrgInfo): loaded for the role's subsystem, it shows the
-    /// card of the organisation it is set to (CommonClass.OrgId), as the server's IOrg gives it, under its captions.
+    /// card of the organisation it is set to (CommonClass.OrgId), as the server's IOrg gives it from the PostgreSQL test
+    /// database, under its captions.
     /// </summary>
     public class OrgInfoPanelTests
     {
         [Fact]
         public void ThePanelShowsTheCardOfItsOrganisation()
         {
+            // the organisation's card
+            const long org = 920000393;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, NAME, EDRPOU, LEADFIO, CHIEFACCFIO) VALUES (@org, 'ТОВ Перша', '12345678', 'Іваненко І. І.', 'Петренко П. П.')", "org", org);
             using (var services = new FakeServices())
             {
                 long asked = 0;
+                var server = new global::ZvitPublishedObjects.Server.Org();
                 services.Add<IOrg>((method, args) =>
                 {
                     asked = (long)args[0];
-                    var ds = new OrgDS();
-                    var row = ds.ORG.NewORGRow();
-                    row.CODE = asked;
-                    row.NAME = "ТОВ Перша";
-                    row.EDRPOU = "12345678";
-                    row.LEADFIO = "Іваненко І. І.";
-                    row.CHIEFACCFIO = "Петренко П. П.";
-                    ds.ORG.AddORGRow(row);
-                    return ds;
+                    return typeof(IOrg).GetMethod(method).Invoke(server, args);
                 });
 
                 using (var form = new Form())
                 {
-                    var panel = new UCOrgInfo { OrgId = 17, Dock = DockStyle.Fill };
+                    var panel = new UCOrgInfo { OrgId = org, Dock = DockStyle.Fill };
                     form.Controls.Add(panel);
                     form.Show();
                     panel.LoadDataR(panel, SubSystems.SysRstAdm, new Role(1), SubSystemType.Org, new CtrlSerialize());
 
-                    Assert.Equal(17, asked);
+                    Assert.Equal(org, asked);
                     Assert.Equal("ТОВ Перша", panel.Controls.Find("lblNameValue", true)[0].Text);
                     Assert.Equal("12345678", panel.Controls.Find("lblEdrpouValue", true)[0].Text);
                     Assert.Equal("Іваненко І. І.", panel.Controls.Find("lblDirectorValue", true)[0].Text);
