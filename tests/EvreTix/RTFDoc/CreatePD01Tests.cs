@@ -14,7 +14,8 @@ namespace Tests.EvreTix.RTFDoc
 {
     /// <summary>
     /// A primary document from a template (PDRstUtils.CreatePD01, the dealer's licence invoice): the server is asked to
-    /// make the document of the template's code for the current firm; when it makes none, the user is told and no view opens.
+    /// make the document of the template's code for the current firm; when it makes none (the server's RTFs over the test
+    /// database, which holds no template), the user is told and no view opens.
     /// </summary>
     public class CreatePD01Tests
     {
@@ -44,13 +45,17 @@ namespace Tests.EvreTix.RTFDoc
             {
                 Globals.CurrentFirm = 7;
                 Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
                 using (var services = new FakeServices())
                 {
+                    // the server's RTFs over the PostgreSQL test database, which holds no template of the code (the templates
+                    // come only from the maker's updates)
+                    var server = new global::ZvitPublishedObjects.Server.RTFs();
                     services.Add<IRTFs>((method, args) =>
                     {
                         Assert.Equal("CreateRTFDocument", method);
                         asked = (RTFDocCrtParam)args[0];
-                        return 0L;
+                        return server.CreateRTFDocument(asked, (bool)args[1]);
                     });
 
                     PDRstUtils.CreatePD01(null, "PD010125", false);
