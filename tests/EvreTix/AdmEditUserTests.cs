@@ -1,40 +1,60 @@
 using System;
-using System.Collections.Generic;
-using System.Reflection;
 using System.Linq;
+using System.Reflection;
 using EvreTix.Adm.UserAcc;
 using Tests.ZvitCorpGUI;
 using Xunit;
-using ZvitData;
 using ZvitInterface;
 
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The user's card (EvreTix.Adm.UserAcc.FormEditUser) opened from a role: accepting it adds the user with the typed
-    /// login and name, and puts the new user into that role.
+    /// The user's card (EvreTix.Adm.UserAcc.FormEditUser) opened from a role, over the server's IManageUsersData and
+    /// IManageRolesData on the PostgreSQL test database: accepting it adds the user with the typed login and name, and
+    /// puts the new user into that role.
     /// </summary>
     public class AdmEditUserTests
     {
+        // The server's object answering every method of its interface (overloads told apart by their number of arguments).
+        private static ServedObjects ServeAll<T>(ServedObjects served, T server)
+        {
+            foreach (MethodInfo method in typeof(T).GetMethods())
+                served.Serve<T>(method.Name, a => typeof(T).GetMethods().First(m => m.Name == method.Name && m.GetParameters().Length == a.Length).Invoke(server, a));
+            return served;
+        }
+
         [Fact]
         public void AcceptAddsTheUserAndPutsItIntoTheRole()
         {
-            ManageUsersDS.IUserDataTable added = null;
-            var moved = new List<long[]>();
-            using (new ServedObjects()
-                .Serve<IManageUsersData>("GetWorkGroups", a => new ManageUsersDS.WorkgroupsDataTable())
-                .Serve<IManageUsersData>("CheckUserIsExist", a => false)
-                .Serve<IManageUsersData>("AddUser", a => { added = (ManageUsersDS.IUserDataTable)a[0]; return null; })
-                .Serve<IManageUsersData>("GetUserIdByUserLogin", a => 7L)
-                .Serve<IManageRolesData>("MoveUserToRole", a => { moved.Add(new[] { (long)a[0], (long)a[1] }); return 1; }))
-            using (var form = new FormEditUser { RoleId = 3 })
+            System.Transactions.Transaction.Current = null;
+            IManageUsersData users = new global::ZvitPublishedObjects.Server.ManageUsersData();
+            IManageRolesData roles = new global::ZvitPublishedObjects.Server.ManageRolesData();
+            long old = users.GetUserIdByUserLogin("test.card.buh");
+            if (old != 0)
+                users.DeleteUser(old);
+            old = roles.GetRoleCode("Тест картки користувача");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест картки користувача");
+            try
             {
-                form.Controls.Find("tbLogin", true).Single().Text = "buh";
-                form.Controls.Find("tbFIO", true).Single().Text = "Бухгалтер Іван";
-                typeof(FormEditUser).GetMethod("BtnAcceptClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal("buh", added.Single().name);
-                Assert.Equal("Бухгалтер Іван", added.Single().fio);
-                Assert.Equal(new[] { 7L, 3L }, moved.Single());
+                using (ServeAll(ServeAll(new ServedObjects(), users), roles))
+                using (var form = new FormEditUser { RoleId = role })
+                {
+                    form.Controls.Find("tbLogin", true).Single().Text = "test.card.buh";
+                    form.Controls.Find("tbFIO", true).Single().Text = "Бухгалтер Іван";
+                    typeof(FormEditUser).GetMethod("BtnAcceptClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                long user = users.GetUserIdByUserLogin("test.card.buh");
+                Assert.Equal("Бухгалтер Іван", Assert.Single(users.GetUserData(user)).fio);
+                Assert.True(roles.CheckIfUserIsInRole(role, user));
+            }
+            finally
+            {
+                long user = users.GetUserIdByUserLogin("test.card.buh");
+                if (user != 0)
+                    users.DeleteUser(user);
+                roles.DeleteRole(role);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -15,8 +16,8 @@ using ZvitInterface;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The persons' books (UCSharePers): it opens on the firm's staff; the group "1" shows the founders the server
-    /// keeps for the firm, their current row is handed back, and deleting it sends the deletion of that founder.
+    /// The persons' books (UCSharePers) over the server's IPersonSpr on the PostgreSQL test database: the group "1" shows the
+    /// founders the firm has, their current row is handed back, and deleting it deletes that founder.
     /// </summary>
     public class SprSharePersBookTests
     {
@@ -33,48 +34,41 @@ namespace Tests.EvreTix
             }
         }
 
+        // Codes of this test's rows, far above what the sequences hand out.
+        private const long Firm = 947000002, Founder = 947000002;
+
         [Fact]
         public void TheFoundersGroupListsTheFirmsFoundersAndDeletesTheChosenOne()
         {
+            ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @org", "org", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO HBSHARERS (CODE, IDORG, NUM, NAME) VALUES (@code, @org, '1234567890', 'Шевченко Тарас')", "code", Founder, "org", Firm);
             long firm = Globals.CurrentFirm;
             IMainWindow mainWindow = Globals.MainWindow;
-            Globals.CurrentFirm = 7;
-            var asked = new List<string>();
-            DataTable sent = null;
-            var persons = new global::ZvitData.PersonDS.PHYSPERSONSDataTable();
+            Globals.CurrentFirm = Firm;
+            var server = new global::ZvitPublishedObjects.Server.PersonSpr();
+            var served = new ServedObjects();
+            foreach (MethodInfo method in typeof(IPersonSpr).GetMethods())
+                served.Serve<IPersonSpr>(method.Name, a => typeof(IPersonSpr).GetMethods()
+                    .First(m => m.Name == method.Name && m.GetParameters().Length == a.Length).Invoke(server, a));
             try
             {
-                using (new ServedObjects()
-                    .Serve<IPersonSpr>("GetPersons", a => { asked.Add("persons " + a[0]); return persons; })
-                    .Serve<IPersonSpr>("GetShareholders", a =>
-                    {
-                        asked.Add("founders " + a[0]);
-                        var table = new DataTable("HBSHARERS");
-                        table.Columns.Add("CODE", typeof(long));
-                        table.Columns.Add("NAME", typeof(string));
-                        table.Rows.Add(5L, "Шевченко Тарас");
-                        table.AcceptChanges();
-                        return table;
-                    })
-                    .Serve<IPersonSpr>("UpdateShareholder", a => { sent = (DataTable)a[0]; return null; }))
                 using (var view = new UCSharePers())
                 {
-                    Assert.Equal(new[] { "persons 7" }, asked);
                     view.InitSpr(new Dictionary<string, object> { { "grp", "1" } });
-                    Assert.Equal("founders 7", asked[1]);
                     Assert.Equal("Шевченко Тарас", view.GetSprRecord()["NAME"]);
 
                     var shareholders = (UCShareholders)typeof(UCSharePers).GetField("_sharehldSpr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     Globals.MainWindow = (IMainWindow)new MainWindowSayingYes().GetTransparentProxy();
                     shareholders.del_rec_Execute(null);
-                    Assert.Equal(DataRowState.Deleted, sent.Rows[0].RowState);
-                    Assert.Equal(5L, sent.Rows[0]["CODE", DataRowVersion.Original]);
+                    Assert.Equal(0, server.GetShareholders(Firm).Rows.Count);
                 }
             }
             finally
             {
+                served.Dispose();
                 Globals.CurrentFirm = firm;
                 Globals.MainWindow = mainWindow;
+                ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @org", "org", Firm);
             }
         }
     }
