@@ -1655,9 +1655,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// A register's properties of the card (its card row, its journal's operations without the files' bodies); no lock of
+		/// a document is kept (BlockResource), so it is never blocked.
+		/// </summary>
 		public ZvitInterface.RstDocPropInfo GetRstDocPropInfo(long crdCode, int p2)
 		{
-			throw new NotImplementedException();
+			return new ZvitInterface.RstDocPropInfo { CardTable = CardData(crdCode), OperTable = GetCardJournalWithoutDataLite(crdCode) };
 		}
 
 		/// <summary>The count of the document's signatures made (its signing rows' DOCSIGN.SIGNNUM), 0 for none.</summary>

@@ -1,5 +1,6 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using ezvit;
@@ -14,6 +15,7 @@ using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
+using ZvitServerData;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared.Helpers;
@@ -21,17 +23,42 @@ using ZvitShared.Helpers;
 namespace Tests.BrineLorDoc
 {
 	/// <summary>
-	/// The accounts' opening and closing view, past the licence check, as the main window's menu item runs it: its register lists the firm's account
-	/// notices of the month from the server, and the state chosen in its navigator is the one the server is asked the
-	/// documents of, so the register shows only those.
+	/// The accounts' opening and closing view, past the licence check, as the main window's menu item runs it, over the server's
+	/// IAccOpenClose and Reps on the PostgreSQL test database: its register lists the firm's account notices of the month, and
+	/// the state chosen in its navigator narrows the register to the notices in that state.
 	/// </summary>
 	public class AccOpenCloseRegisterTests
 	{
+		// Codes of this test's rows, far above what the sequences hand out.
+		private const long Firm = 947000001;
+		private const int Form = 947000001;
+
 		[Fact]
 		public void RegisterListsTheFirmsNoticesAndTheChosenStateNarrowsThem()
 		{
+			System.Transactions.Transaction.Current = null;
+			DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+			var reps = new global::ZvitPublishedObjects.Server.Reps();
+			IZvData db = DataFactory.GetZInterface<IZvData>();
+			using (DbConnection con = db.NewConnect())
+			{
+				db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+				db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Firm);
+				db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+				db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'DPI20101', 'Повідомлення про відкриття рахунку')", "form", Form);
+				db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '47000001', 'Перший банк')", "org", Firm);
+			}
+			// Two notices of the firm: one signed, one sent.
+			var cards = new List<long>();
+			foreach (DocSendStt stt in new[] { DocSendStt.Signed, DocSendStt.Sent })
+			{
+				long card = reps.CreateDocument(new DocCrtParam { IDOrg = Firm, OrgEDRPOU = "47000001", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CrtUserId = 1 });
+				using (DbConnection con = db.NewConnect())
+					db.Execute(con, "UPDATE CARD SET SENDSTT = @stt WHERE CODE = @card", "stt", (int)stt, "card", card);
+				cards.Add(card);
+			}
 			Ctx ctx = Globals.Ctx;
-			Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+			Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
 			SubSystemAccess.ResetCache();
 			try
 			{
@@ -42,7 +69,7 @@ namespace Tests.BrineLorDoc
 						if (method == "GetOrgDateBeg")
 							return new DateTime(2019, 1, 1);
 						var orgs = new OrgDS();
-						orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Bank", "First");
+						orgs.OrgShortList.AddOrgShortListRow(0, Firm, "", "47000001", "Перший банк", "Перший");
 						return orgs;
 					});
 					// the licence stand-in: every module refused
@@ -55,71 +82,32 @@ namespace Tests.BrineLorDoc
 					services.Add<IManageRolesData>((method, args) =>
 						method == "GetBannedSubSystems" ? (object)new Dictionary<long, List<long>>() : new SubSystemSettingsCollection());
 					services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? (object)true : null);
-					services.Add<IReps>((method, args) =>
-					{
-						if (method == "GetPeriodList")
-							return Enumerable.Range(1, 12).Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList();
-						// The notices' form is unknown here: the properties panel stays empty.
-						if (method == "GetFormInfo")
-							return false;
-						throw new NotSupportedException(method);
-					});
-					// Two notices of the firm: one signed, one sent.
-					var docs = new[] { new { Code = 1L, Stt = DocSendStt.Signed }, new { Code = 2L, Stt = DocSendStt.Sent } };
-					var asked = new List<int>();
-					services.Add<IAccOpenClose>((method, args) =>
-					{
-						switch (method)
-						{
-							case "GetYearTotals":
-								args[2] = new AccOpenDS();
-								args[3] = new AccOpenDS();
-								return null;
-							case "GetAccOpenCloseRstCnt":
-								var cnt = new AccOpenCloseRstDS();
-								cnt.Rst101Cnt.Rows.Add((int)DocSendStt.ALL, "Усі", docs.Length);
-								foreach (var d in docs)
-									cnt.Rst101Cnt.Rows.Add((int)d.Stt, d.Stt.ToString(), 1);
-								return cnt;
-							case "GetAccOpenCloseRst":
-								Assert.Equal(11L, args[0]);
-								Assert.Equal("DPI20101", args[3]);
-								int stt = (int)args[4];
-								asked.Add(stt);
-								var rst = new AccOpenCloseRstDS();
-								foreach (var d in docs.Where(d => stt == (int)DocSendStt.ALL || (int)d.Stt == stt))
-								{
-									AccOpenCloseRstDS.RstRow row = rst.Rst.NewRstRow();
-									row.CODE = d.Code;
-									row.FORM = 7001;
-									row.CHARCODE = "DPI20101";
-									row.PERTYPE = (int)EPeriodType.Month;
-									row.PERDATE = (DateTime)args[2];
-									row.SENDSTT = (int)d.Stt;
-									row.C_DOC_FNAME = "@F" + d.Code + ".XML";
-									rst.Rst.AddRstRow(row);
-								}
-								return rst;
-						}
-						throw new NotSupportedException(method);
-					});
+					services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
+					var server = new global::ZvitPublishedObjects.Server.AccOpenClose();
+					services.Add<IAccOpenClose>((method, args) => server.GetType().GetMethod(method).Invoke(server, args));
 
 					using (var main = new FormMain())
 					{
+						main.Show();
 						// What mnuAccOpenClose's handler runs once CanRunModule allows DOC_ACC_OPEN_CLOSE.
 						UCAccOpenClose.Run(main);
+						// the main window's refresh of the shown view, posted to its queue
+						System.Windows.Forms.Application.DoEvents();
 						var view = Assert.IsType<UCAccOpenClose>(main.TabUserControls.Single());
+						// the month's row of the year's totals chosen, then the register's tab
+						var year = (UltraGrid)Field(view, "ugYear");
+						UltraGridRow monthRow = year.Rows.First(r => Convert.ToInt32(r.Cells["MONTH"].Value) == month.Month);
+						year.ActiveRow = monthRow;
+						year.Selected.Rows.Add(monthRow);
 						var totals = (UltraTabStripControl)Field(view, "tcTotals");
 						totals.ActiveTab = totals.Tabs["Rst"];
 
 						var grid = ((UCAccOpenCloseRst2)Field(view, "_GalsaRix")).CurGrid;
-						Assert.Equal(new[] { "1", "2" }, grid.Rows.Select(r => Convert.ToString(r.Cells["CODE"].Value)).ToArray());
+						Assert.Equal(cards.OrderBy(c => c), grid.Rows.Select(r => Convert.ToInt64(r.Cells["CODE"].Value)).OrderBy(c => c));
 
 						var nav = (UltraListView)Field(view, "lvNav");
 						nav.Items.Cast<UltraListViewItem>().Single(i => i.Key == ((int)DocSendStt.Sent).ToString()).Activate();
-
-						Assert.Equal((int)DocSendStt.Sent, asked.Last());
-						Assert.Equal(new[] { "2" }, grid.Rows.Select(r => Convert.ToString(r.Cells["CODE"].Value)).ToArray());
+						Assert.Equal(new[] { cards[1] }, grid.Rows.Select(r => Convert.ToInt64(r.Cells["CODE"].Value)).ToArray());
 					}
 				}
 			}
