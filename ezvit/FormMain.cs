@@ -184,7 +184,14 @@ namespace ezvit
                 {
                     // A view handles a tool by its DefaultMenuProc, else by its method named after the
                     // tool's key: <key>_Execute(ToolBase); a tab without it hands the tool to the document
-                    // it shows (UCDocMain2's editor).
+                    // it shows (UCDocMain2's editor). The tools take no focus: the focused box's bindings are
+                    // written first, so that what was typed in it (OnValidation) reaches its source before the command.
+                    Control focused = ActiveControl;
+                    while (focused is ContainerControl container && container.ActiveControl != null)
+                        focused = container.ActiveControl;
+                    for (; focused != null && focused != this; focused = focused.Parent)
+                        foreach (Binding binding in focused.DataBindings)
+                            binding.WriteValue();
                     object view = GetCurTab();
                     MethodInfo handler = ToolHandler(view, e.Tool.Key);
                     if (handler == null && view is Control tab && !(view is IDocumentOperation))

@@ -94,5 +94,55 @@ namespace Tests.ZvitCorpGUI
                 SubSystemAccess.ResetCache();
             }
         }
+
+        /// <summary>
+        /// A new consolidation's name typed in its properties is saved by the main window's Зберегти: the tools take no focus,
+        /// and the name's box binds on validation, so the setup was saved without its name.
+        /// </summary>
+        [Fact]
+        public void TheNameTypedInANewConsolidationIsSavedByTheMainWindowsSave()
+        {
+            System.Transactions.Transaction.Current = null;
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            SubSystemAccess.ResetCache();
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            long code = 0;
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    services.Add<IOrg>((method, args) => method == "GetOrgDateBeg" ? (object)new DateTime(2019, 1, 1) : new OrgDS());
+                    services.Add<IProtect>((method, args) => false);
+                    services.Add<IManageRolesData>((method, args) =>
+                        method == "GetBannedSubSystems" ? (object)new Dictionary<long, List<long>>() : new SubSystemSettingsCollection());
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        UCConsRst.Run(main);
+                        var register = Assert.IsType<UCConsRst>(main.TabUserControls.Single());
+                        typeof(UCConsRst).GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { new ButtonTool("add") });
+                        var props = Assert.IsType<UCConsProp>(main.TabUserControls.Last());
+                        var name = (System.Windows.Forms.Control)typeof(UCConsProp).GetField("ulTE_Name", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(props);
+                        main.ActiveControl = name;
+                        name.Text = "Зведена річна (тест збереження)";
+                        ((UltraToolbarsManager)typeof(FormMain).GetField("_Toolbars", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Tools["save"].PerformClick();
+
+                        var perCombo = (global::EvreTix.PerCombo)typeof(UCConsRst).GetField("perCombo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        System.Data.DataRow saved = reps.GetConsRst((int)perCombo.PerType, perCombo.PerDate).Select("CPID = '" + props.consProp.Id + "'").Single();
+                        code = Convert.ToInt64(saved["CODE"]);
+                        Assert.Equal("Зведена річна (тест збереження)", saved["NAME"]);
+                    }
+                }
+            }
+            finally
+            {
+                if (code != 0)
+                    reps.DelConsProp(code, 1L);
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
     }
 }
