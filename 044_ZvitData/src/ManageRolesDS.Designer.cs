@@ -1405,12 +1405,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public rel_user_role_orgRow Addrel_user_role_orgRow(long idorg, long idrole, long iduser) {
+            public rel_user_role_orgRow Addrel_user_role_orgRow(long iduser, long idrole, long idorg) {
                 rel_user_role_orgRow rowrel_user_role_orgRow = ((rel_user_role_orgRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        idorg,
+                        iduser,
                         idrole,
-                        iduser};
+                        idorg};
                 rowrel_user_role_orgRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowrel_user_role_orgRow);
                 return rowrel_user_role_orgRow;
@@ -1441,12 +1441,12 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnidorg = new global::System.Data.DataColumn("idorg", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidorg);
-                this.columnidrole = new global::System.Data.DataColumn("idrole", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidrole);
                 this.columniduser = new global::System.Data.DataColumn("iduser", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columniduser);
+                this.columnidrole = new global::System.Data.DataColumn("idrole", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidrole);
+                this.columnidorg = new global::System.Data.DataColumn("idorg", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidorg);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -97,5 +97,48 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46'");
             });
         }
+
+        /// <summary>
+        /// Адміністрування → Користувачі → the user's card: a role picked (Додати роль) and an organisation picked for it are saved
+        /// as the user's role in that organisation (the card's table of them stood its columns in another order than the card
+        /// gives its rows, so the save wrote the new user's code as the organisation and the administrator as the user).
+        /// </summary>
+        [Fact]
+        public void TheUsersCardSavesTheRolePickedForAnOrganisation()
+        {
+            var roles = new global::ZvitPublishedObjects.Server.ManageRolesData();
+            long old = roles.GetRoleCode("Тест ролі картки");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест ролі картки");
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46r'");
+                UCAdminUsers.Run(main);
+                Tool(Assert.Single(main.TabUserControls.OfType<UCAdminUsers>()), "add_rec");
+                var card = Assert.Single(main.TabUserControls.OfType<UCAdminRoles>());
+                card.Controls.Find("Login_ultraTextEditor", true).Single().Text = "buh46r";
+                card.Controls.Find("PIB_ultraTextEditor", true).Single().Text = "Бухгалтер Іван";
+                // what the roles' and the organisations' choices (FormAccessRolesAddRole) hand back
+                var picked = new ManageUsersDS();
+                picked.RoleCust.AddRoleCustRow(role, "", "Тест ролі картки");
+                typeof(UCAdminRoles).GetField("roles", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(card, picked);
+                typeof(UCAdminRoles).GetMethod("MergeDTRole", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, null);
+                var orgs = new ManageRolesDS();
+                ManageRolesDS.rel_user_role_orgRow org = orgs.rel_user_role_org.Newrel_user_role_orgRow();
+                org.iduser = card.GetUserCode;
+                org.idrole = role;
+                org.idorg = Firm;
+                orgs.rel_user_role_org.Addrel_user_role_orgRow(org);
+                typeof(UCAdminRoles).GetField("orgs", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(card, orgs);
+                typeof(UCAdminRoles).GetMethod("MergeDTOrgs", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, null);
+                Tool(card, "save");
+                long user = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT RCD FROM IUSER WHERE NAME = 'buh46r'"));
+                Assert.Equal(new[] { Firm }, roles.GetRelUserRoleOrgs(user).Where(r => r.idrole == role).Select(r => r.idorg).ToArray());
+                ZvData.DB.ExecuteNC("DELETE FROM REL_USER_ROLE_ORG WHERE IDROLE = @role", "role", role);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46r'");
+            });
+            roles.DeleteRole(role);
+        }
     }
 }
