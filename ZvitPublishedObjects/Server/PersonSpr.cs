@@ -247,6 +247,11 @@ namespace ZvitPublishedObjects.Server
 			var rows = new DataTable(table);
 			DB.FillTableNC(rows, "SELECT * FROM " + table + " WHERE IDORG = @org ORDER BY NAME, CODE", "org", firm);
 			DB.TabColsToUpper(rows);
+			// a row added on the list (the card's Додати) has a code below zero until SaveBook numbers it (Firebird's reader
+			// gives the key column as one that takes no null)
+			rows.Columns["CODE"].AutoIncrement = true;
+			rows.Columns["CODE"].AutoIncrementSeed = -1;
+			rows.Columns["CODE"].AutoIncrementStep = -1;
 			return rows;
 		}
 

@@ -32,7 +32,7 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>The server's published objects (by name) at the job's call; the server stopped after.</summary>
-        private static void Served(Action<Func<Type, string, object>> job)
+        internal static void Served(Action<Func<Type, string, object>> job)
         {
             System.Transactions.Transaction.Current = null;
             int port = Tests.EvreTix.ArchiveMngrFbTests.FreePort();
