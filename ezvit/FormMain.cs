@@ -604,7 +604,7 @@ namespace ezvit
         {
             // The page takes the tab control's display size before the view docks into it: Mono's new page is 200x100,
             // and a view laid out that small squeezes its scrolling panels below their scroll bars (Mono then throws).
-            var page = new TabPage((CallView(control, "get_Caption") as string) ?? control.Text) { Size = _Tabs.DisplayRectangle.Size };
+            var page = new TabPage(CallView(control, "get_Caption") is string caption && caption.Length > 0 ? caption : control.Text) { Size = _Tabs.DisplayRectangle.Size };
             control.Dock = DockStyle.Fill;
             page.Controls.Add(control);
             return page;
