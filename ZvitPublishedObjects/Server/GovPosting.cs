@@ -6,9 +6,8 @@ namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The postings of state bodies received by mail (GOVPOSTING), published for IGovPosting: a year's postings of an
-	/// organisation and a posting deleted, through the data layer's IGovPostingData. The posting's document without its
-	/// wrapping (GetNakedData) is the client's message parsing's, which the server does not hold: it throws
-	/// NotImplementedException.
+	/// organisation, a posting's document without its wrapping and a posting deleted, through the data layer's
+	/// IGovPostingData.
 	/// </summary>
 	public class GovPosting : MarshalByRefObject, IGovPosting
 	{
@@ -17,7 +16,13 @@ namespace ZvitPublishedObjects.Server
 			DataFactory.GetZInterface<IGovPostingData>().DeletePosting(fileName);
 		}
 
-		public byte[] GetNakedData(string fileName) { throw new NotImplementedException(); }
+		/// <summary>The posting's document as the register shows it: its stored message without its wrapping (transport
+		/// header, archive, signature), as the mail filters read a state body's message; null where no posting has that file.</summary>
+		public byte[] GetNakedData(string fileName)
+		{
+			byte[] data = DataFactory.GetZInterface<IGovPostingData>().GetData(fileName);
+			return data == null ? null : ZvitShared.Helpers.GovMailFilterHelper.GetNakedData(data);
+		}
 
 		/// <summary>The organisation's postings of the year: the table GovPostingDS.GPRST (dates, file, part and kind named),
 		/// which the register's view binds (Mono's BindingSource drops the view's data member GPRST when given the data set).</summary>

@@ -1,0 +1,82 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Text;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// The first steps of main menu items on Firebird (Розсилки державних органів, ...): the application server on the
+    /// Firebird database of db/fb/create.sh answers the view's calls through its TCP channel, as the station calls them.
+    /// The rows a step needs that arrive only by mail or from the forms' updates are the tests' own.
+    /// </summary>
+    public class FbMenuFirstStepsTests
+    {
+        private const long Firm = 900000731;
+        private const string FbConnection = "DataSource=localhost;Database=/var/lib/firebird/3.0/data/zvit.fdb;User=ZVIT;Password=zvit;Charset=UTF8";
+
+        private static void Fb(string sql, params object[] prms)
+        {
+            var db = (IZvData)Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
+            using (var con = db.NewConnect(FbConnection))
+                db.Execute(con, sql, prms);
+        }
+
+        /// <summary>The server's published objects (by name) at the job's call; the server stopped after.</summary>
+        private static void Served(Action<Func<Type, string, object>> job)
+        {
+            System.Transactions.Transaction.Current = null;
+            int port = Tests.EvreTix.ArchiveMngrFbTests.FreePort();
+            Process server = Tests.EvreTix.ArchiveMngrFbTests.StartFbServer(port, Path.Combine(Path.GetTempPath(), "appserver-fb-" + Guid.NewGuid().ToString("N")));
+            var channel = new TcpClientChannel("menu-fb-test-" + port, null);
+            ChannelServices.RegisterChannel(channel, false);
+            try
+            {
+                job((type, name) => Activator.GetObject(type, "tcp://127.0.0.1:" + port + "/" + name));
+                ((ISrvDispatch)Activator.GetObject(typeof(ISrvDispatch), "tcp://127.0.0.1:" + port + "/SrvDispatchMgr")).StopService();
+                Assert.True(server.WaitForExit(30000));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+                if (!server.HasExited)
+                    server.Kill();
+            }
+        }
+
+        /// <summary>
+        /// Розсилки державних органів: a posting of the year is listed, and opened (FormShowPost) it shows its document
+        /// without the message's wrapping (here a packed archive).
+        /// </summary>
+        [Fact]
+        public void APostingIsListedAndOpensAsItsDocumentOnFirebird()
+        {
+            Encoding win1251 = Encoding.GetEncoding(1251);
+            var packed = new MemoryStream();
+            packed.Write(win1251.GetBytes("PACKED_ZIP\x0"), 0, 11);
+            using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(packed) { IsStreamOwner = false })
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("post.txt"));
+                byte[] text = win1251.GetBytes("Повідомлення ДПС");
+                zip.Write(text, 0, text.Length);
+            }
+            Fb("DELETE FROM GOVPOSTING WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO GOVPOSTING (CODE, FILENAME, IDORG, PDATE, RCVDATE, DATA) VALUES (@firm, 'p731.txt', @firm, @date, @date, @data)",
+                "firm", Firm, "date", new DateTime(2026, 3, 4), "data", packed.ToArray());
+            Served(objects =>
+            {
+                var posting = (IGovPosting)objects(typeof(IGovPosting), "GovPosting");
+                var year = (System.Data.DataTable)posting.GetPostingRst(2026, Firm);
+                Assert.Equal("p731.txt", ((System.Data.DataRow)Assert.Single(year.Rows))["FILENAME"]);
+                Assert.Equal("Повідомлення ДПС", win1251.GetString(posting.GetNakedData("p731.txt")));
+            });
+            Fb("DELETE FROM GOVPOSTING WHERE IDORG = @firm", "firm", Firm);
+        }
+    }
+}
