@@ -274,7 +274,22 @@ namespace ZvitPublishedObjects.Server
 			return true;
 		}
 		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
-		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The user's access to the templates of contracts (a document's view reads it as it opens): what the rows of the
+		/// user's roles in DOGTMPLACCESS grant together; No where none has a row (SetAccessToTmplDog writes none for No).
+		/// </summary>
+		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID)
+		{
+			DataTable found = new DataTable();
+			DB.FillTableNC(found, "SELECT A.ACCESS FROM DOGTMPLACCESS A JOIN RELATIONS_ROLEUSER R ON R.IDROLE = A.IDROLE WHERE R.IDUSER = @user",
+				"user", Convert.ToInt64(userID));
+			if (found.Rows.Count == 0)
+				return DogAccessToTmpl.No;
+			DogAccessToTmpl access = DogAccessToTmpl.None;
+			foreach (DataRow row in found.Rows)
+				access |= (DogAccessToTmpl)Convert.ToInt32(row[0]);
+			return access;
+		}
 		/// <summary>The user's print settings (IUSER): pages numbered, and the first page too; none set: not numbered, the first page too.</summary>
 		public void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber)
 		{

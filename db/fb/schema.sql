@@ -3018,6 +3018,9 @@ CREATE TABLE RDCARD (
    and the contracts' operations, appointments and notes, whose unread ones each row counts; as in db/pg. */
 ALTER TABLE RDCARD ADD CODE BIGINT;
 ALTER TABLE RDCARD ADD PCTTYPE INTEGER;
+/* The card's chain of versions (VERREF, the RDCARD.CODE the backup binds it to), whose last version
+   IRTFs.GetRtfDocSendStt reads the state of as the register's row is made current; as in db/pg. */
+ALTER TABLE RDCARD ADD VERREF BIGINT;
 CREATE TABLE RDOPERS (
   CODE BIGINT NOT NULL PRIMARY KEY,
   RDCODE BIGINT,

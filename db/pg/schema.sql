@@ -1086,6 +1086,9 @@ CREATE TABLE HBPARTNER (
 -- appointments and notes, whose unread ones each row counts.
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS CODE bigint;
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PCTTYPE integer;
+-- The card's chain of versions (VERREF, the RDCARD.CODE the backup binds it to), whose last version
+-- IRTFs.GetRtfDocSendStt reads the state of as the register's row is made current.
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS VERREF bigint;
 ALTER TABLE CARDUREAD2 ADD COLUMN IF NOT EXISTS OPERTYPE integer;
 -- The organisations' system values of the primary documents (IRTFs.GetSysVals/SaveSysVals: the organisation's card
 -- reads and saves its row; RTFDocDS.RDSYSVALS holds the organisation alone).

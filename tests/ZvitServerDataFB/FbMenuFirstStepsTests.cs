@@ -12,7 +12,7 @@ using ZvitServerData;
 namespace Tests.ZvitServerDataFB
 {
     /// <summary>
-    /// The first steps of main menu items on Firebird (Розсилки державних органів, ...): the application server on the
+    /// The first steps of main menu items on Firebird (Розсилки державних органів, Реєстр первинних документів): the application server on the
     /// Firebird database of db/fb/create.sh answers the view's calls through its TCP channel, as the station calls them.
     /// The rows a step needs that arrive only by mail or from the forms' updates are the tests' own.
     /// </summary>
@@ -77,6 +77,48 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal("Повідомлення ДПС", win1251.GetString(posting.GetNakedData("p731.txt")));
             });
             Fb("DELETE FROM GOVPOSTING WHERE IDORG = @firm", "firm", Firm);
+        }
+
+        /// <summary>
+        /// Реєстр первинних документів: a document made of the firm's template opens in its view, which asks the user's
+        /// access to the templates of contracts: what the user's roles grant together (DOGTMPLACCESS), No where none has a row.
+        /// </summary>
+        [Fact]
+        public void TheUsersAccessToContractTemplatesIsWhatItsRolesGrantOnFirebird()
+        {
+            Fb("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @firm", "firm", Firm);
+            Fb("DELETE FROM DOGTMPLACCESS WHERE IDROLE IN (731, 732)");
+            Fb("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (@firm, 731)", "firm", Firm);
+            Fb("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (@firm, 732)", "firm", Firm);
+            Fb("INSERT INTO DOGTMPLACCESS (IDROLE, ACCESS) VALUES (731, @access)", "access", (int)DogAccessToTmpl.Create);
+            Fb("INSERT INTO DOGTMPLACCESS (IDROLE, ACCESS) VALUES (732, @access)", "access", (int)DogAccessToTmpl.Copy);
+            Served(objects =>
+            {
+                var user = (IUser)objects(typeof(IUser), "User");
+                Assert.Equal(DogAccessToTmpl.Create | DogAccessToTmpl.Copy, user.GetAccessToTmplDogForUser(Firm));
+                Assert.Equal(DogAccessToTmpl.No, user.GetAccessToTmplDogForUser(Firm + 1));
+            });
+            Fb("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @firm", "firm", Firm);
+            Fb("DELETE FROM DOGTMPLACCESS WHERE IDROLE IN (731, 732)");
+        }
+
+        /// <summary>
+        /// Реєстр первинних документів: the row made current asks the document's sending state (its chain of versions'
+        /// last one, RDCARD.VERREF); a document never sent is NotSended.
+        /// </summary>
+        [Fact]
+        public void ACurrentDocumentsStateIsReadOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG) VALUES (@firm, @firm)", "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, CHARCODE) VALUES (@firm, @firm, 'T731')", "firm", Firm);
+            Served(objects =>
+            {
+                var rtfs = (global::ZvitInterface.RTFDoc.IRTFs)objects(typeof(global::ZvitInterface.RTFDoc.IRTFs), "RTFs");
+                long position = Firm;
+                Assert.Equal(DocSendStt.NotSended, rtfs.GetRtfDocSendStt(Firm, ref position)._NewPositionDocSendStt);
+            });
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
         }
     }
 }
