@@ -51,7 +51,7 @@ namespace EvreTix.RTFDoc
         {
             Add(PDRstFilter.AllDocsInJournal, new PDNavFltrItem(_Route, PDRstFilter.AllDocsInJournal,
                 GalsaRix.RstNav1, GalsaRix.RstNav1));
-            if (_Route == RTFDocRoute.Out)
+            if (_Route == RTFDocRoute.Out || _Route == RTFDocRoute.Outgoing)
             {
                 // Outgoing journals also get filters split by error status (RstNav15, SenSigned,
                 // Filled) and PuDpaDocsCreated. RebuildIn has no rules for these, so they exist
@@ -79,7 +79,7 @@ namespace EvreTix.RTFDoc
             Add(PDRstFilter.AckSended, new PDNavFltrItem(_Route, PDRstFilter.AckSended, GalsaRix.RstNav19, GalsaRix.RstNavOne19));
             Add(PDRstFilter.TicketReceived, new PDNavFltrItem(_Route, PDRstFilter.TicketReceived, RTFDocRes.RstNav21, RTFDocRes.RstNavOne21));
             Add(PDRstFilter.ReceiveConfirm, new PDNavFltrItem(_Route, PDRstFilter.ReceiveConfirm, GalsaRix.RstNav18, GalsaRix.RstNav18));
-            if (_Route == RTFDocRoute.Out)
+            if (_Route == RTFDocRoute.Out || _Route == RTFDocRoute.Outgoing)
             {
                 // These filters match on NaklSendDpaStatuses instead of States. Only RebuildOut
                 // fills that list, so they are added for Out only.
@@ -95,16 +95,16 @@ namespace EvreTix.RTFDoc
         }
 
         /// <summary>
-        /// Clears and refills every entry's match rules and counters. A route other than In or Out
-        /// leaves every entry as it was.
+        /// Clears and refills every entry's match rules and counters: In and Out (the second register
+        /// names them Incoming and Outgoing); any other route leaves every entry as it was.
         /// </summary>
         public virtual  void Rebuild()
         {
-            if (_Route == RTFDocRoute.In)
+            if (_Route == RTFDocRoute.In || _Route == RTFDocRoute.Incoming)
             {
                 RebuildIn();
             }
-            else if(_Route == RTFDocRoute.Out)
+            else if(_Route == RTFDocRoute.Out || _Route == RTFDocRoute.Outgoing)
             {
                 RebuildOut();
             }

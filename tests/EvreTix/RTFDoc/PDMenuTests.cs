@@ -139,5 +139,34 @@ namespace Tests.EvreTix.RTFDoc
                 Assert.Contains(rows, r => !r.IsCHARCODENull() && r.CHARCODE == "DOG931" && r.GRPPARENT == Group);
             });
         }
+
+        /// <summary>
+        /// The register's states (its left tree) count each document in its own state only: the second register's routes
+        /// (Incoming, Outgoing) get their states' rules as the first register's (In, Out) do; the outgoing document never
+        /// sent was counted in every state, refused ones too.
+        /// </summary>
+        [Fact]
+        public void TheRegistersStatesCountADocumentInItsOwnStateOnly()
+        {
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM RDCARD WHERE CARDCODE = @card", "card", Card);
+                DB.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Card);
+                DB.Execute(con, "INSERT INTO CARD (CODE, IDORG, DOCNAME, SENDSTT, INTRASH) VALUES (@card, @org, 'Акт', 0, 0)", "card", Card, "org", Firm);
+                DB.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, PARTCODE, CHARCODE, NUM, DOCDATE) VALUES (@card, @org, @route, @part, 'AKT1', '17', @date)",
+                    "card", Card, "org", Firm, "route", (int)RTFDocRoute.Outgoing, "part", (int)RTFDocPart.Primary, "date", DateTime.Today);
+            }
+            InMainWindow(served => served, main =>
+            {
+                UCPDRst2.Run(main);
+                var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
+                ((Timer)typeof(UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
+                var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(UCPDRst2).GetField("tvStt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst);
+                var states = tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().SelectMany(n => n.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>())
+                    .Select(n => ((PDNavFltrItem)n.Tag).RstFilter).ToList();
+                Assert.NotEmpty(states);
+                Assert.DoesNotContain(PDRstFilter.Rejected, states);
+            });
+        }
     }
 }
