@@ -487,7 +487,15 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
 		public void AddRdcardLink(object cardCode, object fCardCode) { throw new NotImplementedException(); }
 		public void BreakRdcardLink(object cardCode) { throw new NotImplementedException(); }
-		public bool CheckCanArchiveDoc(long fCardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Whether the document may be moved to the archive (its actions offer it on Firebird): a primary document's card
+		/// not deleted, out of processing and not archived yet, as IArchive.GetDocsRstToArchive chooses the documents to archive.
+		/// </summary>
+		public bool CheckCanArchiveDoc(long fCardCode)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD C JOIN RDCARD R ON R.CARDCODE = C.CODE WHERE C.CODE = @card AND COALESCE(C.DELETED, 0) = 0 " +
+				"AND NOT EXISTS (SELECT 1 FROM RDINPROC P WHERE P.CARDCODE = C.CODE) AND NOT EXISTS (SELECT 1 FROM ARCHCARD A WHERE A.CARDCODE = C.CODE)", "card", fCardCode)) > 0;
+		}
 		public bool CheckDocHasNewRcvKvt(long fCardCode) { throw new NotImplementedException(); }
 		/// <summary>True when an operation of the card's journal (CARDJOURNALOPER.OPERTYPE, the send status it brought) approved it.</summary>
 		public bool CheckDocumentApproved(long fCardCode)

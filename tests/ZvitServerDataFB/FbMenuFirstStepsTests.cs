@@ -104,10 +104,10 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// Реєстр первинних документів: the row made current asks the document's sending state (its chain of versions'
-        /// last one, RDCARD.VERREF); a document never sent is NotSended.
+        /// last one, RDCARD.VERREF); a document never sent is NotSended; its actions offer the move to the archive.
         /// </summary>
         [Fact]
-        public void ACurrentDocumentsStateIsReadOnFirebird()
+        public void ACurrentDocumentsStateAndArchiveMoveAreReadOnFirebird()
         {
             Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
             Fb("INSERT INTO CARD (CODE, IDORG) VALUES (@firm, @firm)", "firm", Firm);
@@ -117,7 +117,12 @@ namespace Tests.ZvitServerDataFB
                 var rtfs = (global::ZvitInterface.RTFDoc.IRTFs)objects(typeof(global::ZvitInterface.RTFDoc.IRTFs), "RTFs");
                 long position = Firm;
                 Assert.Equal(DocSendStt.NotSended, rtfs.GetRtfDocSendStt(Firm, ref position)._NewPositionDocSendStt);
+                // its actions offer the move to the archive (on Firebird only) while the document is not archived yet
+                Assert.True(rtfs.CheckCanArchiveDoc(Firm));
+                Fb("INSERT INTO ARCHCARD (CARDCODE, ARCH_IDENT) VALUES (@firm, 'A731')", "firm", Firm);
+                Assert.False(rtfs.CheckCanArchiveDoc(Firm));
             });
+            Fb("DELETE FROM ARCHCARD WHERE CARDCODE = @firm", "firm", Firm);
             Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
         }
     }
