@@ -41,10 +41,13 @@ namespace EvreTix.RTFDoc
             }
             RDRSTCNTDataTable cntTable = ObjHelper.GetRtfDoc.GetGalsaRixCount(prms);
             // each item counts the rows of its states and statuses (none named: every row), as the mail register's
-            // CalcCount does; the register shows only the items that count some
+            // CalcCount does; the register shows only the items that count some. The items of the tax office's
+            // registration states (NaklSendDpaStatuses) count none: the rows hold no such state
             foreach (PDNavFltrItem item in Values)
             {
                 item.Count = 0;
+                if (item.NaklSendDpaStatuses.Count > 0)
+                    continue;
                 foreach (RDRSTCNTRow row in cntTable)
                 {
                     if (row.IsSENDSTTNull() || row.IsCNTNull())

@@ -143,7 +143,8 @@ namespace Tests.EvreTix.RTFDoc
         /// <summary>
         /// The register's states (its left tree) count each document in its own state only: the second register's routes
         /// (Incoming, Outgoing) get their states' rules as the first register's (In, Out) do; the outgoing document never
-        /// sent was counted in every state, refused ones too.
+        /// sent was counted in every state, refused ones too, and in the tax office's registration states, which the
+        /// states' counts do not hold.
         /// </summary>
         [Fact]
         public void TheRegistersStatesCountADocumentInItsOwnStateOnly()
@@ -166,6 +167,7 @@ namespace Tests.EvreTix.RTFDoc
                     .Select(n => ((PDNavFltrItem)n.Tag).RstFilter).ToList();
                 Assert.NotEmpty(states);
                 Assert.DoesNotContain(PDRstFilter.Rejected, states);
+                Assert.DoesNotContain(PDRstFilter.RstNav11, states); // a tax office's registration state: none counted
             });
         }
     }
