@@ -172,7 +172,7 @@ namespace BackupManager
         {
             DbCommand cmd = null;
             DbDataReader reader;
-            _Data.BuildDataReader(connection, transaction, table.Name, String.Join(",", schema.Select(c => c.ColumnName)), new LoadFilter(), ref cmd, out reader);
+            _Data.BuildDataReader(connection, transaction, table.Name, String.Join(",", schema.Select(c => _Data.Quote(c.ColumnName))), new LoadFilter(), ref cmd, out reader);
             byte[] name = Encoding.UTF8.GetBytes(table.SName);
             int rows = 0;
             using (reader)

@@ -137,11 +137,12 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
-        /// Column names are read as they are written, as BuildDataReader reads them.
+        /// A column's name quoted, as BuildInsCmd writes them (the stored names are upper-case): the schema's
+        /// ORG."ADMIN" is a word Firebird reserves.
         /// </summary>
         public string Quote(string name)
         {
-            return name;
+            return "\"" + name + "\"";
         }
 
         public DbConnection BuildDownloadConnection()
