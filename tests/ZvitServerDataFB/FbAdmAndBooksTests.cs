@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using Xunit;
+using ZvitData;
+using ZvitInterface;
 using ZvitInterface.Backup;
 using static Tests.ZvitServerDataFB.FbServerMenuTests;
 
@@ -20,6 +22,36 @@ namespace Tests.ZvitServerDataFB
             string file = Path.Combine(Path.GetTempPath(), "fb-backup-" + Guid.NewGuid().ToString("N") + ".ZBF");
             Served<IBackup>("Backup", backup => backup.CreateBackup(file, "1", new BakFirms { FullBackup = true }));
             Assert.True(new FileInfo(file).Length > 0);
+        }
+
+        /// <summary>
+        /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
+        /// table's own and listed with the organisation's addresses of its kind; then deleted.
+        /// </summary>
+        [Fact]
+        public void AnAddressAddedToTheBookIsSavedAndListedOnFirebird()
+        {
+            const long firm = 900000493;
+            Fb("DELETE FROM ADDRBOOK WHERE RCVORG = @firm", "firm", firm);
+            Served<IZMail>("ZMail", mail =>
+            {
+                var book = mail.GetAddrListByType(MailAddrType.AddrLocal, firm);
+                MailAddrBookDS.ADDRBOOKRow row = book.NewADDRBOOKRow();
+                row.CODE = 0;
+                row.RCVTYPE = (int)MailAddrType.AddrLocal;
+                row.RCVORG = firm;
+                row.RCVNAME = "Бухгалтерія";
+                row.TESTADDR = 1;
+                book.AddADDRBOOKRow(row);
+                MailAddrBookDS.ADDRBOOKRow saved = mail.SaveAddrList((MailAddrBookDS.ADDRBOOKDataTable)book.GetChanges(), MailAddrType.AddrLocal, firm, string.Empty, 0, true)
+                    .Single(r => !r.IsRCVORGNull() && r.RCVORG == firm);
+                Assert.Equal("Бухгалтерія", saved.RCVNAME);
+                Assert.True(saved.CODE > 0);
+
+                book = mail.GetAddrListByType(MailAddrType.AddrLocal, firm);
+                book.Single(r => r.CODE == saved.CODE).Delete();
+                Assert.DoesNotContain(mail.SaveAddrList((MailAddrBookDS.ADDRBOOKDataTable)book.GetChanges(), MailAddrType.AddrLocal, firm, string.Empty, 0, true), r => r.CODE == saved.CODE);
+            });
         }
     }
 }
