@@ -53,5 +53,31 @@ namespace Tests.ZvitServerDataFB
                 Assert.DoesNotContain(mail.SaveAddrList((MailAddrBookDS.ADDRBOOKDataTable)book.GetChanges(), MailAddrType.AddrLocal, firm, string.Empty, 0, true), r => r.CODE == saved.CODE);
             });
         }
+
+        /// <summary>
+        /// Довідники → Показники рівнемірів/витратомірів → Додати запис: a tank's reading, as the book's list hands it over
+        /// (CODE -1, the organisation), is stored under a code of the table's own and listed for the organisation.
+        /// </summary>
+        [Fact]
+        public void ATanksReadingAddedIsListedOnFirebird()
+        {
+            const long firm = 900000494;
+            Fb("DELETE FROM HBTANKSTATE WHERE IDORG = @firm", "firm", firm);
+            Served<IRefBook>("RefBook", books =>
+            {
+                ZvitSprDesc desc = books.GetZvitSprConfigByName("HBTANKSTATE");
+                System.Data.DataTable readings = books.GetSprTable("HBTANKSTATE", "IDORG", firm);
+                System.Data.DataRow row = readings.NewRow();
+                row["CODE"] = -1;
+                row["IDORG"] = firm;
+                row["DTCLIENT"] = new DateTime(2025, 3, 1, 8, 0, 0);
+                row["TANKUID"] = "R-1";
+                readings.Rows.Add(row);
+                long code = books.InsertRow(desc.IdDictionary, readings.GetChanges(), firm);
+                System.Data.DataRow listed = Assert.Single(books.GetSprTable("HBTANKSTATE", "IDORG", firm).Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(code, Convert.ToInt64(listed["CODE"]));
+                Assert.Equal("R-1", listed["TANKUID"]);
+            });
+        }
     }
 }
