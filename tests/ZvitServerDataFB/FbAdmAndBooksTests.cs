@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.Backup;
+using static Tests.ZvitServerDataFB.FbServerMenuTests;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// The first steps of the administration's and the books' items on Firebird, through the application server on the
+    /// Firebird database of db/fb/create.sh, as the station calls it.
+    /// </summary>
+    public class FbAdmAndBooksTests
+    {
+        /// <summary>Адміністрування → Резервні копії → Створити: the whole base is written into the backup file.</summary>
+        [Fact]
+        public void TheWholeBaseIsBackedUpOnFirebird()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fb-backup-" + Guid.NewGuid().ToString("N") + ".ZBF");
+            Served<IBackup>("Backup", backup => backup.CreateBackup(file, "1", new BakFirms { FullBackup = true }));
+            Assert.True(new FileInfo(file).Length > 0);
+        }
+
+        /// <summary>
+        /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
+        /// table's own and listed with the organisation's addresses of its kind; then deleted.
+        /// </summary>
+        [Fact]
+        public void AnAddressAddedToTheBookIsSavedAndListedOnFirebird()
+        {
+            const long firm = 900000493;
+            Fb("DELETE FROM ADDRBOOK WHERE RCVORG = @firm", "firm", firm);
+            Served<IZMail>("ZMail", mail =>
+            {
+                var book = mail.GetAddrListByType(MailAddrType.AddrLocal, firm);
+                MailAddrBookDS.ADDRBOOKRow row = book.NewADDRBOOKRow();
+                row.CODE = 0;
+                row.RCVTYPE = (int)MailAddrType.AddrLocal;
+                row.RCVORG = firm;
+                row.RCVNAME = "Бухгалтерія";
+                row.TESTADDR = 1;
+                book.AddADDRBOOKRow(row);
+                MailAddrBookDS.ADDRBOOKRow saved = mail.SaveAddrList((MailAddrBookDS.ADDRBOOKDataTable)book.GetChanges(), MailAddrType.AddrLocal, firm, string.Empty, 0, true)
+                    .Single(r => !r.IsRCVORGNull() && r.RCVORG == firm);
+                Assert.Equal("Бухгалтерія", saved.RCVNAME);
+                Assert.True(saved.CODE > 0);
+
+                book = mail.GetAddrListByType(MailAddrType.AddrLocal, firm);
+                book.Single(r => r.CODE == saved.CODE).Delete();
+                Assert.DoesNotContain(mail.SaveAddrList((MailAddrBookDS.ADDRBOOKDataTable)book.GetChanges(), MailAddrType.AddrLocal, firm, string.Empty, 0, true), r => r.CODE == saved.CODE);
+            });
+        }
+
+        /// <summary>
+        /// Довідники → Показники рівнемірів/витратомірів → Додати запис: a tank's reading, as the book's list hands it over
+        /// (CODE -1, the organisation), is stored under a code of the table's own and listed for the organisation.
+        /// </summary>
+        [Fact]
+        public void ATanksReadingAddedIsListedOnFirebird()
+        {
+            const long firm = 900000494;
+            Fb("DELETE FROM HBTANKSTATE WHERE IDORG = @firm", "firm", firm);
+            Served<IRefBook>("RefBook", books =>
+            {
+                ZvitSprDesc desc = books.GetZvitSprConfigByName("HBTANKSTATE");
+                System.Data.DataTable readings = books.GetSprTable("HBTANKSTATE", "IDORG", firm);
+                System.Data.DataRow row = readings.NewRow();
+                row["CODE"] = -1;
+                row["IDORG"] = firm;
+                row["DTCLIENT"] = new DateTime(2025, 3, 1, 8, 0, 0);
+                row["TANKUID"] = "R-1";
+                readings.Rows.Add(row);
+                long code = books.InsertRow(desc.IdDictionary, readings.GetChanges(), firm);
+                System.Data.DataRow listed = Assert.Single(books.GetSprTable("HBTANKSTATE", "IDORG", firm).Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(code, Convert.ToInt64(listed["CODE"]));
+                Assert.Equal("R-1", listed["TANKUID"]);
+            });
+        }
+    }
+}
