@@ -597,7 +597,9 @@ namespace ezvit
         {
             // The page takes the tab control's display size before the view docks into it: Mono's new page is 200x100,
             // and a view laid out that small squeezes its scrolling panels below their scroll bars (Mono then throws).
-            var page = new TabPage((CallView(control, "get_Caption") as string) ?? control.Text) { Size = _Tabs.DisplayRectangle.Size };
+            // the view's caption titles the tab; a view whose Caption is empty (UCPDRst2) keeps its Text
+            string caption = CallView(control, "get_Caption") as string;
+            var page = new TabPage(string.IsNullOrEmpty(caption) ? control.Text : caption) { Size = _Tabs.DisplayRectangle.Size };
             control.Dock = DockStyle.Fill;
             page.Controls.Add(control);
             return page;
