@@ -24,8 +24,9 @@ namespace Tests.ZvitDocFlowGUI
     /// <summary>
     /// A new excise document from the fuel excise register (past the licence, as ExciseRstTests opens it): the main
     /// window's tool addnewexcise offers the excise forms in force for the register's period (the server's
-    /// IReps.GetExciseForms on PostgreSQL), and the picked form's group gives the document's form in force, its newest
-    /// version (GetFormCodeByGrpCode); the document is made and opens in its editor.
+    /// IReps.GetExciseForms on PostgreSQL), and the form picked (a click on the dialog's first row, then Створити) gives
+    /// by its group the document's form in force, its newest version (GetFormCodeByGrpCode); the document is made and
+    /// opens in its editor.
     /// </summary>
     public class ExciseAddTests
     {
@@ -110,8 +111,11 @@ namespace Tests.ZvitDocFlowGUI
                         timer.Stop();
                         var grid = (UltraGrid)dialog.Controls.Find("ugRep3", true).Single();
                         offered = grid.Rows.Select(r => new[] { r.Cells["CHARCODE"].Value, r.Cells["FORMCODE"].Value }).ToList();
-                        grid.ActiveRow = grid.Rows.FirstOrDefault(r => Convert.ToInt64(r.Cells["FORMCODE"].Value) == Current);
-                        dialog.DialogResult = DialogResult.OK;
+                        // the user's click on the first row (one of the group's, shown as current), then Створити
+                        var view = grid.Controls.OfType<DataGridView>().Single();
+                        view.Focus();
+                        typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                        ((DevExpress.XtraEditors.SimpleButton)dialog.Controls.Find("ubtnCreate", true).Single()).PerformClick();
                     };
                     timer.Start();
                     try { main.GetMenuItemByName("addnewexcise").PerformClick(); }
