@@ -55,6 +55,12 @@ namespace Tests.EvreTix.RTFDoc
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (dialog is FormRtfDocTemplate && chosen == null)
                 {
+                    // a choice whose Load failed stays open with no list to wait for
+                    if (failed != null)
+                    {
+                        dialog.Close();
+                        return;
+                    }
                     if (typeof(FormRtfDocTemplate).GetField("_ucRtfDocTmpl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog) == null
                         || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormWait"))
                         return;
