@@ -132,7 +132,11 @@ namespace ZvitClientInterface
         {
             get
             {
-                string owner = _Owner != null ? _Owner.GetType().Name : (_Grid.FindForm() != null ? _Grid.FindForm().GetType().Name : String.Empty);
+                // Without an owner, the view holding the grid (the user control nearest it, else its form): the main
+                // window's tabs are views of their own, whose grids often share a name.
+                Control view = _Grid.Parent;
+                while (view != null && !(view is UserControl) && !(view is Form)) view = view.Parent;
+                string owner = _Owner != null ? _Owner.GetType().Name : (view != null ? view.GetType().Name : String.Empty);
                 return "Grid." + owner + "." + _Grid.Name;
             }
         }

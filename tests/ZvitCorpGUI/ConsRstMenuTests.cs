@@ -8,6 +8,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Tests.Station;
 using Xunit;
 using ZvitCorpGUI.Consolidate;
+using ZvitCorpGUI.GalsaRix;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
@@ -140,6 +141,39 @@ namespace Tests.ZvitCorpGUI
             {
                 if (code != 0)
                     reps.DelConsProp(code, 1L);
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
+        /// <summary>
+        /// The register's names show after the incoming reports' register ran in the same main window: its grid, also
+        /// ugRst, keeps its columns (Найменування hidden), and both grids' views were kept under the main window's name.
+        /// </summary>
+        [Fact]
+        public void TheNamesShowAfterAnotherRegistersGridKeptItsColumns()
+        {
+            Ctx ctx = Globals.Ctx;
+            try
+            {
+                using (Tests.EvreTix.OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = 0 };
+                    SubSystemAccess.ResetCache();
+                    UserConfig.SaveConfig("Grid.UCConsRst.ugRst", new Dictionary<string, string>());
+                    // the incoming reports' register shows its default columns and keeps them as it refreshes
+                    UCIncRst.Run(main);
+                    main.TabUserControls.OfType<UCIncRst>().Single().RefreshView();
+
+                    UCConsRst.Run(main);
+                    var register = main.TabUserControls.OfType<UCConsRst>().Single();
+                    var grid = (UltraGrid)typeof(UCConsRst).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    Assert.False(grid.DisplayLayout.Bands[0].Columns["NAME"].Hidden);
+                }
+            }
+            finally
+            {
                 Globals.Ctx = ctx;
                 SubSystemAccess.ResetCache();
             }
