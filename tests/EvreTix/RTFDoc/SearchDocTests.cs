@@ -24,6 +24,19 @@ namespace Tests.EvreTix.RTFDoc
         [Fact]
         public void TheMonthsDocumentIsFound()
         {
+            FindsTheDocument(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1).AddDays(4), false);
+        }
+
+        /// <summary>On the dates "з … по" as the editors start (today to today), today's document is found: the editors
+        /// carried the time of day, so a document of today's midnight fell before the range.</summary>
+        [Fact]
+        public void TodaysDocumentIsFoundOnTheDatesFromTodayToToday()
+        {
+            FindsTheDocument(DateTime.Today, true);
+        }
+
+        private static void FindsTheDocument(DateTime date, bool onDates)
+        {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
             using (System.Data.Common.DbConnection con = db.NewConnect())
@@ -33,7 +46,7 @@ namespace Tests.EvreTix.RTFDoc
                 db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME, NUM) VALUES (@type, 'Акт', 'Акт')", "type", DocType);
                 db.Execute(con, "INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@org, @org, 0, 'Акт робіт')", "org", Org);
                 db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@org, @org, 2, @type, @date, '17', 1200, '30000000', 'Будівельник')",
-                    "org", Org, "type", DocType, "date", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1).AddDays(4));
+                    "org", Org, "type", DocType, "date", date);
             }
 
             var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
@@ -55,6 +68,8 @@ namespace Tests.EvreTix.RTFDoc
                 var search = Assert.IsType<global::EvreTix.RTFDoc.UCSearch>(window.Tabs.Single());
                 host.Controls.Add(search);
                 host.Show(); // its Load makes the grid's controller
+                if (onDates)
+                    ((RadioButton)typeof(global::EvreTix.RTFDoc.UCSearch).GetField("radioButton2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search)).Checked = true;
                 typeof(global::EvreTix.RTFDoc.UCSearch).GetMethod("seekDocument", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, null); // the Знайти button
                 var grid = (UltraGrid)typeof(global::EvreTix.RTFDoc.UCSearch).GetField("uGr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search);
                 UltraGridRow found = Assert.Single(grid.Rows.Cast<UltraGridRow>());

@@ -15,7 +15,8 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private string maskInput, formatString;
 
-        public UltraDateTimeEditor() : base(new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = false })
+        // Its value starts at today's date, as the real editor's does (the picker's would carry the time of day).
+        public UltraDateTimeEditor() : base(new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = false, Value = DateTime.Today })
         {
             Picker.ValueChanged += delegate { OnValueChanged(EventArgs.Empty); };
         }
