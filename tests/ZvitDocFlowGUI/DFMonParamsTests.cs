@@ -23,7 +23,7 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The monitoring parameters (FormDocParams) opened by the monitor's tsSettings tool over the PostgreSQL database
-    /// through the server's DFDocParams: a time limit set and saved comes back when they are opened again, with the
+    /// through the server's DFDocParams and DFDocsMgr: a time limit set and saved comes back when they are opened again, with the
     /// registration-only mode the missing licence forced.
     /// </summary>
     public class DFMonParamsTests
@@ -66,7 +66,13 @@ namespace Tests.ZvitDocFlowGUI
                         : method.StartsWith("CanProcess") ? KeyChkResult.ErrKeyAbsent : (object)false);
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection() : null);
                     services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable() : null);
-                    services.Add<IDFDocs>((method, args) => method == "GetMonOpers" ? new DFDocsDS.MONOPERSDataTable() : (object)new DFDocsDS.GALSARIXDataTable());
+                    // the monitor's own lists from the server's DFDocsMgr (an organisation with no documents in the exchange)
+                    var docs = Activator.CreateInstance(Type.GetType("ZvitDocFlowServer.Rst.DFDocsMgr, ZvitDocFlowServer"), true);
+                    services.Add<IDFDocs>((method, args) =>
+                    {
+                        try { return typeof(IDFDocs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(docs, args); }
+                        catch (TargetInvocationException e) { throw e.InnerException; }
+                    });
                     services.Add<ISubscribe>((method, args) => null);
                     services.Add<IZMail>((method, args) => false);
                     services.Add<IDFDocParams>((method, args) => typeof(global::ZvitPublishedObjects.Server.DFDocParams).GetMethod(method).Invoke(server, args));

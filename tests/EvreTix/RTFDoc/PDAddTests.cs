@@ -99,7 +99,7 @@ namespace Tests.EvreTix.RTFDoc
             try
             {
                 PDMenuTests.InMainWindow(served => served
-                    .Serve<IUser>("GetAccessToTmplDogForUser", a => DogAccessToTmpl.None).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
                 {
                     UCPDRst2.Run(main);
                     var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));

@@ -108,7 +108,7 @@ namespace Tests.EvreTix.RTFDoc
             try
             {
                 PDMenuTests.InMainWindow(served => served
-                    .Serve<IUser>("GetAccessToTmplDogForUser", a => DogAccessToTmpl.None).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
                 {
                     UCRtfDocTemplate.RunOther(main);
                     var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
