@@ -114,13 +114,6 @@ namespace Tests.ZvitDocFlowGUI
                 using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
                     services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
-                    // the kinds' book as a fresh database has it, empty: other tests' kinds have no NUM (the schema's book
-                    // has none), which the register's kinds list reads for a kind of no short name; its load then throws
-                    // while Mono's TabControl shows the new tab, and the tab's adding fails ('ControlCollection does not
-                    // have that many controls') in the whole suite only
-                    var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
-                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable()
-                        : typeof(IRTFTmpl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(tmpl, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     services.Add<IDFDocsV2>((method, args) =>
                     {

@@ -85,7 +85,7 @@ namespace Tests.ZvitDocFlowGUI
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new global::ZvitInterface.Adm.SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetSubSystemSettings", a => new global::ZvitInterface.Adm.SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>())
-                    .Serve<IRTFTmpl>("GetHBSDOCSpr", a => new global::ZvitData.RTFTmplDS.HBSDOCDataTable())
+                    .Serve<IRTFTmpl>("GetHBSDOCSpr", a => new global::ZvitPublishedObjects.Server.RTFTmpl().GetHBSDOCSpr())
                     // the register's documents (another's, as ExciseRstTests lists them)
                     .Serve<IDFDocsV2>("GetGalsaRix", a =>
                     {

@@ -111,7 +111,8 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
                     services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
                     // the book of document kinds (read once by the program)
-                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
+                    var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
+                    services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));
                     // the server's documents, as its TCP channel hands them over (the binary formatter)
                     var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
                     services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));

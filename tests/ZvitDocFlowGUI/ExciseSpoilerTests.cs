@@ -74,7 +74,8 @@ namespace Tests.ZvitDocFlowGUI
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
                     services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
-                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
+                    var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
+                    services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));
                     services.Add<IDFDocsV2>((method, args) =>
                     {
                         if (method.StartsWith("GetExciseRegLimit"))
