@@ -26,8 +26,8 @@ namespace Tests.ZvitDocFlowGUI
     /// <summary>
     /// The fuel excise register's spoiler (the main window's drop-down btnExciseSpoiler with EvreTix's UCExciseSpoiler),
     /// past the register's licence: dropped down, it shows the tax office's last extracts of the firm, the tax sum limit
-    /// (FJ1405501) and the remaining volume (FJ1405301) with their dates, as the server's DFDocsMgrV2 reads them on
-    /// PostgreSQL.
+    /// (FJ1405501) and the remaining volume (FJ1405301) with their dates, as the server's DFDocsMgrV2 reads them (and the
+    /// register's list) on PostgreSQL.
     /// </summary>
     public class ExciseSpoilerTests
     {
@@ -76,17 +76,11 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
                     var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
                     services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));
-                    services.Add<IDFDocsV2>((method, args) =>
-                    {
-                        if (method.StartsWith("GetExciseRegLimit"))
-                            return typeof(IDFDocsV2).GetMethod(method).Invoke(server, args); // the server's
-                        if (method != "GetGalsaRix")
-                            return null;
-                        var prms = (DFDocSeekRstParams)args[0];
-                        prms.Summaries = new DFRstSummaries { Count = 1 };
-                        prms.StatusNav = new Dictionary<long, RDStatusGroup>();
-                        return (new LightweightSerializableDS<System.Data.DataSet>(ExciseRstTests.Rows()), prms);
-                    });
+                    // the register's list (the form of GetGalsaRix the client calls) and the spoiler's extracts: the server's
+                    var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
+                    services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
+                    services.Add<IDFDocsV2>((method, args) => method == "GetGalsaRix" ? server.GetGalsaRix((DFDocSeekRstParams)args[0])
+                        : method.StartsWith("GetExciseRegLimit") ? typeof(IDFDocsV2).GetMethod(method).Invoke(server, args) : null);
 
                     using (var main = new FormMain())
                     {
