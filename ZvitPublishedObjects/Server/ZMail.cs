@@ -59,36 +59,13 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.Mail.MailHeader ParseDocOperHdr(long docCode, ZvitInterface.DocSendStt tmnSnd) { throw new NotImplementedException(); }
 		public void ParseOpBlock(object cODE, bool p2, ZvitInterface.SignCheckParams checkparams, object userID, ref ZvitInterface.MessageParsingData.OpInfo opInfo, bool p6) { throw new NotImplementedException(); }
 		/// <summary>
-		/// The address book's changed rows, as its list sends them: a new row (CODE 0, no stored code yet) added under the
-		/// table's own code, a changed one written by its code, a deleted one removed; gives the addresses of the kind again.
+		/// The address book's changed rows, as its list sends them, written to ADDRBOOK (a new row numbered from
+		/// GEN_ADDRBOOK_ID); gives the addresses of the kind again.
 		/// </summary>
 		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable SaveAddrList(ZvitData.MailAddrBookDS.ADDRBOOKDataTable addrBook, ZvitInterface.MailAddrType system, long currentFirm, string empty = default, long code = default, bool p6 = default)
 		{
-			foreach (System.Data.DataRow row in addrBook.Rows)
-			{
-				if (row.RowState == System.Data.DataRowState.Deleted)
-				{
-					DB.ExecuteNC("DELETE FROM ADDRBOOK WHERE CODE = @code", "code", row["CODE", System.Data.DataRowVersion.Original]);
-					continue;
-				}
-				if (row.RowState != System.Data.DataRowState.Added && row.RowState != System.Data.DataRowState.Modified)
-					continue;
-				var names = new System.Collections.Generic.List<string>();
-				var prms = new System.Collections.Generic.List<object>();
-				foreach (System.Data.DataColumn column in addrBook.Columns)
-					if (column.ColumnName != "CODE")
-					{
-						names.Add(column.ColumnName);
-						prms.AddRange(new object[] { column.ColumnName, row[column] });
-					}
-				if (row.RowState == System.Data.DataRowState.Added)
-					DB.ExecuteNC("INSERT INTO ADDRBOOK (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")", prms.ToArray());
-				else
-				{
-					prms.AddRange(new object[] { "CODE", row["CODE"] });
-					DB.ExecuteNC("UPDATE ADDRBOOK SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
-				}
-			}
+			addrBook.TableName = "ADDRBOOK";
+			DB.Update(addrBook);
 			return GetAddrListByType(system, currentFirm);
 		}
 		public void SaveCacheToken(object gooole, string storeKey, object content, string appId, string tenantId) { throw new NotImplementedException(); }
