@@ -68,6 +68,8 @@ namespace Tests.EvreTix.RTFDoc
                 var search = Assert.IsType<global::EvreTix.RTFDoc.UCSearch>(window.Tabs.Single());
                 host.Controls.Add(search);
                 host.Show(); // its Load makes the grid's controller
+                // the Сума box, untouched, shows nothing and asks for no sum (its designer gave it the text "ultraMaskedEdit1")
+                Assert.Equal("", ((Control)typeof(global::EvreTix.RTFDoc.UCSearch).GetField("uM_DOCSUM", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search)).Text);
                 if (onDates)
                     ((RadioButton)typeof(global::EvreTix.RTFDoc.UCSearch).GetField("radioButton2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search)).Checked = true;
                 typeof(global::EvreTix.RTFDoc.UCSearch).GetMethod("seekDocument", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, null); // the Знайти button

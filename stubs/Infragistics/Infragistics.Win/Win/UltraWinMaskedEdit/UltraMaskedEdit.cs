@@ -49,6 +49,20 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public event MaskValidationErrorEventHandler MaskValidationError;
 
+        /// <summary>The text as the mask takes it: a box of numbers or dates refuses a text that is none (the designers'
+        /// "ultraMaskedEdit1") and stays empty; other boxes keep the text as given.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                object parsed;
+                string text = (value ?? string.Empty).Replace(PromptChar.ToString(), string.Empty).Trim();
+                bool typed = IsNumeric || editAs == EditAsType.Date || editAs == EditAsType.DateTime;
+                base.Text = typed && text.Length > 0 && !TryParse(text, out parsed) ? string.Empty : value;
+            }
+        }
+
         /// <summary>The text read as the edit type; DBNull when empty (the callers compare it with DBNull.Value).</summary>
         public override object Value
         {
