@@ -72,10 +72,16 @@ namespace ZvitPublishedObjects.Server
 			return new DefSignCmplList();
 		}
 
-		/// <summary>The roles' own names: the server holds none (no file gives them); the callers then show the role itself.</summary>
+		/// <summary>The roles' own names, as the signing settings' step dialogs offer the codes (FormSSSigner's list, and
+		/// FormSSSignerResp's role after "На підпис:"/"На візування:"); given by number, as the steps keep them (SIGNERCODE):
+		/// the rebuilt DocSignState's members do not carry these numbers. The callers show the code of another role.</summary>
 		public Dictionary<DocSignState, string> GetSignerDefNames()
 		{
-			return new Dictionary<DocSignState, string>();
+			return new Dictionary<DocSignState, string>
+			{
+				{ (DocSignState)0, "Директор" }, { (DocSignState)1, "Бухгалтер" }, { (DocSignState)2, "Печатка" }, { (DocSignState)3, "Співробітник" },
+				{ (DocSignState)6, "Відповідальна особа" }, { (DocSignState)10, "Відповідальна особа" }, { (DocSignState)30, "Візування" }
+			};
 		}
 
 		// Not written yet: the sets built from the certificates and the check of a set come from no file here.

@@ -23,6 +23,8 @@ namespace Tests.ZvitDocFlowGUI
     {
         // Codes of this test's rows, far above what the sequences hand out.
         private const long Org = 920000571, Rule = 920000572;
+        // The director's step, by the code the step dialog's list (FormSSSigner) gives it.
+        private const int Director = 0;
 
         [Fact]
         public void ARenamedRuleIsSavedWithItsRouteAndSteps()
@@ -34,7 +36,7 @@ namespace Tests.ZvitDocFlowGUI
             global::ZvData.DB.ExecuteNC("INSERT INTO HBSIGNSMATRIX (CODE, ORG, NAME, PRIORITY, ROUTE, USEAUTO, AUTOSIGN, AUTOVISA) VALUES (@rule, @org, 'Вихідні', 1, @route, 0, 0, 0)",
                 "rule", Rule, "org", Org, "route", (int)RTFDocRoute.dsrOut);
             global::ZvData.DB.ExecuteNC("INSERT INTO HBORGSIGNSMATRIX (CODE, MATRIXCODE, SIGNERCODE) VALUES (@rule + 1, @rule, @signer)",
-                "rule", Rule, "signer", (int)DocSignState.Director);
+                "rule", Rule, "signer", Director);
             Ctx oldCtx = Globals.Ctx;
             long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
             Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
@@ -57,6 +59,9 @@ namespace Tests.ZvitDocFlowGUI
 
                     var name = (UltraTextEditor)Field(settings, "edMatrixName");
                     Assert.Equal("Вихідні", name.Text);
+                    // its step is named by its role (it showed the code "0")
+                    var steps = (Infragistics.Win.UltraWinTree.UltraTree)Field(settings, "utSigners");
+                    Assert.EndsWith("Директор", steps.Nodes[0].Text);
                     name.Value = "Вихідні (директор)";
                     typeof(UCPDocSignSettings).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(settings, new object[] { null });
@@ -64,7 +69,7 @@ namespace Tests.ZvitDocFlowGUI
                 HBSignsMatrix rule = new global::ZvitPublishedObjects.Server.RTFSignSettings().GetSettingsDetails(Org, null, 0, (int)Rule);
                 Assert.Equal("Вихідні (директор)", rule.Name);
                 Assert.Equal(RTFDocRoute.dsrOut, rule.Route);
-                Assert.Equal((int)DocSignState.Director, Assert.Single(rule.Signs).SignerCode);
+                Assert.Equal(Director, Assert.Single(rule.Signs).SignerCode);
             }
             finally
             {
