@@ -246,8 +246,12 @@ namespace Infragistics.Win.UltraWinToolbars
         private void Update(ToolStripItem item, ToolBase tool)
         {
             SharedProps shared = tool.SharedProps;
+            bool shown = item.Available;
             item.Visible = tool.VisibleResolved;
             item.Available = tool.VisibleResolved;
+            // Mono's strip leaves the items that a hidden one lets back from its overflow where the overflow had put them
+            // (drawn over its first items): it lays them out again
+            if (shown != item.Available && item.Owner != null) item.Owner.PerformLayout();
             item.Enabled = shared.Enabled;
             item.ToolTipText = shared.ToolTipText;
             Image image = tool.GetImage();
