@@ -104,9 +104,27 @@ namespace Tests.ZvitDocFlowGUI
                         Assert.Equal(GalsaRixTypes.ZRIPAZV, asked);
                         Assert.Equal(new[] { "J1399901" }, grid.Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
                         Assert.Equal(new[] { "J1360101" }, grid.Rows[0].ChildBands[0].Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray());
-                        // the add's choice: the group of the RRO forms and the organisation's (J) forms in it
-                        Assert.Contains(reps.GetRROGrp().Rows.Cast<DataRow>(), r => Convert.ToInt32(r["CODE"]) == Group);
-                        Assert.Equal(new[] { "J1360101", "J1399901" }, ((DataTable)reps.GetRROForms(true, Group)).Rows.Cast<DataRow>().Select(r => (string)r["CHARCODE"]).ToArray());
+                        // Додати документ РРО (addrro, which the register offers) asks the form in its choice: the group of the
+                        // RRO forms and the organisation's (J) forms in it; the user cancels
+                        string[] offered = null;
+                        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                        timer.Tick += delegate
+                        {
+                            var dialog = System.Windows.Forms.Application.OpenForms.OfType<global::EvreTix.Blnk.FormSelectReportRRO>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null)
+                                return;
+                            timer.Stop();
+                            var tree = (Infragistics.Win.UltraWinTree.UltraTree)dialog.Controls.Find("ultraTreeCat", true).Single();
+                            tree.ActiveNode = tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => Convert.ToInt32(n.Tag) == Group);
+                            offered = ((UltraGrid)dialog.Controls.Find("ugRep3", true).Single()).Rows.Select(r => (string)r.Cells["CHARCODE"].Value).ToArray();
+                            dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                        };
+                        bool jur = Globals.IsCurrFirmJur;
+                        Globals.IsCurrFirmJur = true;
+                        timer.Start();
+                        try { main.GetMenuItemByName("addrro").PerformClick(); }
+                        finally { timer.Dispose(); Globals.IsCurrFirmJur = jur; }
+                        Assert.Equal(new[] { "J1360101", "J1399901" }, offered);
                         ExciseLicenseRstTests.StopDelayTimer(rst);
                     }
                 }

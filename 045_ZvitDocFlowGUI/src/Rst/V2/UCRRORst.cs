@@ -1473,6 +1473,12 @@ namespace ZvitDocFlowGUI.Rst.V2
             ugDocs.Rows.Refresh(RefreshRow.RefreshDisplay, true);
         }
 
+        /// <summary>Додати документ РРО, the add UpdateMenu offers: the new document of the form picked (rro_new_doc).</summary>
+        public void addrro_Execute(ToolBase t)
+        {
+            rro_new_doc_Execute(t);
+        }
+
         public void rro_new_doc_Execute(ToolBase t)
         {
             long formCodeRep = Blnk.FormSelectReportRRO.Run();
