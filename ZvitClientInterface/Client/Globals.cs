@@ -799,6 +799,8 @@ namespace ZvitClientInterface.Client
             CurrentFirmEDRPOU = row["EDRPOU"] as string;
             CurrentFirmDept = row.IsDEPTNull() ? string.Empty : row.DEPT;
             CurrentFirmName = row["SHORTNAME"] as string;
+            // a legal entity (ORG.JUR set, as the organisations' view reads it) or a person: the forms' J or F kind
+            IsCurrFirmJur = !row.IsJURNull() && row.JUR != 0;
             if (!row.IsSIGNKEYTYPENull())
                 SignKeyType = row.SIGNKEYTYPE;
             if (!row.IsROWCNTRNNNull())
