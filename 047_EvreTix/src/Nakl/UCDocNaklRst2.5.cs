@@ -247,7 +247,7 @@ namespace EvreTix.Nakl
                 // stale ones.
                 this.FDocNaklRst.DS.FJ1201501_MAIN.Clear();
             }
-            this.FDocNaklRst.RefreshDS(new NaklMoveType?(NaklMoveType.mtFromIndividual));
+            this.FDocNaklRst.RefreshDS(new NaklMoveType?((NaklMoveType)1));
             this.SetGridCaptions(this.FGrid);
             this.UpdateGridFooter(this.FGrid);
             this.InitPageCombo();
@@ -269,7 +269,7 @@ namespace EvreTix.Nakl
         private void uCEditorPages_ValueChanged(object sender, EventArgs e)
         {
             this.CurrPage = (int)this.uCEditorPages.Value;
-            this.FDocNaklRst.RefreshDS(new NaklMoveType?(NaklMoveType.mtFromIndividual));
+            this.FDocNaklRst.RefreshDS(new NaklMoveType?((NaklMoveType)1));
             this.ShowEmptyRows();
             (this.uCEditorPages.ButtonsRight[0] as SpinEditorButton).Enabled = true;
         }
