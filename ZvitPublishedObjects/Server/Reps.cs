@@ -1513,9 +1513,15 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The tax office's positive decisions on the firm's invoices of the period (the card's CODE, the decision's
+		/// MESSAGE and REGDATE, which the register's absent documents show): no table holds them, so none.</summary>
 		public System.Data.DataTable GetPositiveDecisions(System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentFirm)
 		{
-			throw new NotImplementedException();
+			var decisions = new System.Data.DataTable("DECISIONS");
+			decisions.Columns.Add("CODE", typeof(long));
+			decisions.Columns.Add("MESSAGE", typeof(string));
+			decisions.Columns.Add("REGDATE", typeof(DateTime));
+			return decisions;
 		}
 
 		/// <summary>The RRO forms of the group (FORMPRT of the RRO part, RstCommonConfig.RROPart) of an organisation (J) or of a person (F).</summary>

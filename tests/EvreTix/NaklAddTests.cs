@@ -148,8 +148,7 @@ namespace Tests.EvreTix
                 using (Forward<IManageRolesData>(Forward<IAccessToForms>(Forward<IOrg>(Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org()),
                     new global::ZvitPublishedObjects.Server.AccessToForms()), new global::ZvitPublishedObjects.Server.ManageRolesData())
                     // the log-in list empty: the main window makes its first organisation the current one (other tests' rows)
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
-                    .Serve<IReps>("GetPositiveDecisions", a => new System.Data.DataTable())) // the tax office's decisions: no query yet
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS()))
                 using (var main = new ezvit.FormMain())
                 {
                     var window = new Window(main);

@@ -88,7 +88,7 @@ namespace Tests.EvreTix
             };
             try
             {
-                InRegister(Firm, month, reps, served => served.Serve<IReps>("GetPositiveDecisions", a => new System.Data.DataTable()), (main, view, rst, window) =>
+                InRegister(Firm, month, reps, served => served, (main, view, rst, window) =>
                 {
                     // the firm's register of the month, of the type the view shows, with an issued line
                     if (registerFirst)
