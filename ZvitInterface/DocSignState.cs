@@ -2,20 +2,54 @@ using System;
 
 namespace ZvitInterface
 {
+	/// <summary>
+	/// A signer's role (a signing step, a certificate's level): the database keeps it as a number (CERTIF.SIGNLEVEL,
+	/// SIGNSETTINGS.CMPLSIGNERCODE, HBORGSIGNSMATRIX.SIGNERCODE, the images' SIGNSTATE) and the dialogs offer it by code.
+	/// The members whose number the files show come first, with that number (a second name of one number equals the
+	/// first); the others follow from a number above all of those.
+	/// </summary>
 	public enum DocSignState
 	{
-		Accountant,
-		Buh,
-		Director,
-		Employee,
-		Stamp,
+		// 0 "Директор": the step dialog's list (FormSSSigner), the certificates' level list (UCAsignCert), the certificate
+		// type's director (UCSignFile), the props tab's code 0 (UCPropsTab), the set's "0" beside Comliting
+		// (CertSettingsHelper), the director's image of a certificate's level (RtfDocImages).
+		Director = 0,
+		SIGN_DIRECTOR = Director,
+		Manager = Director,
+		TitlePerson = Director,
+		SSDirector = Director,
+		Comlite = Director,
+		// 1 "Бухгалтер"
+		Accountant = 1,
+		SIGN_ACCOUNTANT = Accountant,
+		Acountant = Accountant,
+		ChiefAccountant = Accountant,
+		SSChiefAccountant = Accountant,
+		// 2 "Печатка" (the signing settings' stamp step as well)
+		Stamp = 2,
+		SIGN_STAMP = Stamp,
+		GroupSign = Stamp,
+		SSAbsent = Stamp,
+		dssRootSignStamp = Stamp,
+		// 3 "Співробітник"
+		Employee = 3,
+		SIGN_EMPLOYEE = Employee,
+		// 5 "Адміністратор реєстрації"
+		SIGN_REGISTRATOR = 5,
+		// 6 "Відповідальна особа": any signer but the stamp (the signing sets' rule, UCSignSettings)
+		ResponsiblePerson = 6,
+		SIGN_COMPLITE_ANYBODY = ResponsiblePerson,
+		// 7 "Фізична особа"
+		SIGN_INDIVIDUAL = 7,
+		// 10 "На візування: Відповідальна особа" (FormSSSignerResp)
+		ApprovalResp = 10,
+		// 30 "Візування" (FormSSSigner)
+		V = 30,
+		Buh = 31,
 		ControllerIncToSign,
 		NotChecked,
 		Reader,
 		Other,
-		SSAbsent,
-		SSDirector,
-		SSChiefAccountant,
 		Undefined,
 		SSSender,
 		Visa,
@@ -53,14 +87,10 @@ namespace ZvitInterface
 		NotesAcc,
 		NotSigned,
 		Action,
-		V,
-		ResponsiblePerson,
 		None,
 		ConfirmationResp,
-		ApprovalResp,
 		dssSendOut,
 		dssAccepted,
-		dssRootSignStamp,
 		JurX509,
 		PersX509,
 		PersSw,
@@ -109,7 +139,6 @@ namespace ZvitInterface
 		ApplyForProj,
 		ComliteFromCompl,
 		Comliting,
-		Comlite,
 		ComlitingFromCompl,
 		AskNoVisa,
 		NoOneSigned,
@@ -125,17 +154,7 @@ namespace ZvitInterface
 		SKIF,
 		Sign,
 		Print,
-		GroupSign,
-		TitlePerson,
-		ChiefAccountant,
 		ERROR,
-		SIGN_COMPLITE_ANYBODY,
-		SIGN_ACCOUNTANT,
-		SIGN_DIRECTOR,
-		SIGN_EMPLOYEE,
-		SIGN_INDIVIDUAL,
-		SIGN_STAMP,
-		SIGN_REGISTRATOR,
 		OnlyCoordinationEmail,
 		SIGN_RESPONSE,
 		ERPN_CERT,
@@ -191,8 +210,6 @@ namespace ZvitInterface
 		NotNeedSign,
 		Ezvit,
 		SYSADM,
-		Manager,
-		Acountant,
 		Blank,
 		NoAnyTypeSign,
 		DocSigned,

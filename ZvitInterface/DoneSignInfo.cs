@@ -31,12 +31,10 @@ namespace ZvitInterface
 			{
 				case DocSignState.Director:
 				case DocSignState.Dir:
-				case DocSignState.SSDirector:
 				case DocSignState.Chief:
 					return "Директор";
 				case DocSignState.Buh:
 				case DocSignState.Accountant:
-				case DocSignState.SSChiefAccountant:
 					return "Головний бухгалтер";
 				case DocSignState.Stamp:
 				case DocSignState.Seal:

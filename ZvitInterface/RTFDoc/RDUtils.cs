@@ -43,12 +43,10 @@ namespace ZvitInterface.RTFDoc
 			{
 				case DocSignState.Director:
 				case DocSignState.Dir:
-				case DocSignState.SSDirector:
 				case DocSignState.Chief:
 					return DocSendStt.NadForDirSign;
 				case DocSignState.Buh:
 				case DocSignState.Accountant:
-				case DocSignState.SSChiefAccountant:
 					return DocSendStt.ForBuhSign;
 				case DocSignState.Stamp:
 				case DocSignState.Seal:

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
@@ -76,6 +77,69 @@ namespace Tests.ZvitDocFlowGUI
                 Globals.Ctx = oldCtx;
                 Globals.CurrentFirm = firm;
                 Globals.CurrentFirmResolved = resolved;
+            }
+        }
+
+        // A rule that has a stamp step: editing its director's step offers the roles without a second stamp (the step
+        // dialog drops "Печатка" when the rule's stamp step, dssRootSignStamp, is the code 2 its list gives the stamp).
+        [Fact]
+        public void ARuleWithAStampStepOffersNoSecondStamp()
+        {
+            const long org = 920000581, rule = 920000582;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBORGSIGNSMATRIX WHERE MATRIXCODE IN (SELECT CODE FROM HBSIGNSMATRIX WHERE ORG = @org)", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSIGNSMATRIX WHERE ORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Друга', 'ТОВ Друга')", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSIGNSMATRIX (CODE, ORG, NAME, PRIORITY, ROUTE, USEAUTO, AUTOSIGN, AUTOVISA) VALUES (@rule, @org, 'Вихідні', 1, @route, 0, 0, 0)",
+                "rule", rule, "org", org, "route", (int)RTFDocRoute.dsrOut);
+            // the director's step (0) and the stamp's (2), by the codes of the step dialog's list
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBORGSIGNSMATRIX (CODE, MATRIXCODE, SIGNERCODE) VALUES (@rule + 1, @rule, 0)", "rule", rule);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBORGSIGNSMATRIX (CODE, MATRIXCODE, SIGNERCODE) VALUES (@rule + 2, @rule, 2)", "rule", rule);
+            Ctx oldCtx = Globals.Ctx;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            bool newRules = Globals.NewDocExchangeRules;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = org };
+            Globals.NewDocExchangeRules = false;
+            List<int> offered = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FormSSSigner>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                var roles = (UltraComboEditor)typeof(FormSSSigner).GetField("cbSignState", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                offered = roles.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => Convert.ToInt32(i.DataValue)).ToList();
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                using (Tests.EvreTix.OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Globals.LoadOrgParams(org);
+                    UCPDocSignSettings.Run();
+                    var settings = Assert.IsType<UCPDocSignSettings>(Assert.Single(main.TabUserControls));
+                    settings.RefreshView();
+                    var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
+                    rules.ActiveRow = rules.Rows[0];
+                    // The user picks the director's step and edits it.
+                    var steps = (Infragistics.Win.UltraWinTree.UltraTree)Field(settings, "utSigners");
+                    steps.ActiveNode = steps.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().First(n => ((HBOrgSignsMatrix)n.Tag).SignerCode == 0);
+                    timer.Start();
+                    typeof(UCPDocSignSettings).GetMethod("EditSigners", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settings, null);
+                }
+                Assert.NotNull(offered);
+                Assert.Contains(0, offered);
+                Assert.DoesNotContain(2, offered);
+            }
+            finally
+            {
+                timer.Dispose();
+                Globals.Ctx = oldCtx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
+                Globals.NewDocExchangeRules = newRules;
             }
         }
 
