@@ -73,8 +73,8 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>The roles' own names, as the signing settings' step dialogs offer the codes (FormSSSigner's list, and
-		/// FormSSSignerResp's role after "На підпис:"/"На візування:"); given by number, as the steps keep them (SIGNERCODE):
-		/// the rebuilt DocSignState's members do not carry these numbers. The callers show the code of another role.</summary>
+		/// FormSSSignerResp's role after "На підпис:"/"На візування:"); given by number, as the steps keep them (SIGNERCODE).
+		/// The callers show the code of another role.</summary>
 		public Dictionary<DocSignState, string> GetSignerDefNames()
 		{
 			return new Dictionary<DocSignState, string>
