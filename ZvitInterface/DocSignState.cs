@@ -12,13 +12,15 @@ namespace ZvitInterface
 	{
 		// 0 "Директор": the step dialog's list (FormSSSigner), the certificates' level list (UCAsignCert), the certificate
 		// type's director (UCSignFile), the props tab's code 0 (UCPropsTab), the set's "0" beside Comliting
-		// (CertSettingsHelper), the director's image of a certificate's level (RtfDocImages).
+		// (CertSettingsHelper), the director's image of a certificate's level (RtfDocImages), the certificates' levels of the
+		// automatic processing (APMonitor's FormSelectCert).
 		Director = 0,
 		SIGN_DIRECTOR = Director,
 		Manager = Director,
 		TitlePerson = Director,
 		SSDirector = Director,
 		Comlite = Director,
+		Chief = Director,
 		// 1 "Бухгалтер"
 		Accountant = 1,
 		SIGN_ACCOUNTANT = Accountant,
@@ -31,9 +33,11 @@ namespace ZvitInterface
 		GroupSign = Stamp,
 		SSAbsent = Stamp,
 		dssRootSignStamp = Stamp,
+		Seal = Stamp,
 		// 3 "Співробітник"
 		Employee = 3,
 		SIGN_EMPLOYEE = Employee,
+		Staff = Employee,
 		// 5 "Адміністратор реєстрації"
 		SIGN_REGISTRATOR = 5,
 		// 6 "Відповідальна особа": any signer but the stamp (the signing sets' rule, UCSignSettings)
@@ -72,9 +76,6 @@ namespace ZvitInterface
 		desValid,
 		desTimeInvalid,
 		Error_NonQualifiedCertif,
-		Chief,
-		Staff,
-		Seal,
 		Refused,
 		RTFDocSignProhibit,
 		RTFDocSignNone,

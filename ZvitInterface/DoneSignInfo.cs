@@ -31,13 +31,11 @@ namespace ZvitInterface
 			{
 				case DocSignState.Director:
 				case DocSignState.Dir:
-				case DocSignState.Chief:
 					return "Директор";
 				case DocSignState.Buh:
 				case DocSignState.Accountant:
 					return "Головний бухгалтер";
 				case DocSignState.Stamp:
-				case DocSignState.Seal:
 				case DocSignState.SignState_Stamp:
 				case DocSignState.StateSignerStamp:
 					return "Печатка";

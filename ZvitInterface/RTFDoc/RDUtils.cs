@@ -43,13 +43,11 @@ namespace ZvitInterface.RTFDoc
 			{
 				case DocSignState.Director:
 				case DocSignState.Dir:
-				case DocSignState.Chief:
 					return DocSendStt.NadForDirSign;
 				case DocSignState.Buh:
 				case DocSignState.Accountant:
 					return DocSendStt.ForBuhSign;
 				case DocSignState.Stamp:
-				case DocSignState.Seal:
 				case DocSignState.SignState_Stamp:
 				case DocSignState.StateSignerStamp:
 					return DocSendStt.PosForStampSign;
