@@ -786,7 +786,9 @@ namespace ZvitClientInterface.Client
         /// The organisation's parameters that the client keeps here, read again from its ORG row (after the settings
         /// window saved them, or when another organisation is chosen): the key type, the rows fetched in the
         /// registers, the signers' checks, the partner's sending, the signs' pictures, the group rejection, the
-        /// priority of the partner's card, the shown limits and the start of work; the organisation becomes the current one.
+        /// priority of the partner's card, the shown limits, the start of work, the card's and the settings window's flags
+        /// (FOP, several organisations, printing, sending to and from the main organisation) and the signers' tax numbers;
+        /// the organisation becomes the current one.
         /// </summary>
         public static void LoadOrgParams(long orgCode)
         {
@@ -813,13 +815,30 @@ namespace ZvitClientInterface.Client
             RROCheckSigner = !row.IsRROSIGNERCHECKNull() && row.RROSIGNERCHECK != 0;
             ShowRegLimit = row.IsREGLIMITHIDENull() || row.REGLIMITHIDE == 0;
             ShowExciseSpoiler = row.IsEXCISESPOILERHIDENull() || row.EXCISESPOILERHIDE == 0;
+            // the flags and values the card (UCWORstTeldanex) and the settings window (FormCompanyParams) keep in the row
+            IsIndFOP = !row.IsINDFOPNull() && row.INDFOP != 0;
+            IsCurrFirmMultisend = !row.IsMULTISENDNull() && row.MULTISEND != 0;
+            NNCheckSigner = !row.IsNNSIGNERCHECKNull() && row.NNSIGNERCHECK != 0;
+            PrintSignImages = !row.IsPRINTIMGSIGNNull() && row.PRINTIMGSIGN != 0;
+            PrintStampImages = !row.IsPRINTIMGSTAMPNull() && row.PRINTIMGSTAMP != 0;
+            PrintNamePartner = !row.IsPRINTNAMEPARTNERNull() && row.PRINTNAMEPARTNER != 0;
+            UseShortCurrency = !row.IsUSESHORTCURRENCYNull() && row.USESHORTCURRENCY >= 1;
+            ProcPtaxMessages = row.IsPROCPTAXNull() || row.PROCPTAX == 0;
+            SendRepsToMain = !row.IsMAINORGSENDNull() && row.MAINORGSEND != 0;
+            MainOrgXchgCert = row["MAINORGXCHGSERT"] as string;
+            CurDeptPdr = row["DEPTPDR"] as string;
+            MainOrgMailAddr = row.IsMAINORGMAILNull() ? 0 : row.MAINORGMAIL;
+            SendKvtToMain = !row.IsCHILDORGSENDNull() && (row.CHILDORGSEND & 1) != 0;
+            RcvRepsFromChild = !row.IsCHILDORGSENDNull() && (row.CHILDORGSEND & 2) != 0;
+            GetDirINN = row["LEADINDTAX"] as string;
+            GetBuhINN = row["CHIEFACCINDTAX"] as string;
             WorkDateBeg = ObjHelper.GetOrg.GetOrgDateBeg(orgCode);
         }
 
         /// <summary>
         /// The program's settings that the installation's global configuration holds (IGlobalConfig: the program's
         /// name, the interop mode, the modern view, the exchange rules, the direct connection, the TELDANEX workplace,
-        /// the special operator's address and INN, the use of OCSP and TSP), read into the client's globals.
+        /// the special operator's address and INN, the use of OCSP and TSP, the version), read into the client's globals.
         /// </summary>
         public static void LoadSettings()
         {
@@ -833,6 +852,7 @@ namespace ZvitClientInterface.Client
             SDOAddr = cfg.SDOAddr;
             SDOCertInn = cfg.SDOCertInn;
             UseOCSP_TSP = cfg.UseOcspTsp;
+            PrgVersionRaw = cfg.VersionRaw;
         }
 
         /// <summary>Set once the licence's information has been read; the windows that show it wait on it.</summary>

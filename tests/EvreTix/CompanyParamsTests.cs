@@ -141,12 +141,17 @@ namespace Tests.EvreTix
                             var limits = Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "uChEdNdsRegLimit");
                             Assert.True(limits.Checked);
                             limits.Checked = false;
+                            // the tax invoices' signer checked (their check then asks the signer of the set)
+                            Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "uceCheckSigner").Checked = true;
                             Click(form, "sbSave_Click");
                         }, boxes);
                         Assert.True(boxes.Count == 0, string.Join("\n", boxes));
                         var row = new ZvitPublishedObjects.Server.Org().GetOrgByCode(Firm).ORG.Single();
                         Assert.Equal(1, row.REGLIMITHIDE);
                         Assert.Equal(new DateTime(DateTime.Now.Year, 1, 1), row.DATEBEG);
+                        // kept in the row and in the session the window re-read it into (Globals.LoadOrgParams)
+                        Assert.Equal(1, row.NNSIGNERCHECK);
+                        Assert.True(Globals.NNCheckSigner);
                     }
                 }
             }
@@ -162,6 +167,7 @@ namespace Tests.EvreTix
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = current;
                 Globals.UserID = userId;
+                Globals.NNCheckSigner = false;
                 foreach (string table in new[] { "LOGSEVENT", "MAILSERVERS", "PDFEXPORTPARAMS", "SIGNSETTINGS" })
                     ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG = @code", "code", Firm);
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);

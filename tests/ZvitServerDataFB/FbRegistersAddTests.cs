@@ -18,17 +18,17 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// The organisation made a legal entity (ORG.JUR, as the organisations' view reads it) is the current legal entity:
-        /// the waybills' add asks J12041, not the person's F12041; one without JUR is a person.
+        /// the waybills' add asks J12041, not the person's F12041; one without JUR is a person, a sole proprietor by its INDFOP.
         /// </summary>
         [Fact]
         public void TheChosenOrganisationIsALegalEntityByItsJurOnFirebird()
         {
             Fb("DELETE FROM ORG WHERE CODE IN (@firm, @firm + 1)", "firm", Firm);
             Fb("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME, JUR) VALUES (@firm, '12345678', 'Юрособа', 'ТОВ Юрособа', 1)", "firm", Firm);
-            Fb("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@firm + 1, '1234567890', 'Фізособа', 'ФОП Фізособа')", "firm", Firm);
+            Fb("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME, INDFOP) VALUES (@firm + 1, '1234567890', 'Фізособа', 'ФОП Фізособа', 1)", "firm", Firm);
             long current = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
             string edrpou = Globals.CurrentFirmEDRPOU, dept = Globals.CurrentFirmDept, name = Globals.CurrentFirmName;
-            bool jur = Globals.IsCurrFirmJur;
+            bool jur = Globals.IsCurrFirmJur, fop = Globals.IsIndFOP;
             try
             {
                 Served<IOrg>("Org", org =>
@@ -42,8 +42,11 @@ namespace Tests.ZvitServerDataFB
                         });
                         Globals.LoadOrgParams(Firm);
                         Assert.True(Globals.IsCurrFirmJur);
+                        Assert.False(Globals.IsIndFOP);
                         Globals.LoadOrgParams(Firm + 1);
                         Assert.False(Globals.IsCurrFirmJur);
+                        // the person a sole proprietor (ORG.INDFOP, the card's flag): the contributions' forms of a FOP
+                        Assert.True(Globals.IsIndFOP);
                     }
                 });
             }
@@ -55,6 +58,7 @@ namespace Tests.ZvitServerDataFB
                 Globals.CurrentFirmDept = dept;
                 Globals.CurrentFirmName = name;
                 Globals.IsCurrFirmJur = jur;
+                Globals.IsIndFOP = fop;
                 Fb("DELETE FROM ORG WHERE CODE IN (@firm, @firm + 1)", "firm", Firm);
             }
         }
