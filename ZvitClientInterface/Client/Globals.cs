@@ -832,6 +832,8 @@ namespace ZvitClientInterface.Client
             RcvRepsFromChild = !row.IsCHILDORGSENDNull() && (row.CHILDORGSEND & 2) != 0;
             GetDirINN = row["LEADINDTAX"] as string;
             GetBuhINN = row["CHIEFACCINDTAX"] as string;
+            // the organisation's signers' check, as its context makes one (Ctx.SignerChecker, the newer editor's)
+            SignerChecker = new SignerChecker(orgCode, CurrentFirmEDRPOU);
             WorkDateBeg = ObjHelper.GetOrg.GetOrgDateBeg(orgCode);
         }
 
