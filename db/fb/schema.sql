@@ -2359,7 +2359,8 @@ CREATE SEQUENCE GEN_HBBANK_ID;
 CREATE TABLE HBBANK (
   CODE INTEGER NOT NULL PRIMARY KEY,
   NUM VARCHAR(20),
-  NAME VARCHAR(250)
+  NAME VARCHAR(250),
+  IKOD VARCHAR(20)
 );
 SET TERM ^;
 CREATE TRIGGER HBBANK_BI FOR HBBANK BEFORE INSERT AS
@@ -2979,6 +2980,18 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_HBPARTNER_ID;
 END^
 SET TERM ;^
+/* A partner's bank accounts (PartnerDS.HBPARTNERBNK): the bank, currency and account's type by their books' CODE, as
+   IZvitSprData.GetDictionaryHBPARTNERBNK joins them. */
+CREATE SEQUENCE GEN_HBPARTNERBNK_ID;
+CREATE TABLE HBPARTNERBNK (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDPARTNER BIGINT,
+  MAIN SMALLINT,
+  BANK INTEGER,
+  ACCNUM VARCHAR(50),
+  ACCTYPE INTEGER,
+  CURR INTEGER
+);
 
 /* Primary documents' cards (RDCARD): a card's kind, route, partner, sums, signing and print query states. */
 CREATE TABLE RDCARD (
@@ -3094,8 +3107,16 @@ CREATE TABLE SIGNFILE_P7S (
    their currency's name from HBCURRENCY), licences and their kinds of activity (HBLICENSE, HBLICCON), the pension
    fund's card (ORGNPF) and the history of its names and addresses (ORGHISTORY); the columns that OrgDataMgr's
    commands write. Keys from the generators GEN_<TABLE>_ID. */
+CREATE SEQUENCE GEN_HBCURRENCY_ID;
 CREATE TABLE HBCURRENCY (
   CODE BIGINT NOT NULL PRIMARY KEY,
+  NUM INTEGER,
+  NAME VARCHAR(250)
+);
+/* The accounts' types (the book hbacctype of the accounts' editors; ORGBNK.ACCTYPE its NUM, HBPARTNERBNK.ACCTYPE its CODE). */
+CREATE SEQUENCE GEN_HBACCTYPE_ID;
+CREATE TABLE HBACCTYPE (
+  CODE INTEGER NOT NULL PRIMARY KEY,
   NUM INTEGER,
   NAME VARCHAR(250)
 );

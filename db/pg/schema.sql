@@ -301,6 +301,29 @@ CREATE TABLE ORGADR (
   FULLORGADR varchar
 );
 CREATE SEQUENCE GEN_ORGADR_ID;
+-- The organisation's bank accounts (OrgDS.ORGBNK: its card's Банківські рахунки): the account's number, its type,
+-- currency and bank by their books' NUM, as the card's editor picks them and IZvitSprData.GetDictionaryORGBNK joins them
+-- (BANK the bank's MFO, HBBANK.NUM); the books of the currencies and the accounts' types (HBCURRENCY, HBACCTYPE).
+CREATE TABLE ORGBNK (
+  CODE bigint PRIMARY KEY,
+  ORG bigint,
+  MAIN smallint,
+  ACCTYPE integer,
+  BANK varchar(20),
+  CURRENCY integer,
+  ACCNUM varchar(50)
+);
+CREATE SEQUENCE GEN_ORGBNK_ID;
+CREATE TABLE HBCURRENCY (
+  CODE serial PRIMARY KEY,
+  NUM integer,
+  NAME varchar(250)
+);
+CREATE TABLE HBACCTYPE (
+  CODE serial PRIMARY KEY,
+  NUM integer,
+  NAME varchar(250)
+);
 -- The countries' book that the addresses' COUNTRY names (NUM the country's numeric code); a new address defaults to
 -- Ukraine (IRefBook.GetUkraineCode).
 CREATE TABLE HBCOUNTRY (
@@ -1080,6 +1103,18 @@ CREATE TABLE HBPARTNER (
   QRYSTT smallint,
   CHECKSTATUS smallint,
   ALTERED integer
+);
+-- A partner's bank accounts (PartnerDS.HBPARTNERBNK: its card's bank page): the bank, currency and account's type by
+-- their books' CODE, as IZvitSprData.GetDictionaryHBPARTNERBNK joins them.
+CREATE SEQUENCE GEN_HBPARTNERBNK_ID;
+CREATE TABLE HBPARTNERBNK (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNERBNK_ID'),
+  IDPARTNER bigint,
+  MAIN smallint,
+  BANK integer,
+  ACCNUM varchar(50),
+  ACCTYPE integer,
+  CURR integer
 );
 
 -- The primary documents' register (IRTFsDataMgr.GetGalsaRix2): the card's own code and its contract kind
@@ -2213,7 +2248,8 @@ CREATE TABLE ZRPREPCFG (
 CREATE TABLE HBBANK (
   CODE serial PRIMARY KEY,
   NUM varchar(20),
-  NAME varchar(250)
+  NAME varchar(250),
+  IKOD varchar(20)
 );
 
 -- The payroll's export schemes (PayUni's *SchemeExp): a firm's scheme of a type with its folder, file, file type, kind of
