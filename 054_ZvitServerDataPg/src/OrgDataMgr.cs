@@ -152,6 +152,12 @@ namespace ZvitServerDataPg
                 {
                     retVal.ORGADR.Load(reader);
                 }
+                // Its bank accounts (the card's Банківські рахунки).
+                cmd.CommandText = "SELECT * FROM ORGBNK WHERE ORG = :CODE";
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                {
+                    retVal.ORGBNK.Load(reader);
+                }
             }
             return retVal;
         }

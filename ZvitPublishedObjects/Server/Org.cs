@@ -98,8 +98,8 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it) and of its
-		/// addresses (ORGADR, a new one under the organisation when it names none); the code of its first organisation, 0
+		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it), of its
+		/// addresses (ORGADR, a new one under the organisation when it names none) and of its bank accounts (ORGBNK); the code of its first organisation, 0
 		/// when the write failed or the set holds none.
 		/// </summary>
 		public long UpdateOrg(object ds)
@@ -116,6 +116,9 @@ namespace ZvitPublishedObjects.Server
 						if (a.RowState == DataRowState.Added && a["ORG"] == DBNull.Value)
 							a["ORG"] = row.CODE;
 					if (adr.GetChanges() != null && !DB.Update(adr))
+						return 0;
+					OrgDS.ORGBNKDataTable bnk = ((OrgDS)ds).ORGBNK;
+					if (bnk.GetChanges() != null && !DB.Update(bnk))
 						return 0;
 					return row.CODE;
 				}

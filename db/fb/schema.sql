@@ -3127,7 +3127,8 @@ CREATE TABLE ORGBNK (
   ORG BIGINT,
   MAIN SMALLINT,
   ACCTYPE INTEGER,
-  BANK INTEGER,
+  /* the bank's MFO (HBBANK.NUM), as the account's editor picks it and GetDictionaryORGBNK joins it */
+  BANK VARCHAR(20),
   CURRENCY INTEGER,
   ACCNUM VARCHAR(50)
 );
@@ -3168,7 +3169,9 @@ CREATE TABLE ORGADR (
   APARTTYPE INTEGER,
   CITYTYPE VARCHAR(50),
   FULLORGADR VARCHAR(1000),
-  STREET_NAME VARCHAR(250)
+  STREET_NAME VARCHAR(250),
+  /* the street's name as the card's address (OrgDS.ORGADR.STREETNAME) holds it and the card's save checks it */
+  STREETNAME VARCHAR(250)
 );
 /* The countries' book that the addresses' COUNTRY names (NUM the country's numeric code); a new address defaults to
    Ukraine (IRefBook.GetUkraineCode). */

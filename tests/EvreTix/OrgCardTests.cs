@@ -55,8 +55,10 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// The current organisation's card on the server's objects over the PostgreSQL database (db/pg/create.sh): its
-        /// short name and its legal address's street changed, the card closed with its question answered "save", it opens again with the new name and the address is kept; the
-        /// save wrote the organisation's system values (RDSYSVALS) and its event into the journal.
+        /// short name and its legal address's street changed and a bank account added (as its editor fills it: the books' NUM,
+        /// the bank's MFO), the card closed with its question answered "save", it opens again with the new name, the address and
+        /// the account are kept (the server wrote no account; PostgreSQL held no table of them); the save wrote the
+        /// organisation's system values (RDSYSVALS) and its event into the journal.
         /// </summary>
         [Fact]
         public void AChangedNameAndAddressAreSavedOnClosingAndTheCardOpensAgainWithThem()
@@ -67,6 +69,7 @@ namespace Tests.EvreTix
             ZvData.DB.ExecuteNC("DELETE FROM RDSYSVALS WHERE IDORG = @code", "code", firm);
             ZvData.DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE IDORG = @code", "code", firm);
             ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", firm);
+            ZvData.DB.ExecuteNC("DELETE FROM ORGBNK WHERE ORG = @code", "code", firm);
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
             ZvData.DB.ExecuteNC("INSERT INTO ORGADR (CODE, ORG, JUR, ZIP, STREETNAME, BUILDNUM) VALUES (@code, @code, 1, '01001', 'Хрещатик', '1')", "code", firm);
             ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, TAXINSPNUM, TAXINSPNAME, CATPLATNUM, PLATNAME, PFUNUM, PFUNAME, LEADINDTAX,"
@@ -113,6 +116,16 @@ namespace Tests.EvreTix
                         var legal = (System.Data.DataRowView)address.Current;
                         legal["STREETNAME"] = "Володимирська";
                         legal.EndEdit();
+                        // a bank account, as the page's add (TsbtnAddRrClick) and the account's editor fill it
+                        var accounts = (System.Windows.Forms.BindingSource)typeof(UCOrg).GetField("bnkbindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                        var account = (System.Data.DataRowView)accounts.AddNew();
+                        account["ORG"] = firm;
+                        account["MAIN"] = 0;
+                        account["ACCNUM"] = "UA213223130000026007233566001";
+                        account["ACCTYPE"] = 1;
+                        account["CURRENCY"] = 980;
+                        account["BANK"] = "300001";
+                        account.EndEdit();
 
                         var answering = new AnsweringYes(main);
                         Globals.MainWindow = (IMainWindow)answering.GetTransparentProxy();
@@ -122,7 +135,11 @@ namespace Tests.EvreTix
 
                         UCOrg.Run(main);
                         Application.DoEvents();
-                        Assert.Equal("Картка Нова", ShortName((UCOrg)Assert.Single(main.TabUserControls.OfType<UCOrg>())).Text);
+                        var reopened = (UCOrg)Assert.Single(main.TabUserControls.OfType<UCOrg>());
+                        Assert.Equal("Картка Нова", ShortName(reopened).Text);
+                        var accountsKept = ((OrgDS)typeof(UCOrg).GetField("orgOneDS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reopened)).ORGBNK;
+                        Assert.Equal("UA213223130000026007233566001", Assert.Single(accountsKept).ACCNUM);
+                        Assert.Equal("300001", accountsKept[0].BANK);
                         Assert.Equal(firm, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT IDORG FROM RDSYSVALS WHERE IDORG = @code", "code", firm)));
                         Assert.Equal("Володимирська", ZvData.DB.ExecuteScalarNC("SELECT STREETNAME FROM ORGADR WHERE ORG = @code", "code", firm));
                         Assert.Equal(1L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT WHERE IDORG = @code AND EVENTNUM = @type", "code", firm, "type", (int)LogEnum.SaveData)));
@@ -139,6 +156,7 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM RDSYSVALS WHERE IDORG = @code", "code", firm);
                 ZvData.DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE IDORG = @code", "code", firm);
                 ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", firm);
+                ZvData.DB.ExecuteNC("DELETE FROM ORGBNK WHERE ORG = @code", "code", firm);
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
             }
         }

@@ -106,6 +106,7 @@ namespace EvreTix.Org
             this.orgOneDS.HBLICENSE.Clear();
             this.orgOneDS.ORGADRTEL.Clear();
             this.orgOneDS.ORGADR.Clear();
+            this.orgOneDS.ORGBNK.Clear();
             GetOrg.ResetOrgCache(ZvitClientInterface.Client.Globals.CurrentFirm);
             var emptyOrg = GetOrg.GetOrgByCode(ZvitClientInterface.Client.Globals.CurrentFirm);
 
@@ -113,6 +114,7 @@ namespace EvreTix.Org
             this.orgOneDS.HBLICENSE.Merge(emptyOrg.HBLICENSE);
             this.orgOneDS.ORGADRTEL.Merge(emptyOrg.ORGADRTEL);
             this.orgOneDS.ORGADR.Merge(emptyOrg.ORGADR);
+            this.orgOneDS.ORGBNK.Merge(emptyOrg.ORGBNK);
 
             // збереження даних у довіднику ФДМУ
             if (this.ulvLeft.Items["9"].Visible)
