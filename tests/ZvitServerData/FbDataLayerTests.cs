@@ -660,6 +660,7 @@ namespace Tests.ZvitServerData
             banks.Columns.Add("CODE", typeof(long));
             banks.Columns.Add("NUM", typeof(string));
             banks.Columns.Add("NAME", typeof(string));
+            banks.Columns.Add("IKOD", typeof(string)); // the bank's code, a field of the book
             banks.Rows.Add(-1L, "999999", "Тестовий банк");
             long code = spr.InsertRow(desc, banks, 0);
             Assert.Equal(code, Convert.ToInt64(spr.GetRecordDirect("HBBANK", "NUM", "999999").Rows[0]["CODE"]));
