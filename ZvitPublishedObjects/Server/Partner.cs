@@ -79,12 +79,15 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 
-		/// <summary>The partner's row (HBPARTNERONE) by its code.</summary>
+		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined).</summary>
 		public ZvitData.PartnerDS GetPartnerDSByCode(long partnerId, bool p2 = default)
 		{
 			var ds = new PartnerDS();
 			ds.EnforceConstraints = false;
 			Fill(ds.HBPARTNERONE, "SELECT * FROM HBPARTNER WHERE CODE = @code", "code", partnerId);
+			Fill(ds.HBPARTNERBNK, "SELECT T.*, B.NAME AS BANKNAME, B.NUM AS BANKMFO, C.NAME AS CURRNAME, A.NAME AS ACCTYPENAME FROM HBPARTNERBNK T"
+				+ " LEFT JOIN HBBANK B ON B.CODE = T.BANK LEFT JOIN HBCURRENCY C ON C.CODE = T.CURR LEFT JOIN HBACCTYPE A ON A.CODE = T.ACCTYPE"
+				+ " WHERE T.IDPARTNER = @code ORDER BY T.CODE", "code", partnerId);
 			return ds;
 		}
 
@@ -112,18 +115,18 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// Writes the groups' rows of the set (HBPARTNERGRP) to HBPARTNERGRP and the partners' rows (HBPARTNERONE, HBPARTNER) to
-		/// HBPARTNER: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
-		/// GEN_HBPARTNER_ID), the deleted removed; the columns the table has. The set comes back accepted.
+		/// Writes the groups' rows of the set (HBPARTNERGRP) to HBPARTNERGRP, the partners' rows (HBPARTNERONE, HBPARTNER) to
+		/// HBPARTNER and the card's bank accounts (HBPARTNERBNK, a new card's under its partner) to HBPARTNERBNK: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
+		/// GEN_HBPARTNER_ID, GEN_HBPARTNERBNK_ID), the deleted removed; the columns the table has. The set comes back accepted.
 		/// </summary>
 		public ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS)
 		{
 			using (DbConnection con = DB.NewConnect())
 			{
 				// the groups first: the list adds a group on its own, then its partners
-				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER })
+				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK })
 				{
-					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : "HBPARTNER";
+					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : table == partnerDS.HBPARTNERBNK ? "HBPARTNERBNK" : "HBPARTNER";
 					var cols = new DataTable();
 					DB.FillTableNC(cols, "SELECT * FROM " + dbTable + " WHERE 1 = 0");
 					DB.TabColsToUpper(cols);
@@ -140,6 +143,9 @@ namespace ZvitPublishedObjects.Server
 						}
 						if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
 							continue;
+						// a new card's account names no partner yet: the card's partner, now saved
+						if (table == partnerDS.HBPARTNERBNK && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
+							row["IDPARTNER"] = partnerDS.HBPARTNERONE[0].CODE;
 						var prms = new List<object>();
 						foreach (string name in names)
 						{

@@ -63,6 +63,7 @@ namespace Tests.EvreTix
 
         private static void Clear()
         {
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERBNK WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Firm);
         }
@@ -247,6 +248,70 @@ namespace Tests.EvreTix
                 Tool(view, "add_rec", Card("33333333", "ТОВ Третій"));
                 Assert.Equal(3L, Scalar("SELECT G.NUM FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '33333333'"));
             });
+        }
+
+        /// <summary>
+        /// A partner's card → Рахунки → Додати запис (the card's own tools in its dialog: they did nothing, the card never set
+        /// its leave to edit), the account's bank chosen from its book (the book's CODE, as the data layers join a partner's
+        /// account, and its MFO), type and currency set, Зберегти: the account is saved (the server wrote none) and the card
+        /// opens again with it and its books' names.
+        /// </summary>
+        [Fact]
+        public void APartnersBankAccountIsSavedAndTheCardOpensAgainWithIt()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM HBBANK WHERE CODE = 900241");
+            ZvData.DB.ExecuteNC("DELETE FROM HBACCTYPE WHERE CODE = 900241");
+            ZvData.DB.ExecuteNC("INSERT INTO HBBANK (CODE, NUM, NAME, IKOD) VALUES (900241, '300241', 'Банк 241', '00024124')");
+            ZvData.DB.ExecuteNC("INSERT INTO HBACCTYPE (CODE, NUM, NAME) VALUES (900241, 41, 'Поточний')");
+            try
+            {
+                Open((view, partners) =>
+                {
+                    partners.ActiveRow = partners.Rows[0];
+                    Tool<UCPartnerDlg>(view, "edit_rec", dlg =>
+                    {
+                        UCPartner card = dlg.Controls.OfType<UCPartner>().Single();
+                        var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)typeof(UCPartner).GetField("tabPages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                        tabs.SelectedTab = tabs.Tabs[1];
+                        typeof(UCPartner).GetMethod("uToolbarsManager_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, new ToolClickEventArgs(new ButtonTool("add_rec"), null) });
+                        // the new row's number cell left as the user leaves it; the account then filled as its box and the type's book write it
+                        ((UltraGrid)card.Controls.Find("ultraGrid1", true).Single()).PerformAction(UltraGridAction.ExitEditMode);
+                        var account = (System.Data.DataRowView)((BindingSource)typeof(UCPartner).GetField("Bnk_bSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card)).Current;
+                        account["ACCNUM"] = "UA213223130000026007233566001";
+                        account["ACCTYPE"] = 900241;
+                        var timer = new Timer { Interval = 100 };
+                        timer.Tick += (s, e) =>
+                        {
+                            FormZvitSpr picker = Application.OpenForms.OfType<FormZvitSpr>().FirstOrDefault();
+                            if (picker == null || !picker.Visible) return;
+                            timer.Stop();
+                            UltraGrid book = FindGrid(picker);
+                            book.ActiveRow = book.Rows.Single(r => (string)r.Cells["NAME"].Value == "Банк 241");
+                            typeof(FormZvitSpr).GetMethod("ubtnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { null, EventArgs.Empty });
+                        };
+                        timer.Start();
+                        typeof(UCPartner).GetMethod("BankName_ultraTextEditor_EditorButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, null });
+                        timer.Dispose();
+                        Assert.Equal("300241", account["BankMFO"]);
+                        dlg.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Зберегти").PerformClick();
+                    });
+                    Assert.Equal(900241L, Scalar("SELECT B.BANK FROM HBPARTNERBNK B INNER JOIN HBPARTNER P ON P.CODE = B.IDPARTNER INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org"));
+                    Tool<UCPartnerDlg>(view, "edit_rec", dlg =>
+                    {
+                        UCPartner card = dlg.Controls.OfType<UCPartner>().Single();
+                        var account = ((PartnerDS)typeof(UCPartner).GetField("PartnerOneDS", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(card)).HBPARTNERBNK.Single();
+                        Assert.Equal("UA213223130000026007233566001", account.ACCNUM);
+                        Assert.Equal("Банк 241", account.BANKNAME);
+                        Assert.Equal("Поточний", account.ACCTYPENAME);
+                        dlg.DialogResult = DialogResult.OK; // closed as seen, nothing changed
+                    });
+                });
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM HBBANK WHERE CODE = 900241");
+                ZvData.DB.ExecuteNC("DELETE FROM HBACCTYPE WHERE CODE = 900241");
+            }
         }
     }
 }

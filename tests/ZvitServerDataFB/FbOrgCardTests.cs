@@ -9,7 +9,7 @@ using static Tests.ZvitServerDataFB.FbServerMenuTests;
 namespace Tests.ZvitServerDataFB
 {
     /// <summary>
-    /// Підсистеми → Організації on Firebird: the application server on the Firebird database of
+    /// Підсистеми → Організації and Довідники → Контрагенти on Firebird: the application server on the Firebird database of
     /// db/fb/create.sh answers their views' calls through its TCP channel, as the station calls them.
     /// </summary>
     public class FbOrgCardTests
@@ -56,6 +56,46 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal("300001", saved["BANK"]); // the whole MFO (an INTEGER column kept four characters of it)
             });
             Fb("DELETE FROM ORGBNK WHERE ORG = @firm", "firm", Firm);
+        }
+
+        /// <summary>
+        /// Довідники → Контрагенти → a partner's card → Рахунки: an account added to a new partner's card (no partner code
+        /// yet) is saved with the partner under its new code (IPartner.DataSetUpdate wrote no account), and the card reads it
+        /// back with its books' names, joined by their CODE as the data layers join them.
+        /// </summary>
+        [Fact]
+        public void APartnersBankAccountIsSavedWithTheNewPartnerAndReadBackOnFirebird()
+        {
+            Fb("DELETE FROM HBPARTNERBNK WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @firm)", "firm", Firm);
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @firm)", "firm", Firm);
+            Fb("DELETE FROM HBPARTNERGRP WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM HBACCTYPE WHERE CODE = 901471");
+            Fb("INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, 1, 'Покупці')", "firm", Firm);
+            Fb("INSERT INTO HBACCTYPE (CODE, NUM, NAME) VALUES (901471, 71, 'Поточний')");
+            Served<IPartner>("Partner", partners =>
+            {
+                var card = new global::ZvitData.PartnerDS();
+                var partner = card.HBPARTNERONE.NewHBPARTNERONERow();
+                partner.IDPARTNERGRP = Firm;
+                partner.NUM = "31400147";
+                partner.NAME = "ТОВ Контрагент";
+                card.HBPARTNERONE.Rows.Add(partner);
+                // as the card's add makes an account: a negative code and the card's partner code, 0 for a new card
+                DataRow account = card.HBPARTNERBNK.NewRow();
+                account["CODE"] = -1;
+                account["IDPARTNER"] = 0;
+                account["ACCNUM"] = "UA213223130000026007233566001";
+                account["ACCTYPE"] = 901471;
+                card.HBPARTNERBNK.Rows.Add(account);
+                long code = partners.DataSetUpdate(card).HBPARTNERONE[0].CODE;
+                DataRow saved = Assert.Single(partners.GetPartnerDSByCode(code).HBPARTNERBNK.Select());
+                Assert.Equal("UA213223130000026007233566001", saved["ACCNUM"]);
+                Assert.Equal("Поточний", saved["ACCTYPENAME"]);
+            });
+            Fb("DELETE FROM HBPARTNERBNK WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @firm)", "firm", Firm);
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @firm)", "firm", Firm);
+            Fb("DELETE FROM HBPARTNERGRP WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM HBACCTYPE WHERE CODE = 901471");
         }
     }
 }

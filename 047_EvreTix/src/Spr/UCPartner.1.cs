@@ -39,6 +39,8 @@ namespace EvreTix.Spr
             {
                 var row = PartnerOneDS.HBPARTNERONE[0];
                 _DFDeniedOrig = row.IsDFDENIEDNull() ? 0 : row.DFDENIED;
+                // the fields the partners' register keeps locked, and the record tools' leave (_AllowEdit)
+                SetControlsReadOnly();
             }
             LoadIfrsTab();
             UpdatePartnerStatus();
@@ -171,9 +173,9 @@ namespace EvreTix.Spr
         }
 
         /// <summary>
-        /// Chooses the value of a column of the current bank account from its book, as the organisation's bank
-        /// form does: the code and the name (and the bank's code) are set together; a cancelled choice changes
-        /// nothing.
+        /// Chooses the value of a column of the current bank account from its book: the book's code (the data layers
+        /// join a partner's account to its books by CODE) and the name (and the bank's MFO, its NUM) are set together;
+        /// a cancelled choice changes nothing.
         /// </summary>
         private void ChooseForBankAccount(string book, string codeColumn, string nameColumn, string bankCodeColumn, UltraTextEditor editor)
         {
@@ -184,10 +186,10 @@ namespace EvreTix.Spr
             Dictionary<string, object> dictionary = FormZvitSpr.GetRecord(book, num.ToString());
             if (dictionary.Count <= 1)
                 return;
-            record[codeColumn] = dictionary["NUM"];
+            record[codeColumn] = dictionary["CODE"];
             record[nameColumn] = dictionary["NAME"];
-            if (bankCodeColumn != null && dictionary.ContainsKey("IKOD"))
-                record[bankCodeColumn] = dictionary["IKOD"];
+            if (bankCodeColumn != null)
+                record[bankCodeColumn] = dictionary["NUM"];
             editor.Text = dictionary["NAME"].ToString();
             DataChanged(editor, EventArgs.Empty);
         }
@@ -341,6 +343,12 @@ namespace EvreTix.Spr
                         PartnerUtils.SendPartnerQry(_PartnerCode);
                     break;
             }
+        }
+
+        /// <summary>Shows the card's own toolbar (its record tools), for a card that stands in a dialog of its own.</summary>
+        internal void ShowRecordTools()
+        {
+            uToolbarsManager.Visible = true;
         }
 
         /// <summary>The list of the open page, the grid that shows it, and the key of its new rows' partner.</summary>

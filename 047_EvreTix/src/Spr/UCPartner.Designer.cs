@@ -369,6 +369,7 @@ namespace EvreTix.Spr
             this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel28);
             this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel27);
             this.ultraPanel1.ClientArea.Controls.Add(this.uteKB);
+            this.ultraPanel1.ClientArea.Controls.Add(this.Acc_ultraGroupBox);
             this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel19);
             this.ultraPanel1.ClientArea.Controls.Add(this.utePartnerTextID);
             this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel18);

@@ -35,7 +35,10 @@ namespace EvreTix.Spr
             _Card = card;
             _SaveOnOk = saveOnOk;
             _Card.Dock = DockStyle.Fill;
-            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            // no main window's menu serves the card in a dialog: its own record tools do
+            _Card.ShowRecordTools();
+            // the panel as wide as the dialog before its buttons are placed: anchored right, they would move off by the width it grows
+            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             Button ok = new Button { Text = "Зберегти", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(ClientSize.Width - 170, 8) };
             Button cancel = new Button { Text = "Скасувати", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(ClientSize.Width - 88, 8), DialogResult = DialogResult.Cancel };
             ok.Click += Ok_Click;

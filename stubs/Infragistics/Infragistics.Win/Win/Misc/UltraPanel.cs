@@ -20,6 +20,9 @@ namespace Infragistics.Win.Misc
 
         public UltraPanelClientArea ClientArea { get { return clientArea; } }
 
+        /// <summary>The children sit in the client area: it is that area which scrolls to them.</summary>
+        public override bool AutoScroll { get { return clientArea.AutoScroll; } set { clientArea.AutoScroll = value; } }
+
         /// <summary>The client area takes the panel's size at once, also while the panel's layout is suspended (as designer
         /// code sizes a panel after filling it, the anchored children measure their distances from the client area's
         /// size when its own layout resumes).</summary>
