@@ -45,6 +45,7 @@ namespace ezvit
         private readonly List<IGlobalEventListener> _Listeners = new List<IGlobalEventListener>();
         private readonly List<Control> _MenuDisablers = new List<Control>();
         private ToolStripControlHost _ModernControl;
+        private readonly ToolStrip _ViewStrip = new ToolStrip { Dock = DockStyle.Top, Visible = false }; // the current view's merged items
         private LicInfo _LicInfo;
         private int _RefreshLocks;
         private bool _RefreshPosted;
@@ -63,13 +64,14 @@ namespace ezvit
             orgPanel.Controls.Add(_Orgs);
             _Status.Items.AddRange(new ToolStripItem[] { _StatusText, _StatusProgress, _ExportText, _ModernText, _PerName, _PercentText });
             Controls.Add(_Tabs);
+            Controls.Add(_ViewStrip);
             Controls.Add(orgPanel);
             Controls.Add(_Status);
 
             LoadMenu(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", MainMenuXml));
             _Toolbars.ToolClick += Toolbars_ToolClick;
             _Toolbars.DockWithinContainer = this;
-            _Tabs.SelectedIndexChanged += delegate { UpdateCurrentMenu(); RefreshShownView(); };
+            _Tabs.SelectedIndexChanged += delegate { MergeToolbar(GetCurTab()); UpdateCurrentMenu(); RefreshShownView(); };
             _Orgs.SelectedIndexChanged += Orgs_SelectedIndexChanged;
 
             Globals.MainWindow = this;
@@ -644,18 +646,34 @@ namespace ezvit
                 if (ActiveControl != null && page.Contains(ActiveControl))
                     ActiveControl = _Tabs;
                 _Tabs.TabPages.Remove(page);
+                MergeToolbar(GetCurTab()); // Mono raises no change of the selected tab when the index stays
                 page.Dispose();
                 return true;
             });
         }
 
         /// <summary>
-        /// The view's own tools stand in the main window under the same keys; the view sets their
-        /// state itself.
+        /// The strips that the current tab's view hides (its toolStrip1, not those of the views it holds) show their items
+        /// in the main window's strip under the toolbar; they go back to the view when another tab becomes the current one
+        /// or the view closes. A call from a view of no current tab leaves the strip as it is.
         /// </summary>
-        public void MergeToolbar(UserControl control) { (control as IMenuProc)?.UpdateMenu(); }
+        public void MergeToolbar(UserControl control)
+        {
+            Ui(() =>
+            {
+                UserControl cur = GetCurTab();
+                if (control != null && (cur == null || !cur.Contains(control) && cur != control))
+                    return;
+                if (_ViewStrip.Items.Count > 0)
+                    ToolStripManager.RevertMerge(_ViewStrip); // Mono's throws when nothing is merged
+                if (cur != null) // Mono merges one strip at a time into a strip: the first that holds items
+                    foreach (ToolStrip strip in Descendants(cur).Except(Descendants(cur).OfType<UserControl>().SelectMany(Descendants)).OfType<ToolStrip>().Where(s => !s.Visible && s.Items.Count > 0).ToList())
+                        ToolStripManager.Merge(strip, _ViewStrip);
+                _ViewStrip.Visible = _ViewStrip.Items.Count > 0;
+            });
+        }
 
-        public void MergeMenu(UserControl control) { (control as IMenuProc)?.UpdateMenu(); }
+        public void MergeMenu(UserControl control) { MergeToolbar(control); }
 
         /// <summary>
         /// Disables the menus and the toolbar while the owner works, with the message in the status
