@@ -86,14 +86,8 @@ namespace Tests.ZvitDocFlowGUI
                     .Serve<IManageRolesData>("GetSubSystemSettings", a => new global::ZvitInterface.Adm.SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>())
                     .Serve<IRTFTmpl>("GetHBSDOCSpr", a => new global::ZvitPublishedObjects.Server.RTFTmpl().GetHBSDOCSpr())
-                    // the register's documents (another's, as ExciseRstTests lists them)
-                    .Serve<IDFDocsV2>("GetGalsaRix", a =>
-                    {
-                        var prms = (DFDocSeekRstParams)a[0];
-                        prms.Summaries = new DFRstSummaries { Count = 1 };
-                        prms.StatusNav = new Dictionary<long, RDStatusGroup> { { 11, new RDStatusGroup(11, new Dictionary<int, RDStatusDescr> { { (int)DocSendStt.NotSend, new RDStatusDescr { Name = "Не відправлено" } } }) } };
-                        return (new LightweightSerializableDS<DataSet>(ExciseRstTests.Rows()), prms);
-                    }))
+                    // the register's documents: the server's (none yet for the firm)
+                    .Serve<IDFDocsV2>("GetGalsaRix", a => new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2().GetGalsaRix((DFDocSeekRstParams)a[0])))
                 using (var main = new ezvit.FormMain())
                 {
                     var window = new NaklAddTests.Window(main);
