@@ -12,10 +12,13 @@ namespace Tests.PayGUI
     /// <summary>
     /// A report loaded through the main window's link with 1C (as the payroll's report set and the report editor load
     /// it) goes to the payroll's loader: a form it fills makes it start the payroll's environment for the firm (which
-    /// has no payroll here, so nothing is loaded); a form it does not fill is left as it is.
+    /// has no payroll here: the server's IZrpInit over the test database finds none, so nothing is loaded); a form it does not fill is left as it is.
     /// </summary>
     public class PayReportLoadTests
     {
+        // The firm's code, far above what the sequences hand out: no payroll parameters of it in the test database.
+        private const long Firm = 920000841;
+
         [Fact]
         public void AReportLoadsFromThePayroll()
         {
@@ -25,16 +28,17 @@ namespace Tests.PayGUI
                 services.Add<IOrg>((method, args) =>
                 {
                     var orgs = new OrgDS();
-                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                    orgs.OrgShortList.AddOrgShortListRow(0, Firm, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
                 services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
-                services.Add<IZrpInit>((method, args) => { asked.Add(method + " " + args[0]); return false; });
+                var zrp = Activator.CreateInstance(Type.GetType("PayPublishedObjects.Server.ZrpInit, PayPublishedObjects", true), true); // the server's, over the test database
+                services.Add<IZrpInit>((method, args) => { asked.Add(method + " " + args[0]); return typeof(IZrpInit).GetMethod(method).Invoke(zrp, args); });
 
                 using (var main = new FormMain())
                 {
                     Assert.False(main.Interop1C.LoadDocument(Report("J0510106")));
-                    Assert.Equal(new[] { "ExistFirm 11" }, asked);
+                    Assert.Equal(new[] { "ExistFirm " + Firm }, asked);
                     Assert.True(main.Interop1C.ReloadDocument(Report("J0100115")));
                     Assert.Single(asked);
                 }
@@ -45,7 +49,7 @@ namespace Tests.PayGUI
         {
             var cards = new RepDS();
             RepDS.CARDRow card = cards.CARDTable.NewCARDRow();
-            card.CODE = 22; card.CHARCODE = charCode; card.IDORG = 11; card.PERDATE = new DateTime(2026, 3, 1); card.PERTYPE = 1;
+            card.CODE = 22; card.CHARCODE = charCode; card.IDORG = Firm; card.PERDATE = new DateTime(2026, 3, 1); card.PERTYPE = 1;
             cards.CARDTable.AddCARDRow(card);
             return new ZDocumentImplData { FCardCode = 22, FCardData = card };
         }
