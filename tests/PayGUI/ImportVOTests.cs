@@ -13,10 +13,14 @@ namespace Tests.PayGUI
 {
     /// <summary>
     /// Зарплата → Імпорт оплат в розрахункову відомість (mnuZrpImportVO): the dialog's templates kept for the next one (the
-    /// import itself over the server's objects: PayRegistersMenuTests.TheImportedFilesSumOfTheFirmsAccountIsARecordOfTheKindOfPay).
+    /// import itself over the server's objects: PayRegistersMenuTests.TheImportedFilesSumOfTheFirmsAccountIsARecordOfTheKindOfPay),
+    /// for a firm set up by the server's IZrpInit whose parameters the server's IPayEnvr gives, on the test database.
     /// </summary>
     public class ImportVOTests
     {
+        // The firm's code, far above what the sequences hand out.
+        private const long Firm = 920000842;
+
         internal sealed class Writer : DBFExportBase
         {
             public void Write(string dir, DataTable table)
@@ -41,11 +45,16 @@ namespace Tests.PayGUI
         {
             string file = Path.Combine(Globals.GetSettingsLocalPath(), "ImpDBF.xml");
             File.Delete(file);
-            var envr = new EnvrObjItem(7);
-            envr._Params.CalcPeriod = new DateTime(2026, 11, 1);
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ZRPPARAMS WHERE FIRM = @firm", "firm", Firm);
+            Assert.True(((IZrpInit)Activator.CreateInstance(Type.GetType("PayPublishedObjects.Server.ZrpInit, PayPublishedObjects", true), true)).InitFirm(Firm));
+            var envr = new global::PayPublishedObjects.Envr.PayEnvr();
+            long firm = Globals.CurrentFirm;
+            Globals.CurrentFirm = Firm;
             try
             {
-                using (new ServedObjects().Serve<IPayEnvr>("GetParams", a => envr._Params))
+                using (new ServedObjects().Serve<IPayEnvr>("GetParams", a => envr.GetParams((long)a[0], (bool)a[1], (bool)a[2])))
                 {
                     using (var form = new global::PayGUI.PayTools.ImportVO.ImportVO(null, 140))
                     {
@@ -66,6 +75,7 @@ namespace Tests.PayGUI
             }
             finally
             {
+                Globals.CurrentFirm = firm;
                 File.Delete(file);
             }
         }
