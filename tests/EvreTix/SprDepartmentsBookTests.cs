@@ -22,64 +22,32 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The departments book (UCDepartments), as the main window's menu item opens it and its tools run it: the
-    /// firm's departments come from the server's IDepartment, whose UpdateDept stores what is added, edited and
-    /// deleted; the filter finds departments by name.
+    /// firm's departments come from the server's IDepartment (Department over the PostgreSQL test database), whose UpdateDept
+    /// stores what is added, edited and deleted; the filter finds departments by name.
     /// </summary>
     public class SprDepartmentsBookTests
     {
-        private const long Firm = 7;
-        private readonly DepartmentDS.HBDEPARTDataTable _Depts = new DepartmentDS.HBDEPARTDataTable();
+        // The firm's (and another firm's) codes and their departments', far above what the sequences hand out.
+        private const long Firm = 920000861, Dept = 920000861;
+        private readonly global::ZvitPublishedObjects.Server.Department _Server = new global::ZvitPublishedObjects.Server.Department();
 
         public SprDepartmentsBookTests()
         {
-            _Depts.AddHBDEPARTRow(1, 0, "01", "Бухгалтерія", null, Firm, null).SetDEPCODENull();
-            _Depts.AddHBDEPARTRow(2, 0, "02", "Склад", null, Firm, null).SetDEPCODENull();
-            _Depts.AddHBDEPARTRow(3, 2, "021", "Склад готової продукції", null, Firm, null);
-            _Depts.AddHBDEPARTRow(4, 0, "01", "Чужий", null, Firm + 1, null).SetDEPCODENull();
-            _Depts.AcceptChanges();
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBDEPART WHERE IDORG IN (@firm, @firm + 1)", "firm", Firm);
+            foreach (object[] d in new[] { new object[] { Dept, null, Firm, "01", "Бухгалтерія" }, new object[] { Dept + 1, null, Firm, "02", "Склад" },
+                new object[] { Dept + 2, Dept + 1, Firm, "021", "Склад готової продукції" }, new object[] { Dept + 3, null, Firm + 1, "01", "Чужий" } })
+                global::ZvData.DB.ExecuteNC("INSERT INTO HBDEPART (CODE, DEPCODE, IDORG, NUM, NAME) VALUES (@code, @dep, @org, @num, @name)",
+                    "code", d[0], "dep", d[1] ?? DBNull.Value, "org", d[2], "num", d[3], "name", d[4]);
         }
 
-        // The server's side of the book, kept in _Depts: the firm's departments under a parent (or at the top),
-        // each with a child's code in EXS when it has one.
+        // The server's side of the book: its Department over the PostgreSQL test database (the table handed over as the
+        // channel hands it, a copy).
         private ServedObjects Serve()
         {
             return new ServedObjects()
-                .Serve<IDepartment>("GetDepartmentsByIDOrgAndDepCode", a =>
-                {
-                    var result = new DepartmentDS.HBDEPARTDataTable();
-                    string parent = a[1] == null ? "DEPCODE IS NULL" : "DEPCODE = " + a[1];
-                    foreach (DepartmentDS.HBDEPARTRow row in _Depts.Select("IDORG = " + a[0] + " AND " + parent))
-                    {
-                        result.ImportRow(row);
-                        DataRow child = _Depts.Select("DEPCODE = " + row.CODE).FirstOrDefault();
-                        if (child != null) result[result.Count - 1].EXS = child["CODE"].ToString();
-                    }
-                    result.AcceptChanges();
-                    return result;
-                })
-                .Serve<IDepartment>("UpdateDept", a =>
-                {
-                    var table = (DepartmentDS.HBDEPARTDataTable)a[0];
-                    foreach (DepartmentDS.HBDEPARTRow row in table.Rows)
-                    {
-                        if (row.RowState == DataRowState.Added)
-                        {
-                            row.CODE = _Depts.Max(r => r.CODE) + 1;
-                            _Depts.ImportRow(row);
-                        }
-                        else if (row.RowState == DataRowState.Modified)
-                        {
-                            var stored = _Depts.Single(r => r.CODE == row.CODE);
-                            stored.NUM = row.NUM;
-                            stored.NAME = row.NAME;
-                        }
-                        else if (row.RowState == DataRowState.Deleted)
-                            _Depts.Single(r => r.CODE == (int)row["CODE", DataRowVersion.Original]).Delete();
-                    }
-                    table.AcceptChanges();
-                    _Depts.AcceptChanges();
-                    return null;
-                });
+                .Serve<IDepartment>("GetDepartmentsByIDOrgAndDepCode", a => _Server.GetDepartmentsByIDOrgAndDepCode((long)a[0], (long?)a[1]))
+                .Serve<IDepartment>("UpdateDept", a => { _Server.UpdateDept(((DataTable)a[0]).Copy()); return null; });
         }
 
         // The main window: its tabs, its tools by key, and the answer it gives to questions put to the user.
@@ -172,8 +140,7 @@ namespace Tests.EvreTix
                     Assert.Equal(new[] { "Бухгалтерія", "Склад" }, Visible(tree.Nodes));
 
                     ToolAndEdit(view, "addDeptCurr", "03", "Каса");
-                    Assert.NotNull(Stored("03"));
-                    Assert.True(Stored("03").IsDEPCODENull());
+                    Assert.NotNull(Stored("03")); // at the top
                     Assert.Equal(new[] { "Бухгалтерія", "Склад", "Каса" }, Visible(tree.Nodes));
                     tree.ActiveNode = tree.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Каса");
 
@@ -191,7 +158,7 @@ namespace Tests.EvreTix
                     Assert.NotNull(window.Asked);
                     Assert.Null(Stored("03"));
                     Assert.Equal(new[] { "Бухгалтерія", "Склад" }, Visible(tree.Nodes));
-                    Assert.Equal(4, _Depts.Count); // the other firm's department stays
+                    Assert.Single(_Server.GetDepartmentsByIDOrgAndDepCode(Firm + 1, null)); // the other firm's department stays
                     form.Close();
                 }
             }
@@ -204,7 +171,7 @@ namespace Tests.EvreTix
 
         private DepartmentDS.HBDEPARTRow Stored(string num)
         {
-            return _Depts.FirstOrDefault(r => r.RowState != DataRowState.Deleted && r.NUM == num && r.IDORG == Firm);
+            return _Server.GetDepartmentsByIDOrgAndDepCode(Firm, null).FirstOrDefault(r => r.NUM == num);
         }
     }
 }
