@@ -19,7 +19,8 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The list of the general reference books (UCRefBookList), as the main window's Довідники menu opens it: the
-    /// books come from the server's IRefBook list, grouped, and the first book's records are shown at once.
+    /// books come from the server's IRefBook list (RefBook over config/ZVITSPR.XML and the PostgreSQL test database), grouped,
+    /// and the first book's records are shown at once.
     /// </summary>
     public class SprRefBookListTests
     {
@@ -51,11 +52,8 @@ namespace Tests.EvreTix
         [Fact]
         public void TheBooksAreListedByGroupAndTheFirstBooksRecordsShown()
         {
-            var currencies = new DataTable("HBCURRENCY");
-            currencies.Columns.Add("CODE", typeof(long));
-            currencies.Columns.Add("NAME", typeof(string));
-            currencies.Rows.Add(1L, "Гривня");
-            currencies.Rows.Add(2L, "Євро");
+            var server = new global::ZvitPublishedObjects.Server.RefBook(); // over config/ZVITSPR.XML and the PostgreSQL test database
+            DataTable shown = null;
             IMainWindow mainWindow = Globals.MainWindow;
             Ctx ctx = Globals.Ctx;
             var window = new MainWindow();
@@ -65,13 +63,9 @@ namespace Tests.EvreTix
             try
             {
                 using (new ServedObjects()
-                    .Serve<IRefBook>("GetZvitSprList", a => new Dictionary<string, Dictionary<string, string>>
-                    {
-                        ["12"] = new Dictionary<string, string> { ["group"] = "common", ["groupName"] = "Загальні", ["apptype"] = "ZVIT", ["name"] = "Валюти", ["tablename"] = "HBCURRENCY" },
-                        ["13"] = new Dictionary<string, string> { ["group"] = "pay", ["groupName"] = "Зарплата", ["apptype"] = "PAY", ["name"] = "Не звітності", ["tablename"] = "HBPAY" },
-                    })
-                    .Serve<IRefBook>("GetSpr", a => (int)a[0] == 12 ? currencies : null)
-                    .Serve<IRefBook>("GetZvitSprConfigById", a => new ZvitSprDesc())
+                    .Serve<IRefBook>("GetZvitSprList", a => server.GetZvitSprList())
+                    .Serve<IRefBook>("GetSpr", a => { string err; shown = server.GetSpr((int)a[0], (long)a[1], (bool)a[2], (bool)a[3], out err); a[4] = err; return shown; })
+                    .Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0]))
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
                 {
@@ -81,12 +75,14 @@ namespace Tests.EvreTix
                     view.GetType().GetMethod("UCRefBookList_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(view, new object[] { view, EventArgs.Empty });
                     var bar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar)view.GetType().GetField("ubLeft", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
-                    Assert.Equal(new[] { "common" }, bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>().Select(g => g.Key).ToArray());
-                    var books = (Infragistics.Win.UltraWinListView.UltraListView)bar.Groups["common"].Container.Controls[0];
-                    Assert.Equal("Валюти", books.Items[0].Text);
+                    // the books of the reports' part (ZVIT), by their groups; those of the payroll's part left out
+                    var own = server.GetZvitSprList().Values.Where(b => b["group"] != null && b["apptype"] == "ZVIT").ToList();
+                    Assert.Equal(own.Select(b => b["group"]).Distinct().ToArray(), bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>().Select(g => g.Key).ToArray());
+                    var books = (Infragistics.Win.UltraWinListView.UltraListView)bar.Groups[own[0]["group"]].Container.Controls[0];
+                    Assert.Equal(own[0]["name"], books.Items[0].Text);
                     var records = (BindingSource)view.GetType().GetField("dtbindingSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
-                    Assert.Same(currencies, records.DataSource);
-                    Assert.Equal(2, records.Count);
+                    Assert.NotNull(shown);
+                    Assert.Same(shown, records.DataSource);
                     view.Dispose();
                 }
             }
