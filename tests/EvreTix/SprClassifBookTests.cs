@@ -58,81 +58,18 @@ namespace Tests.EvreTix
             }
         }
 
-        [Fact]
-        public void ClassifiersAreListedAndTheChosenOnesCodesShown()
-        {
-            var classifiers = new DataTable();
-            classifiers.Columns.Add("CODE", typeof(int));
-            classifiers.Columns.Add("NAME", typeof(string));
-            classifiers.Columns.Add("IDHBTYPE", typeof(int));
-            classifiers.Rows.Add(3, "КВЕД", DBNull.Value);
-            classifiers.Rows.Add(5, "Тимчасовий", 4);
-            classifiers.Rows.Add(6, "SP", 4);
-            classifiers.Rows.Add(8, "Бюджетні коди", 9);
-            var asked = new List<int>();
-            Func<int, DataTable> codes = c =>
-            {
-                var table = new DataTable();
-                table.Columns.Add("CODE", typeof(long));
-                table.Columns.Add("NUM", typeof(string));
-                table.Columns.Add("NAME", typeof(string));
-                table.Rows.Add(1L, c + ".1", "Перший код");
-                table.Rows.Add(2L, c + ".2", "Другий код");
-                return table;
-            };
-            IMainWindow mainWindow = Globals.MainWindow;
-            Ctx ctx = Globals.Ctx;
-            var window = new MainWindow();
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
-            SubSystemAccess.ResetCache();
-            try
-            {
-                using (new ServedObjects()
-                    .Serve<IReps>("GetCLASSIFTable", a => classifiers)
-                    .Serve<IReps>("GetRepCode", a => { asked.Add((int)a[0]); return codes((int)a[0]); })
-                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
-                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
-                {
-                    UCClassif.Run(Globals.MainWindow);
-                    var view = (UCClassif)window.Tabs.Single();
-                    var list = (UltraListView)typeof(UCClassif).GetField("ulClassif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                    Assert.Equal(new[] { "КВЕД", "Бюджетні коди" }, list.Items.Cast<UltraListViewItem>().Select(i => i.Text).ToArray());
-
-                    view.UpdateMenu();
-                    typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
-                    Assert.Equal(3, asked.Last());
-                    var ucCls = (UCCls)typeof(UCClassif).GetField("ucCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                    var shown = (BindingSource)typeof(UCCls).GetField("bsCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
-                    Assert.Equal(2, shown.Count);
-                    Assert.False(window.Tools["add_rec"].SharedProps.Enabled); // КВЕД has no book type
-
-                    list.ActiveItem = list.Items[1];
-                    typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
-                    Assert.Equal(8, asked.Last());
-                    Assert.True(window.Tools["add_rec"].SharedProps.Enabled);
-                    view.Dispose();
-                }
-            }
-            finally
-            {
-                Globals.MainWindow = mainWindow;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-            }
-        }
-
         /// <summary>
-        /// The book over the server's IReps (in place): the classifications of CLASSIF are listed, the first one's codes
-        /// (REPCODE of its IDCLASSIF) shown, and the grid's search finds a code by its name.
+        /// The book over the server's IReps (in place): the classifications of CLASSIF are listed (but SP, which the book keeps
+        /// back), the first one's codes (REPCODE of its IDCLASSIF) shown, and the grid's search finds a code by its name; adding
+        /// is offered only for a classifier with a reference book type.
         /// </summary>
         [Fact]
         public void TheServersClassificationsOpenAndACodeIsFoundByItsName()
         {
             System.Transactions.Transaction.Current = null;
             ZvData.DB.ExecuteNC("DELETE FROM REPCODE WHERE IDCLASSIF IN (900000001, 900000002)");
-            ZvData.DB.ExecuteNC("DELETE FROM CLASSIF WHERE CODE IN (900000001, 900000002)");
-            ZvData.DB.ExecuteNC("INSERT INTO CLASSIF (CODE, NAME, IDHBTYPE) VALUES (900000001, 'КОПФГ', NULL), (900000002, 'КВЕД', 9)");
+            ZvData.DB.ExecuteNC("DELETE FROM CLASSIF WHERE CODE IN (900000001, 900000002, 900000003)");
+            ZvData.DB.ExecuteNC("INSERT INTO CLASSIF (CODE, NAME, IDHBTYPE) VALUES (900000001, 'КОПФГ', NULL), (900000002, 'КВЕД', 9), (900000003, 'SP', 4)");
             ZvData.DB.ExecuteNC("INSERT INTO REPCODE (CODE, NUM, NAME, IDCLASSIF) VALUES (900000011, '110', 'Приватне підприємство', 900000001),"
                 + " (900000012, '140', 'Державне підприємство', 900000001), (900000013, '01.11', 'Вирощування зернових', 900000002)");
             IMainWindow mainWindow = Globals.MainWindow;
@@ -151,11 +88,13 @@ namespace Tests.EvreTix
                 var list = (UltraListView)typeof(UCClassif).GetField("ulClassif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                 var names = list.Items.Cast<UltraListViewItem>().Select(i => i.Text).ToList();
                 Assert.True(names.IndexOf("КОПФГ") >= 0 && names.IndexOf("КОПФГ") < names.IndexOf("КВЕД"));
+                Assert.DoesNotContain("SP", names);
                 list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "КОПФГ");
                 typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
                 var ucCls = (UCCls)typeof(UCClassif).GetField("ucCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                 var shown = (BindingSource)typeof(UCCls).GetField("bsCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
                 Assert.Equal(new[] { "110", "140" }, shown.Cast<DataRowView>().Select(r => r["NUM"].ToString()).ToArray());
+                Assert.False(window.Tools["add_rec"].SharedProps.Enabled); // КОПФГ has no book type
 
                 ucCls.Find();
                 var search = Application.OpenForms.OfType<FormGridSearch>().Single();
@@ -164,6 +103,10 @@ namespace Tests.EvreTix
                 var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(UCCls).GetField("ufCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
                 Assert.Equal("140", ((DataRowView)grid.ActiveRow.ListObject)["NUM"]);
                 search.Close();
+
+                list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "КВЕД");
+                typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                Assert.True(window.Tools["add_rec"].SharedProps.Enabled);
                 view.Dispose();
             }
             finally
