@@ -16,10 +16,14 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The register of the VAT registration limit (UCRegNdsLimit), past the licence check: shown, it has the server
-    /// fill the firm's data and shows the limit the server keeps; a sum the user changes is stored by its save.
+    /// fill the firm's data and shows the limit the server keeps; a sum the user changes is stored by its save (the server's
+    /// Nakl over the PostgreSQL test database).
     /// </summary>
     public class NaklRegLimitTests
     {
+        // The firm's code, far above what the sequences hand out.
+        private const long Firm = 920000853;
+
         private sealed class MainWindow : RealProxy
         {
             public readonly List<UserControl> Tabs = new List<UserControl>();
@@ -51,16 +55,18 @@ namespace Tests.EvreTix
             long firm = Globals.CurrentFirm;
             var window = new MainWindow();
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = 9;
+            Globals.CurrentFirm = Firm;
             var filled = new List<long>();
-            NdsRegLimit stored = null;
+            System.Transactions.Transaction.Current = null;
+            var nakl = new global::ZvitPublishedObjects.Server.Nakl();
+            nakl.SetNdsRegLimit(Firm, new NdsRegLimit { IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 50 });
             try
             {
                 using (new ServedObjects()
                     .Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])) // the licence stand-in: refused
-                    .Serve<INakl>("NdsRegLimitFillData", a => { filled.Add((long)a[0]); return null; })
-                    .Serve<INakl>("GetNdsRegLimit", a => new NdsRegLimit { IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 50 })
-                    .Serve<INakl>("SetNdsRegLimit", a => { stored = (NdsRegLimit)a[1]; return null; })
+                    .Serve<INakl>("NdsRegLimitFillData", a => { filled.Add((long)a[0]); nakl.NdsRegLimitFillData((long)a[0]); return null; })
+                    .Serve<INakl>("GetNdsRegLimit", a => nakl.GetNdsRegLimit(a[0]))
+                    .Serve<INakl>("SetNdsRegLimit", a => { nakl.SetNdsRegLimit(a[0], (NdsRegLimit)a[1]); return null; })
                     .Serve<IJournalEvents>("CurrentEvent", a => null))
                 {
                     // UCRegNdsLimit.Run checks the key itself (CanProcess): begun after it, with the register it makes.
@@ -69,7 +75,7 @@ namespace Tests.EvreTix
                     tab.Controls.Add(register);
                     tab.Show(); // the main window shows its tab
 
-                    Assert.Equal(new[] { 9L }, filled);
+                    Assert.Equal(new[] { Firm }, filled);
                     var detail = (Control)typeof(global::EvreTix.Nakl.RegLimitNds.UCRegNdsLimit)
                         .GetField("_UCDetailRegLimit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                     Func<string, Infragistics.Win.UltraWinEditors.UltraCurrencyEditor> editor = name =>
@@ -80,7 +86,7 @@ namespace Tests.EvreTix
                     typeof(global::EvreTix.Nakl.RegLimitNds.UCRegNdsLimit).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(register, new object[] { null }); // the main window's Save tool
 
-                    Assert.Equal(75d, stored.CustomsSum);
+                    Assert.Equal(75d, nakl.GetNdsRegLimit(Firm).CustomsSum);
                     tab.Dispose();
                 }
             }
