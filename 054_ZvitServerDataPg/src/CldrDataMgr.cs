@@ -33,8 +33,8 @@ namespace ZvitServerDataPg
     }
 
     /// <summary>
-    /// Only UpdateCommand is set, so rows passed in should be modified rows. Each one is written
-    /// back by CODE.
+    /// The register's changes: an added row is inserted (its CODE from GEN_CALHOLIDAY_ID, the column's default), a
+    /// modified one written back by CODE and a deleted one deleted by CODE, as the Firebird layer's adapter does.
     /// </summary>
     public void UpdateCalHoliday(DataTable drs)
     {
@@ -54,6 +54,12 @@ namespace ZvitServerDataPg
             cmd.Parameters.Add(new NpgsqlParameter("CODE", NpgsqlTypes.NpgsqlDbType.Integer, 0, "CODE"));
 
             da.UpdateCommand = cmd;
+            da.InsertCommand = new NpgsqlCommand("INSERT INTO calholiday (NAME, DBEG, DEND, REPLY, FRDAY) VALUES (:NAME, :DBEG, :DEND, :REPLY, :FRDAY)", con);
+            foreach (NpgsqlParameter p in cmd.Parameters)
+              if (p.ParameterName != "CODE")
+                da.InsertCommand.Parameters.Add(new NpgsqlParameter(p.ParameterName, p.NpgsqlDbType, 0, p.SourceColumn));
+            da.DeleteCommand = new NpgsqlCommand("DELETE FROM calholiday WHERE CODE = :CODE", con);
+            da.DeleteCommand.Parameters.Add(new NpgsqlParameter("CODE", NpgsqlTypes.NpgsqlDbType.Integer, 0, "CODE") { SourceVersion = DataRowVersion.Original });
             da.Update(drs);
           }
         }

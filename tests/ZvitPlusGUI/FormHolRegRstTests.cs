@@ -12,9 +12,12 @@ using ZvitPlusGUI.galsarix;
 
 namespace Tests.ZvitPlusGUI
 {
-    /// <summary>The register of holidays, kept by the server's calendar.</summary>
+    /// <summary>The register of holidays, kept by the server's calendar (Cldr over the PostgreSQL test database).</summary>
     public class FormHolRegRstTests
     {
+        // The holidays' codes, far above what the sequence hands out.
+        private const int Holiday = 920000854;
+
         private static T Field<T>(FormHolRegRst form, string name)
         {
             return (T)typeof(FormHolRegRst).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -23,11 +26,11 @@ namespace Tests.ZvitPlusGUI
         [Fact]
         public void ADeletedHolidayIsSentAloneToTheCalendarOnceConfirmed()
         {
-            var holidays = new CldrDS();
-            holidays.CALHOLIDAY.Rows.Add("Новий рік", "01.01", "", 1m, 1m, 1m);
-            holidays.CALHOLIDAY.Rows.Add("Різдво", "25.12", "", 1m, 0m, 2m);
-            holidays.AcceptChanges();
-            DataTable sent = null;
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM CALHOLIDAY WHERE CODE IN (@a, @a + 1)", "a", Holiday);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CALHOLIDAY (CODE, NAME, DBEG, DEND, REPLY, FRDAY) VALUES (@a, 'Новий рік', '01.01', '', 1, 1), (@a + 1, 'Різдво', '25.12', '', 1, 0)", "a", Holiday);
+            var server = new global::ZvitPublishedObjects.Server.Cldr();
+            int[] sent = null;
 
             // Answers the confirmation with OK.
             var timer = new Timer { Interval = 200 };
@@ -40,19 +43,40 @@ namespace Tests.ZvitPlusGUI
             };
 
             using (new ServedObjects()
-                .Serve<ICldr>("GetCalHoliday", args => holidays.CALHOLIDAY)
-                .Serve<ICldr>("UpdateCalHoliday", args => { sent = (DataTable)args[0]; return null; }))
+                .Serve<ICldr>("GetCalHoliday", args => server.GetCalHoliday())
+                .Serve<ICldr>("UpdateCalHoliday", args =>
+                {
+                    DataTable rows = ((DataTable)args[0]).Copy(); // a copy, as the channel hands it over
+                    sent = rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["CODE", DataRowVersion.Original])).ToArray();
+                    server.UpdateCalHoliday(rows);
+                    return null;
+                }))
             using (var form = new FormHolRegRst())
             {
                 form.Show();
-                Field<BindingSource>(form, "BSHoliday").Position = 1;
+                var shown = Field<BindingSource>(form, "BSHoliday");
+                shown.Position = shown.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["CODE"]) == Holiday + 1);
                 timer.Start();
                 try { Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools["tsbtnDelete"].PerformClick(); }
                 finally { timer.Dispose(); }
             }
 
-            Assert.Equal(new[] { 2m }, sent.Rows.Cast<DataRow>().Select(r => (decimal)r["CODE", DataRowVersion.Original]));
-            Assert.Equal(new[] { "Новий рік" }, holidays.CALHOLIDAY.Select(r => r.NAME));
+            Assert.Equal(new[] { Holiday + 1 }, sent);
+            Assert.Equal(new[] { "Новий рік" }, server.GetCalHoliday().Where(r => r.CODE >= Holiday).Select(r => r.NAME));
+        }
+
+        /// <summary>The register's add sends the new row (its dialog not run here: Mono disposes it before it shows).</summary>
+        [Fact]
+        public void AnAddedHolidayIsKeptByTheCalendar()
+        {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM CALHOLIDAY WHERE NAME = 'Свято 0854'");
+            var server = new global::ZvitPublishedObjects.Server.Cldr();
+            CldrDS.CALHOLIDAYDataTable holidays = server.GetCalHoliday();
+            holidays.Rows.Add("Свято 0854", "24.08", "", 1m, 1m);
+            server.UpdateCalHoliday(holidays.GetChanges());
+
+            Assert.Equal(new[] { "24.08" }, server.GetCalHoliday().Where(r => r.NAME == "Свято 0854").Select(r => r.DBEG));
         }
     }
 }
