@@ -37,16 +37,18 @@ namespace Tests.PayGUI
             list.AddItem(130, 4, "Розрахунок користувача 1", 51, 130, "", "", "");
             try
             {
+                // the server's maxima (PayMethods over the PostgreSQL test database: it reads them on Oracle only, 0 here)
+                var server = (IPayMethods)Activator.CreateInstance(Type.GetType("PayPublishedObjects.Server.PayMethods, PayPublishedObjects", true), true);
                 using (new ServedObjects()
-                    .Serve<IPayMethods>("GetMaxCode", a => 120)
-                    .Serve<IPayMethods>("GetMaxNum", a => 40))
+                    .Serve<IPayMethods>("GetMaxCode", a => server.GetMaxCode())
+                    .Serve<IPayMethods>("GetMaxNum", a => server.GetMaxNum()))
                 using (var book = new Methods(list))
                 {
                     book.AddMethod();
 
                     MethodItem added = list.ZrpMethods.Values.Single(m => m.Code != 130);
-                    Assert.Equal(131, added.Code);  // the local 130 is beyond the stored 120
-                    Assert.Equal(41, added.Num);
+                    Assert.Equal(131, added.Code);  // the local 130 is beyond the stored maximum
+                    Assert.Equal(1, added.Num); // the stored maximum's next
                     Assert.Equal("Розрахунок користувача 2", added.Name);
                     Assert.Contains("ExecScript = fResult", added.Postprg);
                     Assert.True(book.IsChange);
