@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.Remoting.Messaging;
@@ -17,11 +18,14 @@ using ZvitShared.Helpers;
 namespace Tests.EvreTix.RTFDoc
 {
     /// <summary>
-    /// The register of primary documents (UCPDRst2) opened for a date: it asks the server's IRTFs.GetGalsaRix2 for the
-    /// firm's documents of that date's month and shows the rows it gets.
+    /// The register of primary documents (UCPDRst2) opened for a date: it asks the server's IRTFs.GetGalsaRix2 (RTFs over the
+    /// PostgreSQL test database) for the firm's documents of that date's month and shows them, not those of the next month.
     /// </summary>
     public class PDRegisterPeriodTests
     {
+        // The firm's and its documents' codes, far above what the sequences hand out.
+        private const long Firm = 920000856, Card = 920000856;
+
         private sealed class MainWindow : RealProxy
         {
             public MainWindow() : base(typeof(IMainWindow)) { }
@@ -47,31 +51,29 @@ namespace Tests.EvreTix.RTFDoc
             Ctx ctx = Globals.Ctx;
             Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
             long firm = Globals.CurrentFirm;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 7 };
-            Globals.CurrentFirm = 7;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
+            Globals.CurrentFirm = Firm;
             var asked = new List<RTFGalsaRixParams>();
-            var docs = new RTFDocDS.RDRSTDataTable();
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Firm);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+            foreach (var doc in new[] { Tuple.Create(Card, "12", new DateTime(2026, 3, 15)), Tuple.Create(Card + 1, "13", new DateTime(2026, 4, 2)) })
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCNAME, SENDSTT, INTRASH) VALUES (@card, @org, 'Акт', 0, 0)", "card", doc.Item1, "org", Firm);
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, PARTCODE, CHARCODE, NUM, DOCDATE) VALUES (@card, @org, @route, @part, 'AKT1', @num, @date)",
+                    "card", doc.Item1, "org", Firm, "route", (int)RTFDocRoute.Incoming, "part", (int)RTFDocPart.Primary, "num", doc.Item2, "date", doc.Item3);
+            }
+            var server = new global::ZvitPublishedObjects.Server.RTFs();
             try
             {
                 using (new ServedObjects()
                     .Serve<ISignSettings>("GetSignInfoList", a => new SignInfo[0])
                     .Serve<IRTFTmpl>("GetHBSDOCSpr", a => new RTFTmplDS.HBSDOCDataTable())
-                    .Serve<IRTFs>("GetGalsaRixCount", a =>
-                    {
-                        var counts = new RTFDocDS.RDRSTCNTDataTable();
-                        counts.Rows.Add((short)1, 0, (long)RTFDocPart.Primary, 1, 0, 0);
-                        return counts;
-                    })
+                    .Serve<IRTFs>("GetGalsaRixCount", a => typeof(IRTFs).GetMethod("GetGalsaRixCount").Invoke(server, a))
                     .Serve<IRTFs>("GetGalsaRix2", a =>
                     {
                         asked.Add((RTFGalsaRixParams)a[0]);
-                        var table = (RTFDocDS.RDRSTDataTable)docs.Clone();
-                        RTFDocDS.RDRSTRow row = table.NewRDRSTRow();
-                        row.CARDCODE = 41;
-                        row.NUM = "12";
-                        row.DOCNAME = "Акт";
-                        table.AddRDRSTRow(row);
-                        return table;
+                        return server.GetGalsaRix2((RTFGalsaRixParams)a[0], (PDRstFilter)a[1]);
                     }))
                 {
                     var view = new global::EvreTix.RTFDoc.UCPDRst2(RstRunType.Primary);
@@ -80,11 +82,11 @@ namespace Tests.EvreTix.RTFDoc
                     view.RefreshView();
 
                     RTFGalsaRixParams prms = asked[asked.Count - 1];
-                    Assert.Equal(7L, prms.IDOrg);
+                    Assert.Equal(Firm, prms.IDOrg);
                     Assert.Equal(new DateTime(2026, 3, 1), prms.DateBeg);
                     Assert.Equal(new DateTime(2026, 4, 1), prms.DateEnd);
                     var rows = (BindingSource)typeof(global::EvreTix.RTFDoc.UCPDRst2).GetField("bsRst", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
-                    Assert.Equal(1, rows.Count);
+                    Assert.Equal(new[] { "12" }, rows.Cast<System.Data.DataRowView>().Select(r => r["NUM"]).ToArray());
                     view.Dispose();
                 }
             }
