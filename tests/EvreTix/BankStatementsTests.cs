@@ -46,51 +46,6 @@ namespace Tests.EvreTix
             }
         }
 
-        [Fact]
-        public void TheFirmsStatementsAreShown()
-        {
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            var window = new MainWindow();
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = 5;
-            AppendixRstParams asked = null;
-            try
-            {
-                using (new ServedObjects()
-                    .Serve<IProtect>("CanRunModule", a => false) // the licence stand-in: every module refused
-                    .Serve<IReps>("GetPeriodList", a => new List<PeriodInfo> { new PeriodInfo { PerType = EPeriodType.None, PerMonth = 3, PerMonthBeg = 3, PerName = "Березень", PerDesc = "Березень" } })
-                    .Serve<IReps>("GetCardSttNames", a => new global::ZvitData.DocJournalDS.CARDSENDSTTDataTable())
-                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
-                    .Serve<IAppendixRD>("GetStatementsDS", a =>
-                    {
-                        asked = (AppendixRstParams)a[0];
-                        var statements = new DataSet();
-                        DataTable table = statements.Tables.Add("STATEMENTS");
-                        table.Columns.Add("CODE", typeof(long));
-                        table.Columns.Add("FILENAME");
-                        table.Rows.Add(31L, "statement.xml");
-                        return statements;
-                    }))
-                {
-                    // UCBankStatements.Run checks the Bank module's licence itself: begun after it, with the register it makes.
-                    var register = new global::EvreTix.BankST.UCBankStatements();
-                    register.RefreshView();
-
-                    Assert.Equal(5L, Convert.ToInt64(asked.idorg));
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(global::EvreTix.BankST.UCBankStatements)
-                        .GetField("uGridFiles", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                    Assert.Equal("statement.xml", grid.Rows[0].Cells["FILENAME"].Value);
-                    register.Dispose();
-                }
-            }
-            finally
-            {
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-            }
-        }
-
         /// <summary>Over the server's AppendixRD on PostgreSQL: the register of its first dates (up to today) shows the
         /// firm's bank statement of today with its file under it; a document of another kind, one in the recycle bin
         /// and another firm's stay out.</summary>
