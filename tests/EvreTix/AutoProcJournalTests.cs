@@ -36,8 +36,9 @@ namespace Tests.EvreTix
             try
             {
                 ezvit.FormMain.StartSession(); // as the station starts the session once its user has logged in
-                using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => new JournalEventsDS.LogsDataTable())
-                    .Serve<IJournalEvents>("GetAutoHandlerParams", a => null))
+                var server = new global::ZvitPublishedObjects.Server.JournalEvents(); // the server's journal of events (no automatic handler runs here)
+                using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => server.GetLogInfo())
+                    .Serve<IJournalEvents>("GetAutoHandlerParams", a => server.GetAutoHandlerParams((long)a[0])))
                 using (var main = new ezvit.FormMain())
                 {
                     Assert.True(main.RunCommand("mnuAutoProc"));
