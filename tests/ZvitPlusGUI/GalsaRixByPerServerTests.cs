@@ -19,8 +19,8 @@ namespace Tests.ZvitPlusGUI
 {
     /// <summary>
     /// The journal of a period (Підсистеми → Документи на основі встановленого періоду, UCGalsaRixByPer) on the PostgreSQL
-    /// database through the server's Reps: the organisation's report of the chosen month is listed, and the period's
-    /// filter moved to another month leaves it out.
+    /// database through the server's Reps: the organisation's report of the chosen month is listed, all periods take the
+    /// year's, and the period's filter moved to another month leaves it out.
     /// </summary>
     public class GalsaRixByPerServerTests
     {
@@ -103,6 +103,11 @@ namespace Tests.ZvitPlusGUI
                         Field<ToolStripComboBox>(view, "tsComboYear").SelectedItem = 2026;
                         period.SelectedIndex = period.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "Березень");
                         Assert.Contains("T0100165", grid.Rows.Select(r => r.Cells["CHARCODE"].Value as string));
+
+                        // all periods: the whole year's
+                        period.SelectedIndex = period.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "Всі періоди");
+                        Assert.Contains("T0100165", grid.Rows.Select(r => r.Cells["CHARCODE"].Value as string));
+                        Assert.Equal(" Всі, 2026", Field<Infragistics.Win.Misc.UltraLabel>(view, "ultraLabel2").Text);
 
                         period.SelectedIndex = period.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "Квітень");
                         Assert.DoesNotContain("T0100165", grid.Rows.Select(r => r.Cells["CHARCODE"].Value as string));
