@@ -75,9 +75,11 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
+                    // the panel's lists and the documents' states: the server's DFDocParams and RTFs
+                    var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
+                    services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
                     // a sent order's props ask whether a new receipt came for it: none
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>()
+                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames
                         : method == "CheckDocHasNewRcvKvt" ? false : (object)null);
                     // the server's documents, as its TCP channel hands them over (the binary formatter)
                     var config = new global::ZvitPublishedObjects.Server.GlobalConfig();

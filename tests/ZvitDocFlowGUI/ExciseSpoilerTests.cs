@@ -72,8 +72,10 @@ namespace Tests.ZvitDocFlowGUI
                         : method == "GetAutoExportPdfValue" ? (object)0 : null);
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
+                    // the panel's lists and the documents' states: the server's DFDocParams and RTFs
+                    var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
+                    services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
+                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames : null);
                     var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
                     services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));
                     // the register's list (the form of GetGalsaRix the client calls) and the spoiler's extracts: the server's

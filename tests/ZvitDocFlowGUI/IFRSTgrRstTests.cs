@@ -70,8 +70,10 @@ namespace Tests.ZvitDocFlowGUI
                         : (object)null);
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
-                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
+                    // the panel's lists and the documents' states: the server's DFDocParams and RTFs
+                    var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
+                    services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
+                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames : null);
                     var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
                     services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
