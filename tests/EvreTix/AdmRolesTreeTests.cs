@@ -13,35 +13,38 @@ namespace Tests.EvreTix
     /// <summary>
     /// The role's subsystems tree (EvreTix.Adm.UserAcc.UCRolesTree) opens with the role's stored nodes ticked, and a
     /// tick kept untouched stays in the changed access as ticked, so that the role's form writes it again when it
-    /// rewrites the organisation's nodes.
+    /// rewrites the organisation's nodes (the server's ManageRolesData over the PostgreSQL test database).
     /// </summary>
     public class AdmRolesTreeTests
     {
+        // The role's and the organisation's codes, far above what the sequences hand out.
+        private const int Role = 920000871;
+        private const long Org = 920000871;
+
         [Fact]
         public void StoredNodesOpenTickedAndAreWrittenAgainWithAChange()
         {
-            var orgs = new ManageRolesDS.OrgDataTable();
-            var org = orgs.NewOrgRow();
-            org.code = 10;
-            org.name = "ТОВ Тест";
-            orgs.AddOrgRow(org);
             long saved = (long)SubSystems.FlGovG1, added = (long)SubSystems.ZvitClient;
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ROLEORGNODE WHERE IDROLE = @role", "role", Role);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '92000871', 'ТОВ Тест')", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ROLEORGNODE (IDROLE, IDORG, IDUNIT, KIND) VALUES (@role, @org, @unit, 0)", "role", Role, "org", Org, "unit", saved);
+            var server = new global::ZvitPublishedObjects.Server.ManageRolesData();
             using (new ServedObjects()
-                .Serve<IManageRolesData>("GetOrgs", a => orgs)
-                .Serve<IManageRolesData>("GetOrgTreeNodes", a => (long)a[0] == 4
-                    ? new Dictionary<string, List<long>> { { "10", new List<long> { saved } } }
-                    : new Dictionary<string, List<long>>()))
-            using (var tree = new UCRolesTree { RoleId = 4 })
+                .Serve<IManageRolesData>("GetOrgs", a => server.GetOrgs())
+                .Serve<IManageRolesData>("GetOrgTreeNodes", a => server.GetOrgTreeNodes((long)a[0])))
+            using (var tree = new UCRolesTree { RoleId = Role })
             {
                 typeof(UCRolesTree).GetMethod("Fill", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, null);
-                var nodes = tree.Controls.OfType<UltraTree>().Single().Nodes["10"].Nodes;
-                Assert.Equal(System.Windows.Forms.CheckState.Checked, nodes["10/" + saved].CheckedState);
+                var nodes = tree.Controls.OfType<UltraTree>().Single().Nodes[Org.ToString()].Nodes;
+                Assert.Equal(System.Windows.Forms.CheckState.Checked, nodes[Org + "/" + saved].CheckedState);
                 Assert.False(tree.GetAccess.IsModified);
 
-                nodes["10/" + added].CheckedState = System.Windows.Forms.CheckState.Checked;
+                nodes[Org + "/" + added].CheckedState = System.Windows.Forms.CheckState.Checked;
                 Assert.True(tree.GetAccess.IsModified);
-                Assert.Equal(new[] { saved, added }, tree.GetAccess["10"].Where(u => u.Value.New).Select(u => u.Key).OrderBy(u => u));
-                Assert.Equal(new[] { "10" }, tree.GetCheckedOrgs());
+                Assert.Equal(new[] { saved, added }, tree.GetAccess[Org.ToString()].Where(u => u.Value.New).Select(u => u.Key).OrderBy(u => u));
+                Assert.Equal(new[] { Org.ToString() }, tree.GetCheckedOrgs());
             }
         }
     }
