@@ -18,37 +18,31 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The reference book of document tags (FormHbTag), as the document cards and the sign settings open it: the
-    /// firm's tags are read from the server's IRefBook, and its toolbar adds, edits and deletes them there.
+    /// firm's tags are read from the server's IRefBook (RefBook over the PostgreSQL test database), and its toolbar adds,
+    /// edits and deletes them there.
     /// </summary>
     public class SprTagsBookTests
     {
-        private const long Firm = 7;
-        private readonly DataTable _Tags = new DataTable();
+        // The firm's and its tag's codes, far above what the sequences hand out.
+        private const long Firm = 920000872;
+        private const int Tag = 920000872;
+        private readonly global::ZvitPublishedObjects.Server.RefBook _Server = new global::ZvitPublishedObjects.Server.RefBook();
 
         public SprTagsBookTests()
         {
-            _Tags.Columns.Add("CODE", typeof(int));
-            _Tags.Columns.Add("ID", typeof(string));
-            _Tags.Columns.Add("NAME", typeof(string));
-            _Tags.Columns.Add("DESCR", typeof(string));
-            _Tags.Columns.Add("FIRM", typeof(long));
-            _Tags.Rows.Add(1, "A1", "Терміново", "", Firm);
-            _Tags.Rows.Add(2, "B2", "Чужий", "", Firm + 1);
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBTAG WHERE IDORG IN (@firm, @firm + 1)", "firm", Firm);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBTAG (CODE, TAGVALUE, DESCRIPTION, IDORG) VALUES (@tag, 'Терміново', '', @firm), (@tag + 1, 'Чужий', '', @firm + 1)", "tag", Tag, "firm", Firm);
         }
 
-        // The server's side of the tags book, kept in _Tags.
+        // The server's side of the tags book: its RefBook over the PostgreSQL test database.
         private ServedObjects Serve()
         {
             return new ServedObjects()
-                .Serve<IRefBook>("GetHbTag", a =>
-                {
-                    DataTable copy = _Tags.Clone();
-                    foreach (DataRow row in _Tags.Select("FIRM = " + Convert.ToInt64(a[0]))) copy.ImportRow(row);
-                    return copy;
-                })
-                .Serve<IRefBook>("AddHbTag", a => { _Tags.Rows.Add(_Tags.AsEnumerable().Max(r => r.Field<int>("CODE")) + 1, "N", a[1], a[2], Convert.ToInt64(a[0])); return null; })
-                .Serve<IRefBook>("UpdateHbTag", a => { DataRow row = _Tags.Select("CODE = " + a[0])[0]; row["NAME"] = a[1]; row["DESCR"] = a[2]; return null; })
-                .Serve<IRefBook>("DeleteHbTag", a => { _Tags.Select("CODE = " + a[1] + " AND FIRM = " + Convert.ToInt64(a[0]))[0].Delete(); _Tags.AcceptChanges(); return null; });
+                .Serve<IRefBook>("GetHbTag", a => _Server.GetHbTag((long)a[0]))
+                .Serve<IRefBook>("AddHbTag", a => { _Server.AddHbTag(a[0], (string)a[1], (string)a[2]); return null; })
+                .Serve<IRefBook>("UpdateHbTag", a => { _Server.UpdateHbTag((int)a[0], (string)a[1], (string)a[2]); return null; })
+                .Serve<IRefBook>("DeleteHbTag", a => { _Server.DeleteHbTag(a[0], (int)a[1]); return null; });
         }
 
         // The main window, answering its questions to the user with the given answer.
@@ -119,22 +113,22 @@ namespace Tests.EvreTix
                     Assert.Equal(new[] { "Терміново" }, Names(form));
 
                     ClickAndEdit(form, "add", "Архів", "на зберігання", DialogResult.OK);
-                    Assert.Equal(new[] { "Терміново", "Архів" }, Names(form));
+                    Assert.Equal(new[] { "Архів", "Терміново" }, Names(form)); // by name, as the server lists them
                     ClickAndEdit(form, "add", "Не треба", "", DialogResult.Cancel);
                     Assert.Equal(2, Names(form).Length);
 
                     var grid = Field<UltraGrid>(form, "ugTag");
-                    grid.ActiveRow = grid.Rows[1];
+                    grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["NAME"].Value == "Архів");
                     ClickAndEdit(form, "edit", "Архів 2025", "", DialogResult.OK);
-                    Assert.Equal(new[] { "Терміново", "Архів 2025" }, Names(form));
-                    Assert.Equal("Архів 2025", _Tags.Select("CODE = 3")[0]["NAME"]);
+                    Assert.Equal(new[] { "Архів 2025", "Терміново" }, Names(form));
+                    Assert.Contains("Архів 2025", _Server.GetHbTag(Firm).AsEnumerable().Select(r => r["NAME"]));
 
-                    grid.ActiveRow = grid.Rows[0];
-                    Assert.Equal(Tuple.Create(1, "Терміново"), form.SelectedRow);
+                    grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["NAME"].Value == "Терміново");
+                    Assert.Equal(Tuple.Create(Tag, "Терміново"), form.SelectedRow);
                     Click(form, "del");
                     Assert.Equal("Видалити запис?", answering.Asked);
                     Assert.Equal(new[] { "Архів 2025" }, Names(form));
-                    Assert.Equal(2, _Tags.Rows.Count); // the other firm's tag stays
+                    Assert.Single(_Server.GetHbTag(Firm + 1).Rows); // the other firm's tag stays
                 }
             }
             finally
@@ -161,7 +155,7 @@ namespace Tests.EvreTix
                     grid.ActiveRow = grid.Rows[0];
                     Click(form, "del");
                     Assert.Equal(new[] { "Терміново" }, Names(form));
-                    Assert.Equal(2, _Tags.Rows.Count);
+                    Assert.Single(_Server.GetHbTag(Firm).Rows);
                 }
             }
             finally
