@@ -15,28 +15,30 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The reference-book picker (FormZvitSpr), as the cards call it to fill a field: the book named by its id is
-    /// read from the server's IRefBook, the row of the code the field holds is current, and the row chosen is
-    /// handed back to the caller as its fields by name.
+    /// read from the server's IRefBook (RefBook over the PostgreSQL test database), the row of the code the field holds
+    /// is current, and the row chosen is handed back to the caller as its fields by name.
     /// </summary>
     public class SprPickerTests
     {
-        private const int BookId = 1012;
-        private const long Firm = 7;
+        // The banks' book (config/ZVITSPR.XML's id 1) and its rows' codes, far above what the sequence hands out.
+        private const int BookId = 1;
+        private const long Firm = 7, Bank = 920000873;
 
+        // The server's RefBook over the PostgreSQL test database, with three banks of the book.
         private static ServedObjects Serve(List<object[]> asked)
         {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBBANK WHERE CODE BETWEEN @bank AND @bank + 2", "bank", Bank);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBBANK (CODE, NUM, NAME) VALUES (@bank, '01', 'Київ'), (@bank + 1, '02', 'Львів'), (@bank + 2, '03', 'Одеса')", "bank", Bank);
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
             return new ServedObjects()
-                .Serve<IRefBook>("GetLibraryClassParam", a => new List<string>())
+                .Serve<IRefBook>("GetLibraryClassParam", a => server.GetLibraryClassParam(a[0]))
                 .Serve<IRefBook>("GetSpr", a =>
                 {
                     asked.Add(a);
-                    var book = new DataTable("HBCITY");
-                    book.Columns.Add("CODE", typeof(long));
-                    book.Columns.Add("NUM", typeof(string));
-                    book.Columns.Add("NAME", typeof(string));
-                    book.Rows.Add(1L, "01", "Київ");
-                    book.Rows.Add(2L, "02", "Львів");
-                    book.Rows.Add(3L, "03", "Одеса");
+                    string name;
+                    DataTable book = server.GetSpr(a[0], (System.Collections.ArrayList)a[1], (long)a[2], (bool)a[3], (bool)a[4], out name);
+                    a[5] = name;
                     return book;
                 });
         }
@@ -61,10 +63,10 @@ namespace Tests.EvreTix
                 using (Serve(asked))
                 {
                     timer.Start();
-                    Dictionary<string, object> record = FormZvitSpr.GetRecord(BookId, 2L);
+                    Dictionary<string, object> record = FormZvitSpr.GetRecord(BookId, Bank + 1);
 
                     Assert.Equal("Львів", record["NAME"]);
-                    Assert.Equal(2L, record["CODE"]);
+                    Assert.Equal(Bank + 1, Convert.ToInt64(record["CODE"]));
                     Assert.Equal(BookId, asked.Single()[0]);
                     Assert.Equal(Firm, asked.Single()[2]);
                 }
