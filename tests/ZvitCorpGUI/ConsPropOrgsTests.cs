@@ -26,9 +26,11 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitCorpGUI
 {
     /// <summary>
-    /// A consolidation's properties (UCConsProp), as the register opens them: organisations are added from the directory,
-    /// which no longer offers those already taken, and the save hands the setup to the server's IReps.SaveConsProp; a
-    /// form's sections are chosen among the organisation's fields and the form's own, each offered until it is taken.
+    /// A consolidation's properties (UCConsProp), as the register opens them: organisations are added from the directory
+    /// (the server's Org over the PostgreSQL test database), which no longer offers those already taken, and the save hands
+    /// the setup to the server's IReps.SaveConsProp (Reps); a form's sections are chosen among the organisation's fields and
+    /// the form's own, each offered until it is taken (the form's rules come from its template, which a fresh install holds
+    /// none of: given here).
     /// </summary>
     public class ConsPropOrgsTests
     {
@@ -195,10 +197,13 @@ namespace Tests.ZvitCorpGUI
         [Fact]
         public void OrganisationsAreAddedOnceAndSaved()
         {
-            var orgs = new OrgDS();
-            orgs.OrgShortList.AddOrgShortListRow(0, 1, "", "11111111", "Перша установа", "Перша");
-            orgs.OrgShortList.AddOrgShortListRow(0, 2, "3", "22222222", "Друга установа", "Друга");
-            orgs.AcceptChanges();
+            // two organisations of the directory, their codes far above what the sequences hand out
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE IN (920000881, 920000882)");
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, DEPT, NAME, SHORTNAME) VALUES (920000881, '92000881', NULL, 'Перша установа', 'Перша'),"
+                + " (920000882, '92000882', '3', 'Друга установа', 'Друга')");
+            var orgs = new global::ZvitPublishedObjects.Server.Org();
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
             ConsolidationProperty saved = null;
             IMainWindow mainWindow = Globals.MainWindow;
             Ctx ctx = Globals.Ctx;
@@ -209,11 +214,11 @@ namespace Tests.ZvitCorpGUI
             try
             {
                 using (new ServedObjects()
-                    .Serve<IOrg>("GetFolderOrgsList", a => orgs.Copy())
+                    .Serve<IOrg>("GetFolderOrgsList", a => orgs.GetFolderOrgsList((int)a[0]))
                     .Serve<IReps>("GetPeriodList", a => Enumerable.Range(1, 12)
                         .Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList())
                     .Serve<IReps>("GetConsDocs", Docs)
-                    .Serve<IReps>("SaveConsProp", a => { saved = (ConsolidationProperty)a[0]; return null; })
+                    .Serve<IReps>("SaveConsProp", a => { saved = (ConsolidationProperty)a[0]; reps.SaveConsProp(saved, a[1]); return null; })
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
                 {
@@ -227,13 +232,17 @@ namespace Tests.ZvitCorpGUI
                     var tabs = (UltraTabControl)Field(view, "utcF");
                     tabs.SelectedTab = tabs.Tabs["orgs"];
 
-                    Assert.Equal(new[] { "11111111", "22222222" }, AddOrgs(view, "22222222"));
-                    Assert.Equal(new[] { "11111111" }, AddOrgs(view, "11111111"));
+                    string[] offered = AddOrgs(view, "92000882");
+                    Assert.Contains("92000881", offered);
+                    Assert.Contains("92000882", offered);
+                    offered = AddOrgs(view, "92000881");
+                    Assert.Contains("92000881", offered);
+                    Assert.DoesNotContain("92000882", offered); // taken already
 
                     typeof(UCConsProp).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(view, new object[] { new ButtonTool("save") });
                     Assert.Same(cp, saved);
-                    Assert.Equal(new[] { "22222222/3/Друга", "11111111//Перша" }, saved.Orgs.Select(o => o.EDRPOU + "/" + o.DEPT + "/" + o.ShortName));
+                    Assert.Equal(new[] { "92000882/3/Друга", "92000881//Перша" }, saved.Orgs.Select(o => o.EDRPOU + "/" + o.DEPT + "/" + o.ShortName));
                     form.Close();
                 }
             }
