@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Tests.ZvitCorpGUI;
 using Xunit;
 using ZvitInterface;
@@ -10,7 +11,8 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The goods book's export to GOODS.DBF (GoodsExp.ExportToDBF, as the transfer to Bratavex runs it without its
-    /// dialog): the firm's goods are written without their group and code columns, and read back as they were.
+    /// dialog): the firm's goods (the server's Goods over the PostgreSQL test database) are written without their group and
+    /// code columns, and read back as they were.
     /// </summary>
     public class SprGoodsDbfExportTests
     {
@@ -19,19 +21,18 @@ namespace Tests.EvreTix
         {
             string dir = Path.Combine(Path.GetTempPath(), "sprgoods" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            var goods = new DataTable();
-            goods.Columns.Add("CODE", typeof(long));
-            goods.Columns.Add("GRP", typeof(long));
-            goods.Columns.Add("NAME", typeof(string));
-            goods.Columns.Add("PRICE", typeof(decimal));
-            goods.PrimaryKey = new[] { goods.Columns["CODE"] };
-            goods.Rows.Add(1L, 10L, "Цукор", 32.5m);
-            goods.Rows.Add(2L, 10L, "Борошно", 18m);
+            // the firm's goods in a group of it, their codes far above what the sequences hand out
+            const long Firm = 920000891;
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBGOODSGRP WHERE IDORG = @firm", "firm", Firm);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBGOODSGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, '1', 'Бакалія')", "firm", Firm);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBGOODS (CODE, GRP, NAME, PRICE) VALUES (@firm, @firm, 'Цукор', 32.5), (@firm + 1, @firm, 'Борошно', 18)", "firm", Firm);
+            var server = new global::ZvitPublishedObjects.Server.Goods();
             long firm = global::ZvitClientInterface.Client.Globals.CurrentFirm;
-            global::ZvitClientInterface.Client.Globals.CurrentFirm = 9;
+            global::ZvitClientInterface.Client.Globals.CurrentFirm = Firm;
             try
             {
-                using (new ServedObjects().Serve<IGoods>("GetGoodsByIdOrg", a => Convert.ToInt64(a[0]) == 9 ? goods : null))
+                using (new ServedObjects().Serve<IGoods>("GetGoodsByIdOrg", a => server.GetGoodsByIdOrg(a[0])))
                 {
                     Type type = typeof(global::EvreTix.Spr.Department.FormDepartment).Assembly.GetType("EvreTix.Spr.ExportGoods.GoodsExp");
                     object exp = Activator.CreateInstance(type, true);
@@ -43,8 +44,8 @@ namespace Tests.EvreTix
                 Assert.False(read.Columns.Contains("CODE"));
                 Assert.False(read.Columns.Contains("GRP"));
                 Assert.Equal(2, read.Rows.Count);
-                Assert.Equal("Борошно", read.Rows[1]["NAME"]);
-                Assert.Equal(32.5m, read.Rows[0]["PRICE"]);
+                Assert.Equal(32.5m, Convert.ToDecimal(read.Select("NAME = 'Цукор'").Single()["PRICE"]));
+                Assert.Equal(18m, Convert.ToDecimal(read.Select("NAME = 'Борошно'").Single()["PRICE"]));
             }
             finally
             {
