@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Tests.ZvitCorpGUI;
 using Xunit;
@@ -12,8 +13,8 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The founders book's import from a DBF file (ImportShareholders.Import): the file's rows, read in its code page,
-    /// go to the server's ImportShareholders for the current firm with an IDORG column added; the other persons' list
-    /// goes to ImportOtherPersons.
+    /// go to the server's ImportShareholders for the current firm with an IDORG column added, which keeps them in the
+    /// firm's founders (PersonSpr over the PostgreSQL test database); the other persons' list goes to ImportOtherPersons.
     /// </summary>
     public class SprShareholdersImportTests
     {
@@ -30,37 +31,40 @@ namespace Tests.EvreTix
         {
             string dir = Path.Combine(Path.GetTempPath(), "sprshare" + Guid.NewGuid().ToString("N"));
             var source = new DataTable();
+            source.Columns.Add("NUM", typeof(string));
             source.Columns.Add("NAME", typeof(string));
-            source.Columns.Add("SHARE", typeof(decimal));
-            source.Columns.Add("DATEIN", typeof(DateTime));
-            source.Rows.Add("Шевченко Тарас", 25.5m, new DateTime(2020, 3, 9));
-            source.Rows.Add("Франко Іван", 74.5m, DBNull.Value);
+            source.Columns.Add("DATEADD", typeof(DateTime));
+            source.Rows.Add("9200008931", "Шевченко Тарас", new DateTime(2020, 3, 9));
+            source.Rows.Add("9200008932", "Франко Іван", DBNull.Value);
             new Writer().Write(dir, source);
-
+            // the server's PersonSpr over the PostgreSQL test database, for a firm of a code far above what the sequences hand out
+            const long Firm = 920000893;
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @firm", "firm", Firm);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBOTHERPHYS WHERE IDORG = @firm", "firm", Firm);
+            var server = new global::ZvitPublishedObjects.Server.PersonSpr();
             DataTable sent = null;
-            string method = null;
-            Func<string, Func<object[], object>> capture = m => a => { method = m; sent = (DataTable)a[0]; Assert.Equal(7L, Convert.ToInt64(a[1])); return null; };
+            Func<string, Func<object[], object>> forward = m => a =>
+            {
+                sent = (DataTable)a[0];
+                return typeof(IPersonSpr).GetMethod(m).Invoke(server, a);
+            };
             long firm = global::ZvitClientInterface.Client.Globals.CurrentFirm;
-            global::ZvitClientInterface.Client.Globals.CurrentFirm = 7;
+            global::ZvitClientInterface.Client.Globals.CurrentFirm = Firm;
             try
             {
-                using (new ServedObjects().Serve<IPersonSpr>("ImportShareholders", capture("ImportShareholders")).Serve<IPersonSpr>("ImportOtherPersons", capture("ImportOtherPersons")))
+                using (new ServedObjects().Serve<IPersonSpr>("ImportShareholders", forward("ImportShareholders")).Serve<IPersonSpr>("ImportOtherPersons", forward("ImportOtherPersons")))
                 {
                     Type type = typeof(global::EvreTix.Spr.Department.FormDepartment).Assembly.GetType("EvreTix.Spr.HBShareholders.ImportShareholders");
                     var info = new ImpShareholdersInfo { Path = Path.Combine(dir, "PERS.DBF"), codePage = CodePage.Default, ImpType = ImpShareholdersType.Append, personsType = PersonsType.Shareholders };
                     var result = (ImpPersInfoResult)type.GetMethod("Import").Invoke(Activator.CreateInstance(type, true), new object[] { info, new BackgroundWorker { WorkerReportsProgress = true } });
                     Assert.NotNull(result);
-                    Assert.Equal("ImportShareholders", method);
-                    Assert.Equal(2, sent.Rows.Count);
-                    Assert.Equal("Франко Іван", sent.Rows[1]["NAME"]);
-                    Assert.Equal(25.5m, sent.Rows[0]["SHARE"]);
-                    Assert.Equal(new DateTime(2020, 3, 9), sent.Rows[0]["DATEIN"]);
-                    Assert.Equal(DBNull.Value, sent.Rows[1]["DATEIN"]);
                     Assert.True(sent.Columns.Contains("IDORG"));
-
+                    Assert.Equal(new[] { "9200008931 Шевченко Тарас 09.03.2020", "9200008932 Франко Іван " }, Names("HBSHARERS", Firm));
+                    Assert.Empty(Names("HBOTHERPHYS", Firm));
                     info.personsType = PersonsType.OtherPersons;
                     type.GetMethod("Import").Invoke(Activator.CreateInstance(type, true), new object[] { info, new BackgroundWorker { WorkerReportsProgress = true } });
-                    Assert.Equal("ImportOtherPersons", method);
+                    Assert.Equal(2, Names("HBOTHERPHYS", Firm).Length);
                 }
             }
             finally
@@ -68,6 +72,14 @@ namespace Tests.EvreTix
                 global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
                 Directory.Delete(dir, true);
             }
+        }
+
+        // The firm's persons of the book: tax number, name and date of entry.
+        private static string[] Names(string table, long firm)
+        {
+            var rows = new DataTable();
+            global::ZvData.DB.FillTableNC(rows, "SELECT NUM, NAME, DATEADD FROM " + table + " WHERE IDORG = @firm ORDER BY NUM", "firm", firm);
+            return rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + (r[2] is DateTime d ? d.ToString("dd.MM.yyyy") : "")).ToArray();
         }
     }
 }
