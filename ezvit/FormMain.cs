@@ -67,6 +67,7 @@ namespace ezvit
             Controls.Add(_Status);
 
             LoadMenu(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", MainMenuXml));
+            UpdateCurrentMenu();
             _Toolbars.ToolClick += Toolbars_ToolClick;
             _Toolbars.DockWithinContainer = this;
             _Tabs.SelectedIndexChanged += delegate { UpdateCurrentMenu(); RefreshShownView(); };
@@ -224,7 +225,8 @@ namespace ezvit
         /// <summary>
         /// A view reads its data when its tab becomes the current one (UCDeptTermSet: "RefreshView performs the first
         /// load"; the journals keep their status text "for the next RefreshView" while another tab is current): once the
-        /// code that opened or activated the tab is done, the current tab's view is refreshed.
+        /// code that opened or activated the tab is done, the current tab's view offers its tools (a first tab is selected
+        /// before its page holds it) and is refreshed.
         /// </summary>
         private void RefreshShownView()
         {
@@ -234,7 +236,7 @@ namespace ezvit
             BeginInvoke((MethodInvoker)delegate
             {
                 _RefreshPosted = false;
-                try { RefreshView(true); }
+                try { UpdateCurrentMenu(); RefreshView(true); }
                 catch (Exception ex) { ShowError(ex); }
             });
         }
@@ -363,9 +365,18 @@ namespace ezvit
             return false;
         }
 
+        /// <summary>
+        /// The Дії menu offers the current view's tools: those it (or the document it shows) has a method of,
+        /// named after the tool's key (key_Execute(ToolBase)), and Оновити, which the main window runs for any view; the view's UpdateMenu then
+        /// shows or hides the rest of its own (its DefaultMenuProc's, its manager's). The others are hidden.
+        /// </summary>
         private void UpdateCurrentMenu()
         {
-            (GetCurTab() as IMenuProc)?.UpdateMenu();
+            UserControl view = GetCurTab();
+            object doc = view == null || view is IDocumentOperation ? null : Descendants(view).OfType<IDocumentOperation>().FirstOrDefault();
+            foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools)
+                tool.SharedProps.Visible = view != null && (tool.Key == "refresh" || ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null);
+            (view as IMenuProc)?.UpdateMenu();
         }
 
         #endregion

@@ -76,6 +76,43 @@ namespace Tests.Station
             }
         }
 
+        [Fact]
+        public void TheActionsMenuOffersTheCurrentViewsToolsOnly()
+        {
+            using (var services = new FakeServices())
+            {
+                services.Add<IOrg>((method, args) => new OrgDS());
+                using (var main = new FormMain())
+                {
+                    Assert.False(main.GetButtonToolByName("add").SharedProps.Visible); // no view, no tools
+                    main.Show();
+
+                    var first = new ToolView();
+                    main.LinkControl(first);
+                    var second = new MenuView();
+                    main.LinkControl(second);
+                    System.Windows.Forms.Application.DoEvents();
+                    // the second view's tools: its method's (del), its UpdateMenu's (print) and the main window's Оновити
+                    Assert.True(main.GetButtonToolByName("del").SharedProps.Visible);
+                    Assert.True(main.GetButtonToolByName("print").SharedProps.Visible);
+                    Assert.True(main.GetButtonToolByName("refresh").SharedProps.Visible);
+                    Assert.False(main.GetButtonToolByName("add").SharedProps.Visible);
+
+                    main.ActivateControl(first);
+                    System.Windows.Forms.Application.DoEvents();
+                    Assert.True(main.GetButtonToolByName("add").SharedProps.Visible);
+                    Assert.False(main.GetButtonToolByName("del").SharedProps.Visible);
+                    Assert.False(main.GetButtonToolByName("print").SharedProps.Visible);
+                }
+            }
+        }
+
+        private class MenuView : System.Windows.Forms.UserControl, global::ZvitClientInterface.IMenuProc
+        {
+            private void del_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool) { }
+            public void UpdateMenu() { Globals.MainWindow.GetMenuItemByName("print").SharedProps.Visible = true; }
+        }
+
         private class DocView : ToolView, global::ZvitClientInterface.IDocumentOperation
         {
             private void check_doc_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool) { Executed = tool.Key; }
