@@ -217,7 +217,19 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.MainOrgParams GetMainOrgParams(long currentFirm) { throw new NotImplementedException(); }
 		public int CheckNeedSEND_EDC_INFO(long currOrg) { throw new NotImplementedException(); }
 		public System.Guid CreateOrgResource(string eDRPOU, string dept, object edit) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The codes of the organisation's subordinate organisations (its ABLINKS children, as GetLinksOrgList and the data layers'
+		/// consolidation of the branches' cards read them), in their codes' order; none where it has none.
+		/// </summary>
+		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm)
+		{
+			DataTable links = new DataTable();
+			DB.FillTableNC(links, "SELECT IDCHILD FROM ABLINKS WHERE IDPARENT = @org ORDER BY IDCHILD", "org", Convert.ToInt64(currentFirm));
+			var codes = new List<long>();
+			foreach (DataRow row in links.Rows)
+				codes.Add(Convert.ToInt64(row[0]));
+			return codes;
+		}
 		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
 		/// <summary>The date the organisation began its work in the program (ORG.DATEBEG); DateTime.MinValue when it has none.</summary>

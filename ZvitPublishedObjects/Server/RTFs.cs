@@ -580,7 +580,22 @@ namespace ZvitPublishedObjects.Server
 			}
 			return routes;
 		}
-		public long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The main document of the cards' linked documents, as GetLinkedDocsRst reads it: a card's CARD.IDPARENT (the callers
+		/// set a new document's to it); 0 where none has one. The organisations, the row count and the flags are not applied.
+		/// </summary>
+		public long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default)
+		{
+			var prms = new List<object>();
+			var names = new List<string>();
+			for (int i = 0; i < p1.Count; i++)
+			{
+				names.Add("@c" + i);
+				prms.Add("c" + i);
+				prms.Add(p1[i]);
+			}
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COALESCE(MIN(IDPARENT), 0) FROM CARD WHERE IDPARENT > 0 AND CODE IN (" + string.Join(", ", names) + ")", prms.ToArray()));
+		}
 		public string GetNextDocNum(long fCardCode, object currentFirm) { throw new NotImplementedException(); }
 		public string GetOrigFilenamePartner(long cARDCODE) { throw new NotImplementedException(); }
 		public long GetPrimaryDocCardCodeFromJrnByFileName(object fileName, object p2) { throw new NotImplementedException(); }
