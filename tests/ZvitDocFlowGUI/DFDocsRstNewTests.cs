@@ -52,9 +52,11 @@ namespace Tests.ZvitDocFlowGUI
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
             var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+            int shown = 0;
             boxes.Tick += (s, e) =>
             {
                 var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null) shown++;
                 box?.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<System.Windows.Forms.Control>()))
                     .OfType<System.Windows.Forms.Button>().First(b => b.Text == "OK").PerformClick();
             };
@@ -64,10 +66,8 @@ namespace Tests.ZvitDocFlowGUI
                 using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
                 {
                     services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
-                    // the open row's subordinate documents (INakl.GetRvsDocsRst): no file shows which they are, so none
                     var nakl = new global::ZvitPublishedObjects.Server.Nakl();
-                    services.Add<INakl>((method, args) => method == "GetRvsDocsRst" ? new RTFDocDS.RDLINKSRSTDataTable()
-                        : typeof(INakl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(nakl, args));
+                    services.Add<INakl>((method, args) => typeof(INakl).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(nakl, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     GalsaRixTypes asked = GalsaRixTypes.Undefined;
                     services.Add<IDFDocsV2>((method, args) =>
@@ -99,6 +99,8 @@ namespace Tests.ZvitDocFlowGUI
                             var linked = new global::ZvitPublishedObjects.Server.RTFs().GetLinkedDocsRst(new List<long> { Card + 1 }, Globals.MainAndChildOrgCodes, 15000, 0, true);
                             Assert.Equal(new[] { "Акт", "Рахунок" }, linked.Select(r => r.DOCNAME).ToArray());
                             Assert.Equal(new[] { true, false }, linked.Select(r => r.IsIDPARENTNull()).ToArray());
+                            // the open row's documents of the tax office's register (none) were read without an error's box
+                            Assert.Equal(0, shown);
                         }
                         finally
                         {
