@@ -664,7 +664,8 @@ namespace ezvit
         }
 
         /// <summary>
-        /// The strips that the current tab's view hides (its toolStrip1, not those of the views it holds) show their items
+        /// The strips that the current tab's view hides (its toolStrip1, not those of the views it holds, nor a menu strip: the Дії
+        /// menu offers the view's tools) show their items
         /// in the main window's strip under the toolbar; they go back to the view when another tab becomes the current one
         /// or the view closes. A call from a view of no current tab leaves the strip as it is.
         /// </summary>
@@ -678,7 +679,7 @@ namespace ezvit
                 if (_ViewStrip.Items.Count > 0)
                     ToolStripManager.RevertMerge(_ViewStrip); // Mono's throws when nothing is merged
                 if (cur != null) // Mono merges one strip at a time into a strip: the first that holds items
-                    foreach (ToolStrip strip in Descendants(cur).Except(Descendants(cur).OfType<UserControl>().SelectMany(Descendants)).OfType<ToolStrip>().Where(s => !s.Visible && s.Items.Count > 0).ToList())
+                    foreach (ToolStrip strip in Descendants(cur).Except(Descendants(cur).OfType<UserControl>().SelectMany(Descendants)).OfType<ToolStrip>().Where(s => !s.Visible && !(s is MenuStrip) && s.Items.Count > 0).ToList())
                         ToolStripManager.Merge(strip, _ViewStrip);
                 _ViewStrip.Visible = _ViewStrip.Items.Count > 0;
             });

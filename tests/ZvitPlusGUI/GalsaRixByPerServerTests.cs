@@ -123,5 +123,40 @@ namespace Tests.ZvitPlusGUI
                 SubSystemAccess.ResetCache();
             }
         }
+
+        /// <summary>Opened in the main window, the view keeps its own menu strip (hidden: the Дії menu offers its tools) out of
+        /// the main window's strip of the view's hidden tool strips.</summary>
+        [Fact]
+        public void TheMainWindowLeavesTheViewsHiddenMenuStripOut()
+        {
+            Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 900000166 };
+            Globals.CurrentFirm = 900000166;
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (Tests.EvreTix.NaklAddTests.Forward<IOrg>(Tests.EvreTix.NaklAddTests.Forward<IReps>(new ServedObjects(), new global::ZvitPublishedObjects.Server.Reps()), new global::ZvitPublishedObjects.Server.Org())
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
+                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    UCGalsaRixByPer.Run(main);
+                    main.RefreshView(true);
+                    var view = (UCGalsaRixByPer)Assert.Single(main.TabUserControls);
+                    Assert.Equal(5, Field<MenuStrip>(view, "menuStrip1").Items.Count);
+                    Assert.DoesNotContain(main.Controls.OfType<ToolStrip>().Where(s => !(s is MenuStrip)).SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Файл");
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                SubSystemAccess.ResetCache();
+            }
+        }
     }
 }
