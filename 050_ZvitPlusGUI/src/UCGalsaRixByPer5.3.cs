@@ -202,7 +202,7 @@ namespace ZvitPlusGUI
 			{
 				ITabUserControl owner = _Owner as ITabUserControl;
 				if (owner != null) return owner.Caption;
-				else return String.Empty;
+				else return "Документи за п'ятьма періодами";
 			}
 			set
 			{

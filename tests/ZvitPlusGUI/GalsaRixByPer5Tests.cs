@@ -116,6 +116,7 @@ namespace Tests.ZvitPlusGUI
                             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
                         Assert.Contains("T0100166", grid.Rows.Select(r => r.Cells["CHARCODE"].Value as string));
                         Assert.Empty(window.Messages);
+                        Assert.Equal("Документи за п'ятьма періодами", view.Caption); // the tab's title
                     }
                     finally { view.Dispose(); }
                 }
