@@ -15,7 +15,8 @@ namespace ZvitPublishedObjects.Server
 	/// by date or by list was last sent for the day; the day's query is the organisation's last card of GOVQRY whose
 	/// form is of the tax invoices' query kind (GOVQRYKIND 1) for that date, its answer the card under it. The counters
 	/// are not split by the department's route (ISFILL stays empty), so a route names no row of its own. The excise
-	/// register (the flags of ERAN) and the stopped registrations (SMKOR) have no table and throw
+	/// registers' documents (the flags of ERAN: p4 fuel, p5 ethyl alcohol) and their registration have no table, nor
+	/// have the stopped registrations (SMKOR): their lists are empty, and what would count or stamp them throws
 	/// NotImplementedException.
 	/// </summary>
 	public class Comparison : MarshalByRefObject, IComparison
@@ -48,7 +49,7 @@ namespace ZvitPublishedObjects.Server
 		/// </summary>
 		public DataTable GetRegStatCountersDetail(object currentFirm, DateTime date_beg, DateTime date_end, bool p4 = default, bool p5 = default, bool p6 = default)
 		{
-			if (p4 || p5 || p6)
+			if (p6)
 				throw new NotImplementedException();
 			var rows = new DataTable();
 			DB.FillTableNC(rows, "SELECT R.FORDATE, R.ISFILL, R.CNTREAL, R.CNTREQ, CASE WHEN R.CNTREQ = R.CNTREAL THEN 1 ELSE 0 END AS CNTACTUAL, " +
@@ -58,8 +59,46 @@ namespace ZvitPublishedObjects.Server
 				"WHERE Q.IDORG = R.IDORG AND C.PERDATE = R.FORDATE AND Q.FORMCODE IN (SELECT K.FORMCODE FROM GOVQRYKIND K WHERE K.QRYTYPE = @type)) " +
 				"WHERE R.IDORG = @org AND R.FORDATE >= @beg AND R.FORDATE <= @end ORDER BY R.FORDATE",
 				"type", NaklQryType, "org", Convert.ToInt64(currentFirm), "beg", date_beg.Date, "end", date_end.Date);
+			// the excise registers' documents have no counters: no day of theirs
+			if (p4 || p5)
+				rows.Clear();
 			return rows;
 		}
+
+		/// <summary>
+		/// The period's totals of the day counters (REALCNT the registered tax invoices, REQCNT those the answers count)
+		/// in one row of route 0 ("-", as the days' ISFILL shows it), the counters not being split by route; the stopped
+		/// registrations' totals (REALCNT1, REQCNT1) stay empty. The excise registers' documents: no row.
+		/// </summary>
+		public DataTable GetRegStatCounters(object currentFirm, DateTime date_beg, DateTime date_end, bool p4, bool p5)
+		{
+			var totals = new DataTable();
+			DB.FillTableNC(totals, "SELECT 0 AS ROUTE, '-' AS ROUTENAME, COALESCE(SUM(CNTREAL), 0) AS REALCNT, COALESCE(SUM(CNTREQ), 0) AS REQCNT, " +
+				"CAST(NULL AS INTEGER) AS REALCNT1, CAST(NULL AS INTEGER) AS REQCNT1 FROM DOCREGCOUNTER " +
+				"WHERE IDORG = @org AND FORDATE >= @beg AND FORDATE <= @end",
+				"org", Convert.ToInt64(currentFirm), "beg", date_beg.Date, "end", date_end.Date);
+			if (p4 || p5)
+				totals.Clear();
+			return totals;
+		}
+
+		/// <summary>Whether the stopped registrations are to be checked (and some unlocked): no table holds them, so no.</summary>
+		public bool CheckDocSMKOR(object currentFirm, out bool hasUnlocked)
+		{
+			hasUnlocked = false;
+			return false;
+		}
+
+		/// <summary>Marks the period's stopped registrations whose documents are in production: no table holds them, so
+		/// nothing to update.</summary>
+		public void UpdateStopAtRegInProd(object currentFirm, DateTime date_beg, DateTime date_end, long p4) { }
+
+		/// <summary>The documents of the period whose tables are to be saved again before the count: no table marks them,
+		/// so none.</summary>
+		public List<long> GetCardcodesToConvert(object currentFirm, DateTime date_beg, DateTime date_end) { return new List<long>(); }
+
+		/// <summary>The period's stopped registrations (the view's details): no table holds them, so none.</summary>
+		public DataTable GetStopAtRegDetail(object currentFirm, DateTime date_beg, DateTime date_end) { return new DataTable(); }
 
 		/// <summary>A query by date was sent for the day now.</summary>
 		public void UpdateCHKBYDATE(long currentFirm, DateTime dateupd, bool p3 = default, bool p4 = default, RTFDocRoute undefined = default, bool isSMKOR = default)
@@ -81,13 +120,7 @@ namespace ZvitPublishedObjects.Server
 				"now", DateTime.Now, "org", firm, "day", day.Date);
 		}
 
-		// Not written yet: no table of the schemas holds the period's totals of the view, the stopped registrations
-		// (SMKOR) and the documents whose tables are to be saved again.
-		public bool CheckDocSMKOR(object currentFirm, out bool hasUnlocked) { throw new NotImplementedException(); }
-		public DataTable GetRegStatCounters(object currentFirm, DateTime date_beg, DateTime date_end, bool p4, bool p5) { throw new NotImplementedException(); }
-		public void UpdateStopAtRegInProd(object currentFirm, DateTime date_beg, DateTime date_end, long p4) { throw new NotImplementedException(); }
+		// Not written yet: the export of the details to Excel.
 		public Guid ExportExcelRegStatCountersDetail(object currentFirm, DateTime date_beg, DateTime date_end, Dictionary<ExportingColumn, string> columns, bool isSMKOR, bool exportAll) { throw new NotImplementedException(); }
-		public List<long> GetCardcodesToConvert(object currentFirm, DateTime date_beg, DateTime date_end) { throw new NotImplementedException(); }
-		public DataTable GetStopAtRegDetail(object currentFirm, DateTime date_beg, DateTime date_end) { throw new NotImplementedException(); }
 	}
 }

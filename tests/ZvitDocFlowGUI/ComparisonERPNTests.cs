@@ -1,84 +1,134 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinGrid;
 using ezvit;
+using Tests.Station;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitDocFlowGUI.Comparison;
 using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+using ZvitServerData;
 using ZvitShared.Helpers;
-using Tests.ZvitCorpGUI;
 
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
-    /// The comparison of the firm's documents with the tax office's register (ERPN): for the period the server counts
-    /// the documents of both by day; a day whose extract came after it but whose counts differ is told as documents
-    /// missing, to be asked of the register.
+    /// The comparisons of the firm's documents with the tax office's registers, opened as their menu items run them
+    /// (past the licence's check) and refreshed with Оновити over the server's Comparison and the PostgreSQL test
+    /// database: ЄРПН lists the period's total and its days of the counters of the tax invoices (a day whose counts
+    /// differ is told as documents missing); ЄРАН (пальне), whose fuel excise documents have no table, lists none.
     /// </summary>
     public class ComparisonERPNTests
     {
-        [Fact]
-        public void ADayWhoseCountsDifferIsToldAsDocumentsMissing()
-        {
-            DateTime day = DateTime.Today.AddDays(-1);
-            var details = new DataTable();
-            foreach (string column in new[] { "FORDATE", "SENDDATE" })
-                details.Columns.Add(column, typeof(DateTime));
-            foreach (string column in new[] { "ANSWERCODE", "ANSWERCODESMKOR", "REQCODE" })
-                details.Columns.Add(column, typeof(long));
-            details.Columns.Add("CNTACTUAL", typeof(bool));
-            details.Columns.Add("ISFILL", typeof(int));
-            // The extract of the day came the day after it (current), but the counts of the firm and the register differ.
-            details.Rows.Add(day, day.AddDays(1).AddHours(10), 7L, DBNull.Value, 3L, false, 0);
-            var counters = new DataTable();
-            counters.Columns.Add("ROUTE", typeof(int));
-            counters.Columns.Add("REALCNT", typeof(int));
-            counters.Rows.Add(2, 5);
+        // The organisation of this test's counters, far above what the sequences hand out.
+        private const long Org = 950000461;
 
+        [Fact]
+        public void TheRefreshListsThePeriodsCountersAndTellsTheMissingDocuments()
+        {
+            Refreshed<UCComparisonERPN>(UCComparisonERPN.Run, comparison =>
+            {
+                UltraGridRow total = Assert.Single(Grid(comparison, "gridMain").Rows);
+                Assert.Equal(new[] { 3, 2 }, new[] { "REALCNT", "REQCNT" }.Select(c => Convert.ToInt32(total.Cells[c].Value)));
+                UltraGridRow day = Assert.Single(Grid(comparison, "gridDetail").Rows);
+                Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(day.Cells["FORDATE"].Value));
+                Assert.True(Label(comparison, "uLbl2").Visible);
+                Assert.StartsWith("Для отримання актуальних витягів із ЄРПН  та документів", Label(comparison, "uLbl3").Text);
+            });
+        }
+
+        [Fact]
+        public void TheERANRefreshListsNoCountersOfTheTaxInvoices()
+        {
+            Refreshed<UCComparisonERAN>(UCComparisonERAN.Run, comparison =>
+            {
+                Assert.Empty(Grid(comparison, "gridMain").Rows);
+                Assert.Empty(Grid(comparison, "gridDetail").Rows);
+            });
+        }
+
+        /// <summary>
+        /// Yesterday's counters of the organisation (3 registered tax invoices, 2 by the register's answer, no query),
+        /// the view opened by its Run and its Оновити clicked; the check gets the view.
+        /// </summary>
+        private static void Refreshed<T>(Action run, Action<T> check) where T : UserControl
+        {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM DOCREGCOUNTER WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "INSERT INTO DOCREGCOUNTER (IDORG, FORDATE, CNTREAL, CNTREQ) VALUES (@org, @day, 3, 2)",
+                    "org", Org, "day", DateTime.Today.AddDays(-1));
+            }
             Ctx oldCtx = Globals.Ctx;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Org };
             try
             {
-                using (new ServedObjects()
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
-                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
-                    .Serve<IReps>("GetPeriodList", a => new List<PeriodInfo>())
-                    // the user's roles set nothing for the mail, so it may receive it
-                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => null)
-                    .Serve<IComparison>("UpdateStopAtRegInProd", a => null)
-                    .Serve<IComparison>("GetCardcodesToConvert", a => new List<long>())
-                    .Serve<IComparison>("GetRegStatCounters", a => counters)
-                    .Serve<IComparison>("GetRegStatCountersDetail", a => details)
-                    .Serve<IComparison>("CheckDocSMKOR", a => { a[1] = false; return false; }))
-                using (var main = new FormMain())
+                using (var services = new FakeServices())
                 {
-                    main.Show();
-                    // What the menu item mnuComparisonERPN runs once CanRunModule allows Comparison.
-                    UCComparisonERPN.Run();
-                    var comparison = Assert.IsType<UCComparisonERPN>(Assert.Single(main.TabUserControls));
-                    comparison.RefreshView();
-
-                    UltraLabel told = Label(comparison, "uLbl3"), missing = Label(comparison, "uLbl2"), extract = Label(comparison, "uLblNoActual");
-                    Assert.True(told.Visible);
-                    Assert.StartsWith("Для отримання документів, яких не вистачає", told.Text);
-                    Assert.True(missing.Visible);
-                    Assert.False(extract.Visible);
+                    services.Add<IOrg>((method, args) =>
+                    {
+                        if (method == "GetOrgDateBeg")
+                            return new DateTime(2020, 1, 1);
+                        var orgs = new global::ZvitData.OrgDS();
+                        orgs.OrgShortList.AddOrgShortListRow(0, Org, "", "12345678", "First Ltd", "First");
+                        return orgs;
+                    });
+                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
+                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
+                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => typeof(IReps).GetMethod(method).Invoke(reps, args));
+                    var journal = new global::ZvitPublishedObjects.Server.JournalEvents();
+                    services.Add<IJournalEvents>((method, args) => typeof(IJournalEvents).GetMethod(method).Invoke(journal, args));
+                    // the server's Comparison, its tables as the TCP channel hands them over (the binary formatter)
+                    var server = new global::ZvitPublishedObjects.Server.Comparison();
+                    services.Add<IComparison>((method, args) =>
+                    {
+                        object answer = typeof(IComparison).GetMethod(method).Invoke(server, args);
+                        if (!(answer is DataTable))
+                            return answer;
+                        var stream = new System.IO.MemoryStream();
+                        var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        formatter.Serialize(stream, answer);
+                        stream.Position = 0;
+                        return formatter.Deserialize(stream);
+                    });
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        // what the menu item runs once CanRunModule allows Comparison
+                        run();
+                        var comparison = Assert.IsType<T>(Assert.Single(main.TabUserControls));
+                        Field<DevExpress.XtraEditors.SimpleButton>(comparison, "uBtnRefresh").PerformClick();
+                        check(comparison);
+                    }
                 }
             }
             finally
             {
                 Globals.Ctx = oldCtx;
+                using (DbConnection con = db.NewConnect())
+                    db.Execute(con, "DELETE FROM DOCREGCOUNTER WHERE IDORG = @org", "org", Org);
             }
         }
 
-        private static UltraLabel Label(UCComparisonERPN comparison, string name)
+        private static UltraGrid Grid(UserControl comparison, string name) { return Field<UltraGrid>(comparison, name); }
+
+        private static UltraLabel Label(UserControl comparison, string name) { return Field<UltraLabel>(comparison, name); }
+
+        private static TField Field<TField>(UserControl comparison, string name)
         {
-            return (UltraLabel)typeof(UCComparisonERPN).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(comparison);
+            return (TField)comparison.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(comparison);
         }
     }
 }
