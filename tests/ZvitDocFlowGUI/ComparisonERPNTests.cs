@@ -42,6 +42,10 @@ namespace Tests.ZvitDocFlowGUI
                 Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(day.Cells["FORDATE"].Value));
                 Assert.True(Label(comparison, "uLbl2").Visible);
                 Assert.StartsWith("Для отримання актуальних витягів із ЄРПН  та документів", Label(comparison, "uLbl3").Text);
+                // За період: the month's choice takes the place of the interval's dates
+                Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(comparison, "ultraOptionSet1").CheckedIndex = 0;
+                Assert.True(Field<Control>(comparison, "uCmbMonth").Enabled);
+                Assert.False(Field<Control>(comparison, "uDTEditorBegin").Enabled);
             });
         }
 

@@ -42,6 +42,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 if (checkedIndex == value) return;
                 checkedIndex = value;
+                valueList.SelectedIndex = value;
                 for (int i = 0; i < Controls.Count; i++)
                     ((RadioButton)Controls[i]).Checked = i == value;
                 ValueChanged?.Invoke(this, EventArgs.Empty);
@@ -67,8 +68,9 @@ namespace Infragistics.Win.UltraWinEditors
             Controls.Clear();
             foreach (ValueListItem item in Items)
             {
-                RadioButton radio = new RadioButton { Text = item.ToString(), AutoSize = true, Tag = item };
                 int index = Controls.Count;
+                // the designers set the checked index before they add the items: its radio is checked as it comes
+                RadioButton radio = new RadioButton { Text = item.ToString(), AutoSize = true, Tag = item, Checked = index == checkedIndex };
                 radio.CheckedChanged += delegate
                 {
                     if (radio.Checked && !ReadOnly) CheckedIndex = index;
