@@ -43,6 +43,29 @@ namespace ZvitPublishedObjects.Server
 			return int.TryParse(name, out id) ? List.GetZvitSprDescById(id) : List.GetZvitSprDescById(name);
 		}
 
+		/// <summary>
+		/// The book's table as the books' views read it: each described field's column its caption, a field not shown in
+		/// the grid marked "invisible" (a check box field "visible_as_checkbox"), the table "dtreadonly" and "notdel" as
+		/// the description gives them.
+		/// </summary>
+		private static DataTable Described(ZvitSprDesc desc, DataTable table)
+		{
+			foreach (ZvitSprField field in desc.FieldList)
+			{
+				DataColumn column = table.Columns[field.Name];
+				if (column == null)
+					continue;
+				column.Caption = field.Caption;
+				if (!field.isVisible_in_grid)
+					column.ExtendedProperties["invisible"] = 1;
+				if (field.isVisible_as_checkbox)
+					column.ExtendedProperties["visible_as_checkbox"] = 1;
+			}
+			table.ExtendedProperties["dtreadonly"] = desc.ReadOnly;
+			table.ExtendedProperties["notdel"] = desc.NoDelete;
+			return table;
+		}
+
 		/// <summary>The book's rows for an organisation; its fields' referred books joined, in the fields' order.</summary>
 		private static ZvitSpr Open(ZvitSprDesc desc, ArrayList filter, long firm, bool allRows, bool onlyShema = false)
 		{
@@ -89,7 +112,8 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetSpr(int classId, long currentFirm, bool p3, bool p4, out string err)
 		{
 			err = string.Empty;
-			return Open(List.GetZvitSprDescById(classId), null, currentFirm, p3).DataTableDictionary;
+			ZvitSprDesc desc = List.GetZvitSprDescById(classId);
+			return Described(desc, Open(desc, null, currentFirm, p3).DataTableDictionary);
 		}
 
 		/// <summary>The book's rows under the filter; filter gives back the book's name.</summary>
@@ -97,7 +121,7 @@ namespace ZvitPublishedObjects.Server
 		{
 			ZvitSprDesc desc = Desc(dictId);
 			filter = desc.NameDictionary;
-			return Open(desc, arrayFilter, currentFirm, true).DataTableDictionary;
+			return Described(desc, Open(desc, arrayFilter, currentFirm, true).DataTableDictionary);
 		}
 
 		/// <summary>The book's columns, without rows.</summary>

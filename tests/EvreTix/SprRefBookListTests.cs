@@ -83,6 +83,14 @@ namespace Tests.EvreTix
                     var records = (BindingSource)view.GetType().GetField("dtbindingSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
                     Assert.NotNull(shown);
                     Assert.Same(shown, records.DataSource);
+                    // the grid's headers are the book's captions; another book picked shows its own columns alone (the
+                    // banks' IKOD goes)
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.GetType().GetField("dgvDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    Assert.Equal("МФО", grid.DisplayLayout.Bands[0].Columns["NUM"].Header.Caption);
+                    books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Валюти");
+                    Assert.Equal("HBCURRENCY", shown.TableName);
+                    Assert.False(grid.DisplayLayout.Bands[0].Columns.Exists("IKOD"));
+                    Assert.Equal("Цифровий код", grid.DisplayLayout.Bands[0].Columns["NUM"].Header.Caption);
                     view.Dispose();
                 }
             }

@@ -24,7 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public override string Caption
         {
-            get { return base.Caption ?? Column.Key; }
+            get { return base.Caption ?? Column.DataCaption ?? Column.Key; }
             set { base.Caption = value; }
         }
 

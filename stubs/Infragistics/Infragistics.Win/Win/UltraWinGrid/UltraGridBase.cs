@@ -125,6 +125,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (childBands)
                 for (int i = 1; i < layout.Bands.Count; i++) layout.Bands[i].ListProperty = null;
             BindColumns(band, list, properties, hideNewColumns || layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
+            // a column made for a list bound before that this list (giving its items' properties) does not give goes
+            if (properties != null && properties.Count > 0)
+                foreach (UltraGridColumn column in band.Columns)
+                    if (column.AutoMade && !column.IsBound) band.Columns.Remove(column);
             // The child bands are those of the bound list's relations: a band of the designer's or of a list bound before
             // that this list does not give is dropped.
             if (childBands)
@@ -164,6 +168,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (UltraGridColumn column in band.Columns) column.Property = null;
             if (properties == null) return;
+            DataView view = (list is BindingSource ? ((BindingSource)list).List : list) as DataView;
             foreach (PropertyDescriptor property in properties)
             {
                 if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[]))
@@ -193,12 +198,13 @@ namespace Infragistics.Win.UltraWinGrid
                 if (band.Columns.Exists(property.Name)) column = band.Columns[property.Name];
                 else
                 {
-                    column = new UltraGridColumn(property.Name);
+                    column = new UltraGridColumn(property.Name) { AutoMade = true };
                     column.Header.VisiblePosition = band.Columns.Count;
                     column.Hidden = hideNew;
                     band.Columns.Add(column);
                 }
                 column.Property = property;
+                column.DataCaption = view != null && view.Table.Columns.Contains(property.Name) ? view.Table.Columns[property.Name].Caption : null;
             }
         }
 

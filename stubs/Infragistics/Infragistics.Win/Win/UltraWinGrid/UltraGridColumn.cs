@@ -56,6 +56,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal int ParentGroupIndex = -1;
         internal PropertyDescriptor Property;
+        /// <summary>Made by the grid for a property of a bound list (not by the designer or the code).</summary>
+        internal bool AutoMade;
+        /// <summary>The caption of the bound data table's column, which the header shows unless given its own.</summary>
+        internal string DataCaption;
 
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get { return header; } }
