@@ -535,14 +535,14 @@ namespace EvreTix.Nakl
                 this.FDS.FJ1201501_MAIN[0].HZN = 0;
             }
 
-            // The month comes from the last month of the reporting period. A NoPeriod register
-            // stores it as MN and clears KV. For Year, Dec and TenDays, MN is cleared and KV is
+            // The month comes from the last month of the reporting period. A month's register
+            // stores it as MN and clears KV. For a quarter, half-year and nine months, MN is cleared and KV is
             // set to the quarter when the month ends one: months 3, 6, 9 and 12 give 1 to 4. Any
             // other month, or any other period type, leaves KV as it was.
             int month = PeriodInfo.GetLastPeriod(perDate, (int)perType).Month;
 
             //60212 Улучшения 55852 выставление отчетного периода
-            if (perType == EPeriodType.None)
+            if (perType == EPeriodType.Month)
             {
                 this.FDS.FJ1201501_MAIN[0].MN = (decimal)month;
                 this.FDS.FJ1201501_MAIN[0].SetKVNull();
@@ -551,9 +551,9 @@ namespace EvreTix.Nakl
             {
                 switch (perType)
                 {
-                    case EPeriodType.Year:
-                    case EPeriodType.Dec:
-                    case EPeriodType.Decade:
+                    case EPeriodType.Quarter:
+                    case EPeriodType.HalfYear:
+                    case EPeriodType.NineMonths:
                         this.FDS.FJ1201501_MAIN[0].SetMNNull();
 
                         switch (month)

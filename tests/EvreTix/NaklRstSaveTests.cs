@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using MELVILIA.Document.MetaInfo;
+using Xunit;
+using ZvitInterface;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The register of tax invoices of a month (Nakl.UCDocNaklRstMain5, past the module's licence) saved as a new
+    /// register by the view (DocNaklRst.DocSave, what Зберегти and the invoices' adds run) over the server's Nakl and Reps
+    /// on PostgreSQL: its header keeps the period's month (MN), as the register's load fills it (UpdateGrid); DocSave
+    /// named the month under another period kind, so the saved header lacked it and each load filled it in again, a change
+    /// the tab switch asked to save ("Зберегти документ?").
+    /// </summary>
+    public class NaklRstSaveTests
+    {
+        private const long Firm = 900000281;
+
+        [Fact]
+        public void ANewRegisterOfAMonthIsSavedWithItsMonth()
+        {
+            DateTime month = new DateTime(2026, 3, 1);
+            int formAdded = 0;
+            Action clean = () =>
+            {
+                System.Transactions.Transaction.Current = null;
+                global::ZvData.DB.ExecuteNC("DELETE FROM FJ1201501_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+            };
+            clean();
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            try
+            {
+                NaklImportAbsentTests.InRegister(Firm, month, reps, served => served, (main, view, rst, window) =>
+                {
+                    // the register's form (rows that come with the maker's updates) and its template, as NaklAddTests has them
+                    int rstForm = (int)NaklFunction.GetNaklRstFormCodeLast(rst.RstType, month, true);
+                    if (Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FORM WHERE CODE = @form", "form", rstForm)) == 0)
+                        global::ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1201508', 'J12015', 'Реєстр', 0)", "form", formAdded = rstForm);
+                    reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(NaklAddTests.Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), rstForm);
+
+                    rst.DocSave();
+
+                    var header = new System.Data.DataTable();
+                    global::ZvData.DB.FillTableNC(header, "SELECT M.MN, M.KV FROM FJ1201501_MAIN M JOIN CARD C ON C.CODE = M.CARDCODE WHERE C.IDORG = @org", "org", Firm);
+                    System.Data.DataRow row = Assert.Single(header.Rows.Cast<System.Data.DataRow>());
+                    Assert.Equal(3, Convert.ToInt32(row["MN"])); // March
+                    Assert.True(row.IsNull("KV"));
+                });
+            }
+            finally
+            {
+                clean();
+                global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
+            }
+        }
+    }
+}
