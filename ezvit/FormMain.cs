@@ -419,7 +419,7 @@ namespace ezvit
 
         public UserControl[] TabUserControls
         {
-            get { return Ui(() => _Tabs.TabPages.Cast<TabPage>().Select(p => p.Controls.OfType<UserControl>().FirstOrDefault()).Where(c => c != null).ToArray()); }
+            get { return Ui(() => _Tabs.TabPages.Cast<TabPage>().Select(ViewOf).Where(c => c != null).ToArray()); }
         }
 
         public int MainWindowWidth
@@ -610,7 +610,12 @@ namespace ezvit
 
         private TabPage PageOf(Control control)
         {
-            return _Tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Controls.Contains(control));
+            return _Tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ViewOf(p) == control);
+        }
+
+        private static UserControl ViewOf(TabPage page)
+        {
+            return page?.Controls.Cast<Control>().SelectMany(host => host.Controls.OfType<UserControl>()).FirstOrDefault();
         }
 
         private TabPage NewPage(UserControl control)
@@ -619,7 +624,11 @@ namespace ezvit
             // and a view laid out that small squeezes its scrolling panels below their scroll bars (Mono then throws).
             var page = new TabPage(CallView(control, "get_Caption") is string caption && caption.Length > 0 ? caption : control.Text) { Size = _Tabs.DisplayRectangle.Size };
             control.Dock = DockStyle.Fill;
-            page.Controls.Add(control);
+            // The view stands on a tab page control, as the views expect of a tab: UCPartnerRst's load tells a tab from a dialog
+            // by it (a dialog's form it widens and centres: the main window shrank and moved).
+            var host = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl { Dock = DockStyle.Fill };
+            host.Controls.Add(control);
+            page.Controls.Add(host);
             return page;
         }
 
@@ -727,7 +736,7 @@ namespace ezvit
         public UserControl GetCurTab()
         {
             return Ui(() => _Tabs.SelectedIndex < 0 || _Tabs.SelectedIndex >= _Tabs.Controls.Count ? null
-                : _Tabs.SelectedTab?.Controls.OfType<UserControl>().FirstOrDefault());
+                : ViewOf(_Tabs.SelectedTab));
         }
 
         public Type CurrentTabControlType()

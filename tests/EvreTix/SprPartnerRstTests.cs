@@ -159,11 +159,16 @@ namespace Tests.EvreTix
             return grid.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray();
         }
 
+        /// <summary>
+        /// The list opens with the firm's groups and partners, in a tab of the main window, which keeps its size and place (the
+        /// view's load took its tab for a dialog and widened and centred the main window as a dialog's form).
+        /// </summary>
         [Fact]
         public void TheListOpensWithTheFirmsGroupsAndPartners()
         {
             Open((view, partners) =>
             {
+                Assert.Equal(new System.Drawing.Size(1024, 700), view.FindForm().Size); // as the main window opens
                 UltraGrid groups = (UltraGrid)view.Controls.Find("ugGroup", true).Single();
                 Assert.Equal(new[] { "Покупці", "Постачальники" }, groups.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
                 Assert.Equal(new[] { "ТОВ Перший" }, Names(partners));

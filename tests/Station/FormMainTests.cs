@@ -57,7 +57,7 @@ namespace Tests.Station
                     // A tool click reaches the current view's method named after the tool's key.
                     var view = new ToolView();
                     main.LinkControl(view);
-                    Assert.Equal("Інструменти", view.Parent.Text); // the tab is titled with the view's caption
+                    Assert.Equal("Інструменти", view.Parent.Parent.Text); // the tab is titled with the view's caption
                     main.GetButtonToolByName("add").PerformClick();
                     Assert.Equal("add", view.Executed);
 

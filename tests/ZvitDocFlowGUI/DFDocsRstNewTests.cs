@@ -92,7 +92,7 @@ namespace Tests.ZvitDocFlowGUI
                             UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single(g => !(g.Parent is global::EvreTix.RTFDoc.UCLinkedDocs));
                             Assert.Equal(GalsaRixTypes.Reestr, asked);
                             // its tab is titled with the register's name
-                            Assert.Equal("Реєстр документів документообігу", rst.Parent.Text);
+                            Assert.Equal("Реєстр документів документообігу", rst.Parent.Parent.Text);
                             Assert.Equal(new[] { "АКТ-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
                             Assert.Contains(rst.Controls.Find("ucOptions", true).OfType<UltraCombo>().Select(c => c.DataSource).OfType<DataTable>()
                                 .SelectMany(t => t.Rows.Cast<DataRow>()), r => (int)r["CODE"] == (int)Card && (string)r["VCODE"] == "КШТ");

@@ -99,7 +99,7 @@ namespace Tests.EvreTix.RTFDoc
                 // Behind the check the register opens as the item's UCPDRst2.Run opens it.
                 UCPDRst2.Run(main);
                 var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
-                Assert.Equal("Реєстр первинних документів", rst.Parent.Text);
+                Assert.Equal("Реєстр первинних документів", rst.Parent.Parent.Text);
                 ((Timer)typeof(UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
                 var rows = (BindingSource)typeof(UCPDRst2).GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst);
                 var row = (global::ZvitData.RTFDocDS.RDRSTRow)Assert.Single(rows.Cast<System.Data.DataRowView>()).Row;
