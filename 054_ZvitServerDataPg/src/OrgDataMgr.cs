@@ -152,8 +152,11 @@ namespace ZvitServerDataPg
                 {
                     retVal.ORGADR.Load(reader);
                 }
-                // Its bank accounts (the card's Банківські рахунки).
-                cmd.CommandText = "SELECT * FROM ORGBNK WHERE ORG = :CODE";
+                // Its bank accounts (the card's Банківські рахунки) with their books' names, which the account's editor shows
+                // (the books' NUM, as the editor writes them and GetDictionaryORGBNK joins them).
+                cmd.CommandText = "SELECT T.*, B.NAME AS BANKNAME, B.IKOD, C.NAME AS CURRNAME, A.NAME AS ACCTYPENAME FROM ORGBNK T"
+                    + " LEFT JOIN HBBANK B ON B.NUM = T.BANK LEFT JOIN HBCURRENCY C ON C.NUM = T.CURRENCY LEFT JOIN HBACCTYPE A ON A.NUM = T.ACCTYPE"
+                    + " WHERE T.ORG = :CODE";
                 using (NpgsqlDataReader reader = cmd.ExecuteReader())
                 {
                     retVal.ORGBNK.Load(reader);

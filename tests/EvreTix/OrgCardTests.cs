@@ -57,8 +57,9 @@ namespace Tests.EvreTix
         /// The current organisation's card on the server's objects over the PostgreSQL database (db/pg/create.sh): its
         /// short name and its legal address's street changed and a bank account added (as its editor fills it: the books' NUM,
         /// the bank's MFO), the card closed with its question answered "save", it opens again with the new name, the address and
-        /// the account are kept (the server wrote no account; PostgreSQL held no table of them); the save wrote the
-        /// organisation's system values (RDSYSVALS) and its event into the journal.
+        /// the account are kept (the server wrote no account; PostgreSQL held no table of them) with its books' names, which
+        /// its editor shows (read none: blank type, currency and bank); the save wrote the organisation's system values
+        /// (RDSYSVALS) and its event into the journal.
         /// </summary>
         [Fact]
         public void AChangedNameAndAddressAreSavedOnClosingAndTheCardOpensAgainWithThem()
@@ -71,6 +72,10 @@ namespace Tests.EvreTix
             ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", firm);
             ZvData.DB.ExecuteNC("DELETE FROM ORGBNK WHERE ORG = @code", "code", firm);
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+            Books();
+            ZvData.DB.ExecuteNC("INSERT INTO HBACCTYPE (CODE, NUM, NAME) VALUES (900273, 70271, 'Тип 70271')");
+            ZvData.DB.ExecuteNC("INSERT INTO HBCURRENCY (CODE, NUM, NAME) VALUES (900273, 70271, 'Валюта 70271')");
+            ZvData.DB.ExecuteNC("INSERT INTO HBBANK (CODE, NUM, NAME) VALUES (900273, '300271', 'Банк 300271')");
             ZvData.DB.ExecuteNC("INSERT INTO ORGADR (CODE, ORG, JUR, ZIP, STREETNAME, BUILDNUM) VALUES (@code, @code, 1, '01001', 'Хрещатик', '1')", "code", firm);
             ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, TAXINSPNUM, TAXINSPNAME, CATPLATNUM, PLATNAME, PFUNUM, PFUNAME, LEADINDTAX,"
                 + " LEADLASTNAME, LEADNAME, LEADPOS, KATOTTG, KVEDNUM, KVEDNAME) VALUES (@code, '27272727', 'ТОВ Картка', 'Картка', '2650', 'ДПІ у Печерському районі',"
@@ -122,9 +127,9 @@ namespace Tests.EvreTix
                         account["ORG"] = firm;
                         account["MAIN"] = 0;
                         account["ACCNUM"] = "UA213223130000026007233566001";
-                        account["ACCTYPE"] = 1;
-                        account["CURRENCY"] = 980;
-                        account["BANK"] = "300001";
+                        account["ACCTYPE"] = 70271;
+                        account["CURRENCY"] = 70271;
+                        account["BANK"] = "300271";
                         account.EndEdit();
 
                         var answering = new AnsweringYes(main);
@@ -139,7 +144,8 @@ namespace Tests.EvreTix
                         Assert.Equal("Картка Нова", ShortName(reopened).Text);
                         var accountsKept = ((OrgDS)typeof(UCOrg).GetField("orgOneDS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reopened)).ORGBNK;
                         Assert.Equal("UA213223130000026007233566001", Assert.Single(accountsKept).ACCNUM);
-                        Assert.Equal("300001", accountsKept[0].BANK);
+                        Assert.Equal("300271", accountsKept[0].BANK);
+                        Assert.Equal(new object[] { "Тип 70271", "Валюта 70271", "Банк 300271" }, new[] { accountsKept[0]["ACCTYPENAME"], accountsKept[0]["CURRNAME"], accountsKept[0]["BANKNAME"] });
                         Assert.Equal(firm, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT IDORG FROM RDSYSVALS WHERE IDORG = @code", "code", firm)));
                         Assert.Equal("Володимирська", ZvData.DB.ExecuteScalarNC("SELECT STREETNAME FROM ORGADR WHERE ORG = @code", "code", firm));
                         Assert.Equal(1L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT WHERE IDORG = @code AND EVENTNUM = @type", "code", firm, "type", (int)LogEnum.SaveData)));
@@ -158,7 +164,15 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", firm);
                 ZvData.DB.ExecuteNC("DELETE FROM ORGBNK WHERE ORG = @code", "code", firm);
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+                Books();
             }
+        }
+
+        // The account's books' rows of the test.
+        private static void Books()
+        {
+            foreach (string book in new[] { "HBACCTYPE", "HBCURRENCY", "HBBANK" })
+                ZvData.DB.ExecuteNC("DELETE FROM " + book + " WHERE CODE = 900273");
         }
     }
 }

@@ -21,7 +21,8 @@ namespace Tests.ZvitServerDataFB
         /// (IOrg.GetOrgByCode), as UCOrg's add makes it, opens in its editor, which binds the account's type, currency
         /// and bank code with their names (it threw, the card's accounts having no such columns); filled as the editor
         /// fills it (the books' NUM, the bank's MFO), it is saved with the card (IOrg.UpdateOrg wrote no account) and the
-        /// card reads it back.
+        /// card reads it back with its books' names, which the editor shows (the card read none: a reopened account's type,
+        /// currency and bank were blank).
         /// </summary>
         [Fact]
         public void ABankAccountAddedToTheCardIsSavedAndReadBackOnFirebird()
@@ -29,6 +30,10 @@ namespace Tests.ZvitServerDataFB
             Fb("DELETE FROM ORGBNK WHERE ORG = @firm", "firm", Firm);
             Fb("DELETE FROM ORG WHERE CODE = @firm", "firm", Firm);
             Fb("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@firm, '31400147', 'ТОВ Картка', 'Картка')", "firm", Firm);
+            Books();
+            Fb("INSERT INTO HBACCTYPE (CODE, NUM, NAME) VALUES (901472, 71472, 'Тип 71472')");
+            Fb("INSERT INTO HBCURRENCY (CODE, NUM, NAME) VALUES (901472, 71472, 'Валюта 71472')");
+            Fb("INSERT INTO HBBANK (CODE, NUM, NAME) VALUES (901472, '301472', 'Банк 301472')");
             global::ZvitData.OrgDS card = null;
             Served<IOrg>("Org", org =>
             {
@@ -46,16 +51,25 @@ namespace Tests.ZvitServerDataFB
                     Assert.False(((Control)type.GetField("ubtnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Enabled);
                 }
                 added["ACCNUM"] = "UA213223130000026007233566001";
-                added["ACCTYPE"] = 1;
-                added["CURRENCY"] = 980;
-                added["BANK"] = "300001";
+                added["ACCTYPE"] = 71472;
+                added["CURRENCY"] = 71472;
+                added["BANK"] = "301472";
                 added.EndEdit();
                 Assert.Equal(Firm, org.UpdateOrg(card));
                 DataRow saved = Assert.Single(org.GetOrgByCode(Firm).ORGBNK.Select());
                 Assert.Equal("UA213223130000026007233566001", saved["ACCNUM"]);
-                Assert.Equal("300001", saved["BANK"]); // the whole MFO (an INTEGER column kept four characters of it)
+                Assert.Equal("301472", saved["BANK"]); // the whole MFO (an INTEGER column kept four characters of it)
+                Assert.Equal(new object[] { "Тип 71472", "Валюта 71472", "Банк 301472" }, new[] { saved["ACCTYPENAME"], saved["CURRNAME"], saved["BANKNAME"] });
             });
             Fb("DELETE FROM ORGBNK WHERE ORG = @firm", "firm", Firm);
+            Books();
+        }
+
+        // The account's books' rows of the test.
+        private static void Books()
+        {
+            foreach (string book in new[] { "HBACCTYPE", "HBCURRENCY", "HBBANK" })
+                Fb("DELETE FROM " + book + " WHERE CODE = 901472");
         }
 
         /// <summary>
