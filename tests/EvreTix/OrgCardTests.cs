@@ -59,7 +59,7 @@ namespace Tests.EvreTix
         /// the bank's MFO), the card closed with its question answered "save", it opens again with the new name, the address and
         /// the account are kept (the server wrote no account; PostgreSQL held no table of them) with its books' names, which
         /// its editor shows (read none: blank type, currency and bank); the save wrote the organisation's system values
-        /// (RDSYSVALS) and its event into the journal.
+        /// (RDSYSVALS) and its event into the journal. The card's toolbar shows its tools' captions (it showed their keys).
         /// </summary>
         [Fact]
         public void AChangedNameAndAddressAreSavedOnClosingAndTheCardOpensAgainWithThem()
@@ -112,6 +112,8 @@ namespace Tests.EvreTix
                         main.Show(); // the main window shows the card's tab
                         Application.DoEvents();
                         var card = (UCOrg)Assert.Single(main.TabUserControls.OfType<UCOrg>());
+                        var tools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(UCOrg).GetField("tbManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                        Assert.Equal(new[] { "Додати", "Змінити", "Видалити" }, tools.Toolbars[0].Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Select(t => t.SharedProps.Caption));
                         Control name = ShortName(card);
                         Assert.Equal("Картка", name.Text);
                         name.Text = "Картка Нова";

@@ -741,11 +741,14 @@ namespace EvreTix.Org
             this.tbManager.DockWithinContainer = this;
             UltraToolbar toolbar = new UltraToolbar("UltraToolbar1");
             this.tbManager.Toolbars.Add(toolbar);
-            foreach (string key in new[] { "btnAdd", "btnEdit", "btnDelete" })
+            string[] captions = { "Додати", "Змінити", "Видалити" }; // a tool shows its key where it has no caption
+            string[] keys = { "btnAdd", "btnEdit", "btnDelete" };
+            for (int i = 0; i < keys.Length; i++)
             {
-                ButtonTool tool = new ButtonTool(key);
+                ButtonTool tool = new ButtonTool(keys[i]);
+                tool.SharedProps.Caption = captions[i];
                 this.tbManager.Tools.Add(tool);
-                toolbar.Tools.AddTool(key);
+                toolbar.Tools.AddTool(keys[i]);
             }
             this.tbManager.ToolClick += new ToolClickEventHandler(this.TbManagerToolClick);
 
