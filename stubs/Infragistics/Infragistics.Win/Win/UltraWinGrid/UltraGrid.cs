@@ -359,7 +359,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
-            if (cell.Activation != Activation.AllowEdit || DisplayLayout.GetOverride(cell.Band).AllowUpdate == DefaultableBoolean.False)
+            if (cell.Activation != Activation.AllowEdit || !DisplayLayout.AllowsUpdate(cell.Band))
             {
                 e.Cancel = true;
                 return;

@@ -545,7 +545,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             View.MultiSelect = settings.SelectTypeRow != SelectType.Single && settings.SelectTypeRow != SelectType.None;
             View.AllowUserToDeleteRows = settings.AllowDelete != DefaultableBoolean.False;
-            View.ReadOnly = settings.AllowUpdate == DefaultableBoolean.False;
+            View.ReadOnly = !layout.AllowsUpdate(band);
             View.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (layout.Appearance != null && !layout.Appearance.BackColor.IsEmpty) View.BackgroundColor = layout.Appearance.BackColor;
             if (signature.ToString() == columnSignature) return;

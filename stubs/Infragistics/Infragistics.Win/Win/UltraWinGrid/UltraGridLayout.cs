@@ -93,6 +93,13 @@ namespace Infragistics.Win.UltraWinGrid
             return band != null && band.HasOverride ? band.Override : Override;
         }
 
+        /// <summary>Whether a band's cells may be changed: its override's AllowUpdate, the layout's where the band's leaves it default.</summary>
+        internal bool AllowsUpdate(UltraGridBand band)
+        {
+            DefaultableBoolean allow = GetOverride(band).AllowUpdate;
+            return (allow == DefaultableBoolean.Default ? Override.AllowUpdate : allow) != DefaultableBoolean.False;
+        }
+
         public UltraGridRow ActiveRow { get { return Grid.ActiveRow; } }
         public UIElementBorderStyle BorderStyleCaption { get; set; }
         public RowConnectorStyle RowConnectorStyle { get; set; }
