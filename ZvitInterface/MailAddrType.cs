@@ -2,6 +2,12 @@ using System;
 
 namespace ZvitInterface
 {
+	/// <summary>
+	/// The kind of an address under the many names its callers give it. The numbers its callers show for the address
+	/// book's kinds (ADDRBOOK.RCVTYPE, as FormAddrBookRec's cases and FormSelAddr's participant row keep them): 1 the
+	/// exchange's participants (AddrLocal), 2 the partners (AddrPartner), 3 the firm's own addresses (AddrFirm), 6 the
+	/// subdivisions (AddrPDV). The other members keep numbers of their own.
+	/// </summary>
 	public enum MailAddrType
 	{
 		OutsideSystem,
@@ -94,11 +100,11 @@ namespace ZvitInterface
 		LOCAL,
 		ORGANIZATION,
 		Form,
-		AddrLocal,
-		AddrPartner,
-		AddrFirm,
-		AddrPDV,
-		AddrVATINSP,
+		AddrLocal = 1,
+		AddrPartner = 2,
+		AddrFirm = 3,
+		AddrPDV = 6,
+		AddrVATINSP = 94,
 		AddrETM,
 		matRN_Addr,
 		Signing,

@@ -36,7 +36,15 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckDomainMailAddress(string mail, ref string comment) { throw new NotImplementedException(); }
 		public bool CheckExistsEdrpouInAddrBook(string edrpou, long currentFirm, ZvitInterface.MailAddrType fNS) { throw new NotImplementedException(); }
-		public bool CheckIsGovEmail(object text) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Whether the e-mail is a government body's: one the book holds for an exchange's participant (AddrLocal, the
+		/// bodies whose addresses FormAddrBookRec alone lets through this check).
+		/// </summary>
+		public bool CheckIsGovEmail(object text)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM ADDRBOOK WHERE RCVTYPE = @type AND UPPER(RCVEMAIL) = UPPER(@mail)",
+				"type", (int)MailAddrType.AddrLocal, "mail", Convert.ToString(text))) > 0;
+		}
 		public bool CheckMailLocks(object currentFirm, object blockUserID) { throw new NotImplementedException(); }
 		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID) { throw new NotImplementedException(); }
 		public ZvitData.MailAddrBookDS.CHKADDRDataTable ChkAddrByType(ZvitInterface.MailAddrType system, long currentFirm, string p3, string p4 = default) { throw new NotImplementedException(); }
@@ -44,7 +52,44 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteMailLog() { throw new NotImplementedException(); }
 		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAddrListByTypeConcrete(long currentFirm, string empty, object p3, object p4, string ipn) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.OrgMailbox> GetAllMailboxes() { throw new NotImplementedException(); }
-		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAllPartnerAddr(object currentFirm, bool p2, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The partners' addresses of the organisation (AddrPartner), narrowed by the conditions of the book's grid on its
+		/// columns (the partner's EDRPOU RCVPARENT where the book is opened for one partner). What p2 asks is not known.
+		/// </summary>
+		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAllPartnerAddr(object currentFirm, bool p2, ZvitInterface.FilteringConditions filterParams)
+		{
+			var addr = new MailAddrBookDS.ADDRBOOKDataTable();
+			var sql = new System.Text.StringBuilder(SelectAddr + " WHERE RCVTYPE = @type AND (RCVORG IS NULL OR RCVORG = @org)");
+			var prms = new System.Collections.Generic.List<object> { "type", (int)MailAddrType.AddrPartner, "org", Convert.ToInt64(currentFirm) };
+			foreach (FilteringCondition c in filterParams ?? new FilteringConditions())
+			{
+				if (!addr.Columns.Contains(c.FldName))
+					continue;
+				string column = addr.Columns[c.FldName].ColumnName, p = "@p" + prms.Count / 2, value = Convert.ToString(c.Val);
+				prms.Add(p.Substring(1));
+				switch (c.Operation)
+				{
+					case ZvitInterface.RstCommon.ConditionType.Empty:
+					case ZvitInterface.RstCommon.ConditionType.NoEmpty:
+						// a string column's blank is also the empty text; another column's only its null
+						bool text = addr.Columns[column].DataType == typeof(string), empty = c.Operation == ZvitInterface.RstCommon.ConditionType.Empty;
+						prms.Add("");
+						sql.Append(empty ? " AND (" + column + " IS NULL" + (text ? " OR " + column + " = " + p : "") + ")"
+							: " AND " + column + (text ? " <> " + p : " IS NOT NULL"));
+						break;
+					case ZvitInterface.RstCommon.ConditionType.CONTAINS: prms.Add("%" + value + "%"); sql.Append(" AND " + column + " LIKE " + p); break;
+					case ZvitInterface.RstCommon.ConditionType.CONTAINS_BEGIN: prms.Add(value + "%"); sql.Append(" AND " + column + " LIKE " + p); break;
+					case ZvitInterface.RstCommon.ConditionType.Like: prms.Add(value.Replace('*', '%')); sql.Append(" AND " + column + " LIKE " + p); break;
+					case ZvitInterface.RstCommon.ConditionType.NOT_EQUAL: prms.Add(c.Val); sql.Append(" AND " + column + " <> " + p); break;
+					case ZvitInterface.RstCommon.ConditionType.Less: prms.Add(c.Val); sql.Append(" AND " + column + " < " + p); break;
+					case ZvitInterface.RstCommon.ConditionType.LessOrEqual: prms.Add(c.Val); sql.Append(" AND " + column + " <= " + p); break;
+					case ZvitInterface.RstCommon.ConditionType.GreaterOrEqual: prms.Add(c.Val); sql.Append(" AND " + column + " >= " + p); break;
+					default: prms.Add(c.Val); sql.Append(" AND " + column + " = " + p); break;
+				}
+			}
+			DB.FillTableNC(addr, sql + " ORDER BY CODE", prms.ToArray());
+			return addr;
+		}
 		public byte[] GetGateCertByGovType(int iTempVal, string gateSender) { throw new NotImplementedException(); }
 		public byte[] GetMailLog() { throw new NotImplementedException(); }
 		/// <summary>The organisation's mail servers (MAILSERVERS).</summary>

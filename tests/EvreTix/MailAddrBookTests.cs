@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Tests.ZvitCorpGUI;
 using Xunit;
@@ -68,5 +69,144 @@ namespace Tests.EvreTix
                 SubSystemAccess.ResetCache();
             }
         }
-    }
+    
+        // The address book's own kinds' tests: their firm and addresses, far above what the sequences hand out.
+        private const long KindsFirm = 920000857, PartnerAddr = 920000857, OtherPartnerAddr = 920000858, ParticipantAddr = 920000859;
+
+        /// <summary>The book opened from the menu for the firm, the server's ZMail answering it; shows the list of that kind.</summary>
+        private static global::EvreTix.Mail.UCAddrBook OpenKind(ezvit.FormMain main, MailAddrType kind)
+        {
+            Globals.CurrentFirm = KindsFirm;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = KindsFirm };
+            SubSystemAccess.ResetCache();
+            Assert.True(main.RunCommand("mnuAddrBook"));
+            var book = Assert.IsType<global::EvreTix.Mail.UCAddrBook>(Assert.Single(main.TabUserControls));
+            var kinds = (Infragistics.Win.UltraWinListView.UltraListView)typeof(global::EvreTix.Mail.UCAddrBook)
+                .GetField("lwAddrType", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(book);
+            kinds.ActiveItem = kinds.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => (MailAddrType)i.Tag == kind);
+            return book;
+        }
+
+        private static Infragistics.Win.UltraWinGrid.UltraGrid Grid(global::EvreTix.Mail.UCAddrBook book)
+        {
+            return (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(global::EvreTix.Mail.UCAddrBook)
+                .GetField("ultraGrid1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(book);
+        }
+
+        private static ServedObjects Served()
+        {
+            var server = new global::ZvitPublishedObjects.Server.ZMail();
+            return new ServedObjects()
+                .Serve<IProtect>("GetEnabledModules", a => new List<int>())
+                .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>())
+                .Serve<IZMail>("GetAddrListByType", a => server.GetAddrListByType((MailAddrType)a[0], (long)a[1], (string)a[2], (bool)a[3], (string)a[4]))
+                .Serve<IZMail>("GetAllPartnerAddr", a => server.GetAllPartnerAddr(a[0], (bool)a[1], (FilteringConditions)a[2]))
+                .Serve<IZMail>("CheckIsGovEmail", a => server.CheckIsGovEmail(a[0]))
+                .Serve<IZMail>("SaveAddrList", a => server.SaveAddrList((MailAddrBookDS.ADDRBOOKDataTable)a[0], (MailAddrType)a[1], (long)a[2], (string)a[3], (long)a[4], (bool)a[5]));
+        }
+
+        /// <summary>
+        /// The book's Контрагенти list (the station ended on its choice: IZMail.GetAllPartnerAddr was not written) shows the
+        /// firm's partners' addresses, and where the book is opened for one partner only that partner's.
+        /// </summary>
+        [Fact]
+        public void ThePartnersListShowsTheFirmsPartnersAddresses()
+        {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ADDRBOOK WHERE RCVORG = @org OR CODE IN (@a, @b)", "org", KindsFirm, "a", PartnerAddr, "b", OtherPartnerAddr);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ADDRBOOK (CODE, RCVEMAIL, RCVPARENT, RCVORG, RCVTYPE) VALUES (@a, 'buh@lisova.ua', '30000001', @org, @type),"
+                + " (@b, 'office@pole.ua', '30000002', @org, @type)", "a", PartnerAddr, "b", OtherPartnerAddr, "org", KindsFirm, "type", (int)MailAddrType.AddrPartner);
+            long firm = Globals.CurrentFirm;
+            Ctx ctx = Globals.Ctx;
+            try
+            {
+                using (var main = new ezvit.FormMain())
+                using (Served())
+                {
+                    var book = OpenKind(main, MailAddrType.AddrPartner);
+                    Assert.Equal(new[] { "buh@lisova.ua", "office@pole.ua" }, Grid(book).Rows.Select(r => (string)r.Cells["RCVEMAIL"].Value).OrderBy(m => m));
+
+                    book.EdrpouFilter = "30000002";
+                    book.RefreshView();
+                    Assert.Equal("office@pole.ua", (string)Assert.Single(Grid(book).Rows).Cells["RCVEMAIL"].Value);
+                }
+            }
+            finally
+            {
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
+        /// <summary>
+        /// An own address added in its card as a user adds it (the card closed at once as of an unknown kind: the kinds'
+        /// numbers were not those the card's cases name; the check of a government body's address was not written) is
+        /// stored in ADDRBOOK as the firm's own and listed; an exchange participant's e-mail is refused.
+        /// </summary>
+        [Fact]
+        public void AnOwnAddressIsAddedThroughItsCard()
+        {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ADDRBOOK WHERE RCVORG = @org OR CODE = @a", "org", KindsFirm, "a", ParticipantAddr);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ADDRBOOK (CODE, RCVEMAIL, RCVPARENT, RCVTYPE) VALUES (@a, 'dps@tax.example', '2', @type)",
+                "a", ParticipantAddr, "type", (int)MailAddrType.AddrLocal);
+            long firm = Globals.CurrentFirm;
+            Ctx ctx = Globals.Ctx;
+            var shown = new List<string>();
+            // the message boxes, closed as they come, their texts kept
+            var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                    .Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                    box.Close();
+                }
+            };
+            // the card: a participant's e-mail first, then the firm's own
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                var card = System.Windows.Forms.Application.OpenForms.OfType<global::EvreTix.Mail.FormAddrBookRec>().FirstOrDefault(f => f.Visible);
+                if (card == null) return;
+                answer.Stop();
+                Func<string, System.Windows.Forms.Control> field = n => (System.Windows.Forms.Control)typeof(global::EvreTix.Mail.FormAddrBookRec)
+                    .GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                MethodInfo ok = typeof(global::EvreTix.Mail.FormAddrBookRec).GetMethod("btOK_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                field("edName").Text = "Бухгалтерія";
+                field("edEMail").Text = "dps@tax.example";
+                ok.Invoke(card, new object[] { null, EventArgs.Empty });
+                field("edEMail").Text = "buh@svitanok.ua";
+                ok.Invoke(card, new object[] { null, EventArgs.Empty });
+            };
+            try
+            {
+                using (var main = new ezvit.FormMain())
+                using (Served())
+                {
+                    var book = OpenKind(main, MailAddrType.AddrFirm);
+                    boxes.Start();
+                    answer.Start();
+                    book.add_rec_Execute(null);
+
+                    Assert.Contains(shown, t => t.Contains("Невірна адреса електронної пошти."));
+                    Assert.Equal("buh@svitanok.ua", (string)global::ZvData.DB.ExecuteScalarNC("SELECT RCVEMAIL FROM ADDRBOOK WHERE RCVORG = @org AND RCVTYPE = @type",
+                        "org", KindsFirm, "type", (int)MailAddrType.AddrFirm));
+                    Assert.Equal("Бухгалтерія", (string)Assert.Single(Grid(book).Rows).Cells["RCVNAME"].Value);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                boxes.Dispose();
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+}
 }
