@@ -287,22 +287,22 @@ namespace ZvitServerDataPg
       /*01*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 1, 1 ) ),
       /*02*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 2, 1 ) ),
       /*03*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 3, 1 ) ),
-      /*04*/ new PerDesc( EPeriodType.Second,  new DateTime( 2011, 3, 1 ) ),
+      /*04*/ new PerDesc( EPeriodType.Quarter, new DateTime( 2011, 3, 1 ) ),
       /*05*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 4, 1 ) ),
       /*06*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 5, 1 ) ),
       /*07*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 6, 1 ) ),
-      /*08*/ new PerDesc( EPeriodType.Second,  new DateTime( 2011, 6, 1 ) ),
-      /*09*/ new PerDesc( EPeriodType.Third,   new DateTime( 2011, 6, 1 ) ),
+      /*08*/ new PerDesc( EPeriodType.Quarter, new DateTime( 2011, 6, 1 ) ),
+      /*09*/ new PerDesc( EPeriodType.HalfYear, new DateTime( 2011, 6, 1 ) ),
       /*10*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 7, 1 ) ),
       /*11*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 8, 1 ) ),
       /*12*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 9, 1 ) ),
-      /*13*/ new PerDesc( EPeriodType.Second,  new DateTime( 2011, 9, 1 ) ),
-      /*14*/ new PerDesc( EPeriodType.HalfYear,    new DateTime( 2011, 9, 1 ) ),
+      /*13*/ new PerDesc( EPeriodType.Quarter, new DateTime( 2011, 9, 1 ) ),
+      /*14*/ new PerDesc( EPeriodType.NineMonths, new DateTime( 2011, 9, 1 ) ),
       /*15*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 10, 1 ) ),
       /*16*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 11, 1 ) ),
       /*17*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 12, 1 ) ),
-      /*18*/ new PerDesc( EPeriodType.Second,  new DateTime( 2011, 12, 1 ) ),
-      /*19*/ new PerDesc( EPeriodType.Third,   new DateTime( 2011, 12, 1 ) ),
+      /*18*/ new PerDesc( EPeriodType.Quarter, new DateTime( 2011, 12, 1 ) ),
+      /*19*/ new PerDesc( EPeriodType.HalfYear, new DateTime( 2011, 12, 1 ) ),
       /*20*/ new PerDesc( EPeriodType.Year,    new DateTime( 2011, 12, 1 ) ) };
 
     /// <summary>
@@ -333,9 +333,11 @@ namespace ZvitServerDataPg
       }
 
       using( NpgsqlConnection cn = DBConnect.NewConnect() )
+      // the terms and the calendar are read while the forms' reader is open: on a connection of their own
+      using( NpgsqlConnection cnTerms = DBConnect.NewConnect() )
       using( NpgsqlCommand depCmd = cn.CreateCommand() )
-      using( NpgsqlCommand termCmd = cn.CreateCommand() )
-      using( NpgsqlCommand calendarCmd = cn.CreateCommand() )
+      using( NpgsqlCommand termCmd = cnTerms.CreateCommand() )
+      using( NpgsqlCommand calendarCmd = cnTerms.CreateCommand() )
       {
         StrIntDict colNames = new StrIntDict();
 
