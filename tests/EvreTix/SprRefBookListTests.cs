@@ -11,6 +11,7 @@ using Tests.ZvitCorpGUI;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
+using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitShared.Helpers;
@@ -43,6 +44,7 @@ namespace Tests.EvreTix
                     case "GetLeftPartWidth": result = 200; break;
                     case "GetButtonToolByName": result = new ButtonTool((string)call.Args[0]); break;
                     case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
+                    case "SafeMsgBox": result = DialogResult.OK; break; // a question answered OK
                     default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
                 }
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
@@ -99,6 +101,84 @@ namespace Tests.EvreTix
                 Globals.MainWindow = mainWindow;
                 Globals.Ctx = ctx;
                 SubSystemAccess.ResetCache();
+            }
+        }
+    
+
+        // The tax offices' book: a record added through the add dialog (EditSpr), then another row clicked while the grid
+        // has not the focus (none comes back to it when the dialog closes) and deleted: the clicked row goes (the click
+        // left the grid's active row as it was: none, so nothing went, or a row clicked before, which went instead).
+        [Fact]
+        public void TheRowClickedAfterTheAddDialogIsTheOneDeleted()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM IN ('7461', '7462')");
+            ZvData.DB.ExecuteNC("INSERT INTO HBTAXINSP (NUM, NAME) VALUES ('7461', 'ДПІ перша')");
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IRefBook>("GetZvitSprList", a => server.GetZvitSprList())
+                    .Serve<IRefBook>("GetSpr", a => { string err; DataTable t = server.GetSpr((int)a[0], (long)a[1], (bool)a[2], (bool)a[3], out err); a[4] = err; return t; })
+                    .Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0]))
+                    .Serve<IRefBook>("InsertRow", a => server.InsertRow(a[0], (DataTable)a[1], (long)a[2]))
+                    .Serve<IRefBook>("DeleteRow", a => { server.DeleteRow(a[0], (string)a[1], (int)a[2]); return null; })
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var form = new Form { Size = new Size(900, 600) })
+                {
+                    global::EvreTix.UCRefBookList.Run(Globals.MainWindow, new Dictionary<string, object>());
+                    var view = (global::EvreTix.UCRefBookList)window.Tabs.Single();
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show(); // the view's Load
+                    var bar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar)view.GetType().GetField("ubLeft", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    var books = (Infragistics.Win.UltraWinListView.UltraListView)bar.ActiveGroup.Container.Controls[0];
+                    books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Податкові інспекції");
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.GetType().GetField("dgvDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    Action<string> run = name => view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+                    // Додати запис: the dialog's code typed, Зберегти
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<global::EvreTix.EditSpr>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null) return;
+                            timer.Stop();
+                            dialog.Controls.Cast<Control>().Single(c => c.Name == "utxtNUM" || c.Name == "txtNUM").Text = "7462";
+                            ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                        };
+                        timer.Start();
+                        run("tsbAdd_Click");
+                    }
+                    Application.DoEvents();
+                    Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBTAXINSP WHERE NUM = '7462'")));
+                    // a click on the new record's row, the mouse pressed and let go over its first cell
+                    var shown = (DataGridView)typeof(Infragistics.Win.UltraWinGrid.UltraGridBase).GetField("View", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
+                    Assert.False(shown.ContainsFocus);
+                    int index = grid.Rows.Single(r => (string)r.Cells["NUM"].Value == "7462").Index;
+                    Rectangle cell = shown.GetCellDisplayRectangle(0, index, true);
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0);
+                    foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shown, new object[] { click });
+                    Application.DoEvents();
+                    // Видалити запис
+                    run("tsbDelete_Click");
+                    Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBTAXINSP WHERE NUM = '7462'")));
+                    Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBTAXINSP WHERE NUM = '7461'")));
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM IN ('7461', '7462')");
             }
         }
     }

@@ -284,7 +284,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // a click on the row the view already shows as current (its first row, when shown) activates it too
+            // a click activates its row whether or not the view has the focus (none comes back to it when a modal
+            // dialog closes), also on the row the view already shows as current (its first row, when shown)
             if (ViewRow(e.RowIndex) != lastActiveRow) OnViewCurrentCellChanged(sender, e);
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
@@ -321,8 +322,8 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnViewCurrentCellChanged(object sender, EventArgs e)
         {
             // The view moves its current cell by itself when it is shown or refilled; only a move
-            // the user makes (the view has focus) changes the active row.
-            if (!View.ContainsFocus) return;
+            // the user makes (the view has focus, or a click on a cell, see OnViewCellClick) changes the active row.
+            if (!View.ContainsFocus && !(e is DataGridViewCellEventArgs)) return;
             UltraGridCell cell = ActiveCell;
             UltraGridRow row = View.CurrentCell == null ? null : ViewRow(View.CurrentCell.RowIndex);
             if (row != null && row != lastActiveRow)
