@@ -1847,9 +1847,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The signatures' descriptions of an IFRS package (its signatures tab): no table holds a package's signatures, so none.</summary>
 		public System.Collections.Generic.List<string> GetXBRLP7SCertInfo(long c)
 		{
-			throw new NotImplementedException();
+			return new System.Collections.Generic.List<string>();
 		}
 
 		public ZvitInterface.IZTPDocument GetZTPDocument(string cHARCODE)

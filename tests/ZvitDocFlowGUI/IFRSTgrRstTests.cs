@@ -24,7 +24,8 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The IFRS register: it asks the server's IDFDocsV2 (DFDocsMgrV2 over the PostgreSQL test database, across the binary
-    /// formatter of its channel) under its type ifrs and lists the organisation's packages with their documents under them.
+    /// formatter of its channel) under its type ifrs and lists the organisation's packages with their documents under them;
+    /// the current package's properties read its signatures from the server's Reps (none).
     /// </summary>
     public class IFRSTgrRstTests
     {
@@ -65,9 +66,8 @@ namespace Tests.ZvitDocFlowGUI
                     // the licence stand-in: every module refused, no key
                     services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
                         : method.StartsWith("CanProcess") ? KeyChkResult.ErrKeyAbsent : (object)false);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
-                        : method == "GetPeriodList" ? Enumerable.Range(1, 12).Select(m => new PeriodInfo { PerMonth = m, PerType = EPeriodType.Month, PerName = "Місяць " + m, PerDesc = "Місяць " + m }).ToList()
-                        : (object)null);
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     // the panel's lists and the documents' states: the server's DFDocParams and RTFs
