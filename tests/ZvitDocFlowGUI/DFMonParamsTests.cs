@@ -65,7 +65,8 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
                         : method.StartsWith("CanProcess") ? KeyChkResult.ErrKeyAbsent : (object)false);
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection() : null);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable() : null);
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     // the monitor's own lists from the server's DFDocsMgr (an organisation with no documents in the exchange)
                     var docs = Activator.CreateInstance(Type.GetType("ZvitDocFlowServer.Rst.DFDocsMgr, ZvitDocFlowServer"), true);
                     services.Add<IDFDocs>((method, args) =>
