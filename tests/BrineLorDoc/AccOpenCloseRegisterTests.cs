@@ -81,7 +81,6 @@ namespace Tests.BrineLorDoc
 					});
 					services.Add<IManageRolesData>((method, args) =>
 						method == "GetBannedSubSystems" ? (object)new Dictionary<long, List<long>>() : new SubSystemSettingsCollection());
-					services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? (object)true : null);
 					services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
 					var server = new global::ZvitPublishedObjects.Server.AccOpenClose();
 					services.Add<IAccOpenClose>((method, args) => server.GetType().GetMethod(method).Invoke(server, args));

@@ -74,6 +74,8 @@ namespace Tests.ZvitDocFlowGUI
                         try { return typeof(IDFDocs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(docs, args); }
                         catch (TargetInvocationException e) { throw e.InnerException; }
                     });
+                    // the mail subscription: the server publishes no ISubscribe (none saved); the OK's sender of the tax invoices
+                    // asks IZMail.CheckMailLocks, which rests on locks no code takes: both stand-ins
                     services.Add<ISubscribe>((method, args) => null);
                     services.Add<IZMail>((method, args) => false);
                     services.Add<IDFDocParams>((method, args) => typeof(global::ZvitPublishedObjects.Server.DFDocParams).GetMethod(method).Invoke(server, args));

@@ -29,26 +29,6 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class ExciseRstTests
     {
-        internal static DataSet Rows()
-        {
-            var ds = new DataSet();
-            DataTable t = ds.Tables.Add("GALSARIX");
-            foreach (string c in new[] { "CODE", "IDORG", "FCODE" })
-                t.Columns.Add(c, typeof(long));
-            foreach (string c in new[] { "SENDSTT", "STATUS", "SDOCTYPE", "SDOCTYPE_E", "ROUTE", "PROCSPEC", "INTRASH", "READONLYTMPL", "HZ", "COP", "CCOP" })
-                t.Columns.Add(c, typeof(int));
-            foreach (string c in new[] { "CHARCODE", "DOCNUM", "DOCNAME", "SENDSTTNAME" })
-                t.Columns.Add(c, typeof(string));
-            t.Columns.Add("DOCDATE", typeof(DateTime));
-            t.Columns.Add("AMOUNT_L", typeof(decimal));
-            // the sending states to the tax office and the partner, the exchange: none yet
-            foreach (string c in new[] { "SENDDPA", "SENDPERSON", "XCHGCODE" })
-                t.Columns.Add(c, typeof(int));
-            t.Rows.Add(801L, 11L, 5L, (int)DocSendStt.NotSend, 0, 10120, 10120, (int)RTFDocRoute.Outgoing, 0, 0, 0, 0, 1, 2,
-                "J1203201", "АН-5", "Акцизна накладна", "", new DateTime(2024, 3, 5), 120.5m);
-            return ds;
-        }
-
         /// <summary>A fuel excise invoice of today is listed, and the register's menu reads its row (its processing mark PROCSPEC).</summary>
         [Fact]
         public void TheFuelRegisterListsTheServersExciseDocuments()
