@@ -37,7 +37,11 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckDomainMailAddress(string mail, ref string comment) { throw new NotImplementedException(); }
 		public bool CheckExistsEdrpouInAddrBook(string edrpou, long currentFirm, ZvitInterface.MailAddrType fNS) { throw new NotImplementedException(); }
 		public bool CheckIsGovEmail(object text) { throw new NotImplementedException(); }
-		public bool CheckMailLocks(object currentFirm, object blockUserID) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Whether the firm's mail is free of the receive threads' locks (the sender of the tax invoices then hides its progress,
+		/// as the comparisons take a lock only when it is free): no lock of the mail is kept by this server, so it is.
+		/// </summary>
+		public bool CheckMailLocks(object currentFirm, object blockUserID) { return true; }
 		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID) { throw new NotImplementedException(); }
 		public ZvitData.MailAddrBookDS.CHKADDRDataTable ChkAddrByType(ZvitInterface.MailAddrType system, long currentFirm, string p3, string p4 = default) { throw new NotImplementedException(); }
 		public void ClearAddrbspecOpForOrg(object currentFirm, long[] p2) { throw new NotImplementedException(); }

@@ -74,10 +74,11 @@ namespace Tests.ZvitDocFlowGUI
                         try { return typeof(IDFDocs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(docs, args); }
                         catch (TargetInvocationException e) { throw e.InnerException; }
                     });
-                    // the mail subscription: the server publishes no ISubscribe (none saved); the OK's sender of the tax invoices
-                    // asks IZMail.CheckMailLocks, which rests on locks no code takes: both stand-ins
+                    // the mail subscription: the server publishes no ISubscribe (none saved)
                     services.Add<ISubscribe>((method, args) => null);
-                    services.Add<IZMail>((method, args) => false);
+                    // the OK's sender of the tax invoices asks the server's ZMail whether the mail is free
+                    var mail = new global::ZvitPublishedObjects.Server.ZMail();
+                    services.Add<IZMail>((method, args) => typeof(IZMail).GetMethod(method).Invoke(mail, args));
                     services.Add<IDFDocParams>((method, args) => typeof(global::ZvitPublishedObjects.Server.DFDocParams).GetMethod(method).Invoke(server, args));
 
                     using (var main = new FormMain())
