@@ -91,7 +91,8 @@ namespace Tests.ZvitDocFlowGUI
                     // the panel's lists and the documents' states: the server's DFDocParams and RTFs
                     var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
                     services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames : null);
+                    var rtfs = new global::ZvitPublishedObjects.Server.RTFs();
+                    services.Add<IRTFs>((method, args) => typeof(IRTFs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(rtfs, args));
                     // the book of document kinds (read once by the program)
                     var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
                     services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));

@@ -73,7 +73,8 @@ namespace Tests.ZvitDocFlowGUI
                     // the panel's lists and the documents' states: the server's DFDocParams and RTFs
                     var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
                     services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames : null);
+                    var rtfs = new global::ZvitPublishedObjects.Server.RTFs();
+                    services.Add<IRTFs>((method, args) => typeof(IRTFs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(rtfs, args));
                     var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
                     services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
