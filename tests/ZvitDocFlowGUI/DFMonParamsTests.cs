@@ -65,7 +65,8 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
                         : method.StartsWith("CanProcess") ? KeyChkResult.ErrKeyAbsent : (object)false);
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection() : null);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable() : null);
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     // the monitor's own lists from the server's DFDocsMgr (an organisation with no documents in the exchange)
                     var docs = Activator.CreateInstance(Type.GetType("ZvitDocFlowServer.Rst.DFDocsMgr, ZvitDocFlowServer"), true);
                     services.Add<IDFDocs>((method, args) =>
@@ -73,8 +74,11 @@ namespace Tests.ZvitDocFlowGUI
                         try { return typeof(IDFDocs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(docs, args); }
                         catch (TargetInvocationException e) { throw e.InnerException; }
                     });
+                    // the mail subscription: the server publishes no ISubscribe (none saved)
                     services.Add<ISubscribe>((method, args) => null);
-                    services.Add<IZMail>((method, args) => false);
+                    // the OK's sender of the tax invoices asks the server's ZMail whether the mail is free
+                    var mail = new global::ZvitPublishedObjects.Server.ZMail();
+                    services.Add<IZMail>((method, args) => typeof(IZMail).GetMethod(method).Invoke(mail, args));
                     services.Add<IDFDocParams>((method, args) => typeof(global::ZvitPublishedObjects.Server.DFDocParams).GetMethod(method).Invoke(server, args));
 
                     using (var main = new FormMain())

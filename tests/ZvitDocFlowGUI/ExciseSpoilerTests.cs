@@ -68,14 +68,15 @@ namespace Tests.ZvitDocFlowGUI
                     });
                     // the licence stand-in: every module refused
                     services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
-                        : method == "GetAutoExportPdfValue" ? (object)0 : null);
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     // the panel's lists and the documents' states: the server's DFDocParams and RTFs
                     var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
                     services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames : null);
+                    var rtfs = new global::ZvitPublishedObjects.Server.RTFs();
+                    services.Add<IRTFs>((method, args) => typeof(IRTFs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(rtfs, args));
                     var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
                     services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));
                     // the register's list (the form of GetGalsaRix the client calls) and the spoiler's extracts: the server's

@@ -24,7 +24,8 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The IFRS register: it asks the server's IDFDocsV2 (DFDocsMgrV2 over the PostgreSQL test database, across the binary
-    /// formatter of its channel) under its type ifrs and lists the organisation's packages with their documents under them.
+    /// formatter of its channel) under its type ifrs and lists the organisation's packages with their documents under them;
+    /// the current package's properties read its signatures from the server's Reps (none).
     /// </summary>
     public class IFRSTgrRstTests
     {
@@ -65,15 +66,15 @@ namespace Tests.ZvitDocFlowGUI
                     // the licence stand-in: every module refused, no key
                     services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
                         : method.StartsWith("CanProcess") ? KeyChkResult.ErrKeyAbsent : (object)false);
-                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
-                        : method == "GetPeriodList" ? Enumerable.Range(1, 12).Select(m => new PeriodInfo { PerMonth = m, PerType = EPeriodType.Month, PerName = "Місяць " + m, PerDesc = "Місяць " + m }).ToList()
-                        : (object)null);
+                    var reps = new global::ZvitPublishedObjects.Server.Reps();
+                    services.Add<IReps>((method, args) => reps.GetType().GetMethod(method).Invoke(reps, args));
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     // the panel's lists and the documents' states: the server's DFDocParams and RTFs
                     var docParams = new global::ZvitPublishedObjects.Server.DFDocParams();
                     services.Add<IDFDocParams>((method, args) => typeof(IDFDocParams).GetMethod(method).Invoke(docParams, args));
-                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new global::ZvitPublishedObjects.Server.RTFs().StatusNames : null);
+                    var rtfs = new global::ZvitPublishedObjects.Server.RTFs();
+                    services.Add<IRTFs>((method, args) => typeof(IRTFs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(rtfs, args));
                     var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
                     services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
