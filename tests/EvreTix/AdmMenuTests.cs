@@ -56,22 +56,26 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
-        /// Адміністрування → Ролі → Додати: the new role's editor reads the licence's subsystems of an organisation that has no
-        /// licence key (its KEY came back null and the read threw); with no key, no subsystem is licensed (the role's tree then
-        /// holds none of the licensed modules: the licence stand-in refuses them).
+        /// Адміністрування → Ролі → Додати: the new role's editor, shown, reads the licence's subsystems of an organisation that
+        /// has no licence key (none: the licence stand-in refuses them), so its rights' tree holds no module (its Load then
+        /// activated a first node that was not there and the station ended).
         /// </summary>
         [Fact]
-        public void TheRolesItemsNewRoleReadsTheSubsystemsOfAnOrganisationWithNoKey()
+        public void TheRolesItemsNewRoleOpensWithNoLicensedModule()
         {
             InMain(main =>
             {
                 // What mnuAdmRoles' handler runs once CanRunModule allows Administration.
                 UCManageRoles.Run(main);
                 Tool(Assert.Single(main.TabUserControls.OfType<UCManageRoles>()), "add");
-                var subTree = Field<UCRolesSubTree>(Assert.Single(main.TabUserControls.OfType<UCEditRoles>()), "ucRolesTree2");
-                // the first step of its Load as the tab shows it
-                typeof(UCRolesSubTree).GetMethod("LoadLicSubSystems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(subTree, null);
+                var editor = Assert.Single(main.TabUserControls.OfType<UCEditRoles>());
+                var subTree = Field<UCRolesSubTree>(editor, "ucRolesTree2");
+                main.Show(); // the editor's tab shows its tree: its Load runs
+                System.Windows.Forms.Application.DoEvents();
+                Assert.True(subTree.Created);
                 Assert.Empty(Field<System.Collections.Generic.List<int>>(subTree, "_licSubSystems"));
+                Assert.Empty(Field<Infragistics.Win.UltraWinTree.UltraTree>(subTree, "utreeRoleAccess").Nodes);
+                main.Hide();
             });
         }
 
@@ -139,6 +143,42 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46r'");
             });
             roles.DeleteRole(role);
+        }
+
+        /// <summary>
+        /// Адміністрування → Користувачі: a user's row clicked in the list (the grid's rows are its inner view's, which takes
+        /// the focus) offers Змінити and Видалити картку користувача (the grid never counted as focused, so both stayed
+        /// off), and Змінити opens the user's card.
+        /// </summary>
+        [Fact]
+        public void AUsersRowClickedOffersItsCardToEditAndDelete()
+        {
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46e'");
+                ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (9004601, 0, 'buh46e', 'Бухгалтер Іван')");
+                try
+                {
+                    UCAdminUsers.Run(main);
+                    var users = Assert.Single(main.TabUserControls.OfType<UCAdminUsers>());
+                    main.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(users, "gridUsers");
+                    grid.ActiveRow = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["name"].Text == "buh46e");
+                    grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single().Focus();
+                    users.UpdateMenu();
+                    Assert.True(main.GetMenuItemByName("edit_rec").SharedProps.Enabled);
+                    Assert.True(main.GetMenuItemByName("del_rec").SharedProps.Enabled);
+                    Tool(users, "edit_rec");
+                    var card = Assert.Single(main.TabUserControls.OfType<UCAdminRoles>());
+                    Assert.Equal(9004601, card.GetUserCode);
+                    main.Hide();
+                }
+                finally
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46e'");
+                }
+            });
         }
     }
 }

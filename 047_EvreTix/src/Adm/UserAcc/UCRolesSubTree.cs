@@ -450,8 +450,9 @@ namespace EvreTix.Adm.UserAcc
             finally
             {
                 // Runs on every exit, including the early returns. Activating the first root node
-                // shows its settings panel, so at least one root node must exist by this point.
-                utreeRoleAccess.ActiveNode = utreeRoleAccess.Nodes[0];
+                // shows its settings panel; with no module licensed the tree holds none.
+                if (utreeRoleAccess.Nodes.Count > 0)
+                    utreeRoleAccess.ActiveNode = utreeRoleAccess.Nodes[0];
                 Cursor.Current = Cursors.Default;
             }
         }

@@ -461,6 +461,9 @@ namespace Infragistics.Win.UltraWinGrid
             base.Refresh();
         }
 
+        // the rows are clicked in the inner view: the grid counts as focused while its view is
+        public override bool Focused { get { return base.Focused || View.ContainsFocus; } }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
