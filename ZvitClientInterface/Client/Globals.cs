@@ -855,6 +855,8 @@ namespace ZvitClientInterface.Client
             SDOCertInn = cfg.SDOCertInn;
             UseOCSP_TSP = cfg.UseOcspTsp;
             PrgVersionRaw = cfg.VersionRaw;
+            // the version a backup, an archive and the organisations' export carry: the one the configuration holds
+            PrgVersion = cfg.VersionRaw;
         }
 
         /// <summary>Set once the licence's information has been read; the windows that show it wait on it.</summary>

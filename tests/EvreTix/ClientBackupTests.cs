@@ -66,12 +66,14 @@ namespace Tests.EvreTix
         /// <summary>
         /// Адміністрування → Резервні копії (mnuBackup): the backups' tab opens in the main window on the user's folder of
         /// backups, and its Create (the tool add, as the main window hands it to the tab), the whole base chosen and the
-        /// offered file saved, has the server write the backup there; the tab lists it.
+        /// offered file saved, has the server write the backup there; the tab lists it. The file is named with the version
+        /// that the session's start reads from the installation's settings (nothing set it: the Create ended in an error).
         /// </summary>
         [Fact]
         public void TheBackupTabOfTheMenuWritesTheWholeBaseIntoTheUsersFolder()
         {
-            global::ZvitClientInterface.Client.Globals.PrgVersion = "01.00.000 ";
+            global::ZvitClientInterface.Client.Globals.PrgVersion = null;
+            global::ZvitClientInterface.Client.Globals.LoadSettings();
             long firm = global::ZvitClientInterface.Client.Globals.CurrentFirm;
             var ctx = global::ZvitClientInterface.Client.Globals.Ctx;
             global::ZvitClientInterface.Client.Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = firm };
@@ -105,6 +107,7 @@ namespace Tests.EvreTix
                     main.GetButtonToolByName("add").PerformClick();
 
                     Assert.Equal(folder, Path.GetDirectoryName(saved));
+                    Assert.Contains("_01.00.000", Path.GetFileName(saved));
                     Header header;
                     BakFirms read;
                     Backup.GetBakInfo(saved, out header, out read);
