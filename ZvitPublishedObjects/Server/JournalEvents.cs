@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using FirebirdSql.Data.FirebirdClient;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitServerData;
+using ZvData;
 
 namespace ZvitPublishedObjects.Server
 {
@@ -12,7 +15,8 @@ namespace ZvitPublishedObjects.Server
 	/// processing, as the server's automatic processing (IAPServiceControl) keeps it: who started it last, from which
 	/// machine and when, for an organisation whose jobs run now; and the journal's records (LOGSEVENT through the data
 	/// layers' IJournalEventsData): an event written, an organisation's records read by user, kind and period, a card's
-	/// records deleted; the events written (all of them) and whether the database is an embedded Firebird one. The other
+	/// records deleted; the events written (those the settings do not switch off, LOGSOFF), the days the records are kept
+	/// (LOGDAYS) and whether the database is an embedded Firebird one. The other
 	/// members throw NotImplementedException.
 	/// </summary>
 	public class JournalEvents : MarshalByRefObject, IJournalEvents
@@ -41,6 +45,8 @@ namespace ZvitPublishedObjects.Server
 
 		public void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, long userID, string machineName, object currentFirm, long? fCardCode = null)
 		{
+			if (IsOff(jitmDefaultsEdit))
+				return;
 			Data.SaveEvent(Convert.ToInt64(currentFirm), userID, (int)jitmDefaultsEdit, DateTime.Now, eventText, null, fCardCode, null, 0, machineName);
 		}
 
@@ -73,15 +79,16 @@ namespace ZvitPublishedObjects.Server
 			};
 		}
 
-		/// <summary>How many days the journal keeps its records: no table holds a term and the journal deletes none, so 0.</summary>
+		/// <summary>How many days the journal keeps its records, as the settings set it (0 while none is set). No file shows
+		/// when the older records go, so the journal deletes none.</summary>
 		public int GetDaysSaveJournal()
 		{
-			return 0;
+			return (int)TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(DAYS) FROM LOGDAYS"));
 		}
 
 		/// <summary>
-		/// The events the journal knows (code, name as GetLogInfo gives them) with their mark "logon" of being written: the
-		/// journal writes every event it is given (SaveUserEvent, CurrentEvent), so every one is marked.
+		/// The events the journal knows (code, name as GetLogInfo gives them) with their mark "logon" of being written: 1,
+		/// or none for an event the settings switched off (LOGSOFF).
 		/// </summary>
 		public object GetListLogOn()
 		{
@@ -89,8 +96,9 @@ namespace ZvitPublishedObjects.Server
 			events.Columns.Add("code", typeof(string));
 			events.Columns.Add("name", typeof(string));
 			events.Columns.Add("logon", typeof(int));
+			List<string> on = GetCurrentCodeOnLog();
 			foreach (ZvitData.JournalEventsDS.LogsRow log in GetLogInfo())
-				events.Rows.Add(log["LOGNUM"], log["NAME"], 1);
+				events.Rows.Add(log["LOGNUM"], log["NAME"], on.Contains(log["LOGNUM"].ToString()) ? (object)1 : DBNull.Value);
 			events.AcceptChanges();
 			return events;
 		}
@@ -126,17 +134,35 @@ namespace ZvitPublishedObjects.Server
 
 		public void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, long? cardCode, long? idAppendix, int docsSent, string machineName = default)
 		{
+			if (IsOff(autoSend))
+				return;
 			Data.SaveEvent(Convert.ToInt64(currentFirm), Convert.ToInt64(userID), (int)autoSend, now, text, errMsg, cardCode, idAppendix, docsSent, machineName);
 		}
 
 		public void SetDaysSaveJournal(int p1)
 		{
-			throw new NotImplementedException();
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM LOGDAYS");
+				DB.Execute(con, "INSERT INTO LOGDAYS (DAYS) VALUES (@days)", "days", p1);
+			}
 		}
 
+		/// <summary>The events to write: every other event the journal knows is switched off (LOGSOFF).</summary>
 		public void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog)
 		{
-			throw new NotImplementedException();
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM LOGSOFF");
+				foreach (string name in Enum.GetNames(typeof(LogEnum)))
+					if (!currentEventsOnLog.Contains(name))
+						DB.Execute(con, "INSERT INTO LOGSOFF (LOGNUM) VALUES (@name)", "name", name);
+			}
+		}
+
+		private static bool IsOff(LogEnum log)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSOFF WHERE LOGNUM = @name", "name", log.ToString())) > 0;
 		}
 
 		public System.Data.DataTable GetLogsGroup()
@@ -144,9 +170,15 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The names of the events the journal writes: those the settings did not switch off.</summary>
 		public System.Collections.Generic.List<string> GetCurrentCodeOnLog()
 		{
-			throw new NotImplementedException();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT LOGNUM FROM LOGSOFF");
+			var off = new HashSet<string>();
+			foreach (DataRow row in rows.Rows)
+				off.Add(row[0].ToString());
+			return new List<string>(Array.FindAll(Enum.GetNames(typeof(LogEnum)), name => !off.Contains(name)));
 		}
 
 		public int GetMergedLogsCount()

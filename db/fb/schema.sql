@@ -3470,6 +3470,14 @@ CREATE TABLE LOGSEVENT (
   MACHINENAME VARCHAR(250)
 );
 CREATE SEQUENCE GEN_LOGSEVENT_ID;
+/* The journal's settings (Налаштування журналу подій): the events it does not write (LOGNUM, the LogEnum's name: a
+   fresh journal writes every one) and how many days it keeps its records (one row). */
+CREATE TABLE LOGSOFF (
+  LOGNUM VARCHAR(100) NOT NULL PRIMARY KEY
+);
+CREATE TABLE LOGDAYS (
+  DAYS INTEGER
+);
 /* The firm's register of archive bases of primary documents (IArchive.ConnectArhive; the archive manager's columns):
    the archive's identifier, when it was made and by which version, its documents' period, name, comment, file and
    state (ArchStatuse: 1 connected, 2 disconnected); ARCHCARD: the archived cards and the archive that holds each. */

@@ -2651,6 +2651,14 @@ CREATE TABLE IF NOT EXISTS LOGSEVENT (
   DOCSSENT integer,
   MACHINENAME varchar(250)
 );
+-- The journal's settings (Налаштування журналу подій): the events it does not write (LOGNUM, the LogEnum's name: a
+-- fresh journal writes every one) and how many days it keeps its records (one row).
+CREATE TABLE IF NOT EXISTS LOGSOFF (
+  LOGNUM varchar(100) PRIMARY KEY
+);
+CREATE TABLE IF NOT EXISTS LOGDAYS (
+  DAYS integer
+);
 
 -- The firm's register of archive bases of primary documents (IArchive.ConnectArhive; the archive manager's columns):
 -- the archive's identifier, when it was made and by which version, its documents' period, name, comment, file and

@@ -13,16 +13,18 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// Адміністрування → Налаштування журналу подій (mnuAdmLogs) past the licence check, through the server's objects on
-    /// the PostgreSQL database: the dialog lists every event the journal knows among those it writes (the journal writes
-    /// them all), none among those it leaves out.
+    /// the PostgreSQL database: the events switched off (>>) and the days set are saved by OK (the server threw
+    /// NotImplementedException and the station ended), the dialog reopens with them, and the journal writes no event
+    /// switched off.
     /// </summary>
     public class LogsMenuTests
     {
         [Fact]
-        public void EveryEventIsListedAsWritten()
+        public void TheEventsSwitchedOffAndTheDaysAreSavedAndNoneOfThemWritten()
         {
             var counts = new List<int>();
             var boxes = new List<string>();
+            var journal = new global::ZvitPublishedObjects.Server.JournalEvents();
             global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
             try
             {
@@ -43,20 +45,40 @@ namespace Tests.EvreTix
                             return;
                         foreach (string list in new[] { "_ucLogOn", "_ucLogOff" })
                             counts.Add(((UCAdmLogs)typeof(FormLogs).GetField(list, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logs)).RowCount());
-                        logs.Close();
+                        if (counts.Count > 2)
+                        {
+                            logs.Close();
+                            return;
+                        }
+                        Call(logs, "ubtnDeleteAll_Click");
+                        ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)typeof(FormLogs).GetField("edLogDays", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logs)).Value = 30;
+                        Call(logs, "ubtnOk_Click");
                     };
                     timer.Start();
-                    // What mnuAdmLogs' handler runs once CanRunModule allows Administration.
+                    // What mnuAdmLogs' handler runs once CanRunModule allows Administration (twice: saved, then reopened).
+                    FormLogs.Run(main);
                     FormLogs.Run(main);
                     timer.Stop();
                 }
+                Assert.Equal(30, journal.GetDaysSaveJournal());
+                object before = ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT");
+                journal.CurrentEvent(LogEnum.Update, "switched off", 0, "test", 0);
+                Assert.Equal(Convert.ToInt64(before), Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT")));
             }
             finally
             {
                 Globals.Ctx = ctx;
+                journal.SetLogsOn(Enum.GetNames(typeof(LogEnum)).ToList());
+                ZvData.DB.ExecuteNC("DELETE FROM LOGDAYS");
             }
             Assert.True(boxes.Count == 0, string.Join("\n", boxes));
-            Assert.Equal(new[] { Enum.GetNames(typeof(LogEnum)).Length, 0 }, counts);
+            int all = Enum.GetNames(typeof(LogEnum)).Length;
+            Assert.Equal(new[] { all, 0, 0, all }, counts);
+        }
+
+        private static void Call(FormLogs logs, string handler)
+        {
+            typeof(FormLogs).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logs, new object[] { null, EventArgs.Empty });
         }
     }
 }
