@@ -1,8 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvreTix.CorrespondenceJournal;
 using EvreTix.CorrespondenceJournal.Settings;
+using Infragistics.Win.UltraWinGrid;
 using MELVILIA.Config;
 using Tests.ZvitCorpGUI;
 using Xunit;
@@ -60,6 +63,61 @@ namespace Tests.EvreTix
                 Globals.CurrentFirm = firm;
                 Globals.Ctx = ctx;
                 global::ZvitShared.GUIDispatchers.MsgBox.Host = host;
+                UserConfig.SaveConfig("UCGlobalAutoProcJournal_Journal", kept);
+            }
+        }
+
+        /// <summary>A job ticked in the list with a click (Mono's check box cell marks no cell dirty) joins the run list,
+        /// and the list keeps its rows.</summary>
+        [Fact]
+        public void AJobTickedWithAClickJoinsTheRunList()
+        {
+            long firm = Globals.CurrentFirm;
+            var ctx = Globals.Ctx;
+            var kept = UserConfig.GetConfig("UCGlobalAutoProcJournal_Journal");
+            UCGlobalAutoProcJournal journal = null;
+            try
+            {
+                ezvit.FormMain.StartSession();
+                var server = new global::ZvitPublishedObjects.Server.JournalEvents();
+                using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => server.GetLogInfo())
+                    .Serve<IJournalEvents>("GetAutoHandlerParams", a => server.GetAutoHandlerParams((long)a[0])))
+                using (var main = new ezvit.FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuAutoProc"));
+                    journal = Assert.IsType<UCGlobalAutoProcJournal>(Assert.Single(main.TabUserControls));
+                    var grid = (UltraGrid)typeof(UCGlobalAutoProcJournal).GetField("ugItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal);
+                    var view = (DataGridView)typeof(UltraGridBase).GetField("View", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+                    Assert.True(grid.Handle != IntPtr.Zero && view.Handle != IntPtr.Zero); // the grid's window, which BeginInvoke needs
+                    int rows = view.Rows.Count;
+                    var viewRow = typeof(UltraGridBase).GetMethod("ViewRow", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Func<int, LogEnum> job = r => (LogEnum)Convert.ToInt16(((UltraGridRow)viewRow.Invoke(grid, new object[] { r })).Cells["CODE"].Value);
+                    int check = view.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn).Index;
+                    List<LogEnum> runList = journal.AutoProcRunner.AutoItemProcList.RunProcEnumList;
+                    int i = Enumerable.Range(0, rows).First(r => job(r) != LogEnum.MOD_COMMON && !runList.Contains(job(r)));
+                    LogEnum ticked = job(i);
+
+                    view.CurrentCell = view.Rows[i].Cells[check];
+                    var click = new DataGridViewCellEventArgs(check, i);
+                    // Mono's check box cell on a click: in edit mode, its edited value toggled, the cell not marked dirty
+                    Assert.True(view.BeginEdit(false));
+                    ((IDataGridViewEditingCell)view.CurrentCell).EditingCellFormattedValue = true;
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { click });
+                    Application.DoEvents();
+
+                    Assert.Contains(ticked, journal.AutoProcRunner.AutoItemProcList.RunProcEnumList);
+                    Assert.Equal(rows, view.Rows.Count);
+                }
+            }
+            finally
+            {
+                if (journal != null)
+                {
+                    ((Timer)typeof(UCGlobalAutoProcJournal).GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal))?.Stop();
+                    (journal.AutoProcRunner as IRcvMailProcessorPresenter)?.DisposeUC();
+                }
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
                 UserConfig.SaveConfig("UCGlobalAutoProcJournal_Journal", kept);
             }
         }

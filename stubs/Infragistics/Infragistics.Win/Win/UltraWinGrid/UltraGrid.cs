@@ -295,6 +295,15 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell != null && View.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+            // Mono's check box cell toggles on a click without marking the current cell dirty: once the view has done
+            // with the click, the toggle is committed (the edit ended: a handler may re-sort the rows) and told
+            else if (cell != null && View.CurrentCell is DataGridViewCheckBoxCell && !View.IsCurrentCellDirty)
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (!View.IsCurrentCellInEditMode || !(View.CurrentCell is DataGridViewCheckBoxCell)) return;
+                    View.EndEdit();
+                    CellChange?.Invoke(this, new CellEventArgs(cell));
+                });
         }
 
         /// <summary>A header click sorts by the column (with Ctrl, by it as well, when multi-sort is on).</summary>
