@@ -101,12 +101,12 @@ namespace ZvitInterface.UniCrypt
 		public static VALRERELBuffType Buffer_GetType(byte[] data)
 		{
 			if (data == null || data.Length < 4)
-				return VALRERELBuffType.VALREREL_UNKNOWN;
+				return VALRERELBuffType.UnknownType;
 			if (data[0] == 0x50 && data[1] == 0x4B && data[2] == 0x03 && data[3] == 0x04)
 				return VALRERELBuffType.ZIP;
 			if (data[0] == 0x30)
 				return VALRERELBuffType.VALREREL_PKCS7_DATA;
-			return VALRERELBuffType.VALREREL_UNKNOWN;
+			return VALRERELBuffType.UnknownType;
 		}
 
 		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, byte[] cert, string sKeyPwd, PrgInteropMode interopMode)

@@ -80,5 +80,33 @@ namespace Tests.EvreTix
                 Globals.CurrentFirm = firm;
             }
         }
+    
+        /// <summary>A file added for signing (Додати запис) that is in no envelope (a plain XML file) is taken as it is:
+        /// the register's unwrapping of its layers ends at once instead of going round for ever.</summary>
+        [Fact]
+        public void APlainFileIsTakenAsItIs()
+        {
+            var window = new ReportEditorOpenTests.MainWindow();
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(ISignFile))
+                .With(typeof(ISignFile), ReportEditorOpenTests.Served(typeof(ISignFile), new global::ZvitPublishedObjects.Server.SignFile()));
+            try
+            {
+                global::EvreTix.Signing.UCSignFile.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.Signing.UCSignFile>(window.Tabs.Single());
+                byte[] file = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><DECLAR/>");
+                byte[] taken = null;
+                var parse = System.Threading.Tasks.Task.Run(() => taken = register.ParseOpBlock(file, false, out _));
+                Assert.True(parse.Wait(10000));
+                Assert.Equal(file, taken);
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+            }
+        }
     }
 }
