@@ -139,11 +139,11 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// The register of tax invoices (UCDocNaklRstMain5) on the main window, past the module's licence, for the firm (a
-        /// legal entity's, the view's period the month) over the server's Reps (reps) and Org, with the answers more adds;
+        /// legal entity's, the view's period the month, or the kind perType names) over the server's Reps (reps) and Org, with the answers more adds;
         /// the job runs on the main window, the view, its register and the window; the other tabs go after, all put back.
         /// </summary>
         internal static void InRegister(long org, DateTime month, global::ZvitPublishedObjects.Server.Reps reps, Func<ServedObjects, ServedObjects> more,
-            Action<ezvit.FormMain, UserControl, global::EvreTix.Nakl.DocNaklRst, NaklAddTests.Window> job)
+            Action<ezvit.FormMain, UserControl, global::EvreTix.Nakl.DocNaklRst, NaklAddTests.Window> job, string perType = "Month")
         {
             long firm = Globals.CurrentFirm;
             bool jur = Globals.IsCurrFirmJur;
@@ -153,7 +153,7 @@ namespace Tests.EvreTix
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = org };
             Globals.CurrentFirm = org;
             SubSystemAccess.ResetCache();
-            UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", "Month" } });
+            UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", perType } });
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry));
             try

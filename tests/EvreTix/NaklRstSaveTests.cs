@@ -55,5 +55,17 @@ namespace Tests.EvreTix
                 global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
             }
         }
+
+        /// <summary>A new register of nine months opens (DocNaklRst's load, the period's kind as the view keeps it) with the
+        /// nine months' bounds; the load named the kind under another member, so the new register's N1 and N2 were today.</summary>
+        [Fact]
+        public void ANewRegisterOfNineMonthsOpensWithItsBounds()
+        {
+            NaklImportAbsentTests.InRegister(900000282, new DateTime(2026, 9, 1), new global::ZvitPublishedObjects.Server.Reps(), served => served, (main, view, rst, window) =>
+            {
+                Assert.Equal(new DateTime(2026, 1, 1), rst.DS.FJ1201501_MAIN[0].N1);
+                Assert.Equal(new DateTime(2026, 9, 30), rst.DS.FJ1201501_MAIN[0].N2);
+            }, "NineMonths");
+        }
     }
 }

@@ -661,7 +661,7 @@ namespace EvreTix.Nakl
                                 begin = PerDate.AddMonths(-5);
                                 end = PerDate.AddMonths(1).AddDays(-1);
                                 break;
-                            case EPeriodType.YearTenMonth:
+                            case EPeriodType.NineMonths:
                                 begin = PerDate.AddMonths(-8);
                                 end = PerDate.AddMonths(1).AddDays(-1);
                                 break;
@@ -714,7 +714,7 @@ namespace EvreTix.Nakl
                             FDS.FJ1201501_MAIN[0].MN = month;
                             FDS.FJ1201501_MAIN[0].SetKVNull();
                         }
-                    } else if (_RstParam.PerType == ZvitInterface.EPeriodType.Quarter || _RstParam.PerType == ZvitInterface.EPeriodType.HalfYear || _RstParam.PerType == ZvitInterface.EPeriodType.YearTenMonth) {
+                    } else if (_RstParam.PerType == ZvitInterface.EPeriodType.Quarter || _RstParam.PerType == ZvitInterface.EPeriodType.HalfYear || _RstParam.PerType == ZvitInterface.EPeriodType.NineMonths) {
                         if (FDS.FJ1201501_MAIN[0].IsKVNull() && DS.FJ1201501_MAIN[0].IsMNNull()) {
                             FDS.FJ1201501_MAIN[0].SetMNNull();
                             switch (month) {
