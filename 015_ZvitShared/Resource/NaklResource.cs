@@ -270,7 +270,7 @@ namespace ZvitShared.Resource
 
 		public static string RNNKvWarning
 		{
-			get { return "Реєстр квартальний: змініть період на квартал."; }
+			get { return "Реєстр квартальний."; }
 		}
 
 		public static string RNNSigned

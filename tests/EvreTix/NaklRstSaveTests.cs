@@ -67,5 +67,18 @@ namespace Tests.EvreTix
                 Assert.Equal(new DateTime(2026, 9, 30), rst.DS.FJ1201501_MAIN[0].N2);
             }, "NineMonths");
         }
+
+        /// <summary>A quarter chosen (the view's period combos set DocNaklRst.PerType) offers the consolidation of the quarter's
+        /// register (consolidateRNN, which refuses any other kind) with the quarterly register's warning; they were the year's.</summary>
+        [Fact]
+        public void AQuarterChosenOffersTheConsolidation()
+        {
+            NaklImportAbsentTests.InRegister(900000283, new DateTime(2026, 3, 1), new global::ZvitPublishedObjects.Server.Reps(), served => served, (main, view, rst, window) =>
+            {
+                rst.PerType = EPeriodType.Quarter;
+                Assert.Contains(global::ZvitShared.Resource.NaklResource.RNNKvWarning, window.Messages);
+                Assert.True(main.GetMenuItemByName("consolidateRNN").SharedProps.Visible);
+            });
+        }
     }
 }

@@ -855,7 +855,7 @@ namespace EvreTix.Nakl
                 this.FPerType = value;
                 // The warning is skipped while refreshes are locked, so setting the value from
                 // code does not show it.
-                if ((this._LockRefresh == 0) && (this.FPerType == EPeriodType.Year))
+                if ((this._LockRefresh == 0) && (this.FPerType == EPeriodType.Quarter))
                 {
                     MsgBox.Show(NaklResource.RNNKvWarning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -863,9 +863,9 @@ namespace EvreTix.Nakl
                 ToolBase itemByName = Client.Globals.MainWindow.GetMenuItemByName("consolidateRNN");
                 if (itemByName != null)
                 {
-                    // The consolidation menu item is visible only for yearly periods and only with
+                    // The consolidation menu item is visible only for quarterly periods and only with
                     // manual-creation access to the subsystem.
-                    itemByName.SharedProps.Visible = (this.FPerType == EPeriodType.Year) && SubSystemAccess.IsAccess(_SubSystem, SettingsType.config_manual_creating);
+                    itemByName.SharedProps.Visible = (this.FPerType == EPeriodType.Quarter) && SubSystemAccess.IsAccess(_SubSystem, SettingsType.config_manual_creating);
                 }
             }
         }
