@@ -80,5 +80,55 @@ namespace Tests.EvreTix
                 Assert.True(main.GetMenuItemByName("consolidateRNN").SharedProps.Visible);
             });
         }
+
+        /// <summary>An invoice's line deleted from the register and the register saved (DocNaklRst.DocSave) gives the invoice
+        /// back its month (CARD.PERTYPE Month at its date's month), as invoices are made; DocSave gave it no period (-1).</summary>
+        [Fact]
+        public void AnInvoiceLeavingTheRegisterGetsItsMonthBack()
+        {
+            const long firm = 900000284, invoice = 900000285;
+            DateTime month = new DateTime(2026, 3, 1);
+            int formAdded = 0;
+            Action clean = () =>
+            {
+                System.Transactions.Transaction.Current = null;
+                global::ZvData.DB.ExecuteNC("DELETE FROM FJ1201501_TAB2 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", firm);
+                global::ZvData.DB.ExecuteNC("DELETE FROM FJ1201501_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", firm);
+                global::ZvData.DB.ExecuteNC("DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", invoice);
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", firm);
+            };
+            clean();
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            try
+            {
+                NaklImportAbsentTests.InRegister(firm, month, reps, served => served, (main, view, rst, window) =>
+                {
+                    int rstForm = (int)NaklFunction.GetNaklRstFormCodeLast(rst.RstType, month, true);
+                    if (Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FORM WHERE CODE = @form", "form", rstForm)) == 0)
+                        global::ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1201508', 'J12015', 'Реєстр', 0)", "form", formAdded = rstForm);
+                    reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(NaklAddTests.Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), rstForm);
+                    // the month's register with a line of the invoice, the invoice dated in February (its card the register's period)
+                    global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, MOVETYPE) VALUES (@inv, @org, 0, @date, 0)", "inv", invoice, "org", firm, "date", month);
+                    global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11) VALUES (@inv, @org, 1, @date)", "inv", invoice, "org", firm, "date", new DateTime(2026, 2, 17));
+                    rst.DocSave();
+                    long card = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT M.CARDCODE FROM FJ1201501_MAIN M JOIN CARD C ON C.CODE = M.CARDCODE WHERE C.IDORG = @org", "org", firm));
+                    global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, NAKLCODE) VALUES (@card, 1, '1', @inv)", "card", card, "inv", invoice);
+                    view.GetType().GetMethod("refresh_Execute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null });
+
+                    Assert.Single(rst.DS.FJ1201501_TAB2).Delete();
+                    rst.DocSave();
+
+                    var inv = new System.Data.DataTable();
+                    global::ZvData.DB.FillTableNC(inv, "SELECT PERTYPE, PERDATE FROM CARD WHERE CODE = @inv", "inv", invoice);
+                    Assert.Equal((int)EPeriodType.Month, Convert.ToInt32(inv.Rows[0]["PERTYPE"]));
+                    Assert.Equal(new DateTime(2026, 2, 1), Convert.ToDateTime(inv.Rows[0]["PERDATE"]));
+                });
+            }
+            finally
+            {
+                clean();
+                global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
+            }
+        }
     }
 }

@@ -391,7 +391,7 @@ namespace EvreTix.Nakl
                         tab2Row["CARDCODE"] = cardcode;
                     }
                     // A deleted row keeps its values only in the Original version, so NAKLCODE is
-                    // read from there. The invoice is then given back a monthly NoPeriod
+                    // read from there. The invoice is then given back a monthly (Month)
                     // assignment, taken from its own date or, without one, from the register
                     // period. For example, an invoice dated 17 March gets the first of March.
                     if ((tab2Row.RowState == DataRowState.Deleted) && (tab2Row["NAKLCODE", DataRowVersion.Original] != DBNull.Value))
@@ -399,7 +399,7 @@ namespace EvreTix.Nakl
                         long naklCode = Convert.ToInt64(tab2Row["NAKLCODE", DataRowVersion.Original]);
                         DateTime date = ObjHelper.GetNakl.GetNaklAdd2Date(naklCode) ?? perDate;
                         date = new DateTime(date.Year, date.Month, 1);
-                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.None, date);
+                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.Month, date);
                     }
                 }
 
@@ -416,7 +416,7 @@ namespace EvreTix.Nakl
                         long naklCode = Convert.ToInt64(tab1Row["NAKLCODE", DataRowVersion.Original]);
                         DateTime naklDate = ObjHelper.GetNakl.GetNaklAdd2Date(naklCode) ?? perDate;
                         naklDate = new DateTime(naklDate.Year, naklDate.Month, 1);
-                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.None, naklDate);
+                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.Month, naklDate);
                     }
                 }
             }
