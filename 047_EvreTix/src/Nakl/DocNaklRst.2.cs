@@ -391,7 +391,7 @@ namespace EvreTix.Nakl
                         tab2Row["CARDCODE"] = cardcode;
                     }
                     // A deleted row keeps its values only in the Original version, so NAKLCODE is
-                    // read from there. The invoice is then given back a monthly NoPeriod
+                    // read from there. The invoice is then given back a monthly (Month)
                     // assignment, taken from its own date or, without one, from the register
                     // period. For example, an invoice dated 17 March gets the first of March.
                     if ((tab2Row.RowState == DataRowState.Deleted) && (tab2Row["NAKLCODE", DataRowVersion.Original] != DBNull.Value))
@@ -399,7 +399,7 @@ namespace EvreTix.Nakl
                         long naklCode = Convert.ToInt64(tab2Row["NAKLCODE", DataRowVersion.Original]);
                         DateTime date = ObjHelper.GetNakl.GetNaklAdd2Date(naklCode) ?? perDate;
                         date = new DateTime(date.Year, date.Month, 1);
-                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.None, date);
+                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.Month, date);
                     }
                 }
 
@@ -416,7 +416,7 @@ namespace EvreTix.Nakl
                         long naklCode = Convert.ToInt64(tab1Row["NAKLCODE", DataRowVersion.Original]);
                         DateTime naklDate = ObjHelper.GetNakl.GetNaklAdd2Date(naklCode) ?? perDate;
                         naklDate = new DateTime(naklDate.Year, naklDate.Month, 1);
-                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.None, naklDate);
+                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.Month, naklDate);
                     }
                 }
             }
@@ -855,7 +855,7 @@ namespace EvreTix.Nakl
                 this.FPerType = value;
                 // The warning is skipped while refreshes are locked, so setting the value from
                 // code does not show it.
-                if ((this._LockRefresh == 0) && (this.FPerType == EPeriodType.Year))
+                if ((this._LockRefresh == 0) && (this.FPerType == EPeriodType.Quarter))
                 {
                     MsgBox.Show(NaklResource.RNNKvWarning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -863,9 +863,9 @@ namespace EvreTix.Nakl
                 ToolBase itemByName = Client.Globals.MainWindow.GetMenuItemByName("consolidateRNN");
                 if (itemByName != null)
                 {
-                    // The consolidation menu item is visible only for yearly periods and only with
+                    // The consolidation menu item is visible only for quarterly periods and only with
                     // manual-creation access to the subsystem.
-                    itemByName.SharedProps.Visible = (this.FPerType == EPeriodType.Year) && SubSystemAccess.IsAccess(_SubSystem, SettingsType.config_manual_creating);
+                    itemByName.SharedProps.Visible = (this.FPerType == EPeriodType.Quarter) && SubSystemAccess.IsAccess(_SubSystem, SettingsType.config_manual_creating);
                 }
             }
         }
