@@ -188,10 +188,12 @@ namespace PayGUI.PayTools.HandBook
                     // the "disabled" property.
                     if (ultraGridRow.Table.Columns[i].ExtendedProperties.Contains("disabled"))
                         txt.ReadOnly = ultraGridRow.Table.Columns[i].ReadOnly;
-                    if (ultraGridRow.Table.Columns[i].DataType == typeof(string))
+                    if (ultraGridRow.Table.Columns[i].DataType == typeof(string) && ultraGridRow.Table.Columns[i].MaxLength > 0)
                     {
                         // This limits typed input to the column's MaxLength. DataColumn.MaxLength
-                        // is -1 when no limit is set, and TextBox rejects negative values.
+                        // is -1 when no limit is set (PostgreSQL's varchar with no length), which
+                        // TextBox rejects or, under Mono, takes as no room for a typed character:
+                        // such a field keeps the TextBox's own limit.
                         txt.MaxLength = ultraGridRow.Table.Columns[i].MaxLength; // Количество символов в поле
                     }
                     ToolTip t = new ToolTip();
