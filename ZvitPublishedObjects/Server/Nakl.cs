@@ -82,14 +82,23 @@ namespace ZvitPublishedObjects.Server
 		/// no dates, so the date is not weighed. None: a FormInfo of code 0 (the callers then make nothing).</summary>
 		public FormInfo GetActualNaklForm(DateTime today, bool isDod2, object isCurrFirmJur)
 		{
+			return NewestForm(isCurrFirmJur, isDod2 ? "12012" : "12010");
+		}
+		/// <summary>As GetActualNaklForm, of the tax invoice with export security: J12110/J12112 (F for a person), the groups
+		/// the document registers check before they offer its adds (UCDFDocsRst's _CanAddExpNakl/_CanAddExp2Forms).</summary>
+		public ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur)
+		{
+			return NewestForm(isCurrFirmJur, isDod2 ? "12112" : "12110");
+		}
+		private static FormInfo NewestForm(object isCurrFirmJur, string group)
+		{
 			var rows = new System.Data.DataTable();
 			DB.FillTableNC(rows, "SELECT CODE, CHARCODE, NAME FROM FORM WHERE CHARCODE LIKE @grp ORDER BY CHARCODE DESC",
-				"grp", (Convert.ToBoolean(isCurrFirmJur) ? "J" : "F") + (isDod2 ? "12012" : "12010") + "%");
+				"grp", (Convert.ToBoolean(isCurrFirmJur) ? "J" : "F") + group + "%");
 			if (rows.Rows.Count == 0)
 				return new FormInfo();
 			return new FormInfo { Code = Convert.ToInt64(rows.Rows[0]["CODE"]), CharCode = rows.Rows[0]["CHARCODE"] as string, Name = rows.Rows[0]["NAME"] as string };
 		}
-		public ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
 		/// <summary>The cards of all portions of the organisation's register of the period and type, by portion.</summary>
 		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6)
 		{

@@ -313,5 +313,23 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, kept.ONIMPORT);
             Assert.True(kept.IsADD2_INNNull());
         }
+
+        /// <summary>As Документи товарно-розрахункових систем' "Додати документ до накладної (2)" picks its form
+        /// (RTFDocMain.GetNewFormCodeForNakl22): the newest form of the export-secured Appendix 2 (J12112), not the
+        /// ordinary one (J12012); none while no export-secured invoice form is held.</summary>
+        [Fact]
+        public void ExportSecuredInvoiceIsMadeOfItsOwnNewestForm()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (900000741, 900000742, 900000743)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900000741, 'J1201298', 'Додаток 2'), (900000742, 'J1211201', 'Додаток 2'), (900000743, 'J1211202', 'Додаток 2')");
+            }
+            INakl nakl = new Nakl();
+
+            Assert.Equal(900000743, nakl.GetActualNakl22Form(DateTime.Today, true, true).Code);
+            Assert.Equal(0, nakl.GetActualNakl22Form(DateTime.Today, true, false).Code);
+        }
     }
 }
