@@ -100,10 +100,28 @@ namespace ZvitPublishedObjects.Server
 			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
 				return data.GetKvtPersonification(filename);
 		}
-		public int GetMaxPNFSPP(int perType, object currentFirm) { throw new NotImplementedException(); }
-		public int GetMaxPNFromFFPEN5(int perType, object currentFirm) { throw new NotImplementedException(); }
-		public int GetMaxPNFromFFPEN6(int perType, object currentFirm) { throw new NotImplementedException(); }
-		public int GetMaxPNFromFINDANI(int perType, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The highest packet numbers the organisation's stored documents of the period type hold, by kind (the
+		/// packet's next numbers follow them: Package).</summary>
+		public int GetMaxPNFSPP(int perType, object currentFirm)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetMaxPNFSPP(perType, Convert.ToInt64(currentFirm));
+		}
+		public int GetMaxPNFromFFPEN5(int perType, object currentFirm)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetMaxPNFromFFPEN5(perType, Convert.ToInt64(currentFirm));
+		}
+		public int GetMaxPNFromFFPEN6(int perType, object currentFirm)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetMaxPNFromFFPEN6(perType, Convert.ToInt64(currentFirm));
+		}
+		public int GetMaxPNFromFINDANI(int perType, object currentFirm)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetMaxPNFromFINDANI(perType, Convert.ToInt64(currentFirm));
+		}
 		/// <summary>The results of the month by person, the register's results tab.</summary>
 		public System.Data.DataTable GetResultByPerson(int currentPerType, System.DateTime p2, object currentFirm, int month)
 		{

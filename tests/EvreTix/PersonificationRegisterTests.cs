@@ -103,6 +103,19 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Сформувати пакет (Package.Package_Formating) offers the next packet numbers after the highest the
+        /// firm's stored documents of the year hold: the individual data's packet 1 stored, none of the other kinds.</summary>
+        [Fact]
+        public void ThePacketsNumbersFollowTheStoredOnes()
+        {
+            InRegister((register, window) =>
+            {
+                IPFU pfu = new global::ZvitPublishedObjects.Server.PFU();
+                Assert.Equal(1, pfu.GetMaxPNFromFINDANI(30, Org));
+                Assert.Equal(0, pfu.GetMaxPNFromFFPEN5(30, Org));
+            }, inPacket: true);
+        }
+
         /// <summary>
         /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
         /// individual data in the packet, number 1; shown: in a window, as the user sees it); all undone after.
