@@ -12,17 +12,17 @@ namespace ZvitPublishedObjects.Server
 	/// The administration of users and their work groups, published for IManageUsersData, over the tables IUSER,
 	/// WORKGROUPS (a group under its IDPARENT), ROLES, RELATIONS_ROLEUSER and RELATIONS_ROLEGROUP of the database that
 	/// global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory). A user is in one work group
-	/// (IUSER.IDWG); the table holds a user's name, full name, group and password, so the other columns of the
-	/// administration's user row stay empty. The members for which no table holds the data throw
-	/// NotImplementedException.
+	/// (IUSER.IDWG); the table holds a user's name, full name, group, password and the card's flags blocked and
+	/// LIMITACCESS, so the other columns of the administration's user row stay empty. The members for which no table
+	/// holds the data throw NotImplementedException.
 	/// </summary>
 	public class ManageUsersData : MarshalByRefObject, IManageUsersData
 	{
 		/// <summary>The code of the administrator's role, as the data layers grant it.</summary>
 		private const long RoleAdministratorID = 1000000001;
 
-		// No table keeps a user blocked: none is (the users' screen reads BLOCKED of every row).
-		private const string SelectUsers = "SELECT RCD, CD, NAME, FIO, IDWG, PASSWD, 0 AS BLOCKED FROM IUSER";
+		// A user never flagged is not blocked (the users' screen reads BLOCKED of every row as a number).
+		private const string SelectUsers = "SELECT RCD, CD, NAME, FIO, IDWG, PASSWD, COALESCE(BLOCKED, 0) AS BLOCKED, LIMITACCESS FROM IUSER";
 
 		private static ManageUsersDS.IUserDataTable Users(string where, params object[] prms)
 		{
@@ -84,9 +84,9 @@ namespace ZvitPublishedObjects.Server
 					if (row.RowState == DataRowState.Deleted)
 						continue;
 					long rcd = row.IsNull("rcd") || row.rcd < 1 ? DB.Instance.Gen_Id(con, "GEN_IUSER_ID") : row.rcd;
-					DB.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME, FIO, IDWG, PASSWD) VALUES (@rcd, @cd, @name, @fio, @wg, @pw)",
+					DB.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME, FIO, IDWG, PASSWD, BLOCKED, LIMITACCESS) VALUES (@rcd, @cd, @name, @fio, @wg, @pw, @bl, @la)",
 						"rcd", rcd, "cd", Value(row, "cd"), "name", Value(row, "name"), "fio", Value(row, "fio"),
-						"wg", GroupOf(row), "pw", Value(row, "passwd"));
+						"wg", GroupOf(row), "pw", Value(row, "passwd"), "bl", Value(row, "blocked"), "la", Value(row, "LIMITACCESS"));
 				}
 		}
 
@@ -95,7 +95,7 @@ namespace ZvitPublishedObjects.Server
 			AddUser(iUser);
 		}
 
-		/// <summary>Writes the first row's name, full name, group and password to the user of that code.</summary>
+		/// <summary>Writes the first row's name, full name, group, password and flags to the user of that code.</summary>
 		public void UpdateUser(object iUser, long userid)
 		{
 			foreach (ManageUsersDS.IUserRow row in (ManageUsersDS.IUserDataTable)iUser)
@@ -115,9 +115,9 @@ namespace ZvitPublishedObjects.Server
 
 		private static void Update(ManageUsersDS.IUserRow row, long rcd)
 		{
-			DB.ExecuteNC("UPDATE IUSER SET CD = @cd, NAME = @name, FIO = @fio, IDWG = @wg, PASSWD = @pw WHERE RCD = @rcd",
+			DB.ExecuteNC("UPDATE IUSER SET CD = @cd, NAME = @name, FIO = @fio, IDWG = @wg, PASSWD = @pw, BLOCKED = @bl, LIMITACCESS = @la WHERE RCD = @rcd",
 				"cd", Value(row, "cd"), "name", Value(row, "name"), "fio", Value(row, "fio"), "wg", GroupOf(row),
-				"pw", Value(row, "passwd"), "rcd", rcd);
+				"pw", Value(row, "passwd"), "bl", Value(row, "blocked"), "la", Value(row, "LIMITACCESS"), "rcd", rcd);
 		}
 
 		private static object Value(DataRow row, string column)

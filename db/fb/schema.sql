@@ -308,7 +308,10 @@ CREATE TABLE IUSER (
   FIO VARCHAR(250),
   IDWG BIGINT REFERENCES WORKGROUPS (CODE),
   "VALUE" VARCHAR(250),
-  PASSWD VARCHAR(250)
+  PASSWD VARCHAR(250),
+  /* The user card's flags (ManageUsersDS.IUser blocked, LIMITACCESS): 1 when blocked / kept from others' documents. */
+  BLOCKED SMALLINT,
+  LIMITACCESS SMALLINT
 );
 CREATE SEQUENCE GEN_IUSER_ID;
 -- The administrator's account that the data layers' CreateUserAdm makes (RCD 0, no password).

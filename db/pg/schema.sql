@@ -355,7 +355,10 @@ CREATE TABLE IUSER (
   FIO varchar,
   IDWG bigint REFERENCES WORKGROUPS (CODE),
   VALUE varchar,
-  PASSWD varchar
+  PASSWD varchar,
+  -- The user card's flags (ManageUsersDS.IUser blocked, LIMITACCESS): 1 when blocked / kept from others' documents.
+  BLOCKED smallint,
+  LIMITACCESS smallint
 );
 CREATE SEQUENCE GEN_IUSER_ID;
 -- The administrator's account that the data layers' CreateUserAdm makes (RCD 0, no password).

@@ -180,5 +180,40 @@ namespace Tests.EvreTix
                 }
             });
         }
+
+        /// <summary>
+        /// Адміністрування → Користувачі → a user's card: Заблокований and the closed access to others' documents, ticked and
+        /// saved, are ticked when the card is opened again, and the users' list shows its Заблокований column (the server
+        /// kept neither flag: it read every user as not blocked).
+        /// </summary>
+        [Fact]
+        public void TheUsersCardKeepsTheUserBlocked()
+        {
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46b'");
+                ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (9004602, 0, 'buh46b', 'Бухгалтер Іван')");
+                try
+                {
+                    UCAdminRoles.Run(main, 9004602, "buh46b", true, 0);
+                    var card = Assert.Single(main.TabUserControls.OfType<UCAdminRoles>());
+                    Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(card, "uCEBlocked").Checked = true;
+                    Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(card, "uceLIMITACCESS").Checked = true;
+                    Tool(card, "save");
+                    using (var again = new UCAdminRoles(main, 9004602, "buh46b", true))
+                    {
+                        Assert.True(Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(again, "uCEBlocked").Checked);
+                        Assert.True(Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(again, "uceLIMITACCESS").Checked);
+                    }
+                    UCAdminUsers.Run(main);
+                    var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(Assert.Single(main.TabUserControls.OfType<UCAdminUsers>()), "gridUsers");
+                    Assert.False(grid.DisplayLayout.Bands[0].Columns["blocked"].Hidden);
+                }
+                finally
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46b'");
+                }
+            });
+        }
     }
 }
