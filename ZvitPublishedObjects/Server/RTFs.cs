@@ -609,7 +609,11 @@ namespace ZvitPublishedObjects.Server
 				"user", initUser, "charcode", p2);
 			return v == null || v == DBNull.Value ? ZvitInterface.RDRestrictionKind.None : (ZvitInterface.RDRestrictionKind)Convert.ToInt32(v);
 		}
-		public byte[] GetRTFPDFByGuid(object gUID) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The template's stored PDF: no table keeps one (IRTFTmpl.SaveRTFTemplate stores the template's document alone,
+		/// RDUSERTMPL.RTFDOC), so none; the callers leave a missing one out.
+		/// </summary>
+		public byte[] GetRTFPDFByGuid(object gUID) { return null; }
 		/// <summary>What the template of the card's document (its char code and GUID, as IRTFTmpl.OpenRTFTemplate finds it for the card's firm) says of it; null where the card has none.</summary>
 		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID)
 		{

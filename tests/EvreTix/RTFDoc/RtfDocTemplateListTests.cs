@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -33,6 +34,7 @@ namespace Tests.EvreTix.RTFDoc
             var provider = MELVILIAEnvironment.CurrEnvironment.Provider;
             provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             provider.AddSimpleType(typeof(IRTFTmpl), typeof(RTFTmpl).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IRTFs), typeof(RTFs).AssemblyQualifiedName, null, null, false);
         }
 
         private sealed class MainWindow : RealProxy
@@ -132,6 +134,62 @@ namespace Tests.EvreTix.RTFDoc
                 Globals.CurrentFirmEDRPOU = edrpou;
                 using (DbConnection con = DB.NewConnect())
                     DB.Execute(con, "UPDATE RDTMPLGRP SET IDORG = NULL WHERE IDORG = @aside", "aside", aside);
+            }
+        }
+
+        /// <summary>
+        /// Змінити запис on a listed template: its properties are saved with the stored PDF that the view reads through
+        /// the server's RTFs (none kept), and it stays the one template of its code.
+        /// </summary>
+        [Fact]
+        public void AListedTemplatesPropertiesAreSavedAgain()
+        {
+            const long firm = 930000003;
+            const int grp = 930000031;
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", firm);
+                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE CODE = @grp", "grp", grp);
+                DB.Execute(con, "INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Акти', @firm)", "grp", grp, "firm", firm);
+            }
+            var tmpls = new RTFTmpl();
+            var tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, firm, 1, grp);
+            tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT931";
+            tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт робіт";
+            tmpl.TmplDS.RDTEMPLATE[0].GUID = Guid.NewGuid().ToString();
+            tmpls.SaveRTFTemplate(tmpl);
+            IMainWindow mainWindow = Globals.MainWindow;
+            long oldFirm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            Globals.CurrentFirm = firm;
+            Globals.CurrentFirmEDRPOU = "93000003";
+            var sysFields = new System.Data.DataTable();
+            sysFields.Rows.Add();
+            try
+            {
+                using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("FillSysFields", a => sysFields))
+                using (var view = new UCRtfDocTemplate(Globals.MainWindow, null, false, new List<RTFDocPart> { RTFDocPart.Primary }))
+                {
+                    typeof(UCRtfDocTemplate).GetMethod("UCRtfDocTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                    var grid = (UltraGrid)typeof(UCRtfDocTemplate).GetField("gridTemplates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    grid.ActiveRow = grid.Rows.GetRowEnumerator(GridRowType.DataRow, null, null).Cast<UltraGridRow>()
+                        .First(r => Equals(((System.Data.DataRowView)r.ListObject)["CHARCODE"], "ACT931"));
+                    // edit_rec_Execute after its form's OK
+                    var opened = ObjHelper.GetRTFTmpl.OpenRTFTemplate("ACT931", firm, view.GUIDRtfDocTmpl, Globals.UserID, view.OwnerEDRPOU);
+                    opened.TmplDS.RDTEMPLATE[0].RTFPDF = view.PDFRtfDocTmpl;
+                    Assert.Null(view.PDFRtfDocTmpl);
+                    ObjHelper.GetRTFTmpl.SaveRTFTemplate(opened);
+                    using (DbConnection con = DB.NewConnect())
+                        Assert.Equal(1, Convert.ToInt32(DB.ExecuteScalar(con, "SELECT COUNT(*) FROM RDUSERTMPL WHERE ORGCODE = @firm AND CHARCODE = 'ACT931'", "firm", firm)));
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = oldFirm;
+                Globals.CurrentFirmEDRPOU = edrpou;
             }
         }
     }
