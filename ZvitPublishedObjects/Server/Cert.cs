@@ -78,8 +78,10 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The signing certificates of the organisation of that EDRPOU (EDS), which the automatic processing proposes
-		/// before a start; all the certificates of the organisation of that code (the user's card's choice, UCCert); the
-		/// other forms of the call have no query yet.
+		/// before a start; all the certificates of the organisation of that code (the user's card's choice, UCCert); those of
+		/// the organisation of that EDRPOU at a signing level (SIGNLEVEL, the level's number) for signing (FORSIGN) or for
+		/// encryption (FORCRYPT), as MailerCommons asks for them (the automatic mail's start); the other forms of the call
+		/// have no query yet.
 		/// </summary>
 		public ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default)
 		{
@@ -87,6 +89,9 @@ namespace ZvitPublishedObjects.Server
 				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = @edrpou AND FORSIGN = 1 ORDER BY CODE", "edrpou", currentFirm);
 			if (!(currentFirm is string) && eND_DOC == null)
 				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = (SELECT EDRPOU FROM ORG WHERE CODE = @org) ORDER BY CODE", "org", Convert.ToInt64(currentFirm));
+			if (currentFirm is string && eND_DOC is DocSignState && (sign == CertAppointment.Sign || sign == CertAppointment.Encipher))
+				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = @edrpou AND SIGNLEVEL = @level AND " + (sign == CertAppointment.Sign ? "FORSIGN" : "FORCRYPT") + " = 1 ORDER BY CODE",
+					"edrpou", currentFirm, "level", (int)(DocSignState)eND_DOC);
 			throw new NotImplementedException();
 		}
 

@@ -19,6 +19,7 @@ namespace Tests.ZvitServerData
         static PgCertReestrTests()
         {
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(ICert), typeof(Cert).AssemblyQualifiedName, null, null, false);
         }
 
         /// <summary>As the organisation's card (ManageOrgInstance) saves the keys' certificates and signing (DocSigner) finds the signing one by its serial.</summary>
@@ -98,6 +99,46 @@ namespace Tests.ZvitServerData
             Assert.Equal(code, Assert.Single(certs.GetOrgCertReestr(900000148L)).CODE);
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = 900000148");
             certs.DeleteCertByCode((int)code);
+        }
+
+        /// <summary>
+        /// As the automatic processing's mail (AutoMail.Start, through MailerCommons) asks for the firm's signing keys of
+        /// the current signing level: the firm's certificate of that level that signs, not another level's.
+        /// </summary>
+        [Fact]
+        public void TheFirmsSigningCertificatesOfALevelAreFound()
+        {
+            ICert certs = new Cert();
+            foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-L", CertAppointment.All))
+                certs.DeleteCertByCode((int)old.CODE);
+            var table = new global::ZvitData.CertDS.CERTIFDataTable();
+            foreach (DocSignState level in new[] { DocSignState.Stamp, DocSignState.Director })
+            {
+                var row = table.NewCERTIFRow();
+                row.CODE = -1 - table.Count;
+                row.SERIAL = Serial + "-L";
+                row.EDRPOU = "14314314";
+                row.ISNAME = level.ToString();
+                row.SIGNLEVEL = (int)level;
+                row.FORSIGN = 1;
+                row.FORCRYPT = 0;
+                row.DTFROM = new DateTime(2026, 1, 1);
+                row.DTEND = DateTime.Now.AddYears(1);
+                table.AddCERTIFRow(row);
+            }
+            certs.SaveCertReestr(table);
+            try
+            {
+                var ctx = new Tests.ZvitShared.AutoProcCtx { FirmEDRPOU = "14314314" };
+                var found = Assert.Single(global::ZvitShared.Helpers.MailerCommons.GetOrgCertBySignLevel(ctx, DocSignState.Stamp, true));
+                Assert.Equal(DocSignState.Stamp.ToString(), found.ISNAME);
+                Assert.Null(global::ZvitShared.Helpers.MailerCommons.GetOrgCertBySignLevelForEncipher(ctx, DocSignState.Stamp, true));
+            }
+            finally
+            {
+                foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-L", CertAppointment.All))
+                    certs.DeleteCertByCode((int)old.CODE);
+            }
         }
     }
 }
