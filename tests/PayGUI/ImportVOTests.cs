@@ -61,6 +61,8 @@ namespace Tests.PayGUI
                         form.Show();
                         Application.DoEvents();
                         Find<Button>(form, b => b.Text == "Додати").PerformClick();
+                        // the added template is the chosen one: it can be changed, deleted, copied
+                        Assert.True(Find<Button>(form, b => b.Text == "Змінити").Enabled);
                         Find<TextBox>(form, t => true).Text = "Банк";
                         form.Close();
                     }

@@ -141,6 +141,8 @@ namespace PayGUI.PayTools.ImportVO
             row["DOS"] = false;
             _tmpl.Rows.Add(row);
             _bind.Position = _bind.Count - 1;
+            // the buttons follow the new template: CurrentChanged does not come for the first one
+            UpdateMenu();
             EditTmpl();
         }
 
