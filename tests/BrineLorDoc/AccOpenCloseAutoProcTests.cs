@@ -11,7 +11,6 @@ using Tests.ZvitCorpGUI;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData;
 using ZvitInterface;
 using ZvitShared.AutomaticProcessing;
 using ZvitShared.AutomaticProcessing.Processors;
@@ -64,8 +63,9 @@ namespace Tests.BrineLorDoc
 				sett.SaveSettings();
 				Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
 				Globals.Ctx = new global::EvreTix.CtxProvider();
-				using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => new JournalEventsDS.LogsDataTable())
-					.Serve<IJournalEvents>("GetAutoHandlerParams", a => null))
+				var server = new global::ZvitPublishedObjects.Server.JournalEvents(); // the server's journal of events
+				using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => server.GetLogInfo())
+					.Serve<IJournalEvents>("GetAutoHandlerParams", a => server.GetAutoHandlerParams((long)a[0])))
 				{
 					AutoProcJrn.Run(Globals.MainWindow, new Dictionary<string, object>());
 					AutoProcJrn.Run(Globals.MainWindow, new Dictionary<string, object>());
@@ -73,6 +73,10 @@ namespace Tests.BrineLorDoc
 					journal = (Journal)Assert.Single(window.Tabs);
 					Assert.Equal(new[] { LogEnum.Automatic_Import, LogEnum.Automated_Sending }, journal.AutoProcRunner.AutoItemProcList.AllProcEnumList.ToArray());
 					Assert.Equal(5 * 60 * 1000, ((AutoProcRunner)journal.AutoProcRunner).Interval);
+					// shown, the list's first row is the common settings by the view's own name (the server's log table names it too)
+					journal.Preload();
+					var items = (System.Data.DataTable)typeof(Journal).GetField("_DTItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal);
+					Assert.Equal("Загальні налаштування", items.Select("CODE = " + (short)LogEnum.MOD_COMMON)[0]["NAME"]);
 				}
 			}
 			finally

@@ -119,13 +119,15 @@ namespace EvreTix.CorrespondenceJournal
             _DTItems.Rows.Add(row);
         }
 
-        /// <summary>The job's name as the log table gives it (its code by name, then its text); else the code's name.</summary>
+        /// <summary>The job's name as the log table gives it (its code by name, then its text; the last row of a code wins,
+        /// as the view's own name of the common settings follows the server's rows); else the code's name.</summary>
         private string GetLogName(LogEnum logEnum)
         {
             if (_LogNumTable != null && _LogNumTable.Columns.Count > 1)
             {
-                foreach (DataRow row in _LogNumTable.Rows)
+                for (int i = _LogNumTable.Rows.Count - 1; i >= 0; i--)
                 {
+                    DataRow row = _LogNumTable.Rows[i];
                     if (Convert.ToString(row[0]) == logEnum.ToString() || Convert.ToString(row[0]) == ((int)logEnum).ToString())
                         return Convert.ToString(row[1]);
                 }
