@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using ezvit;
 using Tests.EvreTix;
 using Infragistics.Win.UltraWinGrid;
@@ -72,6 +74,53 @@ namespace Tests.ZvitCorpGUI
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = current;
                 ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Branch);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
+            }
+        }
+
+        /// <summary>
+        /// Дії → Надіслати від головної організації with no report chosen sends nothing and says nothing: the selection's
+        /// helper answers none (null) for no row, which the tool read as a list (a NullReference box).
+        /// </summary>
+        [Fact]
+        public void SendingFromTheMainOrganisationWithNoReportChosenShowsNoError()
+        {
+            var boxes = new List<string>();
+            Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@org, '31400154', 'ТОВ Філія', 'Філія')", "org", Branch);
+                    using (var main = new FormMain())
+                    using (var timer = new Timer { Interval = 300 })
+                    {
+                        Assert.True(main.SelectOrg(Branch));
+                        Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Branch };
+                        UCIncRst.Run(main);
+                        var register = Assert.IsType<UCIncRst>(main.TabUserControls.Single());
+                        timer.Tick += delegate
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                                box.Close();
+                            }
+                        };
+                        timer.Start();
+                        register.sendfrommain_Execute(null);
+                        timer.Stop();
+
+                        Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
             }
         }

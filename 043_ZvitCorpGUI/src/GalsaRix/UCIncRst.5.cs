@@ -50,7 +50,7 @@ namespace ZvitCorpGUI.GalsaRix
                 }
 
                 List<UltraGridRow> selected = GetSelectedRowsWithPacks(ugRst, true, false);
-                if (selected.Count == 0)
+                if (selected == null)
                 {
                     return;
                 }
