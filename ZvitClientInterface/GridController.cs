@@ -28,6 +28,7 @@ namespace ZvitClientInterface
         private readonly UltraGridBase _Grid;
         private readonly Control _Owner;
         private readonly string[] _DefaultColumns;
+        private readonly string[] _ChooserColumns;
         private bool _HideEmptyColumns;
         private Dictionary<string, int> _StoredWidths;
         private FormGridSearch _SearchForm;
@@ -39,13 +40,14 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
-        /// A grid whose listed columns are shown until the user saves a view of their own; the others
-        /// are hidden.
+        /// A grid whose listed columns are the ones the user may show or hide (the column chooser's); each column
+        /// keeps the view's own visibility until the user saves a view (the registers list their optional columns,
+        /// which their designers hide).
         /// </summary>
-        public GridController(UltraGridBase grid, params string[] defaultColumns)
+        public GridController(UltraGridBase grid, params string[] chooserColumns)
             : this(null, grid)
         {
-            _DefaultColumns = defaultColumns;
+            _ChooserColumns = chooserColumns;
         }
 
         /// <summary>Tells of a register's field whether it is hidden until the user shows it, or never shown.</summary>
@@ -284,6 +286,8 @@ namespace ZvitClientInterface
                 foreach (UltraGridColumn column in _Grid.DisplayLayout.Bands[0].Columns)
                 {
                     if (HiddenColumns != null && HiddenColumns.Contains(column.Key))
+                        continue;
+                    if (_ChooserColumns != null && Array.IndexOf(_ChooserColumns, column.Key) < 0)
                         continue;
                     table.Rows.Add(column.Key, column.Header.Caption, allVisible || !column.Hidden);
                 }

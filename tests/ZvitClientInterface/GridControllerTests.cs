@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -43,9 +44,10 @@ namespace Tests.ZvitClientInterface
             GridController controller = new GridController(grid, "NUM", "DOCDATE");
             controller.LoadView();
             ColumnsCollection columns = grid.DisplayLayout.Bands[0].Columns;
-            // Columns the view does not list are hidden until the user shows them.
-            Assert.True(columns["CODE"].Hidden);
-            Assert.False(columns["NUM"].Hidden);
+            // The listed columns are the ones the user may show or hide; the others keep the view's own visibility.
+            controller.CreateDTController();
+            Assert.Equal(new[] { "NUM", "DOCDATE" }, controller.DtController.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Key"]));
+            Assert.False(columns["CODE"].Hidden);
 
             columns["NUM"].Width = 123;
             columns["DOCDATE"].Hidden = true;
@@ -59,7 +61,6 @@ namespace Tests.ZvitClientInterface
             ColumnsCollection nextColumns = next.DisplayLayout.Bands[0].Columns;
             Assert.Equal(123, nextColumns["NUM"].Width);
             Assert.True(nextColumns["DOCDATE"].Hidden);
-            Assert.True(nextColumns["CODE"].Hidden);
             Assert.Equal(DefaultableBoolean.True, next.DisplayLayout.Override.AllowRowFiltering);
             Assert.Equal(controller.GetXMLFilterConfig(), nextController.GetXMLFilterConfig());
 

@@ -58,6 +58,9 @@ namespace Tests.ZvitCorpGUI
 
                         var grid = (UltraGrid)typeof(UCIncRst).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                         Assert.Equal(2, grid.Rows.Count);
+                        // each report by its code and name; the tax offices' codes are the columns a user may add (hidden)
+                        Assert.False(grid.DisplayLayout.Bands[0].Columns["CHARCODE"].Hidden);
+                        Assert.True(grid.DisplayLayout.Bands[0].Columns["DPACD"].Hidden);
                         var folders = (UltraListView)typeof(UCIncRst).GetField("lvNav", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                         Assert.Contains("Усі документи", folders.Items.Cast<UltraListViewItem>().Select(i => i.Text));
 
