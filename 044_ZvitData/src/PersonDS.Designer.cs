@@ -577,6 +577,19 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSPFU);
                 this.columnBIRTHDATE = new global::System.Data.DataColumn("BIRTHDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBIRTHDATE);
+                // The columns the person's card (PersonEdit) binds and reads by name, as PHYSPERSONS and the server's list
+                // with its books' names give them; a new row's code counts down from -1 until the save gives the table's own.
+                global::System.Data.DataColumn code = base.Columns.Add("CODE", typeof(long));
+                code.AutoIncrement = true;
+                code.AutoIncrementSeed = -1;
+                code.AutoIncrementStep = -1;
+                foreach (string name in new[] { "ADDR", "MOBTEL", "NUMDOC", "SERDOC", "TAXINSPNUM", "VYDDOC", "UNIQEDR", "TAXINSPNAME", "DEPNAME", "DOCNAME" })
+                    base.Columns.Add(name, typeof(string));
+                foreach (string name in new[] { "DEPID", "DOCCODE" })
+                    base.Columns.Add(name, typeof(long));
+                foreach (string name in new[] { "USEMOB", "USEEMAIL", "TN" })
+                    base.Columns.Add(name, typeof(int));
+                base.Columns.Add("DATEDOC", typeof(global::System.DateTime));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

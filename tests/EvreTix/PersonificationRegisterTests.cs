@@ -117,6 +117,54 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Список осіб (СП) → Додати запис opens the person's card on a new row of the data set's persons (PersonDS), and the
+        /// person typed in it is saved on OK through the server's IPersonSpr: the data set lacked the columns the card binds
+        /// and reads (CODE first: "CODE is neither a DataColumn nor a DataRelation for table PHYSPERSONS").
+        /// </summary>
+        [Fact]
+        public void APersonAddedOnTheListOfPersonsIsSaved()
+        {
+            EventHandler fill = null;
+            fill = (s, e) =>
+            {
+                var card = Application.OpenForms.OfType<global::EvreTix.Spr.Persons.PersonEdit>().FirstOrDefault();
+                if (card == null || !card.Visible) return;
+                Application.Idle -= fill;
+                MethodInfo ok = typeof(global::EvreTix.Spr.Persons.PersonEdit).GetMethod("ubtnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                ok.Invoke(card, new object[] { card, EventArgs.Empty }); // the empty field's warning first, as a user meets it
+                foreach (var typed in new[] { Tuple.Create("utxtINN", "123456780"), Tuple.Create("utxtLName", "Шевченко"), Tuple.Create("utxtFName", "Тарас") })
+                {
+                    var box = (Control)typeof(global::EvreTix.Spr.Persons.PersonEdit).GetField(typed.Item1, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                    box.Focus();
+                    box.Text = typed.Item2;
+                    ((Control)typeof(global::EvreTix.Spr.Persons.PersonEdit).GetField("utxtMName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card)).Focus();
+                }
+                object sex = typeof(global::EvreTix.Spr.Persons.PersonEdit).GetField("uceSex", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                sex.GetType().GetProperty("SelectedIndex").SetValue(sex, 0);
+                ok.Invoke(card, new object[] { card, EventArgs.Empty });
+                if (card.Visible) card.DialogResult = DialogResult.Cancel; // not saved: the test fails instead of waiting
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[1]; // the list of persons
+                    Application.Idle += fill;
+                    View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal("Поле \"Ідентифікаційний номер\" обов'язкове для заповнення!", Assert.Single(window.Messages));
+                    window.Messages.Clear();
+                    Assert.Equal("Шевченко Тарас", ZvData.DB.ExecuteScalarNC("SELECT NAME FROM PHYSPERSONS WHERE IDORG = @org AND NUM = '123456780'", "org", Org));
+                });
+            }
+            finally
+            {
+                Application.Idle -= fill;
+                ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Org);
+            }
+        }
+
+        /// <summary>
         /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
         /// individual data in the packet, number 1; shown: in a window, as the user sees it); all undone after.
         /// </summary>
@@ -146,10 +194,11 @@ namespace Tests.EvreTix
             DateTime workBeg = Globals.WorkDateBeg;
             Globals.WorkDateBeg = new DateTime(2009, 1, 1); // the firm's work starts in the year: the years offered 2008 and 2009
             var host = new Form();
-            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU),
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU), typeof(IPersonSpr),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
-                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()))))
+                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()))
+                .With(typeof(IPersonSpr), ReportEditorOpenTests.Served(typeof(IPersonSpr), new global::ZvitPublishedObjects.Server.PersonSpr()))))
             try
             {
                 global::EvreTix.TELDANEX.Personification.UCPersonification.Run(Globals.MainWindow);
