@@ -165,6 +165,38 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Список підстав (СПП) → Додати запис, its form (FormSPP) cancelled: the new row is dropped without an error (the
+        /// form's CancelEdit removed the row and Mono's bindings read it back: "This row has been removed from a table").
+        /// </summary>
+        [Fact]
+        public void AGroundCancelledInItsFormLeavesNoRow()
+        {
+            EventHandler cancel = null;
+            cancel = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormSPP>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= cancel;
+                form.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[2]; // the list of grounds
+                    Application.Idle += cancel;
+                    View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Empty(((BindingSource)View.GetField("sppBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Cast<object>());
+                });
+            }
+            finally
+            {
+                Application.Idle -= cancel;
+            }
+        }
+
+        /// <summary>
         /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
         /// individual data in the packet, number 1; shown: in a window, as the user sees it); all undone after.
         /// </summary>

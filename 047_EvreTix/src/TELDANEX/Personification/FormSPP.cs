@@ -47,6 +47,9 @@ namespace EvreTix.TELDANEX.Personification
                 frm.Dispose();
                 return true;
             }
+            // The bindings are suspended first: Mono's CancelEdit pushes the row back to the controls, and a new row it
+            // cancels is removed (RowNotInTableException).
+            frm.sppBS.SuspendBinding();
             frm.sppBS.CancelEdit();
             frm.Dispose();
             return false;
