@@ -349,9 +349,9 @@ namespace ZvitServerDataFB
             bool firstElement = false;
             foreach (System.Data.DataColumn dCol in table.Columns)
             {
-                // There is one "@p" parameter per column, in column order, with the type taken
-                // from the DataTable column.
-                psCmd.Parameters.Add("@p" + dCol.ColumnName, dCol.DataType);
+                // There is one "@p" parameter per column, in column order; the served client takes
+                // no column type here (a Type would be its value), each row's value gives the type.
+                psCmd.Parameters.Add("@p" + dCol.ColumnName, DBNull.Value);
                 if (firstElement)
                 {
                     sql.Append(", ");

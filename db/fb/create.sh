@@ -29,7 +29,8 @@ COMMIT;
 SQL
 sysdba "localhost:$db" -i "$here/schema.sql"
 # The user of global.xml's Firebird connection (ZVIT, password zvit) reads and writes every table and sequence and
-# runs every procedure; the procedures read and write every table.
+# runs every procedure; the procedures read and write every table. A restore of the whole base sets the sequences
+# back (SET GENERATOR), which asks for ALTER ANY SEQUENCE.
 sysdba "localhost:$db" <<'SQL'
 SET TERM ^;
 EXECUTE BLOCK AS
@@ -48,6 +49,7 @@ BEGIN
     EXECUTE STATEMENT 'GRANT USAGE ON SEQUENCE ' || n || ' TO USER ZVIT';
 END^
 SET TERM ;^
+GRANT ALTER ANY SEQUENCE TO USER ZVIT;
 COMMIT;
 SQL
 echo "Firebird database localhost:$db created"
