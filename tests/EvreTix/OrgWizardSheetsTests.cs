@@ -44,7 +44,8 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// Створити організацію з резервної копії, the backup chosen: Далі opens the sheet of its organisations to restore
-        /// (UCBackRestMode), listing the backup's organisation, ticked.
+        /// (UCBackRestMode), listing the backup's organisation, ticked, its code under the header Код ЄДРПОУ (the header
+        /// stood over the branch's column).
         /// </summary>
         [Fact]
         public void TheWizardListsTheOrganisationsOfTheChosenBackup()
@@ -63,6 +64,9 @@ namespace Tests.EvreTix
                 UltraListViewItem item = Assert.Single(list.Items);
                 Assert.Equal("90000611", item.Value);
                 Assert.Equal(System.Windows.Forms.CheckState.Checked, item.CheckState);
+                // the code under its header, the branch (the first subitem) under its own
+                Assert.Equal("Код ЄДРПОУ", list.MainColumn.Text);
+                Assert.Equal("Філія", list.SubItemColumns[0].Text);
             }
         }
 
