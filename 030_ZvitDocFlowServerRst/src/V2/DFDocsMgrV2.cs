@@ -627,6 +627,9 @@ namespace ZvitDocFlowServer.Rst.V2
 
                             var query = cfg.CreateQuery(options, true);
                             cmd.CommandText = query.Text;
+                            // The served Firebird client marks parameters by '@' alone, as GetGalsaRix sends them.
+                            if (ZvData.DB.DbKind == RDBMS.FB)
+                                cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
 
                             foreach (var pair in query.ParamValues)
                             {
@@ -701,6 +704,8 @@ namespace ZvitDocFlowServer.Rst.V2
                         options[summaries] = false;
                         var query2 = cfg.CreateQuery(options, false, rstParams.ColumnsSorting);
                         cmd.CommandText = query2.Text;
+                        if (ZvData.DB.DbKind == RDBMS.FB)
+                            cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
                         cmd.Parameters.Clear();
 
                         foreach (var pair in query2.ParamValues)
