@@ -64,7 +64,8 @@ namespace ZvitInterface.RstCommon
 		/// The columns of the query of the registers that bind GALSARIX: the organisation's document cards (CARD C) with
 		/// their documents' data (RDCARD RC), each column by the expression that gives it; a card's processing mark
 		/// (PROCSPEC) and archive mark (ISARCHIVE) are 0 and its end of route (ROUTEEND) that of its processing (RDINPROC)
-		/// or 0, as the first register's query (DFDocsMgr) gives them for the cards.
+		/// or 0, as the first register's query (DFDocsMgr) gives them for the cards; the marks are small integers, as the
+		/// registers' typed GALSARIX (DFDocsDS) holds them.
 		/// </summary>
 		private static readonly Dictionary<string, string> CardColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
 		{
@@ -74,9 +75,10 @@ namespace ZvitInterface.RstCommon
 			{ "ROUTE", "RC.ROUTE" }, { "STATUS", "C.STATUS" }, { "INTRASH", "COALESCE(C.INTRASH, 0)" }, { "SUMPDV", "RC.SUMPDV" },
 			{ "SUMWITHOUTPDV", "RC.SUMWITHOUTPDV" }, { "INTRASHDATE", "C.INTRASHDATE" }, { "CHARCODE", "RC.CHARCODE" },
 			{ "PDEPT", "RC.PDEPT" }, { "PINDTAXNUM", "RC.PINDTAXNUM" }, { "EXPDATE", "C.EXPDATE" }, { "SIGNERNAME", "C.SIGNERNAME" },
-			{ "CHECKCONTR", "RC.CHECKCONTR" }, { "KVTSTT", "C.KVTSTT" }, { "NEXTSTT", "RC.NEXTSIGNSTT" }, { "IDORG", "RC.IDORG" },
+			{ "CHECKCONTR", "CAST(RC.CHECKCONTR AS SMALLINT)" }, { "KVTSTT", "C.KVTSTT" }, { "NEXTSTT", "RC.NEXTSIGNSTT" }, { "IDORG", "RC.IDORG" },
 			{ "NOTATION", "C.NOTATION" }, { "TTNNUM", "RC.TTN_NUM" }, { "GUID", "RC.GUID" }, { "OWNEREDRPOU", "RC.OWNEREDRPOU" },
-			{ "SIDESIGN", "RC.SIDESIGN" }, { "PROCSPEC", "0" }, { "ISARCHIVE", "0" }, { "ROUTEEND", "COALESCE((SELECT MAX(RI.ROUTEEND) FROM RDINPROC RI WHERE RI.CARDCODE = C.CODE), 0)" }
+			{ "SIDESIGN", "RC.SIDESIGN" }, { "PROCSPEC", "CAST(0 AS SMALLINT)" }, { "ISARCHIVE", "CAST(0 AS SMALLINT)" },
+			{ "ROUTEEND", "CAST(COALESCE((SELECT MAX(RI.ROUTEEND) FROM RDINPROC RI WHERE RI.CARDCODE = C.CODE), 0) AS SMALLINT)" }
 		};
 
 		/// <summary>The columns of the excise documents' registers that the query gives (besides the cards' columns).</summary>
@@ -216,11 +218,11 @@ namespace ZvitInterface.RstCommon
 				foreach (KeyValuePair<string, string> column in ExciseColumns)
 					select.Append(", ").Append(column.Value).Append(" AS ").Append(column.Key);
 			if (rights)
-				select.Append(@", (CASE WHEN EXISTS (SELECT NULL FROM REL_USER_ROLE_ORG RL WHERE RL.IDUSER = :iduser AND NOT EXISTS (
+				select.Append(@", CAST((CASE WHEN EXISTS (SELECT NULL FROM REL_USER_ROLE_ORG RL WHERE RL.IDUSER = :iduser AND NOT EXISTS (
 					SELECT NULL FROM RDACCESS RAR WHERE RAR.IDROLE = RL.IDROLE AND RAR.CHARCODE = RC.CHARCODE
-					AND RAR.ISSYSTMPL > -1 AND RAR.RESTRICTKIND = 2)) THEN 0 ELSE 1 END) AS READONLYTMPL");
+					AND RAR.ISSYSTMPL > -1 AND RAR.RESTRICTKIND = 2)) THEN 0 ELSE 1 END) AS SMALLINT) AS READONLYTMPL");
 			else
-				select.Append(", 0 AS READONLYTMPL");
+				select.Append(", CAST(0 AS SMALLINT) AS READONLYTMPL");
 
 			StringBuilder order = new StringBuilder();
 			if (sorting != null)

@@ -47,7 +47,8 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// Документи товарно-розрахункових систем lists its rows by IDFDocsV2.GetGalsaRixSerialized (GetGalsaRix3), which
-        /// kept its errors to itself: on Firebird the organisation's invoice of today is listed.
+        /// kept its errors to itself, and merges them into its typed rows (the marks small integers): on Firebird the
+        /// organisation's invoice of today is listed.
         /// </summary>
         [Fact]
         public void TheDocumentFlowRegisterListsTheInvoiceOnFirebird()
@@ -65,7 +66,10 @@ namespace Tests.ZvitServerDataFB
                 {
                     var prms = new DFDocSeekRstParams { RstType = GalsaRixTypes.DF, IdOrg = Firm, IdUser = 1, Conditions = new ConditionsCollection(), RetSummaries = false };
                     DataTable rows = global::Serializer2.DataTableCustomFormatter.Deserialize(docs.GetGalsaRixSerialized(prms).dataTableBytes, true);
-                    Assert.Equal("РН-12", Assert.Single(rows.Rows.Cast<DataRow>())["DOCNUM"]);
+                    // the register merges the rows into its typed GALSARIX (UCDFDocsRst.LoadDocThread)
+                    var typed = new global::ZvitData.V2.DFDocsDS();
+                    typed.Tables["GALSARIX"].Merge(rows);
+                    Assert.Equal("РН-12", Assert.Single(typed.GALSARIX).DOCNUM);
                 });
             }
             finally
