@@ -43,5 +43,50 @@ namespace Tests.PayGUI
                 dialog.Close();
             }
         }
+
+        /// <summary>Налаштування → Довідники: a double click on a listed department opens its edit dialog (UpdateRow), as
+        /// Дії → Змінити запис does.</summary>
+        [Fact]
+        public void ADoubleClickedRowOpensItsEditDialog()
+        {
+            System.Transactions.Transaction.Current = null;
+            string message;
+            DataTable book = new RefBook().GetSpr(416, new ArrayList { null, null, 900046102L }, 900046102L, true, false, out message);
+            book.Rows.Add(book.NewRow());
+            var mainWindow = global::ZvitClientInterface.Client.Globals.MainWindow;
+            global::ZvitClientInterface.Client.Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)new Tests.ZvitPlusGUI.GalsaRixByPer5Tests.MainWindow().GetTransparentProxy();
+            var close = new Timer { Interval = 100 };
+            try
+            {
+                using (var books = new HBTotals())
+                using (var window = new Form())
+                {
+                    var source = (BindingSource)typeof(HBTotals).GetField("dtbindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(books);
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(HBTotals).GetField("grdHB", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(books);
+                    source.DataSource = book;
+                    grid.DataSource = source;
+                    window.Controls.Add(grid); // the view's grid alone (its Load lists the books of its own list)
+                    window.Show();
+                    bool opened = false;
+                    close.Tick += (s, e) =>
+                    {
+                        foreach (Form dialog in Application.OpenForms.OfType<HandBookModif>().ToList())
+                        {
+                            opened = true;
+                            dialog.Close();
+                        }
+                    };
+                    close.Start();
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { new DataGridViewCellEventArgs(0, 0) });
+                    Assert.True(opened);
+                }
+            }
+            finally
+            {
+                close.Dispose();
+                global::ZvitClientInterface.Client.Globals.MainWindow = mainWindow;
+            }
+        }
     }
 }

@@ -45,6 +45,7 @@ namespace PayGUI.PayTools.HandBook
             this.dtbindingSource = new BindingSource();
             this.dtbindingSource.ListChanged +=
                 new System.ComponentModel.ListChangedEventHandler(dtbindingSource_ListChanged);
+            this.grdHB.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.dgvDictionary_DoubleClickRow);
 
             this._columnName = string.Empty;
 
