@@ -585,7 +585,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         private bool IsReadOnly(UltraGridColumn column)
         {
-            return column.CellActivation != Activation.AllowEdit || column.CellClickAction == CellClickAction.RowSelect || column.CellClickAction == CellClickAction.CellSelect;
+            // a column's click action left default is its band's (a row or cell selected by a click is not edited)
+            CellClickAction click = column.CellClickAction == CellClickAction.Default ? layout.GetOverride(column.Band).CellClickAction : column.CellClickAction;
+            if (click == CellClickAction.Default) click = layout.Override.CellClickAction;
+            return column.CellActivation != Activation.AllowEdit || click == CellClickAction.RowSelect || click == CellClickAction.CellSelect;
         }
 
         internal UltraGridRow ViewRow(int index)
