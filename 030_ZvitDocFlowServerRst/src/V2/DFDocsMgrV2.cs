@@ -627,9 +627,7 @@ namespace ZvitDocFlowServer.Rst.V2
 
                             var query = cfg.CreateQuery(options, true);
                             cmd.CommandText = query.Text;
-                            // The served Firebird client marks parameters by '@' alone, as GetGalsaRix sends them.
-                            if (ZvData.DB.DbKind == RDBMS.FB)
-                                cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+                            AtParams(cmd);
 
                             foreach (var pair in query.ParamValues)
                             {
@@ -704,8 +702,7 @@ namespace ZvitDocFlowServer.Rst.V2
                         options[summaries] = false;
                         var query2 = cfg.CreateQuery(options, false, rstParams.ColumnsSorting);
                         cmd.CommandText = query2.Text;
-                        if (ZvData.DB.DbKind == RDBMS.FB)
-                            cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+                        AtParams(cmd);
                         cmd.Parameters.Clear();
 
                         foreach (var pair in query2.ParamValues)
@@ -1136,9 +1133,7 @@ namespace ZvitDocFlowServer.Rst.V2
 
                         var query = cfg.CreateQuery(options, true);
                         cmd.CommandText = query.Text;
-                        // The served Firebird client marks parameters by '@' alone, as DFDocsMgr's register reads them.
-                        if (ZvData.DB.DbKind == RDBMS.FB)
-                            cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+                        AtParams(cmd);
 
                         foreach (var pair in query.ParamValues)
                         {
@@ -1205,8 +1200,7 @@ namespace ZvitDocFlowServer.Rst.V2
                     options[summaries] = false;
                     var query2 = cfg.CreateQuery(options, false, rstParams.ColumnsSorting);
                     cmd.CommandText = query2.Text;
-                    if (ZvData.DB.DbKind == RDBMS.FB)
-                        cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+                    AtParams(cmd);
                     cmd.Parameters.Clear();
 
                     foreach (var pair in query2.ParamValues)
@@ -1338,11 +1332,16 @@ namespace ZvitDocFlowServer.Rst.V2
             }
         }
 
-        private void AddCommandParams(DbCommand cmd, Dictionary<string, object> values)
+        /// <summary>The served Firebird client marks parameters by '@' alone: a query's ':NAME' is sent as '@NAME' there.</summary>
+        private static void AtParams(DbCommand cmd)
         {
-            // The served Firebird client marks parameters by '@' alone, as GetGalsaRix sends them.
             if (ZvData.DB.DbKind == RDBMS.FB)
                 cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+        }
+
+        private void AddCommandParams(DbCommand cmd, Dictionary<string, object> values)
+        {
+            AtParams(cmd);
             cmd.Parameters.Clear();
             foreach (var pair in values)
             {
@@ -1805,9 +1804,7 @@ namespace ZvitDocFlowServer.Rst.V2
 
                         var query = cfg.CreateQuery(options, true);
                         cmd.CommandText = query.Text;
-                        // The served Firebird client marks parameters by '@' alone, as GetGalsaRix sends them.
-                        if (ZvData.DB.DbKind == RDBMS.FB)
-                            cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+                        AtParams(cmd);
 
                         foreach (var pair in query.ParamValues)
                         {
@@ -1825,8 +1822,7 @@ namespace ZvitDocFlowServer.Rst.V2
                     options[summaries] = false;
                     var query2 = cfg.CreateQuery(options, false, rstParams.ColumnsSorting);
                     cmd.CommandText = query2.Text;
-                    if (ZvData.DB.DbKind == RDBMS.FB)
-                        cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+                    AtParams(cmd);
                     cmd.Parameters.Clear();
 
                     foreach (var pair in query2.ParamValues)
