@@ -150,12 +150,30 @@ namespace BackupManager
                     using (DbConnection connection = _Data.BuildDownloadConnection())
                     using (DbTransaction transaction = _Data.BuildDownloadTransaction(connection))
                     {
-                        for (int i = 0; i < tables.Count; i++)
+                        for (int i = 0; firms.FullBackup && i < tables.Count; i++)
                         {
                             Progress?.Invoke(tables.Count, i);
                             Lable1?.Invoke(tables[i].Name);
                             int rows = DownloadTable(connection, transaction, tables[i], schemas[tables[i].SName], zw);
                             Lable2?.Invoke(rows.ToString());
+                        }
+                        // A backup of chosen organisations, as the payroll's: for each organisation of the base that
+                        // one of them names, its ORG record, then the records of the tables that belong to it; the
+                        // tables that belong to none (users, roles, forms, ...) are left out.
+                        Dictionary<string, long> orgs = firms.FullBackup ? null : BaseOrgs();
+                        foreach (BakFirm firm in firms)
+                        {
+                            long org;
+                            if (firms.FullBackup || !orgs.TryGetValue(FirmKey(firm.EDRPOU, firm.Dept), out org))
+                                continue;
+                            Dictionary<string, HashSet<long>> written = tables.SelectMany(t => t.RefsTo).Select(r => r.DstTable + "." + r.DstField)
+                                .Distinct(StringComparer.OrdinalIgnoreCase).ToDictionary(k => k, k => new HashSet<long>(), StringComparer.OrdinalIgnoreCase);
+                            foreach (Table table in tables)
+                            {
+                                TableRef owner = table.Name == "ORG" ? new TableRef { SrcField = table.Key, DstTable = "ORG" } : OwnerRef(table, tables);
+                                if (owner != null)
+                                    DownloadTable(connection, transaction, table, schemas[table.SName], zw, owner, org, written);
+                            }
                         }
                         Progress?.Invoke(tables.Count, tables.Count);
                         transaction.Commit();
@@ -166,19 +184,32 @@ namespace BackupManager
 
         /// <summary>
         /// Writes each record of the table as the length of its short name in one byte, the name, the length of
-        /// the record and the record; gives the count of records.
+        /// the record and the record; gives the count of records. With an owner, only the records of the organisation
+        /// org: those whose reference to ORG is org, or, for a table reached through another, those that point at
+        /// the records written of that table (written: the values of the written records that tables refer to).
         /// </summary>
-        private int DownloadTable(DbConnection connection, DbTransaction transaction, Table table, TableSchema schema, ZipWriter zw)
+        private int DownloadTable(DbConnection connection, DbTransaction transaction, Table table, TableSchema schema, ZipWriter zw,
+            TableRef owner = null, long org = 0, Dictionary<string, HashSet<long>> written = null)
         {
             DbCommand cmd = null;
             DbDataReader reader;
-            _Data.BuildDataReader(connection, transaction, table.Name, String.Join(",", schema.Select(c => _Data.Quote(c.ColumnName))), new LoadFilter(), ref cmd, out reader);
+            LoadFilter filter = new LoadFilter();
+            if (owner != null && owner.DstTable == "ORG")
+                filter.Add(new LoadFilterItem(owner.SrcField, org));
+            _Data.BuildDataReader(connection, transaction, table.Name, String.Join(",", schema.Select(c => _Data.Quote(c.ColumnName))), filter, ref cmd, out reader);
             byte[] name = Encoding.UTF8.GetBytes(table.SName);
             int rows = 0;
             using (reader)
             {
                 while (reader.Read())
                 {
+                    if (owner != null && owner.DstTable != "ORG" && (reader[owner.SrcField] == DBNull.Value
+                        || !written[owner.DstTable + "." + owner.DstField].Contains(Convert.ToInt64(reader[owner.SrcField]))))
+                        continue;
+                    HashSet<long> values;
+                    for (int i = 0; written != null && i < schema.Count; i++)
+                        if (!reader.IsDBNull(i) && written.TryGetValue(table.Name + "." + schema[i].ColumnName, out values))
+                            values.Add(Convert.ToInt64(reader.GetValue(i)));
                     byte[] record = EncodeRecord(reader, schema);
                     zw.Write(new[] { (byte)name.Length }, 0, 1);
                     zw.Write(name, 0, name.Length);
@@ -250,8 +281,11 @@ namespace BackupManager
         /// <summary>
         /// Puts the main tables of a backup file back: the tables of its tree are cleared, children first, and its
         /// records inserted, parents first. InvalidDataException when the file is not a backup of the program.
+        /// For chosen organisations (ByFirms, FullClean) only their records come back, as the payroll's backup puts
+        /// them back: the other organisations and the tables that belong to none stay as they are; FullClean first
+        /// clears the records of those of them that the base holds and keeps their codes, ByFirms adds them anew.
         /// </summary>
-        public void Restore(string fileName)
+        public void Restore(string fileName, RestoreMode mode = RestoreMode.FUll, BakFirms chosen = null)
         {
             Header hdr;
             BakFirms firms;
@@ -272,14 +306,29 @@ namespace BackupManager
                         LoadTableSchema(block, dataTables);
 
                     CheckEntry(reader, DATA_ENTRY);
+                    bool byFirms = chosen != null && chosen.Count > 0 && (mode == RestoreMode.ByFirms || mode == RestoreMode.FullClean);
+                    Dictionary<string, long> kept = mode == RestoreMode.FullClean && byFirms ? BaseOrgs() : null;
                     for (int i = tables.Count - 1; i >= 0; i--)
-                        _Data.TruncTableByFirm(tables[i].Name, tables[i].Gen, null, 0);
-                    UploadTables(reader, fs, tree, tables.Count, dataTables);
+                    {
+                        if (!byFirms)
+                            _Data.TruncTableByFirm(tables[i].Name, tables[i].Gen, null, 0);
+                        long org;
+                        foreach (BakFirm firm in chosen ?? new BakFirms())
+                            if (kept != null && kept.TryGetValue(FirmKey(firm.EDRPOU, firm.Dept), out org))
+                                ClearTable(tables[i], tables, org);
+                    }
+                    UploadTables(reader, fs, tree, tables.Count, dataTables, byFirms ? chosen : null, kept);
                 }
             }
         }
 
-        private void UploadTables(ZipReader reader, FileStream fs, PayBackTree tree, int tableCount, Dictionary<string, DataTable> dataTables)
+        /// <summary>
+        /// Inserts the records of the data entry. With chosen organisations an ORG record decides whether the
+        /// records after it, its organisation's, are restored; an organisation that kept (FullClean) names in the base
+        /// keeps its code, which becomes the new key of the ORG record, and no record is inserted for it.
+        /// </summary>
+        private void UploadTables(ZipReader reader, FileStream fs, PayBackTree tree, int tableCount, Dictionary<string, DataTable> dataTables,
+            BakFirms chosen, Dictionary<string, long> kept)
         {
             object readTrans;
             _Data.BuildTransactions(0, out readTrans);
@@ -289,6 +338,7 @@ namespace BackupManager
             int done = 0;
             int rows = 0;
             byte[] nameLen = new byte[1];
+            bool take = true;
             while (reader.Read(nameLen, 0, 1) == 1)
             {
                 byte[] name = new byte[nameLen[0]];
@@ -311,6 +361,16 @@ namespace BackupManager
 
                 Table tab = tree[tblName];
                 LoadValues(record, dtTab);
+                long org = 0;
+                if (chosen != null && tab.Name == "ORG")
+                {
+                    string firm = FirmKey(dtTab.Rows[0]["EDRPOU"], dtTab.Rows[0]["DEPT"]);
+                    take = chosen.Exists(f => FirmKey(f.EDRPOU, f.Dept) == firm);
+                    if (take && kept != null && kept.TryGetValue(firm, out org))
+                        SetTabNewOldKey(tab.Name, Convert.ToInt64(dtTab.Rows[0][tab.Key]), org, dictTabKeys);
+                }
+                if (!take || org != 0)
+                    continue;
                 OverwriteKeys(dtTab, tab.RefsTo, dictTabKeys);
                 bool newKeys = !String.IsNullOrEmpty(tab.Key) && !String.IsNullOrEmpty(tab.Gen);
                 long dtSourceKey = newKeys ? Convert.ToInt64(dtTab.Rows[0][tab.Key]) : 0;
@@ -450,6 +510,62 @@ namespace BackupManager
                 list.Add(root.BackTable);
             foreach (TreeNode node in root.Nodes)
                 R_TreeTableList(list, node);
+        }
+
+        /// <summary>
+        /// The codes of the organisations of the base by their EDRPOU and DEPT (FirmKey).
+        /// </summary>
+        private Dictionary<string, long> BaseOrgs()
+        {
+            Dictionary<string, long> orgs = new Dictionary<string, long>();
+            DbCommand cmd = null;
+            DbDataReader reader;
+            using (DbConnection connection = _Data.BuildDownloadConnection())
+            {
+                _Data.BuildDataReader(connection, null, "ORG", "CODE,EDRPOU,DEPT", new LoadFilter(), ref cmd, out reader);
+                using (reader)
+                    while (reader.Read())
+                        orgs[FirmKey(reader.GetValue(1), reader.GetValue(2))] = Convert.ToInt64(reader.GetValue(0));
+            }
+            return orgs;
+        }
+
+        /// <summary>An organisation as the payroll's backup matches it: by EDRPOU and DEPT, a null DEPT counting as empty.</summary>
+        private static string FirmKey(object edrpou, object dept)
+        {
+            return Convert.ToString(edrpou) + "/" + Convert.ToString(dept);
+        }
+
+        /// <summary>
+        /// The reference by which the records of a table belong to an organisation: its reference to ORG (the last,
+        /// as the payroll's ClearTables takes it), else one to a table whose records belong to one; null for the ORG
+        /// table and the tables that belong to none.
+        /// </summary>
+        private static TableRef OwnerRef(Table table, List<Table> tables)
+        {
+            return table.RefsTo.LastOrDefault(r => r.DstTable == "ORG") ?? table.RefsTo.FirstOrDefault(r => r.DstTable != table.Name
+                && OwnerRef(tables.First(t => t.Name == r.DstTable), tables) != null);
+        }
+
+        /// <summary>
+        /// Deletes the records of a table that belong to the organisation org (FullClean): by its reference to ORG,
+        /// else through the tables it is reached by (OrgSelect); the ORG records and the tables that belong to none stay.
+        /// </summary>
+        private void ClearTable(Table table, List<Table> tables, long org)
+        {
+            TableRef owner = OwnerRef(table, tables);
+            if (owner != null && owner.DstTable == "ORG")
+                _Data.TruncTableByFirm(table.Name, null, owner.SrcField, org);
+            else if (owner != null)
+                _Data.TruncTableByRefTables(table.Name, table.Gen, owner.SrcField, OrgSelect(tables.First(t => t.Name == owner.DstTable), owner.DstField, tables), org);
+        }
+
+        /// <summary>The query of a field of the table's records that belong to the organisation of the parameter p1.</summary>
+        private string OrgSelect(Table table, string field, List<Table> tables)
+        {
+            TableRef owner = OwnerRef(table, tables);
+            return String.Format("SELECT {0}.{1} FROM {0} WHERE {0}.{2} {3}", table.Name, _Data.Quote(field), _Data.Quote(owner.SrcField), owner.DstTable == "ORG"
+                ? "= @p1" : "IN (" + OrgSelect(tables.First(t => t.Name == owner.DstTable), owner.DstField, tables) + ")");
         }
 
         private static void SetTabNewOldKey(string sTableName, long oldKey, long newKey, Dictionary<string, Dictionary<long, long>> dictTabKeys)

@@ -197,7 +197,7 @@ namespace ZvitClientInterface.Backup
                 param.ProgressMax = 1;
                 param.ProgressCur = 0;
             }
-            Server.RestoreBackup(param.FileName);
+            Server.RestoreBackup(param.FileName, param.Mode, param.Firms);
             lock (param)
                 param.ProgressCur = 1;
         }

@@ -17,9 +17,9 @@ namespace ZvitInterface.Backup
 		void CreateBackup(string fileName, string version, BakFirms firms);
 
 		/// <summary>
-		/// Puts the data of the backup file named back into the database; gives the reports restored (FORM,
-		/// PERDATE, PERTYPE of each).
+		/// Puts the data of the backup file named back into the database, the whole base or, in the modes ByFirms
+		/// and FullClean, the organisations chosen; gives the reports restored (FORM, PERDATE, PERTYPE of each).
 		/// </summary>
-		System.Data.DataTable RestoreBackup(string fileName);
+		System.Data.DataTable RestoreBackup(string fileName, RestoreMode mode = RestoreMode.FUll, BakFirms firms = null);
 	}
 }

@@ -52,11 +52,11 @@ namespace ZvitPublishedObjects.Server
 				backup.CreateFile(fileName, version, firms);
 		}
 
-		public System.Data.DataTable RestoreBackup(string fileName)
+		public System.Data.DataTable RestoreBackup(string fileName, RestoreMode mode = RestoreMode.FUll, BakFirms firms = null)
 		{
 			using (BackupManager.Backup backup = new BackupManager.Backup())
 			{
-				backup.Restore(fileName);
+				backup.Restore(fileName, mode, firms);
 				return backup.RestoredCards;
 			}
 		}

@@ -106,7 +106,7 @@ namespace Tests.BackupManager
             return ZvitConfig.GetGblValue(ZvitConfig.GetGblConfig(AppDomain.CurrentDomain.BaseDirectory), "ConnectionString");
         }
 
-        static long Scalar(string sql)
+        internal static long Scalar(string sql)
         {
             using (var connection = new NpgsqlConnection(ConnectionString()))
             {
@@ -116,7 +116,7 @@ namespace Tests.BackupManager
             }
         }
 
-        static void Execute(string sql)
+        internal static void Execute(string sql)
         {
             using (var connection = new NpgsqlConnection(ConnectionString()))
             {

@@ -12,6 +12,7 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Backup;
 using Backup = ZvitClientInterface.Backup.Backup;
+using static Tests.BackupManager.BackupManagerTests;
 
 namespace Tests.EvreTix
 {
@@ -61,6 +62,62 @@ namespace Tests.EvreTix
             Assert.Equal(firms.ConvertAll(f => f.EDRPOU + "/" + f.Dept), read.ConvertAll(f => f.EDRPOU + "/" + f.Dept));
 
             Assert.Throws<ArgumentException>(() => BakFileExt.GetTypeByFileName(Path.Combine(_Dir, "base.zip")));
+        }
+
+        /// <summary>
+        /// Two organisations of the base (EDRPOU edrpou and the next), each with a department ('d' and its EDRPOU) and a
+        /// goods group (its EDRPOU) with one goods ('g' and its EDRPOU); the backup of the first alone (Резервні копії → Додати, the organisations chosen: a .ZBK); gives the file.
+        /// </summary>
+        private string BackUpTheFirstOfTwo(string edrpou, out BakFirms firms)
+        {
+            string other = (long.Parse(edrpou) + 1).ToString();
+            Execute("insert into org (code, edrpou, name) values (nextval('gen_org_id'), '" + edrpou + "', 'A'), (nextval('gen_org_id'), '" + other + "', 'B')");
+            Execute("insert into hbdepart (idorg, num) select code, 'd' || edrpou from org where edrpou in ('" + edrpou + "', '" + other + "')");
+            Execute("insert into hbgoodsgrp (idorg, num) select code, edrpou from org where edrpou in ('" + edrpou + "', '" + other + "')");
+            Execute("insert into hbgoods (grp, num) select code, 'g' || num from hbgoodsgrp where num in ('" + edrpou + "', '" + other + "')");
+            global::ZvitClientInterface.Client.Globals.PrgVersion = "01.00.000 ";
+            firms = new BakFirms { new BakFirm(edrpou, "", "A") };
+            string file = Path.Combine(_Dir, edrpou + BakFileExt.Zbk);
+            Assert.True(new Backup().CreateInThread(firms, ref file, true, false));
+            return file;
+        }
+
+        /// <summary>
+        /// The wizard's restore of the organisation chosen (ByFirms): the organisation, deleted since the backup, is back
+        /// with its department; the other one, changed since, and the users stay as they are (the whole file came back over
+        /// a cleared base).
+        /// </summary>
+        [Fact]
+        public void AnOrganisationRestoredFromItsBackupLeavesTheOthersAsTheyAre()
+        {
+            string file = BackUpTheFirstOfTwo("90000621", out BakFirms firms);
+            Execute("delete from hbdepart where num = 'd90000621'; delete from org where edrpou = '90000621'; update org set name = 'B2' where edrpou = '90000622'");
+            long users = Scalar("select count(*) from iuser");
+
+            new Backup().Restore(new Backup.ThRestoreParams { FileName = file, Mode = RestoreMode.ByFirms, Firms = firms });
+            Assert.Equal(Scalar("select code from org where edrpou = '90000621'"), Scalar("select idorg from hbdepart where num = 'd90000621'"));
+            Assert.Equal(1, Scalar("select count(*) from org where edrpou = '90000622' and name = 'B2'"));
+            Assert.Equal(1, Scalar("select count(*) from hbdepart where num = 'd90000622'"));
+            Assert.Equal(users, Scalar("select count(*) from iuser"));
+        }
+
+        /// <summary>
+        /// Замінити існуючі організації (FullClean): the organisation's department and goods (a book reached through its
+        /// groups), renamed since the backup, are the backup's again under the organisation's own code; the other
+        /// organisation's renamed ones stay.
+        /// </summary>
+        [Fact]
+        public void AnOrganisationReplacedFromItsBackupKeepsItsCode()
+        {
+            string file = BackUpTheFirstOfTwo("90000623", out BakFirms firms);
+            long code = Scalar("select code from org where edrpou = '90000623'");
+            Execute("update hbdepart set num = num || 'x' where num in ('d90000623', 'd90000624'); update hbgoods set num = num || 'x' where num in ('g90000623', 'g90000624')");
+
+            new Backup().Restore(new Backup.ThRestoreParams { FileName = file, Mode = RestoreMode.FullClean, Firms = firms });
+            Assert.Equal(code, Scalar("select idorg from hbdepart where num = 'd90000623'"));
+            Assert.Equal(code, Scalar("select idorg from hbgoodsgrp join hbgoods on grp = hbgoodsgrp.code where hbgoods.num = 'g90000623'"));
+            Assert.Equal(0, Scalar("select count(*) from hbdepart where num = 'd90000623x'") + Scalar("select count(*) from hbgoods where num = 'g90000623x'"));
+            Assert.Equal(2, Scalar("select count(*) from hbdepart where num = 'd90000624x'") + Scalar("select count(*) from hbgoods where num = 'g90000624x'"));
         }
 
         /// <summary>
