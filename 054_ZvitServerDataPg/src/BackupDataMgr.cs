@@ -333,8 +333,9 @@ namespace ZvitServerDataPg
                     // there is no key. A partial, per-firm delete leaves the numbering alone.
                     if (String.IsNullOrEmpty(key) && !String.IsNullOrEmpty(codeGen))
                     {
-                        // Numbering restarts from 0 after a full clear.
-                        cmd.CommandText = "ALTER SEQUENCE " + codeGen + " RESTART WITH 0 START WITH 0 MINVALUE 0";
+                        // Numbering restarts after a full clear: the next value is 1, as after Firebird's generator
+                        // set to 0 (a code 0 stands for no organisation).
+                        cmd.CommandText = "ALTER SEQUENCE " + codeGen + " RESTART WITH 1";
                         cmd.ExecuteNonQuery();
                     }
                 }

@@ -85,6 +85,8 @@ namespace Tests.BackupManager
             Assert.Equal(1, Scalar("select count(*) from org where edrpou = 'bktest'"));
             // The organisation got a new key from its generator, and its department follows it.
             Assert.Equal(Scalar("select code from org where edrpou = 'bktest'"), Scalar("select idorg from hbdepart where num = 'bktest'"));
+            // The generators start again as Firebird's do: the first organisation restored got the code 0 ("no organisation").
+            Assert.Equal(0, Scalar("select count(*) from org where code = 0"));
 
             string wrong = Path.Combine(_Dir, "wrong" + Backup.FileExtension);
             File.WriteAllText(wrong, "not a backup");
