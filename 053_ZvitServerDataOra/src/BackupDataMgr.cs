@@ -340,7 +340,7 @@ namespace ZvitServerDataOra
                     {
                         cmd.CommandText = "DROP SEQUENCE " + codeGen;
                         cmd.ExecuteNonQuery();
-                        cmd.CommandText = "CREATE SEQUENCE " + codeGen + " START WITH 0 MINVALUE 0";
+                        cmd.CommandText = "CREATE SEQUENCE " + codeGen + " START WITH 1";
                         cmd.ExecuteNonQuery();
 
                     }
