@@ -160,11 +160,10 @@ namespace BackupManager
                         // A backup of chosen organisations, as the payroll's: for each organisation of the base that
                         // one of them names, its ORG record, then the records of the tables that belong to it; the
                         // tables that belong to none (users, roles, forms, ...) are left out.
-                        Dictionary<string, long> orgs = firms.FullBackup ? null : BaseOrgs();
                         foreach (BakFirm firm in firms)
                         {
-                            long org;
-                            if (firms.FullBackup || !orgs.TryGetValue(FirmKey(firm.EDRPOU, firm.Dept), out org))
+                            long org = firms.FullBackup ? 0 : DataFactory.GetZInterface<IOrgData>().GetOrgCode(firm.EDRPOU, firm.Dept);
+                            if (org == 0)
                                 continue;
                             Dictionary<string, HashSet<long>> written = tables.SelectMany(t => t.RefsTo).Select(r => r.DstTable + "." + r.DstField)
                                 .Distinct(StringComparer.OrdinalIgnoreCase).ToDictionary(k => k, k => new HashSet<long>(), StringComparer.OrdinalIgnoreCase);
@@ -307,28 +306,27 @@ namespace BackupManager
 
                     CheckEntry(reader, DATA_ENTRY);
                     bool byFirms = chosen != null && chosen.Count > 0 && (mode == RestoreMode.ByFirms || mode == RestoreMode.FullClean);
-                    Dictionary<string, long> kept = mode == RestoreMode.FullClean && byFirms ? BaseOrgs() : null;
+                    bool keep = mode == RestoreMode.FullClean && byFirms;
+                    List<long> kept = keep ? chosen.Select(f => DataFactory.GetZInterface<IOrgData>().GetOrgCode(f.EDRPOU, f.Dept)).Where(c => c != 0).ToList() : new List<long>();
                     for (int i = tables.Count - 1; i >= 0; i--)
                     {
                         if (!byFirms)
                             _Data.TruncTableByFirm(tables[i].Name, tables[i].Gen, null, 0);
-                        long org;
-                        foreach (BakFirm firm in chosen ?? new BakFirms())
-                            if (kept != null && kept.TryGetValue(FirmKey(firm.EDRPOU, firm.Dept), out org))
-                                ClearTable(tables[i], tables, org);
+                        foreach (long org in kept)
+                            ClearTable(tables[i], tables, org);
                     }
-                    UploadTables(reader, fs, tree, tables.Count, dataTables, byFirms ? chosen : null, kept);
+                    UploadTables(reader, fs, tree, tables.Count, dataTables, byFirms ? chosen : null, keep);
                 }
             }
         }
 
         /// <summary>
         /// Inserts the records of the data entry. With chosen organisations an ORG record decides whether the
-        /// records after it, its organisation's, are restored; an organisation that kept (FullClean) names in the base
+        /// records after it, its organisation's, are restored; with keep (FullClean) an organisation that the base holds
         /// keeps its code, which becomes the new key of the ORG record, and no record is inserted for it.
         /// </summary>
         private void UploadTables(ZipReader reader, FileStream fs, PayBackTree tree, int tableCount, Dictionary<string, DataTable> dataTables,
-            BakFirms chosen, Dictionary<string, long> kept)
+            BakFirms chosen, bool keep)
         {
             object readTrans;
             _Data.BuildTransactions(0, out readTrans);
@@ -366,7 +364,9 @@ namespace BackupManager
                 {
                     string firm = FirmKey(dtTab.Rows[0]["EDRPOU"], dtTab.Rows[0]["DEPT"]);
                     take = chosen.Exists(f => FirmKey(f.EDRPOU, f.Dept) == firm);
-                    if (take && kept != null && kept.TryGetValue(firm, out org))
+                    if (take && keep)
+                        org = DataFactory.GetZInterface<IOrgData>().GetOrgCode(Convert.ToString(dtTab.Rows[0]["EDRPOU"]), Convert.ToString(dtTab.Rows[0]["DEPT"]));
+                    if (org != 0)
                         SetTabNewOldKey(tab.Name, Convert.ToInt64(dtTab.Rows[0][tab.Key]), org, dictTabKeys);
                 }
                 if (!take || org != 0)
@@ -510,24 +510,6 @@ namespace BackupManager
                 list.Add(root.BackTable);
             foreach (TreeNode node in root.Nodes)
                 R_TreeTableList(list, node);
-        }
-
-        /// <summary>
-        /// The codes of the organisations of the base by their EDRPOU and DEPT (FirmKey).
-        /// </summary>
-        private Dictionary<string, long> BaseOrgs()
-        {
-            Dictionary<string, long> orgs = new Dictionary<string, long>();
-            DbCommand cmd = null;
-            DbDataReader reader;
-            using (DbConnection connection = _Data.BuildDownloadConnection())
-            {
-                _Data.BuildDataReader(connection, null, "ORG", "CODE,EDRPOU,DEPT", new LoadFilter(), ref cmd, out reader);
-                using (reader)
-                    while (reader.Read())
-                        orgs[FirmKey(reader.GetValue(1), reader.GetValue(2))] = Convert.ToInt64(reader.GetValue(0));
-            }
-            return orgs;
         }
 
         /// <summary>An organisation as the payroll's backup matches it: by EDRPOU and DEPT, a null DEPT counting as empty.</summary>
