@@ -216,6 +216,10 @@ namespace ezvit
             {
                 ShowError(ex);
             }
+            // Application.Exit from a dialog the tool opened (the backup wizard's Готово) closed this window while the
+            // dialog's loop was the current one; under Mono that loop alone took the quit, so the main loop is ended here.
+            if (IsDisposed)
+                Application.ExitThread();
         }
 
         private static void ShowError(Exception ex)

@@ -51,7 +51,11 @@ namespace station
 					if (login.ShowDialog() != DialogResult.OK)
 						return;
 				FormMain.StartSession();
-				Application.Run(new FormMain());
+				// Mono posts a loop's quit to the window of its main form: once the main window is gone (closed inside a
+				// dialog's loop by Application.Exit, see FormMain's tool click), the quit reaches this loop only without it.
+				var context = new ApplicationContext(new FormMain());
+				context.MainForm.Disposed += delegate { context.MainForm = null; };
+				Application.Run(context);
 			}
 			catch (Exception ex)
 			{
