@@ -36,7 +36,7 @@ namespace ZvitPublishedObjects.Server
 			FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
 		}
 
-		public int GetLastMivenoVer() { throw new NotImplementedException(); }
+		public int GetLastMivenoVer() { return MELVILIA.Config.MELVILIAEnvironment.GetObject<PayInterface.Backup.IPayBackupMgr>().GetLastMivenoVer(); }
 
 		/// <summary>The version of the backup restored goes to the server's trace.</summary>
 		public void LogConvert(object p1)
@@ -44,7 +44,7 @@ namespace ZvitPublishedObjects.Server
 			System.Diagnostics.Trace.WriteLine("Backup restored, version " + Convert.ToString(p1));
 		}
 
-		public bool PayOrgExists(object currentFirm) { throw new NotImplementedException(); }
+		public bool PayOrgExists(object currentFirm) { return MELVILIA.Config.MELVILIAEnvironment.GetObject<PayInterface.Backup.IPayBackupMgr>().PayOrgExists(Convert.ToInt64(currentFirm)); }
 
 		public void CreateBackup(string fileName, string version, BakFirms firms)
 		{

@@ -448,9 +448,11 @@ CREATE TABLE DOGTMPLACCESS (
   ACCESS integer
 );
 
--- Server-wide options: NPT, whether a user is told of an authorisation request.
+-- Server-wide options: NPT, whether a user is told of an authorisation request; CODE, the highest version of the
+-- earlier program (MIVENO) that the new-organisation wizard names (IPayBackupMgr.GetLastMivenoVer).
 CREATE TABLE KCPFR (
-  NPT integer
+  NPT integer,
+  CODE integer
 );
 INSERT INTO KCPFR (NPT) VALUES (0);
 

@@ -292,6 +292,11 @@ namespace Tests.MELVILIAAppServer
                 var table = pay.GetTableByQry("SELECT COUNT(*) AS N FROM ORG");
                 Assert.Single(table.Rows);
                 Assert.True(Convert.ToInt64(table.Rows[0]["N"]) >= 0);
+                // the backups' questions on the payroll (the wizard's version of the earlier program, a firm's payroll), which
+                // the server's IBackup hands to the payroll's backup manager as ifaces.config publishes it
+                var backup = Remote<global::ZvitInterface.Backup.IBackup>(port, "Backup");
+                Assert.Equal(0, backup.GetLastMivenoVer());
+                Assert.False(backup.PayOrgExists(-1L));
             });
         }
 
