@@ -550,6 +550,9 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnrcd = new global::System.Data.DataColumn("rcd", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnrcd);
+                // the role's users' login and name, which the roles' view shows (UCManageRoles' band IUser)
+                base.Columns.Add(new global::System.Data.DataColumn("name", typeof(string), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("fio", typeof(string), null, global::System.Data.MappingType.Element));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

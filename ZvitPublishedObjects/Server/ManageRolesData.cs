@@ -198,9 +198,10 @@ namespace ZvitPublishedObjects.Server
 			return new ManageUsersData().GetUsersByRoleIdEx(roleIdInRole);
 		}
 
+		/// <summary>The role's users: code, login and name.</summary>
 		public ManageRolesDS.IUserDataTable GetUsersByRoleIdInRel(long roleId)
 		{
-			return TypedRows.Fill(new ManageRolesDS.IUserDataTable(), "SELECT IDUSER AS RCD FROM RELATIONS_ROLEUSER WHERE IDROLE = @role", "role", roleId);
+			return TypedRows.Fill(new ManageRolesDS.IUserDataTable(), "SELECT r.IDUSER AS RCD, u.NAME, u.FIO FROM RELATIONS_ROLEUSER r LEFT JOIN IUSER u ON u.RCD = r.IDUSER WHERE r.IDROLE = @role", "role", roleId);
 		}
 
 		/// <summary>The users holding the administrator's role.</summary>

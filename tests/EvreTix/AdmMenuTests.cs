@@ -80,6 +80,36 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Адміністрування → Ролі: a role chosen lists its users by their logins (the server gave the role's users their codes
+        /// alone, so each stood as an empty row).
+        /// </summary>
+        [Fact]
+        public void TheRolesItemListsARolesUsersByLogin()
+        {
+            var roles = new global::ZvitPublishedObjects.Server.ManageRolesData();
+            long old = roles.GetRoleCode("Тест користувачів ролі");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест користувачів ролі");
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46u'");
+                ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (9004603, 0, 'buh46u', 'Бухгалтер Іван')");
+                roles.MoveUserToRole(9004603, role);
+                UCManageRoles.Run(main);
+                var view = Assert.Single(main.TabUserControls.OfType<UCManageRoles>());
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridRoles");
+                grid.ActiveRow = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CODE"].Value) == role);
+                view.GetType().GetMethod("GridRolesActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var users = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridUsers");
+                Assert.Equal("buh46u", Assert.Single(users.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()).Cells["name"].Text);
+                roles.DeleteUserFromRole(9004603, role);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46u'");
+            });
+            roles.DeleteRole(role);
+        }
+
+        /// <summary>
         /// Адміністрування → Користувачі → Створити картку користувача with the root Всі chosen (key -1000): the user's card
         /// saves the user with no group (the root's key went to IUSER.IDWG, which no work group holds) under a code of its own
         /// (the card took the largest user's, the administrator's, and its save wrote the new login over the administrator).
