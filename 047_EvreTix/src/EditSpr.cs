@@ -483,14 +483,15 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                     {
                         // A "maxlength" extended property narrows the column's own MaxLength but
                         // can never widen it. For example, 20 against a column limit of 50 gives
-                        // 20, while 80 keeps 50.
+                        // 20, while 80 keeps 50. A column without a limit (-1, PostgreSQL's varchar) takes the
+                        // property's, or leaves the box's own.
                         object tmp = ultraGridRow.Table.Columns[i].ExtendedProperties["maxlength"];
                         int maxlength = (tmp == null) ? 0 : Convert.ToInt32(tmp);
-                        if (maxlength > 0 && maxlength < ultraGridRow.Table.Columns[i].MaxLength)
+                        if (maxlength > 0 && (maxlength < ultraGridRow.Table.Columns[i].MaxLength || ultraGridRow.Table.Columns[i].MaxLength < 0))
                         {
                             txt.MaxLength = maxlength;
                         }
-                        else
+                        else if (ultraGridRow.Table.Columns[i].MaxLength > 0)
                         {
                             txt.MaxLength = ultraGridRow.Table.Columns[i].MaxLength;
                         }

@@ -142,7 +142,9 @@ namespace Tests.EvreTix
                     books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Податкові інспекції");
                     var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.GetType().GetField("dgvDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
                     Action<string> run = name => view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
-                    // Додати запис: the dialog's code typed, Зберегти
+                    // Додати запис: the dialog's code typed, Зберегти; its name box takes typed keys (the
+                    // PostgreSQL column's unlimited -1 made it refuse every key, so no tax office could be named)
+                    int nameLength = 0;
                     using (var timer = new Timer { Interval = 100 })
                     {
                         timer.Tick += (s, e) =>
@@ -150,6 +152,7 @@ namespace Tests.EvreTix
                             var dialog = Application.OpenForms.OfType<global::EvreTix.EditSpr>().FirstOrDefault(f => f.Visible);
                             if (dialog == null) return;
                             timer.Stop();
+                            nameLength = ((TextBox)dialog.Controls.Cast<Control>().Single(c => c.Name == "txtNAME")).MaxLength;
                             dialog.Controls.Cast<Control>().Single(c => c.Name == "utxtNUM" || c.Name == "txtNUM").Text = "7462";
                             ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                         };
@@ -157,6 +160,7 @@ namespace Tests.EvreTix
                         run("tsbAdd_Click");
                     }
                     Application.DoEvents();
+                    Assert.Equal(32767, nameLength);
                     Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBTAXINSP WHERE NUM = '7462'")));
                     // a click on the new record's row, the mouse pressed and let go over its first cell
                     var shown = (DataGridView)typeof(Infragistics.Win.UltraWinGrid.UltraGridBase).GetField("View", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
