@@ -793,6 +793,29 @@ CREATE TABLE HBTAXINSP (
   NAME varchar
 );
 
+-- The books that the new organisation's wizard picks from (ZVITSPR.XML): the pension fund's offices, the payers'
+-- categories (ORG.CATPLATNUM), the kinds of economic activity (ORG.KVED their CODE) and the KOATUU codes with their
+-- KATOTTG ones.
+CREATE TABLE HBPFU (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBPFU03 (
+  NUM smallint PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBKVED (
+  CODE serial PRIMARY KEY,
+  NUM varchar(20),
+  NAME varchar
+);
+CREATE TABLE HBKOATUU (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar,
+  NUM_COD varchar(20),
+  NAME_COD varchar
+);
+
 CREATE TABLE HBUMEASURE (
   NUM varchar(10) PRIMARY KEY,
   NAME varchar,
