@@ -122,6 +122,13 @@ namespace ZvitServerDataFB
             using (var adapter = new FbDataAdapter(cmd))
             {
                 adapter.SelectCommand = cmd;
+                // A column of the table that the DataTable lacks (ORGADR's ORGFND, WWW, ... for a new organisation's
+                // address) is added to it, empty, with its type: FbDataAdapter's Update wants each column the builder writes.
+                var shape = new DataTable();
+                adapter.FillSchema(shape, SchemaType.Source);
+                foreach (DataColumn column in shape.Columns)
+                    if (!table.Columns.Contains(column.ColumnName))
+                        table.Columns.Add(column.ColumnName, column.DataType);
                 using (var cmdBuilder = new FbCommandBuilder(adapter))
                 {
                     adapter.UpdateCommand = cmdBuilder.GetUpdateCommand();

@@ -65,6 +65,34 @@ namespace Tests.ZvitServerDataFB
             Books();
         }
 
+        /// <summary>
+        /// Файл → Нова організація → Готово on Firebird: the wizard's new organisation is saved with its address
+        /// (IOrg.UpdateOrg), as on PostgreSQL (the save of the address threw "'dataType' argument cannot be null").
+        /// </summary>
+        [Fact]
+        public void ANewOrganisationIsSavedWithItsAddressOnFirebird()
+        {
+            Fb("DELETE FROM ORGADR WHERE ORG IN (SELECT CODE FROM ORG WHERE EDRPOU = '31400148')");
+            Fb("DELETE FROM ORG WHERE EDRPOU = '31400148'");
+            Served<IOrg>("Org", org =>
+            {
+                var card = new global::ZvitData.OrgDS();
+                var row = card.ORG.NewORGRow();
+                row.EDRPOU = "31400148";
+                row.NAME = "ТОВ Нова";
+                card.ORG.Rows.Add(row);
+                var adr = card.ORGADR.NewORGADRRow();
+                adr.JUR = 1;
+                adr.ZIP = "01001";
+                card.ORGADR.AddORGADRRow(adr);
+                long code = org.UpdateOrg(card);
+                Assert.True(code > 0);
+                Assert.Equal("01001", Assert.Single(org.GetOrgByCode(code).ORGADR.Select())["ZIP"]);
+            });
+            Fb("DELETE FROM ORGADR WHERE ORG IN (SELECT CODE FROM ORG WHERE EDRPOU = '31400148')");
+            Fb("DELETE FROM ORG WHERE EDRPOU = '31400148'");
+        }
+
         // The account's books' rows of the test.
         private static void Books()
         {
