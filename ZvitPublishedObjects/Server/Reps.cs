@@ -1245,9 +1245,20 @@ namespace ZvitPublishedObjects.Server
 			return FormParts(@checked is bool && (bool)@checked, currentFirm);
 		}
 
+		/// <summary>
+		/// The wizard's mail check page (UCWOMailTest): the parts of the forms in parts and groups (FORMPRT: no other
+		/// package's table exists, so the name given is not read, as for GetFomsCmplSelInfo) in PART, and their forms in
+		/// FORMPRTJOIN, by part, group and code. The flags change nothing.
+		/// </summary>
 		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
 		{
-			throw new NotImplementedException();
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(false, 0, null, null, null, prms);
+			ZvitData.TmplDS full = new ZvitData.TmplDS();
+			DB.FillTableNC(full.PART, "SELECT DISTINCT FP.PART AS CODE" + where + " ORDER BY FP.PART", prms.ToArray());
+			DB.FillTableNC(full.FORMPRTJOIN, "SELECT F.CODE AS FORMCODE, F.NAME AS FORMNAME, F.CHARCODE AS FORMCHARCODE, FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME," +
+				" FP.PART AS PARTCODE, P.NAME AS PARTNAME, F.DATEBEG, F.DATEEND" + where + " ORDER BY FP.PART, FP.GRP, F.CODE", prms.ToArray());
+			return full;
 		}
 
 		public System.Data.DataTable GetRepCodeName(long idRepCode)
@@ -2360,9 +2371,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Puts the file into the signing register (DOCSIGN) as the data to sign under its name, of the card given (of none
+		/// for 0: the wizard's test and registration messages, which no card holds), with the signing's kind, no signature
+		/// made yet; its row back. The last name given is not read (the callers pass the file's name again).
+		/// </summary>
 		public ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int? sign_type = default, string p5 = default)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("INSERT INTO DOCSIGN (CARDCODE, FILENAME, GOVFILENM, SIGNFILE, SIGNNUM, STATE, SIGNTYPE) VALUES (@card, @name, @govname, @data, 0, 0, @type)",
+				"card", cardCode == 0 ? (object)DBNull.Value : (long)cardCode, "name", fileName, "govname", fileName, "data", fileBody, "type", (object)sign_type ?? DBNull.Value);
+			return GetDocumentSigningData(null, ToLong(Read("SELECT MAX(CODE) FROM DOCSIGN WHERE FILENAME = @code", fileName)));
 		}
 
 		/// <summary>

@@ -175,6 +175,45 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>
+        /// Перевірка обміну with Надіслати тестові повідомлення left ticked, as it opens: Далі reads the parts of the forms
+        /// in parts and groups with their forms (IReps.GetFullFormPRT), puts the test message into the signing register
+        /// (IReps.SetDocumentToSigningReestr) and opens the last page; both threw NotImplementedException, the station ended.
+        /// </summary>
+        [Fact]
+        public void TheMailCheckPageSendsItsTestMessageAndGoesOn()
+        {
+            try
+            {
+                using (ServerObjects())
+                using (var wizard = new FormSheetMain())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900315, 'J0900315', 'Звіт')");
+                    ZvData.DB.ExecuteNC("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (900315, 900315, 900315)");
+                    TmplDS full = new ZvitPublishedObjects.Server.Reps().GetFullFormPRT(null, "FORMPRT", false);
+                    Assert.Contains(full.PART, r => r.CODE == 900315);
+                    Assert.Contains(full.FORMPRTJOIN, r => r.PARTCODE == 900315 && r.FORMCHARCODE == "J0900315");
+
+                    var org = new ManageOrgInstance { FormPackageTable = new TmplDS.FORMPACKAGEDataTable() };
+                    OrgDS.ORGRow orgRow = org.OrgDataTable.NewORGRow();
+                    orgRow.EDRPOU = "31300315";
+                    org.OrgDataTable.AddORGRow(orgRow);
+                    org.MailTable.Rows.Add(org.MailTable.NewRow());
+                    ISheetSink page = new UCWOMailTest().CreateSheetSink(org, null);
+                    page.Activate(wizard);
+                    page.NextSheet();
+                    Assert.Contains(wizard.Controls.Cast<Control>(), c => c is UCWOFinal);
+                    Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM DOCSIGN WHERE CARDCODE IS NULL AND SIGNTYPE = 3")));
+                }
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM DOCSIGN WHERE CARDCODE IS NULL");
+                ZvData.DB.ExecuteNC("DELETE FROM FORMPRT WHERE FORM = 900315");
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 900315");
+            }
+        }
+
         /// <summary>A new address (the wizard's legal address, its "..." button) defaults to Ukraine: its code in the fresh install's countries' book.</summary>
         [Fact]
         public void ANewAddressTakesUkraineFromTheCountriesBook()
