@@ -2371,6 +2371,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>A row of the signing register (DOCSIGN): the data to sign under its names, no signature made yet.</summary>
+		private static void InsertDocSign(object card, string name, string govName, byte[] data, object signType)
+		{
+			DB.ExecuteNC("INSERT INTO DOCSIGN (CARDCODE, FILENAME, GOVFILENM, SIGNFILE, SIGNNUM, STATE, SIGNTYPE) VALUES (@card, @name, @govname, @data, 0, 0, @type)",
+				"card", card, "name", name, "govname", govName, "data", data, "type", signType);
+		}
+
 		/// <summary>
 		/// Puts the file into the signing register (DOCSIGN) as the data to sign under its name, of the card given (of none
 		/// for 0: the wizard's test and registration messages, which no card holds), with the signing's kind, no signature
@@ -2378,8 +2385,7 @@ namespace ZvitPublishedObjects.Server
 		/// </summary>
 		public ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int? sign_type = default, string p5 = default)
 		{
-			DB.ExecuteNC("INSERT INTO DOCSIGN (CARDCODE, FILENAME, GOVFILENM, SIGNFILE, SIGNNUM, STATE, SIGNTYPE) VALUES (@card, @name, @govname, @data, 0, 0, @type)",
-				"card", cardCode == 0 ? (object)DBNull.Value : (long)cardCode, "name", fileName, "govname", fileName, "data", fileBody, "type", (object)sign_type ?? DBNull.Value);
+			InsertDocSign(cardCode == 0 ? (object)DBNull.Value : (long)cardCode, fileName, fileName, fileBody, (object)sign_type ?? DBNull.Value);
 			return GetDocumentSigningData(null, ToLong(Read("SELECT MAX(CODE) FROM DOCSIGN WHERE FILENAME = @code", fileName)));
 		}
 
@@ -2396,8 +2402,7 @@ namespace ZvitPublishedObjects.Server
 				DeleteDocSign(null, cardCode, false);
 			foreach (ZvitInterface.ZDocExpItem file in ExportToXmlEx(cardCode))
 			{
-				DB.ExecuteNC("INSERT INTO DOCSIGN (CARDCODE, FILENAME, GOVFILENM, SIGNFILE, SIGNNUM, STATE) VALUES (@card, @name, @govname, @data, 0, 0)",
-					"card", cardCode, "name", rFileName, "govname", file.FileName, "data", file.FileBody);
+				InsertDocSign(cardCode, rFileName, file.FileName, file.FileBody, DBNull.Value);
 				itemsInfo = itemsInfo ?? new System.Collections.Generic.List<ZvitInterface.ExpItemInfo>();
 				itemsInfo.Add(new ZvitInterface.ExpItemInfo { CardCode = (int)cardCode, FileName = file.FileName, Data = file.FileBody });
 			}
