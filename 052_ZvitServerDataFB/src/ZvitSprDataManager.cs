@@ -329,6 +329,15 @@ namespace ZvitServerDataFB
                 }
             }
         }
+
+        /// <summary>The number of a row's key for the caller; a key the user types (HBTAXINSP's NUM) may hold letters, and gives 0 then.</summary>
+        private static long KeyNumber(object key)
+        {
+            long number;
+            long.TryParse(Convert.ToString(key), out number);
+            return number;
+        }
+
         //обновить
         public long UpdateRow(long idOrg, string selectedRowNumber, ZvitSprDesc sprDesc, DataTable dt)
         {
@@ -383,7 +392,7 @@ namespace ZvitServerDataFB
                     }
                 }
             }
-            return Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
+            return KeyNumber(dt.Rows[0][sprDesc.PrimaryKeyField]);
         }
         //вставить
         public long InsertRow(ZvitSprDesc sprDesc, DataTable dt, long IDOrg)
@@ -449,7 +458,7 @@ namespace ZvitServerDataFB
                     try
                     {
                         if (cmd.Parameters.Contains(sprDesc.PrimaryKeyField))
-                            NewPrimaryKey = Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
+                            NewPrimaryKey = KeyNumber(dt.Rows[0][sprDesc.PrimaryKeyField]);
                         else
                         {
                             NewPrimaryKey = Convert.ToInt64(DBConnect.Gen_Id(conn, "GEN_" + tableName + "_ID"));

@@ -345,6 +345,14 @@ namespace ZvitServerDataPg
             }
         }
 
+        /// <summary>The number of a row's key for the caller; a key the user types (HBTAXINSP's NUM) may hold letters, and gives 0 then.</summary>
+        private static long KeyNumber(object key)
+        {
+            long number;
+            long.TryParse(Convert.ToString(key), out number);
+            return number;
+        }
+
         public long UpdateRow(long idOrg, string selectedRowNumber, ZvitSprDesc sprDesc, DataTable dt)
         {
             if (sprDesc.FieldList.Count > 0 && dt != null)
@@ -383,7 +391,7 @@ namespace ZvitServerDataPg
                         try
                         {
                             cmd.ExecuteNonQuery();
-                            return Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
+                            return KeyNumber(dt.Rows[0][sprDesc.PrimaryKeyField]);
                         }
                         catch (NpgsqlException ex)
                         {
@@ -392,7 +400,7 @@ namespace ZvitServerDataPg
                     }
                 }
             }
-            return Convert.ToInt64(dt.Rows[0][sprDesc.PrimaryKeyField]);
+            return KeyNumber(dt.Rows[0][sprDesc.PrimaryKeyField]);
         }
 
         public long InsertRow(ZvitSprDesc sprDesc, DataTable dt, long IDOrg)
@@ -476,7 +484,7 @@ namespace ZvitServerDataPg
                     try
                     {
                         cmd.ExecuteNonQuery();
-                        ret = Convert.ToInt64(cmd.Parameters["CODE"].Value);
+                        ret = KeyNumber(cmd.Parameters["CODE"].Value);
                     }
                     catch (NpgsqlException ex)
                     {

@@ -942,20 +942,20 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>A tax inspection added on Firebird, as the books' list (UCZvitSpr) adds it: the book is keyed by the
-        /// code (NUM) the user types, so the row is stored under that code (no generator of its own).</summary>
+        /// code (NUM) the user types, so the row is stored under that code, letters too (no generator of its own).</summary>
         [Fact]
         public void TaxInspectionIsAddedUnderItsTypedCode()
         {
             var db = Create<IZvData>("ZvDataMgr");
             using (DbConnection con = db.NewConnect())
-                db.Execute(con, "DELETE FROM HBTAXINSP WHERE NUM = '2650'");
+                db.Execute(con, "DELETE FROM HBTAXINSP WHERE NUM = '26a50'");
             var insps = new DataTable("HBTAXINSP");
             insps.Columns.Add("NUM", typeof(string));
             insps.Columns.Add("NAME", typeof(string));
-            insps.Rows.Add("2650", "ДПІ у Печерському районі");
+            insps.Rows.Add("26a50", "ДПІ у Печерському районі");
             var spr = Create<IZvitSprData>("ZvitSprDataManager");
-            Assert.Equal(2650L, spr.InsertRow(new global::ZvitPublishedObjects.Server.RefBook().GetZvitSprConfigById(8), insps, 0));
-            Assert.Equal("ДПІ у Печерському районі", spr.GetRecordDirect("HBTAXINSP", "NUM", "2650").Rows[0]["NAME"]);
+            spr.InsertRow(new global::ZvitPublishedObjects.Server.RefBook().GetZvitSprConfigById(8), insps, 0);
+            Assert.Equal("ДПІ у Печерському районі", spr.GetRecordDirect("HBTAXINSP", "NUM", "26a50").Rows[0]["NAME"]);
         }
 
         /// <summary>A tax inspection changed (its typed code too, as on PostgreSQL) and deleted on Firebird, as the books' list (UCRefBookList) does it: by the book's key NUM (the book has no CODE).</summary>

@@ -172,20 +172,20 @@ namespace Tests.ZvitServerData
             Assert.Single(books.GetHbTag(other).Rows.Cast<DataRow>());
         }
 
-        /// <summary>As the books' list (UCZvitSpr) adds a tax inspection, the book keyed by the code (NUM) the user types: the row is stored under that code.</summary>
+        /// <summary>As the books' list (UCZvitSpr) adds a tax inspection, the book keyed by the code (NUM) the user types: the row is stored under that code, letters too (the dialog's NUM is text).</summary>
         [Fact]
         public void TaxInspectionIsAddedUnderItsTypedCode()
         {
-            ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM = @num", "num", "2650");
+            ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM = @num", "num", "26a50");
             IRefBook books = new RefBook();
             string err;
             DataTable insps = books.GetSpr(8, 0, true, false, out err);
             DataRow row = insps.NewRow();
-            row["NUM"] = "2650";
+            row["NUM"] = "26a50";
             row["NAME"] = "ДПІ у Печерському районі";
             insps.Rows.Add(row);
-            Assert.Equal(2650L, books.InsertRow(8, insps.GetChanges(), 0));
-            Assert.Equal("ДПІ у Печерському районі", books.GetRecord(8, "NUM", "2650")["NAME"]);
+            books.InsertRow(8, insps.GetChanges(), 0);
+            Assert.Equal("ДПІ у Печерському районі", books.GetRecord(8, "NUM", "26a50")["NAME"]);
         }
 
         /// <summary>As the books' list (UCRefBookList) edits and deletes a tax inspection, by the book's key NUM (the book has no CODE).</summary>
