@@ -99,12 +99,17 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it), of its
-		/// addresses (ORGADR, a new one under the organisation when it names none) and of its bank accounts (ORGBNK); the code of its first organisation, 0
+		/// addresses (ORGADR, a new one under the organisation when it names none or the code the new organisation held) and of its bank accounts (ORGBNK); the code of its first organisation, 0
 		/// when the write failed or the set holds none.
 		/// </summary>
 		public long UpdateOrg(object ds)
 		{
 			OrgDS.ORGDataTable org = ((OrgDS)ds).ORG;
+			// the codes the new organisations hold until the data layer draws theirs: the wizard's addresses name them
+			var held = new Dictionary<DataRow, long>();
+			foreach (OrgDS.ORGRow row in org.Rows)
+				if (row.RowState == DataRowState.Added)
+					held[row] = row.CODE;
 			using (DbConnection con = DB.NewConnect())
 				if (!DB.Update(con, org))
 					return 0;
@@ -113,7 +118,7 @@ namespace ZvitPublishedObjects.Server
 				{
 					OrgDS.ORGADRDataTable adr = ((OrgDS)ds).ORGADR;
 					foreach (DataRow a in adr.Rows)
-						if (a.RowState == DataRowState.Added && a["ORG"] == DBNull.Value)
+						if (a.RowState == DataRowState.Added && (a["ORG"] == DBNull.Value || held.ContainsKey(row) && Convert.ToInt64(a["ORG"]) == held[row]))
 							a["ORG"] = row.CODE;
 					if (adr.GetChanges() != null && !DB.Update(adr))
 						return 0;

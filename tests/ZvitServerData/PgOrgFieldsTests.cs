@@ -43,7 +43,10 @@ namespace Tests.ZvitServerData
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
         }
 
-        /// <summary>As the organisation's card (UCOrg) saves a new organisation and then its change, through UpdateOrg.</summary>
+        /// <summary>
+        /// As the organisation's card (UCOrg) saves a new organisation and then its change, through UpdateOrg; the
+        /// wizard's legal address, which names the code the new organisation holds until saved, is saved under it.
+        /// </summary>
         [Fact]
         public void NewOrgIsSavedWithItsCodeAndChanged()
         {
@@ -54,13 +57,19 @@ namespace Tests.ZvitServerData
             row.EDRPOU = "87654321";
             row.NAME = "ТОВ Нова";
             ds.ORG.Rows.Add(row);
+            var adr = ds.ORGADR.NewORGADRRow();
+            adr.ORG = row.CODE;
+            adr.ZIP = "01001";
+            ds.ORGADR.Rows.Add(adr);
             long code = orgs.UpdateOrg(ds);
             Assert.True(code > 0);
 
             ds = orgs.GetOrgByCode(code);
+            Assert.Equal("01001", Assert.Single(ds.ORGADR).ZIP);
             ds.ORG[0].NAME = "ТОВ Нова Змінена";
             Assert.Equal(code, orgs.UpdateOrg(ds));
             Assert.Equal("ТОВ Нова Змінена", orgs.GetOrgFieldsByCode(code, "NAME")[0]);
+            ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", code);
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", code);
         }
 
