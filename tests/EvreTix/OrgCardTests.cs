@@ -123,6 +123,15 @@ namespace Tests.EvreTix
                         var legal = (System.Data.DataRowView)address.Current;
                         legal["STREETNAME"] = "Володимирська";
                         legal.EndEdit();
+                        // a new address's form cancelled (the page's Додати, then Скасувати): the card keeps its one address
+                        using (var timer = new Timer { Interval = 300 })
+                        {
+                            timer.Tick += delegate { foreach (Form f in Application.OpenForms.OfType<FormOrgAdrEdit>().ToList()) f.Close(); };
+                            timer.Start();
+                            typeof(UCOrg).GetMethod("TsbtnAdrClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, System.EventArgs.Empty });
+                            timer.Stop();
+                        }
+                        Assert.Equal(1, address.Count);
                         // a bank account, as the page's add (TsbtnAddRrClick) and the account's editor fill it
                         var accounts = (System.Windows.Forms.BindingSource)typeof(UCOrg).GetField("bnkbindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
                         var account = (System.Data.DataRowView)accounts.AddNew();

@@ -91,8 +91,8 @@ namespace EvreTix.Org
 				form.cbJur.Enabled = !isAnotherLegalAdrs;
 				done = form.Run();
 			}
-			newFullAdr = Convert.ToString(row["FULLORGADR"]);
-			newIndex = Convert.ToString(row["ZIP"]);
+			newFullAdr = Field(row, "FULLORGADR");
+			newIndex = Field(row, "ZIP");
 			return done;
 		}
 
@@ -109,9 +109,15 @@ namespace EvreTix.Org
 				form.cbJur.Enabled = false;
 				done = form.Run();
 			}
-			regionName = Convert.ToString(row["REGIONNAME"]);
-			localityName = Convert.ToString(row["LOCALITYNAME"]);
+			regionName = Field(row, "REGIONNAME");
+			localityName = Field(row, "LOCALITYNAME");
 			return done;
+		}
+
+		/// <summary>A field of the edited row; empty when the cancel dropped the row (a new address).</summary>
+		private static string Field(DataRowView row, string name)
+		{
+			return row.Row.RowState == DataRowState.Detached ? string.Empty : Convert.ToString(row[name]);
 		}
 
 		private bool Run()
