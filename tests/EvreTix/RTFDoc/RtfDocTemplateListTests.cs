@@ -6,8 +6,10 @@ using System.Drawing;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
 using EvreTix.RTFDoc;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Config;
 using Xunit;
@@ -100,7 +102,10 @@ namespace Tests.EvreTix.RTFDoc
             }
         }
 
-        /// <summary>A firm without groups and templates (the common groups set aside for the while) opens its list empty, none of its rows active.</summary>
+        /// <summary>
+        /// A firm without groups and templates (the common groups set aside for the while) opens its list empty, none of its
+        /// rows active; its designer's Форма tab then shows with no template loaded.
+        /// </summary>
         [Fact]
         public void AFirmWithoutTemplatesOpensItsEmptyList()
         {
@@ -125,6 +130,9 @@ namespace Tests.EvreTix.RTFDoc
                     var grid = (UltraGrid)typeof(UCRtfDocTemplate).GetField("gridTemplates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     Assert.Equal(0, grid.Rows.Count);
                     Assert.Null(grid.ActiveRow);
+                    var dsgn = (Control)typeof(UCRtfDocTemplate).GetField("_TmplDsgn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    var stages = (UltraTabStripControl)dsgn.Controls.Find("uTabStripStages", true).Single();
+                    stages.SelectedTab = stages.Tabs.Cast<UltraTab>().Single(t => Equals(t.Tag, "Stage3"));
                 }
             }
             finally

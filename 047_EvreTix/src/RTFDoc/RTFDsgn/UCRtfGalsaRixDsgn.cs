@@ -1460,7 +1460,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
         private void SwitchToMOriented()
         {
             _CurrentView = ViewKind.MOriented;
-            _UCMOriented.ClearData();
+            if (ActualRtfDoc != null)
+                _UCMOriented.ClearData();
 
             TXTextDesktopControlAdapter tcAdapter = null;
             uPanelContainer.ClientArea.SuspendLayout();
