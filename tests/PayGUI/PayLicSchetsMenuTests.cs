@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using ezvit;
@@ -75,6 +76,28 @@ namespace Tests.PayGUI
                 Globals.Ctx = ctx;
                 MELVILIAEnvironment.CurrEnvironment = saved;
             }
+        }
+
+        /// <summary>
+        /// Дії → Змінити запис on the head that Файл → Нова організація entered in the firm's persons (IPersonSpr.UpdatePersons,
+        /// no personnel number): the person's card opens in its tab.
+        /// </summary>
+        [Fact]
+        public void TheHeadEnteredByTheNewOrganisationWizardOpensInHisCard()
+        {
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000477, PayLicSchets.Run, firm =>
+            {
+                var persons = new PersonDS.PHYSPERSONSDataTable();
+                PersonDS.PHYSPERSONSRow head = persons.NewPHYSPERSONSRow();
+                head.IDORG = firm; head.NOTUSED = head.SPD = head.SPFU = head.WORKBOOK = head.WOFEE = 0; head.UKR_GROMAD = 1;
+                head.NAME = "Петренко Петро"; head.NUM = "1234567890"; head.DATEADD = DateTime.Today;
+                persons.AddPHYSPERSONSRow(head);
+                MELVILIAEnvironment.GetObject<IPersonSpr>().UpdatePersons(persons);
+            }, register =>
+            {
+                register.edit_rec_Execute(null);
+                Assert.Single(Globals.MainWindow.TabUserControls.OfType<LicSchet>());
+            });
         }
     }
 }

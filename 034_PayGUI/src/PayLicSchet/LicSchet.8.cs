@@ -474,7 +474,8 @@ namespace PayGUI.PayLicSchet
           shortName += "(Перегляд)";
         else if (isChange == (short) 1)
           shortName += "(Новий)";
-        _Caption = ResourceLS.NameLSShort + " Тн " + row.TN.ToString() + " " + shortName;
+        // A person entered outside the payroll (the new organisation's head) has no personnel number.
+        _Caption = ResourceLS.NameLSShort + " Тн " + (row["TN"] == DBNull.Value ? string.Empty : row.TN.ToString()) + " " + shortName;
       }
       else
         _Caption = ResourceLS.NameLSShort + " (тека)";
