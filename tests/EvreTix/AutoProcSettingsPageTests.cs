@@ -54,5 +54,19 @@ namespace Tests.EvreTix
 			Assert.Equal("/data/samsung/bills", read.BillsDir);
 			Assert.Equal(new List<int> { 1, 15 }, read.ActivationDays);
 		}
+
+		/// <summary>A job's Календар запуску (Автоматична обробка) drops down its calendar of days and hours: it dropped down an empty box.</summary>
+		[Fact]
+		public void TheLaunchCalendarDropsDownItsDaysAndHours()
+		{
+			using (var form = new System.Windows.Forms.Form())
+			{
+				var placement = new UCActivationPlacement();
+				form.Controls.Add(placement);
+				form.Show();
+				placement.ButtonOpenCalendar.PerformClick();
+				Assert.True(placement.Calendar.Visible);
+			}
+		}
 	}
 }

@@ -41,6 +41,8 @@ namespace Infragistics.Win.Misc
             CancelEventArgs args = new CancelEventArgs();
             Opening?.Invoke(this, args);
             if (args.Cancel) return;
+            // the control waits hidden on its form (its designer hides it) until it drops down
+            PopupControl.Visible = true;
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size });
             dropDown.Closed += delegate { Closed?.Invoke(this, EventArgs.Empty); };
