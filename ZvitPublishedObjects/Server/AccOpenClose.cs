@@ -30,7 +30,8 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// A row a month and send state (a month with no notices: one row without a state), with the month's total of
+		/// A row a month and send state (a month with no notices: one row under the state of all, DocSendStt._NOT_DEFINED, the view's
+		/// double-click picks from it), with the month's total of
 		/// all states in MONTOTAL and the state's count of each day the cards were made in D1-D31.
 		/// </summary>
 		public void GetYearTotals(long firm, int year, out AccOpenDS repData, out AccOpenDS retData)
@@ -46,6 +47,7 @@ namespace ZvitPublishedObjects.Server
 				{
 					DataRow empty = repData.YearTotals.NewRow();
 					empty["MONTH"] = month;
+					empty["STT"] = (int)DocSendStt._NOT_DEFINED;
 					empty["MONTOTAL"] = 0;
 					empty["MONNAME"] = MonthNames[month - 1];
 					repData.YearTotals.Rows.Add(empty);

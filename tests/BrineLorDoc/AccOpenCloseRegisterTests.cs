@@ -25,7 +25,8 @@ namespace Tests.BrineLorDoc
 	/// <summary>
 	/// The accounts' opening and closing view, past the licence check, as the main window's menu item runs it, over the server's
 	/// IAccOpenClose and Reps on the PostgreSQL test database: its register lists the firm's account notices of the month, and
-	/// the state chosen in its navigator narrows the register to the notices in that state.
+	/// the state chosen in its navigator narrows the register to the notices in that state; a month without notices, double-clicked
+	/// in the year's totals, opens the register with all the states.
 	/// </summary>
 	public class AccOpenCloseRegisterTests
 	{
@@ -107,6 +108,11 @@ namespace Tests.BrineLorDoc
 						var nav = (UltraListView)Field(view, "lvNav");
 						nav.Items.Cast<UltraListViewItem>().Single(i => i.Key == ((int)DocSendStt.Sent).ToString()).Activate();
 						Assert.Equal(new[] { cards[1] }, grid.Rows.Select(r => Convert.ToInt64(r.Cells["CODE"].Value)).ToArray());
+
+						// a month without notices double-clicked in the year's totals: the register with all the states
+						year.ActiveRow = year.Rows.First(r => Convert.ToInt32(r.Cells["MONTH"].Value) != month.Month);
+						view.GetType().GetMethod("ugYear_DoubleClickCell", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { year, null });
+						Assert.Equal(((int)DocSendStt._NOT_DEFINED).ToString(), nav.ActiveItem.Key);
 					}
 				}
 			}
