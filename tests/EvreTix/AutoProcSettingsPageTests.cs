@@ -55,7 +55,8 @@ namespace Tests.EvreTix
 			Assert.Equal(new List<int> { 1, 15 }, read.ActivationDays);
 		}
 
-		/// <summary>A job's Календар запуску (Автоматична обробка) drops down its calendar of days and hours: it dropped down an empty box.</summary>
+		/// <summary>A job's Календар запуску (Автоматична обробка) drops down its calendar of days and hours: it dropped down an empty box
+		/// (the calendar hidden, then outside the box, where its page placed it).</summary>
 		[Fact]
 		public void TheLaunchCalendarDropsDownItsDaysAndHours()
 		{
@@ -66,6 +67,7 @@ namespace Tests.EvreTix
 				form.Show();
 				placement.ButtonOpenCalendar.PerformClick();
 				Assert.True(placement.Calendar.Visible);
+				Assert.True(placement.Calendar.Parent.ClientRectangle.Contains(placement.Calendar.Bounds));
 			}
 		}
 	}

@@ -44,9 +44,12 @@ namespace Infragistics.Win.Misc
             // the control waits hidden on its form (its designer hides it) until it drops down
             PopupControl.Visible = true;
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
-            dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size });
+            var host = new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size };
+            dropDown.Items.Add(host);
             dropDown.Closed += delegate { Closed?.Invoke(this, EventArgs.Empty); };
             dropDown.Show(location);
+            // the host leaves the control where its form placed it: onto the host's place in the drop-down
+            PopupControl.Location = host.Bounds.Location;
         }
 
         public void Close()
