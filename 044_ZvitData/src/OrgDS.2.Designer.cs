@@ -386,6 +386,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNNSIGNERCHECK);
                 this.columnAUTOEXPORTPDF = new global::System.Data.DataColumn("AUTOEXPORTPDF", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAUTOEXPORTPDF);
+                // a new organisation exports nothing, as the table's default (Параметри організації reads the value of every row)
+                this.columnAUTOEXPORTPDF.DefaultValue = (short)0;
                 this.columnPDFEXPPATH = new global::System.Data.DataColumn("PDFEXPPATH", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPDFEXPPATH);
                 this.columnPDFEXPORTINTERVAL = new global::System.Data.DataColumn("PDFEXPORTINTERVAL", typeof(short), null, global::System.Data.MappingType.Element);

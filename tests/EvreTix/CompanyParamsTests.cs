@@ -70,7 +70,7 @@ namespace Tests.EvreTix
         /// Runs the menu item with the window answered on each tick: message boxes are kept and closed, the parameters
         /// window is handed to <paramref name="act"/> once (on the window's own queue), failures kept with the boxes.
         /// </summary>
-        private static void RunWithWindow(FormMain main, string key, Action<FormCompanyParams> act, List<string> boxes)
+        internal static void RunWithWindow(FormMain main, string key, Action<FormCompanyParams> act, List<string> boxes)
         {
             bool acted = false;
             using (var timer = new System.Windows.Forms.Timer { Interval = 300 })

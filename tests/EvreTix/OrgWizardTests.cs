@@ -82,7 +82,7 @@ namespace Tests.EvreTix
             long userId = Globals.UserID;
             try
             {
-                using (var services = ServerObjects())
+                using (var services = CompanyParamsTests.ServerObjects())
                 {
                     using (var main = new FormMain())
                     using (var timer = new Timer { Interval = 300 })
@@ -157,6 +157,9 @@ namespace Tests.EvreTix
                         Assert.Equal(listed.CODE, Globals.CurrentFirm);
                         Assert.Equal("master@example.com", new ZvitPublishedObjects.Server.ZMail().GetMailSettings(listed.CODE).Single().EMAIL);
                         Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM PHYSPERSONS WHERE IDORG = @org AND NUM = '1234567890'", "org", listed.CODE)));
+                        // Адміністрування → Параметри організації opens on it (the saved row held no AUTOEXPORTPDF: the window's load threw)
+                        CompanyParamsTests.RunWithWindow(main, "mnuCompanyParams", form => { }, boxes);
+                        Assert.True(boxes.Count == 0, string.Join("\n", boxes));
                     }
                 }
             }
