@@ -85,19 +85,34 @@ namespace Tests.PayGUI
         [Fact]
         public void TheHeadEnteredByTheNewOrganisationWizardOpensInHisCard()
         {
-            PayRegistersMenuTests.Opened<PayLicSchets>(920000477, PayLicSchets.Run, firm =>
-            {
-                var persons = new PersonDS.PHYSPERSONSDataTable();
-                PersonDS.PHYSPERSONSRow head = persons.NewPHYSPERSONSRow();
-                head.IDORG = firm; head.NOTUSED = head.SPD = head.SPFU = head.WORKBOOK = head.WOFEE = 0; head.UKR_GROMAD = 1;
-                head.NAME = "Петренко Петро"; head.NUM = "1234567890"; head.DATEADD = DateTime.Today;
-                persons.AddPHYSPERSONSRow(head);
-                MELVILIAEnvironment.GetObject<IPersonSpr>().UpdatePersons(persons);
-            }, register =>
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000477, PayLicSchets.Run, Head, register =>
             {
                 register.edit_rec_Execute(null);
                 Assert.Single(Globals.MainWindow.TabUserControls.OfType<LicSchet>());
             });
+        }
+
+        /// <summary>The person's card closed: the register's tools (Додати запис, Змінити запис, ...), which the card greyed, are offered again.</summary>
+        [Fact]
+        public void TheRegistersToolsComeBackWhenThePersonsCardCloses()
+        {
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000478, PayLicSchets.Run, Head, register =>
+            {
+                register.edit_rec_Execute(null);
+                Globals.MainWindow.CloseControl(Globals.MainWindow.TabUserControls.OfType<LicSchet>().Single());
+                Application.DoEvents();
+                Assert.True(Globals.MainWindow.GetButtonToolByName("add_rec").SharedProps.Enabled && Globals.MainWindow.GetButtonToolByName("edit_rec").SharedProps.Enabled);
+            });
+        }
+
+        private static void Head(long firm)
+        {
+            var persons = new PersonDS.PHYSPERSONSDataTable();
+            PersonDS.PHYSPERSONSRow head = persons.NewPHYSPERSONSRow();
+            head.IDORG = firm; head.NOTUSED = head.SPD = head.SPFU = head.WORKBOOK = head.WOFEE = 0; head.UKR_GROMAD = 1;
+            head.NAME = "Петренко Петро"; head.NUM = "1234567890"; head.DATEADD = DateTime.Today;
+            persons.AddPHYSPERSONSRow(head);
+            MELVILIAEnvironment.GetObject<IPersonSpr>().UpdatePersons(persons);
         }
     }
 }

@@ -29,7 +29,8 @@ using Common.UI;
 
 namespace PayGUI.PayLicSchet
 {
-  public class PayLicSchets : UserControl, ITabUserControl2, ITabUserControl
+  // IMenuProc: the main window hands the tab its UpdateMenu when the tab becomes the current one again (a person's card greys the tools)
+  public class PayLicSchets : UserControl, ITabUserControl2, ITabUserControl, IMenuProc
   {
     enum MODIF { ADD, EDIT, DEL, COPY, SAVE, EXPORT };
     ZvitClientInterface.IMainWindow _MainWindow;
