@@ -105,6 +105,15 @@ namespace Tests.PayGUI
             });
         }
 
+        /// <summary>Дії → Копіювати on the head (no personnel number): the copy is saved with number 1.</summary>
+        [Fact]
+        public void ACopyOfTheHeadTakesTheNextPersonnelNumber()
+        {
+            long org = 0;
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000479, PayLicSchets.Run, firm => Head(org = firm), register => register.copy_Execute(null));
+            Assert.Contains(MELVILIAEnvironment.GetObject<global::PayInterface.IPayLicSchets>().GetLicSchets(org, 0, 0), p => p["TN"] is int tn && tn == 1);
+        }
+
         private static void Head(long firm)
         {
             var persons = new PersonDS.PHYSPERSONSDataTable();

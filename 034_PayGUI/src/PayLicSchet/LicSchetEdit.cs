@@ -2275,6 +2275,8 @@ namespace PayGUI.PayLicSchet
 
                 foreach (DataRow row in dt.Rows)
                 {
+                    // A row without a value (a person with no personnel number) is passed over.
+                    if (row[my_col] == DBNull.Value) continue;
                     num_row = int.Parse(row[my_col].ToString());
 
                     if (num < num_row)
