@@ -608,9 +608,8 @@ namespace EvreTix.Org
                 _GridControllerHistory.LoadView();
             }
 
-            // This reads ORG[0] and assumes the card loaded one organisation row. An empty ORG
-            // table throws here.
-            isJur = (!orgOneDS.ORG[0].IsJURNull() && (orgOneDS.ORG[0].JUR != 0));
+            // With no organisation (none made yet) the card loads no row and its fields stay empty, as RefreshOrg leaves them.
+            isJur = orgOneDS.ORG.Count > 0 && (!orgOneDS.ORG[0].IsJURNull() && (orgOneDS.ORG[0].JUR != 0));
 
             //при изменении признака Юр лицо ФЛП в контроле найдено явное вызывание доп. обработки
             UcomboPersonValueChanged(null, null);

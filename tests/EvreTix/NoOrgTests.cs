@@ -1,0 +1,50 @@
+using System.Linq;
+using System.Windows.Forms;
+using ezvit;
+using Xunit;
+using ZvitClientInterface.Client;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The items of the main window's menu as a new user meets them: no organisation made yet (Globals.CurrentFirm 0), the
+    /// server's objects over the PostgreSQL database.
+    /// </summary>
+    public class NoOrgTests
+    {
+        /// <summary>Підсистеми → Організації: the card opens empty (its load read ORG[0] of no row and ended the station).</summary>
+        [Fact]
+        public void TheOrganisationCardOpensEmpty()
+        {
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (var services = OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
+                    Globals.CurrentFirm = 0;
+                    System.Exception thrown = null;
+                    System.Threading.ThreadExceptionEventHandler load = (s, e) => thrown = thrown ?? e.Exception;
+                    Application.ThreadException += load;
+                    try
+                    {
+                        global::EvreTix.Org.UCOrg.Run(main);
+                        main.Show();
+                        Application.DoEvents();
+                    }
+                    finally { Application.ThreadException -= load; }
+                    Assert.Null(thrown);
+                    var card = Assert.Single(main.TabUserControls.OfType<global::EvreTix.Org.UCOrg>());
+                    Assert.Equal("", ((Control)typeof(global::EvreTix.Org.UCOrg).GetField("utxtEdprou", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(card)).Text);
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+            }
+        }
+    }
+}
