@@ -52,9 +52,10 @@ namespace ZvitClientInterface.Client
         public static string CurrentFirmName { get; set; }
 
         /// <summary>
-        /// The department code of the current organisation.
+        /// The department code of the current organisation (empty for none, and before any organisation is chosen:
+        /// the views test its Length).
         /// </summary>
-        public static string CurrentFirmDept { get; set; }
+        public static string CurrentFirmDept { get; set; } = string.Empty;
 
         /// <summary>
         /// True when the current organisation is a legal entity, false for a natural person.

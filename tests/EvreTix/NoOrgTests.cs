@@ -46,5 +46,42 @@ namespace Tests.EvreTix
                 Globals.CurrentFirm = current;
             }
         }
+
+        /// <summary>
+        /// Підсистеми → Реєстр товарно-транспортних накладних (a V2 register, as the excise, licence and IFRS ones): it opens
+        /// empty (its menu's update read the current organisation's department, null before one is chosen, and failed).
+        /// </summary>
+        [Fact]
+        public void AV2RegisterOpensEmpty()
+        {
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (var services = OrgWizardTests.ServerObjects())
+                {
+                    var server = (global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2)System.Activator.CreateInstance(System.Type.GetType("ZvitDocFlowServer.Rst.V2.DFDocsMgrV2, ZvitDocFlowServer", true));
+                    services.Add<global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2>((method, args) =>
+                    {
+                        try { return typeof(global::ZvitDocFlowInterface.Rst.V2.IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
+                    });
+                    using (var main = new FormMain())
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
+                        Globals.CurrentFirm = 0;
+                        main.Show();
+                        global::ZvitDocFlowGUI.Rst.V2.UCWayBillRst.Run();
+                        var rst = Assert.Single(main.TabUserControls.OfType<global::ZvitDocFlowGUI.Rst.V2.UCWayBillRst>());
+                        Assert.Empty(((Infragistics.Win.UltraWinGrid.UltraGrid)rst.Controls.Find("ugDocs", true).Single()).Rows);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+            }
+        }
     }
 }
