@@ -83,5 +83,33 @@ namespace Tests.EvreTix
                 Globals.CurrentFirm = current;
             }
         }
+
+        /// <summary>
+        /// Підсистеми → Шаблони первинних документів: the templates' list opens (its designer listed the firm's fields with the
+        /// values of ORG's first row, none, and threw; the half-made designer's finaliser then ended the station).
+        /// </summary>
+        [Fact]
+        public void TheTemplatesOfPrimaryDocumentsOpen()
+        {
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (var services = OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
+                    Globals.CurrentFirm = 0;
+                    main.Show();
+                    global::EvreTix.RTFDoc.UCRtfDocTemplate.RunOther(main);
+                    Assert.Single(main.TabUserControls.OfType<global::EvreTix.RTFDoc.UCRtfDocTemplate>());
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+            }
+        }
     }
 }

@@ -923,7 +923,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
             docTable.Columns.Add(new DataColumn("cd", typeof(string)));
             docTable.Columns.Add(new DataColumn("nm", typeof(string)));
             docTable.Columns.Add(new DataColumn("val", typeof(string)));
-            DataRow docRow = _SysFldTable.Rows[0];
+            // no organisation made yet: the firm's fields are listed (by name) with no values
+            DataRow docRow = _SysFldTable.Rows.Count > 0 ? _SysFldTable.Rows[0] : _SysFldTable.NewRow();
 
             foreach (DataColumn dataColumn in _SysFldTable.Columns)
             {
