@@ -202,6 +202,12 @@ namespace ezvit
                         object doc = Descendants(tab).OfType<IDocumentOperation>().FirstOrDefault();
                         if (doc != null) { view = doc; handler = ToolHandler(doc, e.Tool.Key); }
                     }
+                    // a tab made of pages (the certificates' register) hands it to its front page that handles it
+                    if (handler == null && e.Tool.Key != "refresh" && view is Control pages && !(view is IDocumentOperation))
+                    {
+                        Control page = Descendants(pages).FirstOrDefault(c => c.Visible && ToolHandler(c, e.Tool.Key) != null);
+                        if (page != null) { view = page; handler = ToolHandler(page, e.Tool.Key); }
+                    }
                     if (view != null && !((view as IDocumentOperation)?.DefaultMenuProc(e.Tool) ?? false))
                     {
                         // Оновити of a view without its own handler is the main window's refresh of the current view

@@ -76,6 +76,21 @@ namespace Tests.EvreTix
                         UltraGrid grid = (UltraGrid)certs.Controls.Find("ultraGridCert", true).Single();
                         Assert.Equal(new[] { "A1", "A2" }, grid.Rows.Select(r => (string)r.Cells["SERIAL"].Value).OrderBy(s => s).ToArray());
                         Assert.Empty(register.GetCertData.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["EDRPOU"] != "19191919"));
+                        // Дії → Додати сертифікат з диска reaches the register's page of certificates: it asks for the file
+                        string asked = null;
+                        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                        timer.Tick += delegate
+                        {
+                            System.Windows.Forms.Form dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal && f.Visible);
+                            if (dialog == null) return;
+                            asked = dialog.GetType().Name + ": " + dialog.Text;
+                            dialog.Close();
+                        };
+                        timer.Start();
+                        main.Show();
+                        try { main.GetMenuItemByName("add_cert_disk").PerformClick(); }
+                        finally { timer.Dispose(); }
+                        Assert.Equal("DialogForm: Open", asked);
                     }
                 }
             }
