@@ -16,7 +16,7 @@ namespace ZvitPublishedObjects.Server
 	/// machine and when, for an organisation whose jobs run now; and the journal's records (LOGSEVENT through the data
 	/// layers' IJournalEventsData): an event written, an organisation's records read by user, kind and period, a card's
 	/// records deleted; the events written (those the settings do not switch off, LOGSOFF), the days the records are kept
-	/// (LOGDAYS) and whether the database is an embedded Firebird one. The other
+	/// (LOGDAYS), the records the journal's view shows, and whether the database is an embedded Firebird one. The other
 	/// members throw NotImplementedException.
 	/// </summary>
 	public class JournalEvents : MarshalByRefObject, IJournalEvents
@@ -116,9 +116,11 @@ namespace ZvitPublishedObjects.Server
 			return logs;
 		}
 
+		/// <summary>The journal's view (UCAdmJuornalLogs): the records the criteria ask, as GetUserJournalLogsExt gives them; the
+		/// journal holds one table of records (LOGSEVENT), and no file tells a system event apart from a user's.</summary>
 		public object GetMergedJournalLogs(object lcr)
 		{
-			throw new NotImplementedException();
+			return GetUserJournalLogsExt(lcr);
 		}
 
 		/// <summary>The records the criteria (LogLoadCriteria) ask, EVENTNAME the event's name (as GetLogInfo names it).</summary>
