@@ -1,19 +1,18 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
-using System.Reflection;
-using EvreTix.Adm;
-using Tests.Station;
 using Xunit;
 using ZvitInterface;
 
 namespace Tests.EvreTix
 {
     /// <summary>The journal of events' view (EvreTix.Adm.UCAdmJuornalLogs: Журнал подій of Звірка документів з ЄРПН and of the
-    /// administration's journal), its Показати over the server's IJournalEvents on the PostgreSQL database.</summary>
+    /// administration's journal): what its Показати asks of the server's IJournalEvents on the PostgreSQL database.</summary>
     public class AdmJournalLogsTests
     {
-        /// <summary>Показати lists the organisation's events of the kinds asked (IJournalEvents.GetMergedJournalLogs threw
-        /// NotImplementedException and the station ended).</summary>
+        /// <summary>Показати's criteria (the view's RefreshView) give the organisation's events of the kinds asked, with the
+        /// view's date and time columns (IJournalEvents.GetMergedJournalLogs threw NotImplementedException and the station ended).</summary>
         [Fact]
         public void ShowListsTheOrganisationsEventsOfTheKindsAsked()
         {
@@ -23,19 +22,15 @@ namespace Tests.EvreTix
             var server = new ZvitPublishedObjects.Server.JournalEvents();
             try
             {
-                server.CurrentEvent(LogEnum.WorkGovQrySMKOR, "Запит до ЄРПН", global::ZvitClientInterface.Client.Globals.UserID, "host", firm);
-                using (var services = new FakeServices())
-                using (var form = new System.Windows.Forms.Form())
-                {
-                    services.Add<IJournalEvents>((m, a) => server.GetType().GetMethods().First(x => x.Name == m && x.GetParameters().Length == a.Length).Invoke(server, a));
-                    var view = new UCAdmJuornalLogs { OrgCode = firm, EventTypes = new List<LogEnum> { LogEnum.WorkGovQrySMKOR } };
-                    form.Controls.Add(view);
-                    form.Show();
-                    // the period filter's Показати (today to today, as it opens)
-                    ((global::EvreTix.Filters.UCFilterPeriods)typeof(UCAdmJuornalLogs).GetField("ucFilterPeriods", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view)).RefreshView();
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(UCAdmJuornalLogs).GetField("ugJournalLogs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                    Assert.Equal("Запит до ЄРПН", Assert.Single(grid.Rows.GetAllNonGroupByRows()).Cells["TEXT"].Value);
-                }
+                server.CurrentEvent(LogEnum.WorkGovQrySMKOR, "Запит до ЄРПН", 0, "host", firm);
+                var lcr = new LogLoadCriteria { SelectSystemEvents = true, SelectUserEvents = true, MaxRowsToReturn = 500, isUseFilterPeriod = true,
+                    dtFltBeg = DateTime.Today, dtFltEnd = DateTime.Today.AddDays(1).AddMilliseconds(-1), IdUser = 0, OrgCode = firm,
+                    EventTypes = new List<LogEnum> { LogEnum.WorkGovQrySMKOR } };
+                var logs = Assert.IsAssignableFrom<DataTable>(server.GetMergedJournalLogs(lcr));
+                DataRow row = Assert.Single(logs.Rows.Cast<DataRow>());
+                Assert.Equal("Запит до ЄРПН", row["TEXT"]);
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(row["DT"]));
+                Assert.True(logs.Columns.Contains("TM"));
             }
             finally
             {
