@@ -76,7 +76,7 @@ namespace Tests.EvreTix
                         UltraGrid grid = (UltraGrid)certs.Controls.Find("ultraGridCert", true).Single();
                         Assert.Equal(new[] { "A1", "A2" }, grid.Rows.Select(r => (string)r.Cells["SERIAL"].Value).OrderBy(s => s).ToArray());
                         Assert.Empty(register.GetCertData.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["EDRPOU"] != "19191919"));
-                        // Дії → Додати сертифікат з диска reaches the register's page of certificates: it asks for the file
+                        // Дії → Зберегти reaches the register's page of certificates: it asks where to save the chosen certificate
                         string asked = null;
                         var timer = new System.Windows.Forms.Timer { Interval = 200 };
                         timer.Tick += delegate
@@ -88,9 +88,10 @@ namespace Tests.EvreTix
                         };
                         timer.Start();
                         main.Show();
-                        try { main.GetMenuItemByName("add_cert_disk").PerformClick(); }
+                        grid.Selected.Rows.Add(grid.Rows[0]);
+                        try { main.GetMenuItemByName("save").PerformClick(); }
                         finally { timer.Dispose(); }
-                        Assert.Equal("DialogForm: Open", asked);
+                        Assert.Equal("DialogForm: Browse For Folder", asked);
                     }
                 }
             }
