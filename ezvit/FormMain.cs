@@ -49,6 +49,7 @@ namespace ezvit
         private LicInfo _LicInfo;
         private int _RefreshLocks;
         private bool _RefreshPosted;
+        private readonly HashSet<Control> _Offered = new HashSet<Control>(); // the views whose tools were offered once
         private bool _WaitLocked;
         private int _Percent = 100;
 
@@ -389,6 +390,9 @@ namespace ezvit
             foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools)
                 tool.SharedProps.Visible = view != null && (tool.Key == "refresh" || ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null);
             (view as IMenuProc)?.UpdateMenu();
+            // a subsystem's view (ITabUserControl2, an interface of EvreTix) sets its tools again when its tab comes back
+            if (view != null && !(view is IMenuProc) && !_Offered.Add(view))
+                view.GetType().GetInterface("ITabUserControl2")?.GetMethod("UpdateMenu").Invoke(view, null);
         }
 
         #endregion

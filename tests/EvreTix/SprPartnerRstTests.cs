@@ -102,8 +102,8 @@ namespace Tests.EvreTix
                         Globals.CurrentFirm = Firm;
                         Assert.False(main.RunCommand("mnuPartners")); // the licence refuses the module BN
                         // What mnuPartners' handler runs once CanRunModule allows BN.
+                        main.Show(); // the dialogs' owner, shown before its tabs open, as the station's
                         UCPartnerRst.Run(main);
-                        main.Show(); // the dialogs' owner
                         Globals.MainWindow = (IMainWindow)new SayingOk(main).GetTransparentProxy();
                         var view = Assert.Single(main.TabUserControls.OfType<UCPartnerRst>());
                         job(view, (UltraGrid)view.Controls.Find("ugPartner", true).Single());
@@ -172,6 +172,22 @@ namespace Tests.EvreTix
                 UltraGrid groups = (UltraGrid)view.Controls.Find("ugGroup", true).Single();
                 Assert.Equal(new[] { "Покупці", "Постачальники" }, groups.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
                 Assert.Equal(new[] { "ТОВ Перший" }, Names(partners));
+            });
+        }
+
+        /// <summary>
+        /// The list's tab comes back after another view's, which worded Додати запис its own way: the list words its tools again
+        /// (Додавання партнера, from its texts, whose resources were missing).
+        /// </summary>
+        [Fact]
+        public void TheListsToolCaptionsComeBackWithItsTab()
+        {
+            Open((view, partners) =>
+            {
+                Globals.MainWindow.LinkControl(new UserControl());
+                Globals.MainWindow.SetMenuItemCaption("add_rec", "Додати запис");
+                Globals.MainWindow.ActivateControl(view);
+                Assert.Equal("Додавання партнера", Globals.MainWindow.GetButtonToolByName("add_rec").SharedProps.Caption);
             });
         }
 

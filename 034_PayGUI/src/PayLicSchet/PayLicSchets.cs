@@ -29,8 +29,7 @@ using Common.UI;
 
 namespace PayGUI.PayLicSchet
 {
-  // IMenuProc: the main window hands the tab its UpdateMenu when the tab becomes the current one again (a person's card greys the tools)
-  public class PayLicSchets : UserControl, ITabUserControl2, ITabUserControl, IMenuProc
+  public class PayLicSchets : UserControl, ITabUserControl2, ITabUserControl
   {
     enum MODIF { ADD, EDIT, DEL, COPY, SAVE, EXPORT };
     ZvitClientInterface.IMainWindow _MainWindow;
