@@ -144,9 +144,16 @@ namespace ezvit
                         ((ControlContainerTool)tool).Control = (Control)(member is FieldInfo field ? field.GetValue(null) : ((MethodInfo)member).Invoke(null, null));
                     }
                     _Toolbars.Tools.Add(tool);
+                    // a drop-down's own tools (the certificates' adds from a disk and from a secret key under add_cert)
+                    foreach (XmlElement sub in item.SelectNodes("TOOL"))
+                    {
+                        _Toolbars.Tools.Add(CreateTool(sub.GetAttribute("TYPE"), sub.GetAttribute("KEY")));
+                        _Toolbars.Tools[sub.GetAttribute("KEY")].SharedProps.Caption = sub.GetAttribute("CAPTION");
+                        ((PopupMenuTool)tool).Tools.AddTool(sub.GetAttribute("KEY"));
+                    }
                     if (item.Name == "ITEM")
                         _Commands[tool.Key] = item;
-                    if (tool is ButtonTool || tool is StateButtonTool)
+                    if (tool is ButtonTool || tool is StateButtonTool || tool is PopupMenuTool && item.SelectNodes("TOOL").Count > 0)
                         popup.Tools.AddTool(tool.Key);
                     if (item.GetAttribute("TOOLBAR") == "1")
                         toolBar.Tools.AddTool(tool.Key);

@@ -69,29 +69,36 @@ namespace Tests.EvreTix
                         Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
                         Globals.CurrentFirm = Firm;
                         Globals.CurrentFirmEDRPOU = "19191919";
-                        // What mnuCertReest's handler runs once CanRunModule allows CertManagement.
+                        // What mnuCertReest's handler runs once CanRunModule allows CertManagement, in the shown window (whose
+                        // current tab is then refreshed, with its Дії)
+                        main.Show();
                         UCCertReest.Run(main);
+                        System.Windows.Forms.Application.DoEvents();
                         var register = (UCCertReest)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCCertReest>());
                         var certs = (UCAsignCert)typeof(UCCertReest).GetField("_UCAsignCert", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                         UltraGrid grid = (UltraGrid)certs.Controls.Find("ultraGridCert", true).Single();
                         Assert.Equal(new[] { "A1", "A2" }, grid.Rows.Select(r => (string)r.Cells["SERIAL"].Value).OrderBy(s => s).ToArray());
                         Assert.Empty(register.GetCertData.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["EDRPOU"] != "19191919"));
-                        // Дії → Зберегти reaches the register's page of certificates: it asks where to save the chosen certificate
-                        string asked = null;
+                        // Дії → Зберегти reaches the register's page of certificates: it asks where to save the chosen certificate;
+                        // Дії → Додати сертифікат drops down the page's adds from a disk and from a secret key: the first asks for the file
+                        var asked = new System.Collections.Generic.List<string>();
                         var timer = new System.Windows.Forms.Timer { Interval = 200 };
                         timer.Tick += delegate
                         {
                             System.Windows.Forms.Form dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal && f.Visible);
                             if (dialog == null) return;
-                            asked = dialog.GetType().Name + ": " + dialog.Text;
+                            asked.Add(dialog.GetType().Name + ": " + dialog.Text);
                             dialog.Close();
                         };
                         timer.Start();
-                        main.Show();
                         grid.Selected.Rows.Add(grid.Rows[0]);
-                        try { main.GetMenuItemByName("save").PerformClick(); }
+                        Infragistics.Win.UltraWinToolbars.ToolBase add = main.GetPopupMenuToolByName("mnuActions").Tools["add_cert"];
+                        Assert.True(add.VisibleResolved);
+                        var adds = ((Infragistics.Win.UltraWinToolbars.PopupMenuTool)add).Tools;
+                        Assert.Equal(new[] { "add_cert_disk", "add_cert_sk" }, adds.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Select(t => t.Key));
+                        try { main.GetMenuItemByName("save").PerformClick(); adds["add_cert_disk"].PerformClick(); }
                         finally { timer.Dispose(); }
-                        Assert.Equal("DialogForm: Browse For Folder", asked);
+                        Assert.Equal(new[] { "DialogForm: Browse For Folder", "DialogForm: Open" }, asked);
                     }
                 }
             }

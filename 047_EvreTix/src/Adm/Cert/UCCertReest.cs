@@ -30,7 +30,7 @@ namespace EvreTix.Adm.Cert
 {
     [ToolboxItem(false)]
     [DesignTimeVisible(false)]
-    public class UCCertReest : UserControl, ITabUserControl2, ISubSysFilter
+    public class UCCertReest : UserControl, ITabUserControl2, ISubSysFilter, IMenuProc
     {
         private ZvitData.CertDS _CertDS;
 
@@ -1295,9 +1295,10 @@ namespace EvreTix.Adm.Cert
         }
         
         
+        /// <summary>The register as the current tab offers the tools of its current page, as the page's choice sets them.</summary>
         public void UpdateMenu()
         {
-            
+            (_PrevItem as ITabUserControl2)?.UpdateMenu();
         }
 
         /// <summary>
