@@ -50,6 +50,7 @@ namespace ezvit
         private int _RefreshLocks;
         private bool _RefreshPosted;
         private readonly HashSet<Control> _Offered = new HashSet<Control>(); // the views whose tools were offered once
+        private readonly Dictionary<string, string> _Captions = new Dictionary<string, string>(); // the tools' captions in the menu file
         private bool _WaitLocked;
         private int _Percent = 100;
 
@@ -134,7 +135,7 @@ namespace ezvit
                 foreach (XmlElement item in menu.ChildNodes.OfType<XmlElement>())
                 {
                     ToolBase tool = CreateTool(item.Name == "TOOL" ? item.GetAttribute("TYPE") : "Button", item.GetAttribute("KEY"));
-                    tool.SharedProps.Caption = item.GetAttribute("CAPTION");
+                    tool.SharedProps.Caption = _Captions[tool.Key] = item.GetAttribute("CAPTION");
                     // a drop-down panel's control: the CLASS of ASSEMBLY, made once (the excise registers' spoiler)
                     if (tool is PopupControlContainerTool && item.HasAttribute("CLASS"))
                         ((PopupControlContainerTool)tool).Control = (Control)Activator.CreateInstance(RetrieveType(item.GetAttribute("ASSEMBLY"), item.GetAttribute("CLASS")));
@@ -386,6 +387,9 @@ namespace ezvit
         private void UpdateCurrentMenu()
         {
             UserControl view = GetCurTab();
+            // the menu file's captions back, which the last view may have worded its own way (SetMenuItemCaption); the view's UpdateMenu words its own again
+            foreach (KeyValuePair<string, string> caption in _Captions)
+                GetMenuItemByName(caption.Key).SharedProps.Caption = caption.Value;
             object doc = view == null || view is IDocumentOperation ? null : Descendants(view).OfType<IDocumentOperation>().FirstOrDefault();
             foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools)
                 tool.SharedProps.Visible = view != null && (tool.Key == "refresh" || ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null);

@@ -191,6 +191,23 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>
+        /// Another tab shown after the list's gets the menu file's words for the tools (Довідники → Співробітники showed the
+        /// list's Додавання партнера for its Додати запис).
+        /// </summary>
+        [Fact]
+        public void AnotherTabShowsTheMenuFilesToolCaptions()
+        {
+            Open((view, partners) =>
+            {
+                var other = new UserControl();
+                Globals.MainWindow.LinkControl(other);
+                Globals.MainWindow.ActivateControl(view); // the list words its tools
+                Globals.MainWindow.ActivateControl(other);
+                Assert.Equal("Додати запис", Globals.MainWindow.GetButtonToolByName("add_rec").SharedProps.Caption);
+            });
+        }
+
         [Fact]
         public void APartnerIsAddedAndEditedInItsCard()
         {
