@@ -159,7 +159,8 @@ namespace ZvitDocFlowServer.Rst
             foreach (RstColumnHeader item in _Columns)
             {
                 NPOI.SS.Util.CellRangeAddress region = new NPOI.SS.Util.CellRangeAddress(0, 0, colStartIndex, colStartIndex + item.NestedColums.Count - 1);
-                _Sheet[nPage].AddMergedRegion(region);
+                if (item.NestedColums.Count > 1) // NPOI merges no region of one cell
+                    _Sheet[nPage].AddMergedRegion(region);
                 var row = _Sheet[nPage].GetRow(0);
                 if (row == null)
                 {

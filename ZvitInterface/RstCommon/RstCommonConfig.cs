@@ -305,6 +305,8 @@ namespace ZvitInterface.RstCommon
 			}
 			string from = documents ? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT LEFT JOIN FORM F ON F.CODE = C.FORM"
 				: " FROM CARD C LEFT JOIN FORM F ON F.CODE = C.FORM";
+			// the conditions of the cards' section (RTF) name the card's document data (RC), which a card of these forms may lack
+			from += " LEFT JOIN RDCARD RC ON RC.CARDCODE = C.CODE";
 			if (states)
 			{
 				query.Text = "SELECT COALESCE(C.SENDSTT, 0) AS SENDSTT, S.NAME AS SENDSTTNAME, C.STATUS, COALESCE(C.INTRASH, 0) AS INTRASH, CAST(COUNT(*) AS INTEGER) AS REC_COUNT"

@@ -154,6 +154,28 @@ namespace Tests.ZvitDocFlowServer
             Assert.Equal(3, props.SendPerson);
         }
 
+        /// <summary>
+        /// Реєстр документів РРО/ПРРО → Експорт в Excel: the register's columns as UCRstBase hands them over, a group of one
+        /// column (the register shows the one column code), make the server's workbook.
+        /// </summary>
+        [Fact]
+        public void TheExportTakesAGroupOfOneColumn()
+        {
+            System.Transactions.Transaction.Current = null;
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IProgress), typeof(ZvitPublishedObjects.Server.Progress).AssemblyQualifiedName, null, null, false);
+            var seek = new DFDocSeekRstParams { RstType = GalsaRixTypes.ZRIPAZV, IdOrg = Org, IdUser = 0, Conditions = new ConditionsCollection() };
+            var code = new RstColumnHeader { Caption = "code", FieldName = "code", ValueType = typeof(long) };
+            var headers = new List<RstColumnHeader> { new RstColumnHeader { Caption = "", NestedColums = new List<RstColumnHeader> { code } } };
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRTFs>("get_StatusNames", args => new Dictionary<int, RDStatusDescr>()))
+            {
+                Guid id = MELVILIAEnvironment.GetObject<IDFDocsV2>().GetRstExportedXLS(seek, headers, new Dictionary<long, SDocItem>(), 0, "rst.xls");
+                var progress = new ZvitPublishedObjects.Server.Progress();
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(new System.IO.MemoryStream(progress.ReadTempFileStream(id))).GetSheetAt(0);
+                progress.DeleteTempFile(id);
+                Assert.Equal("code", sheet.GetRow(1).GetCell(0).StringCellValue);
+            }
+        }
+
         private static void Run(DbConnection con, string sql, params object[] values)
         {
             using (DbCommand cmd = con.CreateCommand())
