@@ -180,6 +180,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
         protected override void OnValidating(CancelEventArgs e)
         {
+            // A hidden editor is in no edit mode to leave (Mono validates every control of a form it closes, hidden ones too).
+            if (!Visible)
+            {
+                base.OnValidating(e);
+                return;
+            }
             BeforeExitEditModeEventArgs args = new BeforeExitEditModeEventArgs(false, true);
             BeforeExitEditMode?.Invoke(this, args);
             e.Cancel = args.Cancel;
