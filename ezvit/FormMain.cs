@@ -404,6 +404,8 @@ namespace ezvit
             // a subsystem's view (ITabUserControl2, an interface of EvreTix) sets its tools again when its tab comes back
             if (view != null && !(view is IMenuProc) && !_Offered.Add(view))
                 view.GetType().GetInterface("ITabUserControl2")?.GetMethod("UpdateMenu").Invoke(view, null);
+            // a view that words the tools its own way (EvreTix's ICustomToolCaption: Підрозділи's Змінити підрозділ) does so on each offer
+            view?.GetType().GetInterface("ICustomToolCaption")?.GetMethod("ChangeToolsCaption").Invoke(view, null);
         }
 
         #endregion

@@ -169,6 +169,39 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>
+        /// The book words the main window's tools its own way (ICustomToolCaption) when its tab is offered, first and after
+        /// another tab's (it showed the menu file's Змінити запис: the main window never asked it).
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsToolsAreWordedAsTheBooks()
+        {
+            long firm = Globals.CurrentFirm;
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.CurrentFirm = Firm;
+            try
+            {
+                using (CompanyParamsTests.ServerObjects())
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    UCDepartments.Run(main);
+                    UserControl view = main.TabUserControls.Single();
+                    Application.DoEvents();
+                    Assert.Equal("Змінити підрозділ", main.GetButtonToolByName("edit_rec").SharedProps.Caption);
+                    main.LinkControl(new UserControl());
+                    main.ActivateControl(view);
+                    Application.DoEvents();
+                    Assert.Equal("Видалити підрозділ", main.GetButtonToolByName("del_rec").SharedProps.Caption);
+                }
+            }
+            finally
+            {
+                Globals.CurrentFirm = firm;
+                Globals.MainWindow = mainWindow;
+            }
+        }
+
         private DepartmentDS.HBDEPARTRow Stored(string num)
         {
             return _Server.GetDepartmentsByIDOrgAndDepCode(Firm, null).FirstOrDefault(r => r.NUM == num);
