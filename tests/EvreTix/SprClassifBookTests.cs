@@ -8,6 +8,7 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using EvreTix.Spr.Classif;
+using ezvit;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Tests.ZvitCorpGUI;
@@ -112,6 +113,45 @@ namespace Tests.EvreTix
             finally
             {
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
+        /// <summary>
+        /// Довідники → Класифікатори on a fresh database, which holds no classifications: the book's tab comes back after
+        /// another's, and its tools, set again, offer nothing to add to, edit or delete (the menu's update read the chosen
+        /// classifier, of which there is none, and the station ended).
+        /// </summary>
+        [Fact]
+        public void AnEmptyBooksTabComesBack()
+        {
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM REPCODE WHERE IDCLASSIF IN (900000001, 900000002)");
+            ZvData.DB.ExecuteNC("DELETE FROM CLASSIF WHERE CODE IN (900000001, 900000002, 900000003)");
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    Globals.MainWindow = main;
+                    main.Show();
+                    UCClassif.Run(main);
+                    UserControl view = main.TabUserControls.Single();
+                    main.LinkControl(new UserControl());
+                    main.GetButtonToolByName("add_rec").SharedProps.Enabled = true; // as the other view left it
+                    main.ActivateControl(view);
+                    Application.DoEvents();
+                    Assert.False(main.GetButtonToolByName("add_rec").SharedProps.Enabled);
+                }
+            }
+            finally
+            {
                 Globals.MainWindow = mainWindow;
                 Globals.Ctx = ctx;
                 SubSystemAccess.ResetCache();

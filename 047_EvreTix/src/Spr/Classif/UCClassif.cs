@@ -175,13 +175,13 @@ namespace EvreTix.Spr.Classif
                     // Code "7" always enables add, whatever its Tag. Any other classifier enables
                     // add only when Tag > 0; for example, a DBNull IDHBTYPE gives Tag 0, so add is
                     // disabled.
-                    if (ulClassif.ActiveItem.Key == "7") /// Для справочника НБУ доступен
+                    if (ulClassif.ActiveItem?.Key == "7") /// Для справочника НБУ доступен
                     {
                         tlb.SharedProps.Enabled = true;
                     }
                     else
                     {
-                        if (Convert.ToInt32( ulClassif.ActiveItem.Tag ) > 0)
+                        if (Convert.ToInt32( ulClassif.ActiveItem?.Tag ) > 0)
                         {
                             tlb.SharedProps.Enabled = true;
                         }
@@ -195,13 +195,13 @@ namespace EvreTix.Spr.Classif
                 tlb = _MainWindow.GetMenuItemByName("del_rec");
                 if (tlb != null)
                 {
-                    if (ulClassif.ActiveItem.Key == "7") /// Для справочника НБУ доступен
+                    if (ulClassif.ActiveItem?.Key == "7") /// Для справочника НБУ доступен
                     {
                         tlb.SharedProps.Enabled = true;
                     }
                     else
                     {
-                        if (Convert.ToInt32(ulClassif.ActiveItem.Tag) > 0)
+                        if (Convert.ToInt32(ulClassif.ActiveItem?.Tag) > 0)
                         {
                             tlb.SharedProps.Enabled = true;
                         }
@@ -215,7 +215,7 @@ namespace EvreTix.Spr.Classif
                 tlb = _MainWindow.GetMenuItemByName("edit_rec");
                 if (tlb != null)
                 {
-                    if (ulClassif.ActiveItem.Key == "7") //// Для справочника НБУ доступен
+                    if (ulClassif.ActiveItem?.Key == "7") //// Для справочника НБУ доступен
                     {
                         tlb.SharedProps.Enabled = true;
                     }
@@ -323,7 +323,7 @@ namespace EvreTix.Spr.Classif
 
 
             // Меню или кнопки правки бюджетны классификаторов в контексте
-            int itag = Convert.ToInt32(ulClassif.ActiveItem.Key);
+            int itag = Convert.ToInt32(ulClassif.ActiveItem?.Key);
 
            
                 // The grid's row count decides del_rec and find. edit_rec follows the row count
