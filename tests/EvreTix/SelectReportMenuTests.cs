@@ -13,7 +13,7 @@ namespace Tests.EvreTix
     /// <summary>
     /// Підсистеми → Звітність (mnuSelectReport) past the licence check, through the server's objects on the PostgreSQL
     /// database: an organisation that has chosen no forms of its own is first shown the blanks' wizard (which reads the
-    /// organisation's forms, IReps.GetFormPrtUsrByOrg), then the templates' register opens as a tab.
+    /// organisation's forms, IReps.GetFormPrtUsrByOrg), then the templates' register opens as a tab, and comes back as one.
     /// </summary>
     public class SelectReportMenuTests
     {
@@ -49,9 +49,14 @@ namespace Tests.EvreTix
                                 wizard.Close();
                             }
                         };
+                        main.Show(); // as the station's, before its tabs open
                         timer.Start();
                         // What mnuSelectReport's handler runs once CanRunModule allows Zvit.
                         UCSelectReport.Run(main);
+                        // its tab comes back after another's: the register sets its tools again (Лише актуальні, a state button)
+                        main.LinkControl(new UserControl());
+                        main.ActivateControl(main.TabUserControls.OfType<UCSelectReport>().Single());
+                        Application.DoEvents();
                         timer.Stop();
 
                         Assert.True(boxes.Count == 0, string.Join("\n", boxes));
