@@ -319,8 +319,8 @@ namespace EvreTix.Nakl
                 if (tbase.SharedProps.Visible)
                 {
                     // CurPortion is dereferenced here without a null check, unlike the checks
-                    // elsewhere. It is also read this way for "show", "print" and the client-mode
-                    // block, so a null portion throws if these tools are visible.
+                    // elsewhere (a register with no period chosen has none). It is also read this
+                    // way in the client-mode block.
                     if (_InteropAvailable && isEnable && (CurPortion.Type != RNNPortionType.Consolidate))
                         tbase.SharedProps.Enabled = true;
                     else tbase.SharedProps.Enabled = false;
@@ -488,7 +488,7 @@ namespace EvreTix.Nakl
             }
 
             tbase = ZvitClientInterface.Client.Globals.MainWindow.GetMenuItemByName("show");
-            if (tbase != null) tbase.SharedProps.Enabled = (this.CurPortion.Type != RNNPortionType.Consolidate &&
+            if (tbase != null) tbase.SharedProps.Enabled = (this.CurPortion?.Type != RNNPortionType.Consolidate &&
                 (FDS.FJ1201501_MAIN.Rows.Count > 0 && FDS.FJ1201501_MAIN[0].CARDCODE > 0));
 
             tbase = ZvitClientInterface.Client.Globals.MainWindow.GetMenuItemByName("print");
@@ -497,7 +497,7 @@ namespace EvreTix.Nakl
                 // Printing is gated on the DeleteRow right rather than an export or print right.
                 // Changing that right changes who can print.
                 if (tbase.SharedProps.Visible) tbase.SharedProps.Visible = HasDelete;
-                if (tbase.SharedProps.Visible) tbase.SharedProps.Enabled = (this.CurPortion.Type != RNNPortionType.Consolidate && !NotExistRows);
+                if (tbase.SharedProps.Visible) tbase.SharedProps.Enabled = (this.CurPortion?.Type != RNNPortionType.Consolidate && !NotExistRows);
 
             }
             tbase = ZvitClientInterface.Client.Globals.MainWindow.GetMenuItemByName("exportAll");
