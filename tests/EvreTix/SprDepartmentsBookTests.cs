@@ -178,12 +178,14 @@ namespace Tests.EvreTix
         {
             long firm = Globals.CurrentFirm;
             IMainWindow mainWindow = Globals.MainWindow;
-            Globals.CurrentFirm = Firm;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm }; // the administrator, whatever an earlier test left
             try
             {
                 using (CompanyParamsTests.ServerObjects())
                 using (var main = new ezvit.FormMain())
                 {
+                    Globals.CurrentFirm = Firm; // the window chose the first organisation of the base
                     main.Show();
                     UCDepartments.Run(main);
                     UserControl view = main.TabUserControls.Single();
@@ -199,6 +201,7 @@ namespace Tests.EvreTix
             {
                 Globals.CurrentFirm = firm;
                 Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
             }
         }
 
