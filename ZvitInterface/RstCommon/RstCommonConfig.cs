@@ -268,6 +268,8 @@ namespace ZvitInterface.RstCommon
 			string from = documents
 				? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT INNER JOIN FORM PF ON PF.CODE = P.FORM LEFT JOIN FORM F ON F.CODE = C.FORM"
 				: " FROM CARD C INNER JOIN FORM F ON F.CODE = C.FORM";
+			// the conditions of the cards' section (RTF) name the card's document data (RC), as on the RRO register
+			from += " LEFT JOIN RDCARD RC ON RC.CARDCODE = C.CODE";
 			if (summaries)
 			{
 				query.Text = "SELECT CAST(COUNT(*) AS INTEGER) AS CNT" + from + where;

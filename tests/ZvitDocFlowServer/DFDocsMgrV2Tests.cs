@@ -158,12 +158,14 @@ namespace Tests.ZvitDocFlowServer
         /// Реєстр документів РРО/ПРРО → Експорт в Excel: the register's columns as UCRstBase hands them over, a group of one
         /// column (the register shows the one column code), make the server's workbook.
         /// </summary>
-        [Fact]
-        public void TheExportTakesAGroupOfOneColumn()
+        [Theory]
+        [InlineData(GalsaRixTypes.ZRIPAZV)]
+        [InlineData(GalsaRixTypes.ifrs)]
+        public void TheExportTakesAGroupOfOneColumn(GalsaRixTypes type)
         {
             System.Transactions.Transaction.Current = null;
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IProgress), typeof(ZvitPublishedObjects.Server.Progress).AssemblyQualifiedName, null, null, false);
-            var seek = new DFDocSeekRstParams { RstType = GalsaRixTypes.ZRIPAZV, IdOrg = Org, IdUser = 0, Conditions = new ConditionsCollection() };
+            var seek = new DFDocSeekRstParams { RstType = type, IdOrg = Org, IdUser = 0, Conditions = new ConditionsCollection() };
             var code = new RstColumnHeader { Caption = "code", FieldName = "code", ValueType = typeof(long) };
             var headers = new List<RstColumnHeader> { new RstColumnHeader { Caption = "", NestedColums = new List<RstColumnHeader> { code } } };
             using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRTFs>("get_StatusNames", args => new Dictionary<int, RDStatusDescr>()))
