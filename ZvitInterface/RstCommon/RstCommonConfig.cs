@@ -135,6 +135,9 @@ namespace ZvitInterface.RstCommon
 		};
 
 		private const string CardFrom = " FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE AND RC.IDORG = C.IDORG";
+		// the IFRS, RRO and bank incomes' registers' join of the card's document data (RC), which a card of their forms may lack:
+		// the conditions of the cards' section (RTF) name it
+		private const string CardDataJoin = " LEFT JOIN RDCARD RC ON RC.CARDCODE = C.CODE";
 
 		/// <summary>
 		/// The fields whose values the server works out from a column the query gives (by that column's name); none of
@@ -268,8 +271,7 @@ namespace ZvitInterface.RstCommon
 			string from = documents
 				? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT INNER JOIN FORM PF ON PF.CODE = P.FORM LEFT JOIN FORM F ON F.CODE = C.FORM"
 				: " FROM CARD C INNER JOIN FORM F ON F.CODE = C.FORM";
-			// the conditions of the cards' section (RTF) name the card's document data (RC), as on the RRO register
-			from += " LEFT JOIN RDCARD RC ON RC.CARDCODE = C.CODE";
+			from += CardDataJoin;
 			if (summaries)
 			{
 				query.Text = "SELECT CAST(COUNT(*) AS INTEGER) AS CNT" + from + where;
@@ -307,8 +309,7 @@ namespace ZvitInterface.RstCommon
 			}
 			string from = documents ? " FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT LEFT JOIN FORM F ON F.CODE = C.FORM"
 				: " FROM CARD C LEFT JOIN FORM F ON F.CODE = C.FORM";
-			// the conditions of the cards' section (RTF) name the card's document data (RC), which a card of these forms may lack
-			from += " LEFT JOIN RDCARD RC ON RC.CARDCODE = C.CODE";
+			from += CardDataJoin;
 			if (states)
 			{
 				query.Text = "SELECT COALESCE(C.SENDSTT, 0) AS SENDSTT, S.NAME AS SENDSTTNAME, C.STATUS, COALESCE(C.INTRASH, 0) AS INTRASH, CAST(COUNT(*) AS INTEGER) AS REC_COUNT"
