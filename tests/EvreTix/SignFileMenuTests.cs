@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Linq;
+using ezvit;
+using EvreTix.Signing;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// Підсистеми → Підписання файлів (mnuSignFile) past the licence check, in the main window over the server's objects:
+    /// its tool Підписувати у форматі P7S is a state button that the user turns on and off, and the choice is kept.
+    /// </summary>
+    public class SignFileMenuTests
+    {
+        [Fact]
+        public void TheP7SFormatIsTurnedOnAndOffAndKept()
+        {
+            IMainWindow mainWindow = Globals.MainWindow;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            UserConfig.SaveConfig("UCSignFile", new Dictionary<string, string>());
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    Globals.MainWindow = main;
+                    Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Globals.CurrentFirm };
+                    main.Show();
+                    UCSignFile.Run(main);
+                    Assert.IsType<UCSignFile>(main.TabUserControls.Single());
+                    main.GetMenuItemByName("use_sign_format_p7s").PerformClick();
+                    Assert.Equal("1", UserConfig.GetConfig("UCSignFile")["use_sign_format_p7s"]);
+                    main.GetMenuItemByName("use_sign_format_p7s").PerformClick();
+                    Assert.Equal("0", UserConfig.GetConfig("UCSignFile")["use_sign_format_p7s"]);
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+            }
+        }
+    }
+}
