@@ -715,13 +715,22 @@ namespace ezvit
                 if (_ViewStrip.Items.Count > 0)
                     ToolStripManager.RevertMerge(_ViewStrip); // Mono's throws when nothing is merged
                 if (cur != null) // Mono merges one strip at a time into a strip: the first that holds items
-                    foreach (ToolStrip strip in Descendants(cur).Except(Descendants(cur).OfType<UserControl>().SelectMany(Descendants)).OfType<ToolStrip>().Where(s => !s.Visible && !(s is MenuStrip) && s.Items.Count > 0).ToList())
+                    foreach (ToolStrip strip in Descendants(cur).Except(Descendants(cur).OfType<UserControl>().SelectMany(Descendants)).OfType<ToolStrip>().Where(s => !s.Visible && !(s is MenuStrip) && s.Items.Count > 0 && !InHiddenPanel(s, cur)).ToList())
                         ToolStripManager.Merge(strip, _ViewStrip);
                 _ViewStrip.Visible = _ViewStrip.Items.Count > 0;
             });
         }
 
         public void MergeMenu(UserControl control) { MergeToolbar(control); }
+
+        /// <summary>A strip in a panel that the view hides (Підписання файлів' operations over an empty list) is hidden with it, not for the main window.</summary>
+        private static bool InHiddenPanel(Control strip, Control view)
+        {
+            for (Control panel = strip.Parent; panel != null && panel != view; panel = panel.Parent)
+                if (!panel.Visible && panel.Parent != null && panel.Parent.Visible)
+                    return true;
+            return false;
+        }
 
         /// <summary>
         /// Disables the menus and the toolbar while the owner works, with the message in the status
