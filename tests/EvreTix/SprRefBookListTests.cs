@@ -106,10 +106,10 @@ namespace Tests.EvreTix
     
 
         // The tax offices' book: a record added through the add dialog (EditSpr), then another row clicked while the grid
-        // has not the focus (none comes back to it when the dialog closes) and deleted: the clicked row goes (the click
+        // has not the focus (none comes back to it when the dialog closes), opened and deleted: the clicked row goes (the click
         // left the grid's active row as it was: none, so nothing went, or a row clicked before, which went instead).
         [Fact]
-        public void TheRowClickedAfterTheAddDialogIsTheOneDeleted()
+        public void TheRowClickedAfterTheAddDialogIsTheOneOpenedAndDeleted()
         {
             var server = new global::ZvitPublishedObjects.Server.RefBook();
             ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM IN ('7461', '7462')");
@@ -171,6 +171,22 @@ namespace Tests.EvreTix
                     foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
                         typeof(DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shown, new object[] { click });
                     Application.DoEvents();
+                    // Змінити запис opens the clicked record (the view reads the binding source's current one)
+                    string edited = null;
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<global::EvreTix.EditSpr>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null) return;
+                            timer.Stop();
+                            edited = dialog.Controls.Cast<Control>().Single(c => c.Name == "utxtNUM" || c.Name == "txtNUM").Text;
+                            dialog.Close();
+                        };
+                        timer.Start();
+                        run("tsbUpdate_Click");
+                    }
+                    Assert.Equal("7462", edited);
                     // Видалити запис
                     run("tsbDelete_Click");
                     Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBTAXINSP WHERE NUM = '7462'")));

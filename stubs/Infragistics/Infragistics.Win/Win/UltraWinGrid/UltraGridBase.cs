@@ -383,6 +383,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected virtual void OnAfterRowActivate(EventArgs e)
         {
+            // the active row of the first band is the binding source's current item (SyncWithCurrencyManager), which views read
+            if (SyncWithCurrencyManager && !syncing && boundSource != null && boundList == boundSource && activeRow != null
+                && activeRow.ParentCollection == rows && activeRow.ListIndex >= 0) boundSource.Position = activeRow.ListIndex;
             AfterRowActivate?.Invoke(this, e);
         }
 
