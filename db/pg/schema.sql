@@ -3409,3 +3409,10 @@ ALTER TABLE FORM ADD COLUMN IF NOT EXISTS JAN smallint, ADD COLUMN IF NOT EXISTS
   ADD COLUMN IF NOT EXISTS QUART3 smallint, ADD COLUMN IF NOT EXISTS MONTH9 smallint, ADD COLUMN IF NOT EXISTS OKT smallint,
   ADD COLUMN IF NOT EXISTS NOV smallint, ADD COLUMN IF NOT EXISTS DECEMB smallint, ADD COLUMN IF NOT EXISTS QUART4 smallint,
   ADD COLUMN IF NOT EXISTS HALF2 smallint, ADD COLUMN IF NOT EXISTS ISYEAR smallint;
+-- The partner's card (UCPartner, its HBPARTNERONE): the columns its general page binds (Код нерезидента, Номер у реєстрі
+-- дорогоцінних металів, Керівник, Відповідальна особа and their posts, Дата еталона, Текстовий ідентифікатор, Код КБ, the
+-- checks Контроль розрахунків and Надсилати посилання), which IPartner.DataSetUpdate writes as the table has them.
+ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF NOT EXISTS DRAGMET varchar,
+  ADD COLUMN IF NOT EXISTS LEADFIO varchar, ADD COLUMN IF NOT EXISTS LEADPOS varchar, ADD COLUMN IF NOT EXISTS RESPPERS varchar,
+  ADD COLUMN IF NOT EXISTS RESPPERSPOS varchar, ADD COLUMN IF NOT EXISTS ETALONDATE timestamp, ADD COLUMN IF NOT EXISTS PARTNERTXTID varchar,
+  ADD COLUMN IF NOT EXISTS KB varchar, ADD COLUMN IF NOT EXISTS CALCCONTROL integer, ADD COLUMN IF NOT EXISTS SENDDOCURL integer;

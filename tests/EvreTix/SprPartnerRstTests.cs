@@ -141,14 +141,15 @@ namespace Tests.EvreTix
             finally { timer.Dispose(); }
         }
 
-        // The card's dialog: the EDRPOU and name typed, then Зберегти.
-        private static Action<UCPartnerDlg> Card(string edrpou, string name)
+        // The card's dialog: the EDRPOU and name (and the head, Керівник) typed, then Зберегти.
+        private static Action<UCPartnerDlg> Card(string edrpou, string name, string lead = null)
         {
             return dlg =>
             {
                 UCPartner card = dlg.Controls.OfType<UCPartner>().Single();
                 card.Controls.Find("NUM_ultraTextEditor", true).Single().Text = edrpou;
                 card.Controls.Find("NAME_ultraTextEditor", true).Single().Text = name;
+                if (lead != null) card.Controls.Find("uteLeadFio", true).Single().Text = lead;
                 dlg.ValidateChildren(); // the focus leaves the editors for the button
                 dlg.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Зберегти").PerformClick();
             };
@@ -218,7 +219,8 @@ namespace Tests.EvreTix
                 Assert.Equal(new[] { "ТОВ Другий", "ТОВ Перший" }, Names(partners).OrderBy(n => n).ToArray());
 
                 partners.ActiveRow = partners.Rows.Single(r => (string)r.Cells["NAME"].Value == "ТОВ Перший");
-                Tool(view, "edit_rec", Card("11111111", "ТОВ Перший плюс"));
+                Tool(view, "edit_rec", Card("11111111", "ТОВ Перший плюс", "Іваненко"));
+                Assert.Equal("Іваненко", ZvData.DB.ExecuteScalarNC("SELECT P.LEADFIO FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '11111111'", "org", Firm));
                 Assert.Equal("ТОВ Перший плюс", ZvData.DB.ExecuteScalarNC("SELECT P.NAME FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '11111111'", "org", Firm));
                 Assert.Contains("ТОВ Перший плюс", Names(partners));
             });
