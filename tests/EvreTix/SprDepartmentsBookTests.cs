@@ -191,6 +191,8 @@ namespace Tests.EvreTix
                     UserControl view = main.TabUserControls.Single();
                     Application.DoEvents();
                     Assert.Equal("Змінити підрозділ", main.GetButtonToolByName("edit_rec").SharedProps.Caption);
+                    // Додати підрозділ drops down the two adds, as the book's own add (it has no handler of its own)
+                    Assert.Equal(new[] { "addDeptCurr", "addDeptDown" }, main.GetPopupMenuToolByName("addDept").Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Select(t => t.Key));
                     main.LinkControl(new UserControl());
                     main.ActivateControl(view);
                     Application.DoEvents();
