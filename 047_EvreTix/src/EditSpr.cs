@@ -552,8 +552,9 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                     DateTimePicker dte = new DateTimePicker();
                     // In add mode the picker's text is cleared. Whether a date gets stored is
                     // decided on Save by the picker's Checked state, not by its text.
-                    if (isAdd == false)
-                        dte.Text = string.IsNullOrEmpty(ultraGridRow[i].ToString()) ? string.Empty : ultraGridRow[i].ToString();
+                    // the row's date as the value (Mono's Text parses only the picker's own format, not the date's text)
+                    if (isAdd == false && ultraGridRow[i] is DateTime)
+                        dte.Value = (DateTime)ultraGridRow[i];
                     else dte.Text = string.Empty;
 
                     dte.Width = R(200);

@@ -105,6 +105,26 @@ namespace Tests.EvreTix
         }
     
 
+        // A book's record with a date (the tank gauges' readings, HBTANKSTATE's DTCLIENT) opens in the books' record dialog
+        // with its date: Mono's DateTimePicker.Text took only the picker's own format ("String was not recognized as a valid DateTime").
+        [Fact]
+        public void ARecordWithADateOpensWithIt()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            int book = server.GetZvitSprConfigByName("HBTANKSTATE").IdDictionary;
+            var table = new DataTable("HBTANKSTATE");
+            table.Columns.Add("TANKUID", typeof(string));
+            table.Columns.Add("DTCLIENT", typeof(DateTime));
+            DataRow row = table.Rows.Add("T-1", new DateTime(2026, 12, 16));
+            using (new ServedObjects().Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0])))
+            using (var form = new global::EvreTix.EditSpr(false, null, true))
+            {
+                typeof(global::EvreTix.EditSpr).GetMethod("LoadForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(DataRow), typeof(int) }, null)
+                    .Invoke(form, new object[] { row, book });
+                Assert.Equal(new DateTime(2026, 12, 16), ((DateTimePicker)form.Controls["dteDTCLIENT"]).Value.Date);
+            }
+        }
+
         // The tax offices' book: a record added through the add dialog (EditSpr), then another row clicked while the grid
         // has not the focus (none comes back to it when the dialog closes), opened and deleted: the clicked row goes (the click
         // left the grid's active row as it was: none, so nothing went, or a row clicked before, which went instead).
