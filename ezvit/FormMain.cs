@@ -50,6 +50,8 @@ namespace ezvit
         private int _RefreshLocks;
         private bool _RefreshPosted;
         private readonly HashSet<Control> _Offered = new HashSet<Control>(); // the views whose tools were offered once
+        private readonly Dictionary<Control, Dictionary<string, bool>> _Enabled = new Dictionary<Control, Dictionary<string, bool>>(); // the views' tools' Enabled as each left them
+        private Control _EnabledView; // the view whose Enabled the tools show
         private readonly Dictionary<string, string> _Captions = new Dictionary<string, string>(); // the tools' captions in the menu file
         private bool _WaitLocked;
         private int _Percent = 100;
@@ -179,6 +181,7 @@ namespace ezvit
 
         private void Toolbars_ToolClick(object sender, ToolClickEventArgs e)
         {
+            KeepToolsEnabled();
             try
             {
                 if (e.Tool.Key == "exit")
@@ -400,12 +403,40 @@ namespace ezvit
             object doc = view == null || view is IDocumentOperation ? null : Descendants(view).OfType<IDocumentOperation>().FirstOrDefault();
             foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools)
                 tool.SharedProps.Visible = view != null && (tool.Key == "refresh" || ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null);
+            if (view != null)
+                TakeToolsEnabled(view, true);
             (view as IMenuProc)?.UpdateMenu();
             // a subsystem's view (ITabUserControl2, an interface of EvreTix) sets its tools again when its tab comes back
             if (view != null && !(view is IMenuProc) && !_Offered.Add(view))
                 view.GetType().GetInterface("ITabUserControl2")?.GetMethod("UpdateMenu").Invoke(view, null);
             // a view that words the tools its own way (EvreTix's ICustomToolCaption: Підрозділи's Змінити підрозділ) does so on each offer
             view?.GetType().GetInterface("ICustomToolCaption")?.GetMethod("ChangeToolsCaption").Invoke(view, null);
+        }
+
+        /// <summary>
+        /// The tools' Enabled are the view's that set them: the views grey the shared tools by their own state (Контрагенти in
+        /// its grids' events, not in its UpdateMenu; the documents' registers in their UpdateMenu, which only ever disables them,
+        /// as UCAccOpenClose enables them before its register's). So a view opened finds them enabled, and a view whose tab comes
+        /// back finds them as it left them (when another tab was chosen, or a tool or a menu item clicked: a view that this opens
+        /// changes them in its constructor already), not as another view left them, before its UpdateMenu.
+        /// </summary>
+        private void TakeToolsEnabled(Control view, bool leaving)
+        {
+            if (view == _EnabledView)
+                return;
+            if (leaving)
+                KeepToolsEnabled();
+            Dictionary<string, bool> own;
+            _Enabled.TryGetValue(view, out own);
+            foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools)
+                tool.SharedProps.Enabled = _MenuDisablers.Count == 0 && (own == null || own[tool.Key]);
+            _EnabledView = view;
+        }
+
+        private void KeepToolsEnabled()
+        {
+            if (_EnabledView != null && _MenuDisablers.Count == 0)
+                _Enabled[_EnabledView] = GetPopupMenuToolByName("mnuActions").Tools.Cast<ToolBase>().ToDictionary(t => t.Key, t => t.SharedProps.Enabled);
         }
 
         #endregion
@@ -651,6 +682,7 @@ namespace ezvit
             // and a view laid out that small squeezes its scrolling panels below their scroll bars (Mono then throws).
             var page = new TabPage(CallView(control, "get_Caption") is string caption && caption.Length > 0 ? caption : control.Text) { Size = _Tabs.DisplayRectangle.Size };
             control.Dock = DockStyle.Fill;
+            TakeToolsEnabled(control, false);
             // The view stands on a tab page control, as the views expect of a tab: UCPartnerRst's load tells a tab from a dialog
             // by it (a dialog's form it widens and centres: the main window shrank and moved).
             var host = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl { Dock = DockStyle.Fill };
@@ -693,6 +725,9 @@ namespace ezvit
                 if (ActiveControl != null && page.Contains(ActiveControl))
                     ActiveControl = _Tabs;
                 _Tabs.TabPages.Remove(page);
+                _Enabled.Remove(control);
+                if (_EnabledView == control)
+                    _EnabledView = null;
                 MergeToolbar(GetCurTab()); // Mono raises no change of the selected tab when the index stays
                 page.Dispose();
                 return true;

@@ -129,6 +129,37 @@ namespace Tests.ZvitPlusGUI
         [Fact]
         public void TheMainWindowLeavesTheViewsHiddenMenuStripOut()
         {
+            InMainWindow((main, view) =>
+            {
+                Assert.Equal(5, Field<MenuStrip>(view, "menuStrip1").Items.Count);
+                Assert.DoesNotContain(main.Controls.OfType<ToolStrip>().Where(s => !(s is MenuStrip)).SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Файл");
+            });
+        }
+
+        /// <summary>The journal's Додати, greyed by another view's (Контрагенти greys the shared add, edit and del while its
+        /// partners' grid has the focus), is enabled again with the journal's tab, whose UpdateMenu only ever disables; the other
+        /// view's tab shows it greyed again, as that view left it.</summary>
+        [Fact]
+        public void TheJournalsToolsAreNotLeftAsAnotherViewGreyedThem()
+        {
+            InMainWindow((main, view) =>
+            {
+                var other = new UserControl();
+                main.LinkControl(other);
+                Application.DoEvents();
+                main.GetButtonToolByName("add").SharedProps.Enabled = false;
+                main.ActivateControl(view);
+                Application.DoEvents();
+                Assert.True(main.GetButtonToolByName("add").SharedProps.Enabled);
+                main.ActivateControl(other);
+                Application.DoEvents();
+                Assert.False(main.GetButtonToolByName("add").SharedProps.Enabled);
+            });
+        }
+
+        // The journal opened by its menu item's method in the main window, on the organisation's reports of the server's Reps.
+        private static void InMainWindow(Action<ezvit.FormMain, UCGalsaRixByPer> job)
+        {
             Ctx ctx = Globals.Ctx;
             long firm = Globals.CurrentFirm;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 900000166 };
@@ -146,9 +177,7 @@ namespace Tests.ZvitPlusGUI
                     main.Show();
                     UCGalsaRixByPer.Run(main);
                     main.RefreshView(true);
-                    var view = (UCGalsaRixByPer)Assert.Single(main.TabUserControls);
-                    Assert.Equal(5, Field<MenuStrip>(view, "menuStrip1").Items.Count);
-                    Assert.DoesNotContain(main.Controls.OfType<ToolStrip>().Where(s => !(s is MenuStrip)).SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Файл");
+                    job(main, (UCGalsaRixByPer)Assert.Single(main.TabUserControls));
                 }
             }
             finally
