@@ -564,6 +564,16 @@ namespace EvreTix.RTFDoc
             {
                 EnableMenuItems();
             }
+            else
+                ShowRepublishToAdminFirm();
+        }
+
+        /// <summary>The republish tool is shown only to the admin firm, with a row active or none (an empty list).</summary>
+        private void ShowRepublishToAdminFirm()
+        {
+            ToolBase republish = Client.Globals.MainWindow == null ? null : Client.Globals.MainWindow.GetMenuItemByName(TL_REPUBLISH);
+            if (republish != null)
+                republish.SharedProps.Visible = adminEDRPOU == Client.Globals.CurrentFirmEDRPOU;
         }
         #endregion
 
@@ -1586,12 +1596,6 @@ namespace EvreTix.RTFDoc
                         item.SharedProps.Visible = item.SharedProps.Enabled = !isGroup && EvreTix.RTFDoc.RTFView.RTFDocMain.IsAccessible(AccessSettings, ZvitInterface.Adm.SettingsType.EXPORT);
                     }
 
-                    item = Client.Globals.MainWindow.GetMenuItemByName(TL_REPUBLISH);
-                    if (item != null)
-                    {
-                        // The republish tool is shown only to the admin firm.
-                        item.SharedProps.Visible = adminEDRPOU == Client.Globals.CurrentFirmEDRPOU;
-                    }
                     // When both filter_on and filter_off are enabled, the filter state is resolved
                     // by turning the grid filter off.
                     if (Client.Globals.MainWindow.GetMenuItemByName("filter_off").SharedProps.Enabled && Client.Globals.MainWindow.GetMenuItemByName("filter_on").SharedProps.Enabled)
@@ -1602,6 +1606,8 @@ namespace EvreTix.RTFDoc
                     _mainWindow.GetMenuItemByName(TL_EXPORTMETADATA).SharedProps.Enabled = !isGroup;
                 }
             }
+
+            ShowRepublishToAdminFirm();
 
             if (!Client.Globals.InZvit)
             {

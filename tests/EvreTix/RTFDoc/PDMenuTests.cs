@@ -141,6 +141,40 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>
+        /// A firm without templates (the common groups set aside) opens its empty list with no row active, and Перепублікувати
+        /// загальні шаблони, the admin firm's own tool, is not offered to it (it was, and its click asked the server's
+        /// GetActualPublicTemplates).
+        /// </summary>
+        [Fact]
+        public void AnEmptyListOffersNoRepublishToAnotherFirm()
+        {
+            const long aside = -930000102;
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE IDORG = @firm", "firm", Firm);
+                DB.Execute(con, "UPDATE RDTMPLGRP SET IDORG = @aside WHERE IDORG IS NULL", "aside", aside);
+            }
+            var sysFields = new System.Data.DataTable();
+            sysFields.Rows.Add();
+            try
+            {
+                InMainWindow(served => served.Serve<IReps>("FillSysFields", a => sysFields), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    Application.DoEvents(); // the main window's offer of the tab's tools, posted
+                    Assert.False(main.GetMenuItemByName("republishPublicTemplates").SharedProps.Visible);
+                });
+            }
+            finally
+            {
+                using (DbConnection con = DB.NewConnect())
+                    DB.Execute(con, "UPDATE RDTMPLGRP SET IDORG = NULL WHERE IDORG = @aside", "aside", aside);
+            }
+        }
+
+        /// <summary>
         /// The register's states (its left tree) count each document in its own state only: the second register's routes
         /// (Incoming, Outgoing) get their states' rules as the first register's (In, Out) do; the outgoing document never
         /// sent was counted in every state, refused ones too, and in the tax office's registration states, which the
