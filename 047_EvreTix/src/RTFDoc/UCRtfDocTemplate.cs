@@ -560,20 +560,8 @@ namespace EvreTix.RTFDoc
 
         public void UpdateMenu()
         {
-            if (ActiveRow != null)
-            {
-                EnableMenuItems();
-            }
-            else
-                ShowRepublishToAdminFirm();
-        }
-
-        /// <summary>The republish tool is shown only to the admin firm, with a row active or none (an empty list).</summary>
-        private void ShowRepublishToAdminFirm()
-        {
-            ToolBase republish = Client.Globals.MainWindow == null ? null : Client.Globals.MainWindow.GetMenuItemByName(TL_REPUBLISH);
-            if (republish != null)
-                republish.SharedProps.Visible = adminEDRPOU == Client.Globals.CurrentFirmEDRPOU;
+            // With no row active too (an empty list), as the load sets them: the tools another view left enabled are set again.
+            EnableMenuItems();
         }
         #endregion
 
@@ -1507,7 +1495,8 @@ namespace EvreTix.RTFDoc
             if (ActiveRow == null)
             {
                  UpdateToolsStatusEnabled(true, new string[]{ TL_ADD });
-                 UpdateToolsStatusEnabled(false,  new string[]{ TL_EDIT, TL_DEL, TL_PUBLISHGLOBALTEMPLATE });
+                 // no group to edit or delete either
+                 UpdateToolsStatusEnabled(false,  new string[]{ TL_EDIT, TL_DEL, TL_PUBLISHGLOBALTEMPLATE, TL_EDIT_GRP, TL_DEL_GRP });
             }
             else
             {
@@ -1607,7 +1596,10 @@ namespace EvreTix.RTFDoc
                 }
             }
 
-            ShowRepublishToAdminFirm();
+            // The republish tool is shown only to the admin firm, with a row active or none (an empty list).
+            ToolBase republish = Client.Globals.MainWindow == null ? null : Client.Globals.MainWindow.GetMenuItemByName(TL_REPUBLISH);
+            if (republish != null)
+                republish.SharedProps.Visible = adminEDRPOU == Client.Globals.CurrentFirmEDRPOU;
 
             if (!Client.Globals.InZvit)
             {

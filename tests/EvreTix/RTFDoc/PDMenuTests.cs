@@ -141,12 +141,12 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>
-        /// A firm without templates (the common groups set aside) opens its empty list with no row active, and Перепублікувати
+        /// A firm without templates (the common groups set aside) opens its empty list with no row active: Перепублікувати
         /// загальні шаблони, the admin firm's own tool, is not offered to it (it was, and its click asked the server's
-        /// GetActualPublicTemplates).
+        /// GetActualPublicTemplates), nor Змінити групу as another view left it (its click showed "There is no row at position 0").
         /// </summary>
         [Fact]
-        public void AnEmptyListOffersNoRepublishToAnotherFirm()
+        public void AnEmptyListOffersNoRepublishNorGroupEdit()
         {
             const long aside = -930000102;
             using (DbConnection con = DB.NewConnect())
@@ -161,10 +161,15 @@ namespace Tests.EvreTix.RTFDoc
             {
                 InMainWindow(served => served.Serve<IReps>("FillSysFields", a => sysFields), main =>
                 {
+                    main.GetMenuItemByName("edit").SharedProps.Enabled = true; // as another view leaves it
                     UCRtfDocTemplate.RunOther(main);
-                    Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
                     Application.DoEvents(); // the main window's offer of the tab's tools, posted
                     Assert.False(main.GetMenuItemByName("republishPublicTemplates").SharedProps.Visible);
+                    Assert.False(main.GetMenuItemByName("edit").SharedProps.Enabled);
+                    main.GetMenuItemByName("edit").SharedProps.Enabled = true;
+                    list.UpdateMenu(); // as the main window asks when the tab comes back
+                    Assert.False(main.GetMenuItemByName("edit").SharedProps.Enabled);
                 });
             }
             finally
