@@ -327,6 +327,9 @@ namespace EvreTix.TELDANEX
         /// </summary>
         public static void ChangeDoc(ZDocumentImplData DocYrl, UltraGrid ugDocTree, FillNextActionTab del)
         { 
+            // no document chosen (an empty register): nothing to change
+            if (DocYrl == null)
+                return;
             var cd = DocYrl.FCardCode;
 			var curstate = (DocSendStt)ObjHelper.GetReps.GetDocSendStt(cd);
 
