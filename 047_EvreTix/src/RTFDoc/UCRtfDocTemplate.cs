@@ -560,10 +560,8 @@ namespace EvreTix.RTFDoc
 
         public void UpdateMenu()
         {
-            if (ActiveRow != null)
-            {
-                EnableMenuItems();
-            }
+            // With no row active too (an empty list), as the load sets them: the tools another view left enabled are set again.
+            EnableMenuItems();
         }
         #endregion
 
@@ -1497,7 +1495,8 @@ namespace EvreTix.RTFDoc
             if (ActiveRow == null)
             {
                  UpdateToolsStatusEnabled(true, new string[]{ TL_ADD });
-                 UpdateToolsStatusEnabled(false,  new string[]{ TL_EDIT, TL_DEL, TL_PUBLISHGLOBALTEMPLATE });
+                 // no group to edit or delete either
+                 UpdateToolsStatusEnabled(false,  new string[]{ TL_EDIT, TL_DEL, TL_PUBLISHGLOBALTEMPLATE, TL_EDIT_GRP, TL_DEL_GRP });
             }
             else
             {
@@ -1586,12 +1585,6 @@ namespace EvreTix.RTFDoc
                         item.SharedProps.Visible = item.SharedProps.Enabled = !isGroup && EvreTix.RTFDoc.RTFView.RTFDocMain.IsAccessible(AccessSettings, ZvitInterface.Adm.SettingsType.EXPORT);
                     }
 
-                    item = Client.Globals.MainWindow.GetMenuItemByName(TL_REPUBLISH);
-                    if (item != null)
-                    {
-                        // The republish tool is shown only to the admin firm.
-                        item.SharedProps.Visible = adminEDRPOU == Client.Globals.CurrentFirmEDRPOU;
-                    }
                     // When both filter_on and filter_off are enabled, the filter state is resolved
                     // by turning the grid filter off.
                     if (Client.Globals.MainWindow.GetMenuItemByName("filter_off").SharedProps.Enabled && Client.Globals.MainWindow.GetMenuItemByName("filter_on").SharedProps.Enabled)
@@ -1602,6 +1595,11 @@ namespace EvreTix.RTFDoc
                     _mainWindow.GetMenuItemByName(TL_EXPORTMETADATA).SharedProps.Enabled = !isGroup;
                 }
             }
+
+            // The republish tool is shown only to the admin firm, with a row active or none (an empty list).
+            ToolBase republish = Client.Globals.MainWindow == null ? null : Client.Globals.MainWindow.GetMenuItemByName(TL_REPUBLISH);
+            if (republish != null)
+                republish.SharedProps.Visible = adminEDRPOU == Client.Globals.CurrentFirmEDRPOU;
 
             if (!Client.Globals.InZvit)
             {
