@@ -448,7 +448,7 @@ namespace PayGUI.PayEnv
             {
                 // Toggling a single row flips its CHECK; an empty CHECK counts as false, so the
                 // first click sets it.
-                DataRow dr = ((DataRowView)bind.Current).Row;
+                DataRow dr = (bind.Current as DataRowView)?.Row;
                 if (dr == null) return;
                 if (!dr.Table.Columns.Contains("CHECK")) return;
                 bool old = dr["CHECK"] == DBNull.Value ? false :
