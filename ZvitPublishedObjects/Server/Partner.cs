@@ -24,6 +24,9 @@ namespace ZvitPublishedObjects.Server
 			return DataFactory.GetZInterface<IPartnerData>();
 		}
 
+		/// <summary>A partner's addresses, the first the one its card shows.</summary>
+		private const string PartnerAdr = "SELECT A.*, C.NAME AS COUNTRYNAME FROM HBPARTNERADR A LEFT JOIN HBCOUNTRY C ON C.CODE = A.COUNTRY WHERE A.IDPARTNER = @code ORDER BY A.CODE";
+
 		/// <summary>The partner book's rows of the organisation's groups (HBPARTNERGRP.IDORG).</summary>
 		private const string OrgPartners = "SELECT P.* FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org";
 
@@ -79,7 +82,8 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 
-		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined).</summary>
+		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined) and
+		/// its addresses (HBPARTNERADR, the country's name joined as the data layers join it; no table holds the regions' book).</summary>
 		public ZvitData.PartnerDS GetPartnerDSByCode(long partnerId, bool p2 = default)
 		{
 			var ds = new PartnerDS();
@@ -88,6 +92,7 @@ namespace ZvitPublishedObjects.Server
 			Fill(ds.HBPARTNERBNK, "SELECT T.*, B.NAME AS BANKNAME, B.NUM AS BANKMFO, C.NAME AS CURRNAME, A.NAME AS ACCTYPENAME FROM HBPARTNERBNK T"
 				+ " LEFT JOIN HBBANK B ON B.CODE = T.BANK LEFT JOIN HBCURRENCY C ON C.CODE = T.CURR LEFT JOIN HBACCTYPE A ON A.CODE = T.ACCTYPE"
 				+ " WHERE T.IDPARTNER = @code ORDER BY T.CODE", "code", partnerId);
+			Fill(ds.HBPARTNERADR, PartnerAdr, "code", partnerId);
 			return ds;
 		}
 
@@ -116,17 +121,17 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// Writes the groups' rows of the set (HBPARTNERGRP) to HBPARTNERGRP, the partners' rows (HBPARTNERONE, HBPARTNER) to
-		/// HBPARTNER and the card's bank accounts (HBPARTNERBNK, a new card's under its partner) to HBPARTNERBNK: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
-		/// GEN_HBPARTNER_ID, GEN_HBPARTNERBNK_ID), the deleted removed; the columns the table has. The set comes back accepted.
+		/// HBPARTNER, the card's bank accounts (HBPARTNERBNK) and addresses (HBPARTNERADR; a new card's under its partner) to their tables: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
+		/// GEN_HBPARTNER_ID, GEN_HBPARTNERBNK_ID, GEN_HBPARTNERADR_ID), the deleted removed; the columns the table has. The set comes back accepted.
 		/// </summary>
 		public ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS)
 		{
 			using (DbConnection con = DB.NewConnect())
 			{
 				// the groups first: the list adds a group on its own, then its partners
-				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK })
+				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK, partnerDS.HBPARTNERADR })
 				{
-					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : table == partnerDS.HBPARTNERBNK ? "HBPARTNERBNK" : "HBPARTNER";
+					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : table == partnerDS.HBPARTNERBNK ? "HBPARTNERBNK" : table == partnerDS.HBPARTNERADR ? "HBPARTNERADR" : "HBPARTNER";
 					var cols = new DataTable();
 					DB.FillTableNC(cols, "SELECT * FROM " + dbTable + " WHERE 1 = 0");
 					DB.TabColsToUpper(cols);
@@ -143,8 +148,8 @@ namespace ZvitPublishedObjects.Server
 						}
 						if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
 							continue;
-						// a new card's account names no partner yet: the card's partner, now saved
-						if (table == partnerDS.HBPARTNERBNK && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
+						// a new card's account or address names no partner yet: the card's partner, now saved
+						if ((table == partnerDS.HBPARTNERBNK || table == partnerDS.HBPARTNERADR) && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
 							row["IDPARTNER"] = partnerDS.HBPARTNERONE[0].CODE;
 						var prms = new List<object>();
 						foreach (string name in names)
@@ -311,6 +316,18 @@ namespace ZvitPublishedObjects.Server
 			return groups;
 		}
 		public ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat) { throw new NotImplementedException(); }
-		public System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3) { throw new NotImplementedException(); }
+		/// <summary>The named fields (e.g. EMAIL) of the partner's address, the first as its card shows it; null where it has none
+		/// (p3, which the only caller passes true, is read by no file: it is not used).</summary>
+		public System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3)
+		{
+			var adr = new PartnerDS.HBPARTNERADRDataTable();
+			Fill(adr, PartnerAdr, "code", partnerCode);
+			if (adr.Count == 0)
+				return null;
+			var values = new Dictionary<string, object>();
+			foreach (string field in fields)
+				values[field] = adr[0][field];
+			return values;
+		}
 	}
 }

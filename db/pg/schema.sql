@@ -1144,6 +1144,25 @@ CREATE TABLE HBPARTNERBNK (
   ACCTYPE integer,
   CURR integer
 );
+-- A partner's addresses (PartnerDS.HBPARTNERADR: its card's Адреси, whose first is the Адреса of its general page; JUR 1
+-- the legal one): the typed table's columns but the books' names that the data layers join (COUNTRYNAME of HBCOUNTRY by
+-- COUNTRY, REGIONNAME by REGION); the data layers' own inserts name no CODE.
+CREATE SEQUENCE GEN_HBPARTNERADR_ID;
+CREATE TABLE HBPARTNERADR (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNERADR_ID'),
+  IDPARTNER bigint,
+  JUR integer,
+  COUNTRY integer,
+  REGION integer,
+  ZIP varchar,
+  ADDADDRESS varchar,
+  EMAIL varchar,
+  WWW varchar,
+  COMMENTS varchar,
+  AREA varchar, AREANAME varchar, LOCALITY varchar, LOCALITYNAME varchar, DISTRICT varchar, DISTRICTNAME varchar,
+  STREET varchar, STREETNAME varchar, STREETCAT varchar, STREETCATNAME varchar, BUILDNUM varchar, BUILDLETTER varchar,
+  CORPSNUM varchar, APARTNUM varchar, CITYTYPE varchar, CITYTYPENAME varchar, APARTTYPE varchar, APARTTYPENAME varchar
+);
 
 -- The primary documents' register (IRTFsDataMgr.GetGalsaRix2): the card's own code and its contract kind
 -- (PCTTYPE), a user's unread send state of a card (CARDUREAD2.OPERTYPE), and the contracts' operations,

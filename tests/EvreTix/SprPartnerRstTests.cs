@@ -64,6 +64,7 @@ namespace Tests.EvreTix
         private static void Clear()
         {
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERBNK WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERADR WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Firm);
         }
@@ -223,6 +224,41 @@ namespace Tests.EvreTix
                 Assert.Equal("Іваненко", ZvData.DB.ExecuteScalarNC("SELECT P.LEADFIO FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '11111111'", "org", Firm));
                 Assert.Equal("ТОВ Перший плюс", ZvData.DB.ExecuteScalarNC("SELECT P.NAME FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '11111111'", "org", Firm));
                 Assert.Contains("ТОВ Перший плюс", Names(partners));
+            });
+        }
+
+        /// <summary>
+        /// A partner's card → Адреси → Додати запис, its address and e-mail given, Зберегти: the card opens again with its Адреса
+        /// (neither schema had HBPARTNERADR, the server wrote and read none), and Дії → Додати до адресної книги gets the
+        /// e-mail from the server (IPartner.GetPartnerAdrFields threw NotImplementedException).
+        /// </summary>
+        [Fact]
+        public void APartnersAddressIsSavedAndGivesItsEMail()
+        {
+            Open((view, partners) =>
+            {
+                partners.ActiveRow = partners.Rows[0];
+                Tool<UCPartnerDlg>(view, "edit_rec", dlg =>
+                {
+                    UCPartner card = dlg.Controls.OfType<UCPartner>().Single();
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)typeof(UCPartner).GetField("tabPages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                    tabs.SelectedTab = tabs.Tabs[2];
+                    typeof(UCPartner).GetMethod("uToolbarsManager_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, new ToolClickEventArgs(new ButtonTool("add_rec"), null) });
+                    ((UltraGrid)card.Controls.Find("ultraGrid2", true).Single()).PerformAction(UltraGridAction.ExitEditMode);
+                    var address = (System.Data.DataRowView)((BindingSource)typeof(UCPartner).GetField("Adr_bSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card)).Current;
+                    address["ADDADDRESS"] = "м. Київ, вул. Хрещатик, 1";
+                    address["EMAIL"] = "first@example.com";
+                    dlg.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Зберегти").PerformClick();
+                });
+                string shown = null;
+                Tool<UCPartnerDlg>(view, "edit_rec", dlg =>
+                {
+                    shown = dlg.Controls.Find("Address_ultraTextEditor", true).Single().Text;
+                    dlg.DialogResult = DialogResult.OK; // closed as seen, nothing changed
+                });
+                Assert.Equal("м. Київ, вул. Хрещатик, 1", shown);
+                long code = Scalar("SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org");
+                Assert.Equal("first@example.com", new ZvitPublishedObjects.Server.Partner().GetPartnerAdrFields(new[] { "EMAIL" }, code, true)["EMAIL"]);
             });
         }
 
