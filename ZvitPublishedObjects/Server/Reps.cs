@@ -1627,9 +1627,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The queries of the kind (qryType) on the stopped registrations (SMKOR) that their answers call for: no table holds
+		/// the stopped registrations (Comparison), so none, and none left out for the information being current.
+		/// </summary>
 		public System.Collections.Generic.List<long> GetRequestByExistAnswerSMKOR(object currentFirm, object userID, object isCurrFirmJur, int qryType, int p5, out bool noRegReq)
 		{
-			throw new NotImplementedException();
+			noRegReq = false;
+			return new System.Collections.Generic.List<long>();
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.ExpItemInfo> GetRequestNaklRegInDPA(long cardCode, System.Collections.Generic.List<long> codes, object currentFirm, object isCurrFirmJur, object userID, bool p6, bool p7, bool isOutgoing)

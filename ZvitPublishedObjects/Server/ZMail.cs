@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ZvData;
 using ZvitData;
 using ZvitInterface;
@@ -7,11 +8,16 @@ namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The mail's address book, published for IZMail: the addresses of ADDRBOOK (by kind, RCVTYPE, for an organisation,
-	/// RCVORG, or for all) and an organisation's mail servers (MAILSERVERS) of the database that global.xml names. The members
+	/// RCVORG, or for all) and an organisation's mail servers (MAILSERVERS) of the database that global.xml names, and the
+	/// locks of the firms' receiving methods that this server's sessions hold. The members
 	/// for which no table or query is known yet throw NotImplementedException.
 	/// </summary>
 	public class ZMail : MarshalByRefObject, IZMail
 	{
+		// The firms' receiving methods held, with the user and the session (the client's BlockUserID) holding each.
+		private static readonly System.Collections.Generic.Dictionary<(int Method, long Firm), (long User, object Session)> RcvLocks =
+			new System.Collections.Generic.Dictionary<(int Method, long Firm), (long User, object Session)>();
+
 		private const string SelectAddr = "SELECT CODE, CERTSERIAL, DTEND, RCVDEPT, RCVEMAIL, RCVNAME, RCVPARENT, USECRYPT, USESPECOP,"
 			+ " WEBSERVICEADDR, WEBSERVICE, RCVORG, RCVTYPE, TESTADDR FROM ADDRBOOK";
 
@@ -46,10 +52,14 @@ namespace ZvitPublishedObjects.Server
 				"type", (int)MailAddrType.AddrLocal, "mail", Convert.ToString(text))) > 0;
 		}
 		/// <summary>
-		/// Whether the firm's mail is free of the receive threads' locks (the sender of the tax invoices then hides its progress,
-		/// as the comparisons take a lock only when it is free): no lock of the mail is kept by this server, so it is.
+		/// Whether the firm's mail is free of the receive threads' locks of the session (the sender of the tax invoices then
+		/// hides its progress, as the comparisons take a lock only when it is free).
 		/// </summary>
-		public bool CheckMailLocks(object currentFirm, object blockUserID) { return true; }
+		public bool CheckMailLocks(object currentFirm, object blockUserID)
+		{
+			lock (RcvLocks)
+				return !RcvLocks.Any(l => l.Key.Firm == Convert.ToInt64(currentFirm) && Equals(l.Value.Session, blockUserID));
+		}
 		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID) { throw new NotImplementedException(); }
 		public ZvitData.MailAddrBookDS.CHKADDRDataTable ChkAddrByType(ZvitInterface.MailAddrType system, long currentFirm, string p3, string p4 = default) { throw new NotImplementedException(); }
 		public void ClearAddrbspecOpForOrg(object currentFirm, long[] p2) { throw new NotImplementedException(); }
@@ -104,7 +114,21 @@ namespace ZvitPublishedObjects.Server
 			return servers;
 		}
 		public long GetPartnerRecCode(object firmCode, object eDRPOU, bool p3, object dept, bool p5) { throw new NotImplementedException(); }
-		public bool LockRcvThreads(object c12, object currentFirm, object userID, object blockUserID) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Takes the firm's receiving method (RcvMethod) for the user's session: refused (false) while another user holds it;
+		/// the user who holds it is given it again.
+		/// </summary>
+		public bool LockRcvThreads(object c12, object currentFirm, object userID, object blockUserID)
+		{
+			var key = (Method: Convert.ToInt32(c12), Firm: Convert.ToInt64(currentFirm));
+			lock (RcvLocks)
+			{
+				if (RcvLocks.TryGetValue(key, out var holder))
+					return holder.User == Convert.ToInt64(userID);
+				RcvLocks[key] = (Convert.ToInt64(userID), blockUserID);
+				return true;
+			}
+		}
 		public ZvitInterface.Mail.MailHeader ParseDocOperHdr(long docCode, ZvitInterface.DocSendStt tmnSnd) { throw new NotImplementedException(); }
 		public void ParseOpBlock(object cODE, bool p2, ZvitInterface.SignCheckParams checkparams, object userID, ref ZvitInterface.MessageParsingData.OpInfo opInfo, bool p6) { throw new NotImplementedException(); }
 		/// <summary>
@@ -154,7 +178,14 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void SaveNotDecrypted(object mf, object firmEDRPOU, object firmDept) { throw new NotImplementedException(); }
 		public void SendEmail(ZvitInterface.EmailSendOptions options) { throw new NotImplementedException(); }
-		public void UnlockRcvThreads(object c12, object currentFirm, object blockUserID) { throw new NotImplementedException(); }
+		/// <summary>Frees the firm's receiving method that the session holds.</summary>
+		public void UnlockRcvThreads(object c12, object currentFirm, object blockUserID)
+		{
+			var key = (Method: Convert.ToInt32(c12), Firm: Convert.ToInt64(currentFirm));
+			lock (RcvLocks)
+				if (RcvLocks.TryGetValue(key, out var holder) && Equals(holder.Session, blockUserID))
+					RcvLocks.Remove(key);
+		}
 		public void UpdateAddrCert(long code, byte[] certData, ZvitInterface.UniCrypt.UAExtCertInfo certExt) { throw new NotImplementedException(); }
 		public void UpdateCertSerial(long partnerCode, object eDRPOU) { throw new NotImplementedException(); }
 	}

@@ -60,6 +60,60 @@ namespace Tests.ZvitDocFlowGUI
         }
 
         /// <summary>
+        /// Відправити запити СМКОР в ЄРПН на дату while another user (2) holds the firm's receiving of the mail through the
+        /// server's ZMail: the send is refused with the view's own message; once that user frees it, the send goes on to
+        /// its own answer, and the lock it took to look is free again.
+        /// </summary>
+        [Fact]
+        public void TheSMKORSendIsRefusedWhileAnotherUserReceivesTheMail()
+        {
+            Refreshed<UCComparisonERPN>(UCComparisonERPN.Run, comparison =>
+            {
+                var told = new List<string>();
+                IMainWindow main = Globals.MainWindow;
+                Globals.MainWindow = (IMainWindow)new Telling(main, told).GetTransparentProxy();
+                var other = new global::ZvitPublishedObjects.Server.ZMail();
+                Guid session = Guid.NewGuid();
+                MethodInfo process = typeof(UCComparisonERPN).GetMethod("ProcessAction", BindingFlags.Instance | BindingFlags.NonPublic);
+                try
+                {
+                    Assert.True(other.LockRcvThreads(RcvMethod.FTP, Org, 2L, session));
+                    process.Invoke(comparison, new object[] { UCComparisonERPN.DocActions.SMKORList });
+                    Assert.Equal("Увага! Виконується прийом та обробка пошти,\nобов'язково дочекайтесь завершення операції.", Assert.Single(told));
+                    other.UnlockRcvThreads(RcvMethod.FTP, Org, session);
+                    process.Invoke(comparison, new object[] { UCComparisonERPN.DocActions.SMKORList });
+                    Assert.Equal(2, told.Count);
+                    Assert.DoesNotContain("Увага!", told[1]);
+                    Assert.True(other.LockRcvThreads(RcvMethod.FTP, Org, 2L, session));
+                    Assert.True(other.LockRcvThreads(RcvMethod.LocalFolder, Org, 2L, session));
+                }
+                finally
+                {
+                    other.UnlockRcvThreads(RcvMethod.FTP, Org, session);
+                    other.UnlockRcvThreads(RcvMethod.LocalFolder, Org, session);
+                    Globals.MainWindow = main;
+                }
+            });
+        }
+
+        // The main window, its messages to the user kept and answered OK.
+        private sealed class Telling : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly IMainWindow _Main;
+            private readonly List<string> _Told;
+            public Telling(IMainWindow main, List<string> told) : base(typeof(IMainWindow)) { _Main = main; _Told = told; }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                if (call.MethodName == "SafeMsgBox")
+                    _Told.Add((string)call.Args[0]);
+                object result = call.MethodName == "SafeMsgBox" ? DialogResult.OK : call.MethodBase.Invoke(_Main, call.Args);
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>
         /// Yesterday's counters of the organisation (3 registered tax invoices, 2 by the register's answer, no query),
         /// the view opened by its Run and its Оновити clicked; the check gets the view.
         /// </summary>
@@ -92,6 +146,8 @@ namespace Tests.ZvitDocFlowGUI
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
                     var reps = new global::ZvitPublishedObjects.Server.Reps();
                     services.Add<IReps>((method, args) => typeof(IReps).GetMethod(method).Invoke(reps, args));
+                    var mail = new global::ZvitPublishedObjects.Server.ZMail();
+                    services.Add<IZMail>((method, args) => typeof(IZMail).GetMethod(method).Invoke(mail, args));
                     var journal = new global::ZvitPublishedObjects.Server.JournalEvents();
                     services.Add<IJournalEvents>((method, args) => typeof(IJournalEvents).GetMethod(method).Invoke(journal, args));
                     // the server's Comparison, its tables as the TCP channel hands them over (the binary formatter)
