@@ -143,6 +143,77 @@ namespace Tests.ZvitDocFlowGUI
             }
         }
 
+        // Перелік підписантів → Додати: the new step's dialog opens with no role chosen (the step's role dssAccepted, which its
+        // list does not offer); the user adds a signer by the dialog's Додати, types the code and presses OK: the step comes
+        // into the rule with the role it was given.
+        [Fact]
+        public void ANewStepWithNoRoleChosenIsAddedOnOk()
+        {
+            const long org = 920000591, rule = 920000592;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBORGSIGNSMATRIX WHERE MATRIXCODE IN (SELECT CODE FROM HBSIGNSMATRIX WHERE ORG = @org)", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSIGNSMATRIX WHERE ORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Третя', 'ТОВ Третя')", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSIGNSMATRIX (CODE, ORG, NAME, PRIORITY, ROUTE, USEAUTO, AUTOSIGN, AUTOVISA) VALUES (@rule, @org, 'Вихідні', 1, @route, 0, 0, 0)",
+                "rule", rule, "org", org, "route", (int)RTFDocRoute.dsrOut);
+            Ctx oldCtx = Globals.Ctx;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            bool newRules = Globals.NewDocExchangeRules;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = org };
+            Globals.NewDocExchangeRules = false;
+            Exception failed = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FormSSSigner>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
+                timer.Stop();
+                try
+                {
+                    // the dialog's Додати, then the signer's code typed into the new row
+                    typeof(FormSSSigner).GetMethod("AddRec", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+                    dialog.CurrentRow.SignerDrfo = "1234567890";
+                }
+                catch (TargetInvocationException ex)
+                {
+                    failed = ex.InnerException;
+                    dialog.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                // OK
+                dialog.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                using (Tests.EvreTix.OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Globals.LoadOrgParams(org);
+                    UCPDocSignSettings.Run();
+                    var settings = Assert.IsType<UCPDocSignSettings>(Assert.Single(main.TabUserControls));
+                    settings.RefreshView();
+                    var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
+                    rules.ActiveRow = rules.Rows[0];
+                    timer.Start();
+                    typeof(UCPDocSignSettings).GetMethod("AddSigners", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settings, null);
+                    Assert.Null(failed);
+                    var steps = (Infragistics.Win.UltraWinTree.UltraTree)Field(settings, "utSigners");
+                    var step = (HBOrgSignsMatrix)Assert.Single(steps.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>()).Tag;
+                    Assert.Equal((int)DocSignState.dssAccepted, step.SignerCode);
+                    Assert.Equal("1234567890", Assert.Single(step.Signers).SignerDrfo);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                Globals.Ctx = oldCtx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
+                Globals.NewDocExchangeRules = newRules;
+            }
+        }
+
         private static object Field(UCPDocSignSettings settings, string name)
         {
             return typeof(UCPDocSignSettings).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(settings);

@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinEditors
             Combo.SelectedIndexChanged += delegate
             {
                 if (syncing) return;
+                givenValue = null;
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
                 OnValueChanged(EventArgs.Empty);
             };
@@ -92,14 +93,18 @@ namespace Infragistics.Win.UltraWinEditors
             set { Combo.SelectedItem = value; }
         }
 
-        /// <summary>The selected item's value; a value without an item shows as text (none in a list-only combo).</summary>
+        // A value given to a list-only combo that no item holds: kept as the value until an item is chosen.
+        private object givenValue;
+
+        /// <summary>The selected item's value; a value without an item shows as text, and a list-only combo keeps it unshown.</summary>
         public override object Value
         {
             get
             {
                 ValueListItem item = SelectedItem;
                 if (item != null) return item.DataValue;
-                return DropDownStyle == DropDownStyle.DropDownList || Combo.Text.Length == 0 ? null : (object)Combo.Text;
+                if (DropDownStyle == DropDownStyle.DropDownList) return givenValue;
+                return Combo.Text.Length == 0 ? null : (object)Combo.Text;
             }
             set
             {
@@ -109,6 +114,7 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     Combo.SelectedIndex = -1;
                     if (Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.Text = value == null ? string.Empty : value.ToString();
+                    else givenValue = value;
                 }
             }
         }
