@@ -26,7 +26,7 @@ namespace ezvit
     /// progress windows. A menu item opens its subsystem once the licence of the current
     /// organisation allows it; a tool is handed to the view of the current tab.
     /// </summary>
-    public class FormMain : Form, IMainWindow
+    public class FormMain : Form, IMainWindow, IMessageFilter
     {
         public const string MainMenuXml = "MAINMENU.XML";
 
@@ -83,6 +83,7 @@ namespace ezvit
             Globals.MainForm = this;
             _PerName.Text = Globals.UserLogin;
             LoadOrgs();
+            Application.AddMessageFilter(this);
         }
 
         /// <summary>
@@ -105,6 +106,7 @@ namespace ezvit
         {
             if (disposing)
             {
+                Application.RemoveMessageFilter(this);
                 if (Globals.MainWindow == this)
                     Globals.MainWindow = null;
                 if (Globals.MainForm == this)
@@ -937,6 +939,17 @@ namespace ezvit
         public DialogResult SafeMsgBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defButton)
         {
             return Ui(() => MessageBox.Show(this, text, caption, buttons, icon, defButton));
+        }
+
+        /// <summary>
+        /// A letter typed while a message box is open: Mono's box takes I for its third button (Ignore) without looking
+        /// whether it has one, and a box of fewer buttons threw a NullReferenceException that ended the station. Such a box
+        /// is not given the letter, which none of its buttons answers.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            return (m.Msg == 0x0102 || m.Msg == 0x0106) /* WM_CHAR, WM_SYSCHAR */ && char.ToUpperInvariant((char)(int)m.WParam) == 'I'
+                && FromHandle(m.HWnd)?.FindForm() is Form box && box.GetType().Name == "MessageBoxForm" && box.Controls.OfType<Button>().Count() < 3;
         }
 
         #endregion
