@@ -2668,9 +2668,26 @@ namespace ZvitPublishedObjects.Server
 			return result;
 		}
 
+		/// <summary>
+		/// The wizard's blanks page's ticked part (or group): each of its groups of FORMPRT (the name given is not read, as
+		/// for GetFomsCmplSelInfo), by part and group, with all its forms as the selected ones, in the forms' order.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm)
 		{
-			throw new NotImplementedException();
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			DataTable forms = new DataTable();
+			DB.FillTableNC(forms, "SELECT DISTINCT FP.PART, FP.GRP, FP.FORM" + FormsWhere(false, 0, (int)part, group.HasValue ? (int?)group.Value : null, null, prms) +
+				" ORDER BY FP.PART, FP.GRP, FP.FORM", prms.ToArray());
+			System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> result = new System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo>();
+			foreach (DataRow row in forms.Rows)
+			{
+				if (result.Count == 0 || result[result.Count - 1].Part != Convert.ToInt32(row["PART"]) || result[result.Count - 1].Grp != Convert.ToInt32(row["GRP"]))
+					result.Add(new ZvitInterface.SelFormsCountInfo { Part = Convert.ToInt32(row["PART"]), Grp = Convert.ToInt32(row["GRP"]) });
+				ZvitInterface.SelFormsCountInfo info = result[result.Count - 1];
+				info.Selected.Add(Convert.ToInt64(row["FORM"]));
+				info.CountAll = info.CountSelected = info.Selected.Count;
+			}
+			return result;
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> FindFormCodesInCmpl(string tableName, long currentFirm, string p3, bool findByCode, string findKeyText, short p6)

@@ -3435,3 +3435,33 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
   ADD COLUMN IF NOT EXISTS LEADFIO varchar, ADD COLUMN IF NOT EXISTS LEADPOS varchar, ADD COLUMN IF NOT EXISTS RESPPERS varchar,
   ADD COLUMN IF NOT EXISTS RESPPERSPOS varchar, ADD COLUMN IF NOT EXISTS ETALONDATE timestamp, ADD COLUMN IF NOT EXISTS PARTNERTXTID varchar,
   ADD COLUMN IF NOT EXISTS KB varchar, ADD COLUMN IF NOT EXISTS CALCCONTROL integer, ADD COLUMN IF NOT EXISTS SENDDOCURL integer;
+
+-- Issue 60: report forms
+-- The forms the code makes documents of by their codes (FORM, their templates CHARCODE.tmpl in the server's TMPL
+-- folder, their values in F<CHARCODE>_MAIN): the agreement on the recognition of electronic documents (7224 of a
+-- legal person, 7225) and the notice of the electronic signature's registration (7120, 7223) that Майстер створення
+-- договорів makes (DogsWizard; the code names no character code, so the form's code stands for it), and the collection
+-- orders' notices that Документи на основі встановленого періоду → Додати offers (FormSelectReportEx) and the bank's
+-- register adds (UCBankIncRst). Each in FORMPRT's plain-report part 0 (GetFormPart), group 0, which the wizard's blanks
+-- page and Звітність list. GRPCODE, which the editor reads, is the character code less its two-digit version (the form's
+-- code where it stands for it); EMAILABLE 0: not sent by e-mail. MAIN holds the fields the code writes, or the form's
+-- title where it names none.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
+  (7224, '7224', '7224', 0, 'Договір про визнання електронних документів'),
+  (7225, '7225', '7225', 0, 'Договір про визнання електронних документів'),
+  (7120, '7120', '7120', 0, 'Повідомлення про реєстрацію електронного підпису'),
+  (7223, '7223', '7223', 0, 'Повідомлення про реєстрацію електронного підпису'),
+  (18968, 'J1620101', 'J16201', 0, 'Повідомлення з інформацією про стан виконання інкасового доручення(розпорядження)'),
+  (18969, 'J1620201', 'J16202', 0, 'Повідомлення з інформацією про результат розгляду листа про відкликання інкасового доручення(розпорядження)'),
+  (18978, 'J1620301', 'J16203', 0, 'Квитанція про отримання інкасового доручення(розпорядження)/ листа про відкликання інкасового доручення(розпорядження)');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (7224, 0, 0), (7225, 0, 0), (7120, 0, 0), (7223, 0, 0), (18968, 0, 0), (18969, 0, 0), (18978, 0, 0);
+CREATE TABLE F7224_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+CREATE TABLE F7225_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+CREATE TABLE F7120_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+CREATE TABLE F7223_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+CREATE TABLE FJ1620101_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  N1 varchar, N2 timestamp, N3 varchar, N9 varchar, N10 varchar, C_DOC_FNAME varchar);
+CREATE TABLE FJ1620201_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  N1 varchar, N2 timestamp, N6 varchar, N7 varchar, C_DOC_FNAME varchar);
+CREATE TABLE FJ1620301_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  N1 varchar, N2 varchar, N3 varchar, N6 timestamp, N7 varchar, C_DOC_FNAME varchar);

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using MELVILIA.Document;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The report forms a fresh install ships (the schemas' FORM and FORMPRT rows, their F&lt;CHARCODE&gt;_MAIN tables and
+    /// their templates in the server's TMPL folder), on the PostgreSQL database through the server's objects: no test
+    /// inserts a form.
+    /// </summary>
+    public class ShippedFormsTests
+    {
+        static ShippedFormsTests()
+        {
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>The main window and the server's objects the editor asks, as ReportEditorOpenTests gives them; the job then the old ones back.</summary>
+        private static void WithEditorWindow(long org, ReportEditorOpenTests.MainWindow window, Action<IReps> job)
+        {
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            var ctx = Globals.Ctx;
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool jur = Globals.IsCurrFirmJur;
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = org };
+            Globals.CurrentFirm = org;
+            Globals.IsCurrFirmJur = true;
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry)).With(typeof(IReps), reps)
+                .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()));
+            try
+            {
+                job(reps);
+            }
+            finally
+            {
+                foreach (Control tab in window.Tabs)
+                    tab.Dispose();
+                typeof(global::ZvitShared.Helpers.DocPropsHelperCom).GetField("_SendSttNames", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.IsCurrFirmJur = jur;
+            }
+        }
+
+        /// <summary>The firm's cards of the form.</summary>
+        private static List<long> Cards(long org, int form)
+        {
+            var cards = new System.Data.DataTable();
+            ZvData.DB.FillTableNC(cards, "SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = @form ORDER BY CODE", "org", org, "form", form);
+            return cards.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r["CODE"])).ToList();
+        }
+
+        /// <summary>
+        /// Звітність: the wizard's blanks page offers the shipped forms' part and group, and ticking it chooses them all
+        /// (IReps.GetFormCodesInCmpl); saved as the organisation's own, the register lists the agreement. Its report, made
+        /// for a month as the register's "check document" makes it, opens in the editor, whose check names its title left
+        /// empty; filled and saved, it opens again with its value.
+        /// </summary>
+        [Fact]
+        public void AShippedFormIsChosenListedAndItsReportFilledCheckedSavedAndReopened()
+        {
+            const long org = 900000601;
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            SelFormsCountInfo set = server.GetFomsCmplSelInfo("FORMPRT", org).Single(i => i.Part == 0 && i.Grp == 0);
+            Assert.True(set.CountAll >= 7);
+            SelFormsCountInfo ticked = server.GetFormCodesInCmpl(0, 0, "FORMPRT", org).Single();
+            Assert.Subset(new HashSet<long>(ticked.Selected), new HashSet<long> { 7224, 7225, 7120, 7223, 18968, 18969, 18978 });
+            var own = new global::ZvitData.TmplDS.FORMPRTUSRDataTable();
+            foreach (long form in ticked.Selected)
+            {
+                global::ZvitData.TmplDS.FORMPRTUSRRow row = own.NewFORMPRTUSRRow();
+                row["FORM"] = form; row["PART"] = ticked.Part; row["GRP"] = ticked.Grp;
+                own.AddFORMPRTUSRRow(row);
+            }
+            server.SaveFormPRTUser(own, org);
+            Assert.Contains(server.GetTemplateByParam(null, null, null, null, true, false, false, org, 1, PacketFormType.pfChild, true).Rows.Cast<System.Data.DataRow>(),
+                r => Convert.ToInt64(r["CODE"]) == 7224 && (string)r["NAME"] == "Договір про визнання електронних документів");
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                reps.UnloadTemplateByCode(7224);
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400601", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                VisualDocument doc = editor.VisualDoc;
+
+                editor.CheckDocument(true);
+                Assert.Contains(editor.Doc.ErrorInfo, e => e.filedName == "NAME");
+                doc.SetTableField("MAIN", 0, "NAME", "Договір № 1");
+                editor.SaveDocument(true, false);
+                Assert.Null(editor.Doc.ErrorInfo);
+
+                VisualDocument reopened = reps.OpenDocument(card, false).GetDocumentInstance();
+                Assert.Equal("Договір № 1", reopened.GetTableField("MAIN", 0, "NAME", false));
+            });
+        }
+
+        /// <summary>
+        /// Майстер створення договорів → Завершити for a legal person (the agreement's three ticks): the agreement (7224)
+        /// is made for the wizard's period and opens in its editor.
+        /// </summary>
+        [Fact]
+        public void TheAgreementsWizardMakesTheAgreement()
+        {
+            const long org = 900000602;
+            var window = new ReportEditorOpenTests.MainWindow();
+            WithEditorWindow(org, window, reps =>
+            {
+                var sheets = new List<string>();
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var form = Application.OpenForms.OfType<global::ZvitPlusGUI.galsarix.DogsWizard.FormSheetMain>().FirstOrDefault(f => f.Visible);
+                        var sheet = form?.Controls.OfType<global::ZvitPlusGUI.galsarix.DogsWizard.ISheetDogs>().SingleOrDefault() as Control;
+                        if (sheet == null)
+                            return;
+                        sheets.Add(sheet.GetType().Name);
+                        if (sheets.Count > 10)
+                        {
+                            form.Close();
+                            return;
+                        }
+                        if (sheet is global::ZvitPlusGUI.galsarix.DogsWizard.AskCertifOptionsSheet)
+                            foreach (string box in new[] { "chkEd1", "chkEd2", "chkEd3" })
+                                ((UltraCheckEditor)sheet.Controls.Find(box, true).Single()).Checked = true;
+                        ((DevExpress.XtraEditors.SimpleButton)form.Controls.Find("ultraBtNext", true).Single()).PerformClick();
+                    };
+                    timer.Start();
+                    // what the menu item mnuDogsWizard runs once CanRunModule allows FirmReps
+                    global::ZvitPlusGUI.galsarix.DogsWizard.FormSheetMain.Run();
+                }
+                Assert.Equal("TeldanexChoiceSheet", sheets.Last());
+                long card = Assert.Single(Cards(org, 7224));
+                var tab = Assert.IsType<global::EvreTix.UCDocMain2>(Assert.Single(window.Tabs));
+                Assert.Equal(card, tab.CurDoc.Doc.FCardCode);
+            });
+        }
+
+        /// <summary>
+        /// Документи на основі встановленого періоду → Додати: the picker (FormSelectReportEx) offers the collection
+        /// orders' notices, and the one chosen is made for the period and opens in its editor.
+        /// </summary>
+        [Fact]
+        public void ThePeriodsJournalsAddMakesTheChosenNotice()
+        {
+            const long org = 900000603;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                var offered = new List<string>();
+                global::ZvitClientInterface.SubSystemAccess.ResetCache();
+                // what mnuGalsaRixByPer runs: the journal in its tab
+                global::ZvitPlusGUI.UCGalsaRixByPer.Run(Globals.MainWindow);
+                var journal = (global::ZvitPlusGUI.UCGalsaRixByPer)window.Tabs.Single();
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var picker = Application.OpenForms.OfType<global::EvreTix.Blnk.FormSelectReportEx>().FirstOrDefault(f => f.Visible);
+                        if (picker == null)
+                            return;
+                        timer.Stop();
+                        foreach (UltraGridRow row in picker.ugRep3.Rows)
+                            offered.Add((string)row.Cells["CHARCODE"].Value);
+                        picker.ugRep3.ActiveRow = picker.ugRep3.Rows.First(r => (string)r.Cells["CHARCODE"].Value == "J1620101");
+                        picker.DialogResult = DialogResult.OK;
+                    };
+                    timer.Start();
+                    journal.add_Execute(null);
+                }
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                Assert.Equal(new[] { "J1620101", "J1620201", "J1620301" }, offered);
+                long card = Assert.Single(Cards(org, 18968));
+                // the classic view's editor (ModernView off), in its tab
+                Assert.Contains(window.Tabs.OfType<global::EvreTix.UCDocMain>(), t => t.CurDoc.Doc.FCardCode == card);
+            });
+        }
+    }
+}
