@@ -1874,9 +1874,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the form has settings of the VAT accounts' check (the editor's Перевірити рахунки ПДВ): no table holds any, so none has.</summary>
 		public bool HasCheckAccountNDSSettings(long formCode)
 		{
-			throw new NotImplementedException();
+			return false;
 		}
 
 		/// <summary>

@@ -3916,15 +3916,15 @@ COMMIT;
    folder, their values in F<CHARCODE>_MAIN), as PostgreSQL's: the agreement on the recognition of electronic documents
    (7224, 7225) and the notice of the electronic signature's registration (7120, 7223) of Майстер створення договорів
    (the form's code stands for the character code the code does not name), and the collection orders' notices of
-   FormSelectReportEx and UCBankIncRst; each in FORMPRT's plain-report part 0, group 0; GRPCODE and EMAILABLE as
+   FormSelectReportEx and UCBankIncRst; each in FORMPRT's plain-report part 0, group 0; GRPCODE, EMAILABLE and NOTUSED as
    PostgreSQL's. */
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (7224, '7224', '7224', 0, 'Договір про визнання електронних документів');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (7225, '7225', '7225', 0, 'Договір про визнання електронних документів');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (7120, '7120', '7120', 0, 'Повідомлення про реєстрацію електронного підпису');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (7223, '7223', '7223', 0, 'Повідомлення про реєстрацію електронного підпису');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (18968, 'J1620101', 'J16201', 0, 'Повідомлення з інформацією про стан виконання інкасового доручення(розпорядження)');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (18969, 'J1620201', 'J16202', 0, 'Повідомлення з інформацією про результат розгляду листа про відкликання інкасового доручення(розпорядження)');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (18978, 'J1620301', 'J16203', 0, 'Квитанція про отримання інкасового доручення(розпорядження)/ листа про відкликання інкасового доручення(розпорядження)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (7224, '7224', '7224', 0, 0, 'Договір про визнання електронних документів');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (7225, '7225', '7225', 0, 0, 'Договір про визнання електронних документів');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (7120, '7120', '7120', 0, 0, 'Повідомлення про реєстрацію електронного підпису');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (7223, '7223', '7223', 0, 0, 'Повідомлення про реєстрацію електронного підпису');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (18968, 'J1620101', 'J16201', 0, 0, 'Повідомлення з інформацією про стан виконання інкасового доручення(розпорядження)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (18969, 'J1620201', 'J16202', 0, 0, 'Повідомлення з інформацією про результат розгляду листа про відкликання інкасового доручення(розпорядження)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (18978, 'J1620301', 'J16203', 0, 0, 'Квитанція про отримання інкасового доручення(розпорядження)/ листа про відкликання інкасового доручення(розпорядження)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (7224, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (7225, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (7120, 0, 0);
@@ -3932,6 +3932,10 @@ INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (7223, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (18968, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (18969, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (18978, 0, 0);
+/* the notices are given for a month (FormSelectReportEx offers only months): the report's picker of a period lists them */
+INSERT INTO CALFORMS (FORM, PTYPE) VALUES (18968, 0);
+INSERT INTO CALFORMS (FORM, PTYPE) VALUES (18969, 0);
+INSERT INTO CALFORMS (FORM, PTYPE) VALUES (18978, 0);
 CREATE TABLE F7224_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME VARCHAR(500));
 CREATE TABLE F7225_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME VARCHAR(500));
 CREATE TABLE F7120_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME VARCHAR(500));

@@ -3444,17 +3444,19 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
 -- orders' notices that Документи на основі встановленого періоду → Додати offers (FormSelectReportEx) and the bank's
 -- register adds (UCBankIncRst). Each in FORMPRT's plain-report part 0 (GetFormPart), group 0, which the wizard's blanks
 -- page and Звітність list. GRPCODE, which the editor reads, is the character code less its two-digit version (the form's
--- code where it stands for it); EMAILABLE 0: not sent by e-mail. MAIN holds the fields the code writes, or the form's
+-- code where it stands for it); EMAILABLE 0: not sent by e-mail; NOTUSED 0: in use. MAIN holds the fields the code writes, or the form's
 -- title where it names none.
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
-  (7224, '7224', '7224', 0, 'Договір про визнання електронних документів'),
-  (7225, '7225', '7225', 0, 'Договір про визнання електронних документів'),
-  (7120, '7120', '7120', 0, 'Повідомлення про реєстрацію електронного підпису'),
-  (7223, '7223', '7223', 0, 'Повідомлення про реєстрацію електронного підпису'),
-  (18968, 'J1620101', 'J16201', 0, 'Повідомлення з інформацією про стан виконання інкасового доручення(розпорядження)'),
-  (18969, 'J1620201', 'J16202', 0, 'Повідомлення з інформацією про результат розгляду листа про відкликання інкасового доручення(розпорядження)'),
-  (18978, 'J1620301', 'J16203', 0, 'Квитанція про отримання інкасового доручення(розпорядження)/ листа про відкликання інкасового доручення(розпорядження)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES
+  (7224, '7224', '7224', 0, 0, 'Договір про визнання електронних документів'),
+  (7225, '7225', '7225', 0, 0, 'Договір про визнання електронних документів'),
+  (7120, '7120', '7120', 0, 0, 'Повідомлення про реєстрацію електронного підпису'),
+  (7223, '7223', '7223', 0, 0, 'Повідомлення про реєстрацію електронного підпису'),
+  (18968, 'J1620101', 'J16201', 0, 0, 'Повідомлення з інформацією про стан виконання інкасового доручення(розпорядження)'),
+  (18969, 'J1620201', 'J16202', 0, 0, 'Повідомлення з інформацією про результат розгляду листа про відкликання інкасового доручення(розпорядження)'),
+  (18978, 'J1620301', 'J16203', 0, 0, 'Квитанція про отримання інкасового доручення(розпорядження)/ листа про відкликання інкасового доручення(розпорядження)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (7224, 0, 0), (7225, 0, 0), (7120, 0, 0), (7223, 0, 0), (18968, 0, 0), (18969, 0, 0), (18978, 0, 0);
+-- the notices are given for a month (FormSelectReportEx offers only months): the report's picker of a period lists them
+INSERT INTO CALFORMS (FORM, PTYPE) VALUES (18968, 0), (18969, 0), (18978, 0);
 CREATE TABLE F7224_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
 CREATE TABLE F7225_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
 CREATE TABLE F7120_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);

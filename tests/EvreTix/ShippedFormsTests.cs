@@ -33,6 +33,7 @@ namespace Tests.EvreTix
             IMainWindow mainWindow = Globals.MainWindow;
             long firm = Globals.CurrentFirm;
             bool jur = Globals.IsCurrFirmJur;
+            window.Interop1C = new ezvit.ClientInterop1C(); // the main window's (its editors' menus read whether 1C is there)
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
             Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = org };
             Globals.CurrentFirm = org;
@@ -98,6 +99,8 @@ namespace Tests.EvreTix
                 long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400601", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
                 var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
                 Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                // its tab shown: the editor sets the main window's tools for it
+                editor.UpdateMenu();
                 VisualDocument doc = editor.VisualDoc;
 
                 editor.CheckDocument(true);
@@ -188,8 +191,9 @@ namespace Tests.EvreTix
                 Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
                 Assert.Equal(new[] { "J1620101", "J1620201", "J1620301" }, offered);
                 long card = Assert.Single(Cards(org, 18968));
-                // the classic view's editor (ModernView off), in its tab
-                Assert.Contains(window.Tabs.OfType<global::EvreTix.UCDocMain>(), t => t.CurDoc.Doc.FCardCode == card);
+                // the classic view's editor (ModernView off), in its tab, which sets the main window's tools as it is shown
+                global::EvreTix.UCDocMain tab = Assert.Single(window.Tabs.OfType<global::EvreTix.UCDocMain>(), t => t.CurDoc.Doc.FCardCode == card);
+                tab.UpdateMenu();
             });
         }
     }
