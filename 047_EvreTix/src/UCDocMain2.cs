@@ -358,7 +358,7 @@ namespace EvreTix
 		DocEditParams _EditParams = new DocEditParams();
 		Dictionary<string, long> _FieldHelpPos = new Dictionary<string, long>();
 		const string CONSHIST = "conshist";
-		CellInfo _CurrentCellInfo;
+		CellInfo _CurrentCellInfo = new CellInfo(); // no cell remembered (HasValue false): the delayed focus goes to the document
 
 		bool _firstShow = true;
 

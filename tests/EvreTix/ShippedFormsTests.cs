@@ -40,7 +40,9 @@ namespace Tests.EvreTix
             Globals.IsCurrFirmJur = true;
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry)).With(typeof(IReps), reps)
-                .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()));
+                .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()))
+                // the modern editor asks whether the card has a consolidation history
+                .With(typeof(ICorpGalsaRix), ReportEditorOpenTests.Served(typeof(ICorpGalsaRix), new global::ZvitPublishedObjects.Server.CorpGalsaRix()));
             try
             {
                 job(reps);
@@ -153,6 +155,14 @@ namespace Tests.EvreTix
                 long card = Assert.Single(Cards(org, 7224));
                 var tab = Assert.IsType<global::EvreTix.UCDocMain2>(Assert.Single(window.Tabs));
                 Assert.Equal(card, tab.CurDoc.Doc.FCardCode);
+                // its tab shown: a moment later the editor takes the focus
+                typeof(global::EvreTix.UCDocMain2).GetMethod("UCDocMain2_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tab, new object[] { tab, EventArgs.Empty });
+                var shown = System.Diagnostics.Stopwatch.StartNew();
+                while (shown.ElapsedMilliseconds < 500)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
             });
         }
 
