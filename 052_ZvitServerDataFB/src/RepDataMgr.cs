@@ -184,7 +184,20 @@ namespace ZvitServerDataFB
         public RepDS.UREADCNTDataTable GetUReadCount(long idUser, long idOrg) { throw new NotImplementedException(); }
         public DataTable GetUReadOp(UreadDocType ureadDocType, long idUser, long cardCode) { throw new NotImplementedException(); }
         public void SetDocReceiver(long cardCode, MailAddrType? addrType, string addrPar) { throw new NotImplementedException(); }
-        public void GetFormSendTerm(int formCode, EPeriodType perType, DateTime perDate, out DateTime term) { throw new NotImplementedException(); }
+        /// <summary>The form's send term for the period: the earliest SDATE of its calendar (CALFORMS) for that kind and date; DateTime.MinValue where there is none (as PostgreSQL's).</summary>
+        public void GetFormSendTerm(int formCode, EPeriodType perType, DateTime perDate, out DateTime term)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT MIN(SDATE) FROM CALFORMS WHERE FORM = @pFORM AND PTYPE = @pPTYPE AND PDATE = @pPDATE";
+                cmd.Parameters.AddWithValue("pFORM", formCode);
+                cmd.Parameters.AddWithValue("pPTYPE", (int)perType);
+                cmd.Parameters.AddWithValue("pPDATE", perDate);
+                object termObj = cmd.ExecuteScalar();
+                term = termObj == null || termObj == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(termObj);
+            }
+        }
         public void SaveConsStatus(ConsolidateStatus status, long cardCode) { throw new NotImplementedException(); }
         public ConsolidateStatus GetDocConsStatus(long cardCode) { throw new NotImplementedException(); }
         public List<long> GetCardCodesByParam(string charcode, int perType, DateTime perDate, long IDOrg, bool isConsoled, bool isCorp, bool isQualifier) { throw new NotImplementedException(); }
