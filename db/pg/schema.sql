@@ -3444,8 +3444,8 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
 -- orders' notices that Документи на основі встановленого періоду → Додати offers (FormSelectReportEx) and the bank's
 -- register adds (UCBankIncRst). Each in FORMPRT's plain-report part 0 (GetFormPart), group 0, which the wizard's blanks
 -- page and Звітність list. GRPCODE, which the editor reads, is the character code less its two-digit version (the form's
--- code where it stands for it); EMAILABLE 0: not sent by e-mail; NOTUSED 0: in use. MAIN holds the fields the code writes, or the form's
--- title where it names none.
+-- code where it stands for it); EMAILABLE 0: not sent by e-mail; NOTUSED 0: in use. MAIN holds the fields the code
+-- writes, or the form's title where it names none.
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES
   (7224, '7224', '7224', 0, 0, 'Договір про визнання електронних документів'),
   (7225, '7225', '7225', 0, 0, 'Договір про визнання електронних документів'),
