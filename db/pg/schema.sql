@@ -1529,7 +1529,8 @@ CREATE TABLE ZRPPARAMS (
 );
 
 -- ZRP_CREATEFIRM gives a firm its parameters, those of the template firm (the second argument, -1 for the shared rows)
--- where it has them; ZRP_DROPFIRM removes a firm's payroll rows (ZrpInit CALLs them, as the Firebird ones).
+-- where it has them, and copies that firm's staff categories, kinds of pay and their parameters (the payroll reads them as
+-- the firm's own); ZRP_DROPFIRM removes a firm's payroll rows (ZrpInit CALLs them, as the Firebird ones).
 CREATE OR REPLACE PROCEDURE ZRP_CREATEFIRM(P_FIRM bigint, P_TMPLFIRM bigint) LANGUAGE plpgsql AS $$
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM ZRPPARAMS WHERE FIRM = P_FIRM) THEN
@@ -1541,6 +1542,14 @@ BEGIN
     IF NOT FOUND THEN
       INSERT INTO ZRPPARAMS (FIRM) VALUES (P_FIRM);
     END IF;
+    INSERT INTO ZRPHBSPSOST (FIRM, NUM, NAME, SS_TYPE) SELECT P_FIRM, NUM, NAME, SS_TYPE FROM ZRPHBSPSOST WHERE FIRM = P_TMPLFIRM;
+    INSERT INTO ZRPVO (FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,
+        MAKEFUTURE, TYPEPOSTING, USECLASS8, DT_BEG, DT_END, EXPLAIN)
+      SELECT P_FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,
+        MAKEFUTURE, TYPEPOSTING, USECLASS8, DT_BEG, DT_END, EXPLAIN FROM ZRPVO WHERE FIRM = P_TMPLFIRM;
+    INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM)
+      SELECT P_FIRM, N.CODE, P.CD_PARAM, P.VAL_PARAM FROM ZRPVOPARAMS P
+        JOIN ZRPVO T ON T.CODE = P.CDVO JOIN ZRPVO N ON N.FIRM = P_FIRM AND N.NUM = T.NUM WHERE P.FIRM = P_TMPLFIRM;
   END IF;
 END $$;
 
@@ -3435,3 +3444,29 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
   ADD COLUMN IF NOT EXISTS LEADFIO varchar, ADD COLUMN IF NOT EXISTS LEADPOS varchar, ADD COLUMN IF NOT EXISTS RESPPERS varchar,
   ADD COLUMN IF NOT EXISTS RESPPERSPOS varchar, ADD COLUMN IF NOT EXISTS ETALONDATE timestamp, ADD COLUMN IF NOT EXISTS PARTNERTXTID varchar,
   ADD COLUMN IF NOT EXISTS KB varchar, ADD COLUMN IF NOT EXISTS CALCCONTROL integer, ADD COLUMN IF NOT EXISTS SENDDOCURL integer;
+
+-- Issue 61: payroll template firm
+-- The rows of the template firm -1 that a fresh firm's payroll needs and no screen adds. Read beside the firm's own: the
+-- method type 51 (ZRPHBKEYWORD part 5) and its method of number 0, a new kind of pay's and a new fund's (Vos.AddVo,
+-- Funds.AddFund; its program empty), and the group 1 of the permanent accruals (ZRPVOGROUP). Copied to the firm by
+-- ZRP_CREATEFIRM: a new person's card's defaults (LicSchet.LoadAltValue), the state of the account number 0 (ZRPHBSPSOST,
+-- "Постійний рахунок" as the code names it) and the pay system, the kind of pay number 5 ОКЛ Оклад, a receipt kind in
+-- every month (VO_TYPE.VOC_RECEIPT, PARAM1 1: PersonUnit.GetPersonCharge) with its parameters 330 (VO_PARAM.vpNO_CDVO:
+-- offered as a pay system), 300 (the pay system's kind, whose board the calculation builds) and 108 (listed in the time
+-- sheet); and the kind of pay number 492 (VO_NUM.VOZ) by which a person's calculation orders the accruals
+-- (PersonUnit.SortCharge).
+INSERT INTO ZRPHBKEYWORD (PART, NUM, NAME) VALUES (5, 51, 'Нарахування');
+INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS, PRG, EXPLAN, POSTPRG) VALUES (-1, 0, 'Ручне введення', 51, 0, '', '', '');
+INSERT INTO ZRPVOGROUP (FIRM, NUM, NAME, VO_TYPE) VALUES (-1, 1, 'Постійні нарахування', 51);
+INSERT INTO ZRPHBSPSOST (FIRM, NUM, NAME, SS_TYPE) VALUES (-1, 0, 'Постійний рахунок', 0);
+INSERT INTO ZRPVO (FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,
+    MAKEFUTURE, TYPEPOSTING, USECLASS8, EXPLAIN)
+  SELECT -1, 'ОКЛ', 'Оклад', 5, M.CODE, 0, 55, G.CODE, 5, 1, 0, 0, 0, 0, 0, 0, ''
+  FROM ZRPCALCMETHOD M, ZRPVOGROUP G WHERE M.FIRM = -1 AND M.NUM = 0 AND G.FIRM = -1 AND G.NUM = 1;
+INSERT INTO ZRPVO (FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,
+    MAKEFUTURE, TYPEPOSTING, USECLASS8, EXPLAIN)
+  SELECT -1, 'VOZ', 'VOZ', 492, M.CODE, 0, 51, G.CODE, 492, 0, 0, 0, 0, 0, 0, 0, ''
+  FROM ZRPCALCMETHOD M, ZRPVOGROUP G WHERE M.FIRM = -1 AND M.NUM = 0 AND G.FIRM = -1 AND G.NUM = 1;
+INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 330, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
+INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 300, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
+INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;

@@ -39,6 +39,18 @@ namespace Tests.PayPublishedObjects
                 Assert.False(init.ExistFirm(Firm));
                 Assert.True(init.InitFirm(Firm));
                 Assert.True(init.ExistFirm(Firm));
+                // the template firm's staff category and kinds of pay copied with the parameters of the firm's own codes
+                using (DbConnection con = db.NewConnect(FbConnection))
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT (SELECT COUNT(*) FROM ZRPHBSPSOST WHERE FIRM = " + Firm + "), (SELECT COUNT(*) FROM ZRPVO WHERE FIRM = " + Firm
+                        + "), (SELECT COUNT(*) FROM ZRPVOPARAMS P JOIN ZRPVO V ON V.CODE = P.CDVO AND V.FIRM = P.FIRM WHERE P.FIRM = " + Firm + ") FROM RDB$DATABASE";
+                    using (DbDataReader r = cmd.ExecuteReader())
+                    {
+                        Assert.True(r.Read());
+                        Assert.Equal((1L, 2L, 3L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2])));
+                    }
+                }
                 var envr = (IPayEnvr)Activator.GetObject(typeof(IPayEnvr), "tcp://127.0.0.1:" + port + "/PayEnvr");
                 Assert.NotNull(envr.GetParams(Firm, true, false));
 

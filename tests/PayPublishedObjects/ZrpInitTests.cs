@@ -55,7 +55,8 @@ namespace Tests.PayPublishedObjects
         }
 
         /// <summary>As the first-run wizard sets a firm up (InitFirm2 calls InitFirm): a firm without parameters loses its
-        /// payroll rows left from before (ZRP_DROPFIRM) and gets its parameters (ZRP_CREATEFIRM).</summary>
+        /// payroll rows left from before (ZRP_DROPFIRM) and gets its parameters, and the template firm's staff category, kinds
+        /// of pay and their parameters, the kinds of pay under the firm's own codes (ZRP_CREATEFIRM).</summary>
         [Fact]
         public void TheWizardDropsAFirmsOldRowsAndCreatesItsParameters()
         {
@@ -75,8 +76,15 @@ namespace Tests.PayPublishedObjects
             using (DbConnection con = db.NewConnect())
             using (DbCommand cmd = con.CreateCommand())
             {
-                cmd.CommandText = "SELECT COUNT(*) FROM ZRPVO WHERE FIRM = " + created;
-                Assert.Equal(0L, Convert.ToInt64(cmd.ExecuteScalar()));
+                cmd.CommandText = "SELECT V.NUM || ' ' || V.NAME || ' ' || COUNT(P.CD_PARAM) FROM ZRPVO V LEFT JOIN ZRPVOPARAMS P ON P.CDVO = V.CODE"
+                    + " AND P.FIRM = V.FIRM WHERE V.FIRM = " + created + " GROUP BY V.NUM, V.NAME ORDER BY V.NUM";
+                var kinds = new List<string>();
+                using (DbDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        kinds.Add(r.GetString(0));
+                Assert.Equal(new[] { "5 Оклад 3", "492 VOZ 0" }, kinds);
+                cmd.CommandText = "SELECT NAME FROM ZRPHBSPSOST WHERE FIRM = " + created + " AND NUM = 0";
+                Assert.Equal("Постійний рахунок", cmd.ExecuteScalar());
             }
         }
 

@@ -181,7 +181,9 @@ namespace PayGUI.PayLicSchet {
 
         private void dtbindSrcCharge_PositionChanged(object sender, EventArgs e)
         {
-            if (dtbindSrcCharge.DataSource != null)
+            // Mono's binding source tells its first position, -1, when a table with rows is set (the person's constant
+            // accruals), and its Current then throws; there is no current row there.
+            if (dtbindSrcCharge.DataSource != null && dtbindSrcCharge.Position > -1)
             {
                 DataRowView drv = dtbindSrcCharge.Current as DataRowView;
                 if (drv == null) return;

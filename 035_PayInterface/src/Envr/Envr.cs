@@ -526,11 +526,17 @@ namespace PayInterface.Envr
 		/// </summary>
 		NONE = NOT_RECALC, FULL = FULL_BRD, BYDAY = FULL_BYDAY, ALL = FULL_IFEXIST,
 		/// <summary>
+		/// The person's card's board after its save and calculation (LicSchet's GetBoard and GetPersonBoards): built as a
+		/// full one (FULL): the server's GetBoard stores a new board only for FULL, NOTUSERHAND and ALL, and ALL builds none
+		/// for a person without one.
+		/// </summary>
+		CALC = FULL_BRD,
+		/// <summary>
 		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
 		/// numbers, in the order the files first name them.
 		/// </summary>
 		NOTUSERHAND = 5, IMPORT, SCHEME, STD, GRAPHIC, Time, RB_RESULT, RB_PERIOD_ALL, RST_CALC, ACTUAL, Issue,
-		Required, RB_TYPE_FOR30DAYS, CALCULATE_BOARD, CALC, PAYDOC, REVENUE, RB_BOARD,
+		Required, RB_TYPE_FOR30DAYS, CALCULATE_BOARD, PAYDOC = 20, REVENUE, RB_BOARD,
 		/// <summary>
 		/// Names the calculation engine (036's VBApplication) uses: the next free numbers in the order the files first name them.
 		/// </summary>
