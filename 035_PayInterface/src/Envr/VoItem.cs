@@ -222,6 +222,9 @@ namespace PayInterface.Envr
                 explain = value;
             }
         }
+
+        /// <summary>The kind's place in its group's list (ZRPVO.SORTCODE), which the kinds of pay's tab numbers and saves.</summary>
+        public int Sortcode { get; set; }
         #endregion
 
         #region Constructors (3)

@@ -141,6 +141,7 @@ namespace PayInterface.Envr
                 item = this.CreateItem(pitem.Code, pitem.Num, pitem.Charcode, pitem.Name, pitem.Method, pitem.Vo_type, pitem.Cd_group,
                     pitem.Cm_sys, pitem.Param1, pitem.Param2, pitem.Param3, pitem.Param4,
                     pitem.Typepost, pitem.Makefuture, pitem.Useclass8, pitem.Datebeg, pitem.Dateend);
+                item.Sortcode = pitem.Sortcode;
                 tabVos.Add(pitem.Code, item);
             }
             catch
@@ -164,7 +165,7 @@ namespace PayInterface.Envr
                                 row[dt.DT_BEGColumn.ColumnName] == System.DBNull.Value ? DateTime.MinValue : row.DT_BEG,
                                 row[dt.DT_ENDColumn.ColumnName] == System.DBNull.Value ? DateTime.MaxValue :
                                                                 (row.DT_END == DateTime.MinValue ? DateTime.MaxValue : row.DT_END),
-                                row.EXPLAIN);
+                                row.EXPLAIN) { Sortcode = row[dt.SORTCODEColumn.ColumnName] == System.DBNull.Value ? 0 : row.SORTCODE };
         }
 
         public VoItem CreateItem(int pcode, short pnum, string pcharcode, string pname, int pmethod, VO_TYPE pvo_type, int pcd_group,

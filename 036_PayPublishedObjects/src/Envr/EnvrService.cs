@@ -504,6 +504,7 @@ namespace PayPublishedObjects.Envr
                 record.METHOD = item.Value.Method;
                 record.VO_TYPE = (short)item.Value.Vo_type;
                 record.CD_GROUP = item.Value.Cd_group;
+                record.SORTCODE = item.Value.Sortcode;
                 record.CM_SYS = item.Value.Cm_sys;
                 record.PARAM1 = item.Value.Param1;
                 record.PARAM2 = item.Value.Param2;
@@ -664,6 +665,7 @@ namespace PayPublishedObjects.Envr
                                     voitem.Vo_type = (PayInterface.Envr.VO_TYPE)row.VO_TYPE;
                                     voitem.Cd_group = row.CD_GROUP;
                                     voitem.Param1 = row.PARAM1;
+                                    voitem.Sortcode = row.SORTCODE;
                                     voitem.Param2 = row.PARAM2;
                                     voitem.Param3 = row.PARAM3;
                                     voitem.Param4 = row.PARAM4;
@@ -691,6 +693,7 @@ namespace PayPublishedObjects.Envr
                                     voitem.Vo_type = (PayInterface.Envr.VO_TYPE)row.VO_TYPE;
                                     voitem.Cd_group = row.CD_GROUP;
                                     voitem.Param1 = row.PARAM1;
+                                    voitem.Sortcode = row.SORTCODE;
                                     voitem.Param2 = row.PARAM2;
                                     voitem.Param3 = row.PARAM3;
                                     voitem.Param4 = row.PARAM4;

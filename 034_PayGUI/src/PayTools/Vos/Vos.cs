@@ -472,7 +472,9 @@ namespace PayGUI.PayTools.Vos
 
 		private void dtbindingSource_PositionChanged(object sender, EventArgs e)
 		{
-			if (dtbindingSource.DataSource != null)
+			// Mono's binding source tells its first position, -1, when a table with rows is set, and its Current then throws;
+			// there is no current kind of pay there.
+			if (dtbindingSource.DataSource != null && dtbindingSource.Position > -1)
 			{
 				SetDetail();
 			}
