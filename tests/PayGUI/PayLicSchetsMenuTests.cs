@@ -114,7 +114,7 @@ namespace Tests.PayGUI
             Assert.Contains(MELVILIAEnvironment.GetObject<global::PayInterface.IPayLicSchets>().GetLicSchets(org, 0, 0), p => p["TN"] is int tn && tn == 1);
         }
 
-        private static void Head(long firm)
+        internal static void Head(long firm)
         {
             var persons = new PersonDS.PHYSPERSONSDataTable();
             PersonDS.PHYSPERSONSRow head = persons.NewPHYSPERSONSRow();

@@ -238,8 +238,9 @@ namespace PayGUI.PayEnv
         public bool IsTnDuplicate(int tn, long code)
         {
             PayData.LicSchet.LICSCHETDataTable tab = this.ZrpLicSchet;
+            // A person without a personnel number (the head Нова організація enters) is none's duplicate.
             var rows = (from PayData.LicSchet.LICSCHETRow row in tab.Rows
-                        where row.TN == tn
+                        where row[tab.TNColumn.ColumnName] != DBNull.Value && row.TN == tn
                         where row.CODE != code
                         select row);
 
