@@ -40,6 +40,56 @@ namespace EvreTix.RTFDoc.RTFDsgn
             TlViewSystemStructure, TlViewVerticalRuler, TlNumNone, TlNumerationByMonth, TlNumerationByYear
         };
 
+        // each tool's caption by what it does: the code's own words where it has them (the design container's buttons, the
+        // text's context menus, the panes, the header and footer tools' texts), the stages as their tabs
+        private static readonly Dictionary<string, string> ToolCaptions = new Dictionary<string, string>
+        {
+            { "exit", "Вихід" }, { "save", "Зберегти" }, { "print", "Друк" }, { "printPreview", "Попередній перегляд" },
+            { "signsett", "Налаштування підписів" }, { "ediSettings", "Налаштування EDI" },
+            { "edit_template", "Властивості шаблону" }, { "Файл", "Файл" }, { "Правка", "Правка" },
+            { "view_stage1", "Етап 1" }, { "view_stage2", "Етап 2" }, { "view_stage3", "Етап 3" },
+            { "view_stage4", "Етап 4" }, { "view_stage5", "Етап 5" }, { "add", "Додати" }, { "add_field", "Створити поле" },
+            { "add_doc_table", "Створити динамічну таблицю" }, { "add_table", "Вставити таблицю..." },
+            { "add_spr", "Додати довідник" }, { "add_sysfld", "Додати поле з \"Картки установи\"" },
+            { "ins_fld", "Вставити поле" }, { "edit", "Змінити поле" }, { "del", "Видалити поле" },
+            { "font_italic", "Додати рядок таблиці" }, { "cut", "Вирізати" }, { "copy", "Копіювати" },
+            { "paste", "Вставити" }, { "delete", "Видалити" }, { "undo", "Скасувати" }, { "rendo", "Повторити" },
+            { "find", "Знайти" }, { "columns", "Колонки..." }, { "PageParams", "Параметри сторінки..." },
+            { "SwitchHF", "Верхній/нижній колонтитул" }, { "GoToNormalHF", "Перейти до попереднього..." },
+            { "GoToFirstHF", "Перейти до наступного..." }, { "RemoveHF", "Видалити колонтитул" },
+            { "Comment", "Закоментувати" }, { "Uncomment", "Розкоментувати" }, { "StartDbg", "Почати налагодження" },
+            { "StopDbg", "Зупинити налагодження" }, { "view", "Вигляд" }, { "viewPageLayout", "Розмітка сторінки" },
+            { "viewDraft", "Чернетка" }, { "viewHeadersAndFooters", "Колонтитули" }, { "viewStatusBar", "Рядок стану" },
+            { "viewHorizontalRuler", "Горизонтальна лінійка" }, { "viewVerticalRuler", "Вертикальна лінійка" },
+            { "viewSystemStructure", "Структура системи" }, { "viewDockReestrStruct", "Реєстр шаблонів" },
+            { "format", "Формат" }, { "formatCharacter", "Шрифт..." }, { "formatParagraph", "Абзац..." },
+            { "formatTabs", "Табуляція..." }, { "formatAttributes", "Список..." },
+            { "formatIncreaseLevel", "Збільшити рівень" }, { "formatDecreaseLevel", "Зменшити рівень" },
+            { "formatArabicNumbers", "Нумерація 1, 2, 3" }, { "formatCapitalLetters", "Нумерація A, B, C" },
+            { "formatLetters", "Нумерація a, b, c" }, { "formatRomanNumbers", "Нумерація I, II, III" },
+            { "formatSmallRomanNumbers", "Нумерація i, ii, iii" }, { "formatBullets", "Маркери" },
+            { "formatHeadersAndFooters", "Колонтитули..." }, { "formatStyles", "Стилі..." },
+            { "formatImage", "Формат зображення..." }, { "formatTextFrame", "Формат рамки..." },
+            { "formatTextColor", "Колір тексту" }, { "formatTextBackgroundColor", "Колір фону тексту" },
+            { "formatDocumentBackgroundColor", "Колір фону документа" }, { "formatHyperLink", "Гіперпосилання..." },
+            { "insert", "Вставка" }, { "insertFile", "Вставити файл..." }, { "insertImage", "Вставити зображення..." },
+            { "tlInsertFrame", "Вставити рамку" }, { "insertTextFrame", "Вставити текстову рамку" },
+            { "insertBreak", "Вставити розрив..." }, { "insertPageNumber", "Вставити номер сторінки..." },
+            { "insertHyperLink", "Вставити гіперпосилання..." }, { "table", "Таблиця" },
+            { "tableInsert", "Вставити в таблицю" }, { "tableInsertTable", "Вставити таблицю..." },
+            { "tableInsertColumnToTheLeft", "Стовпець ліворуч" }, { "tableInsertColumnToTheRight", "Стовпець праворуч" },
+            { "tableInsertRowAbove", "Рядок вище" }, { "tableInsertRowBelow", "Рядок нижче" },
+            { "tlTblGrouping", "Групування рядків" }, { "tableDelete", "Видалити з таблиці" },
+            { "tableDeleteTable", "Видалити таблицю" }, { "tableDeleteColumn", "Видалити стовпець" },
+            { "tableDeleteRows", "Видалити рядки" }, { "tableSplit", "Розділити таблицю" },
+            { "tableSplitAbove", "Розділити вище" }, { "tableSplitBelow", "Розділити нижче" },
+            { "tableSelect", "Виділити" }, { "tableSelectTable", "Виділити таблицю" },
+            { "tableSelectRow", "Виділити рядок" }, { "tableSelectCell", "Виділити комірку" },
+            { "tableGridLines", "Лінії сітки" }, { "tableProperties", "Властивості таблиці..." },
+            { "tableMerge", "Об'єднати комірки" }, { "tableOddView", "Виділяти непарні рядки" },
+            { "sbtNumNone", "Без нумерації" }, { "sbtByYear", "Нумерація за рік" }, { "sbtByMonth", "Нумерація за місяць" }
+        };
+
         public FormRTFDsgn()
         {
             _CurrentView = ViewKind.Template;
@@ -160,7 +210,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             foreach (string key in keys)
             {
                 ToolBase tool = StateTools.Contains(key) ? new StateButtonTool(key) : (ToolBase)new ButtonTool(key);
-                tool.SharedProps.Caption = key;
+                tool.SharedProps.Caption = ToolCaptions[key];
                 tbManager.Tools.Add(tool);
             }
             tbManager.Tools.Add(new PopupMenuTool("pmNumeration") { SharedProps = { Caption = "Нумерація" } });

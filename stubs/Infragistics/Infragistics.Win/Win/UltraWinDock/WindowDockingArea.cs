@@ -9,8 +9,24 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDock
 {
-    /// <summary>The strip at a side of the host where pinned panes dock.</summary>
+    /// <summary>The strip at a side of the host where pinned panes dock; holding no pane's window, it takes no room.</summary>
     public class WindowDockingArea : DockingAreaControlBase
     {
+        public WindowDockingArea()
+        {
+            Visible = false;
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            Visible = true;
+        }
+
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            Visible = Controls.Count > 0;
+        }
     }
 }
