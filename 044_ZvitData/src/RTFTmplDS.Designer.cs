@@ -3072,7 +3072,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLGRPRow AddRDTMPLGRPRow(long CODE, string PARENT, string NAME) {
+            public RDTMPLGRPRow AddRDTMPLGRPRow(int CODE, string PARENT, string NAME) {
                 RDTMPLGRPRow rowRDTMPLGRPRow = ((RDTMPLGRPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3108,7 +3108,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnPARENT = new global::System.Data.DataColumn("PARENT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARENT);
@@ -6536,10 +6536,10 @@ namespace ZvitData {
                 this.tableRDTMPLGRP = ((RDTMPLGRPDataTable)(this.Table));
             }
 
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTMPLGRP.CODEColumn]));
+                        return ((int)(this[this.tableRDTMPLGRP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDTMPLGRP\' равно DBNull.", e);

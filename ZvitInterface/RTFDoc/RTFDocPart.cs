@@ -37,7 +37,6 @@ namespace ZvitInterface.RTFDoc
 		CopyDoc,
 		ETALONSPP,
 		PCTDOGPART,
-		RTFPART,
 		PCTOPPART,
 		RESPRINT_USR,
 		DOCBLANK,
@@ -68,7 +67,6 @@ namespace ZvitInterface.RTFDoc
 		PART7_Incoming,
 		ZPayOrder,
 		SPRpos,
-		Primary,
 		Secondary,
 		rdpLogicPart,
 		rdpDeclarNDSL2,
@@ -92,5 +90,9 @@ namespace ZvitInterface.RTFDoc
 		SoleLetter,
 		Card,
 		JournalOpSend,
+		// one part under the names its views give it: the primary documents' templates (the list runs OUR_CONTRACT),
+		// their new-template dialog (RTFPART) and the primary documents' register (Primary), whose add offers them
+		RTFPART = OUR_CONTRACT,
+		Primary = OUR_CONTRACT,
 	}
 }

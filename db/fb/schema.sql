@@ -3910,3 +3910,8 @@ ALTER TABLE HBPARTNER ADD NUM_NREZ VARCHAR(50), ADD DRAGMET VARCHAR(50), ADD LEA
   ADD RESPPERS VARCHAR(250), ADD RESPPERSPOS VARCHAR(250), ADD ETALONDATE TIMESTAMP, ADD PARTNERTXTID VARCHAR(250),
   ADD KB VARCHAR(50), ADD CALCCONTROL INTEGER, ADD SENDDOCURL INTEGER;
 COMMIT;
+-- Issue 64: primary documents
+/* The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
+   DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners. */
+INSERT INTO RDTMPLGRP (CODE, NAME) VALUES (100, 'Загальна група');
+COMMIT;

@@ -3435,3 +3435,7 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
   ADD COLUMN IF NOT EXISTS LEADFIO varchar, ADD COLUMN IF NOT EXISTS LEADPOS varchar, ADD COLUMN IF NOT EXISTS RESPPERS varchar,
   ADD COLUMN IF NOT EXISTS RESPPERSPOS varchar, ADD COLUMN IF NOT EXISTS ETALONDATE timestamp, ADD COLUMN IF NOT EXISTS PARTNERTXTID varchar,
   ADD COLUMN IF NOT EXISTS KB varchar, ADD COLUMN IF NOT EXISTS CALCCONTROL integer, ADD COLUMN IF NOT EXISTS SENDDOCURL integer;
+-- Issue 64: primary documents
+-- The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
+-- DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners.
+INSERT INTO RDTMPLGRP (CODE, NAME) VALUES (100, 'Загальна група');

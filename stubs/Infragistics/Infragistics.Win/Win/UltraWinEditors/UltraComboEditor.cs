@@ -83,7 +83,8 @@ namespace Infragistics.Win.UltraWinEditors
         public int SelectedIndex
         {
             get { return Combo.SelectedIndex; }
-            set { Combo.SelectedIndex = value; }
+            // an index past the items (the first of an empty list) selects none
+            set { Combo.SelectedIndex = value < Combo.Items.Count ? value : -1; }
         }
 
         public ValueListItem SelectedItem
