@@ -37,6 +37,12 @@ namespace Infragistics.Win.UltraWinGrid
                     {
                         object value = Band.ListProperty.GetValue(ParentRow.ListObject);
                         list = value is IListSource ? ((IListSource)value).GetList() : value as IList;
+                        // a row whose key of the relation is null has no child rows (as DataRow.GetChildRows; Mono's
+                        // child view lists those whose key is null too)
+                        DataRowView view = ParentRow.ListObject as DataRowView;
+                        DataRelation relation = view == null ? null : view.Row.Table.ChildRelations[Band.ListProperty.Name];
+                        if (relation != null && Array.Exists(relation.ParentColumns, c => view.Row.IsNull(c)))
+                            list = null;
                     }
                     rows.Load(list);
                 }
