@@ -89,7 +89,10 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected virtual string Format(decimal number)
         {
-            if (!string.IsNullOrEmpty(FormatString)) return number.ToString(FormatString);
+            // a format string that is no number format (the designer's "u") writes the number as with none
+            if (!string.IsNullOrEmpty(FormatString))
+                try { return number.ToString(FormatString); }
+                catch (FormatException) { }
             return NumericType == NumericType.Integer ? Math.Round(number).ToString(CultureInfo.CurrentCulture) : number.ToString(CultureInfo.CurrentCulture);
         }
 
