@@ -255,7 +255,7 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The templates' list (UCRtfDocTemplate): the groups the firm sees (GetTmplGroups: a row with no CHARCODE, GRPCODE
-		/// the group, GRPPARENT its parent), then the current templates (ARCH_VER 0) of the part (All: every part) and of
+		/// the group, GRPPARENT its parent; none under the filter Custom), then the current templates (ARCH_VER 0) of the part (All: every part) and of
 		/// the document types listed (none: every type) that the firm may use: its own, the common ones (no ORGCODE) and
 		/// the published ones (an owner's EDRPOU) open to all (GB_ACCESS 0 or 1) or owned by the EDRPOU given; each with its
 		/// code (TMPLCODE) under its group (GRPPARENT), with when it was last changed (MODDATE). The view's filter tabs pick among these rows themselves.
@@ -264,7 +264,8 @@ namespace ZvitPublishedObjects.Server
 		{
 			var ds = new RTFTmplDS();
 			long firm = Convert.ToInt64(currentFirm);
-			foreach (RTFTmplDS.RDTMPLGRPRow g in GetTmplGroups(firm, currentFirmEDRPOU))
+			// the chosen ones (Custom, the register's choice of a template) are the templates alone, without their groups
+			foreach (RTFTmplDS.RDTMPLGRPRow g in RtfRstFilter.Custom.Equals(oNLY_NOT_SHOW) ? new RTFTmplDS.RDTMPLGRPDataTable() : GetTmplGroups(firm, currentFirmEDRPOU))
 			{
 				RTFTmplDS.RDTEMPLATERSTRow grp = ds.RDTEMPLATERST.NewRDTEMPLATERSTRow();
 				grp.GRPCODE = (int)g.CODE;
