@@ -11,6 +11,7 @@ namespace ZvitInterface.RTFDoc
 	/// script, whether it forbids new editions, and its fields that name the document's signers (the designer's
 	/// SignerField and PartnerSignerField).
 	/// </summary>
+	[Serializable]
 	public class RTFTemplate
 	{
 		public string Charcode;
