@@ -41,6 +41,7 @@ namespace Infragistics.Win.UltraWinDock
             Control window = Control == null ? null : Control.Parent as DockableWindow;
             Control host = window ?? Control;
             if (host != null) host.Visible = !Closed;
+            if (window != null && window.Parent is WindowDockingArea) ((WindowDockingArea)window.Parent).ShowPanes();
         }
 
         public string TextTab { get; set; }

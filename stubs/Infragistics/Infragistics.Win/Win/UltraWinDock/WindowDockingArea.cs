@@ -9,7 +9,7 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDock
 {
-    /// <summary>The strip at a side of the host where pinned panes dock; holding no pane's window, it takes no room.</summary>
+    /// <summary>The strip at a side of the host where pinned panes dock; holding no shown pane's window, it takes no room.</summary>
     public class WindowDockingArea : DockingAreaControlBase
     {
         public WindowDockingArea()
@@ -17,16 +17,28 @@ namespace Infragistics.Win.UltraWinDock
             Visible = false;
         }
 
+        /// <summary>Shown while a window it holds shows a pane that is not closed.</summary>
+        internal void ShowPanes()
+        {
+            bool shown = false;
+            foreach (Control window in Controls)
+            {
+                DockableWindow dockable = window as DockableWindow;
+                shown |= dockable == null || dockable.Pane == null || !dockable.Pane.Closed;
+            }
+            Visible = shown;
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            Visible = true;
+            ShowPanes();
         }
 
         protected override void OnControlRemoved(ControlEventArgs e)
         {
             base.OnControlRemoved(e);
-            Visible = Controls.Count > 0;
+            ShowPanes();
         }
     }
 }
