@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvreTix.RTFDoc;
+using EvreTix.RTFDoc.RTFDsgn;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using MELVILIA.Config;
+using Xunit;
+using ZvData;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.EvreTix.RTFDoc
+{
+    /// <summary>
+    /// Primary documents as a new firm starts them, over the server's RTFTmpl and RTFs on the PostgreSQL test database
+    /// with the schema's own rows (the common group 100): a template made from the templates' list with no group of the
+    /// firm's, in the new-template dialog and the designer, and the register's add that offers it.
+    /// </summary>
+    public class PDFromStartTests
+    {
+        // PDMenuTests.InMainWindow's firm
+        const long Firm = 930000101;
+
+        static PDFromStartTests()
+        {
+            var provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IRTFTmpl), typeof(RTFTmpl).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IRTFs), typeof(RTFs).AssemblyQualifiedName, null, null, false);
+        }
+
+        private static void Execute(string sql)
+        {
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, sql, "firm", Firm);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Clean()
+        {
+            Execute("DELETE FROM RDCARD WHERE IDORG = @firm");
+            Execute("DELETE FROM CARD WHERE IDORG = @firm");
+            Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
+            Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+            Execute("DELETE FROM ORG WHERE CODE = @firm");
+        }
+
+        /// <summary>
+        /// Clicks the main window's tool while a timer answers each window that comes up by the answer of its type, once
+        /// each; a window no answer names is closed and named in the failure.
+        /// </summary>
+        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers)
+        {
+            var closed = new List<string>();
+            var answered = new HashSet<Form>();
+            Exception failed = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || answered.Contains(dialog) || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormWait"))
+                    return;
+                // the register's choice makes its list in its Load
+                if (dialog is FormRtfDocTemplate && Field<object>(dialog, "_ucRtfDocTmpl") == null)
+                    return;
+                answered.Add(dialog);
+                Action<Form> answer;
+                if (answers.TryGetValue(dialog.GetType().Name, out answer))
+                {
+                    try { answer(dialog); }
+                    catch (Exception ex) { failed = failed ?? ex; dialog.Close(); }
+                }
+                else
+                {
+                    closed.Add(dialog.GetType().Name + ": " + dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
+            Application.ThreadException += thrown;
+            try { main.GetMenuItemByName(tool).PerformClick(); }
+            finally
+            {
+                timer.Dispose();
+                Application.ThreadException -= thrown;
+                foreach (Form answeredForm in answered)
+                    answeredForm.Dispose();
+            }
+            if (failed != null)
+                throw failed;
+            Assert.True(closed.Count == 0, string.Join("\n", closed));
+        }
+
+        [Fact]
+        public void ATemplateIsDesignedInTheCommonGroupAndListedOnceUnderIt()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            // the designer and the list's preview read the firm's system fields from its ORG row
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    Click(main, "add_rec", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormAddRtfDocTemplate", f =>
+                            {
+                                // the primary documents' branch: their type and the group, the common one offered
+                                Assert.True(Field<Control>(f, "uPanelSDocType").Visible);
+                                Assert.False(Field<Control>(f, "uPanelDogType").Visible);
+                                var group = Field<UltraComboEditor>(f, "uCEdGroup");
+                                Assert.Equal(100, group.Value);
+                                Assert.Equal("Загальна група", group.Text);
+                                Field<Control>(f, "edCharCode").Text = "AKT964";
+                                Field<Control>(f, "edCaption").Text = "Акт робіт";
+                                f.GetType().GetMethod("ubOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            } },
+                        { "FormRTFDsgn", f =>
+                            {
+                                var tools = Field<UltraToolbarsManager>(f, "tbManager");
+                                Assert.Equal("Створити поле", tools.Tools["add_field"].SharedProps.Caption);
+                                var txtc = (Control)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
+                                // the text fills the design surface, no empty dock strip beside it
+                                Assert.True(txtc.Width > f.Width / 2, "the text's width " + txtc.Width);
+                                txtc.Text = "Акт виконаних робіт ";
+                                tools.Tools["add_field"].PerformClick();
+                                f.BeginInvoke(new Action(() =>
+                                {
+                                    tools.Tools["save"].PerformClick();
+                                    f.Close();
+                                }));
+                            } },
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
+                    });
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT IDGRP FROM RDUSERTMPL WHERE CHARCODE = 'AKT964' AND ORGCODE = " + Firm;
+                        Assert.Equal(100, Convert.ToInt32(cmd.ExecuteScalar()));
+                    }
+                    // listed once: under the group, its own row of the upper band hidden, nothing under it
+                    var grid = Field<UltraGrid>(list, "gridTemplates");
+                    UltraGridRow groupRow = grid.Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["GRPCODE"].Value, 100));
+                    Assert.Equal(new[] { "AKT964" }, groupRow.ChildBands[0].Rows.Cast<UltraGridRow>().Select(r => r.Cells["CHARCODE"].Value).ToArray());
+                    Assert.All(grid.Rows.Cast<UltraGridRow>().Where(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")), r => Assert.True(r.Hidden));
+                    Assert.Empty(groupRow.ChildBands[0].Rows[0].ChildBands[0].Rows);
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        [Fact]
+        public void TheRegistersAddOffersTheListsTemplateOnceAndOpensItsDocument()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            // a template of the firm in the common group, of the part the templates' list makes them in
+            PDOpenTests.TemplateOfTheFirm(Firm, 100);
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, "UPDATE RDUSERTMPL SET PARTCODE = @part WHERE ORGCODE = @firm", "part", (int)RTFDocPart.OUR_CONTRACT, "firm", Firm);
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCPDRst2.Run(main);
+                    var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
+                    Field<Timer>(rst, "timerBlinkNew").Stop();
+                    Click(main, "add", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRtfDocTemplate", f =>
+                            {
+                                var grid = Field<UltraGrid>(Field<UCRtfDocTemplate>(f, "_ucRtfDocTmpl"), "gridTemplates");
+                                UltraGridRow row = Assert.Single(grid.Rows.Cast<UltraGridRow>(), r => Equals(r.Cells["CHARCODE"].Value, "AKT931"));
+                                Assert.Empty(row.ChildBands.Count == 0 ? new UltraGridRow[0] : row.ChildBands[0].Rows.Cast<UltraGridRow>());
+                                row.Activate();
+                                f.DialogResult = DialogResult.OK;
+                            } },
+                    });
+                    var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    long card = view.ParentNavControl.NavDocData.FCardData.CODE;
+                    // no strip is kept for the view's closed contents' pane
+                    Assert.DoesNotContain(view.Controls.OfType<Infragistics.Win.UltraWinDock.WindowDockingArea>(), a => a.Visible);
+                    // what the view asks of the template crosses the channel
+                    using (var stream = new System.IO.MemoryStream())
+                        new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new RTFs().GetRTFTemplateByCode(card, 1));
+                    view.Dispose();
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+    }
+}
