@@ -191,8 +191,10 @@ namespace Tests.EvreTix.RTFDoc
                         { "FormRtfDocTemplate", f =>
                             {
                                 var grid = Field<UltraGrid>(Field<UCRtfDocTemplate>(f, "_ucRtfDocTmpl"), "gridTemplates");
-                                UltraGridRow row = Assert.Single(grid.Rows.Cast<UltraGridRow>(), r => Equals(r.Cells["CHARCODE"].Value, "AKT931"));
-                                Assert.Empty(row.ChildBands.Count == 0 ? new UltraGridRow[0] : row.ChildBands[0].Rows.Cast<UltraGridRow>());
+                                // once: no group row above it that lists it again
+                                Func<UltraGridRow, bool> isIt = r => Equals(r.Cells["CHARCODE"].Value, "AKT931");
+                                UltraGridRow row = Assert.Single(grid.Rows.Cast<UltraGridRow>(), r => isIt(r));
+                                Assert.DoesNotContain(grid.Rows.Cast<UltraGridRow>(), r => r.ChildBands.Count > 0 && r.ChildBands[0].Rows.Cast<UltraGridRow>().Any(isIt));
                                 row.Activate();
                                 f.DialogResult = DialogResult.OK;
                             } },
