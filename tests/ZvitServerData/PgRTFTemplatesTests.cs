@@ -57,7 +57,7 @@ namespace Tests.ZvitServerData
         {
             IRTFTmpl tmpls = new RTFTmpl();
             int code = SaveTemplate(tmpls, "ACT920", Firm, RTFDocPart.Primary);
-            SaveTemplate(tmpls, "ACT920B", Firm, RTFDocPart.OUR_CONTRACT);
+            SaveTemplate(tmpls, "ACT920B", Firm, RTFDocPart.PRIMARY_DOCS_SERVICE_CONTRACT);
             SaveTemplate(tmpls, "ACT920X", OtherFirm, RTFDocPart.Primary);
 
             Assert.Equal((int)RTFDocPart.Primary, Assert.Single(tmpls.GetParts(new List<RTFDocPart> { RTFDocPart.Primary })).CODE);
