@@ -3983,4 +3983,8 @@ INSERT INTO ZRPVO (FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP,
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 330, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 300, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
+-- Issue 64: primary documents
+/* The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
+   DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners. */
+INSERT INTO RDTMPLGRP (CODE, NAME) VALUES (100, 'Загальна група');
 COMMIT;
