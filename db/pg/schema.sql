@@ -3435,3 +3435,17 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
   ADD COLUMN IF NOT EXISTS LEADFIO varchar, ADD COLUMN IF NOT EXISTS LEADPOS varchar, ADD COLUMN IF NOT EXISTS RESPPERS varchar,
   ADD COLUMN IF NOT EXISTS RESPPERSPOS varchar, ADD COLUMN IF NOT EXISTS ETALONDATE timestamp, ADD COLUMN IF NOT EXISTS PARTNERTXTID varchar,
   ADD COLUMN IF NOT EXISTS KB varchar, ADD COLUMN IF NOT EXISTS CALCCONTROL integer, ADD COLUMN IF NOT EXISTS SENDDOCURL integer;
+
+-- Issue 60: registers' forms
+-- The forms the registers' adds make documents of (FORM, their templates CHARCODE.tmpl in the server's TMPL folder):
+-- the register of tax invoices of a legal person from December 2014 (11249: RNN1q2015_TaxG1, J1201508 as the 2015
+-- registers' forms of GetRstByVatKind and ZDI's list go), whose card the register makes at its first save; the tax
+-- invoice and its correction (11530 ПН, 11518 РК, the codes AddNakl22 names and the editors let date after 2014) that
+-- Додати накладну 1 and 2 and Реєстр первинних документів' Додати накладну make as the newest of the groups J12010 and
+-- J12012, their values in FJ1201002_MAIN and FJ1201202_MAIN, which the data layers read for any version. Each in
+-- FORMPRT's part 0, group 0.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES
+  (11249, 'J1201508', 'J12015', 'Реєстр виданих та отриманих податкових накладних'),
+  (11530, 'J1201002', 'J12010', 'Податкова накладна'),
+  (11518, 'J1201202', 'J12012', 'Розрахунок коригування (додаток 2)');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (11518, 0, 0);
