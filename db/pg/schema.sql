@@ -3449,3 +3449,14 @@ INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES
   (11530, 'J1201002', 'J12010', 'Податкова накладна'),
   (11518, 'J1201202', 'J12012', 'Розрахунок коригування (додаток 2)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (11518, 0, 0);
+-- Річна персоніфікація's adds: Додати новий звіт and Додати реєстр make the individual data (946, its code standing
+-- for the character code the code does not name; the values in F946_MAIN, the fields Додати реєстр writes), Додати
+-- запис of the insurance record's tab the PFU form 6 (948, FPEN6: the code writes its header and lines to FFPEN6_MAIN
+-- and FFPEN6_TAB1).
+INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (946, '946', 'Індивідуальні відомості (ІНДАНІ)'), (948, 'FPEN6', 'Додаток 6');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (946, 0, 0), (948, 0, 0);
+CREATE TABLE F946_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  KPU_INN varchar(100), KPU_FAM varchar(100), KPU_IMJ varchar(100), KPU_OTC varchar(100), FIRM_NAME varchar(250), REP_NYEAR integer,
+  N5 varchar(100), N10 integer, N11 varchar(100), N15 varchar(100), N16 varchar(100), N17 varchar(100), N18 varchar(100),
+  N19 varchar(100), N20 varchar(100), DATEADD timestamp, DATEEND timestamp, VD varchar(250), REP_DATE timestamp,
+  FIRM_RUK varchar(250), FIRM_BUH varchar(250), REP_KS varchar(100), REP_PERDAT timestamp, REP_PERTYP integer);
