@@ -3913,19 +3913,19 @@ COMMIT;
 
 -- Issue 60: registers' forms
 /* The forms the registers' adds make documents of, as PostgreSQL's: the register of tax invoices of a legal person from
-   December 2014 (11249, J1201508), the tax invoice and its correction (11530 ПН, 11518 РК as J1201002 and J1201202,
+   December 2014 (11249, J1201508), the tax invoice and its correction (11530 ПН, 11518 РК as J1201002 and J1201202; GRPCODE and EMAILABLE 0 as the editors read them;
    their values in FJ1201002_MAIN and FJ1201202_MAIN); each in FORMPRT's part 0, group 0. */
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (11249, 'J1201508', 'J12015', 'Реєстр виданих та отриманих податкових накладних');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (11530, 'J1201002', 'J12010', 'Податкова накладна');
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (11518, 'J1201202', 'J12012', 'Розрахунок коригування (додаток 2)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (11249, 'J1201508', 'J12015', 0, 'Реєстр виданих та отриманих податкових накладних');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (11530, 'J1201002', 'J12010', 0, 'Податкова накладна');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (11518, 'J1201202', 'J12012', 0, 'Розрахунок коригування (додаток 2)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11530, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11518, 0, 0);
 COMMIT;
 /* Річна персоніфікація's adds, as PostgreSQL's: the individual data (946, F946_MAIN) and the PFU form 6 (948, FPEN6,
    whose FFPEN6_MAIN and FFPEN6_TAB1 the code writes). */
-INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (946, '946', 'Індивідуальні відомості (ІНДАНІ)');
-INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (948, 'FPEN6', 'Додаток 6');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (946, '946', '946', 0, 'Індивідуальні відомості (ІНДАНІ)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (948, 'FPEN6', 'FPEN6', 0, 'Додаток 6');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (946, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (948, 0, 0);
 CREATE TABLE F946_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,

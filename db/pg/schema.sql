@@ -3442,18 +3442,19 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
 -- registers' forms of GetRstByVatKind and ZDI's list go), whose card the register makes at its first save; the tax
 -- invoice and its correction (11530 ПН, 11518 РК, the codes AddNakl22 names and the editors let date after 2014) that
 -- Додати накладну 1 and 2 and Реєстр первинних документів' Додати накладну make as the newest of the groups J12010 and
--- J12012, their values in FJ1201002_MAIN and FJ1201202_MAIN, which the data layers read for any version. Each in
+-- J12012 (GRPCODE and EMAILABLE 0, not sent by e-mail, as the editors read them), their values in FJ1201002_MAIN and FJ1201202_MAIN, which the data layers read for any version. Each in
 -- FORMPRT's part 0, group 0.
-INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES
-  (11249, 'J1201508', 'J12015', 'Реєстр виданих та отриманих податкових накладних'),
-  (11530, 'J1201002', 'J12010', 'Податкова накладна'),
-  (11518, 'J1201202', 'J12012', 'Розрахунок коригування (додаток 2)');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
+  (11249, 'J1201508', 'J12015', 0, 'Реєстр виданих та отриманих податкових накладних'),
+  (11530, 'J1201002', 'J12010', 0, 'Податкова накладна'),
+  (11518, 'J1201202', 'J12012', 0, 'Розрахунок коригування (додаток 2)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (11518, 0, 0);
 -- Річна персоніфікація's adds: Додати новий звіт and Додати реєстр make the individual data (946, its code standing
 -- for the character code the code does not name; the values in F946_MAIN, the fields Додати реєстр writes), Додати
 -- запис of the insurance record's tab the PFU form 6 (948, FPEN6: the code writes its header and lines to FFPEN6_MAIN
 -- and FFPEN6_TAB1).
-INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (946, '946', 'Індивідуальні відомості (ІНДАНІ)'), (948, 'FPEN6', 'Додаток 6');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (946, '946', '946', 0, 'Індивідуальні відомості (ІНДАНІ)'),
+  (948, 'FPEN6', 'FPEN6', 0, 'Додаток 6');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (946, 0, 0), (948, 0, 0);
 CREATE TABLE F946_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
   KPU_INN varchar(100), KPU_FAM varchar(100), KPU_IMJ varchar(100), KPU_OTC varchar(100), FIRM_NAME varchar(250), REP_NYEAR integer,

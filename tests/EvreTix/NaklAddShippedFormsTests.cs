@@ -16,7 +16,8 @@ namespace Tests.EvreTix
     /// The register of tax invoices of a firm that has none yet, on the forms a fresh install ships (the register's
     /// J1201508, the invoice's J1201002 and the correction's J1201202, their templates in the server's TMPL folder), over
     /// the server's Nakl, Reps and Org on PostgreSQL: Додати накладну 1 (addnakl1) makes the register's card of its form
-    /// at its first save, then the invoice, entered as the register's first issued line and opened in its editor.
+    /// at its first save, then the invoice, entered as the register's first issued line and opened in the station's editor
+    /// (UCDocMain), its form's row giving the editor what it reads (EMAILABLE).
     /// (Named to run before NaklAddTests, whose forms of the same groups take the shipped ones' place.)
     /// </summary>
     public class NaklAddShippedFormsTests
@@ -38,7 +39,7 @@ namespace Tests.EvreTix
             bool modern = Globals.ModernView;
             IMainWindow mainWindow = Globals.MainWindow;
             Globals.IsCurrFirmJur = true;
-            Globals.ModernView = true;
+            Globals.ModernView = false; // the station's view: the document opens in UCDocMain's editor
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
             Globals.CurrentFirm = Firm;
             SubSystemAccess.ResetCache();
@@ -68,11 +69,13 @@ namespace Tests.EvreTix
                     long rst = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 11249", "org", Firm));
                     long invoice = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 11530", "org", Firm));
                     Assert.Equal(invoice, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT NAKLCODE FROM FJ1201501_TAB2 WHERE CARDCODE = @rst", "rst", rst)));
-                    var editor = main.TabUserControls.OfType<global::EvreTix.UCDocMain2>().Single().CurDoc;
+                    var tab = main.TabUserControls.OfType<global::EvreTix.UCDocMain>().Single();
+                    var editor = tab.CurDoc;
                     Assert.Equal(invoice, editor.Doc.FCardCode);
                     Assert.Equal(DateTime.Today, editor.VisualDoc.GetDateTimeValue("N11")); // dated today: its form is one the editors let date after 2014
-                    foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
-                        tab.Dispose();
+                    Assert.Equal(0, editor.Doc.FTmpl.FTmplData.EMAILABLE); // as the editor's tools read it when its tab is shown
+                    foreach (var other in main.TabUserControls.Where(c => c != view).ToList())
+                        other.Dispose();
                 }
             }
             finally

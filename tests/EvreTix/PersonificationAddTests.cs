@@ -41,6 +41,7 @@ namespace Tests.EvreTix
                     Assert.Empty(run.Window.Messages);
                     var tab = Assert.IsType<global::EvreTix.UCDocMain>(run.Window.Tabs.Last());
                     Assert.Equal(946, tab.CurDoc.Doc.FormCode);
+                    Assert.Equal(0, tab.CurDoc.Doc.FTmpl.FTmplData.EMAILABLE); // as the editor's tools read it when its tab is shown
                     Assert.Equal(new DateTime(2009, 12, 1), Convert.ToDateTime(ZvData.DB.ExecuteScalarNC("SELECT PERDATE FROM CARD WHERE CODE = @card", "card", tab.CurDoc.Doc.FCardCode)));
                     tab.CurDoc.VisualDoc.SetTableField("MAIN", 0, "KPU_FAM", "ПЕТРЕНКО");
                     tab.CurDoc.Doc.SaveDocument(ObjHelper.GetReps);
