@@ -1874,9 +1874,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the form has settings of the check of the VAT payers' accounts (the editor shows its check_NDS tool
+		/// then): no table holds such settings, so no form has them.</summary>
 		public bool HasCheckAccountNDSSettings(long formCode)
 		{
-			throw new NotImplementedException();
+			return false;
 		}
 
 		/// <summary>

@@ -73,7 +73,10 @@ namespace Tests.EvreTix
                     var editor = tab.CurDoc;
                     Assert.Equal(invoice, editor.Doc.FCardCode);
                     Assert.Equal(DateTime.Today, editor.VisualDoc.GetDateTimeValue("N11")); // dated today: its form is one the editors let date after 2014
-                    Assert.Equal(0, editor.Doc.FTmpl.FTmplData.EMAILABLE); // as the editor's tools read it when its tab is shown
+                    // what the editor's tools read when its tab is shown: the form's EMAILABLE, and whether the form has settings of
+                    // the VAT accounts' check (the server's answer, which threw NotImplementedException in the station's box)
+                    Assert.Equal(0, editor.Doc.FTmpl.FTmplData.EMAILABLE);
+                    Assert.False(new global::ZvitPublishedObjects.Server.Reps().HasCheckAccountNDSSettings(editor.Doc.FormCode));
                     foreach (var other in main.TabUserControls.Where(c => c != view).ToList())
                         other.Dispose();
                 }
