@@ -175,7 +175,18 @@ namespace ZvitServerDataFB
         public IDbTransaction BeginInsertCardTable(ITableSchemaCache metaCache, DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
         public void EndSaveCardTable(IDbTransaction trans, DataSet ds) { throw new NotImplementedException(); }
         public void SaveCardCtrlSumData(decimal? ctrl_sum, long code) { throw new NotImplementedException(); }
-        public void SaveCardNotesData(string notes, long code) { throw new NotImplementedException(); }
+        /// <summary>The card's notes (CARD.NOTES; the register of tax invoices keeps its tax office's number there).</summary>
+        public void SaveCardNotesData(string notes, long code)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET NOTES = @NOTES WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("NOTES", notes);
+                cmd.Parameters.AddWithValue("CODE", code);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public void SaveCardNotationData(string notes, long code) { throw new NotImplementedException(); }
         public long GetFormCodeByFileName(string fileName) { throw new NotImplementedException(); }
         public long GetFormCodeByFileNameFromCardJrnl(string fileName) { throw new NotImplementedException(); }

@@ -908,6 +908,26 @@ namespace Tests.ZvitServerData
             Assert.True(reps.DeleteDocument(card));
             Assert.False(reps.DeleteDocument(card));
         }
+        /// <summary>The register of tax invoices' first save on Firebird (DocNaklRst.DocSave, Додати накладну 1 of a fresh
+        /// install): its card, of the shipped register form 11249, made and given its tax office's number as the card's notes
+        /// (IRepData.SaveCardNotesData, which threw NotImplementedException in the station's box).</summary>
+        [Fact]
+        public void TheTaxInvoicesRegistersCardKeepsItsTaxOfficesNumber()
+        {
+            var reps = new global::ZvitServerDataFB.RepDataMgr();
+            long card = reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = 11249, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 11, 1), CrtUserId = 1, Flags = 1, CtrlSum = -1 });
+            try
+            {
+                reps.SaveCardNotesData("2650", card);
+                var db = Create<IZvData>("ZvDataMgr");
+                using (DbConnection con = db.NewConnect())
+                    Assert.Equal("2650", db.ExecuteScalar(con, "SELECT NOTES FROM CARD WHERE CODE = @card", "card", card));
+            }
+            finally
+            {
+                reps.DeleteDocument(card);
+            }
+        }
         /// <summary>The templates' choice on Firebird (IRTFTmpl.GetTemplatesWithAccessCheck over IRTFsDataMgr, as
         /// FormSelectRTFTmpl and FormSelectTemplates ask it): the firm's templates of the part and the common ones it has no
         /// copy of, of every type (SDoc.Undefined, as the server's overload without a type passes) or of one; a user whose
