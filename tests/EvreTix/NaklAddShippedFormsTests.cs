@@ -70,6 +70,8 @@ namespace Tests.EvreTix
                     long invoice = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 11530", "org", Firm));
                     Assert.Equal(invoice, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT NAKLCODE FROM FJ1201501_TAB2 WHERE CARDCODE = @rst", "rst", rst)));
                     var tab = main.TabUserControls.OfType<global::EvreTix.UCDocMain>().Single();
+                    tab.UpdateMenu(); // the main window's activation of its tab: the editor's tools read the form's row and the main window's tools
+                    Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
                     var editor = tab.CurDoc;
                     Assert.Equal(invoice, editor.Doc.FCardCode);
                     Assert.Equal(DateTime.Today, editor.VisualDoc.GetDateTimeValue("N11")); // dated today: its form is one the editors let date after 2014
