@@ -97,6 +97,48 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>
+        /// Реєстр первинних документів → Додати накладну (UCPDRst2.addnakl_Execute) of a legal person, over the server's Nakl
+        /// and Reps: the tax invoice is made of the newest form of the group J12010 the install ships (11530, J1201002) and
+        /// opens in the station's editor. (The firm of PDMenuTests.InMainWindow.)
+        /// </summary>
+        private const long PDFirm = 930000101;
+
+        [Fact]
+        public void TheInvoiceOfThePrimaryDocumentsRegisterIsMadeOfTheShippedForm()
+        {
+            var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(INakl), typeof(global::ZvitPublishedObjects.Server.Nakl).AssemblyQualifiedName, null, null, false);
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @firm", "firm", PDFirm);
+            bool jur = Globals.IsCurrFirmJur, modern = Globals.ModernView;
+            Globals.IsCurrFirmJur = true;
+            Globals.ModernView = false;
+            try
+            {
+                Tests.EvreTix.RTFDoc.PDMenuTests.InMainWindow(served => Tests.EvreTix.NaklAddTests.Forward<IReps>(served, new global::ZvitPublishedObjects.Server.Reps()), main =>
+                {
+                    global::EvreTix.RTFDoc.UCPDRst2.Run(main);
+                    var rst = Assert.IsType<global::EvreTix.RTFDoc.UCPDRst2>(Assert.Single(main.TabUserControls));
+                    ((System.Windows.Forms.Timer)typeof(global::EvreTix.RTFDoc.UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
+
+                    rst.addnakl_Execute(null);
+
+                    long card = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @firm AND FORM = 11530", "firm", PDFirm));
+                    var tab = Assert.IsType<global::EvreTix.UCDocMain>(main.TabUserControls.Last());
+                    Assert.Equal(card, tab.CurDoc.Doc.FCardCode);
+                    tab.Dispose();
+                });
+            }
+            finally
+            {
+                Globals.IsCurrFirmJur = jur;
+                Globals.ModernView = modern;
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @firm", "firm", PDFirm);
+            }
+        }
+
         /// <summary>The firm's register and invoices.</summary>
         private static void Clean()
         {
