@@ -1874,8 +1874,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		/// <summary>Whether the form has settings of the check of the VAT payers' accounts (the editor shows its check_NDS tool
-		/// then): no table holds such settings, so no form has them.</summary>
+		/// <summary>Whether the form has settings of the VAT accounts' check (the editor's Перевірити рахунки ПДВ): no table holds any, so none has.</summary>
 		public bool HasCheckAccountNDSSettings(long formCode)
 		{
 			return false;
