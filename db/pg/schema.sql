@@ -3442,8 +3442,8 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
 -- registers' forms of GetRstByVatKind and ZDI's list go), whose card the register makes at its first save; the tax
 -- invoice and its correction (11530 ПН, 11518 РК, the codes AddNakl22 names and the editors let date after 2014) that
 -- Додати накладну 1 and 2 and Реєстр первинних документів' Додати накладну make as the newest of the groups J12010 and
--- J12012 (GRPCODE and EMAILABLE 0, not sent by e-mail, as the editors read them), their values in FJ1201002_MAIN and FJ1201202_MAIN, which the data layers read for any version. Each in
--- FORMPRT's part 0, group 0.
+-- J12012 (GRPCODE and EMAILABLE 0, not sent by e-mail, as the editors read them), their values in FJ1201002_MAIN and
+-- FJ1201202_MAIN, which the data layers read for any version. Each in FORMPRT's part 0, group 0.
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
   (11249, 'J1201508', 'J12015', 0, 'Реєстр виданих та отриманих податкових накладних'),
   (11530, 'J1201002', 'J12010', 0, 'Податкова накладна'),
