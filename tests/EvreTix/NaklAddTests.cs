@@ -67,6 +67,22 @@ namespace Tests.EvreTix
             return served;
         }
 
+        /// <summary>The templates' files of the server's TMPL folder (the shipped forms' among them) as they are now, put back
+        /// by the action returned: the tests' own templates of the same forms go with the test.</summary>
+        internal static Action KeepTemplates(params string[] names)
+        {
+            string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TMPL");
+            var kept = names.ToDictionary(n => n, n => System.IO.File.Exists(System.IO.Path.Combine(dir, n)) ? System.IO.File.ReadAllBytes(System.IO.Path.Combine(dir, n)) : null);
+            return () =>
+            {
+                foreach (var file in kept)
+                    if (file.Value == null)
+                        System.IO.File.Delete(System.IO.Path.Combine(dir, file.Key));
+                    else
+                        System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, file.Key), file.Value);
+            };
+        }
+
         /// <summary>A form's template as the designer makes it, with the given fields of its MAIN.</summary>
         internal static VisualDocument Template(params (string, TypeProperty)[] fields)
         {
@@ -121,6 +137,7 @@ namespace Tests.EvreTix
                     "(@rst, 'J1201508', 'J12015', 'Реєстр', 0), (@corr, 'J1201202', 'J12012', 'Розрахунок коригування', 0)", "form", Form, "rst", RstForm, "corr", CorrForm);
             }
             var reps = new global::ZvitPublishedObjects.Server.Reps();
+            Action restore = KeepTemplates("J1201002.tmpl", "J1201202.tmpl", "J1201508.tmpl");
             // the invoice's with the fields the register's tool sets, the register's
             reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(invoice.ToBinaryString()), Form);
             reps.SaveOvlFile("J1201202.tmpl", Convert.FromBase64String((correction ?? Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate))).ToBinaryString()), CorrForm);
@@ -173,6 +190,7 @@ namespace Tests.EvreTix
             }
             finally
             {
+                restore();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
                 Globals.CurrentFirm = firm;

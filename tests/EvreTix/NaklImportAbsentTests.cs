@@ -70,6 +70,7 @@ namespace Tests.EvreTix
                     "inv", Invoice, "org", Firm, "date", month.AddDays(4));
             }
             var reps = new global::ZvitPublishedObjects.Server.Reps();
+            Action restore = NaklAddTests.KeepTemplates("J1201508.tmpl", "J1201002.tmpl");
             reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(NaklAddTests.Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
             reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(NaklAddTests.Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)).ToBinaryString()), Form);
             var protocol = new List<string>();
@@ -132,6 +133,7 @@ namespace Tests.EvreTix
             }
             finally
             {
+                restore();
                 answer.Dispose();
                 UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>()); // the tab's grid view, kept as it reloads
             }

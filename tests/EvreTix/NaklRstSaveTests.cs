@@ -30,6 +30,7 @@ namespace Tests.EvreTix
             };
             clean();
             var reps = new global::ZvitPublishedObjects.Server.Reps();
+            Action restore = NaklAddTests.KeepTemplates("J1201508.tmpl");
             try
             {
                 NaklImportAbsentTests.InRegister(Firm, month, reps, served => served, (main, view, rst, window) =>
@@ -51,6 +52,7 @@ namespace Tests.EvreTix
             }
             finally
             {
+                restore();
                 clean();
                 global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
             }
@@ -99,6 +101,7 @@ namespace Tests.EvreTix
             };
             clean();
             var reps = new global::ZvitPublishedObjects.Server.Reps();
+            Action restore = NaklAddTests.KeepTemplates("J1201508.tmpl");
             try
             {
                 NaklImportAbsentTests.InRegister(firm, month, reps, served => served, (main, view, rst, window) =>
@@ -126,6 +129,7 @@ namespace Tests.EvreTix
             }
             finally
             {
+                restore();
                 clean();
                 global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
             }
