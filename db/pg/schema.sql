@@ -3505,3 +3505,28 @@ INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 
 -- The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
 -- DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners.
 INSERT INTO RDTMPLGRP (CODE, NAME) VALUES (100, 'Загальна група');
+-- Issue 60: registers' forms
+-- The forms the registers' adds make documents of (FORM, their templates CHARCODE.tmpl in the server's TMPL folder):
+-- the register of tax invoices of a legal person from December 2014 (11249: RNN1q2015_TaxG1, J1201508 as the 2015
+-- registers' forms of GetRstByVatKind and ZDI's list go), whose card the register makes at its first save; the tax
+-- invoice and its correction (11530 ПН, 11518 РК, the codes AddNakl22 names and the editors let date after 2014) that
+-- Додати накладну 1 and 2 and Реєстр первинних документів' Додати накладну make as the newest of the groups J12010 and
+-- J12012 (GRPCODE and EMAILABLE 0, not sent by e-mail, as the editors read them), their values in FJ1201002_MAIN and
+-- FJ1201202_MAIN, which the data layers read for any version. Each in FORMPRT's part 0, group 0.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
+  (11249, 'J1201508', 'J12015', 0, 'Реєстр виданих та отриманих податкових накладних'),
+  (11530, 'J1201002', 'J12010', 0, 'Податкова накладна'),
+  (11518, 'J1201202', 'J12012', 0, 'Розрахунок коригування (додаток 2)');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (11518, 0, 0);
+-- Річна персоніфікація's adds: Додати новий звіт and Додати реєстр make the individual data (946, its code standing
+-- for the character code the code does not name; the values in F946_MAIN, the fields Додати реєстр writes), Додати
+-- запис of the insurance record's tab the PFU form 6 (948, FPEN6: the code writes its header and lines to FFPEN6_MAIN
+-- and FFPEN6_TAB1).
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (946, '946', '946', 0, 'Індивідуальні відомості (ІНДАНІ)'),
+  (948, 'FPEN6', 'FPEN6', 0, 'Додаток 6');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (946, 0, 0), (948, 0, 0);
+CREATE TABLE F946_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  KPU_INN varchar(100), KPU_FAM varchar(100), KPU_IMJ varchar(100), KPU_OTC varchar(100), FIRM_NAME varchar(250), REP_NYEAR integer,
+  N5 varchar(100), N10 integer, N11 varchar(100), N15 varchar(100), N16 varchar(100), N17 varchar(100), N18 varchar(100),
+  N19 varchar(100), N20 varchar(100), DATEADD timestamp, DATEEND timestamp, VD varchar(250), REP_DATE timestamp,
+  FIRM_RUK varchar(250), FIRM_BUH varchar(250), REP_KS varchar(100), REP_PERDAT timestamp, REP_PERTYP integer);
