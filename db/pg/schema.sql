@@ -3546,3 +3546,167 @@ ALTER TABLE HBCOUNTRY ALTER COLUMN CODE SET DEFAULT nextval('GEN_HBCOUNTRY_ID');
 CREATE SEQUENCE GEN_HBPFU04_ID;
 ALTER TABLE HBPFU04 ALTER COLUMN CODE SET DEFAULT nextval('GEN_HBPFU04_ID');
 ALTER TABLE HBPFU04 ADD COLUMN TYPE smallint;
+-- Issue 62: reference books: the tables of the other subsystems' books that ZVITSPR.XML describes (the tax invoices',
+-- the pension fund's and ESV reports', the documents', the goods', the economic units' and the medical institution's), each
+-- with its key and the columns its pickers read; the documents' executants (HBVO) as the Firebird schema has them.
+CREATE TABLE HBNALNAKL3 (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBLGOT (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBAGRICULTURIAL (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBSERVICECODE (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBUKTUKTZED (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBINVOICETAG (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBCODREASONED (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBOPERATION_NAME (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBPFU01 (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBPFU02 (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBPFU06 (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBDOHOD (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBSOCLGOT (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBZVITTYPE (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBPERIODCODE (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBORGHISTKS (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBFSSU (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBBANKVIDPOVERR (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBACCOUNT_ERRORS (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBACRES (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBREGIONID (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBLAWTYPE (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBEXCTYPE (
+  NUM varchar(20) PRIMARY KEY
+);
+CREATE TABLE HBTAXATION_OBJECT (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBLPUSECTTYPE (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBLPUBEDPROFILE (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBSPECIALTY (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBUMEASURE2 (
+  NUM varchar(10) PRIMARY KEY,
+  NAME varchar,
+  CHARCODE varchar(20)
+);
+CREATE TABLE HBREASONS_DISMISSAL (
+  REASONS varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBPURPDOC (
+  CODE varchar(20) PRIMARY KEY,
+  NAME varchar,
+  PURPTYPE integer,
+  REFPURPTYPECODE varchar(20)
+);
+CREATE TABLE HBWMDTYPEOUT (
+  CODE serial PRIMARY KEY,
+  NUM varchar(20),
+  CHARCODE varchar(20)
+);
+CREATE TABLE HBWMDTYPEIN (
+  CODE serial PRIMARY KEY,
+  NUM varchar(20),
+  CHARCODE varchar(20)
+);
+CREATE TABLE HBMILITARY_RANK (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBPOSITIONS (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBPROFESSIONS (
+  CODE serial PRIMARY KEY,
+  CODEKP varchar(20),
+  NAME varchar,
+  ZKPP varchar(20)
+);
+CREATE TABLE HBNOTATION (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBRATEEXCISE (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBRATEVAT (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBCARPACK (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBLANDTYPE (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBVO (
+  CODE serial PRIMARY KEY,
+  IDORG bigint,
+  NUM varchar(20),
+  LASTNAME varchar(100),
+  FIRSTNAME varchar(100),
+  MIDDLENAME varchar(100),
+  POSTNAME varchar(250),
+  TELNUM varchar(50),
+  EMAIL varchar(250),
+  NAME varchar(250),
+  PIB varchar(250)
+);

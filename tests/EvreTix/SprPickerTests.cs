@@ -77,5 +77,46 @@ namespace Tests.EvreTix
                 Globals.CurrentFirm = firm;
             }
         }
+
+        /// <summary>
+        /// A kind of identity document added to its book (hbdocs, as Загальні довідники adds a row: IRefBook.InsertRow over
+        /// the shipped ZVITSPR.XML, the table numbering it) is what a person's card (PersonEdit) picks by the code it holds;
+        /// the book was not described, so the picker opened empty and the row could not be added.
+        /// </summary>
+        [Fact]
+        public void ADocumentKindAddedToItsBookIsPickedByItsCode()
+        {
+            System.Transactions.Transaction.Current = null;
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            DataTable added = server.GetSprTableSchema("hbdocs");
+            DataRow row = added.NewRow();
+            row["NAME"] = "Паспорт громадянина України";
+            added.Rows.Add(row);
+            long code = server.InsertRow("hbdocs", added, Firm);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form picker = Application.OpenForms.OfType<FormZvitSpr>().FirstOrDefault(f => f.Visible);
+                if (picker == null) return;
+                timer.Stop();
+                typeof(FormZvitSpr).GetMethod("ubtnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { null, EventArgs.Empty });
+                if (picker.Visible) picker.Close(); // an empty book: nothing to choose
+            };
+            try
+            {
+                using (Serve(new List<object[]>()).Serve<IRefBook>("GetZvitSprDescByName", a => server.GetZvitSprDescByName((string)a[0])))
+                {
+                    timer.Start();
+                    Dictionary<string, object> record = FormZvitSpr.GetRecord("hbdocs", code);
+                    Assert.Equal(code, Convert.ToInt64(record["CODE"]));
+                    Assert.Equal("Паспорт громадянина України", record["NAME"]);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                global::ZvData.DB.ExecuteNC("DELETE FROM HBDOCS WHERE CODE = @code", "code", code);
+            }
+        }
     }
 }
