@@ -42,7 +42,7 @@ namespace EvreTix.Org
 				TextBox box = new TextBox { Dock = DockStyle.Fill, Name = Fields[i, 0] };
 				box.DataBindings.Add("Text", row, Fields[i, 0], true, DataSourceUpdateMode.OnPropertyChanged, String.Empty);
 				fields.Controls.Add(new Label { Text = Fields[i, 1], AutoSize = true, Anchor = AnchorStyles.Left });
-				fields.Controls.Add(box);
+				fields.Controls.Add(Picked(box, row));
 			}
 			cbJur = new CheckBox { Text = "Юридична адреса", AutoSize = true };
 			fields.Controls.Add(cbJur);
@@ -112,6 +112,33 @@ namespace EvreTix.Org
 			regionName = Field(row, "REGIONNAME");
 			localityName = Field(row, "LOCALITYNAME");
 			return done;
+		}
+
+		/// <summary>
+		/// The region's and the locality's boxes with the button of their book (hbregion, hblocality by the row's REGION and
+		/// LOCALITY codes, the localities of the region, as AddrHelper picks them); the chosen row's CODE and NAME are kept.
+		/// </summary>
+		private static Control Picked(TextBox box, DataRowView row)
+		{
+			string code = box.Name == "REGIONNAME" ? "REGION" : box.Name == "LOCALITYNAME" ? "LOCALITY" : null;
+			if (code == null || !row.Row.Table.Columns.Contains(code))
+				return box;
+			Button pick = new Button { Text = "...", Dock = DockStyle.Right, Width = 30 };
+			pick.Click += (s, e) =>
+			{
+				long id = row[code] == DBNull.Value ? 0 : Convert.ToInt64(row[code]);
+				long? region = code == "LOCALITY" && row["REGION"] != DBNull.Value ? Convert.ToInt64(row["REGION"]) : (long?)null;
+				var record = code == "REGION" ? FormZvitSpr.GetRecord("hbregion", id) : FormZvitSpr.GetRecord("hblocality", id, null, null, region);
+				if (record.Count > 1)
+				{
+					row[code] = record["CODE"];
+					box.Text = Convert.ToString(record["NAME"]);
+				}
+			};
+			Panel panel = new Panel { Dock = DockStyle.Fill, Height = box.Height };
+			panel.Controls.Add(box);
+			panel.Controls.Add(pick);
+			return panel;
 		}
 
 		/// <summary>A field of the edited row; empty when the cancel dropped the row (a new address).</summary>

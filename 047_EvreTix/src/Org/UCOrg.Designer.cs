@@ -612,7 +612,8 @@ namespace EvreTix.Org
                 BindRegistryEditor(column.ColumnName);
 
             // The general page: the organisation's code and branch code (checked as the pair EDRPOU, DEPT) and its short
-            // and full names, and its tax office (required by the save's check, chosen by its button), bound to its ORG row.
+            // and full names, and its tax office (required by the save's check, chosen by its button), its form of property
+            // and organisational-legal form (chosen from their books), bound to its ORG row.
             UltraLabel lblFiliya = new UltraLabel();
             this.ultraLabel1.Text = "Код ЄДРПОУ:";
             lblFiliya.Text = "Код філії:";
@@ -624,7 +625,9 @@ namespace EvreTix.Org
                 new Control[] { lblFiliya, this.utxtFIliyaCode },
                 new Control[] { this.ultraLabel2, this.utxtShortName },
                 new Control[] { this.ultraLabel4, this.utxtFullName },
-                new Control[] { this.ultraLabel18, this.utxtTInsp } };
+                new Control[] { this.ultraLabel18, this.utxtTInsp },
+                new Control[] { new UltraLabel { Text = "Форма власності:" }, this.utxtFormProperty },
+                new Control[] { new UltraLabel { Text = "Організаційно-правова форма:" }, this.utxtOrgPrForm } };
             // The registration page: the pension fund's payer category, its office's code and name (required by the save's check).
             this.ultraLabel23.Text = "Категорія платника:";
             this.ultraLabel21.Text = "Код управління ПФУ:";
@@ -669,6 +672,8 @@ namespace EvreTix.Org
             this.utxtShortName.DataBindings.Add("Text", this.orgBindingSource, "SHORTNAME", true);
             this.utxtFullName.DataBindings.Add("Text", this.orgBindingSource, "NAME", true);
             this.utxtTInsp.DataBindings.Add("Text", this.orgBindingSource, "TAXINSPNAME", true);
+            this.utxtFormProperty.DataBindings.Add("Text", this.orgBindingSource, "PROPERTYNAME", true);
+            this.utxtOrgPrForm.DataBindings.Add("Text", this.orgBindingSource, "ORGLEGALNAME", true);
             this.utxtPayerCat.DataBindings.Add("Text", this.orgBindingSource, "PLATNAME", true);
             this.utxtPFUCODE.DataBindings.Add("Text", this.orgBindingSource, "PFUNUM", true);
             this.utxtTELDANEXCodeName.DataBindings.Add("Text", this.orgBindingSource, "PFUNAME", true);
