@@ -3710,3 +3710,11 @@ CREATE TABLE HBVO (
   NAME varchar(250),
   PIB varchar(250)
 );
+CREATE TABLE KLPROF (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE KLSSKR (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
