@@ -201,6 +201,9 @@ namespace Tests.EvreTix.RTFDoc
                     });
                     var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
                     long card = view.ParentNavControl.NavDocData.FCardData.CODE;
+                    // the view shows the document's print form
+                    var print = view.CurrNavControl.DicDocNavControl[global::EvreTix.RTFDoc.RTFView.RTFDocNavEnum.PrintForm];
+                    Assert.True(Field<bool>(print, "_Visible") && Field<bool>(print, "_ReportIsBuilt"), "the print form is not shown");
                     // no strip is kept for the view's closed contents' pane
                     Assert.DoesNotContain(view.Controls.OfType<Infragistics.Win.UltraWinDock.WindowDockingArea>(), a => a.Visible);
                     // what the view asks of the template crosses the channel

@@ -91,13 +91,13 @@ namespace EvreTix.RTFDoc.RTFView
             get { return ugVersions.ActiveRow; }
         }
 
-        /// <summary>The version chosen in the list becomes the one the view shows.</summary>
+        /// <summary>The version chosen in the list becomes the one the view shows, in the view's current mode.</summary>
         private void ugVersions_AfterRowActivate(object sender, EventArgs e)
         {
             UltraDataRow row = VersionActiveRow == null ? null : VersionActiveRow.ListObject as UltraDataRow;
             RTFDocNav nav = row == null ? null : row.Tag as RTFDocNav;
             if (nav != null)
-                CurrNavControl = nav;
+                ActiveVisible(nav, _CurrDocViewMode);
         }
 
         /// <summary>The versions list only shows the versions: an edit of its cells changes no document.</summary>
