@@ -623,7 +623,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 do
                 {
                     Table tbl = tblsEnum.Current as Table;
-                    if (tbl.ID > maxIndex)
+                    if (tbl != null && tbl.ID > maxIndex)
                         maxIndex = tbl.ID;
                 } while (tblsEnum.MoveNext());
                 return maxIndex;
