@@ -117,6 +117,7 @@ namespace Tests.EvreTix.RTFDoc
                 {
                     UCRtfDocTemplate.RunOther(main);
                     var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    Exception tableFailed = null;
                     Click(main, "add_rec", new Dictionary<string, Action<Form>>
                     {
                         { "FormAddRtfDocTemplate", f =>
@@ -142,12 +143,20 @@ namespace Tests.EvreTix.RTFDoc
                                 tools.Tools["add_field"].PerformClick();
                                 f.BeginInvoke(new Action(() =>
                                 {
-                                    tools.Tools["save"].PerformClick();
-                                    f.Close();
+                                    // a document's table on a text with no table
+                                    try { tools.Tools["add_doc_table"].PerformClick(); }
+                                    catch (Exception ex) { tableFailed = ex; }
+                                    finally
+                                    {
+                                        tools.Tools["save"].PerformClick();
+                                        f.Close();
+                                    }
                                 }));
                             } },
+                        { "FormInsertRTFTable", f => f.DialogResult = DialogResult.OK },
                         { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     });
+                    Assert.Null(tableFailed);
                     using (DbConnection con = DB.NewConnect())
                     using (DbCommand cmd = con.CreateCommand())
                     {
