@@ -3718,3 +3718,21 @@ CREATE TABLE KLSSKR (
   NUM varchar(20) PRIMARY KEY,
   NAME varchar
 );
+-- Issue 62: the tables of the books opened through a variable: the possible answers and comments (2047, 2050, 2066), UKT ZED (2021).
+CREATE TABLE HBREASON (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBREASONARM (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBCOMMENTARM (
+  CODE serial PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE HBUKTZED (
+  CODE serial PRIMARY KEY,
+  NUM varchar(20),
+  NAME varchar
+);
