@@ -131,7 +131,6 @@ namespace ZvitPublishedObjects.Server
 		public List<ZvitInterface.GovAPI.GovBudgetDetItem> GetGovBudgetDet(int year, int sti, string idPayment, byte[] signedData, long userID, ref APIErrorInfo error) { throw new NotImplementedException(); }
 		public GovQryDS.GOVQRYDataTable GetQrysByChildCardcode(long fCardCode) { throw new NotImplementedException(); }
 		public GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode) { throw new NotImplementedException(); }
-		public DataTable GetQrysKindCurrent(bool isCurrFirmJur, long userID, long currentFirm, int reqType) { throw new NotImplementedException(); }
 		public StringBuilder ReplaceRequestAnswerCharcode(StringBuilder session, long p2, int p3) { throw new NotImplementedException(); }
 		public void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3) { throw new NotImplementedException(); }
 		public void SaveGovQryEmptyReadDoc(long cardCode) { throw new NotImplementedException(); }
@@ -173,6 +172,19 @@ namespace ZvitPublishedObjects.Server
 			var kinds = new Dictionary<int, string>();
 			foreach (DataRow r in rows.Rows)
 				kinds[Convert.ToInt32(r["QRYTYPE"])] = Convert.ToString(r["NAME"]);
+			return kinds;
+		}
+
+		/// <summary>
+		/// The forms of the query kind (reqType, a GovQryType that GetGovQryReqTypes lists) for organisations or for persons,
+		/// as the add's list shows them (CHARCODE, NAME) and makes the query of (FORMCODE, QRYTYPE); SUBTYPE empty: no table
+		/// holds a kind's subtype.
+		/// </summary>
+		public DataTable GetQrysKindCurrent(bool isCurrFirmJur, long userID, long currentFirm, int reqType)
+		{
+			var kinds = new DataTable();
+			DB.FillTableNC(kinds, "SELECT F.CHARCODE, F.NAME, K.FORMCODE, CAST(NULL AS varchar(50)) AS SUBTYPE, K.QRYTYPE FROM GOVQRYKIND K JOIN FORM F ON F.CODE = K.FORMCODE"
+				+ " WHERE K.QRYTYPE = @type AND (K.ISJUR IS NULL OR K.ISJUR = @jur) ORDER BY F.CHARCODE", "type", reqType, "jur", isCurrFirmJur ? 1 : 0);
 			return kinds;
 		}
 

@@ -3830,3 +3830,17 @@ CREATE TABLE HBUKTZED (
   NUM varchar(20),
   NAME varchar
 );
+-- Issue 60 (i60c): query forms
+-- The query to the state body that Запити до державних органів' budget statement offers to make when the statement is
+-- not had: Запит про отримання витягу щодо розрахунків з бюджетом, J1300203 of a legal person, F1300203 of a person
+-- (UCGovQryAccounting; FORM.CODE 13002 and 13003 are the rows' keys only, no code names them), in FORMPRT's part 0,
+-- group 0, GRPCODE the character code less its version, as the editors read it, its title in MAIN; its query kind for the
+-- register's add (GOVQRYKIND: QRYTYPE 59, GovQryType.RequestToDPI, the query to the tax inspection of the add's kinds that
+-- make a document; ISJUR by the J/F of its character code).
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES
+  (13002, 'J1300203', 'J13002', 0, 0, 'Запит про отримання витягу щодо розрахунків з бюджетом'),
+  (13003, 'F1300203', 'F13002', 0, 0, 'Запит про отримання витягу щодо розрахунків з бюджетом');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (13002, 0, 0), (13003, 0, 0);
+CREATE TABLE FJ1300203_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+CREATE TABLE FF1300203_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+INSERT INTO GOVQRYKIND (FORMCODE, QRYTYPE, ISJUR) VALUES (13002, 59, 1), (13003, 59, 0);

@@ -115,7 +115,7 @@ namespace Tests.EvreTix
                     var tool = Assert.IsType<Infragistics.Win.UltraWinToolbars.ButtonTool>(main.GetMenuItemByName("addgovqry"));
                     tool.PerformClick();
                 }
-                Assert.Equal("Запит щодо стану розрахунків", ((System.Collections.Generic.KeyValuePair<int, string>)Assert.Single(offered)).Value);
+                Assert.Contains(new System.Collections.Generic.KeyValuePair<int, string>(1, "Запит щодо стану розрахунків"), offered); // beside the kinds a fresh install ships
             }
             finally
             {

@@ -206,5 +206,48 @@ namespace Tests.EvreTix
                 tab.UpdateMenu();
             });
         }
+
+        /// <summary>
+        /// Запити до державних органів → Створити запит for a legal person: the request types offer the query to the tax
+        /// inspection, whose kinds (IGovQry.GetQrysKindCurrent) list the budget statement's query J1300203; chosen, its
+        /// query is made for the month and opens in its editor.
+        /// </summary>
+        [Fact]
+        public void TheQueriesAddListsTheKindsAndMakesTheQuery()
+        {
+            const long org = 900000604;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                ((ReportEditorOpenTests.Defaults)MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider)
+                    .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), new global::ZvitPublishedObjects.Server.GovQry()));
+                global::ZvitClientInterface.SubSystemAccess.ResetCache();
+                var kinds = new List<string>();
+                // what mnuGovQry runs: the register in its tab
+                global::EvreTix.Doc.UCGovQry.Run(Globals.MainWindow);
+                var register = (global::EvreTix.Doc.UCGovQry)window.Tabs.Single();
+                using (Timer answering = RegisterRun.Answering(f =>
+                {
+                    if (f is global::EvreTix.Doc.FormChooseReqType)
+                        f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    else if (f is global::EvreTix.Doc.FormAddGovQry2)
+                    {
+                        var grid = (UltraGrid)typeof(global::EvreTix.Doc.FormAddGovQry2).GetField("ugFormsQry", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                        foreach (UltraGridRow row in grid.Rows)
+                            kinds.Add((string)row.Cells["CHARCODE"].Value);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }, window.Messages.Add))
+                {
+                    answering.Start();
+                    // Дії → Створити запит
+                    typeof(global::EvreTix.Doc.UCGovQry).GetMethod("addgovqry_Execute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                }
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                Assert.Equal(new[] { "J1300203" }, kinds);
+                long card = Assert.Single(Cards(org, 13002));
+                Assert.Single(window.Tabs.OfType<global::EvreTix.UCDocMain>(), t => t.CurDoc.Doc.FCardCode == card);
+            });
+        }
     }
 }
