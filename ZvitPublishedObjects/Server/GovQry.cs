@@ -120,12 +120,11 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the empty read marks, the
-		// trash, the budget statements of the state's API, the requests' dates of the excise registers, the answers' forms).
+		// trash, the budget statements of the state's API, the requests' dates of the excise registers).
 		public List<int> GetReqtypes() { throw new NotImplementedException(); }
 		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME) { throw new NotImplementedException(); }
 		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void FillFOR1CFJ1310101(object cARDCODE) { throw new NotImplementedException(); }
-		public int GetFormAnswerCode(long formCode) { throw new NotImplementedException(); }
 		public List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref APIErrorInfo error) { throw new NotImplementedException(); }
 		public ZvitInterface.GovAPI.GovBudgetParameters GetGovBudgetParameters(int year, long currentFirm) { throw new NotImplementedException(); }
 		public List<ZvitInterface.GovAPI.GovBudgetDetItem> GetGovBudgetDet(int year, int sti, string idPayment, byte[] signedData, long userID, ref APIErrorInfo error) { throw new NotImplementedException(); }
@@ -173,6 +172,12 @@ namespace ZvitPublishedObjects.Server
 			foreach (DataRow r in rows.Rows)
 				kinds[Convert.ToInt32(r["QRYTYPE"])] = Convert.ToString(r["NAME"]);
 			return kinds;
+		}
+
+		/// <summary>The form of the answer to the query's form: no table names the answers' forms, so none (0).</summary>
+		public int GetFormAnswerCode(long formCode)
+		{
+			return 0;
 		}
 
 		/// <summary>
