@@ -305,6 +305,8 @@ namespace EvreTix
 				if (CurDoc == null)
 				{
 					CurDoc = doc;
+					doc.Dock = DockStyle.Fill;
+					Panel_Doc.ClientArea.Controls.Add(doc);
 				}
 
 				CurDoc.OnAddErrorInfo -= new UCDocEdit2.AddErrorInfoEventHandler(Doc_AddErrorInfo);

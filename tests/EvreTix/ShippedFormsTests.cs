@@ -206,5 +206,23 @@ namespace Tests.EvreTix
                 tab.UpdateMenu();
             });
         }
+
+        /// <summary>
+        /// A report opened in its tab (the modern view's UCDocMain2) holds its editor, so that its page and the editor of
+        /// the cell under a click are on the screen: the tab made the editor and kept it as its current one, but put it
+        /// nowhere, and the tab showed an empty panel.
+        /// </summary>
+        [Fact]
+        public void AReportsTabHoldsItsEditor()
+        {
+            const long org = 900000602;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400602", FormCode = 18968, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                Assert.True(((Control)window.Tabs.Last()).Contains(editor));
+            });
+        }
     }
 }
