@@ -226,5 +226,45 @@ namespace Tests.EvreTix.RTFDoc
                 Clean();
             }
         }
+
+        [Fact]
+        public void TheRegistersToolbarOpenedAfterTheTemplatesListDrawsEachToolInItsOwnPlace()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    // the list's tools overflow the strip (Знайти among them), the register's fit it
+                    UCRtfDocTemplate.RunOther(main);
+                    Application.DoEvents();
+                    UCPDRst2.Run(main);
+                    Field<Timer>(main.TabUserControls.OfType<UCPDRst2>().Single(), "timerBlinkNew").Stop();
+                    Application.DoEvents();
+                    ToolStrip strip = Descendants(main).OfType<ToolStrip>().Single(t => (t.Tag as UltraToolbar)?.Key == "Tools");
+                    ToolStripItem[] shown = strip.Items.Cast<ToolStripItem>().Where(i => i.Available && i.Placement == ToolStripItemPlacement.Main).ToArray();
+                    Assert.Contains(shown, i => i.Text == "Знайти");
+                    for (int i = 1; i < shown.Length; i++)
+                        Assert.True(shown[i].Bounds.Left >= shown[i - 1].Bounds.Right, shown[i].Text + " at " + shown[i].Bounds + " after " + shown[i - 1].Text + " at " + shown[i - 1].Bounds);
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control below in Descendants(child))
+                    yield return below;
+            }
+        }
     }
 }

@@ -211,6 +211,9 @@ namespace Infragistics.Win.UltraWinToolbars
                     ToolStrip strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                     strip.ImageScalingSize = ImageSizeSmall.IsEmpty ? new Size(16, 16) : ImageSizeSmall;
                     strip.Tag = toolbar;
+                    // Mono's strip, taking an item back from its overflow, lets the overflow lay it out once more where the
+                    // overflow had it (drawn over the strip's first items): the strip's items are placed again after each layout
+                    strip.LayoutCompleted += delegate { strip.LayoutEngine.Layout(strip, new LayoutEventArgs(strip, null)); };
                     foreach (ToolBase tool in toolbar.Tools)
                         AddItem(tool, strip.Items, toolbar.IsMainMenuBar && tool is PopupMenuTool ? true : false);
                     strips.Add(strip);
