@@ -136,6 +136,7 @@ namespace ZvitPublishedObjects.Server
 				IdGrp = row.IsIDGRPNull() ? 0 : row.IDGRP,
 				SDocType = row.IsSDOCTYPENull() ? 0 : row.SDOCTYPE,
 				RTFPart = row.IsPARTCODENull() ? RTFDocPart.UNDEFINED : (RTFDocPart)row.PARTCODE,
+				FormPart = row.IsPARTCODENull() ? (int)RTFDocPart.UNDEFINED : row.PARTCODE,
 				RtfDocTmpl = row.IsRTFDOCNull() ? NewDocument()
 					: MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(row.RTFDOC)),
 			};

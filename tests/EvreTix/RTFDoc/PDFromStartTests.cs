@@ -60,7 +60,7 @@ namespace Tests.EvreTix.RTFDoc
         /// Clicks the main window's tool while a timer answers each window that comes up by the answer of its type, once
         /// each; a window no answer names is closed and named in the failure.
         /// </summary>
-        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers)
+        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers, Action act = null)
         {
             var closed = new List<string>();
             var answered = new HashSet<Form>();
@@ -90,7 +90,7 @@ namespace Tests.EvreTix.RTFDoc
             timer.Start();
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
             Application.ThreadException += thrown;
-            try { main.GetMenuItemByName(tool).PerformClick(); }
+            try { (act ?? main.GetMenuItemByName(tool).PerformClick)(); }
             finally
             {
                 timer.Dispose();
@@ -249,6 +249,36 @@ namespace Tests.EvreTix.RTFDoc
                     Assert.Contains(shown, i => i.Text == "Знайти");
                     for (int i = 1; i < shown.Length; i++)
                         Assert.True(shown[i].Bounds.Left >= shown[i - 1].Bounds.Right, shown[i].Text + " at " + shown[i].Bounds + " after " + shown[i - 1].Text + " at " + shown[i - 1].Bounds);
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        [Fact]
+        public void ATemplateOpenedAgainInTheDesignerNamesItsOwnPart()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            PDOpenTests.TemplateOfTheFirm(Firm, 100);
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    Application.DoEvents();
+                    var grid = Field<UltraGrid>(list, "gridTemplates");
+                    grid.Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["GRPCODE"].Value, 100)).ChildBands[0].Rows[0].Activate();
+                    string part = null;
+                    // the row's double click opens the template in the designer
+                    Click(main, null, new Dictionary<string, Action<Form>> { { "FormRTFDsgn", f => { part = Field<Control>(f, "edTmplGrp").Text; f.Close(); } } },
+                        () => list.GetType().GetMethod("gridTemplates_DoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid, null }));
+                    Assert.Equal(RTFDocPart.Primary.ToString(), part);
                 });
             }
             finally
