@@ -1,5 +1,4 @@
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
+using System.Runtime.Serialization;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using ZvitInterface;
@@ -14,19 +13,18 @@ namespace ZvitShared.TextControl
 	{
 		/// <summary>
 		/// A copy of the field with all its settings and table fields, made through its own serialization, so
-		/// that editing the copy leaves the scheme's field as it was.
+		/// that editing the copy leaves the scheme's field as it was. A table's fields read the version of the
+		/// document that holds them (Document.GetObjectData writes 21), so the copy is given that version.
 		/// </summary>
 		public static PropertyXInfo GetCloneProperty(this PropertyXInfo pInfo)
 		{
 			if (pInfo == null)
 				return null;
-			BinaryFormatter formatter = new BinaryFormatter();
-			using (MemoryStream stream = new MemoryStream())
-			{
-				formatter.Serialize(stream, pInfo);
-				stream.Position = 0;
-				return (PropertyXInfo)formatter.Deserialize(stream);
-			}
+			var info = new SerializationInfo(typeof(PropertyXInfo), new FormatterConverter());
+			var context = new StreamingContext(StreamingContextStates.Clone);
+			info.AddValue("dcversion", 21L);
+			pInfo.GetObjectData(info, context);
+			return new PropertyXInfo(info, context);
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace TXTextControl
             Lines = new LineCollection(this);
             Paragraphs = new ParagraphCollection(this);
             HideSelection = false;
-            SelectionChanged += (s, e) => InputPositionChanged?.Invoke(this, EventArgs.Empty);
+            SelectionChanged += (s, e) => { if (!_clearing) InputPositionChanged?.Invoke(this, EventArgs.Empty); };
             TextChanged += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
         }
 
@@ -169,6 +169,7 @@ namespace TXTextControl
                 Text = type == StringStreamType.HTMLFormat ? HtmlText.ToPlainText(text) : text ?? "";
             else
                 Rtf = text;
+            TextFields.Read(text);
         }
 
         public void Load(byte[] data, BinaryStreamType type) { Load(data, type, null); }
@@ -218,7 +219,7 @@ namespace TXTextControl
                 if (body >= 0)
                     saved.Insert(body, string.Format("\\paperw{0:0}\\paperh{1:0}\\margl{2:0}\\margr{3:0}\\margt{4:0}\\margb{5:0}", page.PageSize.Width * 14.4,
                         page.PageSize.Height * 14.4, page.PageMargins.Left * 14.4, page.PageMargins.Right * 14.4, page.PageMargins.Top * 14.4, page.PageMargins.Bottom * 14.4));
-                return saved.ToString();
+                return TextFields.Recorded(saved.ToString());
             }
         }
 
@@ -308,6 +309,20 @@ namespace TXTextControl
             TextFields.Shift(start, delta);
             HypertextLinks.Shift(start, delta);
             Tables.Shift(start, delta);
+        }
+
+        private bool _clearing;
+
+        /// <summary>Removes the selected text, as TX Text Control's Clear does (RichTextBox's empties the whole text). The
+        /// input position stays at the selection's start, so no InputPositionChanged is raised (the designer's field over
+        /// the selected text is inserted for the tree's node active before it).</summary>
+        public new void Clear()
+        {
+            int at = SelectionStart, length = SelectionLength;
+            _clearing = true;
+            try { SelectedText = ""; }
+            finally { _clearing = false; }
+            Shift(at + length, -length);
         }
 
         private void ResetCollections()

@@ -1,5 +1,7 @@
 // A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace TXTextControl
 {
@@ -53,6 +55,29 @@ namespace TXTextControl
         public TextField GetItem(int id) { return Items.FirstOrDefault(f => f.ID == id); }
 
         internal void Clear() { foreach (var f in Items) f.Owner = null; Items.Clear(); }
+
+        /// <summary>
+        /// The RTF with each field kept before its closing brace as {\*\txfield id start length name} (start counting from 0
+        /// in the text, the name URI-escaped), a destination that other readers skip; RTF itself holds the field only as its text.
+        /// </summary>
+        internal string Recorded(string rtf)
+        {
+            int end = rtf.LastIndexOf('}');
+            return end < 0 ? rtf : rtf.Insert(end, string.Concat(Items.Select(f => string.Format("{{\\*\\txfield {0} {1} {2} {3}}}", f.ID, f.Start - 1, f.Length, Uri.EscapeDataString(f.Name ?? "")))));
+        }
+
+        /// <summary>Takes back the fields that Recorded kept, each over its text.</summary>
+        internal void Read(string rtf)
+        {
+            foreach (Match m in Regex.Matches(rtf ?? "", @"\{\\\*\\txfield (\d+) (\d+) (\d+) ([^}]*)\}"))
+            {
+                int start = int.Parse(m.Groups[2].Value), length = int.Parse(m.Groups[3].Value);
+                if (start + length > Control.TextLength) continue;
+                var field = new TextField(Control.Text.Substring(start, length)) { ID = int.Parse(m.Groups[1].Value), Name = Uri.UnescapeDataString(m.Groups[4].Value), Start = start + 1, Owner = this };
+                _nextId = Math.Max(_nextId, field.ID + 1);
+                Items.Add(field);
+            }
+        }
 
         internal void Shift(int start, int delta)
         {

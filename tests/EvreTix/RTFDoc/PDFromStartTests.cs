@@ -60,7 +60,7 @@ namespace Tests.EvreTix.RTFDoc
         /// Clicks the main window's tool while a timer answers each window that comes up by the answer of its type, once
         /// each; a window no answer names is closed and named in the failure.
         /// </summary>
-        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers)
+        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers, Action act = null)
         {
             var closed = new List<string>();
             var answered = new HashSet<Form>();
@@ -90,7 +90,7 @@ namespace Tests.EvreTix.RTFDoc
             timer.Start();
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
             Application.ThreadException += thrown;
-            try { main.GetMenuItemByName(tool).PerformClick(); }
+            try { (act ?? main.GetMenuItemByName(tool).PerformClick)(); }
             finally
             {
                 timer.Dispose();
@@ -139,8 +139,12 @@ namespace Tests.EvreTix.RTFDoc
                                 var txtc = (Control)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
                                 // the text fills the design surface, no empty dock strip beside it
                                 Assert.True(txtc.Width > f.Width / 2, "the text's width " + txtc.Width);
-                                txtc.Text = "Акт виконаних робіт ";
+                                txtc.Text = "Акт виконаних робіт №";
+                                // the field takes the place of the text selected
+                                ((TextBoxBase)txtc).Select(txtc.Text.Length - 1, 1);
                                 tools.Tools["add_field"].PerformClick();
+                                Assert.Equal("Акт виконаних робіт |FIELD1|", txtc.Text);
+                                Assert.Equal(new[] { "|FIELD1|" }, ((TXTextControl.TextControl)txtc).TextFields.Cast<TXTextControl.TextField>().Select(t => t.Text).ToArray());
                                 f.BeginInvoke(new Action(() =>
                                 {
                                     // a document's table on a text with no table
@@ -169,6 +173,20 @@ namespace Tests.EvreTix.RTFDoc
                     Assert.Equal(new[] { "AKT964" }, groupRow.ChildBands[0].Rows.Cast<UltraGridRow>().Select(r => r.Cells["CHARCODE"].Value).ToArray());
                     Assert.All(grid.Rows.Cast<UltraGridRow>().Where(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")), r => Assert.True(r.Hidden));
                     Assert.Empty(groupRow.ChildBands[0].Rows[0].ChildBands[0].Rows);
+                    // opened again (a double click on its row), its text holds the field
+                    groupRow.ChildBands[0].Rows[0].Activate();
+                    string[] fields = null;
+                    Click(main, null, new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRTFDsgn", f =>
+                            {
+                                var txtc = (TXTextControl.TextControl)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
+                                fields = txtc.TextFields.Cast<TXTextControl.TextField>().Select(t => t.Text).ToArray();
+                                f.Close();
+                            } },
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
+                    }, () => list.GetType().GetMethod("EditTemplate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null));
+                    Assert.Equal(new[] { "|FIELD1|" }, fields);
                 });
             }
             finally
