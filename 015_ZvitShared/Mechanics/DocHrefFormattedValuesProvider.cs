@@ -122,9 +122,13 @@ namespace ZvitShared.Mechanics
 			return 0;
 		}
 
+		/// <summary>A value typed in a field on screen goes into the document: the current table's row, else the header.</summary>
 		public override void SaveValue(SimpleVisualDocument.PropertyInfo propertyInfo, object value, bool dictionarySelection)
 		{
-			throw new NotSupportedException();
+			if (TabNum > 0)
+				_Doc.SetTableField(TableName(TabNum), RowIndex, propertyInfo.PXInfo.Name, value == null ? null : Convert.ToString(value));
+			else
+				_Doc.SetValue(propertyInfo.PXInfo, value);
 		}
 
 		public override string GetRefBookValue(PropertyXInfo propertyXInfo, string value)

@@ -541,7 +541,7 @@ namespace ZvitPublishedObjects.Server
 				long cardCode = Convert.ToInt64(DB.ExecuteScalar(con, "INSERT INTO CARD (IDORG, EDRPOU, PERDATE, PERTYPE, CARDYEAR, STATUS, CRTDATE, CRTUSER, MODDATE, MODUSER, DOCID, INTRASH, SENDSTT, DOCNAME)"
 					+ " VALUES (@org, @edrpou, @per, @pertype, @year, 1, @now, @user, @now, @user, @docid, 0, @stt, @name) RETURNING CODE",
 					"org", p.IDOrg, "edrpou", (object)p.OrgEDRPOU ?? DBNull.Value, "per", perDate, "pertype", (int)EPeriodType.Month, "year", perDate.Year, "now", now, "user", p.CrtUserId,
-					"docid", string.IsNullOrEmpty(p.DocId) ? Guid.NewGuid().ToString().ToUpper() : p.DocId, "stt", (int)DocSendStt.NotSend,
+					"docid", string.IsNullOrEmpty(p.DocId) ? Guid.NewGuid().ToString().ToUpper() : p.DocId, "stt", (int)DocSendStt.None,
 					"name", p.Name ?? (t.IsNAMENull() ? (object)DBNull.Value : t.NAME)));
 				DB.Execute(con, "INSERT INTO RDCARD (CARDCODE, CODE, IDORG, ROUTE, SDOCTYPE, CHARCODE, PARTCODE, DOCDATE, GUID, OWNEREDRPOU, ISLASTVER, DATA)"
 					+ " VALUES (@card, @card, @org, @route, @sdoc, @charcode, @part, @date, @guid, @owner, 1, @data)",

@@ -168,7 +168,7 @@ namespace TXTextControl
             if (type == StringStreamType.PlainText || type == StringStreamType.HTMLFormat || text == null || !text.TrimStart().StartsWith("{\\rtf"))
                 Text = type == StringStreamType.HTMLFormat ? HtmlText.ToPlainText(text) : text ?? "";
             else
-                Rtf = text;
+                Rtf = TextFieldCollection.Unrecorded(text);
             TextFields.Read(text);
         }
 

@@ -1,6 +1,7 @@
 // A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
 using System;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace TXTextControl
@@ -57,25 +58,40 @@ namespace TXTextControl
         internal void Clear() { foreach (var f in Items) f.Owner = null; Items.Clear(); }
 
         /// <summary>
-        /// The RTF with each field kept before its closing brace as {\*\txfield id start length name} (start counting from 0
-        /// in the text, the name URI-escaped), a destination that other readers skip; RTF itself holds the field only as its text.
+        /// The RTF with each field's text (found as it stands in the RTF, after the first paragraph's start) in a group
+        /// {\*\txfielddef [name]text}, the form the document engine's converter takes a data field from (a field with no
+        /// name is named by its text without the field characters | around it).
         /// </summary>
         internal string Recorded(string rtf)
         {
-            int end = rtf.LastIndexOf('}');
-            return end < 0 ? rtf : rtf.Insert(end, string.Concat(Items.Select(f => string.Format("{{\\*\\txfield {0} {1} {2} {3}}}", f.ID, f.Start - 1, f.Length, Uri.EscapeDataString(f.Name ?? "")))));
+            var saved = new StringBuilder();
+            int at = Math.Max(0, rtf.IndexOf("\\pard", StringComparison.Ordinal));
+            saved.Append(rtf, 0, at);
+            foreach (TextField f in Items.OrderBy(f => f.Start))
+            {
+                int found = f.Length == 0 ? -1 : rtf.IndexOf(f.Text, at, StringComparison.Ordinal);
+                if (found < 0) continue;
+                saved.Append(rtf, at, found - at).Append("{\\*\\txfielddef [").Append(string.IsNullOrEmpty(f.Name) ? f.Text.Trim('|') : f.Name).Append(']').Append(f.Text).Append('}');
+                at = found + f.Length;
+            }
+            return saved.Append(rtf, at, rtf.Length - at).ToString();
         }
 
-        /// <summary>Takes back the fields that Recorded kept, each over its text.</summary>
+        private static readonly Regex Kept = new Regex(@"\{\\\*\\txfielddef \[([^\]]*)\]([^{}\\]*)\}");
+
+        /// <summary>The RTF with each field that Recorded kept back as its text.</summary>
+        internal static string Unrecorded(string rtf) { return Kept.Replace(rtf, "$2"); }
+
+        /// <summary>Takes back the fields that Recorded kept, each over its text in the order they stand.</summary>
         internal void Read(string rtf)
         {
-            foreach (Match m in Regex.Matches(rtf ?? "", @"\{\\\*\\txfield (\d+) (\d+) (\d+) ([^}]*)\}"))
+            int at = 0;
+            foreach (Match m in Kept.Matches(rtf ?? ""))
             {
-                int start = int.Parse(m.Groups[2].Value), length = int.Parse(m.Groups[3].Value);
-                if (start + length > Control.TextLength) continue;
-                var field = new TextField(Control.Text.Substring(start, length)) { ID = int.Parse(m.Groups[1].Value), Name = Uri.UnescapeDataString(m.Groups[4].Value), Start = start + 1, Owner = this };
-                _nextId = Math.Max(_nextId, field.ID + 1);
-                Items.Add(field);
+                int start = Control.Text.IndexOf(m.Groups[2].Value, at, StringComparison.Ordinal);
+                if (start < 0 || m.Groups[2].Length == 0) continue;
+                Items.Add(new TextField(m.Groups[2].Value) { ID = _nextId++, Name = m.Groups[1].Value, Start = start + 1, Owner = this });
+                at = start + m.Groups[2].Length;
             }
         }
 

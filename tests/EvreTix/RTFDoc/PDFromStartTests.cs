@@ -244,5 +244,73 @@ namespace Tests.EvreTix.RTFDoc
                 Clean();
             }
         }
+
+        [Fact]
+        public void ADocumentMadeFromTheTemplateTakesAValueTypedInItsFieldAndOpensWithIt()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            // the template's text as the designer saves it: its field NUMBER put in by the text control
+            string rtf;
+            using (var text = new TXTextControl.TextControl())
+            {
+                text.CreateControl();
+                text.Text = "Act No ";
+                text.Select(text.TextLength, 0);
+                text.TextFields.Add(new TXTextControl.TextField(RtfFieldsHelper.AddLeftAndRightCharField("NUMBER")));
+                text.Save(out rtf, TXTextControl.StringStreamType.RichTextFormat);
+            }
+            PDOpenTests.TemplateOfTheFirm(Firm, 100, rtf);
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, "UPDATE RDUSERTMPL SET PARTCODE = @part WHERE ORGCODE = @firm", "part", (int)RTFDocPart.OUR_CONTRACT, "firm", Firm);
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCPDRst2.Run(main);
+                    var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
+                    Field<Timer>(rst, "timerBlinkNew").Stop();
+                    Click(main, "add", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRtfDocTemplate", f =>
+                            {
+                                var grid = Field<UltraGrid>(Field<UCRtfDocTemplate>(f, "_ucRtfDocTmpl"), "gridTemplates");
+                                grid.Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["CHARCODE"].Value, "AKT931")).Activate();
+                                f.DialogResult = DialogResult.OK;
+                            } },
+                    });
+                    var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    long card = view.ParentNavControl.NavDocData.FCardData.CODE;
+                    // the field clicked, a value typed in its editor
+                    var print = view.CurrNavControl.DicDocNavControl[global::EvreTix.RTFDoc.RTFView.RTFDocNavEnum.PrintForm];
+                    var screen = Field<MELVILIA.DocEngine.OnScreen.UCRtfView>(print, "_ModernViewControl");
+                    object page = Field<System.Collections.IList>(screen, "_PageControls")[0];
+                    var pg = (MELVILIA.DocEngine.Page)page.GetType().GetField("Pg").GetValue(page);
+                    typeof(MELVILIA.DocEngine.OnScreen.UCRtfView).GetMethod("SetFieldEditor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { page, pg.Nav.First });
+                    var editor = Field<Control>(screen, "_TextEditor");
+                    Assert.NotNull(editor.Parent);
+                    editor.Text = "A-17";
+                    Click(main, "save", new Dictionary<string, Action<Form>>());
+                    view.Dispose();
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT COUNT(*) FROM RDCARD WHERE IDORG = " + Firm;
+                        Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+                    }
+                    PDRstUtils.OpenDocView(card, false, true, "AKT931", Firm, false, true);
+                    view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    var doc = Assert.IsType<MELVILIA.Document.RTFDocument>(view.ParentNavControl.NavDocData.GetDocumentInstance());
+                    Assert.Equal("A-17", doc.GetValue(doc.GetPropertyInfoByName("NUMBER")));
+                    view.Dispose();
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
     }
 }
