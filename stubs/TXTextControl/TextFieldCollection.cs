@@ -1,5 +1,8 @@
 // A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+using System;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 
 namespace TXTextControl
 {
@@ -53,6 +56,44 @@ namespace TXTextControl
         public TextField GetItem(int id) { return Items.FirstOrDefault(f => f.ID == id); }
 
         internal void Clear() { foreach (var f in Items) f.Owner = null; Items.Clear(); }
+
+        /// <summary>
+        /// The RTF with each field's text (found as it stands in the RTF, after the first paragraph's start) in a group
+        /// {\*\txfielddef [name]text}, the form the document engine's converter takes a data field from (a field with no
+        /// name is named by its text without the field characters | around it).
+        /// </summary>
+        internal string Recorded(string rtf)
+        {
+            var saved = new StringBuilder();
+            int at = Math.Max(0, rtf.IndexOf("\\pard", StringComparison.Ordinal));
+            saved.Append(rtf, 0, at);
+            foreach (TextField f in Items.OrderBy(f => f.Start))
+            {
+                int found = f.Length == 0 ? -1 : rtf.IndexOf(f.Text, at, StringComparison.Ordinal);
+                if (found < 0) continue;
+                saved.Append(rtf, at, found - at).Append("{\\*\\txfielddef [").Append(string.IsNullOrEmpty(f.Name) ? f.Text.Trim('|') : f.Name).Append(']').Append(f.Text).Append('}');
+                at = found + f.Length;
+            }
+            return saved.Append(rtf, at, rtf.Length - at).ToString();
+        }
+
+        private static readonly Regex Kept = new Regex(@"\{\\\*\\txfielddef \[([^\]]*)\]([^{}\\]*)\}");
+
+        /// <summary>The RTF with each field that Recorded kept back as its text.</summary>
+        internal static string Unrecorded(string rtf) { return Kept.Replace(rtf, "$2"); }
+
+        /// <summary>Takes back the fields that Recorded kept, each over its text in the order they stand.</summary>
+        internal void Read(string rtf)
+        {
+            int at = 0;
+            foreach (Match m in Kept.Matches(rtf ?? ""))
+            {
+                int start = Control.Text.IndexOf(m.Groups[2].Value, at, StringComparison.Ordinal);
+                if (start < 0 || m.Groups[2].Length == 0) continue;
+                Items.Add(new TextField(m.Groups[2].Value) { ID = _nextId++, Name = m.Groups[1].Value, Start = start + 1, Owner = this });
+                at = start + m.Groups[2].Length;
+            }
+        }
 
         internal void Shift(int start, int delta)
         {

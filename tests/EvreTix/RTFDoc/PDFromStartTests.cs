@@ -139,8 +139,12 @@ namespace Tests.EvreTix.RTFDoc
                                 var txtc = (Control)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
                                 // the text fills the design surface, no empty dock strip beside it
                                 Assert.True(txtc.Width > f.Width / 2, "the text's width " + txtc.Width);
-                                txtc.Text = "Акт виконаних робіт ";
+                                txtc.Text = "Акт виконаних робіт №";
+                                // the field takes the place of the text selected
+                                ((TextBoxBase)txtc).Select(txtc.Text.Length - 1, 1);
                                 tools.Tools["add_field"].PerformClick();
+                                Assert.Equal("Акт виконаних робіт |FIELD1|", txtc.Text);
+                                Assert.Equal(new[] { "|FIELD1|" }, ((TXTextControl.TextControl)txtc).TextFields.Cast<TXTextControl.TextField>().Select(t => t.Text).ToArray());
                                 f.BeginInvoke(new Action(() =>
                                 {
                                     // a document's table on a text with no table
@@ -169,6 +173,20 @@ namespace Tests.EvreTix.RTFDoc
                     Assert.Equal(new[] { "AKT964" }, groupRow.ChildBands[0].Rows.Cast<UltraGridRow>().Select(r => r.Cells["CHARCODE"].Value).ToArray());
                     Assert.All(grid.Rows.Cast<UltraGridRow>().Where(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")), r => Assert.True(r.Hidden));
                     Assert.Empty(groupRow.ChildBands[0].Rows[0].ChildBands[0].Rows);
+                    // opened again (a double click on its row), its text holds the field
+                    groupRow.ChildBands[0].Rows[0].Activate();
+                    string[] fields = null;
+                    Click(main, null, new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRTFDsgn", f =>
+                            {
+                                var txtc = (TXTextControl.TextControl)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
+                                fields = txtc.TextFields.Cast<TXTextControl.TextField>().Select(t => t.Text).ToArray();
+                                f.Close();
+                            } },
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
+                    }, () => list.GetType().GetMethod("EditTemplate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null));
+                    Assert.Equal(new[] { "|FIELD1|" }, fields);
                 });
             }
             finally
@@ -279,6 +297,74 @@ namespace Tests.EvreTix.RTFDoc
                     Click(main, null, new Dictionary<string, Action<Form>> { { "FormRTFDsgn", f => { part = Field<Control>(f, "edTmplGrp").Text; f.Close(); } } },
                         () => list.GetType().GetMethod("gridTemplates_DoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid, null }));
                     Assert.Equal(RTFDocPart.Primary.ToString(), part);
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        [Fact]
+        public void ADocumentMadeFromTheTemplateTakesAValueTypedInItsFieldAndOpensWithIt()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            // the template's text as the designer saves it: its field NUMBER put in by the text control
+            string rtf;
+            using (var text = new TXTextControl.TextControl())
+            {
+                text.CreateControl();
+                text.Text = "Act No ";
+                text.Select(text.TextLength, 0);
+                text.TextFields.Add(new TXTextControl.TextField(RtfFieldsHelper.AddLeftAndRightCharField("NUMBER")));
+                text.Save(out rtf, TXTextControl.StringStreamType.RichTextFormat);
+            }
+            PDOpenTests.TemplateOfTheFirm(Firm, 100, rtf);
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, "UPDATE RDUSERTMPL SET PARTCODE = @part WHERE ORGCODE = @firm", "part", (int)RTFDocPart.OUR_CONTRACT, "firm", Firm);
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCPDRst2.Run(main);
+                    var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
+                    Field<Timer>(rst, "timerBlinkNew").Stop();
+                    Click(main, "add", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRtfDocTemplate", f =>
+                            {
+                                var grid = Field<UltraGrid>(Field<UCRtfDocTemplate>(f, "_ucRtfDocTmpl"), "gridTemplates");
+                                grid.Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["CHARCODE"].Value, "AKT931")).Activate();
+                                f.DialogResult = DialogResult.OK;
+                            } },
+                    });
+                    var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    long card = view.ParentNavControl.NavDocData.FCardData.CODE;
+                    // the field clicked, a value typed in its editor
+                    var print = view.CurrNavControl.DicDocNavControl[global::EvreTix.RTFDoc.RTFView.RTFDocNavEnum.PrintForm];
+                    var screen = Field<MELVILIA.DocEngine.OnScreen.UCRtfView>(print, "_ModernViewControl");
+                    object page = Field<System.Collections.IList>(screen, "_PageControls")[0];
+                    var pg = (MELVILIA.DocEngine.Page)page.GetType().GetField("Pg").GetValue(page);
+                    typeof(MELVILIA.DocEngine.OnScreen.UCRtfView).GetMethod("SetFieldEditor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { page, pg.Nav.First });
+                    var editor = Field<Control>(screen, "_TextEditor");
+                    Assert.NotNull(editor.Parent);
+                    editor.Text = "A-17";
+                    Click(main, "save", new Dictionary<string, Action<Form>>());
+                    view.Dispose();
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT COUNT(*) FROM RDCARD WHERE IDORG = " + Firm;
+                        Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+                    }
+                    PDRstUtils.OpenDocView(card, false, true, "AKT931", Firm, false, true);
+                    view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    var doc = Assert.IsType<MELVILIA.Document.RTFDocument>(view.ParentNavControl.NavDocData.GetDocumentInstance());
+                    Assert.Equal("A-17", doc.GetValue(doc.GetPropertyInfoByName("NUMBER")));
+                    view.Dispose();
                 });
             }
             finally
