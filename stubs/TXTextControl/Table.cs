@@ -6,8 +6,8 @@ using System.Text;
 
 namespace TXTextControl
 {
-    /// <summary>A table kept as rows of cell texts and shown in the control as lines of tab-separated cells.
-    /// Rows and columns count from 1.</summary>
+    /// <summary>A table kept as rows of cell texts and shown in the control as lines of tab-separated cells; the saved RTF
+    /// keeps it in a record of its own (TableCollection.Recorded). Rows and columns count from 1.</summary>
     public class Table
     {
         internal readonly List<List<TableCell>> Grid = new List<List<TableCell>>();
@@ -134,5 +134,20 @@ namespace TXTextControl
         }
 
         internal void Placed(int start, int length) { Start = start; _shownLength = length; }
+
+        /// <summary>Takes the cells' texts from the table's text in the control, its lines the rows and their tab-separated
+        /// parts the cells; the cells stay where the rows and cells are as many as before.</summary>
+        internal void Reread()
+        {
+            if (Start <= 0 || Start - 1 + _shownLength > Owner.Control.TextLength) return;
+            string[][] lines = Owner.Control.Text.Substring(Start - 1, _shownLength).Split('\n').Select(l => l.Split('\t')).ToArray();
+            if (lines.Length != Grid.Count || lines.Where((l, r) => l.Length != Grid[r].Count).Any())
+            {
+                Grid.Clear();
+                Grid.AddRange(lines.Select(l => NewRow(l.Length)));
+            }
+            for (int r = 0; r < lines.Length; r++)
+                for (int c = 0; c < lines[r].Length; c++) Grid[r][c].Shown(lines[r][c]);
+        }
     }
 }

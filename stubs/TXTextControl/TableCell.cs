@@ -15,6 +15,9 @@ namespace TXTextControl
             set { _text = (value ?? "").Replace('\t', ' ').Replace('\n', ' ').Replace('\r', ' '); Table.Show(); }
         }
 
+        /// <summary>The text as the control shows it, taken without showing it again.</summary>
+        internal void Shown(string text) { _text = text; }
+
         public int Row { get { return Table.RowOf(this); } }
 
         public int Column { get { return Table.ColumnOf(this); } }

@@ -169,6 +169,7 @@ namespace TXTextControl
                 Text = type == StringStreamType.HTMLFormat ? HtmlText.ToPlainText(text) : text ?? "";
             else
                 Rtf = text;
+            Tables.Read(text);
         }
 
         public void Load(byte[] data, BinaryStreamType type) { Load(data, type, null); }
@@ -198,7 +199,7 @@ namespace TXTextControl
         {
             get
             {
-                string rtf = Rtf;
+                string rtf = Tables.Recorded(TextEndsInLineBreak ? Rtf.Remove(Rtf.LastIndexOf("\\par", StringComparison.Ordinal), 4) : Rtf);
                 var saved = new StringBuilder();
                 int at = 0;
                 foreach (char c in Text)
@@ -221,6 +222,10 @@ namespace TXTextControl
                 return saved.ToString();
             }
         }
+
+        /// <summary>Whether the text ends in a line break, as it does after a table: Mono's RichTextBox then writes one \par
+        /// too many (each save and load added an empty line), which the saved RTF leaves out.</summary>
+        private bool TextEndsInLineBreak { get { return Text.EndsWith("\n", StringComparison.Ordinal); } }
 
         public void Save(out string text, StringStreamType type) { Save(out text, type, null); }
 

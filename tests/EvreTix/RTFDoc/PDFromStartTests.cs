@@ -62,6 +62,12 @@ namespace Tests.EvreTix.RTFDoc
         /// </summary>
         private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers)
         {
+            Answer(() => main.GetMenuItemByName(tool).PerformClick(), answers);
+        }
+
+        /// <summary>Runs the action while a timer answers each window that comes up, as Click does.</summary>
+        private static void Answer(Action open, Dictionary<string, Action<Form>> answers)
+        {
             var closed = new List<string>();
             var answered = new HashSet<Form>();
             Exception failed = null;
@@ -90,7 +96,7 @@ namespace Tests.EvreTix.RTFDoc
             timer.Start();
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
             Application.ThreadException += thrown;
-            try { main.GetMenuItemByName(tool).PerformClick(); }
+            try { open(); }
             finally
             {
                 timer.Dispose();
@@ -169,6 +175,84 @@ namespace Tests.EvreTix.RTFDoc
                     Assert.Equal(new[] { "AKT964" }, groupRow.ChildBands[0].Rows.Cast<UltraGridRow>().Select(r => r.Cells["CHARCODE"].Value).ToArray());
                     Assert.All(grid.Rows.Cast<UltraGridRow>().Where(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")), r => Assert.True(r.Hidden));
                     Assert.Empty(groupRow.ChildBands[0].Rows[0].ChildBands[0].Rows);
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        private static TXTextControl.TextControl TextOf(Form designer)
+        {
+            return (TXTextControl.TextControl)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(designer, "_UCRtfDocDsgnContainer"));
+        }
+
+        [Fact]
+        public void ADocumentsTableAddedInTheDesignerIsATableWhenTheTemplateIsOpenedAgain()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    string designed = null;
+                    var answers = new Dictionary<string, Action<Form>>
+                    {
+                        { "FormAddRtfDocTemplate", f =>
+                            {
+                                Field<Control>(f, "edCharCode").Text = "AKT964";
+                                Field<Control>(f, "edCaption").Text = "Акт робіт";
+                                f.GetType().GetMethod("ubOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            } },
+                        { "FormRTFDsgn", f =>
+                            {
+                                var tools = Field<UltraToolbarsManager>(f, "tbManager");
+                                TextOf(f).Text = "Акт виконаних робіт ";
+                                TextOf(f).Select(TextOf(f).TextLength, 0);
+                                f.BeginInvoke(new Action(() =>
+                                {
+                                    try { tools.Tools["add_doc_table"].PerformClick(); }
+                                    finally
+                                    {
+                                        designed = TextOf(f).Text;
+                                        tools.Tools["save"].PerformClick();
+                                        f.Close();
+                                    }
+                                }));
+                            } },
+                        { "FormInsertRTFTable", f => f.DialogResult = DialogResult.OK },
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
+                    };
+                    Click(main, "add_rec", answers);
+                    // opened again as the list's row opens it (UCRtfDocTemplate.EditTemplate)
+                    var grid = Field<UltraGrid>(list, "gridTemplates");
+                    typeof(UCRtfDocTemplate).GetMethod("ActivateRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid.Rows.GetRowEnumerator(GridRowType.DataRow, null, null).Cast<UltraGridRow>().First(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")) });
+                    var tmpl = ObjHelper.GetRTFTmpl.OpenRTFTemplate(list.CharCodeRtfDocTmpl, global::ZvitClientInterface.Client.Globals.CurrentFirm, list.GUIDRtfDocTmpl, global::ZvitClientInterface.Client.Globals.UserID, list.OwnerEDRPOU);
+                    string text = null;
+                    List<TXTextControl.Table> tables = null;
+                    object tableId = null;
+                    Answer(() => new FormRTFDsgn(tmpl, false, false).ShowDialog(), new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRTFDsgn", f =>
+                            {
+                                text = TextOf(f).Text;
+                                tables = TextOf(f).Tables.Cast<TXTextControl.Table>().ToList();
+                                var doc = (MELVILIA.Document.RTFDocument)typeof(FormRTFDsgn).GetProperty("ActualRtfDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                                tableId = ((MELVILIA.Document.MetaInfo.PropertyXInfo)doc.Class.Properties.Cast<MELVILIA.Document.MetaInfo.PropertyInfo>().Single(p => p.Name == "TAB1")).ExtendedProperties[FormRTFDsgn.TABLE_ID];
+                                f.Close();
+                            } },
+                    });
+                    // the table that shows TAB1's fields (its data rows, of the dialog's 2 by 2), under the ID its description keeps
+                    var data = Assert.Single(tables, t => Equals(t.ID, Convert.ToInt32(tableId)));
+                    Assert.True(data.Start > "Акт виконаних робіт ".Length && data.Rows.Count == 2 && data.Columns.Count == 2, data.Start + " " + data.Rows.Count + "x" + data.Columns.Count);
+                    Assert.Contains("|TAB1_FIELD1|", data.Cells.Cast<TXTextControl.TableCell>().Select(c => c.Text));
+                    Assert.Equal(designed, text);
                 });
             }
             finally
