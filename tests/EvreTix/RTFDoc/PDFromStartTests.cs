@@ -60,13 +60,7 @@ namespace Tests.EvreTix.RTFDoc
         /// Clicks the main window's tool while a timer answers each window that comes up by the answer of its type, once
         /// each; a window no answer names is closed and named in the failure.
         /// </summary>
-        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers)
-        {
-            Answer(() => main.GetMenuItemByName(tool).PerformClick(), answers);
-        }
-
-        /// <summary>Runs the action while a timer answers each window that comes up, as Click does.</summary>
-        private static void Answer(Action open, Dictionary<string, Action<Form>> answers)
+        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers, Action act = null)
         {
             var closed = new List<string>();
             var answered = new HashSet<Form>();
@@ -96,7 +90,7 @@ namespace Tests.EvreTix.RTFDoc
             timer.Start();
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
             Application.ThreadException += thrown;
-            try { open(); }
+            try { (act ?? main.GetMenuItemByName(tool).PerformClick)(); }
             finally
             {
                 timer.Dispose();
@@ -230,14 +224,14 @@ namespace Tests.EvreTix.RTFDoc
                         { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     };
                     Click(main, "add_rec", answers);
-                    // opened again as the list's row opens it (UCRtfDocTemplate.EditTemplate)
+                    // opened again as its row's double click opens it (UCRtfDocTemplate.EditTemplate)
                     var grid = Field<UltraGrid>(list, "gridTemplates");
                     typeof(UCRtfDocTemplate).GetMethod("ActivateRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid.Rows.GetRowEnumerator(GridRowType.DataRow, null, null).Cast<UltraGridRow>().First(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")) });
                     var tmpl = ObjHelper.GetRTFTmpl.OpenRTFTemplate(list.CharCodeRtfDocTmpl, global::ZvitClientInterface.Client.Globals.CurrentFirm, list.GUIDRtfDocTmpl, global::ZvitClientInterface.Client.Globals.UserID, list.OwnerEDRPOU);
                     string text = null;
                     List<TXTextControl.Table> tables = null;
                     object tableId = null;
-                    Answer(() => new FormRTFDsgn(tmpl, false, false).ShowDialog(), new Dictionary<string, Action<Form>>
+                    Click(main, null, new Dictionary<string, Action<Form>>
                     {
                         { "FormRTFDsgn", f =>
                             {
@@ -247,7 +241,7 @@ namespace Tests.EvreTix.RTFDoc
                                 tableId = ((MELVILIA.Document.MetaInfo.PropertyXInfo)doc.Class.Properties.Cast<MELVILIA.Document.MetaInfo.PropertyInfo>().Single(p => p.Name == "TAB1")).ExtendedProperties[FormRTFDsgn.TABLE_ID];
                                 f.Close();
                             } },
-                    });
+                    }, () => new FormRTFDsgn(tmpl, false, false).ShowDialog());
                     // the table that shows TAB1's fields (its data rows, of the dialog's 2 by 2), under the ID its description keeps
                     var data = Assert.Single(tables, t => Equals(t.ID, Convert.ToInt32(tableId)));
                     Assert.True(data.Start > "Акт виконаних робіт ".Length && data.Rows.Count == 2 && data.Columns.Count == 2, data.Start + " " + data.Rows.Count + "x" + data.Columns.Count);
