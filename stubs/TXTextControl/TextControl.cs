@@ -337,5 +337,52 @@ namespace TXTextControl
             TextField f = TextFields.GetItem();
             if (f != null) TextFieldDoubleClicked?.Invoke(this, new TextFieldEventArgs(f));
         }
+
+        private string _beforeTyping;
+        private int _typedAt;
+
+        /// <summary>A key that types or deletes text: RichTextBox edits the text itself after the key's events (their handlers
+        /// may edit it first), so the text and the selection before its edit are kept to move what follows it (see
+        /// OnTextChanged).</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && (e.KeyCode == Keys.Delete || e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.X) || e.KeyData == (Keys.Shift | Keys.Insert)))
+                KeepBeforeTyping();
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && (!char.IsControl(e.KeyChar) || e.KeyChar == '\b' || e.KeyChar == '\r' || e.KeyChar == '\t')) KeepBeforeTyping();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            _beforeTyping = null;
+            base.OnKeyUp(e);
+        }
+
+        private void KeepBeforeTyping()
+        {
+            if (_beforeTyping != null) return;
+            _beforeTyping = Text;
+            _typedAt = SelectionStart + SelectionLength;
+        }
+
+        /// <summary>Text typed or deleted from the keyboard: the fields, links and tables after it move (a table the change
+        /// falls in takes it into its cells), as they do after the control's own edits.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            string before = _beforeTyping, after = Text;
+            _beforeTyping = null;
+            if (before != null)
+            {
+                int same = 0;
+                while (same < before.Length && same < after.Length && before[before.Length - 1 - same] == after[after.Length - 1 - same]) same++;
+                Shift(Math.Max(before.Length - same, _typedAt), after.Length - before.Length);
+            }
+            base.OnTextChanged(e);
+        }
     }
 }
