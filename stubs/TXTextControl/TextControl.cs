@@ -193,7 +193,7 @@ namespace TXTextControl
         /// (Mono's RichTextBox writes none, and the document engine cannot lay a PDF page of no size). Mono's RichTextBox
         /// writes a character beyond Latin-1 as \' and the hex of its whole code ("Д" as \'414), which no reader takes
         /// back (a designed template lost its Cyrillic text); each such escape, found in the text's order, is written as
-        /// \uN? instead.
+        /// \uN? instead. The tables are kept after the text (TableCollection.Recorded).
         /// </summary>
         private string SavedRtf
         {
