@@ -170,6 +170,7 @@ namespace TXTextControl
             else
                 Rtf = TextFieldCollection.Unrecorded(text);
             TextFields.Read(text);
+            Tables.Read(text);
         }
 
         public void Load(byte[] data, BinaryStreamType type) { Load(data, type, null); }
@@ -193,13 +194,13 @@ namespace TXTextControl
         /// (Mono's RichTextBox writes none, and the document engine cannot lay a PDF page of no size). Mono's RichTextBox
         /// writes a character beyond Latin-1 as \' and the hex of its whole code ("Д" as \'414), which no reader takes
         /// back (a designed template lost its Cyrillic text); each such escape, found in the text's order, is written as
-        /// \uN? instead.
+        /// \uN? instead. The tables are kept after the text (TableCollection.Recorded).
         /// </summary>
         private string SavedRtf
         {
             get
             {
-                string rtf = Rtf;
+                string rtf = Tables.Recorded(TextEndsInLineBreak ? Rtf.Remove(Rtf.LastIndexOf("\\par", StringComparison.Ordinal), 4) : Rtf);
                 var saved = new StringBuilder();
                 int at = 0;
                 foreach (char c in Text)
@@ -222,6 +223,10 @@ namespace TXTextControl
                 return TextFields.Recorded(saved.ToString());
             }
         }
+
+        /// <summary>Whether the text ends in a line break, as it does after a table: Mono's RichTextBox then writes one \par
+        /// too many (each save and load added an empty line), which the saved RTF leaves out.</summary>
+        private bool TextEndsInLineBreak { get { return Text.EndsWith("\n", StringComparison.Ordinal); } }
 
         public void Save(out string text, StringStreamType type) { Save(out text, type, null); }
 
@@ -346,6 +351,53 @@ namespace TXTextControl
             base.OnMouseDoubleClick(e);
             TextField f = TextFields.GetItem();
             if (f != null) TextFieldDoubleClicked?.Invoke(this, new TextFieldEventArgs(f));
+        }
+
+        private string _beforeTyping;
+        private int _typedAt;
+
+        /// <summary>A key that types or deletes text: RichTextBox edits the text itself after the key's events (their handlers
+        /// may edit it first), so the text and the selection before its edit are kept to move what follows it (see
+        /// OnTextChanged).</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && (e.KeyCode == Keys.Delete || e.Control && (e.KeyCode == Keys.V || e.KeyCode == Keys.X) || e.KeyData == (Keys.Shift | Keys.Insert)))
+                KeepBeforeTyping();
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && (!char.IsControl(e.KeyChar) || e.KeyChar == '\b' || e.KeyChar == '\r' || e.KeyChar == '\t')) KeepBeforeTyping();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            _beforeTyping = null;
+            base.OnKeyUp(e);
+        }
+
+        private void KeepBeforeTyping()
+        {
+            if (_beforeTyping != null) return;
+            _beforeTyping = Text;
+            _typedAt = SelectionStart + SelectionLength;
+        }
+
+        /// <summary>Text typed or deleted from the keyboard: the fields, links and tables after it move (a table the change
+        /// falls in takes it into its cells), as they do after the control's own edits.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            string before = _beforeTyping, after = Text;
+            _beforeTyping = null;
+            if (before != null)
+            {
+                int same = 0;
+                while (same < before.Length && same < after.Length && before[before.Length - 1 - same] == after[after.Length - 1 - same]) same++;
+                Shift(Math.Max(before.Length - same, _typedAt), after.Length - before.Length);
+            }
+            base.OnTextChanged(e);
         }
     }
 }
