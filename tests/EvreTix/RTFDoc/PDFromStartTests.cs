@@ -173,7 +173,7 @@ namespace Tests.EvreTix.RTFDoc
                     Assert.Equal(new[] { "AKT964" }, groupRow.ChildBands[0].Rows.Cast<UltraGridRow>().Select(r => r.Cells["CHARCODE"].Value).ToArray());
                     Assert.All(grid.Rows.Cast<UltraGridRow>().Where(r => Equals(r.Cells["CHARCODE"].Value, "AKT964")), r => Assert.True(r.Hidden));
                     Assert.Empty(groupRow.ChildBands[0].Rows[0].ChildBands[0].Rows);
-                    // opened again (a double click on its row), its text holds the field
+                    // opened again (a double click on its row), its text holds the field and the document table's fields
                     groupRow.ChildBands[0].Rows[0].Activate();
                     string[] fields = null;
                     Click(main, null, new Dictionary<string, Action<Form>>
@@ -186,7 +186,7 @@ namespace Tests.EvreTix.RTFDoc
                             } },
                         { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     }, () => list.GetType().GetMethod("EditTemplate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null));
-                    Assert.Equal(new[] { "|FIELD1|" }, fields);
+                    Assert.Equal(new[] { "|FIELD1|", "|TAB1_FIELD1|", "|TAB1_FIELD2|" }, fields);
                 });
             }
             finally
