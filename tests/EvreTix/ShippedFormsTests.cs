@@ -201,6 +201,10 @@ namespace Tests.EvreTix
                 Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
                 Assert.Equal(new[] { "J1620101", "J1620201", "J1620301" }, offered);
                 long card = Assert.Single(Cards(org, 18968));
+                // the journal lists it (its shipped part and group 0)
+                journal.RefreshView();
+                var grid = (UltraGrid)typeof(global::ZvitPlusGUI.UCGalsaRixByPer).BaseType.GetField("ultraGrid1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(journal);
+                Assert.Contains(grid.Rows, r => Convert.ToInt64(r.Cells["CODE"].Value) == card);
                 // the classic view's editor (ModernView off), in its tab, which sets the main window's tools as it is shown
                 global::EvreTix.UCDocMain tab = Assert.Single(window.Tabs.OfType<global::EvreTix.UCDocMain>(), t => t.CurDoc.Doc.FCardCode == card);
                 tab.UpdateMenu();
