@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -269,8 +269,9 @@ namespace ezvit
 
         private static MethodInfo ToolHandler(object view, string key)
         {
-            return view?.GetType().GetMethod(key + "_Execute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                null, new[] { typeof(ToolBase) }, null);
+            // the handler takes the tool as a ToolBase or as the button it is (UCDocEdit2.check_doc_Execute(ButtonTool))
+            return view?.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(m =>
+                m.Name == key + "_Execute" && m.GetParameters().Length == 1 && typeof(ToolBase).IsAssignableFrom(m.GetParameters()[0].ParameterType));
         }
 
         private static IEnumerable<Control> Descendants(Control control)

@@ -271,5 +271,30 @@ namespace Tests.EvreTix
                 Assert.True(((Control)window.Tabs.Last()).Contains(editor));
             });
         }
+
+        /// <summary>
+        /// The main window's Перевірити документ (MAINMENU.XML check_doc) on a report's tab of the modern view reaches its
+        /// editor (UCDocEdit2.check_doc_Execute(ButtonTool)): the check names the title left empty.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsCheckReachesTheReportsEditor()
+        {
+            const long org = 900000604;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400604", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                    Application.DoEvents();
+                    var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
+                    tools["check_doc"].PerformClick();
+                    Assert.NotNull(editor.Doc.ErrorInfo);
+                    Assert.Contains(editor.Doc.ErrorInfo, e => e.filedName == "NAME");
+                }
+            });
+        }
     }
 }
