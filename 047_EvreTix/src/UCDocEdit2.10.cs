@@ -313,6 +313,9 @@ namespace EvreTix
                             break;
                         }
 
+                    // opened onto the client (the server's OpenDocument), where this editor edits it (its load's rule)
+                    case DocState.Client:
+                    case DocState.ClientPacket:
                     case DocState.docEditAble:
                         {
 

@@ -593,6 +593,11 @@ namespace EvreTix
           this.RefreshControlStateOperation();
           RefreshDocSendStt();
       }
+      // the main menu's Зберегти: the editor's save, as its save button's
+      private void save_Execute(ToolBase tool)
+      {
+          BtnSave_Click(this, EventArgs.Empty);
+      }
       private void check_doc_Execute(ButtonTool b)
       {
           object control = (object)null;

@@ -296,5 +296,33 @@ namespace Tests.EvreTix
                 }
             });
         }
+
+        /// <summary>
+        /// The main window's Зберегти (MAINMENU.XML save) on a report's tab of the modern view saves it through its editor,
+        /// which the server opened onto the client (DocState.Client): checked, then saved, the field typed is there when it is
+        /// opened again.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsSaveSavesTheReport()
+        {
+            const long org = 900000605;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400605", FormCode = 18968, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                    Application.DoEvents();
+                    var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
+                    editor.VisualDoc.SetTableField("MAIN", 0, "N1", "Повідомлення № 1");
+                    // checked first: the check sets the document's tools by its state
+                    tools["check_doc"].PerformClick();
+                    tools["save"].PerformClick();
+                    Assert.Equal("Повідомлення № 1", reps.OpenDocument(card, false).GetDocumentInstance().GetTableField("MAIN", 0, "N1", false));
+                }
+            });
+        }
     }
 }
