@@ -201,6 +201,10 @@ namespace Tests.EvreTix
                 Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
                 Assert.Equal(new[] { "J1620101", "J1620201", "J1620301" }, offered);
                 long card = Assert.Single(Cards(org, 18968));
+                // the journal lists it (its shipped part and group 0)
+                journal.RefreshView();
+                var grid = (UltraGrid)typeof(global::ZvitPlusGUI.UCGalsaRixByPer).BaseType.GetField("ultraGrid1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(journal);
+                Assert.Contains(grid.Rows, r => Convert.ToInt64(r.Cells["CODE"].Value) == card);
                 // the classic view's editor (ModernView off), in its tab, which sets the main window's tools as it is shown
                 global::EvreTix.UCDocMain tab = Assert.Single(window.Tabs.OfType<global::EvreTix.UCDocMain>(), t => t.CurDoc.Doc.FCardCode == card);
                 tab.UpdateMenu();
@@ -265,6 +269,59 @@ namespace Tests.EvreTix
                 long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400602", FormCode = 18968, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
                 var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
                 Assert.True(((Control)window.Tabs.Last()).Contains(editor));
+            });
+        }
+
+        /// <summary>
+        /// The main window's Перевірити документ (MAINMENU.XML check_doc) on a report's tab of the modern view reaches its
+        /// editor (UCDocEdit2.check_doc_Execute(ButtonTool)): the check names the title left empty.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsCheckReachesTheReportsEditor()
+        {
+            const long org = 900000604;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400604", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                    Application.DoEvents();
+                    var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
+                    tools["check_doc"].PerformClick();
+                    Assert.NotNull(editor.Doc.ErrorInfo);
+                    Assert.Contains(editor.Doc.ErrorInfo, e => e.filedName == "NAME");
+                }
+            });
+        }
+
+        /// <summary>
+        /// The main window's Зберегти (MAINMENU.XML save) on a report's tab of the modern view saves it through its editor,
+        /// which the server opened onto the client (DocState.Client): checked, then saved, the field typed is there when it is
+        /// opened again.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsSaveSavesTheReport()
+        {
+            const long org = 900000605;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400605", FormCode = 18968, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                    Application.DoEvents();
+                    var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
+                    editor.VisualDoc.SetTableField("MAIN", 0, "N1", "Повідомлення № 1");
+                    // checked first: the check sets the document's tools by its state
+                    tools["check_doc"].PerformClick();
+                    tools["save"].PerformClick();
+                    Assert.Equal("Повідомлення № 1", reps.OpenDocument(card, false).GetDocumentInstance().GetTableField("MAIN", 0, "N1", false));
+                }
             });
         }
     }
