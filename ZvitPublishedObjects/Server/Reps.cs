@@ -3144,7 +3144,9 @@ namespace ZvitPublishedObjects.Server
 		/// </summary>
 		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
 		{
-			return ToLong(DB.ExecuteScalarNC("INSERT INTO CARDJOURNALOPER (CARDCODE, FILENAME, FILETYPE, OPERTYPE, NOTES, BODY, KVTNUM, RCVTYPE, PEDRPOU, MAIL,"
+			// a write: the main connection, not the read one (ExecuteScalarNC's, read-only on Firebird)
+			using (System.Data.Common.DbConnection con = DB.NewConnect())
+				return ToLong(DB.ExecuteScalar(con, "INSERT INTO CARDJOURNALOPER (CARDCODE, FILENAME, FILETYPE, OPERTYPE, NOTES, BODY, KVTNUM, RCVTYPE, PEDRPOU, MAIL,"
 				+ " USERNAME, EXCHANGEWAY, REASON, OPERDATE, CLIENTIP) VALUES (@card, @file, @filetype, @opertype, @notes, @body, @kvtnum, @rcvtype, @edrpou,"
 				+ " @mail, @user, @way, @reason, @operdate, @ip) RETURNING CODE",
 				"card", cardCode, "file", (object)fileName ?? DBNull.Value, "filetype", (int)transportMessage, "opertype", (int)sTTWasNo,

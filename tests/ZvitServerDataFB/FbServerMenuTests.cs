@@ -395,6 +395,21 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Реєстр первинних документів, a document's Зберегти on Firebird: the save first writes its event into the card's
+        /// journal (IRTFs.CreateOpEvents), which the read-only transaction of the read connection refused.
+        /// </summary>
+        [Fact]
+        public void APrimaryDocumentsSaveEventIsJournalledOnFirebird()
+        {
+            Fb("DELETE FROM CARDJOURNALOPER WHERE CARDCODE = @firm", "firm", Firm);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, STATUS, SENDSTT) VALUES (@firm, @firm, 1, 0)", "firm", Firm);
+
+            Served<IRTFs>("RTFs", rtfs => rtfs.CreateOpEvents(1, "Модифіковано первинний документ", Firm));
+            Served<IReps>("Reps", reps => Assert.True(reps.CheckDocHasOperation(Firm, 0)));
+        }
+
+        /// <summary>
         /// Підсистеми → Монітор повідомлень про відкриття/закриття рахунків: the year's totals count the organisation's
         /// notice of this month on Firebird (the Firebird layer's IAccOpenCloseData).
         /// </summary>
