@@ -90,14 +90,14 @@ namespace ZvitPublishedObjects.Server
 			return value == null || value == DBNull.Value ? 0 : Convert.ToInt64(value);
 		}
 
-		/// <summary>The card of the code with its form's character code and name, as the editor reads it (no row where there is none).</summary>
+		/// <summary>The card of the code with its form's character code and name (a primary document, which has no form, its own name: the name its view edits and saves), as the editor reads it (no row where there is none).</summary>
 		private static ZvitData.RepDS.CARDDataTable CardData(long cardCode)
 		{
 			ZvitData.RepDS.CARDDataTable card = new ZvitData.RepDS.CARDDataTable();
 			card.Constraints.Clear();
 			foreach (DataColumn column in card.Columns)
 				column.AllowDBNull = true;
-			DB.FillTableNC(card, "SELECT CARD.*, FORM.CHARCODE, FORM.NAME AS FORMNAME FROM CARD LEFT JOIN FORM ON FORM.CODE = CARD.FORM WHERE CARD.CODE = @code", "code", cardCode);
+			DB.FillTableNC(card, "SELECT CARD.*, FORM.CHARCODE, COALESCE(FORM.NAME, CARD.DOCNAME) AS FORMNAME FROM CARD LEFT JOIN FORM ON FORM.CODE = CARD.FORM WHERE CARD.CODE = @code", "code", cardCode);
 			return card;
 		}
 

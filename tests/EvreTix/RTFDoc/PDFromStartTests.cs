@@ -442,6 +442,7 @@ namespace Tests.EvreTix.RTFDoc
                     view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
                     var doc = Assert.IsType<MELVILIA.Document.RTFDocument>(view.ParentNavControl.NavDocData.GetDocumentInstance());
                     Assert.Equal("A-17", doc.GetValue(doc.GetPropertyInfoByName("NUMBER")));
+                    Assert.Equal("Акт", view.ParentNavControl.NavDocData.FDocumentName);
                     view.Dispose();
                 });
             }
