@@ -324,5 +324,36 @@ namespace Tests.EvreTix
                 }
             });
         }
+
+        /// <summary>
+        /// Перевірити документ on a report's tab of the modern view lists what the check found in the tab's Протокол
+        /// перевірки: the errors list the tab finds on its errors tab reads the title left empty by its message. The list was
+        /// made in the tab control's shared toolbar panel, which the new errors tab had been chosen and given before the tab
+        /// filled it, and the errors tab showed an empty list.
+        /// </summary>
+        [Fact]
+        public void TheChecksProtocolListsTheEmptyField()
+        {
+            const long org = 900000606;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400606", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                using (var main = new ezvit.FormMain())
+                {
+                    main.Show();
+                    var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                    Application.DoEvents();
+                    var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
+                    tools["check_doc"].PerformClick();
+                    Control tab = editor.Parent;
+                    while (!(tab is global::EvreTix.UCDocMain2))
+                        tab = tab.Parent;
+                    var errors = (Infragistics.Win.UltraWinListView.UltraListView)typeof(global::EvreTix.UCDocMain2).GetMethod("FindErrorListView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tab, null);
+                    string message = editor.Doc.ErrorInfo.First(e => e.filedName == "NAME").errorMessage;
+                    Assert.Contains(errors.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>(), i => i.Text == message);
+                }
+            });
+        }
     }
 }

@@ -16,5 +16,8 @@ namespace MELVILIA.Report.Document
         public string errorMessage { get; set; }
 
         public int? line { get; set; }
+
+        /// <summary>The message, as a list of the errors shows it.</summary>
+        public override string ToString() { return errorMessage; }
     }
 }

@@ -177,7 +177,11 @@ namespace Infragistics.Win.UltraWinTabControl
         internal void AttachPage(UltraTab tab)
         {
             if (tab.TabPage != null && tab.TabPage.Parent != this) Controls.Add(tab.TabPage);
-            if (selected == null && tab.Visible && tabs.Contains(tab)) selected = tab;
+            // the first tab shown is chosen; one added beside tabs shown whose choice the code cleared is not (its page
+            // would get the shared controls before the code fills it, e.g. the check's errors tab)
+            bool first = true;
+            foreach (UltraTab other in tabs) first &= other == tab || !other.Visible;
+            if (selected == null && first && tab.Visible && tabs.Contains(tab)) selected = tab;
             ShowPage();
             RefreshHeader();
         }
