@@ -92,8 +92,10 @@ namespace ZvitInterface
 		SignAllowed = Maked,
 		ManSignOnly,
 		SignFull,
-		Main,
-		CheckOrSign,
+		// A report the server opens onto the client (Client) is the older editor's (UCDocEdit) new one, which it edits
+		// (New), in the state its tools read as the one being edited (Main); the values after them unchanged.
+		Main = Entered,
+		CheckOrSign = SignFull + 2,
 		Send,
 		Outbox,
 		docModified,
@@ -122,8 +124,8 @@ namespace ZvitInterface
 		TransferedToIers,
 		TransferedToNBU,
 		TransferedToAudit,
-		Client,
-		ClientPacket,
+		Client = Entered,
+		ClientPacket = TransferedToAudit + 2,
 		INIT,
 		PROC,
 		ANPR,

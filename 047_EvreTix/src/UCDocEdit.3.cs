@@ -380,6 +380,11 @@ public partial class UCDocEdit : UserControl, IDocumentOperation, ITabUserContro
     {
         SaveDocument(true, true);
     }
+    // the main menu's Зберегти: the editor's save, as its save button's
+    private void save_Execute(ToolBase tool)
+    {
+        BtnSave_Click(this, EventArgs.Empty);
+    }
 
     private void BtnCheck_Click(object sender, EventArgs e)
     {

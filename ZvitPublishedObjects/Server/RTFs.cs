@@ -506,7 +506,16 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode) { throw new NotImplementedException(); }
 		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
 		public bool CheckLastVer(long cardCode) { throw new NotImplementedException(); }
-		public void ClearSendStatuses(object fCardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The send states that a tax invoice's or its correction's row keeps (to the tax service, to the partner) cleared, as the
+		/// document is made editable again (UCDocEdit's Редагувати); a card of another form keeps none.
+		/// </summary>
+		public void ClearSendStatuses(object fCardCode)
+		{
+			using (DbConnection con = DB.NewConnect())
+				foreach (string table in new[] { "FJ1201002_MAIN", "FJ1201202_MAIN" })
+					DB.Execute(con, "UPDATE " + table + " SET SEND_DPA = NULL, SEND_PERSON = NULL WHERE CARDCODE = @card", "card", Convert.ToInt64(fCardCode));
+		}
 		public long CreateCancelationForDocument(long cardCode, string charCode, string guid, object currentFirm, object userID, object currentFirmEDRPOU, out string error, string reason = default) { throw new NotImplementedException(); }
 		public long CreateDocProtocol(ZvitInterface.RTFDoc.RTFDocCrtParam param, long cODE, string cHARCODE, string docName, out string outFileName) { throw new NotImplementedException(); }
 		public long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
