@@ -694,7 +694,7 @@ namespace EvreTix
 			}
 			// After any state other than Editable or Checked the editor becomes read-only. FSS
 			// main forms, and cards whose flags include Receiving, stay editable.
-			if (ReadOnly == false && IsFSSMainForm == false && FDocData.FDocState != DocState.Checked && FDocData.FDocState != DocState.Editable)
+			if (ReadOnly == false && IsFSSMainForm == false && new_doc_state != DocState.Checked && new_doc_state != DocState.Editable)
 			{
 				if (FDocData.FCardData == null || FDocData.FCardData.IsFLAGSNull() ||
 					(FDocData.FCardData.FLAGS & (int)FDocFlags.Receiving) == 0)
