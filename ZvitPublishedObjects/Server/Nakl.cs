@@ -276,7 +276,8 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The card's documents of the tax office's register (the open row's RVS tab, shown only where there are some):
 		/// no table holds them, so none.</summary>
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetRvsDocsRst(long cardCode, long currentFirmResolved) { return new ZvitData.RTFDocDS.RDLINKSRSTDataTable(); }
-		public bool HasSignAddAnybodyAction(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>Whether the card was put to be signed by anybody besides (SetDocToSignAddAnybody): nothing puts it so here, so none was.</summary>
+		public bool HasSignAddAnybodyAction(long cardCode) { return false; }
 		public void ImpNaklFromSAP(string respPersIPN, string n10, string n8, string n9, string n14, string tAB1_A14, System.Collections.Specialized.HybridDictionary ht, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstPN, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstDod2, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstRah, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstTNMetro, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstTN, System.DateTime p13, ZvitInterface.EPeriodType ptNone, object currentFirm, object userID, object currentFirmEDRPOU) { throw new NotImplementedException(); }
 		public void ImpNaklFromSAP_NPOI(string respPersIPN, string n10, string n8, string n9, string n14, string tAB1_A14, string tAB1_A9, System.Guid p8, System.Guid p9, System.Guid p10, System.Guid p11, System.Guid p12, System.Guid p13, object currentFirm, object userID, object currentFirmEDRPOU) { throw new NotImplementedException(); }
 		public void InvalidateCachedNaklData() { throw new NotImplementedException(); }
