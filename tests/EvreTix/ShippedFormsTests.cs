@@ -358,32 +358,34 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// With the shipped settings (ModernView off) a report opens in the older editor (UCDocEdit in UCDocMain), which edits
-        /// the report the server opened onto the client (DocState.Client, the editor's New), and the main window's Зберегти
-        /// saves it through that editor: the field typed is there when it is opened again.
+        /// the report the server opened onto the client (DocState.Client, the editor's New): its strip's Перевірити names the
+        /// title left empty and leaves it editable, and the main window's Зберегти saves it through that editor: the title
+        /// typed is there when it is opened again.
         /// </summary>
         [Fact]
-        public void TheShippedSettingsEditorEditsAndSavesTheReport()
+        public void TheShippedSettingsEditorChecksEditsAndSavesTheReport()
         {
             const long org = 900000607;
             var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
             WithEditorWindow(org, window, reps =>
             {
                 Assert.False(Globals.ModernView);
-                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400607", FormCode = 18968, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400607", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
                 using (var main = new ezvit.FormMain())
+                // the check's and the save's message boxes answered
+                using (Timer answering = RegisterRun.Answering(f => { if (f.GetType().Name == "MessageBoxForm") f.Close(); }, window.Messages.Add))
                 {
+                    answering.Start();
                     var editor = (global::EvreTix.UCDocEdit)global::EvreTix.Doc.DocManager.OpenDocView(reps.OpenDocument(card, false), SubSystems.DOCS);
                     Application.DoEvents();
                     Assert.False(editor.ReadOnly);
+                    editor.Controls.OfType<ToolStrip>().SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(i => i.Name == "btCheck").PerformClick();
+                    Assert.Contains(editor.Doc.ErrorInfo, e => e.filedName == "NAME");
+                    Assert.False(editor.ReadOnly);
+                    editor.VisualDoc.SetTableField("MAIN", 0, "NAME", "Договір № 2");
                     var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
-                    editor.VisualDoc.SetTableField("MAIN", 0, "N1", "Повідомлення № 2");
-                    // the save's check tells it is done
-                    using (Timer answering = RegisterRun.Answering(f => { if (f.GetType().Name == "MessageBoxForm") f.Close(); }, window.Messages.Add))
-                    {
-                        answering.Start();
-                        tools["save"].PerformClick();
-                    }
-                    Assert.Equal("Повідомлення № 2", reps.OpenDocument(card, false).GetDocumentInstance().GetTableField("MAIN", 0, "N1", false));
+                    tools["save"].PerformClick();
+                    Assert.Equal("Договір № 2", reps.OpenDocument(card, false).GetDocumentInstance().GetTableField("MAIN", 0, "NAME", false));
                 }
             });
         }
