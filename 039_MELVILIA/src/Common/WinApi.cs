@@ -90,8 +90,16 @@ namespace MELVILIA.Common
 		[DllImport("gdi32.dll")]
 		public static extern bool DeleteObject(IntPtr hObject);
 
-		[DllImport("user32.dll")]
-		public static extern bool PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+		[DllImport("user32.dll", EntryPoint = "PostMessage")]
+		private static extern bool User32PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+
+		/// <summary>A message posted to the window; none where the system has no user32 (Mono).</summary>
+		public static bool PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam)
+		{
+			try { return User32PostMessage(hWnd, Msg, wParam, lParam); }
+			catch (EntryPointNotFoundException) { return false; }
+			catch (DllNotFoundException) { return false; }
+		}
 
 		public const int GWL_STYLE = -16;
 		public const int WS_SYSMENU = 0x00080000;
