@@ -1869,9 +1869,13 @@ namespace ZvitPublishedObjects.Server
 			return new System.Collections.Generic.List<string>();
 		}
 
+		/// <summary>
+		/// The form's parameters file (its sections, status fields and exchange names) as a document: no form's file is kept on
+		/// the server (HasFlagsStatusList), so none is given; its callers read null as a form without one.
+		/// </summary>
 		public ZvitInterface.IZTPDocument GetZTPDocument(string cHARCODE)
 		{
-			throw new NotImplementedException();
+			return null;
 		}
 
 		public System.Data.DataTable Gethbifrsaddforms(ZvitInterface.EPeriodType perType, System.DateTime perDate, bool ask)

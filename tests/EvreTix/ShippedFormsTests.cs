@@ -389,5 +389,21 @@ namespace Tests.EvreTix
                 }
             });
         }
+
+        /// <summary>
+        /// Реєстр бланків → a form's Показати бланк (UCSelectReport's double click): its blank opens in a tab; the server
+        /// keeps no parameters file of the form (IReps.GetZTPDocument), which the view reads as none.
+        /// </summary>
+        [Fact]
+        public void AShippedFormsBlankIsShown()
+        {
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(900000608, window, reps =>
+            {
+                global::EvreTix.Blnk.UCBlankView.Run(Globals.MainWindow, 7224);
+                Assert.IsType<global::EvreTix.Blnk.UCBlankView>(window.Tabs.Single());
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+            });
+        }
     }
 }
