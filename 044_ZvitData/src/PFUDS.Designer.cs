@@ -1209,6 +1209,13 @@ namespace ZvitData {
                 base.Columns.Add(this.columnREPPAGES);
                 this.columnTABLINES = new global::System.Data.DataColumn("TABLINES", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTABLINES);
+                // the header that Додати запис of the insurance records' tab writes (its kind K1-K4 marked, the year, the firm)
+                // and the data layers' adapters bind
+                foreach (string name in new[] { "FIRM_EDRPOU", "FIRM_NAME", "K1", "K2", "K3", "K4", "FIRM_RUK", "REP_KS", "FIRM_ZIP", "REP_NAZV" })
+                    base.Columns.Add(name, typeof(string));
+                foreach (string name in new[] { "RECNO", "PN", "REP_NYEAR", "REP_PERTYP" })
+                    base.Columns.Add(name, typeof(int));
+                base.Columns.Add("REP_PERDAT", typeof(global::System.DateTime));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

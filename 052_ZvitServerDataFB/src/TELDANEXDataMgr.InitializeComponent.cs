@@ -214,14 +214,16 @@ namespace ZvitServerDataFB
             this.fbCommand29 = new FbCommand();
             this.fbCommand31 = new FbCommand();
             this.fbCommand32.CommandText = @"SELECT * FROM FFPEN6_MAIN";
-            this.fbCommand30.CommandText = "INSERT INTO FFPEN6_MAIN (CODE, CARDCODE, TABLINES, REPPAGES, REP_DATE) " +
-                "VALUES (@CODE, @CARDCODE, @TABLINES, @REPPAGES, @REP_DATE)";
+            this.fbCommand30.CommandText = "INSERT INTO FFPEN6_MAIN (CODE, CARDCODE, TABLINES, REPPAGES, REP_DATE, RECNO, FIRM_EDRPOU, FIRM_NAME, K1, K2, K3, K4, PN, REP_NYEAR, FIRM_RUK, REP_KS, FIRM_ZIP, REP_NAZV, REP_PERDAT, REP_PERTYP) " +
+                "VALUES (@CODE, @CARDCODE, @TABLINES, @REPPAGES, @REP_DATE, @RECNO, @FIRM_EDRPOU, @FIRM_NAME, @K1, @K2, @K3, @K4, @PN, @REP_NYEAR, @FIRM_RUK, @REP_KS, @FIRM_ZIP, @REP_NAZV, @REP_PERDAT, @REP_PERTYP)";
             this.fbCommand30.Parameters.Add(new FbParameter("CODE", FbDbType.BigInt, 0, "CODE"));
             this.fbCommand30.Parameters.Add(new FbParameter("CARDCODE", FbDbType.BigInt, 0, "CARDCODE"));
             this.fbCommand30.Parameters.Add(new FbParameter("TABLINES", FbDbType.Integer, 0, "TABLINES"));
             this.fbCommand30.Parameters.Add(new FbParameter("REPPAGES", FbDbType.Integer, 0, "REPPAGES"));
             this.fbCommand30.Parameters.Add(new FbParameter("REP_DATE", FbDbType.TimeStamp, 0, "REP_DATE"));
-            this.fbCommand29.CommandText = "UPDATE FFPEN6_MAIN SET CODE = @CODE, CARDCODE = @CARDCODE, TABLINES = @TABLINES, REPPAGES = @REPPAGES, REP_DATE = @REP_DATE " +
+            this.fbCommand29.CommandText = "UPDATE FFPEN6_MAIN SET CODE = @CODE, CARDCODE = @CARDCODE, TABLINES = @TABLINES, REPPAGES = @REPPAGES, REP_DATE = @REP_DATE, " +
+                "RECNO = @RECNO, FIRM_EDRPOU = @FIRM_EDRPOU, FIRM_NAME = @FIRM_NAME, K1 = @K1, K2 = @K2, K3 = @K3, K4 = @K4, PN = @PN, REP_NYEAR = @REP_NYEAR, " +
+                "FIRM_RUK = @FIRM_RUK, REP_KS = @REP_KS, FIRM_ZIP = @FIRM_ZIP, REP_NAZV = @REP_NAZV, REP_PERDAT = @REP_PERDAT, REP_PERTYP = @REP_PERTYP " +
                 "WHERE CARDCODE = @Original_CARDCODE";
             this.fbCommand29.Parameters.Add(new FbParameter("CODE", FbDbType.BigInt, 0, "CODE"));
             this.fbCommand29.Parameters.Add(new FbParameter("CARDCODE", FbDbType.BigInt, 0, "CARDCODE"));
@@ -229,6 +231,15 @@ namespace ZvitServerDataFB
             this.fbCommand29.Parameters.Add(new FbParameter("REPPAGES", FbDbType.Integer, 0, "REPPAGES"));
             this.fbCommand29.Parameters.Add(new FbParameter("REP_DATE", FbDbType.TimeStamp, 0, "REP_DATE"));
             this.fbCommand29.Parameters.Add(new FbParameter("Original_CARDCODE", FbDbType.BigInt, 0, "CARDCODE")).SourceVersion = DataRowVersion.Original;
+            // the header's columns that Додати запис of the insurance records' tab writes (the kind K1-K4, the year, the firm)
+            foreach (FbCommand command in new[] { this.fbCommand30, this.fbCommand29 })
+            {
+                foreach (string name in new[] { "FIRM_EDRPOU", "FIRM_NAME", "K1", "K2", "K3", "K4", "FIRM_RUK", "REP_KS", "FIRM_ZIP", "REP_NAZV" })
+                    command.Parameters.Add(new FbParameter(name, FbDbType.VarChar, 0, name));
+                foreach (string name in new[] { "RECNO", "PN", "REP_NYEAR", "REP_PERTYP" })
+                    command.Parameters.Add(new FbParameter(name, FbDbType.Integer, 0, name));
+                command.Parameters.Add(new FbParameter("REP_PERDAT", FbDbType.TimeStamp, 0, "REP_PERDAT"));
+            }
             this.fbCommand31.CommandText = "DELETE FROM FFPEN6_MAIN WHERE CARDCODE = @Original_CARDCODE";
             this.fbCommand31.Parameters.Add(new FbParameter("Original_CARDCODE", FbDbType.BigInt, 0, "CARDCODE")).SourceVersion = DataRowVersion.Original;
             this.daFFPEN6_MAIN.SelectCommand = this.fbCommand32;

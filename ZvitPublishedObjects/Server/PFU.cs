@@ -139,8 +139,18 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateFFPEN5_TAB1(object f51) { throw new NotImplementedException(); }
 		public void UpdateFFPEN6(object pFEN6MainDt, object pFEN6Tab1Dt) { throw new NotImplementedException(); }
 		public void UpdateFFPEN6MAINPNByCode(int necw_27, long cc) { throw new NotImplementedException(); }
-		public void UpdateFFPEN6_MAIN(object dtMain) { throw new NotImplementedException(); }
-		public void UpdateFFPEN6_TAB1(object p1) { throw new NotImplementedException(); }
+		/// <summary>Form 6's header (FFPEN6_MAIN) as Додати запис of the insurance records' tab writes it.</summary>
+		public void UpdateFFPEN6_MAIN(object dtMain)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFFPEN6_MAIN((ZvitData.PFUDS.FFPEN6_MAINDataTable)dtMain);
+		}
+		/// <summary>Form 6's lines (FFPEN6_TAB1) as the insurance records' tab adds and edits them.</summary>
+		public void UpdateFFPEN6_TAB1(object p1)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFFPEN6_TAB1((ZvitData.PFUDS.FFPEN6_TAB1DataTable)p1);
+		}
 		public void UpdateFINDANI(object mainDt) { throw new NotImplementedException(); }
 		public void UpdateFINDANIPNByCode(int necw_indani, long p2) { throw new NotImplementedException(); }
 		/// <summary>The firm's individual data of the deleted packet (pn) of the period taken out of it.</summary>

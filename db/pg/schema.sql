@@ -3848,3 +3848,15 @@ INSERT INTO GOVQRYKIND (FORMCODE, QRYTYPE, ISJUR) VALUES (13002, 59, 1), (13003,
 -- Issue 60 (i60e): the shipped forms' part and group (FORMPRT 0, 0), which the period's journal (GetRepRst) joins
 INSERT INTO PART (CODE) VALUES (0);
 INSERT INTO GROUPS (CODE) VALUES (0);
+
+-- Issue 60 (i60j): Річна персоніфікація's Додати запис of form 6 (948): the sequence the layer draws the header's CODE from
+-- (UpdateFFPEN6_MAIN's UpdatePrepare), and a line's CODE, which its insert leaves empty, as db/fb/schema.sql gives them
+CREATE SEQUENCE GEN_FFPEN6_MAIN_ID;
+CREATE FUNCTION FFPEN6_TAB1_CODE() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+  IF NEW.CODE IS NULL THEN
+    NEW.CODE = nextval('ffpen6_tab1_code_seq');
+  END IF;
+  RETURN NEW;
+END $$;
+CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE FUNCTION FFPEN6_TAB1_CODE();

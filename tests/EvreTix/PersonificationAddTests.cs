@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 using ZvitClientInterface.Client;
 using ZvitInterface;
@@ -53,6 +54,64 @@ namespace Tests.EvreTix
             finally
             {
                 Globals.WorkDateBeg = workBeg;
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            }
+        }
+
+        /// <summary>
+        /// БСВ → Додати запис (add_rec) on a fresh install's forms, over the server's Reps, Org and IPFU on PostgreSQL: form 6
+        /// (948, FPEN6) is made for the register's year with its header of the tab's kind (FFPEN6_MAIN, K1 for the first), and
+        /// the line confirmed in the record's dialog (FormBSV) is saved under it and listed on the tab.
+        /// </summary>
+        [Fact]
+        public void AnInsuranceRecordAddedMakesFormSixAndIsListed()
+        {
+            Type view = typeof(global::EvreTix.TELDANEX.Personification.UCPersonification);
+            DateTime workBeg = Globals.WorkDateBeg;
+            Globals.WorkDateBeg = new DateTime(2009, 1, 1);
+            try
+            {
+                using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU), typeof(IOrg), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                        .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
+                        .With(typeof(IOrg), ReportEditorOpenTests.Served(typeof(IOrg), new global::ZvitPublishedObjects.Server.Org()))
+                        .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()))))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    global::EvreTix.TELDANEX.Personification.UCPersonification.Run(Globals.MainWindow);
+                    var register = Assert.IsType<global::EvreTix.TELDANEX.Personification.UCPersonification>(run.Window.Tabs.Single());
+                    view.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty });
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)view.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[3]; // БСВ
+                    register.RefreshView();
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        var line = (BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormBSV).GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        ((System.Data.DataRowView)line.Current)["KPU_FAM"] = "ПЕТРЕНКО";
+                        dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    };
+                    timer.Start();
+
+                    view.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                    Assert.Empty(run.Window.Messages);
+                    long card = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org));
+                    Assert.Equal("X", ZvData.DB.ExecuteScalarNC("SELECT K1 FROM FFPEN6_MAIN WHERE CARDCODE = @card", "card", card));
+                    Assert.Equal("ПЕТРЕНКО", ZvData.DB.ExecuteScalarNC("SELECT KPU_FAM FROM FFPEN6_TAB1 WHERE CARDCODE = @card", "card", card));
+                    var listed = (BindingSource)view.GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    Assert.Equal("ПЕТРЕНКО", ((System.Data.DataRowView)listed.Cast<object>().Single())["KPU_FAM"]);
+                    foreach (System.Windows.Forms.Control c in run.Window.Tabs)
+                        c.Dispose();
+                }
+            }
+            finally
+            {
+                Globals.WorkDateBeg = workBeg;
+                ZvData.DB.ExecuteNC("DELETE FROM FFPEN6_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                ZvData.DB.ExecuteNC("DELETE FROM FFPEN6_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                 ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
             }
         }
