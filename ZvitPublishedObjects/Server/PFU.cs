@@ -86,7 +86,12 @@ namespace ZvitPublishedObjects.Server
 		public System.Data.DataTable GetFSPP_MAINByCardCode(long x) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYear(object currentFirm, int yyyy) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYearAndPNIsNull(object currentFirm, int currentYear) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3) { throw new NotImplementedException(); }
+		/// <summary>The year's sources of the savings part of the types asked (FSPP_SRC), which the pickers of a form 6's line offer.</summary>
+		public System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFSPP_SRCByType(currentFirm, repPerYear, p3);
+		}
 		public ZvitData.PFUDS.FSPP_TAB1DataTable GetFSPP_TAB1ByCardCode(int sPPCode) { throw new NotImplementedException(); }
 		/// <summary>The firm's packets of the period (FYR_ROZ_MAIN), as the register's packets' tab lists them.</summary>
 		public System.Data.DataTable GetFyr_Roz_MainPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod)

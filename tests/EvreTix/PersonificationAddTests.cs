@@ -60,8 +60,9 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// БСВ → Додати запис (add_rec) on a fresh install's forms, over the server's Reps, Org and IPFU on PostgreSQL: form 6
-        /// (948, FPEN6) is made for the register's year with its header of the tab's kind (FFPEN6_MAIN, K1 for the first), and
-        /// the line confirmed in the record's dialog (FormBSV) is saved under it and listed on the tab.
+        /// (948, FPEN6) is made for the register's year with its header of the tab's kind (FFPEN6_MAIN, K1 for the first); in
+        /// the record's dialog (FormBSV) the law's picker offers the year's sources, and the line confirmed is saved under the
+        /// header and listed on the tab.
         /// </summary>
         [Fact]
         public void AnInsuranceRecordAddedMakesFormSixAndIsListed()
@@ -83,12 +84,30 @@ namespace Tests.EvreTix
                     var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)view.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                     tabs.SelectedTab = tabs.Tabs[3]; // БСВ
                     register.RefreshView();
+                    bool offered = false;
                     timer.Tick += (s, e) =>
                     {
                         var dialog = System.Windows.Forms.Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault(f => f.Visible);
                         if (dialog == null)
                             return;
                         timer.Stop();
+                        // its law's picker: the year's sources of the savings part (FSPP_SRC, none yet) offered, closed
+                        using (var picker = new System.Windows.Forms.Timer { Interval = 200 })
+                        {
+                            picker.Tick += (s2, e2) =>
+                            {
+                                var list = System.Windows.Forms.Application.OpenForms.OfType<global::EvreTix.FormZvitSpr>().FirstOrDefault(f => f.Visible);
+                                if (list == null)
+                                    return;
+                                picker.Stop();
+                                offered = true;
+                                list.Close();
+                            };
+                            picker.Start();
+                            var law = (Infragistics.Win.UltraWinEditors.UltraTextEditor)dialog.Controls.Find("utxtLaw", true).Single();
+                            typeof(global::EvreTix.TELDANEX.Personification.FormBSV).GetMethod("utxtLaw_EditorButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(dialog, new object[] { law, new Infragistics.Win.UltraWinEditors.EditorButtonEventArgs(law.ButtonsRight["show"], null) });
+                        }
                         var line = (BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormBSV).GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                         ((System.Data.DataRowView)line.Current)["KPU_FAM"] = "ПЕТРЕНКО";
                         dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -98,6 +117,7 @@ namespace Tests.EvreTix
                     view.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
 
                     Assert.Empty(run.Window.Messages);
+                    Assert.True(offered);
                     long card = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org));
                     Assert.Equal("X", ZvData.DB.ExecuteScalarNC("SELECT K1 FROM FFPEN6_MAIN WHERE CARDCODE = @card", "card", card));
                     Assert.Equal("ПЕТРЕНКО", ZvData.DB.ExecuteScalarNC("SELECT KPU_FAM FROM FFPEN6_TAB1 WHERE CARDCODE = @card", "card", card));
