@@ -29,7 +29,7 @@ namespace Tests.EvreTix
             var provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry)).With(typeof(IReps), reps)
                 .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()))
                 .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), new global::ZvitPublishedObjects.Server.GovQry()));
-            var form = new Form { Width = 1200, Height = 900 }; // the tab's window (kept: its editor's disposal posts the field)
+            var form = new Form { Width = 1200, Height = 900 }; // the tab's window
             using (var run = new RegisterRun(org, provider, jur: true))
             {
                 Assert.False(Globals.ModernView);
@@ -60,7 +60,9 @@ namespace Tests.EvreTix
                 // the main window's Дії → Зберегти
                 typeof(global::EvreTix.UCDocEdit).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null });
                 Assert.Equal("Запит № 1", reps.OpenDocument(editor.Doc.FCardCode, false).GetDocumentInstance().GetTableField("MAIN", 0, "NAME", false));
-                form.Hide();
+                // the tab taken out while its page stands (Mono moves the focus off the page's cell as its controls go)
+                form.Controls.Remove(tab);
+                form.Dispose();
             }
         }
     }
