@@ -86,7 +86,12 @@ namespace ZvitPublishedObjects.Server
 		public System.Data.DataTable GetFSPP_MAINByCardCode(long x) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYear(object currentFirm, int yyyy) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYearAndPNIsNull(object currentFirm, int currentYear) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3) { throw new NotImplementedException(); }
+		/// <summary>The year's sources of the savings part of the types asked (FSPP_SRC), which the pickers of a form 6's line offer.</summary>
+		public System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFSPP_SRCByType(currentFirm, repPerYear, p3);
+		}
 		public ZvitData.PFUDS.FSPP_TAB1DataTable GetFSPP_TAB1ByCardCode(int sPPCode) { throw new NotImplementedException(); }
 		/// <summary>The firm's packets of the period (FYR_ROZ_MAIN), as the register's packets' tab lists them.</summary>
 		public System.Data.DataTable GetFyr_Roz_MainPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod)
@@ -139,8 +144,18 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateFFPEN5_TAB1(object f51) { throw new NotImplementedException(); }
 		public void UpdateFFPEN6(object pFEN6MainDt, object pFEN6Tab1Dt) { throw new NotImplementedException(); }
 		public void UpdateFFPEN6MAINPNByCode(int necw_27, long cc) { throw new NotImplementedException(); }
-		public void UpdateFFPEN6_MAIN(object dtMain) { throw new NotImplementedException(); }
-		public void UpdateFFPEN6_TAB1(object p1) { throw new NotImplementedException(); }
+		/// <summary>Form 6's header (FFPEN6_MAIN) as Додати запис of the insurance records' tab writes it.</summary>
+		public void UpdateFFPEN6_MAIN(object dtMain)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFFPEN6_MAIN((ZvitData.PFUDS.FFPEN6_MAINDataTable)dtMain);
+		}
+		/// <summary>Form 6's lines (FFPEN6_TAB1) as the insurance records' tab adds and edits them.</summary>
+		public void UpdateFFPEN6_TAB1(object p1)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFFPEN6_TAB1((ZvitData.PFUDS.FFPEN6_TAB1DataTable)p1);
+		}
 		public void UpdateFINDANI(object mainDt) { throw new NotImplementedException(); }
 		public void UpdateFINDANIPNByCode(int necw_indani, long p2) { throw new NotImplementedException(); }
 		/// <summary>The firm's individual data of the deleted packet (pn) of the period taken out of it.</summary>
