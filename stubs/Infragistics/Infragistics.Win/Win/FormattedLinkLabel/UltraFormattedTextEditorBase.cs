@@ -13,7 +13,9 @@ namespace Infragistics.Win.FormattedLinkLabel
     /// <summary>Shows formatted text (a small subset of HTML: links, line breaks, tags dropped) with clickable links.</summary>
     public abstract class UltraFormattedTextEditorBase : LinkLabel
     {
-        private static readonly Regex Markup = new Regex("<a\\s+[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>|<br\\s*/?>|</p>|<[^>]+>|&nbsp;|&amp;|&lt;|&gt;|&quot;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        /// <summary>The markup (links, breaks, other tags, entities) and the spaces at a line's end, which are dropped as HTML drops them: kept, they make libgdiplus measure
+        /// the characters after them out of place, and LinkLabel, which clips its text to those measures, would draw scattered letters.</summary>
+        private static readonly Regex Markup = new Regex("<a\\s+[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>|<br\\s*/?>|</p>|<[^>]+>|&nbsp;|&amp;|&lt;|&gt;|&quot;|[ \\t]+(?=(?:<[^>]+>)*(?:<br|</p>|\\r?\\n))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private object value;
         private Appearance appearance;
 
