@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -93,6 +94,38 @@ namespace Tests.ZvitDocFlowGUI
                     other.UnlockRcvThreads(RcvMethod.LocalFolder, Org, session);
                     Globals.MainWindow = main;
                 }
+            });
+        }
+
+        /// <summary>
+        /// The view's next actions (its formatted link label) are painted whole: every pixel a plain drawing of the
+        /// label's text inks, the label inks too (clipped to misplaced measures, it painted only a few letters of each word).
+        /// </summary>
+        [Fact]
+        public void TheNextActionsArePaintedWhole()
+        {
+            Refreshed<UCComparisonERPN>(UCComparisonERPN.Run, comparison =>
+            {
+                var actions = Field<Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel>(comparison, "uFLink");
+                Assert.Contains("Стан зупинених у реєстрації ПН та РК (СМКОР)", actions.Text);
+                var painted = new Bitmap(actions.Width, actions.Height);
+                actions.DrawToBitmap(painted, new Rectangle(Point.Empty, actions.Size));
+                var plain = new Bitmap(actions.Width, actions.Height);
+                using (Graphics graphics = Graphics.FromImage(plain))
+                {
+                    graphics.Clear(actions.BackColor);
+                    graphics.DrawString(actions.Text, actions.Font, Brushes.Black, actions.ClientRectangle);
+                }
+                int background = actions.BackColor.ToArgb(), inked = 0, missing = 0;
+                for (int x = 0; x < plain.Width; x++)
+                    for (int y = 0; y < plain.Height; y++)
+                        if (plain.GetPixel(x, y).ToArgb() != background)
+                        {
+                            inked++;
+                            if (painted.GetPixel(x, y).ToArgb() == background)
+                                missing++;
+                        }
+                Assert.True(inked > 0 && missing < inked / 20, missing + " of the " + inked + " inked pixels are not painted");
             });
         }
 
