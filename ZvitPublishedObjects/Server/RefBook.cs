@@ -2,7 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
 using ZvitInterface;
 using ZvitServerData;
 using ZvitServerData.Spr;
@@ -66,6 +69,43 @@ namespace ZvitPublishedObjects.Server
 			return table;
 		}
 
+		/// <summary>
+		/// Described, with each described field's rules as the books' list (UCRefBookList) and its record dialog (EditSpr)
+		/// read them: "params" the dictionary of the description's req (a field not dont_req), regexp, regexpmsg, unique and
+		/// validated, as the list decodes it (BinaryFormatter's bytes as text of code page 1251); "maxlength" and
+		/// "only_from_source_dict".
+		/// </summary>
+		private static DataTable Ruled(ZvitSprDesc desc, DataTable table)
+		{
+			foreach (ZvitSprField field in desc.FieldList)
+			{
+				DataColumn column = table.Columns[field.Name];
+				if (column == null)
+					continue;
+				var rules = new Dictionary<string, object>();
+				if (!field.Dont_req)
+					rules["req"] = true;
+				if (field.RegExp != null)
+					rules["regexp"] = field.RegExp;
+				if (field.RegExpMsg != null)
+					rules["regexpmsg"] = field.RegExpMsg;
+				if (field.IsUnique)
+					rules["unique"] = true;
+				if (field.IsValidated)
+					rules["validated"] = true;
+				using (var stream = new MemoryStream())
+				{
+					new BinaryFormatter().Serialize(stream, rules);
+					column.ExtendedProperties["params"] = Encoding.GetEncoding(1251).GetString(stream.ToArray());
+				}
+				if (!string.IsNullOrEmpty(field.MaxLength))
+					column.ExtendedProperties["maxlength"] = field.MaxLength;
+				if (field.Only_from_source_dict)
+					column.ExtendedProperties["only_from_source_dict"] = 1;
+			}
+			return Described(desc, table);
+		}
+
 		/// <summary>The book's rows for an organisation; its fields' referred books joined, in the fields' order.</summary>
 		private static ZvitSpr Open(ZvitSprDesc desc, ArrayList filter, long firm, bool allRows, bool onlyShema = false)
 		{
@@ -108,12 +148,15 @@ namespace ZvitPublishedObjects.Server
 			return List.GetZvitSprDescById(p1).NameDictionary;
 		}
 
-		/// <summary>The book's rows for the organisation: all of them, or (allRows false) its preferred ones; err stays empty.</summary>
+		/// <summary>
+		/// The book's rows for the organisation: all of them, or (allRows false) its preferred ones, with its fields' rules
+		/// (the books' list); err stays empty.
+		/// </summary>
 		public DataTable GetSpr(int classId, long currentFirm, bool p3, bool p4, out string err)
 		{
 			err = string.Empty;
 			ZvitSprDesc desc = List.GetZvitSprDescById(classId);
-			return Described(desc, Open(desc, null, currentFirm, p3).DataTableDictionary);
+			return Ruled(desc, Open(desc, null, currentFirm, p3).DataTableDictionary);
 		}
 
 		/// <summary>The book's rows under the filter; filter gives back the book's name.</summary>
