@@ -28,6 +28,7 @@ namespace Tests.EvreTix
         private sealed class MainWindow : RealProxy
         {
             public readonly List<UserControl> Tabs = new List<UserControl>();
+            public readonly List<string> Messages = new List<string>();
 
             public MainWindow() : base(typeof(IMainWindow)) { }
 
@@ -44,7 +45,7 @@ namespace Tests.EvreTix
                     case "GetLeftPartWidth": result = 200; break;
                     case "GetButtonToolByName": result = new ButtonTool((string)call.Args[0]); break;
                     case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
-                    case "SafeMsgBox": result = DialogResult.OK; break; // a question answered OK
+                    case "SafeMsgBox": Messages.Add((string)call.Args[0]); result = DialogResult.OK; break; // a question answered OK
                     default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
                 }
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
@@ -105,6 +106,67 @@ namespace Tests.EvreTix
         }
     
 
+        // Головне управління ПФУ: Додати запис, Зберегти with Код and Назва empty. The description requires both: the dialog
+        // names them and nothing is written (the server gave no field rules, and the empty key ended the save with
+        // MissingMethodException: "Default constructor not found for type System.String").
+        [Fact]
+        public void AnEmptyRequiredFieldIsReportedAndNothingWritten()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            long before = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBPFUOGU"));
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IRefBook>("GetZvitSprList", a => server.GetZvitSprList())
+                    .Serve<IRefBook>("GetSpr", a => { string err; DataTable t = server.GetSpr((int)a[0], (long)a[1], (bool)a[2], (bool)a[3], out err); a[4] = err; return t; })
+                    .Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0]))
+                    .Serve<IRefBook>("InsertRow", a => server.InsertRow(a[0], (DataTable)a[1], (long)a[2]))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var form = new Form { Size = new Size(900, 600) })
+                {
+                    global::EvreTix.UCRefBookList.Run(Globals.MainWindow, new Dictionary<string, object>());
+                    var view = (global::EvreTix.UCRefBookList)window.Tabs.Single();
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show(); // the view's Load
+                    var bar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar)view.GetType().GetField("ubLeft", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    var books = (Infragistics.Win.UltraWinListView.UltraListView)bar.ActiveGroup.Container.Controls[0];
+                    books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Головне управління ПФУ");
+                    Exception thrown = null;
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<global::EvreTix.EditSpr>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null) return;
+                            timer.Stop();
+                            try { ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick(); }
+                            catch (Exception error) { thrown = error; }
+                            dialog.Close();
+                        };
+                        timer.Start();
+                        view.GetType().GetMethod("tsbAdd_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Null(thrown);
+                    Assert.Equal("Поле(я) обов'язкові для заповнення: " + Environment.NewLine + "\tКод;" + Environment.NewLine + "\tНазва", window.Messages.Single());
+                    Assert.Equal(before, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBPFUOGU")));
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
         // A book's record with a date (the tank gauges' readings, HBTANKSTATE's DTCLIENT) opens in the books' record dialog
         // with its date: Mono's DateTimePicker.Text took only the picker's own format ("String was not recognized as a valid DateTime").
         [Fact]
@@ -162,8 +224,8 @@ namespace Tests.EvreTix
                     books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Податкові інспекції");
                     var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.GetType().GetField("dgvDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
                     Action<string> run = name => view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
-                    // Додати запис: the dialog's code typed, Зберегти; its name box takes typed keys (the
-                    // PostgreSQL column's unlimited -1 made it refuse every key, so no tax office could be named)
+                    // Додати запис: the dialog's code and name typed, Зберегти; its name box takes the description's 250
+                    // keys (the PostgreSQL column's unlimited -1 made it refuse every key, so no tax office could be named)
                     int nameLength = 0;
                     using (var timer = new Timer { Interval = 100 })
                     {
@@ -174,13 +236,14 @@ namespace Tests.EvreTix
                             timer.Stop();
                             nameLength = ((TextBox)dialog.Controls.Cast<Control>().Single(c => c.Name == "txtNAME")).MaxLength;
                             dialog.Controls.Cast<Control>().Single(c => c.Name == "utxtNUM" || c.Name == "txtNUM").Text = "7462";
+                            dialog.Controls.Cast<Control>().Single(c => c.Name == "txtNAME").Text = "ДПІ друга";
                             ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                         };
                         timer.Start();
                         run("tsbAdd_Click");
                     }
                     Application.DoEvents();
-                    Assert.Equal(32767, nameLength);
+                    Assert.Equal(250, nameLength);
                     Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBTAXINSP WHERE NUM = '7462'")));
                     // a click on the new record's row, the mouse pressed and let go over its first cell
                     var shown = (DataGridView)typeof(Infragistics.Win.UltraWinGrid.UltraGridBase).GetField("View", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
