@@ -214,6 +214,93 @@ namespace Tests.ZvitDocFlowGUI
             }
         }
 
+        // Перелік підписантів → Додати, in the step's dialog Додати and Змінити: the persons' book (250) lists the firm's
+        // person, Вибрати takes its code, name and e-mail into the row, OK brings the step into the rule and the save keeps
+        // the signer with the e-mail.
+        [Fact]
+        public void ASignerPickedFromThePersonsBookIsSavedWithTheStep()
+        {
+            const long org = 920000601, rule = 920000602;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSIGNSDRFOMATRIX WHERE ORGSIGNSMATRIXCODE IN (SELECT S.CODE FROM HBORGSIGNSMATRIX S JOIN HBSIGNSMATRIX M ON M.CODE = S.MATRIXCODE WHERE M.ORG = @org)", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBORGSIGNSMATRIX WHERE MATRIXCODE IN (SELECT CODE FROM HBSIGNSMATRIX WHERE ORG = @org)", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSIGNSMATRIX WHERE ORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'Четверта', 'ТОВ Четверта')", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSIGNSMATRIX (CODE, ORG, NAME, PRIORITY, ROUTE, USEAUTO, AUTOSIGN, AUTOVISA) VALUES (@rule, @org, 'Вихідні', 1, @route, 0, 0, 0)",
+                "rule", rule, "org", org, "route", (int)RTFDocRoute.dsrOut);
+            global::ZvData.DB.ExecuteNC("INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, EMAIL) VALUES (@org, '2345678901', 'Петренко Іван Степанович', 'petrenko@example.com')", "org", org);
+            Ctx oldCtx = Globals.Ctx;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            bool newRules = Globals.NewDocExchangeRules;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = org };
+            Globals.NewDocExchangeRules = false;
+            Exception failed = null;
+            var picker = new Timer { Interval = 200 };
+            picker.Tick += (s, e) =>
+            {
+                // Вибрати in the persons' book (its current row: the firm's one person)
+                var book = Application.OpenForms.OfType<global::EvreTix.FormZvitSpr>().FirstOrDefault(f => f.Visible);
+                if (book == null) return;
+                picker.Stop();
+                typeof(global::EvreTix.FormZvitSpr).GetMethod("ubtnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(book, new object[] { null, EventArgs.Empty });
+            };
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FormSSSigner>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
+                timer.Stop();
+                try
+                {
+                    // the dialog's Додати, then Змінити on the new row
+                    typeof(FormSSSigner).GetMethod("AddRec", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+                    picker.Start();
+                    typeof(FormSSSigner).GetMethod("EditRec", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    failed = ex.InnerException;
+                    dialog.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                dialog.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                using (Tests.EvreTix.OrgWizardTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Globals.LoadOrgParams(org);
+                    UCPDocSignSettings.Run();
+                    var settings = Assert.IsType<UCPDocSignSettings>(Assert.Single(main.TabUserControls));
+                    settings.RefreshView();
+                    var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
+                    rules.ActiveRow = rules.Rows[0];
+                    timer.Start();
+                    typeof(UCPDocSignSettings).GetMethod("AddSigners", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settings, null);
+                    Assert.Null(failed);
+                    typeof(UCPDocSignSettings).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(settings, new object[] { null });
+                }
+                HBSignsMatrix saved = new global::ZvitPublishedObjects.Server.RTFSignSettings().GetSettingsDetails(org, null, 0, (int)rule);
+                HBSignsDrfoMatrix signer = Assert.Single(Assert.Single(saved.Signs).Signers);
+                Assert.Equal("2345678901", signer.SignerDrfo);
+                Assert.Equal("Петренко Іван Степанович", signer.SignerName);
+                Assert.Equal("petrenko@example.com", signer.Email);
+            }
+            finally
+            {
+                picker.Dispose();
+                timer.Dispose();
+                Globals.Ctx = oldCtx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
+                Globals.NewDocExchangeRules = newRules;
+            }
+        }
+
         private static object Field(UCPDocSignSettings settings, string name)
         {
             return typeof(UCPDocSignSettings).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(settings);
