@@ -3628,6 +3628,8 @@ namespace PayData {
                 base.Columns.Add(this.columnISCALCALL);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // An accrual comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnISUNCHECK = new global::System.Data.DataColumn("ISUNCHECK", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISUNCHECK);
                 this.columnVO_CONST = new global::System.Data.DataColumn("VO_CONST", typeof(bool), null, global::System.Data.MappingType.Element);
