@@ -648,6 +648,8 @@ namespace PayData {
                 base.Columns.Add(this.columnDT_BEG);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // An indexation date comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2590,6 +2592,8 @@ namespace PayData {
                 base.Columns.Add(this.columnCODE);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // A bank account comes unchanged (0), as the server's rows of a card (GetAccount) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = 0;
                 this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBANK);
                 this.columnBANKNUM = new global::System.Data.DataColumn("BANKNUM", typeof(string), null, global::System.Data.MappingType.Element);
