@@ -1,6 +1,7 @@
 // A stand-in for the DevExpress library (DevExpress.XtraEditors): only what the suite calls.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -33,12 +34,24 @@ namespace DevExpress.XtraEditors
                 OnClick(EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The form's result as .NET's form keeps it while a click is handled: Mono's form, given a result while it is
+        /// shown modally, closes at once, before a Click handler could set it back to None to keep the dialog open.
+        /// </summary>
+        private static readonly FieldInfo formResult = typeof(Form).GetField("dialog_result", BindingFlags.Instance | BindingFlags.NonPublic);
+
         protected override void OnClick(EventArgs e)
         {
             Form form = FindForm();
-            if (form != null && DialogResult != DialogResult.None)
+            bool kept = form != null && DialogResult != DialogResult.None && form.Modal && formResult != null;
+            if (kept)
+                formResult.SetValue(form, DialogResult);
+            else if (form != null && DialogResult != DialogResult.None)
                 form.DialogResult = DialogResult;
             base.OnClick(e);
+            // the result still given when the handlers are done ends the dialog
+            if (kept && form.DialogResult != DialogResult.None)
+                form.DialogResult = form.DialogResult;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

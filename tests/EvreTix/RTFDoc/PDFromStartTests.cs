@@ -195,6 +195,92 @@ namespace Tests.EvreTix.RTFDoc
             }
         }
 
+        [Fact]
+        public void TheNewTemplatesDialogRefusedTwiceByItsOkMakesTheTemplateWhenFilledRight()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    var messages = new List<string>();
+                    bool designed = false;
+                    Click(main, "add_rec", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormAddRtfDocTemplate", f =>
+                            {
+                                // the OK button clicked with the mouse, each click a message of the dialog's loop: both
+                                // fields empty, then a code with a space, then filled right
+                                var steps = new Queue<Action>(new Action[]
+                                {
+                                    () => { Field<Control>(f, "edCharCode").Text = "AKT 11"; Field<Control>(f, "edCaption").Text = "Акт повторний"; },
+                                    () => Field<Control>(f, "edCharCode").Text = "AKT11",
+                                });
+                                var ok = Field<Control>(f, "ubOk");
+                                ok.Click += delegate
+                                {
+                                    if (steps.Count > 0)
+                                    {
+                                        steps.Dequeue()();
+                                        MouseClick(ok);
+                                    }
+                                };
+                                MouseClick(ok);
+                            } },
+                        { "FormRTFDsgn", f =>
+                            {
+                                designed = true;
+                                var tools = Field<UltraToolbarsManager>(f, "tbManager");
+                                TextOf(f).Text = "Акт повторний";
+                                f.BeginInvoke(new Action(() =>
+                                {
+                                    tools.Tools["save"].PerformClick();
+                                    f.Close();
+                                }));
+                            } },
+                        { "MessageBoxForm", f =>
+                            {
+                                messages.Add(Field<string>(f, "msgbox_text"));
+                                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK" || b.Text.Replace("&", "") == "No").PerformClick();
+                            } },
+                    });
+                    Assert.True(designed, "the designer did not open: " + string.Join(" | ", messages));
+                    Assert.Equal("Не вказано найменування шаблону.", messages[0]);
+                    Assert.StartsWith("Код шаблону є обов'язковим до заповнення.", messages[1]);
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT NAME FROM RDUSERTMPL WHERE CHARCODE = 'AKT11' AND ORGCODE = " + Firm;
+                        Assert.Equal("Акт повторний", cmd.ExecuteScalar());
+                    }
+                    var grid = Field<UltraGrid>(list, "gridTemplates");
+                    Assert.Contains(grid.Rows.GetRowEnumerator(GridRowType.DataRow, null, null).Cast<UltraGridRow>(), r => Equals(r.Cells["CHARCODE"].Value, "AKT11"));
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        /// <summary>
+        /// A click of the left mouse button on the control, its press and release posted to the window as the display
+        /// sends them.
+        /// </summary>
+        private static void MouseClick(Control control)
+        {
+            Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            MethodInfo post = xplatUI.GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x0201), (IntPtr)1, (IntPtr)((5 << 16) | 5) });   // WM_LBUTTONDOWN, MK_LBUTTON
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x0202), IntPtr.Zero, (IntPtr)((5 << 16) | 5) });   // WM_LBUTTONUP
+        }
+
         private static TXTextControl.TextControl TextOf(Form designer)
         {
             return (TXTextControl.TextControl)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(designer, "_UCRtfDocDsgnContainer"));
