@@ -388,8 +388,8 @@ namespace PayGUI.PayCalcPaper
 			// activation handler depends on that order.
 			upGroup.Width = 185;
 			Group = new Dictionary<string, string> {
-				{ VO_TYPE.Charge.ToString(), PayRes.NameCharge},
-				{ VO_TYPE.Deducate.ToString(), PayRes.NameDeducate},
+				{ ((int)VO_TYPE.Charge).ToString(), PayRes.NameCharge},
+				{ ((int)VO_TYPE.Deducate).ToString(), PayRes.NameDeducate},
 			};
 
 			Translate();
@@ -495,6 +495,10 @@ namespace PayGUI.PayCalcPaper
 		/// </summary>
 		private void dtbindingSrc_PositionChanged(object sender, EventArgs e)
 		{
+			// Mono's binding source tells its first position, -1, when the kinds of pay are set (VoEdit.SetGrid), and its
+			// Current then throws; there is no current kind there.
+			if (dtbindingSrc.Position < 0)
+				return;
 			vo_edit.SetVoName(dtbindingSrc, tbCharcode, tbName);
 			if (_ViewParams)
 			{
