@@ -3187,6 +3187,8 @@ namespace PayData {
                 base.Columns.Add(this.columnINVALID);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // A category of the person comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
             }
@@ -4071,6 +4073,8 @@ namespace PayData {
                 base.Columns.Add(this.columnISCALCALL);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // A deduction comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnVO_CONST = new global::System.Data.DataColumn("VO_CONST", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVO_CONST);
             }
@@ -4361,6 +4365,8 @@ namespace PayData {
                 base.Columns.Add(this.columnISCALCALL);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // A fund comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnFD_CONST = new global::System.Data.DataColumn("FD_CONST", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFD_CONST);
             }
@@ -4640,6 +4646,8 @@ namespace PayData {
                 base.Columns.Add(this.columnIDPERS);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // A benefit comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
             }
@@ -4953,6 +4961,8 @@ namespace PayData {
                 base.Columns.Add(this.columnIDPERS);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // A seniority period comes unchanged (0), as the server's rows of a card (GetUnitTable) leave it at the default and the card reads it of each row.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnMONTHS = new global::System.Data.DataColumn("MONTHS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMONTHS);
                 this.columnYEARS = new global::System.Data.DataColumn("YEARS", typeof(int), null, global::System.Data.MappingType.Element);
