@@ -77,14 +77,18 @@ namespace PayPublishedObjects.Calculation
             ref Dictionary<int, LicVoItem> item)
         {
             EnvrObjItem envr = EnvrManager.Instance().GetEnvr(firm);
+            CALC_ENTER enter = CALC_ENTER.CALC_HAND;
             if (item == null || item.Count == 0)
+            {
                 item = GetPersonVo(envr, person, period);
+                enter = CALC_ENTER.CALC_AUTO;
+            }
 
             GetCalculate().DelCalcAuto(person.Code, period);
             envr._Calculation.ClearCalc(CALC_TYPE.CALC_VO);
 
             VBExecute exec = NewExecute(envr);
-            string errors = Run(exec, envr, firm, user_id, person, period, item, EXECUTE_SCRIPT_TYPE.CALC_FULL, CALC_ENTER.CALC_AUTO,
+            string errors = Run(exec, envr, firm, user_id, person, period, item, EXECUTE_SCRIPT_TYPE.CALC_FULL, enter,
                 true, false, null);
             exec.CalcTax(person.Code, period);
             if (exec._IsError)
@@ -291,7 +295,17 @@ namespace PayPublishedObjects.Calculation
                 VoItem vo = envr._Vo.GetVo(licVo.Cdvo);
                 MethodItem method = vo == null ? null : envr._Methods.GetItem(vo.Method);
                 if (method == null || string.IsNullOrEmpty(method.Prg))
+                {
+                    // A kind of pay whose method has no program (the template's Ручне введення) keeps the sum entered by
+                    // hand; a saving run writes it as a hand record, the way a script's App.InsertVo would.
+                    if (vo != null && etype_enter == CALC_ENTER.CALC_HAND)
+                    {
+                        licVo.Result = licVo.Rsum;
+                        if (save)
+                            licVo.CodeRec = InsertHand(envr, person, period, vo, licVo);
+                    }
                     continue;
+                }
 
                 BoardItem board = EnvrManager.Instance()._EnvrBoard.GetBoardBySP(boards, licVo.Cdvo, licVo.Graphic);
                 exec.InitVo(period, vo, envr._Vo.GetParams(vo.Code), licVo, board, user_id, null, save, true);
@@ -318,6 +332,17 @@ namespace PayPublishedObjects.Calculation
                 }
             }
             return errors.ToString();
+        }
+
+        private static long InsertHand(EnvrObjItem envr, LicSchetItem person, DateTime period, VoItem vo, LicVoItem licVo)
+        {
+            DateTime dt_up = licVo.Dt_up == DateTime.MinValue ? period : licVo.Dt_up;
+            long code = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0,
+                person.Code, (int)licVo.Vo_type, period, dt_up, vo.Code, licVo.Days, licVo.Hours, licVo.Percent, licVo.Rsum, true, string.Empty, 0,
+                licVo.Privilage, 0, 0, 0, 0, 0, 0, 0, 0, 0, envr._Vo.GetParamAsBool(vo.Code, 308) ? DateTime.MinValue : period, vo.Method,
+                licVo.Intt);
+            envr._Calculation.SetCalc(CALC_TYPE.VO, vo.Code, code, licVo.Code, dt_up, licVo.Rsum, 0);
+            return code;
         }
 
         private static VBExecute NewExecute(EnvrObjItem envr)

@@ -540,6 +540,10 @@ namespace Infragistics.Win.UltraWinGrid
         private void SyncColumns()
         {
             UltraGridBand band = rows != null ? rows.Band : layout.Bands.Count > 0 ? layout.Bands[0] : null;
+            // a top band that shows no column (rows that only group others, as a pay sheet's months) gives the view the
+            // columns of the first band under it that shows some: the grouping rows show empty
+            for (int i = 0; i < layout.Bands.Count && band != null && !band.OrderedColumns.Exists(c => !c.Hidden && (c.Group == null || !c.Group.Hidden)); i++)
+                if (layout.Bands[i].ParentBand == band) band = layout.Bands[i];
             List<UltraGridColumn> columns = new List<UltraGridColumn>();
             System.Text.StringBuilder signature = new System.Text.StringBuilder();
             if (band != null)
