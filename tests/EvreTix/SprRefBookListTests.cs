@@ -167,6 +167,79 @@ namespace Tests.EvreTix
             }
         }
 
+        // Головне управління ПФУ with a record added: Додати запис, Скасувати, then Додати запис and Зберегти. The cancelled
+        // record goes alone and the next one is written (Mono's BindingSource.AddNew left the listed record current, so
+        // Скасувати deleted it, and the next save ended with "Deleted row information cannot be accessed through the row.").
+        [Fact]
+        public void ACancelledAddLeavesTheListedRecordsAndTheNextAddIsWritten()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            ZvData.DB.ExecuteNC("DELETE FROM HBPFUOGU WHERE NUM IN ('2651', '2652')");
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IRefBook>("GetZvitSprList", a => server.GetZvitSprList())
+                    .Serve<IRefBook>("GetSpr", a => { string err; DataTable t = server.GetSpr((int)a[0], (long)a[1], (bool)a[2], (bool)a[3], out err); a[4] = err; return t; })
+                    .Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0]))
+                    .Serve<IRefBook>("InsertRow", a => server.InsertRow(a[0], (DataTable)a[1], (long)a[2]))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var form = new Form { Size = new Size(900, 600) })
+                {
+                    global::EvreTix.UCRefBookList.Run(Globals.MainWindow, new Dictionary<string, object>());
+                    var view = (global::EvreTix.UCRefBookList)window.Tabs.Single();
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show(); // the view's Load
+                    var bar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar)view.GetType().GetField("ubLeft", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    var books = (Infragistics.Win.UltraWinListView.UltraListView)bar.ActiveGroup.Container.Controls[0];
+                    books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Головне управління ПФУ");
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.GetType().GetField("dgvDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    // Додати запис: the code and name typed and Зберегти, or (no code) the dialog closed, as Скасувати does
+                    Exception thrown = null;
+                    Action<string, string> add = (num, name) =>
+                    {
+                        using (var timer = new Timer { Interval = 100 })
+                        {
+                            timer.Tick += (s, e) =>
+                            {
+                                var dialog = Application.OpenForms.OfType<global::EvreTix.EditSpr>().FirstOrDefault(f => f.Visible);
+                                if (dialog == null) return;
+                                timer.Stop();
+                                if (num == null) { dialog.Close(); return; }
+                                dialog.Controls.Cast<Control>().Single(c => c.Name == "utxtNUM" || c.Name == "txtNUM").Text = num;
+                                dialog.Controls.Cast<Control>().Single(c => c.Name == "txtNAME").Text = name;
+                                ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                            };
+                            timer.Start();
+                            try { view.GetType().GetMethod("tsbAdd_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty }); }
+                            catch (System.Reflection.TargetInvocationException error) { thrown = error.InnerException; }
+                        }
+                        Application.DoEvents();
+                    };
+                    add("2651", "ГУ ПФУ в Житомирській області");
+                    add(null, null);
+                    Assert.Equal(new[] { "2651" }, grid.Rows.Select(r => (string)r.Cells["NUM"].Value).ToArray());
+                    add("2652", "ГУ ПФУ в Київській області");
+                    Assert.Null(thrown);
+                    Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBPFUOGU WHERE NUM IN ('2651', '2652')")));
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                ZvData.DB.ExecuteNC("DELETE FROM HBPFUOGU WHERE NUM IN ('2651', '2652')");
+            }
+        }
+
         // A book's record with a date (the tank gauges' readings, HBTANKSTATE's DTCLIENT) opens in the books' record dialog
         // with its date: Mono's DateTimePicker.Text took only the picker's own format ("String was not recognized as a valid DateTime").
         [Fact]

@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         private BindingSource boundSource;
         private List<UltraGridRow> visibleRows = new List<UltraGridRow>();
         private string columnSignature;
-        private bool dirty, posted, syncing;
+        private bool dirty, posted, syncing, addingNew;
         private int updateLevel;
         private UltraGridRow activeRow;
 
@@ -100,6 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 boundSource.DataMemberChanged -= OnBoundSourceChanged;
                 boundSource.DataSourceChanged -= OnBoundSourceChanged;
+                boundSource.AddingNew -= OnBoundSourceAddingNew;
                 boundSource = null;
             }
             Selected.Rows.Set(new UltraGridRow[0]);
@@ -117,6 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
                 boundSource = (BindingSource)dataSource;
                 boundSource.DataMemberChanged += OnBoundSourceChanged;
                 boundSource.DataSourceChanged += OnBoundSourceChanged;
+                boundSource.AddingNew += OnBoundSourceAddingNew;
             }
             PropertyDescriptorCollection properties = BindingHelper.GetItemProperties(list);
             string listName = list is ITypedList ? ((ITypedList)list).GetListName(null) : this.dataMember;
@@ -248,6 +250,19 @@ namespace Infragistics.Win.UltraWinGrid
                 InitializeLayoutOnce(Rows.Band);
             }
             LoadRows(boundList);
+            // the item the binding source's AddNew added becomes its current one and the grid's active row, as in .NET
+            // (Mono's BindingSource.AddNew leaves the position where it was)
+            if (addingNew && e.ListChangedType == ListChangedType.ItemAdded)
+            {
+                addingNew = false;
+                boundSource.Position = e.NewIndex;
+                if (SyncWithCurrencyManager) ActiveRow = rows.GetRowWithListIndex(e.NewIndex);
+            }
+        }
+
+        private void OnBoundSourceAddingNew(object sender, AddingNewEventArgs e)
+        {
+            addingNew = boundList == boundSource;
         }
 
         private void OnBoundSourceChanged(object sender, EventArgs e)
