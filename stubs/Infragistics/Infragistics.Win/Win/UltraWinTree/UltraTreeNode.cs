@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -190,6 +191,12 @@ namespace Infragistics.Win.UltraWinTree
             if (!look.ForeColor.IsEmpty) View.ForeColor = look.ForeColor;
             if (!look.BackColor.IsEmpty) View.BackColor = look.BackColor;
             if (look.FontData.ShouldApply) View.NodeFont = look.FontData.CreateFont(Control != null ? Control.Font : System.Windows.Forms.Control.DefaultFont);
+        }
+
+        /// <summary>A node with no text of its own (a row of the tree's columns) shows its cells' texts.</summary>
+        internal void ShowCells()
+        {
+            if (string.IsNullOrEmpty(text)) View.Text = string.Join("  ", Cells.Cast<UltraTreeNodeCell>().Select(c => c.Text).Where(t => t.Length > 0));
         }
 
         public override string ToString()

@@ -21,7 +21,8 @@ namespace Infragistics.Win.UltraWinTree
 
         public UltraTreeNode Node { get; private set; }
         public string Key { get; private set; }
-        public object Value { get; set; }
+        private object value;
+        public object Value { get { return value; } set { this.value = value; Node.ShowCells(); } }
         public string Text { get { return Value == null ? string.Empty : Value.ToString(); } }
         public Appearance Appearance { get; set; } = new Appearance();
         public AllowCellEdit AllowEdit { get; set; }
