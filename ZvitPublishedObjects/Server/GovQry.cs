@@ -119,8 +119,20 @@ namespace ZvitPublishedObjects.Server
 				DB.ExecuteNC("INSERT INTO GOVQRYREADDOC (CARDCODE) VALUES (@card)", "card", fCardCode);
 		}
 
-		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the empty read marks, the
-		// trash, the budget statements of the state's API, the requests' dates of the excise registers).
+		/// <summary>The card of a deleted answer marked read without an answer made of it (GOVQRYREADDOC).</summary>
+		public void SaveGovQryEmptyReadDoc(long cardCode)
+		{
+			SaveGovQryReadDoc(cardCode);
+		}
+
+		/// <summary>The query moved to the trash (INTRASH 1) or restored from it (0).</summary>
+		public void SetQryInTrash(int code, bool p2, object userID)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET INTRASH = @trash WHERE CODE = @code", "trash", p2 ? 1 : 0, "code", (long)code);
+		}
+
+		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the budget statements of the
+		// state's API, the requests' dates of the excise registers).
 		public List<int> GetReqtypes() { throw new NotImplementedException(); }
 		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME) { throw new NotImplementedException(); }
 		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
@@ -132,8 +144,6 @@ namespace ZvitPublishedObjects.Server
 		public GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode) { throw new NotImplementedException(); }
 		public StringBuilder ReplaceRequestAnswerCharcode(StringBuilder session, long p2, int p3) { throw new NotImplementedException(); }
 		public void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3) { throw new NotImplementedException(); }
-		public void SaveGovQryEmptyReadDoc(long cardCode) { throw new NotImplementedException(); }
-		public void SetQryInTrash(int code, bool p2, object userID) { throw new NotImplementedException(); }
 		public void UpdateExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateFormTypeReqInGovQry(long documNumber, int formType) { throw new NotImplementedException(); }
 		public void UpdateNaklAccDateReqInGovQryFOP(long documNumber) { throw new NotImplementedException(); }

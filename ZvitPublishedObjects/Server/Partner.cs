@@ -296,7 +296,13 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.PartnerInfo GetRecordForHistory(long partnerCode) { throw new NotImplementedException(); }
 		public object GetShortNameFromHBPartnerByEDRPOU(string edrpou) { throw new NotImplementedException(); }
 		public ZvitInterface.ZSprImpResult ImportSpr(object currentFirm, int currentGrpCode, byte[] fileBody, object userID, object canUseBankStatementsFeatures, object id) { throw new NotImplementedException(); }
-		public void SavePartnerHistoryEvent(long cODE, object eventKind) { throw new NotImplementedException(); }
+		/// <summary>The event (PartnerEventKind: the document flow's ban set or lifted) entered into the partner's history (HBPARTNERHISTORY) now.</summary>
+		public void SavePartnerHistoryEvent(long cODE, object eventKind)
+		{
+			using (DbConnection con = DB.NewConnect())
+				DB.Execute(con, "INSERT INTO HBPARTNERHISTORY (CODE, IDPARTNER, HISTORYDATE, EVENTKIND) VALUES (@code, @partner, @date, @kind)",
+					"code", DB.Gen_Id(con, "GEN_HBPARTNERHISTORY_ID"), "partner", cODE, "date", DateTime.Now, "kind", Convert.ToString(eventKind));
+		}
 		public void SavePartnerIfrsKey(object ptnCode, object downlLicKey) { throw new NotImplementedException(); }
 		public void SavePartnerIfrsInfo(ZvitInterface.PartnerIfrsInfo info) { throw new NotImplementedException(); }
 		public (ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr) { throw new NotImplementedException(); }
@@ -305,7 +311,18 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateAddressByIPN(string p1, string p2) { throw new NotImplementedException(); }
 		public void UpdateCertificateByEdrpou(string p1, string p2) { throw new NotImplementedException(); }
 		public void UpdateCertificateByIPN(string p1, string p2) { throw new NotImplementedException(); }
-		public void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3) { throw new NotImplementedException(); }
+		/// <summary>The column of HBPARTNER (one it has) set for each partner of the codes to its value, as the type.</summary>
+		public void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3)
+		{
+			var cols = new DataTable();
+			DB.FillTableNC(cols, "SELECT * FROM HBPARTNER WHERE 1 = 0");
+			DB.TabColsToUpper(cols);
+			if (!cols.Columns.Contains(p2))
+				throw new ArgumentException(p2);
+			using (DbConnection con = DB.NewConnect())
+				foreach (var item in p1)
+					DB.Execute(con, "UPDATE HBPARTNER SET " + cols.Columns[p2].ColumnName + " = @value WHERE CODE = @code", "value", As(item.Value, p3), "code", item.Key);
+		}
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatePartnerLicStatuses(System.Collections.Generic.List<ZvitInterface.PartnerInfo> lPtn, object userID, bool p3) { throw new NotImplementedException(); }
 		/// <summary>The group's row (HBPARTNERGRP: CODE, IDORG, NUM, NAME) by its code, which the journal's texts name.</summary>
 		public System.Data.DataTable GetPartnerGrpDT(int p1)

@@ -16,8 +16,9 @@ namespace ZvitPublishedObjects.Server
 	/// CARDJOURNALOPER, RDIMAGE, RDAPPENDIX, and DOCDATA with each document's values as XML), extends the base of a
 	/// period made before, enters it into the firm's register (IArchive.ConnectArhive) and removes the archived cards
 	/// from the database; the register's archives are listed, connected, disconnected (also when their file is gone)
-	/// and deleted; the automatic archiving's settings are the firm's ORG.ARCHIVESAVE (1: on), ARCHIVEPATH and ARCHIVEPER. The members the archive manager and
-	/// the archived documents' export do not call throw NotImplementedException.
+	/// and deleted; the automatic archiving's settings are the firm's ORG.ARCHIVESAVE (1: on), ARCHIVEPATH and ARCHIVEPER; whether a card is
+	/// archived, and an archived invoice's sending states. The members the archive manager and the archived documents' export do not call throw
+	/// NotImplementedException.
 	/// </summary>
 	public class RDHistory : MarshalByRefObject, IRDHistory
 	{
@@ -224,9 +225,23 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The archived invoice's sending states as its archived values keep them (MAIN's SEND_DPA, SEND_PERSON), 0 where none.</summary>
 		public void GetNaklSendStatuses(long fCardCode, long? formCode, out int nStatusStampNakl, out int nStatusStampPerson)
 		{
-			throw new NotImplementedException();
+			nStatusStampNakl = nStatusStampPerson = 0;
+			bool present;
+			var archive = new Archive { pathConn = new Archive().GetPathforDoc(fCardCode, out present) };
+			if (!present)
+				return;
+			var values = new DataSet();
+			string file = Path.Combine(Path.GetTempPath(), archive.ExportDocument(GetDOCIDFromCode(fCardCode)).ToString());
+			values.ReadXml(file);
+			File.Delete(file);
+			DataRow main = values.Tables.Contains("MAIN") ? values.Tables["MAIN"].Rows.Cast<DataRow>().FirstOrDefault() : null;
+			if (main == null)
+				return;
+			nStatusStampNakl = main.Table.Columns.Contains("SEND_DPA") ? (int)TypedRows.Long(main["SEND_DPA"]) : 0;
+			nStatusStampPerson = main.Table.Columns.Contains("SEND_PERSON") ? (int)TypedRows.Long(main["SEND_PERSON"]) : 0;
 		}
 
 		public ZvitData.RTFTmplDS.RDCARDDataTable GetRDCard(long code)
@@ -234,9 +249,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the card is an archived one (ARCHCARD); the flag tells that its card has left the database.</summary>
 		public bool IsCardHistory(long curCardCode, out bool p2)
 		{
-			throw new NotImplementedException();
+			p2 = DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE CODE = @card", "card", curCardCode) == null;
+			return DB.ExecuteScalarNC("SELECT CARDCODE FROM ARCHCARD WHERE CARDCODE = @card", "card", curCardCode) != null;
 		}
 
 		public void SetNotation(List<long> archCardCodesList, string notation, object userLogin)

@@ -183,7 +183,11 @@ namespace ZvitPublishedObjects.Server
 
 		public bool GetGlobalTemplatePDFByGuidFromSDO(object userID, string gUIDRtfDocTmpl) { throw new NotImplementedException(); }
 
-		public string GetGroupName(string currentFirmEDRPOU) { throw new NotImplementedException(); }
+		/// <summary>The name of the group of templates kept for the owner's EDRPOU (RDTMPLGRP.EDRPOU), under which its templates are published; null where none.</summary>
+		public string GetGroupName(string currentFirmEDRPOU)
+		{
+			return DB.ExecuteScalarNC("SELECT MIN(NAME) FROM RDTMPLGRP WHERE EDRPOU = @edrpou", "edrpou", currentFirmEDRPOU) as string;
+		}
 
 		public ZvitData.RTFDocDS.RDGROUPDataTable GetGroups(int p1, int partCode, bool p3) { throw new NotImplementedException(); }
 

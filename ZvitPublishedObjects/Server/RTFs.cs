@@ -392,7 +392,12 @@ namespace ZvitPublishedObjects.Server
 			Data.CheckDocForExistingLinks(code, out isCreateOk, out isAccessed);
 		}
 
-		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetActualPublicTemplates() { throw new NotImplementedException(); }
+		/// <summary>The current (ARCH_VER 0) templates published for all (PUBLISHED 1, GB_ACCESS GlobalAccess), which Перепублікувати загальні шаблони signs and publishes again.</summary>
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetActualPublicTemplates()
+		{
+			return TypedRows.Fill(new ZvitData.RTFTmplDS.RDTEMPLATEDataTable(), "SELECT CODE, CHARCODE, NAME, GUID, OWNEREDRPOU, SDOCTYPE, IDGRP, ORGCODE, PUBLISHED, GB_ACCESS FROM RDUSERTMPL"
+				+ " WHERE COALESCE(ARCH_VER, 0) = 0 AND PUBLISHED = 1 AND GB_ACCESS = @access ORDER BY CHARCODE, CODE", "access", (int)GlobalTemplateAccessEnum.GlobalAccess);
+		}
 		public ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm) { throw new NotImplementedException(); }
 		/// <summary>
 		/// The char codes of the current templates (RDUSERTMPL, ARCH_VER 0) of the document types given (null: all) that the
@@ -505,7 +510,11 @@ namespace ZvitPublishedObjects.Server
 		}
 		public bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode) { throw new NotImplementedException(); }
 		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
-		public bool CheckLastVer(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>Whether the card is its document's last version (IsLastVersionDoc).</summary>
+		public bool CheckLastVer(long cardCode)
+		{
+			return IsLastVersionDoc(cardCode);
+		}
 		/// <summary>
 		/// The send states that a tax invoice's or its correction's row keeps (to the tax service, to the partner) cleared, as the
 		/// document is made editable again (UCDocEdit's Редагувати); a card of another form keeps none.

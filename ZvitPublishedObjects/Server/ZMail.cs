@@ -62,7 +62,12 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID) { throw new NotImplementedException(); }
 		public ZvitData.MailAddrBookDS.CHKADDRDataTable ChkAddrByType(ZvitInterface.MailAddrType system, long currentFirm, string p3, string p4 = default) { throw new NotImplementedException(); }
-		public void ClearAddrbspecOpForOrg(object currentFirm, long[] p2) { throw new NotImplementedException(); }
+		/// <summary>The organisation's addresses of the codes no longer sent through the special operator (USESPECOP 0).</summary>
+		public void ClearAddrbspecOpForOrg(object currentFirm, long[] p2)
+		{
+			foreach (long code in p2)
+				DB.ExecuteNC("UPDATE ADDRBOOK SET USESPECOP = 0 WHERE CODE = @code AND RCVORG = @org", "code", code, "org", Convert.ToInt64(currentFirm));
+		}
 		public void DeleteMailLog() { throw new NotImplementedException(); }
 		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAddrListByTypeConcrete(long currentFirm, string empty, object p3, object p4, string ipn) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.OrgMailbox> GetAllMailboxes() { throw new NotImplementedException(); }

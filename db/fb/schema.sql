@@ -2997,6 +2997,14 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_HBPARTNER_ID;
 END^
 SET TERM ;^
+/* A partner's history (PartnerDS.HBPARTNERHISTORY): the events of its document flow's ban (IPartner.SavePartnerHistoryEvent). */
+CREATE SEQUENCE GEN_HBPARTNERHISTORY_ID;
+CREATE TABLE HBPARTNERHISTORY (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDPARTNER BIGINT,
+  HISTORYDATE TIMESTAMP,
+  EVENTKIND VARCHAR(50)
+);
 /* A partner's bank accounts (PartnerDS.HBPARTNERBNK): the bank, currency and account's type by their books' CODE, as
    IZvitSprData.GetDictionaryHBPARTNERBNK joins them. */
 CREATE SEQUENCE GEN_HBPARTNERBNK_ID;

@@ -1132,6 +1132,14 @@ CREATE TABLE HBPARTNER (
   CHECKSTATUS smallint,
   ALTERED integer
 );
+-- A partner's history (PartnerDS.HBPARTNERHISTORY): the events of its document flow's ban (IPartner.SavePartnerHistoryEvent).
+CREATE SEQUENCE GEN_HBPARTNERHISTORY_ID;
+CREATE TABLE HBPARTNERHISTORY (
+  CODE bigint PRIMARY KEY,
+  IDPARTNER bigint,
+  HISTORYDATE timestamp,
+  EVENTKIND varchar(50)
+);
 -- A partner's bank accounts (PartnerDS.HBPARTNERBNK: its card's bank page): the bank, currency and account's type by
 -- their books' CODE, as IZvitSprData.GetDictionaryHBPARTNERBNK joins them.
 CREATE SEQUENCE GEN_HBPARTNERBNK_ID;

@@ -98,5 +98,42 @@ namespace Tests.ZvitServerData
             Assert.Equal(file, archive.GetPathforDoc(Card4, out present));
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// A document opened from its journal or printed from its register (DocManager.show_window, PrintDocumentList) is
+        /// read from the archive when IRDHistory.IsCardHistory says it is archived (its card gone from the database), and an
+        /// archived invoice's stamps take its sending states from its archived values (GetNaklSendStatuses).
+        /// </summary>
+        [Fact]
+        public void AnArchivedInvoiceIsToldAndItsSendingStatesReadFromTheArchive()
+        {
+            const long Card5 = 900000205, Card6 = 900000206;
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN (@a, @b)", "a", Card5, "b", Card6);
+            DB.ExecuteNC("DELETE FROM ARCHCARD WHERE CARDCODE IN (@a, @b)", "a", Card5, "b", Card6);
+            DB.ExecuteNC("DELETE FROM ARCHIVES WHERE IDORG = @org", "org", Org + 1);
+            foreach (long card in new[] { Card5, Card6 })
+            {
+                DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID) VALUES (@card, @org, @docid)", "card", card, "org", Org + 1, "docid", "DOC" + card);
+                DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, CHARCODE, DOCDATE, NUM) VALUES (@card, 'J1201002', @date, @num)", "card", card, "date", new DateTime(2026, card == Card5 ? 7 : 8, 10), "num", "N" + card);
+            }
+            DB.ExecuteNC("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, SEND_DPA, SEND_PERSON) VALUES (@card, @org, 3, 4)", "card", Card5, "org", Org + 1);
+            string dir = Path.Combine(Path.GetTempPath(), "arch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var prm = new ArchiveParams { IdOrg = Org + 1, OrgEDRPOU = "12345678", OrgDEPT = "", Version = "1.0", ToDivide = true, DivType = DivideTypes.Month,
+                CrtDate = DateTime.Now, Date_Beg = new DateTime(2026, 7, 1), Date_End = new DateTime(2026, 7, 31), Directory = dir };
+            IRDHistory history = new RDHistory();
+            Assert.Null(Assert.Single(history.CreateArchive(prm, true)).Error);
+
+            bool removed;
+            Assert.True(history.IsCardHistory(Card5, out removed));
+            Assert.True(removed);
+            Assert.False(history.IsCardHistory(Card6, out removed));
+            Assert.False(removed);
+            int nakl, person;
+            history.GetNaklSendStatuses(Card5, 11530, out nakl, out person);
+            Assert.Equal(new[] { 3, 4 }, new[] { nakl, person });
+            Directory.Delete(dir, true);
+        }
     }
 }

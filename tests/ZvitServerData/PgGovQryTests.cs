@@ -53,5 +53,29 @@ namespace Tests.ZvitServerData
             Assert.True(qrys.CheckGovQryReadDoc(Card));
             ZvData.DB.ExecuteNC("DELETE FROM GOVQRYREADDOC WHERE CARDCODE = @card", "card", Card);
         }
+
+        /// <summary>
+        /// As the register's Видалити moves a query to the trash and Відновити з кошика brings it back (UCGovQry: SetQryInTrash),
+        /// the trash's view listing it meanwhile; deleted from the trash, an answer's cards are marked read (SaveGovQryEmptyReadDoc).
+        /// </summary>
+        [Fact]
+        public void QueryIsDeletedToTheTrashAndRestored()
+        {
+            IGovQry qrys = new GovQry();
+            qrys.DeleteQryByCardcode(Card + 1);
+            DateTime sent = DateTime.Now;
+            long code = Convert.ToInt64(qrys.InsertQry((int)Org + 1, ZFormPart.None, sent, DateTime.Today, null, null, Card + 1, null, 1310101).Rows[0]["CODE"]);
+            Func<RstFilter, int> listed = f => qrys.GetQrysDS(new GovQryRstParams { idOrg = (int)Org + 1, PerDate = sent, CurFltr = f }).Tables[0].Rows.Count;
+
+            qrys.SetQryInTrash((int)code, true, 1L);
+            Assert.Equal(new[] { 0, 1 }, new[] { listed(RstFilter.All), listed(RstFilter.InTrash) });
+            qrys.SetQryInTrash((int)code, false, 1L);
+            Assert.Equal(new[] { 1, 0 }, new[] { listed(RstFilter.All), listed(RstFilter.InTrash) });
+
+            ZvData.DB.ExecuteNC("DELETE FROM GOVQRYREADDOC WHERE CARDCODE = @card", "card", Card + 1);
+            qrys.SaveGovQryEmptyReadDoc(Card + 1);
+            Assert.True(qrys.CheckGovQryReadDoc(Card + 1));
+            qrys.DeleteQryByCardcode(Card + 1);
+        }
     }
 }

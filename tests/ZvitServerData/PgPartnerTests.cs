@@ -1,4 +1,5 @@
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitData;
@@ -123,6 +124,40 @@ namespace Tests.ZvitServerData
             Assert.True(partner.CheckPartnerDSByIPN("876543210123", Org + 5, "3"));
             Assert.False(partner.CheckPartnerDSByIPN("876543210123", Org + 5, "4"));
             Assert.Equal(string.Empty, partner.GetEdrpouByIPN("876543210123", Org + 6, out dept));
+        }
+
+        /// <summary>
+        /// As the partner's card saves a changed ban of its document flow (UCPartner.SaveData: the event, then DataSetUpdate) and
+        /// the list's Заборонити документообіг з контрагентами sets it for the chosen (UCPartnerRst: the event, then
+        /// UpdatePartnerColumn): the partner is banned and both events are in its history.
+        /// </summary>
+        [Fact]
+        public void PartnersDocumentFlowIsForbiddenAndTheEventsKept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            long code;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 7);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 7);
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME) VALUES (@grp, '87654321', 'ТОВ Партнер')", "grp", partner.CheckExistsPartnerGrp(Org + 7));
+                code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 7);
+            }
+            PartnerDS card = partner.GetPartnerDSByCode(code);
+            card.HBPARTNERONE[0].NAME = "ТОВ Партнер 2";
+            card.HBPARTNERONE[0].DFDENIED = 0;
+            partner.SavePartnerHistoryEvent(code, PartnerEventKind.DFDeniedUnbloked);
+            partner.DataSetUpdate(card);
+
+            partner.SavePartnerHistoryEvent(code, PartnerEventKind.SetPartnerDfDenied);
+            partner.UpdatePartnerColumn(new System.Collections.Generic.Dictionary<long, object> { { code, 1 } }, "DFDENIED", typeof(short));
+
+            PartnerDS.HBPARTNERONERow saved = partner.GetPartnerDSByCode(code).HBPARTNERONE[0];
+            Assert.Equal(new object[] { "ТОВ Партнер 2", 1 }, new object[] { saved.NAME, saved.DFDENIED });
+            using (IPartnerData data = DataFactory.GetZInterface<IPartnerData>())
+                Assert.Equal(new[] { "DFDeniedUnbloked", "SetPartnerDfDenied" },
+                    data.GetPartnerHistoryByIdOrg(Org + 7).OrderBy(h => h.CODE).Select(h => h.EVENTKIND).ToArray());
         }
     }
 }

@@ -182,5 +182,24 @@ namespace Tests.ZvitServerData
             Assert.DoesNotContain(tmpls.GetTmplGroups(Firm, "92000001"), g => g.CODE == Group || g.CODE == sub);
             Assert.Null(tmpls.OpenRTFTemplate("ACT924", Firm, null, 1, null));
         }
+
+        /// <summary>
+        /// Перепублікувати загальні шаблони (UCRtfDocTemplate.republishPublicTemplates) lists the current templates published
+        /// for all (IRTFs.GetActualPublicTemplates) and publishes each again under its owner's group (IRTFTmpl.GetGroupName).
+        /// </summary>
+        [Fact]
+        public void PublicTemplatesAreListedForRepublishingUnderTheirOwnersGroup()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT926", Firm, RTFDocPart.Primary);
+            SaveTemplate(tmpls, "ACT927", Firm, RTFDocPart.Primary);
+            DB.ExecuteNC("UPDATE RDUSERTMPL SET PUBLISHED = 1, GB_ACCESS = 1, OWNEREDRPOU = '92000001' WHERE CODE = @code", "code", code);
+            DB.ExecuteNC("UPDATE RDTMPLGRP SET EDRPOU = '92000001' WHERE CODE = @grp", "grp", Group);
+
+            RTFTmplDS.RDTEMPLATEDataTable listed = new RTFs().GetActualPublicTemplates();
+            Assert.Equal("92000001", listed.Single(t => t.CHARCODE.StartsWith("ACT92")).OWNEREDRPOU);
+            Assert.Equal("Акти", tmpls.GetGroupName("92000001"));
+            Assert.Null(tmpls.GetGroupName("92000002"));
+        }
 }
 }

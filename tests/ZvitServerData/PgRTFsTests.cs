@@ -217,5 +217,21 @@ namespace Tests.ZvitServerData
             prms.DateEnd = new DateTime(2024, 5, 1);
             Assert.Empty(rtfs.GetGalsaRix2(prms, PDRstFilter.All));
         }
+
+        /// <summary>
+        /// Closing a delivered incoming document (UCDoc.TryCloseControl) offers to accept it only for its last version
+        /// (IRTFs.CheckLastVer): a card made a former version is not offered.
+        /// </summary>
+        [Fact]
+        public void OnlyTheLastVersionOfADeliveredDocumentIsOfferedToAccept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                MakeCard(db, con);
+            IRTFs rtfs = new RTFs();
+            Assert.True(rtfs.CheckLastVer(Card));
+            rtfs.UpdateRDCARDField(Card, "ISLASTVER", 0);
+            Assert.False(rtfs.CheckLastVer(Card));
+        }
 }
 }
