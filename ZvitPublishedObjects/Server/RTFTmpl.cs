@@ -415,7 +415,14 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataTable GetTemplatesWithGuid(string p1) { throw new NotImplementedException(); }
 
-		public System.Data.DataTable GetGlobalEdrpouList() { throw new NotImplementedException(); }
+		/// <summary>The owners' EDRPOUs of the published templates (OWNEREDRPOU), which the admin firm's list offers to browse.</summary>
+		public System.Data.DataTable GetGlobalEdrpouList()
+		{
+			var owners = new DataTable();
+			DB.FillTableNC(owners, "SELECT DISTINCT OWNEREDRPOU FROM RDUSERTMPL WHERE PUBLISHED = 1 AND OWNEREDRPOU IS NOT NULL ORDER BY OWNEREDRPOU");
+			DB.TabColsToUpper(owners);
+			return owners;
+		}
 
 		/// <summary>The kinds of primary documents a template may be of (the template's dialog): the book HBSDOC as GetHBSDOCSpr reads it.</summary>
 		public System.Data.DataTable GetHBSDOCSprRtfDocs()

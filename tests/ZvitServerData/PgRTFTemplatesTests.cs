@@ -184,6 +184,7 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
+        /// The admin firm's templates' list offers the owners of the published templates (IRTFTmpl.GetGlobalEdrpouList), and its
         /// Перепублікувати загальні шаблони (UCRtfDocTemplate.republishPublicTemplates) lists the current templates published
         /// for all (IRTFs.GetActualPublicTemplates) and publishes each again under its owner's group (IRTFTmpl.GetGroupName).
         /// </summary>
@@ -200,6 +201,7 @@ namespace Tests.ZvitServerData
             Assert.Equal("92000001", listed.Single(t => t.CHARCODE.StartsWith("ACT92")).OWNEREDRPOU);
             Assert.Equal("Акти", tmpls.GetGroupName("92000001"));
             Assert.Null(tmpls.GetGroupName("92000002"));
+            Assert.Contains(tmpls.GetGlobalEdrpouList().Rows.Cast<System.Data.DataRow>(), r => (string)r["OWNEREDRPOU"] == "92000001");
         }
 }
 }
