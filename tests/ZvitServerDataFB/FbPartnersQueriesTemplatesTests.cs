@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using static Tests.ZvitServerDataFB.FbServerMenuTests;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// The partners' document flow ban, the queries' trash and the public templates' republishing on Firebird, through the
+    /// application server on the Firebird database of db/fb/create.sh, as the station calls it.
+    /// </summary>
+    public class FbPartnersQueriesTemplatesTests
+    {
+        private const long Firm = 931000085;
+
+        /// <summary>
+        /// Контрагенти → Заборонити документообіг з контрагентами: the event is entered in the partner's history
+        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn).
+        /// </summary>
+        [Fact]
+        public void APartnersDocumentFlowIsForbiddenOnFirebird()
+        {
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP = @firm", "firm", Firm);
+            Fb("DELETE FROM HBPARTNERGRP WHERE CODE = @firm", "firm", Firm);
+            Fb("INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, 1, 'Партнери')", "firm", Firm);
+            Fb("INSERT INTO HBPARTNER (CODE, IDPARTNERGRP, NUM, NAME, DFDENIED) VALUES (@firm, @firm, '87654321', 'ТОВ Партнер', 0)", "firm", Firm);
+            Served<IPartner>("Partner", partner =>
+            {
+                partner.SavePartnerHistoryEvent(Firm, PartnerEventKind.SetPartnerDfDenied);
+                partner.UpdatePartnerColumn(new Dictionary<long, object> { { Firm, (short)1 } }, "DFDENIED", typeof(short));
+                Assert.Equal(1, partner.GetPartnerDSByCode(Firm).HBPARTNERONE[0].DFDENIED);
+            });
+        }
+
+        /// <summary>Запити до державних органів: Видалити moves the query to the trash, Відновити з кошика brings it back.</summary>
+        [Fact]
+        public void AQueryIsDeletedToTheTrashAndRestoredOnFirebird()
+        {
+            Fb("DELETE FROM GOVQRY WHERE IDORG = @firm", "firm", Firm);
+            Served<IGovQry>("GovQry", qrys =>
+            {
+                DateTime sent = DateTime.Now;
+                int code = Convert.ToInt32(qrys.InsertQry((int)Firm, ZFormPart.None, sent, DateTime.Today, null, null, Firm, null, 13002).Rows[0]["CODE"]);
+                Func<RstFilter, int> listed = f => qrys.GetQrysDS(new GovQryRstParams { idOrg = (int)Firm, PerDate = sent, CurFltr = f }).Tables[0].Rows.Count;
+                qrys.SetQryInTrash(code, true, 1L);
+                Assert.Equal(new[] { 0, 1 }, new[] { listed(RstFilter.All), listed(RstFilter.InTrash) });
+                qrys.SetQryInTrash(code, false, 1L);
+                Assert.Equal(new[] { 1, 0 }, new[] { listed(RstFilter.All), listed(RstFilter.InTrash) });
+            });
+        }
+
+        /// <summary>
+        /// Шаблони первинних документів of the admin firm: the owners of the published templates offered, and Перепублікувати
+        /// загальні шаблони lists the public template with its owner's group.
+        /// </summary>
+        [Fact]
+        public void PublicTemplatesAreListedForRepublishingOnFirebird()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE CODE = @firm", "firm", Firm);
+            Fb("DELETE FROM RDTMPLGRP WHERE CODE = @firm", "firm", Firm);
+            Fb("INSERT INTO RDTMPLGRP (CODE, NAME, IDORG, EDRPOU) VALUES (@firm, 'Акти', @firm, '93100085')", "firm", Firm);
+            Fb("INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, ORGCODE, IDGRP, OWNEREDRPOU, ARCH_VER, GB_ACCESS, PUBLISHED) VALUES (@firm, 'ACT085', 'Акт', @firm, @firm, '93100085', 0, 1, 1)", "firm", Firm);
+            Served<IRTFs>("RTFs", rtfs => Assert.Equal("93100085", rtfs.GetActualPublicTemplates().Single(t => t.CHARCODE == "ACT085").OWNEREDRPOU));
+            Served<IRTFTmpl>("RTFTmpl", tmpls =>
+            {
+                Assert.Equal("Акти", tmpls.GetGroupName("93100085"));
+                Assert.Contains(tmpls.GetGlobalEdrpouList().Rows.Cast<DataRow>(), r => (string)r["OWNEREDRPOU"] == "93100085");
+            });
+        }
+    }
+}
