@@ -17,7 +17,7 @@ namespace ZvitPublishedObjects.Server
 	/// are not split by the department's route (ISFILL stays empty), so a route names no row of its own. The excise
 	/// registers' documents (the flags of ERAN: p4 fuel, p5 ethyl alcohol) and their registration have no table, nor
 	/// have the stopped registrations (SMKOR): their lists are empty, and what would count or stamp them throws
-	/// NotImplementedException.
+	/// NotImplementedException. The details are exported to Excel as the view shows them.
 	/// </summary>
 	public class Comparison : MarshalByRefObject, IComparison
 	{
@@ -120,7 +120,49 @@ namespace ZvitPublishedObjects.Server
 				"now", DateTime.Now, "org", firm, "day", day.Date);
 		}
 
-		// Not written yet: the export of the details to Excel.
-		public Guid ExportExcelRegStatCountersDetail(object currentFirm, DateTime date_beg, DateTime date_end, Dictionary<ExportingColumn, string> columns, bool isSMKOR, bool exportAll) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The details the view shows (the days' counters, or the stopped registrations) as an .xls workbook, the grid's visible
+		/// columns in its order with their captions (a column the rows lack stays empty), kept as a temporary file that the
+		/// client reads and deletes through IProgress: its id.
+		/// </summary>
+		public Guid ExportExcelRegStatCountersDetail(object currentFirm, DateTime date_beg, DateTime date_end, Dictionary<ExportingColumn, string> columns, bool isSMKOR, bool exportAll)
+		{
+			DataTable rows = isSMKOR ? GetStopAtRegDetail(currentFirm, date_beg, date_end) : GetRegStatCountersDetail(currentFirm, date_beg, date_end);
+			var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+			NPOI.SS.UserModel.ICellStyle date = book.CreateCellStyle();
+			date.DataFormat = book.CreateDataFormat().GetFormat("dd.mm.yyyy");
+			NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Звірка");
+			NPOI.SS.UserModel.IRow top = sheet.CreateRow(0);
+			var keys = new List<string>();
+			foreach (KeyValuePair<ExportingColumn, string> column in columns)
+			{
+				top.CreateCell(keys.Count).SetCellValue(column.Value);
+				keys.Add(column.Key.Key);
+			}
+			for (int r = 0; r < rows.Rows.Count; r++)
+			{
+				NPOI.SS.UserModel.IRow line = sheet.CreateRow(r + 1);
+				for (int i = 0; i < keys.Count; i++)
+				{
+					object value = rows.Columns.Contains(keys[i]) ? rows.Rows[r][keys[i]] : DBNull.Value;
+					if (value == DBNull.Value)
+						continue;
+					NPOI.SS.UserModel.ICell cell = line.CreateCell(i);
+					if (value is DateTime)
+					{
+						cell.SetCellValue((DateTime)value);
+						cell.CellStyle = date;
+					}
+					else if (value is string)
+						cell.SetCellValue((string)value);
+					else
+						cell.SetCellValue(Convert.ToDouble(value));
+				}
+			}
+			Guid id = Guid.NewGuid();
+			using (var file = new System.IO.FileStream(System.IO.Path.Combine(System.IO.Path.GetTempPath(), id.ToString()), System.IO.FileMode.Create))
+				book.Write(file);
+			return id;
+		}
 	}
 }

@@ -115,6 +115,10 @@ namespace ZvitPublishedObjects.Server
 			DB.TabColsToUpper(journal);
 			return journal;
 		}
-		public int GetRowsCountCardJournal1С(CorrespJrnlFilter filter) { throw new NotImplementedException(); }
+		/// <summary>The journal's count in 1C's add-in: the same rows as the journal lists (GetRowsCountCardJournal).</summary>
+		public int GetRowsCountCardJournal1С(CorrespJrnlFilter filter)
+		{
+			return GetRowsCountCardJournal(filter);
+		}
 	}
 }

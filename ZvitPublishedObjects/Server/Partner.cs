@@ -285,8 +285,26 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckIfGlobalGroupsExists() { throw new NotImplementedException(); }
 		public void CheckPartner(string edrpou, string partnDept, string partnName, object currentFirm, object p5, object p6) { throw new NotImplementedException(); }
 		public ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd) { throw new NotImplementedException(); }
-		public void GetDFStatuses(object dic, object currentFirm) { throw new NotImplementedException(); }
-		public ZvitData.PartnerDS.HBPARTNERDataTable GetPartnerByCodes(System.Collections.Generic.List<long> p1) { throw new NotImplementedException(); }
+		/// <summary>The exchange's state (the certificate's, CERTSTATE) of the firm's partner of each EDRPOU of the map; Unknown where none is kept.</summary>
+		public void GetDFStatuses(object dic, object currentFirm)
+		{
+			var states = (Dictionary<string, PartnerCertState>)dic;
+			foreach (string edrpou in new List<string>(states.Keys))
+			{
+				object state = DB.ExecuteScalarNC("SELECT MAX(P.CERTSTATE) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = @edrpou",
+					"org", Convert.ToInt64(currentFirm), "edrpou", edrpou);
+				states[edrpou] = state == null || state == DBNull.Value ? PartnerCertState.Unknown : (PartnerCertState)Convert.ToInt32(state);
+			}
+		}
+
+		/// <summary>The partners' rows (HBPARTNER) of the codes.</summary>
+		public ZvitData.PartnerDS.HBPARTNERDataTable GetPartnerByCodes(System.Collections.Generic.List<long> p1)
+		{
+			var partners = new PartnerDS.HBPARTNERDataTable();
+			foreach (long code in p1)
+				Fill(partners, "SELECT * FROM HBPARTNER WHERE CODE = @code", "code", code);
+			return partners;
+		}
 		public System.Collections.Generic.List<long> GetPartnerCodesRgn(int length) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.SpecOpWebDocContact> GetPartnerContacts(object currentFirm, object eDRPOU, object dept, bool p4) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerIfrsInfo GetPartnerIfrsInfo(object ptnCode) { throw new NotImplementedException(); }

@@ -68,7 +68,16 @@ namespace ZvitPublishedObjects.Server
 			foreach (long code in p2)
 				DB.ExecuteNC("UPDATE ADDRBOOK SET USESPECOP = 0 WHERE CODE = @code AND RCVORG = @org", "code", code, "org", Convert.ToInt64(currentFirm));
 		}
-		public void DeleteMailLog() { throw new NotImplementedException(); }
+		/// <summary>The server's mail log (mail.log in its folder) deleted.</summary>
+		public void DeleteMailLog()
+		{
+			System.IO.File.Delete(MailLog);
+		}
+
+		private static string MailLog
+		{
+			get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail.log"); }
+		}
 		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAddrListByTypeConcrete(long currentFirm, string empty, object p3, object p4, string ipn) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.OrgMailbox> GetAllMailboxes() { throw new NotImplementedException(); }
 		/// <summary>
@@ -110,7 +119,11 @@ namespace ZvitPublishedObjects.Server
 			return addr;
 		}
 		public byte[] GetGateCertByGovType(int iTempVal, string gateSender) { throw new NotImplementedException(); }
-		public byte[] GetMailLog() { throw new NotImplementedException(); }
+		/// <summary>The server's mail log (mail.log in its folder); null where there is none.</summary>
+		public byte[] GetMailLog()
+		{
+			return System.IO.File.Exists(MailLog) ? System.IO.File.ReadAllBytes(MailLog) : null;
+		}
 		/// <summary>The organisation's mail servers (MAILSERVERS).</summary>
 		public ZvitData.MailAddrBookDS.MAILSERVERSDataTable GetMailSettings(long currentFirm)
 		{

@@ -84,5 +84,32 @@ namespace Tests.ZvitServerData
                     Clean(db, con);
             }
         }
+        /// <summary>
+        /// Звірка документів з ЄРПН → Експорт в Excel (UCComparisonERPN.ExportExcel): the days' counters the view shows are
+        /// written under the grid's captions into the workbook the client reads through IProgress.
+        /// </summary>
+        [Fact]
+        public void TheDaysCountersAreExportedToExcel()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                Clean(db, con);
+                db.Execute(con, "INSERT INTO DOCREGCOUNTER (IDORG, FORDATE, CNTREAL) VALUES (@org, @day, 3)", "org", Org, "day", new DateTime(2026, 2, 3));
+            }
+            var columns = new System.Collections.Generic.Dictionary<ExportingColumn, string>
+            {
+                { new ExportingColumn("FORDATE", default(MELVILIA.Document.MetaInfo.TypeProperty)), "Дата" },
+                { new ExportingColumn("CNTREAL", default(MELVILIA.Document.MetaInfo.TypeProperty)), "Кількість" },
+            };
+            Guid id = new Comparison().ExportExcelRegStatCountersDetail(Org, new DateTime(2026, 2, 1), new DateTime(2026, 2, 28), columns, false, false);
+            IProgress progress = new Progress();
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook(new System.IO.MemoryStream(progress.ReadTempFileStream(id)));
+            progress.DeleteTempFile(id);
+            NPOI.SS.UserModel.ISheet sheet = book.GetSheetAt(0);
+            Assert.Equal("Кількість", sheet.GetRow(0).GetCell(1).StringCellValue);
+            Assert.Equal(new DateTime(2026, 2, 3), sheet.GetRow(1).GetCell(0).DateCellValue);
+            Assert.Equal(3, sheet.GetRow(1).GetCell(1).NumericCellValue);
+        }
     }
 }

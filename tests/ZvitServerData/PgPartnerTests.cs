@@ -159,5 +159,28 @@ namespace Tests.ZvitServerData
                 Assert.Equal(new[] { "DFDeniedUnbloked", "SetPartnerDfDenied" },
                     data.GetPartnerHistoryByIdOrg(Org + 7).OrderBy(h => h.CODE).Select(h => h.EVENTKIND).ToArray());
         }
+        /// <summary>
+        /// Монітор статусів документів (UCDFMon.SetPartnerDFStates) asks the exchange's state of its rows' partners by EDRPOU
+        /// (GetDFStatuses), and the partners' list opened with chosen codes reads them (UCPartnerRst: GetPartnerByCodes).
+        /// </summary>
+        [Fact]
+        public void PartnersStatesAndRowsAreReadByTheirCodes()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 8);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 8);
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME) VALUES (@grp, '87654321', 'ТОВ Партнер')", "grp", partner.CheckExistsPartnerGrp(Org + 8));
+            }
+            partner.SetPartnerCertActual(Org + 8, "87654321");
+            var states = new System.Collections.Generic.Dictionary<string, PartnerCertState> { { "87654321", PartnerCertState.Unknown }, { "11111111", PartnerCertState.Unknown } };
+            partner.GetDFStatuses(states, Org + 8);
+            Assert.Equal(new[] { PartnerCertState.HasActualCert, PartnerCertState.Unknown }, new[] { states["87654321"], states["11111111"] });
+
+            long code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 8);
+            Assert.Equal("ТОВ Партнер", Assert.Single(partner.GetPartnerByCodes(new System.Collections.Generic.List<long> { code })).NAME);
+        }
     }
 }

@@ -49,5 +49,16 @@ namespace Tests.ZvitServerData
             mail.ClearAddrbspecOpForOrg(Firm, new[] { kept.CODE });
             Assert.Equal(0, mail.GetAddrByCode(kept.CODE)[0].USESPECOP);
         }
+        /// <summary>Тест пошти (FormMailTest): the server's mail log is shown (GetMailLog; none: null) and deleted (DeleteMailLog).</summary>
+        [Fact]
+        public void TheServersMailLogIsReadAndDeleted()
+        {
+            string log = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail.log");
+            System.IO.File.WriteAllText(log, "220 smtp ready");
+            IZMail mail = new ZMail();
+            Assert.Equal("220 smtp ready", System.Text.Encoding.ASCII.GetString(mail.GetMailLog()));
+            mail.DeleteMailLog();
+            Assert.Null(mail.GetMailLog());
+        }
     }
 }
