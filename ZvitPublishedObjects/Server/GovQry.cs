@@ -131,10 +131,18 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE GOVQRY SET INTRASH = @trash WHERE CODE = @code", "trash", p2 ? 1 : 0, "code", (long)code);
 		}
 
+		/// <summary>The query's document sent now as the file: its query (entered for the card when it has none) takes the date and the file.</summary>
+		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME)
+		{
+			long card = Convert.ToInt64(fCardCode);
+			if (DB.ExecuteNC("UPDATE GOVQRY SET SNDDATE = @now WHERE CARDCODE = @card", "now", DateTime.Now, "card", card) == 0)
+				InsertQry(Convert.ToInt32(currentFirm), ZFormPart.None, DateTime.Now, DateTime.Today, null, null, card, null, Convert.ToInt64(cODE));
+			UpdateFileNameByCardCode(card, Convert.ToString(fILENAME));
+		}
+
 		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the budget statements of the
 		// state's API, the requests' dates of the excise registers).
 		public List<int> GetReqtypes() { throw new NotImplementedException(); }
-		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME) { throw new NotImplementedException(); }
 		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void FillFOR1CFJ1310101(object cARDCODE) { throw new NotImplementedException(); }
 		public List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref APIErrorInfo error) { throw new NotImplementedException(); }

@@ -77,5 +77,20 @@ namespace Tests.ZvitServerData
             Assert.True(qrys.CheckGovQryReadDoc(Card + 1));
             qrys.DeleteQryByCardcode(Card + 1);
         }
+
+        /// <summary>
+        /// Надіслати реєстр and the editor's sending (UCGovQry, UCDocEdit: AfterSendQry) put the sent file on the card's query,
+        /// entering the query for a card that had none.
+        /// </summary>
+        [Fact]
+        public void ASentQuerysFileIsKept()
+        {
+            IGovQry qrys = new GovQry();
+            qrys.DeleteQryByCardcode(Card + 2);
+            qrys.AfterSendQry(Org + 2, Card + 2, 1310101L, "query.xml");
+            DataRow sent = Assert.Single(qrys.GetQrysNotInCARD(Org + 2));
+            Assert.Equal(new object[] { "query.xml", Card + 2 }, new object[] { sent["FILENAME"], Convert.ToInt64(sent["CARDCODE"]) });
+            qrys.DeleteQryByCardcode(Card + 2);
+        }
     }
 }
