@@ -40,11 +40,11 @@ namespace Tests.ZvitServerData
                 book.AddADDRBOOKRow(row);
             }
             book = mail.SaveAddrList(book, MailAddrType.AddrLocal, Firm);
-            MailAddrBookDS.ADDRBOOKRow kept = book.Single(r => r.RCVEMAIL == "two@svitanok.ua");
-            book.Single(r => r.RCVEMAIL == "one@svitanok.ua").Delete();
+            MailAddrBookDS.ADDRBOOKRow kept = book.Single(r => (r["RCVEMAIL"] as string) == "two@svitanok.ua");
+            book.Single(r => (r["RCVEMAIL"] as string) == "one@svitanok.ua").Delete();
             mail.SaveAddrList(book, MailAddrType.AddrLocal, Firm, string.Empty, 0, true);
             mail.ClearAddrbspecOpForOrg(Firm, new long[0]);
-            Assert.Equal(1, Assert.Single(mail.GetAddrListByType(MailAddrType.AddrLocal, Firm).Where(r => r.RCVORG == Firm)).USESPECOP);
+            Assert.Equal(1, Assert.Single(mail.GetAddrListByType(MailAddrType.AddrLocal, Firm).Where(r => !r.IsRCVORGNull() && r.RCVORG == Firm)).USESPECOP);
 
             mail.ClearAddrbspecOpForOrg(Firm, new[] { kept.CODE });
             Assert.Equal(0, mail.GetAddrByCode(kept.CODE)[0].USESPECOP);
