@@ -436,14 +436,51 @@ namespace ZvitPublishedObjects.Server
 			return value == DBNull.Value ? null : value;
 		}
 
-		// Not written yet: no table of the schemas holds these (the role's pending changes of the "D" members, the
-		// certificates and forms of the administration, the directory's administrator row).
-		public void AddAllGroupsToRoleD(long tmpRoleId) { throw new NotImplementedException(); }
-		public void AddGroupToRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
-		public void AddUserToRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
-		public void RemoveAllGroupsToRoleD(long tmpRoleId) { throw new NotImplementedException(); }
-		public void RemoveGroupFromRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
-		public void RemoveUserFromRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The role's form (FormEditRolesForUsers) saves its groups and users so: a group given the role with its users (the
+		/// role's tree, GetGrpUsers(role), shows the role's users under their groups), all groups with all their users.
+		/// </summary>
+		public void AddAllGroupsToRoleD(long tmpRoleId)
+		{
+			foreach (ManageUsersDS.WorkgroupsRow row in GetTableWorkGroups())
+				AddGroupToRoleD(row.code, tmpRoleId);
+		}
+
+		public void AddGroupToRoleD(long p1, long tmpRoleId)
+		{
+			MoveGroupToRole(p1, tmpRoleId);
+			foreach (ManageUsersDS.IUserRow row in GetUserListByWorkgroupId(p1))
+				MoveUserToRole(row.rcd, tmpRoleId);
+		}
+
+		public void AddUserToRoleD(long p1, long tmpRoleId)
+		{
+			MoveUserToRole(p1, tmpRoleId);
+		}
+
+		/// <summary>Takes the role from all groups and users.</summary>
+		public void RemoveAllGroupsToRoleD(long tmpRoleId)
+		{
+			DeleteAllGroupsFromRole(tmpRoleId);
+			foreach (ManageUsersDS.IUserRow row in Users(" WHERE RCD IN (SELECT IDUSER FROM RELATIONS_ROLEUSER WHERE IDROLE = @role)", "role", tmpRoleId))
+				DeleteUserFromRole(row.rcd, tmpRoleId);
+		}
+
+		/// <summary>Takes the role from the group and its users.</summary>
+		public void RemoveGroupFromRoleD(long p1, long tmpRoleId)
+		{
+			DeleteGroupFromRole(p1, tmpRoleId);
+			foreach (ManageUsersDS.IUserRow row in GetUserListByWorkgroupId(p1))
+				DeleteUserFromRole(row.rcd, tmpRoleId);
+		}
+
+		public void RemoveUserFromRoleD(long p1, long tmpRoleId)
+		{
+			DeleteUserFromRole(p1, tmpRoleId);
+		}
+
+		// Not written yet: no table of the schemas holds these (the certificates and forms of the administration, the
+		// directory's administrator row).
 		public object GetCertieficates() { throw new NotImplementedException(); }
 		public object GetOrganizations() { throw new NotImplementedException(); }
 		public Dictionary<string, object> GetHbAdminRow(string number) { throw new NotImplementedException(); }

@@ -175,5 +175,74 @@ namespace Tests.ZvitServerData
             roles.SaveBannedTemplates(new global::ZvitData.ManageRolesDS.RDAccessDataTable(), Role);
             Assert.Empty(roles.GetRDBannedTemplates(Role));
         }
+        /// <summary>
+        /// As the role's form (FormEditRolesForUsers) saves a work group with its user given the role and the role's tree
+        /// reads them back (GetGrpUsers(role)); then the group taken away and all groups given and taken again.
+        /// </summary>
+        [Fact]
+        public void RolesGroupsAndUsersAreSavedAndReadBack()
+        {
+            IManageUsersData users = new ManageUsersData();
+            IManageRolesData roles = new ManageRolesData();
+            long old = roles.GetRoleCode("Тест груп ролі");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест груп ролі");
+            ZvData.DB.ExecuteNC("DELETE FROM WORKGROUPS WHERE NAME = @name", "name", "Група ролі");
+            users.AddGroup("Група ролі", 0);
+            long group = users.GetGroupIdByGroupName("Група ролі", 0);
+            users.MoveUserToGrp(0, group);
+
+            users.AddGroupToRoleD(group, role);
+            Assert.Equal(0L, Assert.Single(users.GetGrpUsers(role)).UserId);
+            Assert.Equal(group, Assert.Single(roles.GetRelRoleGroup(role)).idgroup);
+            users.RemoveGroupFromRoleD(group, role);
+            Assert.Empty(users.GetGrpUsers(role));
+            users.AddUserToRoleD(0, role);
+            Assert.True(roles.CheckIfUserIsInRole(role, 0));
+            users.RemoveUserFromRoleD(0, role);
+            Assert.False(roles.CheckIfUserIsInRole(role, 0));
+            users.AddAllGroupsToRoleD(role);
+            Assert.Single(users.GetGrpUsers(role));
+            users.RemoveAllGroupsToRoleD(role);
+            Assert.Empty(users.GetGrpUsers(role));
+            Assert.Empty(roles.GetRelRoleGroup(role));
+
+            users.MoveUserToNoNameGroup(0);
+            users.DeleteGroup(group);
+            roles.DeleteRole(role);
+        }
+
+        /// <summary>
+        /// As the role's form bars the role from a group of forms in an organisation (UCBlanksTree unticked, saved) and the
+        /// tree reads it back, then allows it again; and as the role's editor (FormEditUserRole, UCAdmAccessToForms) lists
+        /// the organisations' parts and groups and saves a group taken away.
+        /// </summary>
+        [Fact]
+        public void RolesAccessToGroupsOfFormsIsSavedAndReadBack()
+        {
+            IAccessToForms access = new AccessToForms();
+            const int Role = 900000147;
+            ZvData.DB.ExecuteNC("DELETE FROM ACCESSTOFORMS WHERE IDROLE = @role", "role", Role);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '11112222', 'ТОВ Форми')", "org", Org);
+            Assert.True(access.GetAllGroupForms().ContainsKey(0));
+
+            access.InsertAccessToFormsNode(Role.ToString(), Org.ToString(), "0");
+            var denied = Assert.Single(access.GetAccessToFormsForRole(Role));
+            Assert.Equal(Org, denied.IDORG);
+            Assert.Equal(0, denied.IDGROUP);
+            access.DeleteAccessToFormsNode(Role.ToString(), Org.ToString(), "0");
+            Assert.Empty(access.GetAccessToFormsForRole(Role));
+
+            Assert.True(access.GetAllPartForms().ContainsKey(0));
+            Assert.Contains(access.GetAllSelectedFormsForOrg().Select("ORGCODE = " + Org), r => (int)r["PARTCODE"] == 0 && (int)r["GROUPCODE"] == 0);
+            var changes = new global::ZvitInterface.Adm.DictionaryAccess<string>();
+            changes.ModifyAccess(Org.ToString(), "0;0", false);
+            access.SetAccessToForms(Role.ToString(), changes);
+            Assert.Equal(0, Assert.Single(access.GetAccessToFormsForRole(Role)).PART);
+            ZvData.DB.ExecuteNC("DELETE FROM ACCESSTOFORMS WHERE IDROLE = @role", "role", Role);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+        }
     }
 }

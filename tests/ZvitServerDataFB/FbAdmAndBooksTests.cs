@@ -25,6 +25,28 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Адміністрування → Ролі: the role's form bars the role from a group of forms in an organisation and its tree reads
+        /// it back, then allows it again.
+        /// </summary>
+        [Fact]
+        public void ARolesAccessToAGroupOfFormsIsSavedAndReadBackOnFirebird()
+        {
+            const int role = 900000495, org = 900000495;
+            Fb("DELETE FROM ACCESSTOFORMS WHERE IDROLE = @role", "role", role);
+            Served<IAccessToForms>("AccessToForms", access =>
+            {
+                Assert.Contains(0, access.GetAllGroupForms().Keys);
+                access.InsertAccessToFormsNode(role.ToString(), org.ToString(), "0");
+                AccessDS.AccessToFormsRow denied = Assert.Single(access.GetAccessToFormsForRole(role));
+                Assert.Equal(org, denied.IDORG);
+                Assert.Equal(0, denied.PART);
+                access.DeleteAccessToFormsNode(role.ToString(), org.ToString(), "0");
+                Assert.Empty(access.GetAccessToFormsForRole(role));
+                Assert.Contains(0, access.GetAllPartForms().Keys);
+            });
+        }
+
+        /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
         /// </summary>
