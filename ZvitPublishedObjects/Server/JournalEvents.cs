@@ -55,9 +55,12 @@ namespace ZvitPublishedObjects.Server
 			Data.DeleteEventsByCode(cc);
 		}
 
+		/// <summary>Deletes the records older than the days the settings keep them (none while no days are set).</summary>
 		public void DeleteOldEvent(bool p1)
 		{
-			throw new NotImplementedException();
+			int days = GetDaysSaveJournal();
+			if (days > 0)
+				DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE DATETIME < @since", "since", DateTime.Today.AddDays(-days));
 		}
 
 		public ZvitInterface.AutoHandlerParams GetAutoHandlerParams(long idOrg)
@@ -79,8 +82,7 @@ namespace ZvitPublishedObjects.Server
 			};
 		}
 
-		/// <summary>How many days the journal keeps its records, as the settings set it (0 while none is set). No file shows
-		/// when the older records go, so the journal deletes none.</summary>
+		/// <summary>How many days the journal keeps its records, as the settings set it (0 while none is set).</summary>
 		public int GetDaysSaveJournal()
 		{
 			return (int)TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(DAYS) FROM LOGDAYS"));
@@ -88,7 +90,7 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The events the journal knows (code, name as GetLogInfo gives them) with their mark "logon" of being written: 1,
-		/// or none for an event the settings switched off (LOGSOFF).
+		/// or none for an event the settings switched off (LOGSOFF); its group (GetLogsGroup) and order.
 		/// </summary>
 		public object GetListLogOn()
 		{
@@ -96,9 +98,11 @@ namespace ZvitPublishedObjects.Server
 			events.Columns.Add("code", typeof(string));
 			events.Columns.Add("name", typeof(string));
 			events.Columns.Add("logon", typeof(int));
+			events.Columns.Add("LOGGROUPCODE", typeof(int));
+			events.Columns.Add("ORDERING", typeof(int));
 			List<string> on = GetCurrentCodeOnLog();
 			foreach (ZvitData.JournalEventsDS.LogsRow log in GetLogInfo())
-				events.Rows.Add(log["LOGNUM"], log["NAME"], on.Contains(log["LOGNUM"].ToString()) ? (object)1 : DBNull.Value);
+				events.Rows.Add(log["LOGNUM"], log["NAME"], on.Contains(log["LOGNUM"].ToString()) ? (object)1 : DBNull.Value, 0, events.Rows.Count);
 			events.AcceptChanges();
 			return events;
 		}
@@ -167,9 +171,14 @@ namespace ZvitPublishedObjects.Server
 			return TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSOFF WHERE LOGNUM = @name", "name", log.ToString())) > 0;
 		}
 
+		/// <summary>The groups of events the settings show (CODE, NAME; GetListLogOn's LOGGROUPCODE): no file groups them, so one.</summary>
 		public System.Data.DataTable GetLogsGroup()
 		{
-			throw new NotImplementedException();
+			var groups = new DataTable("LOGSGROUP");
+			groups.Columns.Add("CODE", typeof(int));
+			groups.Columns.Add("NAME", typeof(string));
+			groups.Rows.Add(0, "Події");
+			return groups;
 		}
 
 		/// <summary>The names of the events the journal writes: those the settings did not switch off.</summary>
@@ -185,7 +194,7 @@ namespace ZvitPublishedObjects.Server
 
 		public int GetMergedLogsCount()
 		{
-			throw new NotImplementedException();
+			return (int)TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT"));
 		}
 
 		public void GetFileName(string fileName)

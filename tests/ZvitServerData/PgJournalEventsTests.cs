@@ -52,5 +52,29 @@ namespace Tests.ZvitServerData
             lcr.dtFltBeg = day.Date;
             Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
         }
+
+        /// <summary>
+        /// As Налаштування журналу подій (UCLogsSetting) opens (each event under a group) and saves the days the records are
+        /// kept, the older records deleted, the newer kept.
+        /// </summary>
+        [Fact]
+        public void SettingsOpenInGroupsAndSavedDaysDeleteOlderRecords()
+        {
+            IJournalEvents journal = new JournalEvents();
+            DataRow group = Assert.Single(journal.GetLogsGroup().Rows.Cast<DataRow>());
+            Assert.NotEmpty(((DataTable)journal.GetListLogOn()).Select("LOGGROUPCODE = " + group["CODE"]));
+
+            journal.DeleteEventsByCode(Card);
+            journal.SaveUserEvent(Org, 7L, LogEnum.Info, DateTime.Today.AddDays(-40), "old", null, Card, null, 0);
+            journal.SaveUserEvent(Org, 7L, LogEnum.Info, DateTime.Today, "new", null, Card, null, 0);
+            int count = journal.GetMergedLogsCount();
+            journal.SetDaysSaveJournal(30);
+            journal.DeleteOldEvent(false);
+            Assert.Equal(count - 1, journal.GetMergedLogsCount());
+            var lcr = new LogLoadCriteria { OrgCode = Org, IdUser = int.MinValue, MinJrnCode = -1, dtFltBeg = DateTime.Today.AddDays(-50), dtFltEnd = DateTime.Today };
+            Assert.Equal("new", Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>())["TEXT"]);
+            journal.SetDaysSaveJournal(0);
+            journal.DeleteEventsByCode(Card);
+        }
     }
 }

@@ -46,6 +46,24 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Адміністрування → Налаштування журналу подій: the settings open in their groups; the days saved delete the older records.</summary>
+        [Fact]
+        public void TheJournalsSettingsOpenAndDeleteOlderRecordsOnFirebird()
+        {
+            const long card = 900000496;
+            Served<IJournalEvents>("JournalEvents", journal =>
+            {
+                Assert.Single(journal.GetLogsGroup().Rows);
+                journal.DeleteEventsByCode(card);
+                journal.SaveUserEvent(card, 0L, LogEnum.Info, DateTime.Today.AddDays(-40), "old", null, card, null, 0);
+                int count = journal.GetMergedLogsCount();
+                journal.SetDaysSaveJournal(30);
+                journal.DeleteOldEvent(false);
+                Assert.Equal(count - 1, journal.GetMergedLogsCount());
+                journal.SetDaysSaveJournal(0);
+            });
+        }
+
         /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
