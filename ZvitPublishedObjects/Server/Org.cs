@@ -244,12 +244,36 @@ namespace ZvitPublishedObjects.Server
 			return org.Count == 0 || org[0].IsDATEBEGNull() ? DateTime.MinValue : org[0].DATEBEG;
 		}
 		public System.Data.DataSet GetRawOrgDataSet() { throw new NotImplementedException(); }
-		public long? GetRegionInLocality(int p1) { throw new NotImplementedException(); }
+		/// <summary>The region of the locality of the books (HBLOCALITY.REGION); none for a locality without one.</summary>
+		public long? GetRegionInLocality(int p1)
+		{
+			object region = DB.ExecuteScalarNC("SELECT REGION FROM HBLOCALITY WHERE CODE = @locality", "locality", p1);
+			return region == null || region == DBNull.Value ? (long?)null : Convert.ToInt64(region);
+		}
 		public bool IsUserImagesUsed(object firmCode) { throw new NotImplementedException(); }
 		public void Set1CVersion(string empty) { throw new NotImplementedException(); }
 		public string Get1CVersion() { throw new NotImplementedException(); }
-		public void SetOrgSEVOVVPrm(object sEVOVVPrm) { throw new NotImplementedException(); }
-		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value) { throw new NotImplementedException(); }
+		/// <summary>The reports' sending service's login of the organisation (ORGSEVOVVPRM, one row an organisation, its code the organisation's).</summary>
+		public void SetOrgSEVOVVPrm(object sEVOVVPrm)
+		{
+			var prm = (OrgSEVOVVPrm)sEVOVVPrm;
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM ORGSEVOVVPRM WHERE IDORG = @org", "org", prm.IdOrg);
+				DB.Execute(con, "INSERT INTO ORGSEVOVVPRM (IDORG, LOGIN, PASSW, ENABLEPRM) VALUES (@org, @login, @passw, @enable)",
+					"org", prm.IdOrg, "login", (object)prm.Login ?? DBNull.Value, "passw", (object)prm.Passw ?? DBNull.Value, "enable", prm.EnablePrm);
+			}
+		}
+		/// <summary>The SIUR service's connection of the organisation, as the settings window gives it (ORGSIURPRM, one row an organisation).</summary>
+		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM ORGSIURPRM WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+				DB.Execute(con, "INSERT INTO ORGSIURPRM (IDORG, ISUSESIUR, ADRRSRW, PORT, LOGIN, PWD, ISAUTOLOAD, LOADTIME) VALUES (@org, @use, @adr, @port, @login, @pwd, @auto, @time)",
+					"org", Convert.ToInt64(currentFirm), "use", p2, "adr", text ?? DBNull.Value, "port", port, "login", p6 ?? DBNull.Value, "pwd", p7 ?? DBNull.Value, "auto", p8, "time", value);
+			}
+		}
 		/// <summary>The user's choices of the settings window that the client keeps for its run (Globals.SaveSignKeyPwd, ShowChildInPacks): no file
 		/// reads them back from the server, so none is kept.</summary>
 		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { }
@@ -272,8 +296,14 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
-		/// <summary>The SIUR service's connection of the organisation: none (no table keeps it; the settings window reads no row as none set).</summary>
-		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { return new DataTable(); }
+		/// <summary>The SIUR service's connection of the organisation (SetOrgSIURPrm's row); no row while none is set.</summary>
+		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm)
+		{
+			var prm = new DataTable();
+			DB.FillTableNC(prm, "SELECT ISUSESIUR, ADRRSRW, PORT, LOGIN, PWD, ISAUTOLOAD, LOADTIME FROM ORGSIURPRM WHERE IDORG = @org", "org", currentFirm);
+			DB.TabColsToUpper(prm);
+			return prm;
+		}
 		/// <summary>The organisation's linked organisations (ABLINKS' children), as the Firebird layer's one-organisation list reads them.</summary>
 		public ZvitData.OrgDS GetLinksOrgList(long currentFirm)
 		{
@@ -282,7 +312,15 @@ namespace ZvitPublishedObjects.Server
 				" FROM ORG JOIN ABLINKS ON ORG.CODE = ABLINKS.IDCHILD WHERE ABLINKS.IDPARENT = @org ORDER BY ORG.CODE", "org", currentFirm);
 			return orgs;
 		}
-		/// <summary>The reports' sending service's login of the organisation: none (no table keeps it; the settings window reads null as none set).</summary>
-		public OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm) { return null; }
+		/// <summary>The reports' sending service's login of the organisation (SetOrgSEVOVVPrm's row); null while none is set.</summary>
+		public OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT LOGIN, PASSW, ENABLEPRM FROM ORGSEVOVVPRM WHERE IDORG = @org", "org", currentFirm);
+			if (rows.Rows.Count == 0)
+				return null;
+			DataRow row = rows.Rows[0];
+			return new OrgSEVOVVPrm { Code = currentFirm, IdOrg = currentFirm, Login = row[0] as string, Passw = row[1] as string, EnablePrm = Convert.ToInt32(row[2]) };
+		}
 	}
 }

@@ -314,6 +314,24 @@ CREATE TABLE ORGBNK (
   ACCNUM varchar(50)
 );
 CREATE SEQUENCE GEN_ORGBNK_ID;
+-- The organisation's connection to the SIUR service and its login to the reports' sending service, as Параметри
+-- організації saves them (IOrg.SetOrgSIURPrm, SetOrgSEVOVVPrm).
+CREATE TABLE ORGSIURPRM (
+  IDORG bigint PRIMARY KEY,
+  ISUSESIUR smallint,
+  ADRRSRW varchar(250),
+  PORT integer,
+  LOGIN varchar(250),
+  PWD varchar(250),
+  ISAUTOLOAD smallint,
+  LOADTIME timestamp
+);
+CREATE TABLE ORGSEVOVVPRM (
+  IDORG bigint PRIMARY KEY,
+  LOGIN varchar(250),
+  PASSW varchar(250),
+  ENABLEPRM integer
+);
 CREATE TABLE HBCURRENCY (
   CODE serial PRIMARY KEY,
   NUM integer,

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -98,6 +99,33 @@ namespace Tests.ZvitServerData
             orgs.UpdateOrgParams(new System.Collections.Generic.Dictionary<string, object> { { "IMGBUHSIGNBZ", new byte[] { 1, 2 } }, { "IMGCOMPLOGO", null } }, Firm + 1);
             Assert.Equal(new object[] { new byte[] { 1, 2 }, null }, orgs.GetOrgFieldsByCode(Firm + 1, "IMGBUHSIGNBZ", "IMGCOMPLOGO"));
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm + 1);
+        }
+
+        /// <summary>
+        /// As Параметри організації saves the organisation's SIUR connection and its login to the reports' sending service
+        /// (FormCompanyParams.Save) and reads them back when it opens again; and as the organisation's card finds the region of
+        /// its address's locality (UCOrg).
+        /// </summary>
+        [Fact]
+        public void OrgParamsSaveTheSiurAndSendingServiceSettings()
+        {
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            var time = new DateTime(2026, 1, 1, 7, 30, 0);
+            orgs.SetOrgSIURPrm(Firm, 1, "10.0.0.5", "api.v1", 8080, "siur", "pwd", 1, time);
+            System.Data.DataRow siur = Assert.Single(orgs.GetOrgSIURPrm(Firm, false).Rows.Cast<System.Data.DataRow>());
+            Assert.Equal("10.0.0.5", siur["ADRRSRW"]);
+            Assert.Equal(8080, Convert.ToInt32(siur["PORT"]));
+            Assert.Equal(time, Convert.ToDateTime(siur["LOADTIME"]));
+
+            orgs.SetOrgSEVOVVPrm(new OrgSEVOVVPrm { IdOrg = Firm, Login = "ovv", Passw = "p", EnablePrm = 1 });
+            OrgSEVOVVPrm sev = orgs.GetOrgSEVOVVPrm(Firm);
+            Assert.Equal("ovv", sev.Login);
+            Assert.True(sev.Code > 0);
+
+            ZvData.DB.ExecuteNC("DELETE FROM HBLOCALITY WHERE CODE = @code", "code", 900000143);
+            ZvData.DB.ExecuteNC("INSERT INTO HBLOCALITY (CODE, NAME, REGION) VALUES (@code, 'Тестове', 12)", "code", 900000143);
+            Assert.Equal(12L, orgs.GetRegionInLocality(900000143));
+            ZvData.DB.ExecuteNC("DELETE FROM HBLOCALITY WHERE CODE = @code", "code", 900000143);
         }
     }
 }

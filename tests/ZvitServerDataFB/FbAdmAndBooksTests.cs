@@ -64,6 +64,20 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Файл → Параметри організації → Зберегти: the organisation's SIUR connection and sending service's login are kept.</summary>
+        [Fact]
+        public void OrgParamsSaveTheSiurAndSendingServiceSettingsOnFirebird()
+        {
+            const long firm = 900000497;
+            Served<IOrg>("Org", org =>
+            {
+                org.SetOrgSIURPrm(firm, 1, "10.0.0.5", "api.v1", 8080, "siur", "pwd", 0, new DateTime(2026, 1, 1, 7, 30, 0));
+                Assert.Equal("siur", Assert.Single(org.GetOrgSIURPrm(firm, false).Rows.Cast<System.Data.DataRow>())["LOGIN"]);
+                org.SetOrgSEVOVVPrm(new OrgSEVOVVPrm { IdOrg = firm, Login = "ovv", Passw = "p", EnablePrm = 1 });
+                Assert.Equal(1, org.GetOrgSEVOVVPrm(firm).EnablePrm);
+            });
+        }
+
         /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
