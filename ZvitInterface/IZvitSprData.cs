@@ -14,5 +14,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetDictionaryRowHBDEPART(long idorg, string num);
 		System.Data.DataTable GetSprCERTIFbyParam(string filter);
 		long UpdateRow(long idOrg, string selectedRowNumber, ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt);
+		System.Collections.Generic.Dictionary<string, string> GetSprRowByName(string name, string tableName);
+		System.Collections.Generic.Dictionary<string, string> GetSprRowByName(string name, string tableName, string findFieldName, string findVal);
 	}
 }

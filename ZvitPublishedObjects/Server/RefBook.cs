@@ -452,7 +452,18 @@ namespace ZvitPublishedObjects.Server
 		}
 		public DataTable GetSpr(int cd, object p2, object currentFirm, bool p4, bool p5, bool p6, out string sprName) { throw new NotImplementedException(); }
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
-		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The book's row of that name, else of a name beginning so (within the rows whose column p3 holds p4, where given), as the
+		/// data layer finds it; its columns by their names in upper case, as the organisation's wizard reads them.
+		/// </summary>
+		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default)
+		{
+			Dictionary<string, string> row = p3 == null ? SprData.GetSprRowByName(rayon, p2) : SprData.GetSprRowByName(rayon, p2, p3, p4);
+			var record = new Dictionary<string, string>();
+			foreach (KeyValuePair<string, string> column in row)
+				record[column.Key.ToUpperInvariant()] = column.Value;
+			return record;
+		}
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public string GetValueByFilter(string tableName, string fieldName, string filter) { throw new NotImplementedException(); }

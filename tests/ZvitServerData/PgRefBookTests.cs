@@ -203,5 +203,20 @@ namespace Tests.ZvitServerData
             books.DeleteRow(0, "2651", 8);
             Assert.Empty(books.GetSpr(8, 0, true, false, out err).Select("NUM = '2651'"));
         }
+
+        /// <summary>
+        /// As Нова організація through its certificates (UCWOCertLoadFromDisc.ParceCertData) finds the address's country and
+        /// locality in the books by their names, the locality within its region.
+        /// </summary>
+        [Fact]
+        public void BooksRowIsFoundByItsName()
+        {
+            IRefBook books = new RefBook();
+            Assert.Equal("804", books.GetSprRowByName("Україна", "HBCOUNTRY")["CODE"]);
+            ZvData.DB.ExecuteNC("DELETE FROM HBLOCALITY WHERE CODE = @code", "code", 900000144);
+            ZvData.DB.ExecuteNC("INSERT INTO HBLOCALITY (CODE, NAME, REGION) VALUES (@code, 'БРОВАРИ', 10)", "code", 900000144);
+            Assert.Equal("900000144", books.GetSprRowByName("Бровари", "HBLOCALITY", "REGION", "10")["CODE"]);
+            ZvData.DB.ExecuteNC("DELETE FROM HBLOCALITY WHERE CODE = @code", "code", 900000144);
+        }
     }
 }

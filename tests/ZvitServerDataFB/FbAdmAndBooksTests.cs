@@ -78,6 +78,13 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Файл → Нова організація through its certificates: the address's country is found in its book by its name.</summary>
+        [Fact]
+        public void ABooksRowIsFoundByItsNameOnFirebird()
+        {
+            Served<IRefBook>("RefBook", books => Assert.Equal("804", books.GetSprRowByName("УКРАЇНА", "HBCOUNTRY")["CODE"]));
+        }
+
         /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
