@@ -302,7 +302,11 @@ namespace ZvitPublishedObjects.Server
 				return data.GetPhysPersonsSPFUIsNull(Convert.ToInt64(currentFirm));
 		}
 
-		public bool CheckExistsShareHolder(object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>Whether the firm has a founder (HBSHARERS), as copying a report into a new year asks.</summary>
+		public bool CheckExistsShareHolder(object currentFirm)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBSHARERS WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm))) > 0;
+		}
 		public void CheckPersonByOrgCertif(object currentFirm) { throw new NotImplementedException(); }
 		/// <summary>Whether a person's minimum wages name the entry of the book ZRPMINSLRUSER.</summary>
 		public bool ExistsPersonsMin(int p1)

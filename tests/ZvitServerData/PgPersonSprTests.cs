@@ -87,7 +87,10 @@ namespace Tests.ZvitServerData
             Assert.Equal(new byte[] { 3 }, persons.GetPersonImage((int)code, true));
         }
 
-        /// <summary>As the founders' book (UCShareholders, FormShareholder) adds a founder, changes and deletes him.</summary>
+        /// <summary>
+        /// As the founders' book (UCShareholders, FormShareholder) adds a founder, changes and deletes him; Копіювати з
+        /// попереднього періоду (FormSelectCopyPeriod) asks about the firm's founders only while it has one.
+        /// </summary>
         [Fact]
         public void FounderIsAddedChangedAndDeleted()
         {
@@ -95,6 +98,7 @@ namespace Tests.ZvitServerData
             IPersonSpr persons = new PersonSpr();
             DataTable founders = persons.GetShareholders(Org);
             Assert.Empty(founders.Rows);
+            Assert.False(persons.CheckExistsShareHolder(Org));
             DataRow founder = founders.NewRow();
             founder["CODE"] = -1;
             founder["IDORG"] = Org;
@@ -104,6 +108,7 @@ namespace Tests.ZvitServerData
             founders.Rows.Add(founder);
             long code = System.Convert.ToInt64(persons.UpdateShareholder(founders.GetChanges()));
             Assert.True(code > 0);
+            Assert.True(persons.CheckExistsShareHolder(Org));
 
             founders = persons.GetShareholders(Org);
             Assert.Equal("Мельник Петро", ((DataRow)Assert.Single(founders.Rows))["NAME"]);

@@ -85,6 +85,13 @@ namespace Tests.ZvitServerDataFB
             Served<IRefBook>("RefBook", books => Assert.Equal("804", books.GetSprRowByName("УКРАЇНА", "HBCOUNTRY")["CODE"]));
         }
 
+        /// <summary>Копіювати з попереднього періоду into a new year asks about the firm's founders only where it has one.</summary>
+        [Fact]
+        public void CopyingAsksAboutFoundersOnlyWhereTheFirmHasOneOnFirebird()
+        {
+            Served<IPersonSpr>("PersonSpr", persons => Assert.False(persons.CheckExistsShareHolder(900000498L)));
+        }
+
         /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
