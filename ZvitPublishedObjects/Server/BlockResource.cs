@@ -13,7 +13,26 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The server's running jobs take the user's new proxy: none of this server's jobs keeps a proxy, so none is reconfigured.</summary>
 		public void ReconfigureProxy(object userID) { }
 
-		public bool CheckProxyConnection(int proxyVar, string url, string login, string pass, object text, object @checked, out string message) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The proxy settings' connection check (FormProxySettings): a connection opened to the proxy's host and port; false, with
+		/// the error, where none opens.
+		/// </summary>
+		public bool CheckProxyConnection(int proxyVar, string url, string login, string pass, object text, object @checked, out string message)
+		{
+			message = string.Empty;
+			try
+			{
+				var proxy = new Uri(url);
+				using (var client = new System.Net.Sockets.TcpClient())
+					client.Connect(proxy.Host, proxy.Port);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				message = ex.Message;
+				return false;
+			}
+		}
 		public void CreateResourcesForManyDocs(List<BlockedResource.BlockDocResource> resources, out List<BlockedResource.BlockDocResource> blockedResources, out List<Guid> createdIds) { throw new NotImplementedException(); }
 		public bool DocResourceBlocked(long cardcode) { throw new NotImplementedException(); }
 		public Guid GetBackupBlocking(object file) { throw new NotImplementedException(); }
