@@ -273,7 +273,11 @@ namespace ZvitPublishedObjects.Server
 						return false;
 			return true;
 		}
-		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
+		/// <summary>The role's access to the templates of contracts (its DOGTMPLACCESS row, as SetAccessToTmplDog writes it); None where it has none.</summary>
+		public DogAccessToTmpl GetAccessToTmplDogForRole(int value)
+		{
+			return (DogAccessToTmpl)TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(ACCESS) FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", value));
+		}
 		/// <summary>
 		/// The user's access to the templates of contracts (a document's view reads it as it opens): what the rows of the
 		/// user's roles in DOGTMPLACCESS grant together; No where none has a row (SetAccessToTmplDog writes none for No).
@@ -330,7 +334,11 @@ namespace ZvitPublishedObjects.Server
 			using (System.IO.FileStream fs = System.IO.File.OpenRead(path))
 				return (bool)new System.Xml.Serialization.XmlSerializer(typeof(bool)).Deserialize(fs);
 		}
-		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
+		/// <summary>Strong protection switched on (UCSecure): every user's password counts as never changed (IUSER.PASSDATE), so each expires.</summary>
+		public void SetPassDateExpireToAll()
+		{
+			DB.ExecuteNC("UPDATE IUSER SET PASSDATE = NULL");
+		}
 		public void SetSecureParams(SecureParams param)
 		{
 			string path = SecureParamsFile();

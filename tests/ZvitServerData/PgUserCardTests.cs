@@ -22,7 +22,7 @@ namespace Tests.ZvitServerData
 
         /// <summary>
         /// As the change of a password (FormChgPass) writes the user's row with the new password and its date, after which
-        /// the user logs in with it; and as the user's card (UCAdminRoles) sets the person of the firm's staff the user is,
+        /// the user logs in with it, and strong protection switched on (UCSecure) expires it; and as the user's card (UCAdminRoles) sets the person of the firm's staff the user is,
         /// reads it back with the person's name, and clears it.
         /// </summary>
         [Fact]
@@ -43,6 +43,8 @@ namespace Tests.ZvitServerData
             Assert.True(users.CheckLogin("kasa", "Pass1234", out id));
             Assert.Equal(UserCode, id);
             Assert.Equal(new System.DateTime(2026, 12, 15), ZvData.DB.ExecuteScalarNC("SELECT PASSDATE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode));
+            users.SetPassDateExpireToAll();
+            Assert.Equal(System.DBNull.Value, ZvData.DB.ExecuteScalarNC("SELECT PASSDATE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode));
 
             string drfo, name;
             Assert.False(users.GetUserPhysPerson(UserCode, Firm, out drfo, out name));
@@ -93,7 +95,7 @@ namespace Tests.ZvitServerData
             Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM WORKGROUPS WHERE CODE = @grp", "grp", group)));
         }
         /// <summary>As the role's editor (FormEditUserRole) saves the role's access to the templates of contracts: one row
-        /// of the role, none for no access.</summary>
+        /// of the role, none for no access; and reads it back as it opens (UCAdmRoleAccess).</summary>
         [Fact]
         public void RolesAccessToContractTemplatesIsReplaced()
         {
@@ -101,8 +103,9 @@ namespace Tests.ZvitServerData
             IUser users = new ZvitPublishedObjects.Server.User();
             users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.Create | DogAccessToTmpl.Edit);
             users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.Edit);
-            Assert.Equal((int)DogAccessToTmpl.Edit, System.Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT ACCESS FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
+            Assert.Equal(DogAccessToTmpl.Edit, users.GetAccessToTmplDogForRole(role));
             users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.None);
+            Assert.Equal(DogAccessToTmpl.None, users.GetAccessToTmplDogForRole(role));
             Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
         }
     }

@@ -92,6 +92,19 @@ namespace Tests.ZvitServerDataFB
             Served<IPersonSpr>("PersonSpr", persons => Assert.False(persons.CheckExistsShareHolder(900000498L)));
         }
 
+        /// <summary>Адміністрування: a role's access to the templates of contracts is read back as its editor opens; strong protection expires the passwords.</summary>
+        [Fact]
+        public void ARolesAccessToContractTemplatesIsReadBackOnFirebird()
+        {
+            Served<IUser>("User", users =>
+            {
+                users.SetAccessToTmplDog("900000499", DogAccessToTmpl.Edit);
+                Assert.Equal(DogAccessToTmpl.Edit, users.GetAccessToTmplDogForRole(900000499));
+                users.SetAccessToTmplDog("900000499", DogAccessToTmpl.None);
+                users.SetPassDateExpireToAll();
+            });
+        }
+
         /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
