@@ -279,7 +279,11 @@ namespace ZvitPublishedObjects.Server
 		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { }
 		public void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks) { }
 		public void UpdateFDMU(object fdmuOneDS) { throw new NotImplementedException(); }
-		public void ChangeOrgFormPackage(long currentFirm, int formPackage) { throw new NotImplementedException(); }
+		/// <summary>The organisation's package of forms, as the licence's information saves it (ORG.FORMPART, which it reads back).</summary>
+		public void ChangeOrgFormPackage(long currentFirm, int formPackage)
+		{
+			DB.ExecuteNC("UPDATE ORG SET FORMPART = @package WHERE CODE = @code", "package", formPackage, "code", currentFirm);
+		}
 		/// <summary>
 		/// The organisation's parameters of the settings window written into its ORG row, under the columns the Firebird layer's UpdateParams
 		/// names for the keys (fetchrowcnt ROWCNTRNN, caneditsyncpartner LOWEDKPRIORITY, the flags as 1/0; dfcheck only where given).

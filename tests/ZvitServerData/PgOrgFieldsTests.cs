@@ -127,5 +127,17 @@ namespace Tests.ZvitServerData
             Assert.Equal(12L, orgs.GetRegionInLocality(900000143));
             ZvData.DB.ExecuteNC("DELETE FROM HBLOCALITY WHERE CODE = @code", "code", 900000143);
         }
+
+        /// <summary>As Інформація про ліцензію saves the organisation's package of forms (FormLicInfo.SaveLic), which it reads back as FORMPART.</summary>
+        [Fact]
+        public void LicencesPackageOfFormsIsSaved()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '12345678', 'ТОВ Пакет')", "code", Firm);
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            orgs.ChangeOrgFormPackage(Firm, 3);
+            Assert.Equal(3, (int)Assert.Single(orgs.GetOrgInfo(Firm, null)).FORMPART);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+        }
     }
 }

@@ -78,6 +78,21 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Адміністрування → Інформація про ліцензію → Зберегти: the organisation's package of forms is kept.</summary>
+        [Fact]
+        public void LicencesPackageOfFormsIsSavedOnFirebird()
+        {
+            const long firm = 900000500;
+            Fb("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+            Fb("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '12345678', 'Пакет')", "code", firm);
+            Served<IOrg>("Org", org =>
+            {
+                org.ChangeOrgFormPackage(firm, 3);
+                Assert.Equal(3, (int)Assert.Single(org.GetOrgInfo(firm, null)).FORMPART);
+            });
+            Fb("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+        }
+
         /// <summary>Файл → Нова організація through its certificates: the address's country is found in its book by its name.</summary>
         [Fact]
         public void ABooksRowIsFoundByItsNameOnFirebird()
