@@ -25,6 +25,102 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Адміністрування → Ролі: the role's form bars the role from a group of forms in an organisation and its tree reads
+        /// it back, then allows it again.
+        /// </summary>
+        [Fact]
+        public void ARolesAccessToAGroupOfFormsIsSavedAndReadBackOnFirebird()
+        {
+            const int role = 900000495, org = 900000495;
+            Fb("DELETE FROM ACCESSTOFORMS WHERE IDROLE = @role", "role", role);
+            Served<IAccessToForms>("AccessToForms", access =>
+            {
+                Assert.Contains(0, access.GetAllGroupForms().Keys);
+                access.InsertAccessToFormsNode(role.ToString(), org.ToString(), "0");
+                AccessDS.AccessToFormsRow denied = Assert.Single(access.GetAccessToFormsForRole(role));
+                Assert.Equal(org, denied.IDORG);
+                Assert.Equal(0, denied.PART);
+                access.DeleteAccessToFormsNode(role.ToString(), org.ToString(), "0");
+                Assert.Empty(access.GetAccessToFormsForRole(role));
+                Assert.Contains(0, access.GetAllPartForms().Keys);
+            });
+        }
+
+        /// <summary>Адміністрування → Налаштування журналу подій: the settings open in their groups; the days saved delete the older records.</summary>
+        [Fact]
+        public void TheJournalsSettingsOpenAndDeleteOlderRecordsOnFirebird()
+        {
+            const long card = 900000496;
+            Served<IJournalEvents>("JournalEvents", journal =>
+            {
+                Assert.Single(journal.GetLogsGroup().Rows);
+                journal.DeleteEventsByCode(card);
+                journal.SaveUserEvent(card, 0L, LogEnum.Info, DateTime.Today.AddDays(-40), "old", null, card, null, 0);
+                int count = journal.GetMergedLogsCount();
+                journal.SetDaysSaveJournal(30);
+                journal.DeleteOldEvent(false);
+                Assert.Equal(count - 1, journal.GetMergedLogsCount());
+                journal.SetDaysSaveJournal(0);
+            });
+        }
+
+        /// <summary>Файл → Параметри організації → Зберегти: the organisation's SIUR connection and sending service's login are kept.</summary>
+        [Fact]
+        public void OrgParamsSaveTheSiurAndSendingServiceSettingsOnFirebird()
+        {
+            const long firm = 900000497;
+            Served<IOrg>("Org", org =>
+            {
+                org.SetOrgSIURPrm(firm, 1, "10.0.0.5", "api.v1", 8080, "siur", "pwd", 0, new DateTime(2026, 1, 1, 7, 30, 0));
+                Assert.Equal("siur", Assert.Single(org.GetOrgSIURPrm(firm, false).Rows.Cast<System.Data.DataRow>())["LOGIN"]);
+                org.SetOrgSEVOVVPrm(new OrgSEVOVVPrm { IdOrg = firm, Login = "ovv", Passw = "p", EnablePrm = 1 });
+                Assert.Equal(1, org.GetOrgSEVOVVPrm(firm).EnablePrm);
+            });
+        }
+
+        /// <summary>Адміністрування → Інформація про ліцензію → Зберегти: the organisation's package of forms is kept.</summary>
+        [Fact]
+        public void LicencesPackageOfFormsIsSavedOnFirebird()
+        {
+            const long firm = 900000500;
+            Fb("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+            Fb("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '12345678', 'Пакет')", "code", firm);
+            Served<IOrg>("Org", org =>
+            {
+                org.ChangeOrgFormPackage(firm, 3);
+                Assert.Equal(3, (int)Assert.Single(org.GetOrgInfo(firm, null)).FORMPART);
+            });
+            Fb("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+        }
+
+        /// <summary>Файл → Нова організація through its certificates: the address's country is found in its book by its name.</summary>
+        [Fact]
+        public void ABooksRowIsFoundByItsNameOnFirebird()
+        {
+            Served<IRefBook>("RefBook", books => Assert.Equal("804", books.GetSprRowByName("УКРАЇНА", "HBCOUNTRY")["CODE"]));
+        }
+
+        /// <summary>Копіювати з попереднього періоду into a new year asks about the firm's founders only where it has one.</summary>
+        [Fact]
+        public void CopyingAsksAboutFoundersOnlyWhereTheFirmHasOneOnFirebird()
+        {
+            Served<IPersonSpr>("PersonSpr", persons => Assert.False(persons.CheckExistsShareHolder(900000498L)));
+        }
+
+        /// <summary>Адміністрування: a role's access to the templates of contracts is read back as its editor opens; strong protection expires the passwords.</summary>
+        [Fact]
+        public void ARolesAccessToContractTemplatesIsReadBackOnFirebird()
+        {
+            Served<IUser>("User", users =>
+            {
+                users.SetAccessToTmplDog("900000499", DogAccessToTmpl.Edit);
+                Assert.Equal(DogAccessToTmpl.Edit, users.GetAccessToTmplDogForRole(900000499));
+                users.SetAccessToTmplDog("900000499", DogAccessToTmpl.None);
+                users.SetPassDateExpireToAll();
+            });
+        }
+
+        /// <summary>
         /// Довідники → Адресна книга → Додати: the new address (CODE 0, no stored code yet) is saved under a code of the
         /// table's own and listed with the organisation's addresses of its kind; then deleted.
         /// </summary>
