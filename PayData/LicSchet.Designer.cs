@@ -3638,6 +3638,8 @@ namespace PayData {
                 this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnISUNCHECK = new global::System.Data.DataColumn("ISUNCHECK", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISUNCHECK);
+                // A new accrual of the card is no control row (NONE), as the server's SaveUnits reads it of each changed row.
+                this.columnISUNCHECK.DefaultValue = (short)0;
                 this.columnVO_CONST = new global::System.Data.DataColumn("VO_CONST", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVO_CONST);
             }

@@ -1227,8 +1227,8 @@ CREATE TABLE ZRPLICCHARGE (
   GRAPHIC INTEGER,
   FILLTN INTEGER,
   INTT INTEGER,
-  ISCALCALL BOOLEAN,
-  AUTOADD BOOLEAN,
+  ISCALCALL SMALLINT,
+  AUTOADD SMALLINT,
   ISUNCHECK SMALLINT
 );
 CREATE SEQUENCE GEN_ZRPLICDEDUCATE_ID;
@@ -1247,7 +1247,7 @@ CREATE TABLE ZRPLICDEDUCATE (
   GRAPHIC INTEGER,
   TINRECIPIENT VARCHAR(20),
   NAMERECIPIENT VARCHAR(250),
-  ISCALCALL BOOLEAN,
+  ISCALCALL SMALLINT,
   ISUNCHECK SMALLINT
 );
 CREATE SEQUENCE GEN_ZRPLICFUNDS_ID;
@@ -3943,8 +3943,8 @@ CREATE TABLE FJ1620301_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CAR
    state of the account number 0 (ZRPHBSPSOST, "Постійний рахунок" as the code names it) and the pay system, the kind of
    pay number 5 ОКЛ Оклад, a receipt kind in every month (VO_TYPE.VOC_RECEIPT, PARAM1 1: PersonUnit.GetPersonCharge) with
    its parameters 330 (VO_PARAM.vpNO_CDVO: offered as a pay system), 300 (the pay system's kind, whose board the
-   calculation builds) and 108 (listed in the time sheet); and the kind of pay number 492 (VO_NUM.VOZ) by which a
-   person's calculation orders the accruals (PersonUnit.SortCharge). */
+   calculation builds), 108 (listed in the time sheet) and 204 (offered on a person's card: VoEdit.GetTabVo); and the
+   kind of pay number 492 (VO_NUM.VOZ) by which a person's calculation orders the accruals (PersonUnit.SortCharge). */
 SET TERM ^;
 CREATE PROCEDURE ZRP_CREATEFIRM (FIRM BIGINT, TMPLFIRM BIGINT) AS
 BEGIN
@@ -3983,6 +3983,7 @@ INSERT INTO ZRPVO (FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP,
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 330, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 300, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
+INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 204, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 -- Issue 64: primary documents
 /* The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
    DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners. */

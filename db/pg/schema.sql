@@ -1718,8 +1718,8 @@ CREATE TABLE ZRPLICCHARGE (
   GRAPHIC integer,
   FILLTN integer,
   INTT integer,
-  ISCALCALL boolean,
-  AUTOADD boolean,
+  ISCALCALL smallint,
+  AUTOADD smallint,
   ISUNCHECK smallint
 );
 
@@ -1738,7 +1738,7 @@ CREATE TABLE ZRPLICDEDUCATE (
   GRAPHIC integer,
   TINRECIPIENT varchar(20),
   NAMERECIPIENT varchar(250),
-  ISCALCALL boolean,
+  ISCALCALL smallint,
   ISUNCHECK smallint
 );
 
@@ -3483,9 +3483,9 @@ CREATE TABLE FJ1620301_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) 
 -- ZRP_CREATEFIRM: a new person's card's defaults (LicSchet.LoadAltValue), the state of the account number 0 (ZRPHBSPSOST,
 -- "Постійний рахунок" as the code names it) and the pay system, the kind of pay number 5 ОКЛ Оклад, a receipt kind in
 -- every month (VO_TYPE.VOC_RECEIPT, PARAM1 1: PersonUnit.GetPersonCharge) with its parameters 330 (VO_PARAM.vpNO_CDVO:
--- offered as a pay system), 300 (the pay system's kind, whose board the calculation builds) and 108 (listed in the time
--- sheet); and the kind of pay number 492 (VO_NUM.VOZ) by which a person's calculation orders the accruals
--- (PersonUnit.SortCharge).
+-- offered as a pay system), 300 (the pay system's kind, whose board the calculation builds), 108 (listed in the time
+-- sheet) and 204 (offered on a person's card: VoEdit.GetTabVo); and the kind of pay number 492 (VO_NUM.VOZ) by which a
+-- person's calculation orders the accruals (PersonUnit.SortCharge).
 INSERT INTO ZRPHBKEYWORD (PART, NUM, NAME) VALUES (5, 51, 'Нарахування');
 INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS, PRG, EXPLAN, POSTPRG) VALUES (-1, 0, 'Ручне введення', 51, 1, '', '', '');
 INSERT INTO ZRPVOGROUP (FIRM, NUM, NAME, VO_TYPE) VALUES (-1, 1, 'Постійні нарахування', 51);
@@ -3501,6 +3501,7 @@ INSERT INTO ZRPVO (FIRM, CHARCODE, NAME, NUM, METHOD, CM_SYS, VO_TYPE, CD_GROUP,
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 330, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 300, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
+INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 204, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 -- Issue 64: primary documents
 -- The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
 -- DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners.

@@ -577,9 +577,10 @@ namespace PayGUI.PayEnv
         /// </summary>
         public DateTime GetPeriod(MaskedTextBox mtb)
         {
-            object res = mtb.ValidateText();
-            if (res != null)
-                return (DateTime)res;
+            // Mono's MaskedTextBox.ValidateText is not implemented: the text is read as its ValidatingType, a date, is.
+            DateTime res;
+            if (DateTime.TryParse(mtb.Text, out res))
+                return res;
             else
                 return DateTime.MinValue;
         }

@@ -161,6 +161,10 @@ namespace PayGUI.Wizards.VoChoice
         #region Обработка событий
         private void dtbindingSrc_PositionChanged(object sender, EventArgs e)
         {
+            // Mono's binding source tells its first position, -1, when the kinds of pay are set (VoEdit.SetGrid), and its
+            // Current then throws; there is no current kind there.
+            if (dtbindingSrc.Position < 0)
+                return;
             vo_edit.SetVoName(dtbindingSrc, tbCharcode, tbName);
             SetVoParam();
         }
