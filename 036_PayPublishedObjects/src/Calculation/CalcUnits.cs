@@ -297,12 +297,13 @@ namespace PayPublishedObjects.Calculation
                 if (method == null || string.IsNullOrEmpty(method.Prg))
                 {
                     // A kind of pay whose method has no program (the template's Ручне введення) keeps the sum entered by
-                    // hand; a saving run writes it as a hand record, the way a script's App.InsertVo would.
-                    if (vo != null && etype_enter == CALC_ENTER.CALC_HAND)
+                    // hand; a saving run writes it as a hand record, the way a script's App.InsertVo would, and the month's
+                    // saving run an accrual's of the account (not the board's kinds) as its automatic record.
+                    if (vo != null && (etype_enter == CALC_ENTER.CALC_HAND || save && !licVo.Vo_const))
                     {
                         licVo.Result = licVo.Rsum;
                         if (save)
-                            licVo.CodeRec = InsertHand(envr, person, period, vo, licVo);
+                            licVo.CodeRec = InsertHand(envr, person, period, vo, licVo, etype_enter == CALC_ENTER.CALC_HAND);
                     }
                     continue;
                 }
@@ -334,11 +335,11 @@ namespace PayPublishedObjects.Calculation
             return errors.ToString();
         }
 
-        private static long InsertHand(EnvrObjItem envr, LicSchetItem person, DateTime period, VoItem vo, LicVoItem licVo)
+        private static long InsertHand(EnvrObjItem envr, LicSchetItem person, DateTime period, VoItem vo, LicVoItem licVo, bool hand)
         {
             DateTime dt_up = licVo.Dt_up == DateTime.MinValue ? period : licVo.Dt_up;
             long code = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0,
-                person.Code, (int)licVo.Vo_type, period, dt_up, vo.Code, licVo.Days, licVo.Hours, licVo.Percent, licVo.Rsum, true, string.Empty, 0,
+                person.Code, (int)licVo.Vo_type, period, dt_up, vo.Code, licVo.Days, licVo.Hours, licVo.Percent, licVo.Rsum, hand, string.Empty, 0,
                 licVo.Privilage, 0, 0, 0, 0, 0, 0, 0, 0, 0, envr._Vo.GetParamAsBool(vo.Code, 308) ? DateTime.MinValue : period, vo.Method,
                 licVo.Intt);
             envr._Calculation.SetCalc(CALC_TYPE.VO, vo.Code, code, licVo.Code, dt_up, licVo.Rsum, 0);
