@@ -3353,7 +3353,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSPP_SRCRow AddFSPP_SRCRow(long CODE, long IDORG, string REPYEAR, string PN, string TAB1_A2, string TAB1_A3, string TAB1_A4, string TAB1_A5, string TAB1_A6, string TAB1_A7, string TAB1_A8, string TAB1_SPRTYPE) {
+            public FSPP_SRCRow AddFSPP_SRCRow(long CODE, long IDORG, int REPYEAR, int PN, string TAB1_A2, string TAB1_A3, string TAB1_A4, string TAB1_A5, global::System.DateTime TAB1_A6, global::System.DateTime TAB1_A7, string TAB1_A8, int TAB1_SPRTYPE) {
                 FSPP_SRCRow rowFSPP_SRCRow = ((FSPP_SRCRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3411,9 +3411,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDORG);
-                this.columnREPYEAR = new global::System.Data.DataColumn("REPYEAR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnREPYEAR = new global::System.Data.DataColumn("REPYEAR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREPYEAR);
-                this.columnPN = new global::System.Data.DataColumn("PN", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPN = new global::System.Data.DataColumn("PN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPN);
                 this.columnTAB1_A2 = new global::System.Data.DataColumn("TAB1_A2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A2);
@@ -3423,13 +3423,13 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB1_A4);
                 this.columnTAB1_A5 = new global::System.Data.DataColumn("TAB1_A5", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A5);
-                this.columnTAB1_A6 = new global::System.Data.DataColumn("TAB1_A6", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A6 = new global::System.Data.DataColumn("TAB1_A6", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A6);
-                this.columnTAB1_A7 = new global::System.Data.DataColumn("TAB1_A7", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A7 = new global::System.Data.DataColumn("TAB1_A7", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A7);
                 this.columnTAB1_A8 = new global::System.Data.DataColumn("TAB1_A8", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A8);
-                this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_SPRTYPE);
             }
 
@@ -7641,10 +7641,10 @@ namespace ZvitData {
                 }
             }
 
-            public string REPYEAR {
+            public int REPYEAR {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_SRC.REPYEARColumn]));
+                        return ((int)(this[this.tableFSPP_SRC.REPYEARColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'REPYEAR\' в таблице \'FSPP_SRC\' равно DBNull.", e);
@@ -7655,10 +7655,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PN {
+            public int PN {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_SRC.PNColumn]));
+                        return ((int)(this[this.tableFSPP_SRC.PNColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PN\' в таблице \'FSPP_SRC\' равно DBNull.", e);
@@ -7725,10 +7725,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A6 {
+            public global::System.DateTime TAB1_A6 {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_SRC.TAB1_A6Column]));
+                        return ((global::System.DateTime)(this[this.tableFSPP_SRC.TAB1_A6Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A6\' в таблице \'FSPP_SRC\' равно DBNull.", e);
@@ -7739,10 +7739,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A7 {
+            public global::System.DateTime TAB1_A7 {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_SRC.TAB1_A7Column]));
+                        return ((global::System.DateTime)(this[this.tableFSPP_SRC.TAB1_A7Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A7\' в таблице \'FSPP_SRC\' равно DBNull.", e);
@@ -7767,10 +7767,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_SPRTYPE {
+            public int TAB1_SPRTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_SRC.TAB1_SPRTYPEColumn]));
+                        return ((int)(this[this.tableFSPP_SRC.TAB1_SPRTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_SPRTYPE\' в таблице \'FSPP_SRC\' равно DBNull.", e);

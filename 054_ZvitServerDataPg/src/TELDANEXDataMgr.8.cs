@@ -347,9 +347,9 @@ namespace ZvitServerDataPg
             da.InsertCommand.Parameters.Add(new NpgsqlParameter("TAB1_A7", NpgsqlDbType.Date, 0, "TAB1_A7"));
             da.InsertCommand.Parameters.Add(new NpgsqlParameter("TAB1_A8", NpgsqlDbType.Varchar, 0, "TAB1_A8"));
             da.InsertCommand.Parameters.Add(new NpgsqlParameter("TAB1_SPRTYPE", NpgsqlDbType.Integer, 0, "TAB1_SPRTYPE"));
-            // RETURNING supplies the generated key, and this output parameter writes it back into
-            // the row's CODE column after the insert.
-            da.InsertCommand.Parameters.Add(new NpgsqlParameter("CODE", NpgsqlDbType.Integer, 0, "CODE")).Direction = ParameterDirection.Output;
+            // RETURNING supplies the generated key, which the adapter writes back into the row's CODE column after the
+            // insert (its returned record: an output parameter as well would read the record's column a second time).
+            da.InsertCommand.Parameters.Add(new NpgsqlParameter("CODE", NpgsqlDbType.Integer, 0, "CODE"));
             da.SelectCommand = con.CreateCommand();
             da.SelectCommand.CommandText = "SELECT * FROM FSPP_SRC WHERE (IDORG = :IDORG) /*AND_FILTER*/";
             da.SelectCommand.Parameters.Add(new NpgsqlParameter("IDORG", NpgsqlDbType.Integer));

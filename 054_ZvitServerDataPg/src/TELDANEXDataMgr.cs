@@ -172,7 +172,7 @@ namespace ZvitServerDataPg
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
                 cmd.Parameters.AddWithValue("PerType", pertype);
                 cmd.Parameters.AddWithValue("PerDate", perdate);
-                cmd.Parameters.AddWithValue("PN", pachka);
+                cmd.Parameters.AddWithValue("PN", pachka.ToString()); // NUM_REG is text
                 using (NpgsqlDataReader reader = cmd.ExecuteReader())
                     dt.Load(reader);
             }

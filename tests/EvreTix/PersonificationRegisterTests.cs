@@ -15,7 +15,8 @@ namespace Tests.EvreTix
     /// once the licence allows TELDANEX_P, over the server's IPFU on PostgreSQL: shown (its year the last it offers, 2009)
     /// and activated, it lists the firm's individual data of the year (FINDANI of form 946's cards) and, refreshed, its
     /// packets (FYR_ROZ_MAIN of form 968's cards); an individual data's card out of a packet is deleted with its row, and
-    /// a packet is deleted, its individual data taken out of it.
+    /// a packet is deleted, its individual data taken out of it; a packet's documents are deleted, a ground is added and
+    /// an insurance record changed and deleted.
     /// </summary>
     public class PersonificationRegisterTests
     {
@@ -196,11 +197,104 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Видалити документи пачки on the individual data's tab: the packet of the selected row's number goes
+        /// (its description's card, DeleteYrlDoc) and the individual data leave it.</summary>
+        [Fact]
+        public void APacketsDocumentsAreDeleted()
+        {
+            InRegister((register, window) =>
+            {
+                var indani = (Infragistics.Win.UltraWinGrid.UltraGrid)View.GetField("ugIndani", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                indani.Rows[0].Cells["PN"].Selected = true;
+                View.GetMethod("rem_pn_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // documents deleted
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 968", "org", Org)));
+                Assert.Equal(DBNull.Value, ZvData.DB.ExecuteScalarNC("SELECT PN FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org));
+            }, inPacket: true);
+        }
+
+        /// <summary>Список підстав (СПП) → Додати запис, its form (FormSPP) confirmed: the ground is saved (FSPP_SRC) and listed.</summary>
+        [Fact]
+        public void AGroundAddedInItsFormIsSaved()
+        {
+            EventHandler fill = null;
+            fill = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormSPP>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= fill;
+                var row = (DataRowView)((BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormSPP).GetField("sppBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Current;
+                row["TAB1_A2"] = "ЗУ1058";
+                row["TAB1_A3"] = "60";
+                form.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[2]; // the list of grounds
+                    Application.Idle += fill;
+                    View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal("60", ZvData.DB.ExecuteScalarNC("SELECT TAB1_A3 FROM FSPP_SRC WHERE IDORG = @org AND REPYEAR = 2009", "org", Org));
+                    Assert.Equal("ЗУ1058", ((DataRowView)((BindingSource)View.GetField("sppBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Cast<object>().Single())["TAB1_A2"]);
+                });
+            }
+            finally
+            {
+                Application.Idle -= fill;
+            }
+        }
+
+        /// <summary>БСВ → Змінити запис: the record's header is read (GetFFPEN6_MAINByCode) and the line changed in its form (FormBSV) is saved.</summary>
+        [Fact]
+        public void AnInsuranceRecordIsChanged()
+        {
+            EventHandler change = null;
+            change = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= change;
+                ((DataRowView)((BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormBSV).GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Current)["KPU_FAM"] = "ІВАНЕНКО";
+                form.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    Application.Idle += change;
+                    View.GetMethod("edit_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal("ІВАНЕНКО", ZvData.DB.ExecuteScalarNC("SELECT KPU_FAM FROM FFPEN6_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org));
+                }, bsv: true);
+            }
+            finally
+            {
+                Application.Idle -= change;
+            }
+        }
+
+        /// <summary>БСВ → Видалити запис: the line goes, and its form 6 (its header and card, DeleteFFPEN6_mainByCardCode) with it.</summary>
+        [Fact]
+        public void AnInsuranceRecordIsDeletedWithItsForm()
+        {
+            InRegister((register, window) =>
+            {
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org)));
+            }, bsv: true);
+        }
+
         /// <summary>
         /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
-        /// individual data in the packet, number 1; shown: in a window, as the user sees it); all undone after.
+        /// individual data in the packet, number 1; shown: in a window, as the user sees it; bsv: an insurance record of
+        /// form 6 of the first kind, its tab shown); all undone after.
         /// </summary>
-        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job, bool inPacket = false, bool shown = false)
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job, bool inPacket = false, bool shown = false, bool bsv = false)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -220,6 +314,12 @@ namespace Tests.EvreTix
                 {
                     db.Execute(con, "UPDATE FINDANI SET PN = 1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "UPDATE FYR_ROZ_MAIN SET IDFORM = 946 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                }
+                if (bsv)
+                {
+                    db.Execute(con, "INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) VALUES (@org, 948, 30, @date, @date)", "org", Org, "date", new DateTime(2009, 12, 1));
+                    db.Execute(con, "INSERT INTO FFPEN6_MAIN (CARDCODE, K1) SELECT CODE, 'X' FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org);
+                    db.Execute(con, "INSERT INTO FFPEN6_TAB1 (CARDCODE, KPU_FAM) SELECT CODE, 'ПЕТРЕНКО' FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org);
                 }
             }
 
@@ -242,6 +342,11 @@ namespace Tests.EvreTix
                 }
                 else
                     View.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
+                if (bsv)
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[3]; // БСВ
+                }
                 register.UpdateMenu(); // the main window's activation of the tab
                 register.RefreshView();
                 job(register, run.Window);
@@ -257,6 +362,9 @@ namespace Tests.EvreTix
                 {
                     db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM FYR_ROZ_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM FFPEN6_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM FFPEN6_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM FSPP_SRC WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968)");
                 }

@@ -272,7 +272,7 @@ namespace Tests.ZvitServerData
             var src = pfu.GetFSPP_SRC(Org, 2026);
             Assert.Single(src.Rows);
             Assert.Equal("АБ1234567" + "1", string.Concat(src[0]["TAB1_A2"], src[0]["TAB1_A3"], src[0]["TAB1_A4"], src[0]["TAB1_A5"]));
-            Assert.Equal("2", src[0]["TAB1_SPRTYPE"]);
+            Assert.Equal(2, src[0]["TAB1_SPRTYPE"]);
             Assert.Empty(pfu.GetFSPP_TAB1(card).Rows);
         }
 
