@@ -4257,6 +4257,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnVD);
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
+                // the label's fields that the data layers' adapters bind besides
+                foreach (string name in new[] { "N01", "N02", "N03", "INSP_NAME", "N05", "REP_KS", "FILENAME" })
+                    base.Columns.Add(name, typeof(string));
+                base.Columns.Add("RECNO", typeof(long));
+                base.Columns.Add("REP_DATE_PR", typeof(global::System.DateTime));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

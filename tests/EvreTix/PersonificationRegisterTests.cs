@@ -214,6 +214,39 @@ namespace Tests.EvreTix
             }, inPacket: true);
         }
 
+        /// <summary>Сформувати пакет, its start numbers confirmed and the writing to disk declined: the individual data out of
+        /// a packet take the next packet's number and the packet's label (form 968, its FYR_ROZ_MAIN) is made.</summary>
+        [Fact]
+        public void APacketIsFormedOfTheIndividualData()
+        {
+            EventHandler confirm = null;
+            confirm = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Package.TELDANEXStartNum>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= confirm;
+                form.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    ZvData.DB.ExecuteNC("UPDATE CARD SET STATUS = 1 WHERE IDORG = @org AND FORM = 946", "org", Org); // a filled document
+                    window.Answer = DialogResult.No; // not written to disk
+                    Application.Idle += confirm;
+                    View.GetMethod("form_pack_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.StartsWith("Сформовано", Assert.Single(window.Messages));
+                    window.Messages.Clear();
+                    Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT PN FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org)));
+                    Assert.Equal("1", ZvData.DB.ExecuteScalarNC("SELECT f.NUM_REG FROM FYR_ROZ_MAIN f JOIN CARD c ON c.CODE = f.CARDCODE WHERE c.IDORG = @org AND f.IDFORM = 946", "org", Org));
+                });
+            }
+            finally
+            {
+                Application.Idle -= confirm;
+            }
+        }
+
         /// <summary>Список підстав (СПП) → Додати запис, its form (FormSPP) confirmed: the ground is saved (FSPP_SRC) and listed.</summary>
         [Fact]
         public void AGroundAddedInItsFormIsSaved()
