@@ -117,7 +117,13 @@ namespace ZvitPublishedObjects.Server
 				data.UpdateFP0410B01_TAB1(Typed<ZvitData.MonthPers.FP0410B01_TAB1DataTable>(dt_tab1, "FP0410B01_TAB1"));
 		}
 
-		public bool CheckExistsDocByIDParentAndForm_Type(int form_code, long lastYrl, object p3) { throw new NotImplementedException(); }
+		/// <summary>Whether the packet (lastYrl) holds a card of the form whose header (F&lt;character code&gt;_MAIN) is of the form type p3 (EFormType).</summary>
+		public bool CheckExistsDocByIDParentAndForm_Type(int form_code, long lastYrl, object p3)
+		{
+			string table = "F" + ZvData.DB.ExecuteScalarNC("SELECT CHARCODE FROM FORM WHERE CODE = @form", "form", form_code) + "_MAIN";
+			return Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD c JOIN " + table + " m ON m.CARDCODE = c.CODE WHERE c.IDPARENT = @parent AND c.FORM = @form AND m.FORM_TYPE = @type",
+				"parent", lastYrl, "form", form_code, "type", Convert.ToInt32(p3))) > 0;
+		}
 		public void ConsolidateMonthPers(System.Collections.Generic.List<long> allCodes) { throw new NotImplementedException(); }
 		/// <summary>The packet's header (FP0400B01_MAIN) and then its card, once the register has deleted the packet's forms.</summary>
 		public void DeleteFP0400B01_MAINByCardCode(long cardCode)
@@ -145,7 +151,12 @@ namespace ZvitPublishedObjects.Server
 			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
 				return data.GetKvtPersonification(cardcode);
 		}
-		public long GetLastYrl(object currentFirm, int p2, DateTime perDate, long p4, DateTime crt_date) { throw new NotImplementedException(); }
+		/// <summary>The firm's newest packet (form p4) of the period made after crt_date, 0 where there is none.</summary>
+		public long GetLastYrl(object currentFirm, int p2, DateTime perDate, long p4, DateTime crt_date)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetLastYrl(Convert.ToInt64(currentFirm), p2, perDate, p4, crt_date);
+		}
 		/// <summary>The table's last row number (the DBF imports of ImportMonthPers number theirs after it).</summary>
 		public int GetMaxRECNO(int p1, long cardCode)
 		{

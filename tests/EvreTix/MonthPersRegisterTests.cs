@@ -15,7 +15,7 @@ namespace Tests.EvreTix
     /// The monthly personification's register (UCMonthPers), as the main window's item mnuMonthPers runs it once the
     /// licence allows Uppd: it lists the firm's packets of its period (form 5858) with their forms through the server's
     /// IMonthPers, and its "add" on a form that the packet lacks creates the form's card in the packet and opens it; the
-    /// listed packet is deleted.
+    /// listed packet is deleted; a corrective report is refused in a later packet that holds its form.
     /// </summary>
     public class MonthPersRegisterTests
     {
@@ -53,6 +53,46 @@ namespace Tests.EvreTix
                 Assert.Single(window.Messages); // the confirmation, no error
                 Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
             });
+        }
+
+        /// <summary>
+        /// Створити коригуючий звіт on a saved initial document (Sp, form 5859, FORM_TYPE 1) of the packet: the firm's later
+        /// packet of the period is offered (GetLastYrl), kept (the new packet declined), and as it holds a document of that
+        /// form and type already (CheckExistsDocByIDParentAndForm_Type) the user is told so and declines again: nothing is made.
+        /// </summary>
+        [Fact]
+        public void ACorrectiveReportIsRefusedInALaterPacketHoldingTheForm()
+        {
+            try
+            {
+                InRegister((register, grid, window, packet) =>
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5859, 'P0405B01', 'P0405', 'Таблиця 5', 0)");
+                    DateTime made = Convert.ToDateTime(ZvData.DB.ExecuteScalarNC("SELECT CRTDATE FROM CARD WHERE CODE = @packet", "packet", packet));
+                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, @later FROM CARD WHERE CODE = @packet",
+                        "later", made.AddMinutes(1), "packet", packet); // the later packet
+                    var packets = new DataTable();
+                    ZvData.DB.FillTableNC(packets, "SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 5858", "org", Org);
+                    foreach (DataRow p in packets.Rows) // each with its saved initial document
+                    {
+                        ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 5859, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @p", "p", p["CODE"]);
+                        ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_MAIN (CARDCODE, FORM_TYPE) SELECT CODE, 1 FROM CARD WHERE IDPARENT = @p", "p", p["CODE"]);
+                    }
+                    register.RefreshView();
+                    UltraGridRow sp = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CARDCODE"].Value) == packet)
+                        .ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5859);
+                    grid.ActiveRow = sp;
+                    window.Messages.Clear();
+                    window.Answer = DialogResult.No;
+                    View.GetMethod("crtCorrected_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal(new[] { "Створити нову пачку?", "В пачці вже існує Документ з даним типом форми.\r\nСтворення документа в даній пачці заборонено.\r\nСтворити нову пачку?" }, window.Messages);
+                    Assert.Equal(4L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+                });
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 5859");
+            }
         }
 
         /// <summary>
