@@ -45,7 +45,12 @@ namespace ZvitPublishedObjects.Server
 		{
 			DB.ExecuteNC("DELETE FROM FP0801B01_TAB1 WHERE CARDCODE = @code", "code", cardCode);
 		}
-		public DataTable GetKvtPersonification(long crdCode) { throw new NotImplementedException(); }
+		/// <summary>The card's receipts (its journal operations 6, 7, 8), as the classic view's register lists them (IMonthPersData's).</summary>
+		public DataTable GetKvtPersonification(long crdCode)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetKvtPersonification(crdCode);
+		}
 		/// <summary>The table's new or changed header rows (IContribution.GetTableSchema's FP0801B01_MAIN), a new one numbered from its GEN_&lt;table&gt;_ID.</summary>
 		public void UpdateTab1_MAIN(DataTable dt)
 		{

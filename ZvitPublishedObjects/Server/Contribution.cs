@@ -59,7 +59,12 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void FillNewBSVDoc(long activeCardCode, long currOrgCode, DateTime perDate, DateTime p4, bool p5) { throw new NotImplementedException(); }
 		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT) { throw new NotImplementedException(); }
-		public DataTable GetKvtPersonification(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>The card's receipts (its journal operations 6, 7, 8), as the classic view's register lists them (IMonthPersData's).</summary>
+		public DataTable GetKvtPersonification(long cardCode)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetKvtPersonification(cardCode);
+		}
 		public long GetLastE05Yrl(object currentFirm, int p2, DateTime perDate, int formcode, int fORMCODE, int p6, DateTime lastPerDate) { throw new NotImplementedException(); }
 		/// <summary>The columns of a form's table (F&lt;character code&gt;_&lt;table&gt;), typed, with no row, under the table's name.</summary>
 		public DataTable GetTableSchema(string p1)

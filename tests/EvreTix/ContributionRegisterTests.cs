@@ -50,6 +50,16 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>The classic view (no ModernView) lists the report with its receipts read for each card (none yet).</summary>
+        [Fact]
+        public void TheReportIsListedWithItsReceiptsInTheClassicView()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                Assert.Equal(DBNull.Value, grid.Rows[0].Cells["KVT1"].Value);
+            }, modern: false);
+        }
+
         [Fact]
         public void AnEmptyRegisterOpens()
         {
@@ -74,7 +84,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>What mnuContribution's handler runs once CanRunModule allows Contribution, for the firm's one report of the month; all undone after.</summary>
-        private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.UCContribution, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.UCContribution, UltraGrid, ReportEditorOpenTests.MainWindow, long> job, bool modern = true)
         {
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
@@ -95,7 +105,7 @@ namespace Tests.EvreTix
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
-                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution())), modern: true))
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution())), modern: modern))
             try
             {
                 global::EvreTix.TELDANEX.Contribution.UCContribution.Run(Globals.MainWindow);
