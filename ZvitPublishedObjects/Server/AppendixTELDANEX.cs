@@ -47,7 +47,12 @@ namespace ZvitPublishedObjects.Server
 			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
 				data.DeleteYrlByCardCode(details);
 		}
-		public DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type) { throw new NotImplementedException(); }
+		/// <summary>Appendix 5's table of the form (p1: table 4 or 5 of the version) across the report's cards (iDParent), its rows of the form type.</summary>
+		public DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.GetAppendix5Table(Convert.ToInt32(p1), iDParent, form_type);
+		}
 		public DataTable GetAppendix7Table(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>
 		/// The appendix registers' reports (appendixes 5, 6, 7): the firm's cards of the report's form of the period, or the

@@ -13,7 +13,7 @@ namespace Tests.EvreTix
     /// Appendix 5's register (UCAppTELDANEX5), as the main window's item mnuAppTELDANEX5 runs it once the licence allows
     /// TELDANEX_DOC_APPENDIX_5: it lists the firm's appendix 5 of the year (the report's form the forms register holds for
     /// the period, E0500?01) with its forms through the server's IAppendixTELDANEX, and its "add" creates another report
-    /// of the year and lists it.
+    /// of the year and lists it; the report's table 4 is listed on its tab.
     /// </summary>
     public class AppTeldanex5RegisterTests
     {
@@ -57,6 +57,34 @@ namespace Tests.EvreTix
             {
                 RegisterRun.FirstRowDeleted(View, register, grid, window, Org);
             });
+        }
+
+        /// <summary>The report's table 4 on its tab (UCApp5Tab4, as the register opens it for the report): the rows of the
+        /// form type of the report's table cards (GetAppendix5Table).</summary>
+        [Fact]
+        public void TheReportsTableFourIsListedOnItsTab()
+        {
+            try
+            {
+                InRegister((register, grid, window, made) =>
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (7234, 'E0504D01', 'E0504', 'Таблиця 4', 0)");
+                    ZvData.DB.ExecuteNC("ALTER TABLE FE0504D_MAIN ADD COLUMN IF NOT EXISTS NUMIDENT varchar, ADD COLUMN IF NOT EXISTS LN varchar, ADD COLUMN IF NOT EXISTS NM varchar,"
+                        + " ADD COLUMN IF NOT EXISTS FTN varchar, ADD COLUMN IF NOT EXISTS SUMY_1 numeric, ADD COLUMN IF NOT EXISTS SUMY_2 numeric, ADD COLUMN IF NOT EXISTS SUMY_3 numeric,"
+                        + " ADD COLUMN IF NOT EXISTS KD_NPY integer, ADD COLUMN IF NOT EXISTS KD_VPY integer"); // the columns the tab reads, as the form's update makes them
+                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 7234, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @made", "made", made);
+                    ZvData.DB.ExecuteNC("INSERT INTO FE0504D_MAIN (CARDCODE, FORM_TYPE, NUMIDENT, LN) SELECT CODE, 1, '1234567890', 'Шевченко' FROM CARD WHERE IDPARENT = @made", "made", made);
+                    using (var tab = new global::EvreTix.TELDANEX.Appendixes.Appendix5.UCApp5Tab4(Globals.MainWindow, true, global::EvreTix.TELDANEX.Appendixes.Appendix5.TableAppNum.Table4, made, DateTime.Today, 1))
+                    {
+                        var rows = ((UltraGrid)tab.GetType().GetField("uGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tab)).Rows;
+                        Assert.Equal("Шевченко", Assert.Single(rows.Cast<UltraGridRow>()).Cells["LN"].Value);
+                    }
+                });
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 7234");
+            }
         }
 
         /// <summary>What mnuAppTELDANEX5's handler runs once CanRunModule allows TELDANEX_DOC_APPENDIX_5, for the firm's one appendix of the year; all undone after.</summary>
