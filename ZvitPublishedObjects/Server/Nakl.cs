@@ -41,7 +41,77 @@ namespace ZvitPublishedObjects.Server
 		public long CheckDocByFileName(string docFileName, long firmCode) { throw new NotImplementedException(); }
 		public string CheckDuplicateIncomingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public string CheckDuplicateOutgoingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
-		public (bool res, System.Data.DataTable dt, int errCnt, int noerrCnt) CheckError(long uid, bool checkErrOnly, System.Collections.Generic.List<string> dupA1s, System.Collections.Generic.List<string> dupA1sNoerr, ref System.Data.DataTable dt, ref int errCnt, ref int noerrCnt, ref int warCnt) { throw new NotImplementedException(); }
+		/// <summary>Перевірити документ: the register card's lines of both tables (1 incoming, 2 outgoing; LINE a line's place
+		/// in its table as the view shows it) checked, each fault a row TXT/LINE/TAB/COLNAME/MSGTYPE added to dt after the
+		/// header's rows (TAB 0) the view put there, the rows of an earlier pass dropped. An error (ErrorInfoKind.Error): a number
+		/// (A1) empty or repeated (dupA1s of the first table, dupA1sNoerr of the second: GetDuplicateA1s), no date (A2), no
+		/// partner's name (A4), no tax number (A5) or one of other than digits; a warning (not for checkErrOnly): a date
+		/// outside the register's period. The counts: the errors, the lines without one, the warnings; true when dt holds a row.</summary>
+		public (bool res, System.Data.DataTable dt, int errCnt, int noerrCnt) CheckError(long uid, bool checkErrOnly, System.Collections.Generic.List<string> dupA1s, System.Collections.Generic.List<string> dupA1sNoerr, ref System.Data.DataTable dt, ref int errCnt, ref int noerrCnt, ref int warCnt)
+		{
+			foreach (System.Data.DataRow old in dt.Select("TAB > 0"))
+				dt.Rows.Remove(old);
+			int errs = 0, clean = 0, warns = 0;
+			var card = new System.Data.DataTable();
+			DB.FillTableNC(card, "SELECT PERTYPE, PERDATE FROM CARD WHERE CODE = @card", "card", uid);
+			var perType = (EPeriodType)Convert.ToInt32(card.Rows[0][0]);
+			DateTime beg = PeriodInfo.GetPerBeg(perType, Convert.ToDateTime(card.Rows[0][1])), end = PeriodInfo.GetPerEnd(perType, Convert.ToDateTime(card.Rows[0][1])).Date.AddDays(1);
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				string a = "TAB" + tab + "_A";
+				System.Data.DataTable lines = Lines(uid, tab, a + "1, " + a + "2, " + a + "4, " + a + "5");
+				for (int i = 0; i < lines.Rows.Count; i++)
+				{
+					System.Data.DataRow l = lines.Rows[i];
+					string num = l[a + "1"] as string, inn = l[a + "5"] as string;
+					var faults = new System.Collections.Generic.List<Tuple<string, string, ErrorInfoKind>>();
+					if (string.IsNullOrEmpty(num))
+						faults.Add(Tuple.Create("не заповнено номер", a + "1", ErrorInfoKind.Error));
+					else if ((tab == 1 ? dupA1s : dupA1sNoerr).Contains(num))
+						faults.Add(Tuple.Create("номер " + num + " повторюється", a + "1", ErrorInfoKind.Error));
+					if (l[a + "2"] == DBNull.Value)
+						faults.Add(Tuple.Create("не заповнено дату", a + "2", ErrorInfoKind.Error));
+					else if (!checkErrOnly && (Convert.ToDateTime(l[a + "2"]) < beg || Convert.ToDateTime(l[a + "2"]) >= end))
+						faults.Add(Tuple.Create("дата поза періодом реєстру", a + "2", ErrorInfoKind.Warning));
+					if (string.IsNullOrEmpty(l[a + "4"] as string))
+						faults.Add(Tuple.Create("не заповнено найменування контрагента", a + "4", ErrorInfoKind.Error));
+					if (string.IsNullOrEmpty(inn))
+						faults.Add(Tuple.Create("не заповнено ІПН контрагента", a + "5", ErrorInfoKind.Error));
+					else if (!System.Linq.Enumerable.All(inn, char.IsDigit))
+						faults.Add(Tuple.Create("ІПН " + inn + " містить некоректні символи", a + "5", ErrorInfoKind.Error));
+					foreach (var f in faults)
+					{
+						System.Data.DataRow row = dt.NewRow();
+						row["TXT"] = (tab == 1 ? "Розділ I" : "Розділ II") + ", рядок " + (i + 1) + ": " + f.Item1;
+						row["LINE"] = i + 1;
+						row["TAB"] = tab;
+						row["COLNAME"] = f.Item2;
+						row["MSGTYPE"] = (int)f.Item3;
+						dt.Rows.Add(row);
+						if (f.Item3 == ErrorInfoKind.Error)
+							errs++;
+						else
+							warns++;
+					}
+					if (!faults.Exists(f => f.Item3 == ErrorInfoKind.Error))
+						clean++;
+				}
+			}
+			errCnt = errs;
+			noerrCnt = clean;
+			warCnt = warns;
+			return (dt.Rows.Count > 0, dt, errCnt, noerrCnt);
+		}
+		/// <summary>The register card's lines of the incoming (1, TAB1) or outgoing (2, TAB2) table in the order the register
+		/// shows them (RECNO), with their CODE and the columns asked; a line's place in it (from 1) is the LINE that the
+		/// check's results give and the tax numbers' clear takes.</summary>
+		private static System.Data.DataTable Lines(long card, int tab, string cols)
+		{
+			var lines = new System.Data.DataTable();
+			DB.FillTableNC(lines, "SELECT CODE, " + cols + " FROM FJ1201501_TAB" + tab + " WHERE CARDCODE = @card ORDER BY RECNO, CODE", "card", card);
+			DB.TabColsToUpper(lines);
+			return lines;
+		}
 		/// <summary>Deletes the lines of the register card's first (incoming) or second (outgoing) table, as a new portion starts empty.</summary>
 		public void ClearFJ1201501_TAB(int p1, long cardCode)
 		{
@@ -60,23 +130,103 @@ namespace ZvitPublishedObjects.Server
 				"org", Convert.ToInt64(parms["IDORG"]), "type", (int)(EPeriodType)parms["PerType"], "date", (DateTime)parms["PerDate"], "hnp", portion.PortionNum, "rst", Convert.ToInt32(parms["RSTTYPE"])));
 			return DataFactory.GetZInterface<INaklData2>().AddNakl(Convert.ToInt64(parms["CARDCODE"]), rst, Convert.ToBoolean(parms["isCurFirmJur"]), null, portion);
 		}
-		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType) { throw new NotImplementedException(); }
+		/// <summary>Копіювати реєстр: the lines of both tables of the source cards (cardCodes, of the period perDate) copied into
+		/// the target card newCardCode (of the period pDate): after the target's own lines, which ImpRNNType.Replace (the rows
+		/// replaced) clears first; the target is not copied into itself.</summary>
+		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				if (impType == ImpRNNType.Replace)
+					ClearFJ1201501_TAB(tab, newCardCode);
+				foreach (long card in cardCodes)
+					if (card != newCardCode)
+						CopyLines(tab, card, newCardCode);
+			}
+		}
+		/// <summary>The lines of the card from's table tab (1 or 2) written again as the card to's, with all their values;
+		/// Firebird's take their CODE from the generator (PostgreSQL's are serial).</summary>
+		private static void CopyLines(int tab, long from, long to)
+		{
+			var lines = new System.Data.DataTable();
+			DB.FillTableNC(lines, "SELECT * FROM FJ1201501_TAB" + tab + " WHERE CARDCODE = @card ORDER BY RECNO, CODE", "card", from);
+			DB.TabColsToUpper(lines);
+			foreach (System.Data.DataRow line in lines.Rows)
+			{
+				line["CARDCODE"] = to;
+				if (DB.DbKind == RDBMS.FB)
+					using (var con = DB.NewConnect())
+						line["CODE"] = DB.Gen_Id(con, "GEN_FJ1201501_TAB" + tab + "_ID");
+				var names = new System.Collections.Generic.List<string>();
+				var prms = new System.Collections.Generic.List<object>();
+				foreach (System.Data.DataColumn c in lines.Columns)
+					if (!line.IsNull(c) && (c.ColumnName != "CODE" || DB.DbKind == RDBMS.FB))
+					{
+						names.Add(c.ColumnName);
+						prms.Add(c.ColumnName);
+						prms.Add(line[c]);
+					}
+				DB.ExecuteNC("INSERT INTO FJ1201501_TAB" + tab + " (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")", prms.ToArray());
+			}
+		}
 		public long CreateDeliveredByPostamtOper(byte[] docBody, object firmCode, object p3) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreateERANQuery(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, bool queryDocs, System.Collections.Generic.List<long> reqanscardcodes, System.DateTime? dt, bool p8, bool isAlco) { throw new NotImplementedException(); }
 		public void DeleteJ1201102(long currCardCode) { throw new NotImplementedException(); }
 		public void DeleteNaklSendStatuses(long cardCode1, object p2) { throw new NotImplementedException(); }
 		public void DeleteOldSignedKvt(string fileName) { throw new NotImplementedException(); }
-		public void DeleteRecByRowNum(long cardcode, string tab1, int p3, System.Collections.Generic.List<int> tab1_line) { throw new NotImplementedException(); }
+		/// <summary>Очистити ІПН of Перевірити податкові номери' result: the tax number (the result's COLNAME, the table's A5)
+		/// of the register card's lines of the table p3 (1 or 2) at the places given (the result's LINE) cleared.</summary>
+		public void DeleteRecByRowNum(long cardcode, string tab1, int p3, System.Collections.Generic.List<int> tab1_line)
+		{
+			string col = "TAB" + p3 + "_A5";
+			System.Data.DataTable lines = Lines(cardcode, p3, col);
+			foreach (int line in tab1_line)
+				DB.ExecuteNC("UPDATE FJ1201501_TAB" + p3 + " SET " + col + " = NULL WHERE CODE = @code", "code", lines.Rows[line - 1]["CODE"]);
+		}
 		public byte[] DocNNExpISPROP(object cARDCODE) { throw new NotImplementedException(); }
 		public void DocNNImpISPROP(byte[] arrData, System.DateTime fPerDate, ZvitInterface.EPeriodType fPerType, object currentFirm, object currentFirmEDRPOU, long p6, object isCurrFirmJur, object userID, ZvitInterface.RNNPortionVal curPortion) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData ExpRozshKorigSum(long cardCode, bool use14, bool use155, int form_code, System.DateTime fPerDate, System.DateTime dateBeg, ZvitInterface.EPeriodType fPerType, long iDOrg, string edrpou, object userID, int p11, long docCardCode, object attrbs, bool isCorp, bool isJur, bool isCorpMainOnly, long iDParent, bool utoch, System.DateTime perDate, ZvitInterface.EPeriodType periodType) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<System.Guid> ExportERANData(object expFields, object currentFirm, System.DateTime? p3, System.DateTime? p4, bool useFoxFormat, ZvitInterface.RstCommon.GalsaRixTypes galsaRixType) { throw new NotImplementedException(); }
 		public void ExportIssuerXML(object currentFirm, System.DateTime perDate, System.Collections.Generic.Dictionary<long, string> codesTbl, ZvitInterface.EmitExpType emitExpType, System.Collections.Generic.Dictionary<string, int> dictVals, out byte[] issXml) { throw new NotImplementedException(); }
 		public void FillDECLINE_DPA_DATEInNakl(string charCode, long cardCode, System.DateTime value) { throw new NotImplementedException(); }
-		public void FillDateInTab1(long currCode) { throw new NotImplementedException(); }
+		/// <summary>Заповнити дату: the register card's incoming lines with no date of receipt (A2) take their invoice's date
+		/// (DTVP), as an entered invoice's line has both.</summary>
+		public void FillDateInTab1(long currCode)
+		{
+			DB.ExecuteNC("UPDATE FJ1201501_TAB1 SET TAB1_A2 = TAB1_DTVP WHERE CARDCODE = @card AND TAB1_A2 IS NULL", "card", currCode);
+		}
 		public void FillDeptInIncomingRNN(long currCode, object currentFirmDept) { throw new NotImplementedException(); }
 		public System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery) { throw new NotImplementedException(); }
-		public bool FormatINN(long curFirm, ref System.Data.DataTable dt) { throw new NotImplementedException(); }
+		/// <summary>Перевірити податкові номери: the tax numbers (A5) of the register card's lines put in form, the spaces in
+		/// one dropped; each that then holds other than digits is listed in dt (CHK 1, TXT, LINE its place, TAB, COLNAME),
+		/// for the result's Очистити ІПН (DeleteRecByRowNum). True when one is listed.</summary>
+		public bool FormatINN(long curFirm, ref System.Data.DataTable dt)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				string col = "TAB" + tab + "_A5";
+				System.Data.DataTable lines = Lines(curFirm, tab, col);
+				for (int i = 0; i < lines.Rows.Count; i++)
+				{
+					string inn = lines.Rows[i][col] as string;
+					if (inn == null)
+						continue;
+					string formatted = System.Text.RegularExpressions.Regex.Replace(inn, @"\s", "");
+					if (formatted != inn)
+						DB.ExecuteNC("UPDATE FJ1201501_TAB" + tab + " SET " + col + " = @inn WHERE CODE = @code", "inn", formatted, "code", lines.Rows[i]["CODE"]);
+					if (System.Linq.Enumerable.All(formatted, char.IsDigit))
+						continue;
+					System.Data.DataRow row = dt.NewRow();
+					row["CHK"] = 1;
+					row["TXT"] = (tab == 1 ? "Розділ I" : "Розділ II") + ", рядок " + (i + 1) + ": ІПН " + formatted + " містить некоректні символи";
+					row["LINE"] = i + 1;
+					row["TAB"] = tab;
+					row["COLNAME"] = col;
+					dt.Rows.Add(row);
+				}
+			}
+			return dt.Rows.Count > 0;
+		}
 		/// <summary>The form a new tax invoice (or its correction, Appendix 2: isDod2) is made of: the newest version (the
 		/// highest character code) of its group, J12010/J12012 for a legal person, F12010/F12012 for a person. FORM holds
 		/// no dates, so the date is not weighed. None: a FormInfo of code 0 (the callers then make nothing).</summary>
@@ -149,10 +299,43 @@ namespace ZvitPublishedObjects.Server
 		{
 			return DataFactory.GetZInterface<INaklData>().GetDocNaklRstData(p, false);
 		}
-		public System.Collections.Generic.List<string> GetDuplicateA1s(long uid, bool p2) { throw new NotImplementedException(); }
+		/// <summary>The line numbers (A1) that more than one line of the register card holds, in its incoming table (TAB1), or
+		/// for p2 in its outgoing one (TAB2): Перевірити документ marks those lines (CheckError).</summary>
+		public System.Collections.Generic.List<string> GetDuplicateA1s(long uid, bool p2)
+		{
+			string a1 = p2 ? "TAB2_A1" : "TAB1_A1";
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT " + a1 + " FROM FJ1201501_TAB" + (p2 ? "2" : "1") + " WHERE CARDCODE = @card AND " + a1 + " IS NOT NULL GROUP BY " + a1 + " HAVING COUNT(*) > 1",
+				"card", uid);
+			var dups = new System.Collections.Generic.List<string>();
+			foreach (System.Data.DataRow r in rows.Rows)
+				dups.Add(Convert.ToString(r[0]));
+			return dups;
+		}
 		public System.Data.DataTable GetERPNDataToRefresh(string selectQuery, System.DateTime? dtFrom, System.DateTime? dtTo, long currentFirm, int fetchRowsCnt, int fetchLoopRowNum) { throw new NotImplementedException(); }
 		public long[] GetExciseRegisteredDocCodes(System.DateTime dtRegDate, string sNum, object p3, object firmCode) { throw new NotImplementedException(); }
-		public System.Data.DataSet GetExp1Data(long iDOrg, System.DateTime fPerDate, int p3, int p4, long cardCode, bool isCurrFirmJur, bool isCorpMainOnly) { throw new NotImplementedException(); }
+		/// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the register's sums by the code of its lines, as the declaration's fields
+		/// take them: the incoming lines' (TAB1_A7 to A13) by PKRED, the outgoing lines' (TAB2_A7 to A11) by PZOB; of the card
+		/// cardCode where given (the corporate open-by-code), else of all portions of the organisation's register of the
+		/// period (p3 its type) and type p4.</summary>
+		public System.Data.DataSet GetExp1Data(long iDOrg, System.DateTime fPerDate, int p3, int p4, long cardCode, bool isCurrFirmJur, bool isCorpMainOnly)
+		{
+			string cards = cardCode > 0 ? " WHERE CARDCODE = @card" : " WHERE CARDCODE IN (SELECT M.CARDCODE" + Registers + ")";
+			object[] prms = cardCode > 0 ? new object[] { "card", cardCode } : new object[] { "org", iDOrg, "type", p3, "date", fPerDate, "rst", p4 };
+			var ds = new System.Data.DataSet();
+			foreach (string sql in new[] {
+				"SELECT PKRED, SUM(TAB1_A7) AS TAB1_A7, SUM(TAB1_A8) AS TAB1_A8, SUM(TAB1_A9) AS TAB1_A9, SUM(TAB1_A10) AS TAB1_A10, SUM(TAB1_A11) AS TAB1_A11,"
+					+ " SUM(TAB1_A13) AS TAB1_A13 FROM FJ1201501_TAB1" + cards + " GROUP BY PKRED",
+				"SELECT PZOB, SUM(TAB2_A7) AS TAB2_A7, SUM(TAB2_A8) AS TAB2_A8, SUM(TAB2_A9) AS TAB2_A9, SUM(TAB2_A10) AS TAB2_A10, SUM(TAB2_A11) AS TAB2_A11"
+					+ " FROM FJ1201501_TAB2" + cards + " GROUP BY PZOB" })
+			{
+				var sums = new System.Data.DataTable();
+				DB.FillTableNC(sums, sql, prms);
+				DB.TabColsToUpper(sums);
+				ds.Tables.Add(sums);
+			}
+			return ds;
+		}
 		public string GetIPN(long fCardCode, long formCode) { throw new NotImplementedException(); }
 		public long GetImportedNakl(object currentFirm, object perDate, object perType, bool fakeRNN) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetInNaklKVTForExpDBF(long currentFirm, System.DateTime dateFrom, System.DateTime dateTo, string currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered) { throw new NotImplementedException(); }
@@ -342,7 +525,27 @@ namespace ZvitPublishedObjects.Server
 				}
 		}
 		public void SavePost2ProcState(long cardCode, bool post2ProcSuccessful, bool post2ProcFailed) { throw new NotImplementedException(); }
-		public int SearchDocNaklRstLine(ZvitInterface.DocNaklRstParam nR_Param, int p, string searchWhat, out string colName) { throw new NotImplementedException(); }
+		/// <summary>Знайти / Знайти далі: the first line after the place p of the register's table that the view shows
+		/// (nR_Param as the view reads it: its first table for FillFirstTable, else its second) one of whose values (a date as
+		/// dd.MM.yyyy) holds searchWhat in any case: its place counted from p, and its column; 0 when none.</summary>
+		public int SearchDocNaklRstLine(ZvitInterface.DocNaklRstParam nR_Param, int p, string searchWhat, out string colName)
+		{
+			NaklDS ds = DataFactory.GetZInterface<INaklData>().GetDocNaklRstData(nR_Param, false);
+			System.Data.DataTable lines = nR_Param.FillFirstTable ? (System.Data.DataTable)ds.FJ1201501_TAB1 : ds.FJ1201501_TAB2;
+			for (int i = Math.Max(p, 0); i < lines.Rows.Count; i++)
+				foreach (System.Data.DataColumn c in lines.Columns)
+				{
+					object v = lines.Rows[i][c];
+					string text = v is DateTime ? ((DateTime)v).ToString("dd.MM.yyyy") : Convert.ToString(v);
+					if (c.ColumnName.StartsWith("TAB") && text.IndexOf(searchWhat, StringComparison.CurrentCultureIgnoreCase) >= 0)
+					{
+						colName = c.ColumnName;
+						return i + 1 - p;
+					}
+				}
+			colName = null;
+			return 0;
+		}
 		public void SetDPARegInfo(string pImpFilesFormCharCode, long pImpFilesCardCode, System.DateTime value, string kvt) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData SetDocToSignAddAnybody(ZvitInterface.ZDocumentImplData doc, object currentFirm) { throw new NotImplementedException(); }
 		public void SetInERPNFlagD2(object cardCode) { throw new NotImplementedException(); }

@@ -331,5 +331,131 @@ namespace Tests.ZvitServerData
             Assert.Equal(900000743, nakl.GetActualNakl22Form(DateTime.Today, true, true).Code);
             Assert.Equal(0, nakl.GetActualNakl22Form(DateTime.Today, true, false).Code);
         }
+        /// <summary>The register's lines for its actions: a second incoming line of the same number with a tax number of
+        /// spaces and a letter and only the invoice's date; an outgoing line with its code.</summary>
+        private static void SeedLines()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE IN (@r1, @r2)", "r1", Rst1, "r2", Rst2);
+                db.Execute(con, "UPDATE FJ1201501_TAB1 SET TAB1_A2 = @d, TAB1_A5 = '1234567890', PKRED = 2, TAB1_A7 = 100 WHERE CARDCODE = @r1", "r1", Rst1, "d", period);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1, TAB1_DTVP, TAB1_A4, TAB1_A5, PKRED, TAB1_A7) VALUES (@r1, 2, '1', @d, 'ТОВ Постачальник', '12 34A', 2, 50.4)",
+                    "r1", Rst1, "d", period.AddDays(4));
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, TAB2_A2, TAB2_A4, TAB2_A5, PZOB, TAB2_A7) VALUES (@r1, 1, '1', @d, 'ТОВ Клієнт', '987654321012', 3, 200)",
+                    "r1", Rst1, "d", period.AddDays(2));
+            }
+        }
+
+        /// <summary>Перевірити документ (DocNaklRst.CheckError): the repeated numbers of the incoming table, then the lines'
+        /// check into the view's table after its header's row: the repeated number, the empty date and the bad tax number
+        /// of the second line.</summary>
+        [Fact]
+        public void DocumentCheckListsTheLinesFaults()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+            var dt = new System.Data.DataTable();
+            foreach (string col in new[] { "TXT", "LINE", "TAB", "COLNAME", "MSGTYPE" })
+                dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+            dt.Rows.Add("Не заповнено поле \"№\" в Реєстрі", 0, 0, "", 1);
+            int errCnt = 0, noerrCnt = 0, warCnt = 0;
+
+            var dups = nakl.GetDuplicateA1s(Rst1, false);
+            Assert.Equal(new[] { "1" }, dups);
+            var (res, rows, errs, clean) = nakl.CheckError(Rst1, false, dups, nakl.GetDuplicateA1s(Rst1, true), ref dt, ref errCnt, ref noerrCnt, ref warCnt);
+
+            Assert.True(res);
+            Assert.Equal(new[] { "0:", "1:TAB1_A1", "2:TAB1_A1", "2:TAB1_A2", "2:TAB1_A5" },
+                rows.Rows.Cast<System.Data.DataRow>().Select(r => r["LINE"] + ":" + r["COLNAME"]).ToArray());
+            Assert.Equal(4, errs);
+            Assert.Equal(1, clean); // the outgoing line
+        }
+
+        /// <summary>Перевірити податкові номери, then the result's Очистити ІПН (UCDocNaklRstMain5.ClearIPNItems): the tax
+        /// number of spaces and a letter is put in form and listed; cleared, the line keeps no number and the other its own.</summary>
+        [Fact]
+        public void WrongTaxNumberIsFoundAndCleared()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+            var dt = new System.Data.DataTable();
+            foreach (string col in new[] { "CHK", "TXT", "LINE", "TAB", "COLNAME" })
+                dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+
+            Assert.True(nakl.FormatINN(Rst1, ref dt));
+            System.Data.DataRow found = Assert.Single(dt.Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(new object[] { 1, 2, 1, "TAB1_A5" }, new[] { found["CHK"], found["LINE"], found["TAB"], found["COLNAME"] });
+            Assert.Contains("1234A", (string)found["TXT"]);
+
+            nakl.DeleteRecByRowNum(Rst1, "TAB1_A5", 1, new System.Collections.Generic.List<int> { 2 });
+            nakl.DeleteRecByRowNum(Rst1, "", 2, new System.Collections.Generic.List<int>());
+            Assert.Equal(new[] { "1234567890", null }, Load(nakl).FJ1201501_TAB1.Select(r => r.IsTAB1_A5Null() ? null : r.TAB1_A5).ToArray());
+        }
+
+        /// <summary>Знайти, then Знайти далі (UCDocNaklRstMain5.SearchFrom): the text is found in the first line's partner,
+        /// then, from there, in the second line's, one line further; past it nothing.</summary>
+        [Fact]
+        public void SearchFindsTheLineAndItsColumn()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+            var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, CardCode = Rst1, FillFirstTable = true,
+                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 } };
+            string col;
+
+            Assert.Equal(1, nakl.SearchDocNaklRstLine(param, 0, "тов", out col));
+            Assert.Equal("TAB1_A4", col);
+            Assert.Equal(1, nakl.SearchDocNaklRstLine(param, 1, "тов", out col));
+            Assert.Equal(0, nakl.SearchDocNaklRstLine(param, 2, "тов", out col));
+        }
+
+        /// <summary>Заповнити дату (UCDocNaklRst1.DocNaklRst_FillDate): the incoming line without its date of receipt takes
+        /// its invoice's date; the other keeps its own.</summary>
+        [Fact]
+        public void FillDateGivesTheLinesTheirInvoicesDate()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            nakl.FillDateInTab1(Rst1);
+
+            Assert.Equal(new[] { period, period.AddDays(4) }, Load(nakl).FJ1201501_TAB1.Select(r => r.TAB1_A2).ToArray());
+        }
+
+        /// <summary>Копіювати реєстр (DocNaklRst.CopyRNNMethod): the period's register copied into the second portion's card,
+        /// its rows replaced: that card holds the copied lines of both tables, the source keeps its own.</summary>
+        [Fact]
+        public void RegisterIsCopied()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            nakl.CopyRstReport(period, period, Rst2, new System.Collections.Generic.List<long> { Rst2, Rst1 }, ImpRNNType.Replace);
+
+            Assert.Equal(2, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing));
+            Assert.Equal(2, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming));
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("ТОВ Клієнт", db.ExecuteScalar(con, "SELECT TAB2_A4 FROM FJ1201501_TAB2 WHERE CARDCODE = @r2", "r2", Rst2));
+        }
+
+        /// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the period's register summed by the lines' codes, the incoming by PKRED
+        /// and the outgoing by PZOB.</summary>
+        [Fact]
+        public void DeclarationTakesTheRegistersSumsByCode()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            System.Data.DataSet ds = nakl.GetExp1Data(Org, period, (int)EPeriodType.Month, (int)NaklGalsaRixType.RNN2008_All, 0, true, false);
+
+            System.Data.DataRow incoming = Assert.Single(ds.Tables[0].Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(2, Convert.ToInt32(incoming["PKRED"]));
+            Assert.Equal(150.4, Convert.ToDouble(incoming["TAB1_A7"]), 6);
+            Assert.Equal(200.0, Convert.ToDouble(Assert.Single(ds.Tables[1].Select("PZOB = 3"))["TAB2_A7"]));
+        }
     }
 }

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+using ZvitInterface;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// The tax invoices' register's actions on Firebird: the application server on the Firebird database answers the
+    /// register view's calls of INakl through its TCP channel, as the station calls them.
+    /// </summary>
+    public class FbNaklTests
+    {
+        private const long Org = 931000171, Rst1 = 931000171, Rst2 = 931000172;
+        private static readonly DateTime period = new DateTime(2026, 3, 1);
+
+        /// <summary>
+        /// A register of March 2026 (two portions) with two incoming lines of the same number, the second with a tax number of
+        /// spaces and a letter and only its invoice's date, and an outgoing line: Перевірити документ, Перевірити податкові
+        /// номери with its clear, Знайти, Заповнити дату, Копіювати реєстр into the second portion and Декларація з ПДВ's sums
+        /// of both portions.
+        /// </summary>
+        [Fact]
+        public void TheRegistersActionsRunOnFirebird()
+        {
+            foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                FbServerMenuTests.Fb("DELETE FROM " + t + " WHERE CARDCODE IN (@r1, @r2)", "r1", Rst1, "r2", Rst2);
+            FbServerMenuTests.Fb("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            foreach (long card in new[] { Rst1, Rst2 })
+            {
+                FbServerMenuTests.Fb("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, MOVETYPE) VALUES (@card, @org, @type, @date, 0)",
+                    "card", card, "org", Org, "type", (int)EPeriodType.Month, "date", period);
+                FbServerMenuTests.Fb("INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 0, 0, @hnp)", "card", card, "hnp", card == Rst1 ? 1 : 2);
+            }
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB1 (CODE, CARDCODE, RECNO, TAB1_A1, TAB1_A2, TAB1_A4, TAB1_A5, PKRED, TAB1_A7) VALUES (931000171, @r1, 1, '1', @d, 'ТОВ Покупець', '1234567890', 2, 100)",
+                "r1", Rst1, "d", period);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB1 (CODE, CARDCODE, RECNO, TAB1_A1, TAB1_DTVP, TAB1_A4, TAB1_A5, PKRED, TAB1_A7) VALUES (931000172, @r1, 2, '1', @d, 'ТОВ Постачальник', '12 34A', 2, 50.4)",
+                "r1", Rst1, "d", period.AddDays(4));
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_A2, TAB2_A4, TAB2_A5, PZOB, TAB2_A7) VALUES (931000171, @r1, 1, '1', @d, 'ТОВ Клієнт', '987654321012', 3, 200)",
+                "r1", Rst1, "d", period.AddDays(2));
+
+            FbServerMenuTests.Served<INakl>("Nakl", nakl =>
+            {
+                var dt = new DataTable();
+                foreach (string col in new[] { "TXT", "LINE", "TAB", "COLNAME", "MSGTYPE" })
+                    dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+                int errCnt = 0, noerrCnt = 0, warCnt = 0;
+                var (res, rows, errs, clean) = nakl.CheckError(Rst1, false, nakl.GetDuplicateA1s(Rst1, false), nakl.GetDuplicateA1s(Rst1, true), ref dt, ref errCnt, ref noerrCnt, ref warCnt);
+                Assert.Equal(new[] { "1:TAB1_A1", "2:TAB1_A1", "2:TAB1_A2", "2:TAB1_A5" }, rows.Rows.Cast<DataRow>().Select(r => r["LINE"] + ":" + r["COLNAME"]).ToArray());
+
+                var inn = new DataTable();
+                foreach (string col in new[] { "CHK", "TXT", "LINE", "TAB", "COLNAME" })
+                    inn.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+                Assert.True(nakl.FormatINN(Rst1, ref inn));
+                Assert.Equal(2, Assert.Single(inn.Rows.Cast<DataRow>())["LINE"]);
+                nakl.DeleteRecByRowNum(Rst1, "TAB1_A5", 1, new List<int> { 2 });
+                inn = inn.Clone();
+                Assert.False(nakl.FormatINN(Rst1, ref inn));
+
+                var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, CardCode = Rst1, FillFirstTable = true,
+                    PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 } };
+                string found;
+                Assert.Equal(2, nakl.SearchDocNaklRstLine(param, 0, "постач", out found));
+                Assert.Equal("TAB1_A4", found);
+
+                nakl.FillDateInTab1(Rst1);
+                Assert.Equal(new[] { period, period.AddDays(4) }, nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB1.Select(r => r.TAB1_A2).ToArray());
+
+                nakl.CopyRstReport(period, period, Rst2, new List<long> { Rst2, Rst1 }, ImpRNNType.Replace);
+                Assert.Equal(2, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming));
+                Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing));
+
+                DataSet sums = nakl.GetExp1Data(Org, period, (int)EPeriodType.Month, (int)NaklGalsaRixType.RNN2008_All, 0, true, false);
+                Assert.Equal(300.8, Convert.ToDouble(Assert.Single(sums.Tables[0].Rows.Cast<DataRow>())["TAB1_A7"]), 6);
+                Assert.Equal(400.0, Convert.ToDouble(Assert.Single(sums.Tables[1].Rows.Cast<DataRow>())["TAB2_A7"]));
+            });
+        }
+    }
+}
