@@ -35,7 +35,22 @@ namespace ZvitPublishedObjects.Server
 			return DataFactory.GetZInterface<IFiscalAccData>().IsVATDoc(Convert.ToInt64(fCardCode));
 		}
 		public bool IsVATDocExists(object currentFirm, int formCode, EPeriodType perType, DateTime perDate) { throw new NotImplementedException(); }
-		public void LoadAbsentDocs(System.Collections.Generic.List<long> businessIDOrgList, long idOrg, bool isOrgJur, NaklGalsaRixType rstType, EPeriodType perType, DateTime perDate, long rstCardCode, bool p8, bool p9) { throw new NotImplementedException(); }
+		/// <summary>Додати документи до реєстру податкових накладних: each of the organisations' invoices and corrections of the
+		/// period that no register's line holds (INakl.GetNoImportedNakl) given the register's period (SetNaklPer) and entered
+		/// as a line of the register card rstCardCode's portion (INakl.ConvertDocNaklToLine), as the register's import does.</summary>
+		public void LoadAbsentDocs(System.Collections.Generic.List<long> businessIDOrgList, long idOrg, bool isOrgJur, NaklGalsaRixType rstType, EPeriodType perType, DateTime perDate, long rstCardCode, bool p8, bool p9)
+		{
+			var nakl = new Nakl();
+			var portion = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = nakl.GetPortionByCardCodeRNN(rstCardCode) };
+			foreach (long org in businessIDOrgList)
+				foreach (System.Data.DataRow doc in nakl.GetNoImportedNakl(org, perDate, perType).Rows)
+				{
+					long card = Convert.ToInt64(doc["CODE"]);
+					nakl.SetNaklPer(card, org, perType, perDate);
+					nakl.ConvertDocNaklToLine(new System.Collections.Generic.Dictionary<string, object> { { "CARDCODE", card }, { "IDORG", idOrg }, { "PerType", perType },
+						{ "PerDate", perDate }, { "PORTION_RNN", portion }, { "RSTTYPE", (int)rstType }, { "isCurFirmJur", isOrgJur } });
+				}
+		}
 		public void MarkVATDocsNotActual(object formCode, object cardCode) { throw new NotImplementedException(); }
 		public ZDocumentImplData OpenVATDoc(object currentFirm, int formCode, EPeriodType perType, DateTime perDate) { throw new NotImplementedException(); }
 	}

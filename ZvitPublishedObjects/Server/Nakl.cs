@@ -37,7 +37,49 @@ namespace ZvitPublishedObjects.Server
 				&& NaklFunction.IsPreceedingSendStatus(card.Rows[0]["SENDSTT"] == DBNull.Value ? DocSendStt.None : (DocSendStt)Convert.ToInt32(card.Rows[0]["SENDSTT"]));
 		}
 		public void ChangeRSTTYPEAndFormCodeInRNN(decimal pImpFilesCardCode, object rstType, object dateBeg, object isCurrFirmJur, bool p5) { throw new NotImplementedException(); }
-		public void ChangeWMDTYPE_STR_KM_ByCardcode(long currentCARDCODE, object isOutgoing, object rnn) { throw new NotImplementedException(); }
+		/// <summary>Змінити тип рядка for all the register card's lines: what the dialog set (rnn, a WMDTYPE_STRInfo; a field
+		/// not set is left) written to every line of its incoming (TAB1) or, for isOutgoing, outgoing (TAB2) table, as the
+		/// view writes it to the selected rows (UCDocNaklRst1/2.ChangeWmdTypeStr).</summary>
+		public void ChangeWMDTYPE_STR_KM_ByCardcode(long currentCARDCODE, object isOutgoing, object rnn)
+		{
+			var info = (WMDTYPE_STRInfo)rnn;
+			bool outgoing = Convert.ToBoolean(isOutgoing);
+			string t = outgoing ? "TAB2_" : "TAB1_", table = outgoing ? "FJ1201501_TAB2" : "FJ1201501_TAB1";
+			var sets = new System.Collections.Generic.List<string>();
+			var prms = new System.Collections.Generic.List<object> { "card", currentCARDCODE };
+			Action<string, object> set = (col, value) => { sets.Add(col + " = @" + col); prms.Add(col); prms.Add(value ?? DBNull.Value); };
+			Func<System.Collections.Generic.Dictionary<string, object>, object> num = d => string.IsNullOrEmpty(Convert.ToString(d["NUM"])) ? null : (object)Convert.ToInt32(d["NUM"]);
+			if (info.WMDTYPE_STR != null && info.WMDTYPE_STR.Count > 1)
+			{
+				string code = Convert.ToString(info.WMDTYPE_STR["CHARCODE"]);
+				set(t + "WMDTYPE", num(info.WMDTYPE_STR));
+				set(t + "WMDTYPE_STR", code);
+				set(t + "KOR", code == "РК" || code == "РКУ" || code == "РКЕ" || code == "РКП" ? 1 : 0);
+			}
+			if (outgoing && info.TP != null && info.TP.Count > 1)
+				set("TAB2_TP", string.IsNullOrEmpty(Convert.ToString(info.TP["NUM"])) ? null : Convert.ToString(info.TP["NUM"]));
+			if (!outgoing && info.LIT1 != null)
+				set("TAB1_LIT1", info.LIT1);
+			if (info.LIT2 != null)
+			{
+				set(outgoing ? "TAB2_LIT" : "TAB1_LIT2", info.LIT2);
+				set(t + "A5U", info.LIT2 == "У" ? 1 : 0);
+			}
+			if (!outgoing && info.LIT3 != null)
+				set("TAB1_LIT3", info.LIT3);
+			if (info.KOD != null && info.KOD.Count > 1)
+				set(outgoing ? "PZOB" : "PKRED", num(info.KOD));
+			if (!outgoing && info.KM.HasValue)
+				set("TAB1_KM", info.KM.Value ? 1 : 0);
+			if (info.ArgiculturialOperations.HasValue)
+				set(t + "CX", info.ArgiculturialOperations.Value ? 1 : 0);
+			if (outgoing && info.NaklReg.HasValue)
+				set("NAKLREG", info.NaklReg.Value ? 1 : 0);
+			if (sets.Count > 0)
+				DB.ExecuteNC("UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE CARDCODE = @card", prms.ToArray());
+			if (info.Mark7)
+				DB.ExecuteNC("UPDATE " + table + " SET " + t + "A31 = 7 WHERE CARDCODE = @card AND " + t + "A3 LIKE '%/7/%'", "card", currentCARDCODE);
+		}
 		public long CheckDocByFileName(string docFileName, long firmCode) { throw new NotImplementedException(); }
 		public string CheckDuplicateIncomingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public string CheckDuplicateOutgoingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
@@ -117,7 +159,19 @@ namespace ZvitPublishedObjects.Server
 		{
 			DB.ExecuteNC("DELETE FROM FJ1201501_TAB" + (p1 == 1 ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode);
 		}
-		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur) { throw new NotImplementedException(); }
+		/// <summary>Консолідувати реєстр: the quarterly register card newCardCode (of the quarter of pDate) holds anew the lines
+		/// of both tables of all portions of the organisation's registers of the quarter's months of the type (CopyLines).</summary>
+		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur)
+		{
+			DateTime beg = PeriodInfo.GetPerBeg(EPeriodType.Quarter, pDate);
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				ClearFJ1201501_TAB(tab, newCardCode);
+				for (int m = 0; m < 3; m++)
+					foreach (long card in Portions(beg.AddMonths(m), (int)EPeriodType.Month, currentFirm, (long)rstType, "ASC").Keys)
+						CopyLines(tab, card, newCardCode);
+			}
+		}
 		/// <summary>Enters the firm's invoice card (parms' CARDCODE, its period already the register's: SetNaklPer) as a line of
 		/// the firm's register of the period (IDORG, PerType, PerDate) in the portion (PORTION_RNN), of the type RSTTYPE when
 		/// there is one (the import hands the type of the register's form), over INaklData2.AddNakl: 1 entered, 0 not. An
@@ -195,7 +249,11 @@ namespace ZvitPublishedObjects.Server
 		{
 			DB.ExecuteNC("UPDATE FJ1201501_TAB1 SET TAB1_A2 = TAB1_DTVP WHERE CARDCODE = @card AND TAB1_A2 IS NULL", "card", currCode);
 		}
-		public void FillDeptInIncomingRNN(long currCode, object currentFirmDept) { throw new NotImplementedException(); }
+		/// <summary>Заповнити підрозділ: the register card's incoming lines (TAB1) take the user's branch (TAB1_DEPT).</summary>
+		public void FillDeptInIncomingRNN(long currCode, object currentFirmDept)
+		{
+			DB.ExecuteNC("UPDATE FJ1201501_TAB1 SET TAB1_DEPT = @dept WHERE CARDCODE = @card", "dept", (object)(currentFirmDept as string) ?? DBNull.Value, "card", currCode);
+		}
 		public System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery) { throw new NotImplementedException(); }
 		/// <summary>Перевірити податкові номери: the tax numbers (A5) of the register card's lines put in form, the spaces in
 		/// one dropped; each that then holds other than digits is listed in dt (CHK 1, TXT, LINE its place, TAB, COLNAME),
@@ -432,7 +490,23 @@ namespace ZvitPublishedObjects.Server
 			return rows;
 		}
 		public System.Data.DataTable GetNoImportedNaklFake(long currentFirm, long p2, System.DateTime perDate, ZvitInterface.EPeriodType perType, int p5, bool p6, int p7, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetNoImportedNaklWOCode(System.Collections.Generic.List<long> businessIDOrgList, long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentCARDCODE, bool p6) { throw new NotImplementedException(); }
+		/// <summary>Додати документи до реєстру first lists (FormFADocsWOCodes) the organisations' invoices and corrections of
+		/// the period that no register's line holds (GetNoImportedNakl) with no register's code yet: an issued one's PZOB, a
+		/// received one's PKRED.</summary>
+		public System.Data.DataTable GetNoImportedNaklWOCode(System.Collections.Generic.List<long> businessIDOrgList, long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentCARDCODE, bool p6)
+		{
+			System.Data.DataTable docs = null;
+			foreach (long org in businessIDOrgList)
+			{
+				System.Data.DataTable rows = GetNoImportedNakl(org, perDate, perType);
+				if (docs == null)
+					docs = rows.Clone();
+				foreach (System.Data.DataRow r in rows.Rows)
+					if (r[Convert.ToInt32(r["NAKL_TYPE"]) == 1 ? "PZOB" : "PKRED"] == DBNull.Value)
+						docs.ImportRow(r);
+			}
+			return docs;
+		}
 		public string GetOrigFilenamePartner(long fCardCode, bool p2) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetOutNaklKVTForExpDBF(long currentFirm, System.DateTime dateFrom, System.DateTime dateTo, string currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered) { throw new NotImplementedException(); }
 		/// <summary>The portion of the register card (its HNP, none counting as 1).</summary>
@@ -575,14 +649,31 @@ namespace ZvitPublishedObjects.Server
 					"incr", ndsRegLimit.Increment, "err", ndsRegLimit.ErrorSum, "refill", ndsRegLimit.Refill);
 			}
 		}
-		public void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp) { throw new NotImplementedException(); }
+		/// <summary>Змінити вибрані накладні: the invoice (its correction, Appendix 2, for NaklType.Adjust) gets the register's
+		/// type (RSTTYPE) and code the dialog chose, of an issued one (Income) the outgoing lines' PZOB, of a received one the
+		/// incoming lines' PKRED, which its register's line takes; an invoice's KM (N24) as cs where set (a correction holds none).</summary>
+		public void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp)
+		{
+			string table = naklTyp == NaklType.Adjust ? "FJ1201202_MAIN" : "FJ1201002_MAIN";
+			DB.ExecuteNC("UPDATE " + table + " SET RSTTYPE = @rst, " + (typ == NaklMoveType.Income ? "PZOB" : "PKRED") + " = @code WHERE CARDCODE = @card",
+				"rst", rstType, "code", code4992, "card", naklcode);
+			if (cs.HasValue && naklTyp != NaklType.Adjust)
+				DB.ExecuteNC("UPDATE FJ1201002_MAIN SET N24 = @km WHERE CARDCODE = @card", "km", cs.Value ? 1 : 0, "card", naklcode);
+		}
 		public System.Collections.Generic.List<long> SwitchNaklDocRoute(object currentFirm, int p2, bool outdated) { throw new NotImplementedException(); }
 		/// <summary>The journal's operations of a register card given to the card that replaces it (before the old one is deleted).</summary>
 		public void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode)
 		{
 			DB.ExecuteNC("UPDATE CARDJOURNALOPER SET CARDCODE = @new WHERE CARDCODE = @old", "new", fNewNakCode, "old", fOldNakCode);
 		}
-		public void UpdateDelDocReferences(object cARDCODE) { throw new NotImplementedException(); }
+		/// <summary>Змінити запис on a line whose invoice is gone: the register card's lines (both tables) whose invoice's card
+		/// (NAKLCODE) is deleted or no more lose the link, keeping their values.</summary>
+		public void UpdateDelDocReferences(object cARDCODE)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+				DB.ExecuteNC("UPDATE FJ1201501_TAB" + tab + " SET NAKLCODE = NULL WHERE CARDCODE = @card AND NAKLCODE IS NOT NULL"
+					+ " AND NOT EXISTS (SELECT 1 FROM CARD C WHERE C.CODE = FJ1201501_TAB" + tab + ".NAKLCODE AND COALESCE(C.DELETED, 0) <> 1)", "card", TypedRows.Long(cARDCODE));
+		}
 		/// <summary>Gives the register card its portion number (HNP), as the portions are numbered again after one is deleted.</summary>
 		public void UpdateHNPByCardCode(long key, int p2)
 		{

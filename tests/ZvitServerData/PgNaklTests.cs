@@ -457,5 +457,135 @@ namespace Tests.ZvitServerData
             Assert.Equal(150.4, Convert.ToDouble(incoming["TAB1_A7"]), 6);
             Assert.Equal(200.0, Convert.ToDouble(Assert.Single(ds.Tables[1].Select("PZOB = 3"))["TAB2_A7"]));
         }
+        /// <summary>Заповнити підрозділ (UCDocNaklRst1.DocNaklRst_FillDept): the incoming lines take the user's branch.</summary>
+        [Fact]
+        public void FillDeptGivesTheIncomingLinesTheBranch()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            nakl.FillDeptInIncomingRNN(Rst1, "Філія 2");
+
+            Assert.Equal(new[] { "Філія 2", "Філія 2" }, Load(nakl).FJ1201501_TAB1.Select(r => r.TAB1_DEPT).ToArray());
+        }
+
+        /// <summary>Змінити запис on a line whose invoice was deleted (UCDocNaklRst1's DocOperationException): the line loses
+        /// the link to the deleted invoice and keeps its values.</summary>
+        [Fact]
+        public void DeletedInvoicesLinkIsCleared()
+        {
+            SeedLines();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE CARD SET DELETED = 1 WHERE CODE = @inv", "inv", Invoice);
+            INakl nakl = new Nakl();
+
+            nakl.UpdateDelDocReferences(Rst1);
+
+            NaklDS.FJ1201501_TAB1Row line = Load(nakl).FJ1201501_TAB1[0];
+            Assert.True(line.IsNAKLCODENull());
+            Assert.Equal("ТОВ Покупець", line.TAB1_A4);
+        }
+
+        /// <summary>Змінити тип рядка for all records (UCDocNaklRst2.ChangeWmdTypeStr): every outgoing line takes the type
+        /// РК (a correction), the code and the mark 7 where its number holds /7/.</summary>
+        [Fact]
+        public void LineTypeIsChangedForAllTheLines()
+        {
+            SeedLines();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE FJ1201501_TAB2 SET TAB2_A3 = '15/7/1' WHERE CARDCODE = @r1", "r1", Rst1);
+            INakl nakl = new Nakl();
+            var info = new WMDTYPE_STRInfo { isOutgoing = true, isAllRecords = true, Mark7 = true,
+                WMDTYPE_STR = new System.Collections.Generic.Dictionary<string, object> { { "NUM", "2" }, { "CHARCODE", "РК" } },
+                KOD = new System.Collections.Generic.Dictionary<string, object> { { "NUM", "4" }, { "NAME", "Код 4" } } };
+
+            nakl.ChangeWMDTYPE_STR_KM_ByCardcode(Rst1, true, info);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                var line = db.FillTable(con, "SELECT TAB2_WMDTYPE, TAB2_WMDTYPE_STR, TAB2_KOR, PZOB, TAB2_A31 FROM FJ1201501_TAB2 WHERE CARDCODE = @r1", "r1", Rst1);
+                Assert.Equal(new object[] { 2, "РК", 1, 4, 7 }, Assert.Single(line.Rows.Cast<System.Data.DataRow>()).ItemArray);
+            }
+        }
+
+        /// <summary>Змінити вибрані накладні (UCNaklSelect.ChangenaklSelect): an issued invoice takes the register's type, the
+        /// outgoing lines' code (PZOB) and KM.</summary>
+        [Fact]
+        public void SelectedInvoiceTakesTheRegistersCodes()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE) VALUES (@inv, @org, 1)", "inv", Invoice, "org", Org);
+            }
+            INakl nakl = new Nakl();
+
+            nakl.SetPzob_Pkred_KM_InDoc(Invoice, 24, 3, true, NaklMoveType.Income, NaklType.Original);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                var invoice = db.FillTable(con, "SELECT RSTTYPE, PZOB, PKRED, N24 FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                Assert.Equal(new object[] { 24, 3, DBNull.Value, 1 }, Assert.Single(invoice.Rows.Cast<System.Data.DataRow>()).ItemArray);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+            }
+        }
+
+        /// <summary>Консолідувати реєстр of a quarter (DocNaklRst.ConsolidateRNNMethod): the quarterly register holds the
+        /// lines of the registers of the quarter's months, its own earlier ones gone.</summary>
+        [Fact]
+        public void QuarterlyRegisterHoldsTheMonthsLines()
+        {
+            SeedLines();
+            const long quarterly = Invoice + 2;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                    db.Execute(con, "DELETE FROM " + t + " WHERE CARDCODE = @q", "q", quarterly);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@q, @org, @type, @date, @form, 0)",
+                    "q", quarterly, "org", Org, "type", (int)EPeriodType.Quarter, "date", new DateTime(2026, 1, 1), "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@q, 0, 0, 1)", "q", quarterly);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1) VALUES (@q, 1, '9')", "q", quarterly);
+            }
+            INakl nakl = new Nakl();
+
+            nakl.ConsolidateQuarterlyRstReport(new DateTime(2026, 1, 1), Org, NaklGalsaRixType.RNN2008_All, quarterly, true);
+
+            Assert.Equal(2, nakl.GetRowsRNNCnt(quarterly, NaklMoveType.Incoming));
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("ТОВ Клієнт", db.ExecuteScalar(con, "SELECT TAB2_A4 FROM FJ1201501_TAB2 WHERE CARDCODE = @q", "q", quarterly));
+        }
+
+        /// <summary>Документи товарно-розрахункових систем → Додати документи до реєстру податкових накладних
+        /// (NaklRstMainHelper.LoadAbsentDocs): a received invoice of the period in no register is listed as one without its
+        /// code, then entered as the register's incoming line.</summary>
+        [Fact]
+        public void AbsentInvoiceIsAddedToTheRegister()
+        {
+            Seed();
+            const long absent = Invoice + 3;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", absent);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@inv, @org, @type, @date, @form, 0)",
+                    "inv", absent, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, FIRM_NAME) VALUES (@inv, @org, 0, @date, 'ТОВ Відсутній')",
+                    "inv", absent, "org", Org, "date", period.AddDays(6));
+            }
+            var orgs = new System.Collections.Generic.List<long> { Org };
+
+            Assert.Equal(absent, Convert.ToInt64(Assert.Single(new Nakl().GetNoImportedNaklWOCode(orgs, Org, period, EPeriodType.Month, Rst1, true).Rows.Cast<System.Data.DataRow>())["CODE"]));
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a => "J1201002"))
+                new FiscalAcc().LoadAbsentDocs(orgs, Org, true, NaklGalsaRixType.RNN2008_All, EPeriodType.Month, period, Rst1, true, true);
+
+            Assert.Contains(absent, Load(new Nakl()).FJ1201501_TAB1.Where(r => !r.IsNAKLCODENull()).Select(r => r.NAKLCODE));
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", absent);
+        }
     }
 }

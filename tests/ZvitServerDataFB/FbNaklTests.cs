@@ -77,5 +77,58 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(400.0, Convert.ToDouble(Assert.Single(sums.Tables[1].Rows.Cast<DataRow>())["TAB2_A7"]));
             });
         }
+
+        /// <summary>
+        /// The register's other actions on Firebird: Заповнити підрозділ, Змінити запис on a line whose invoice was deleted,
+        /// Змінити тип рядка for all the outgoing lines, Змінити вибрані накладні, Консолідувати реєстр of the quarter and
+        /// Додати документи до реєстру податкових накладних of a received invoice in no register.
+        /// </summary>
+        [Fact]
+        public void TheRegistersOtherActionsRunOnFirebird()
+        {
+            const long invoice = Rst2 + 1, quarterly = Rst2 + 2, absent = Rst2 + 3;
+            foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                FbServerMenuTests.Fb("DELETE FROM " + t + " WHERE CARDCODE IN (@r1, @q)", "r1", Rst1, "q", quarterly);
+            FbServerMenuTests.Fb("DELETE FROM FJ1201002_MAIN WHERE CARDCODE IN (@inv, @abs)", "inv", invoice, "abs", absent);
+            FbServerMenuTests.Fb("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            FbServerMenuTests.Fb("DELETE FROM FORM WHERE CODE = @form", "form", (int)Org);
+            FbServerMenuTests.Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", (int)Org);
+            foreach (long card in new[] { Rst1, invoice, absent })
+                FbServerMenuTests.Fb("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
+                    "card", card, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", (int)Org);
+            FbServerMenuTests.Fb("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, MOVETYPE) VALUES (@q, @org, @type, @date, 0)",
+                "q", quarterly, "org", Org, "type", (int)EPeriodType.Quarter, "date", new DateTime(2026, 1, 1));
+            foreach (long card in new[] { Rst1, quarterly })
+                FbServerMenuTests.Fb("INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 0, 0, 1)", "card", card);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB1 (CODE, CARDCODE, NAKLCODE, RECNO, TAB1_A1, TAB1_A4) VALUES (931000173, @r1, @inv, 1, '1', 'ТОВ Покупець')", "r1", Rst1, "inv", invoice);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_A3) VALUES (931000173, @r1, 1, '1', '15/7/1')", "r1", Rst1);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE) VALUES (@inv, @org, 1)", "inv", invoice, "org", Org);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, FIRM_NAME) VALUES (@abs, @org, 0, @date, 'ТОВ Відсутній')", "abs", absent, "org", Org, "date", period.AddDays(6));
+
+            FbServerMenuTests.Served<INakl>("Nakl", nakl =>
+            {
+                var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, CardCode = Rst1, FillFirstTable = true };
+                nakl.FillDeptInIncomingRNN(Rst1, "Філія 2");
+                Assert.Equal("Філія 2", nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB1[0].TAB1_DEPT);
+
+                nakl.SetPzob_Pkred_KM_InDoc(invoice, 24, 3, true, NaklMoveType.Income, NaklType.Original);
+                FbServerMenuTests.Fb("UPDATE CARD SET DELETED = 1 WHERE CODE = @inv", "inv", invoice);
+                nakl.UpdateDelDocReferences(Rst1);
+                Assert.True(nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB1[0].IsNAKLCODENull());
+
+                nakl.ChangeWMDTYPE_STR_KM_ByCardcode(Rst1, true, new WMDTYPE_STRInfo { isOutgoing = true, isAllRecords = true, Mark7 = true,
+                    WMDTYPE_STR = new Dictionary<string, object> { { "NUM", "2" }, { "CHARCODE", "РК" } } });
+                param.FillFirstTable = false;
+                var line = nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB2[0];
+                Assert.Equal(new object[] { "РК", 7 }, new object[] { line.TAB2_WMDTYPE_STR, Convert.ToInt32(line["TAB2_A31"]) });
+
+                nakl.ConsolidateQuarterlyRstReport(new DateTime(2026, 1, 1), Org, NaklGalsaRixType.RNN2008_All, quarterly, true);
+                Assert.Equal(1, nakl.GetRowsRNNCnt(quarterly, NaklMoveType.Outgoing));
+
+                Assert.Equal(absent, Convert.ToInt64(Assert.Single(nakl.GetNoImportedNaklWOCode(new List<long> { Org }, Org, period, EPeriodType.Month, Rst1, true).Rows.Cast<DataRow>())["CODE"]));
+            });
+            FbServerMenuTests.Served<IFiscalAcc>("FiscalAcc", fa => fa.LoadAbsentDocs(new List<long> { Org }, Org, true, NaklGalsaRixType.RNN2008_All, EPeriodType.Month, period, Rst1, true, true));
+            FbServerMenuTests.Served<INakl>("Nakl", nakl => Assert.Equal(2, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming)));
+        }
     }
 }
