@@ -7,7 +7,8 @@ namespace ZvitInterface
 	{
 		public bool AllRows;
 		public long? CardCode;
-		public int FetchRowCount;
+		// the register's page of lines the views count their pages and a line's page by (PositionByLine)
+		public int FetchRowCount = 100;
 		public bool FillFirstTable;
 		public System.Collections.Generic.List<ZvitInterface.DocNaklFilterCondition> FilterConditionCollection;
 		public long IDOrg;
