@@ -680,9 +680,30 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE FJ1201501_MAIN SET HNP = @hnp WHERE CARDCODE = @card", "hnp", p2, "card", key);
 		}
 		public void UpdateNaklInfo1(object naklInfo) { throw new NotImplementedException(); }
-		public void UpdateNaklPDVValues(object firmCode) { throw new NotImplementedException(); }
+		/// <summary>Автоматична обробка → Оновити значення накладних: each of the firm's invoices and corrections that a
+		/// register's line holds fills its line again from the invoice (the data layer's INaklData2.UpdateNakl).</summary>
+		public void UpdateNaklPDVValues(object firmCode)
+		{
+			var cards = new System.Data.DataTable();
+			DB.FillTableNC(cards, "SELECT C.CODE FROM CARD C WHERE C.IDORG = @org AND COALESCE(C.DELETED, 0) <> 1 AND (EXISTS (SELECT 1 FROM FJ1201501_TAB1 T WHERE T.NAKLCODE = C.CODE)"
+				+ " OR EXISTS (SELECT 1 FROM FJ1201501_TAB2 T WHERE T.NAKLCODE = C.CODE))", "org", Convert.ToInt64(firmCode));
+			foreach (System.Data.DataRow r in cards.Rows)
+				DataFactory.GetZInterface<INaklData2>().UpdateNakl(Convert.ToInt64(r[0]));
+		}
 		public void UpdateNaklRegStatusForSingleDocument(object pImpFilesCardCode, ZvitInterface.NaklMoveType p2, object pImpFilesIdForm, object p4) { throw new NotImplementedException(); }
-		public void UpdateNaklRstRowsByAblinks(long rstCardCode, object currentFirm, System.Collections.Generic.List<long> ablinkCards, bool p4) { throw new NotImplementedException(); }
+		/// <summary>Консолідувати з пов'язаних реєстрів: the lines of both tables of the branches' registers chosen
+		/// (ablinkCards, FormRNNAblinksMerge) copied into the register card rstCardCode (CopyLines): after its own lines for
+		/// p4 (ImpRNNType.PostNewCur, added), else in their place.</summary>
+		public void UpdateNaklRstRowsByAblinks(long rstCardCode, object currentFirm, System.Collections.Generic.List<long> ablinkCards, bool p4)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				if (!p4)
+					ClearFJ1201501_TAB(tab, rstCardCode);
+				foreach (long card in ablinkCards)
+					CopyLines(tab, card, rstCardCode);
+			}
+		}
 		public void UpdateNaklregInRnnTab2(long cardCode, bool p2) { throw new NotImplementedException(); }
 		/// <summary>The register's issued lines marked registered by the tax office (NAKLREG 1) as their invoices' or
 		/// corrections' SEND_DPA says (12), the rule INaklData2.UpdateNakl fills a line by; run after each save of the

@@ -587,5 +587,45 @@ namespace Tests.ZvitServerData
             using (DbConnection con = db.NewConnect())
                 db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", absent);
         }
+        /// <summary>Автоматична обробка → Оновити значення накладних (UCGlobalAutoProcJournal.update_nakl_values): the register's
+        /// line of a received invoice of the kind 7 whose sums changed takes them again from the invoice.</summary>
+        [Fact]
+        public void InvoicesValuesAreUpdatedInTheirLines()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_12, A5_7, A6_7, A5_8, A6_8) VALUES (@inv, @org, 0, @date, 7, 1, 1, 300, 60.5)",
+                    "inv", Invoice, "org", Org, "date", period.AddDays(3));
+            }
+
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a => "J1201002"))
+                new Nakl().UpdateNaklPDVValues(Org);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                Assert.Equal(300.0, Convert.ToDouble(db.ExecuteScalar(con, "SELECT TAB1_A7 FROM FJ1201501_TAB1 WHERE CARDCODE = @r1 AND NAKLCODE = @inv", "r1", Rst1, "inv", Invoice)));
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+            }
+        }
+
+        /// <summary>Консолідувати з пов'язаних реєстрів (DocNaklRst.ConsolidateFromAbLinks, the current portion's lines
+        /// replaced): the register holds the branch's register's lines of both tables in place of its own.</summary>
+        [Fact]
+        public void BranchesRegisterIsConsolidated()
+        {
+            SeedLines();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1) VALUES (@r2, 1, '7')", "r2", Rst2);
+            INakl nakl = new Nakl();
+
+            nakl.UpdateNaklRstRowsByAblinks(Rst2, Org, new System.Collections.Generic.List<long> { Rst1 }, false);
+
+            Assert.Equal(2, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing));
+        }
     }
 }

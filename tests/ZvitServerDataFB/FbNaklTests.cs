@@ -81,7 +81,8 @@ namespace Tests.ZvitServerDataFB
         /// <summary>
         /// The register's other actions on Firebird: Заповнити підрозділ, Змінити запис on a line whose invoice was deleted,
         /// Змінити тип рядка for all the outgoing lines, Змінити вибрані накладні, Консолідувати реєстр of the quarter and
-        /// Додати документи до реєстру податкових накладних of a received invoice in no register.
+        /// Додати документи до реєстру податкових накладних of a received invoice in no register, Оновити значення
+        /// накладних and Консолідувати з пов'язаних реєстрів.
         /// </summary>
         [Fact]
         public void TheRegistersOtherActionsRunOnFirebird()
@@ -128,7 +129,13 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(absent, Convert.ToInt64(Assert.Single(nakl.GetNoImportedNaklWOCode(new List<long> { Org }, Org, period, EPeriodType.Month, Rst1, true).Rows.Cast<DataRow>())["CODE"]));
             });
             FbServerMenuTests.Served<IFiscalAcc>("FiscalAcc", fa => fa.LoadAbsentDocs(new List<long> { Org }, Org, true, NaklGalsaRixType.RNN2008_All, EPeriodType.Month, period, Rst1, true, true));
-            FbServerMenuTests.Served<INakl>("Nakl", nakl => Assert.Equal(2, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming)));
+            FbServerMenuTests.Served<INakl>("Nakl", nakl =>
+            {
+                Assert.Equal(2, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming));
+                nakl.UpdateNaklPDVValues(Org); // Оновити значення накладних: the absent invoice's line filled again
+                nakl.UpdateNaklRstRowsByAblinks(quarterly, Org, new List<long> { Rst1 }, true); // Консолідувати з пов'язаних реєстрів, added
+                Assert.Equal(2, nakl.GetRowsRNNCnt(quarterly, NaklMoveType.Outgoing));
+            });
         }
     }
 }
