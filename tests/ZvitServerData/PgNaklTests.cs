@@ -540,7 +540,7 @@ namespace Tests.ZvitServerData
         public void QuarterlyRegisterHoldsTheMonthsLines()
         {
             SeedLines();
-            const long quarterly = Invoice + 2;
+            const long quarterly = 900000791;
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
@@ -567,7 +567,7 @@ namespace Tests.ZvitServerData
         public void AbsentInvoiceIsAddedToTheRegister()
         {
             Seed();
-            const long absent = Invoice + 3;
+            const long absent = 900000792;
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
