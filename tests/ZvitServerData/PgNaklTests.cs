@@ -331,5 +331,301 @@ namespace Tests.ZvitServerData
             Assert.Equal(900000743, nakl.GetActualNakl22Form(DateTime.Today, true, true).Code);
             Assert.Equal(0, nakl.GetActualNakl22Form(DateTime.Today, true, false).Code);
         }
+        /// <summary>The register's lines for its actions: a second incoming line of the same number with a tax number of
+        /// spaces and a letter and only the invoice's date; an outgoing line with its code.</summary>
+        private static void SeedLines()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE IN (@r1, @r2)", "r1", Rst1, "r2", Rst2);
+                db.Execute(con, "UPDATE FJ1201501_TAB1 SET TAB1_A2 = @d, TAB1_A5 = '1234567890', PKRED = 2, TAB1_A7 = 100 WHERE CARDCODE = @r1", "r1", Rst1, "d", period);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1, TAB1_DTVP, TAB1_A4, TAB1_A5, PKRED, TAB1_A7) VALUES (@r1, 2, '1', @d, 'ТОВ Постачальник', '12 34A', 2, 50.4)",
+                    "r1", Rst1, "d", period.AddDays(4));
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, TAB2_A2, TAB2_A4, TAB2_A5, PZOB, TAB2_A7) VALUES (@r1, 1, '1', @d, 'ТОВ Клієнт', '987654321012', 3, 200)",
+                    "r1", Rst1, "d", period.AddDays(2));
+            }
+        }
+
+        /// <summary>Перевірити документ (DocNaklRst.CheckError): the repeated numbers of the incoming table, then the lines'
+        /// check into the view's table after its header's row: the repeated number, the empty date and the bad tax number
+        /// of the second line.</summary>
+        [Fact]
+        public void DocumentCheckListsTheLinesFaults()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+            var dt = new System.Data.DataTable();
+            foreach (string col in new[] { "TXT", "LINE", "TAB", "COLNAME", "MSGTYPE" })
+                dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+            dt.Rows.Add("Не заповнено поле \"№\" в Реєстрі", 0, 0, "", 1);
+            int errCnt = 0, noerrCnt = 0, warCnt = 0;
+
+            var dups = nakl.GetDuplicateA1s(Rst1, false);
+            Assert.Equal(new[] { "1" }, dups);
+            var (res, rows, errs, clean) = nakl.CheckError(Rst1, false, dups, nakl.GetDuplicateA1s(Rst1, true), ref dt, ref errCnt, ref noerrCnt, ref warCnt);
+
+            Assert.True(res);
+            Assert.Equal(new[] { "0:", "1:TAB1_A1", "2:TAB1_A1", "2:TAB1_A2", "2:TAB1_A5" },
+                rows.Rows.Cast<System.Data.DataRow>().Select(r => r["LINE"] + ":" + r["COLNAME"]).ToArray());
+            Assert.Equal(4, errs);
+            Assert.Equal(1, clean); // the outgoing line
+        }
+
+        /// <summary>Перевірити податкові номери, then the result's Очистити ІПН (UCDocNaklRstMain5.ClearIPNItems): the tax
+        /// number of spaces and a letter is put in form and listed; cleared, the line keeps no number and the other its own.</summary>
+        [Fact]
+        public void WrongTaxNumberIsFoundAndCleared()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+            var dt = new System.Data.DataTable();
+            foreach (string col in new[] { "CHK", "TXT", "LINE", "TAB", "COLNAME" })
+                dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+
+            Assert.True(nakl.FormatINN(Rst1, ref dt));
+            System.Data.DataRow found = Assert.Single(dt.Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(new object[] { 1, 2, 1, "TAB1_A5" }, new[] { found["CHK"], found["LINE"], found["TAB"], found["COLNAME"] });
+            Assert.Contains("1234A", (string)found["TXT"]);
+
+            nakl.DeleteRecByRowNum(Rst1, "TAB1_A5", 1, new System.Collections.Generic.List<int> { 2 });
+            nakl.DeleteRecByRowNum(Rst1, "", 2, new System.Collections.Generic.List<int>());
+            Assert.Equal(new[] { "1234567890", null }, Load(nakl).FJ1201501_TAB1.Select(r => r.IsTAB1_A5Null() ? null : r.TAB1_A5).ToArray());
+        }
+
+        /// <summary>Знайти, then Знайти далі (UCDocNaklRstMain5.SearchFrom): the text is found in the first line's partner,
+        /// then, from there, in the second line's, one line further; past it nothing.</summary>
+        [Fact]
+        public void SearchFindsTheLineAndItsColumn()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+            var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, CardCode = Rst1, FillFirstTable = true,
+                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 } };
+            string col;
+
+            Assert.Equal(1, nakl.SearchDocNaklRstLine(param, 0, "тов", out col));
+            Assert.Equal("TAB1_A4", col);
+            Assert.Equal(1, nakl.SearchDocNaklRstLine(param, 1, "тов", out col));
+            Assert.Equal(0, nakl.SearchDocNaklRstLine(param, 2, "тов", out col));
+        }
+
+        /// <summary>Заповнити дату (UCDocNaklRst1.DocNaklRst_FillDate): the incoming line without its date of receipt takes
+        /// its invoice's date; the other keeps its own.</summary>
+        [Fact]
+        public void FillDateGivesTheLinesTheirInvoicesDate()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            nakl.FillDateInTab1(Rst1);
+
+            Assert.Equal(new[] { period, period.AddDays(4) }, Load(nakl).FJ1201501_TAB1.Select(r => r.TAB1_A2).ToArray());
+        }
+
+        /// <summary>Копіювати реєстр (DocNaklRst.CopyRNNMethod): the period's register copied into the second portion's card,
+        /// its rows replaced: that card holds the copied lines of both tables, the source keeps its own.</summary>
+        [Fact]
+        public void RegisterIsCopied()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            nakl.CopyRstReport(period, period, Rst2, new System.Collections.Generic.List<long> { Rst2, Rst1 }, ImpRNNType.Replace);
+
+            Assert.Equal(2, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing));
+            Assert.Equal(2, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming));
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("ТОВ Клієнт", db.ExecuteScalar(con, "SELECT TAB2_A4 FROM FJ1201501_TAB2 WHERE CARDCODE = @r2", "r2", Rst2));
+        }
+
+        /// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the period's register summed by the lines' codes, the incoming by PKRED
+        /// and the outgoing by PZOB.</summary>
+        [Fact]
+        public void DeclarationTakesTheRegistersSumsByCode()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            System.Data.DataSet ds = nakl.GetExp1Data(Org, period, (int)EPeriodType.Month, (int)NaklGalsaRixType.RNN2008_All, 0, true, false);
+
+            System.Data.DataRow incoming = Assert.Single(ds.Tables[0].Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(2, Convert.ToInt32(incoming["PKRED"]));
+            Assert.Equal(150.4, Convert.ToDouble(incoming["TAB1_A7"]), 6);
+            Assert.Equal(200.0, Convert.ToDouble(Assert.Single(ds.Tables[1].Select("PZOB = 3"))["TAB2_A7"]));
+        }
+        /// <summary>Заповнити підрозділ (UCDocNaklRst1.DocNaklRst_FillDept): the incoming lines take the user's branch.</summary>
+        [Fact]
+        public void FillDeptGivesTheIncomingLinesTheBranch()
+        {
+            SeedLines();
+            INakl nakl = new Nakl();
+
+            nakl.FillDeptInIncomingRNN(Rst1, "Філія 2");
+
+            Assert.Equal(new[] { "Філія 2", "Філія 2" }, Load(nakl).FJ1201501_TAB1.Select(r => r.TAB1_DEPT).ToArray());
+        }
+
+        /// <summary>Змінити запис on a line whose invoice was deleted (UCDocNaklRst1's DocOperationException): the line loses
+        /// the link to the deleted invoice and keeps its values.</summary>
+        [Fact]
+        public void DeletedInvoicesLinkIsCleared()
+        {
+            SeedLines();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE CARD SET DELETED = 1 WHERE CODE = @inv", "inv", Invoice);
+            INakl nakl = new Nakl();
+
+            nakl.UpdateDelDocReferences(Rst1);
+
+            NaklDS.FJ1201501_TAB1Row line = Load(nakl).FJ1201501_TAB1[0];
+            Assert.True(line.IsNAKLCODENull());
+            Assert.Equal("ТОВ Покупець", line.TAB1_A4);
+        }
+
+        /// <summary>Змінити тип рядка for all records (UCDocNaklRst2.ChangeWmdTypeStr): every outgoing line takes the type
+        /// РК (a correction), the code and the mark 7 where its number holds /7/.</summary>
+        [Fact]
+        public void LineTypeIsChangedForAllTheLines()
+        {
+            SeedLines();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE FJ1201501_TAB2 SET TAB2_A3 = '15/7/1' WHERE CARDCODE = @r1", "r1", Rst1);
+            INakl nakl = new Nakl();
+            var info = new WMDTYPE_STRInfo { isOutgoing = true, isAllRecords = true, Mark7 = true,
+                WMDTYPE_STR = new System.Collections.Generic.Dictionary<string, object> { { "NUM", "2" }, { "CHARCODE", "РК" } },
+                KOD = new System.Collections.Generic.Dictionary<string, object> { { "NUM", "4" }, { "NAME", "Код 4" } } };
+
+            nakl.ChangeWMDTYPE_STR_KM_ByCardcode(Rst1, true, info);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                var line = db.FillTable(con, "SELECT TAB2_WMDTYPE, TAB2_WMDTYPE_STR, TAB2_KOR, PZOB, TAB2_A31 FROM FJ1201501_TAB2 WHERE CARDCODE = @r1", "r1", Rst1);
+                Assert.Equal(new object[] { 2, "РК", 1, 4, 7 }, Assert.Single(line.Rows.Cast<System.Data.DataRow>()).ItemArray);
+            }
+        }
+
+        /// <summary>Змінити вибрані накладні (UCNaklSelect.ChangenaklSelect): an issued invoice takes the register's type, the
+        /// outgoing lines' code (PZOB) and KM.</summary>
+        [Fact]
+        public void SelectedInvoiceTakesTheRegistersCodes()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE) VALUES (@inv, @org, 1)", "inv", Invoice, "org", Org);
+            }
+            INakl nakl = new Nakl();
+
+            nakl.SetPzob_Pkred_KM_InDoc(Invoice, 24, 3, true, NaklMoveType.Income, NaklType.Original);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                var invoice = db.FillTable(con, "SELECT RSTTYPE, PZOB, PKRED, N24 FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                Assert.Equal(new object[] { 24, 3, DBNull.Value, 1 }, Assert.Single(invoice.Rows.Cast<System.Data.DataRow>()).ItemArray);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+            }
+        }
+
+        /// <summary>Консолідувати реєстр of a quarter (DocNaklRst.ConsolidateRNNMethod): the quarterly register holds the
+        /// lines of the registers of the quarter's months, its own earlier ones gone.</summary>
+        [Fact]
+        public void QuarterlyRegisterHoldsTheMonthsLines()
+        {
+            SeedLines();
+            const long quarterly = 900000791;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                    db.Execute(con, "DELETE FROM " + t + " WHERE CARDCODE = @q", "q", quarterly);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@q, @org, @type, @date, @form, 0)",
+                    "q", quarterly, "org", Org, "type", (int)EPeriodType.Quarter, "date", new DateTime(2026, 1, 1), "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@q, 0, 0, 1)", "q", quarterly);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1) VALUES (@q, 1, '9')", "q", quarterly);
+            }
+            INakl nakl = new Nakl();
+
+            nakl.ConsolidateQuarterlyRstReport(new DateTime(2026, 1, 1), Org, NaklGalsaRixType.RNN2008_All, quarterly, true);
+
+            Assert.Equal(2, nakl.GetRowsRNNCnt(quarterly, NaklMoveType.Incoming));
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("ТОВ Клієнт", db.ExecuteScalar(con, "SELECT TAB2_A4 FROM FJ1201501_TAB2 WHERE CARDCODE = @q", "q", quarterly));
+        }
+
+        /// <summary>Документи товарно-розрахункових систем → Додати документи до реєстру податкових накладних
+        /// (NaklRstMainHelper.LoadAbsentDocs): a received invoice of the period in no register is listed as one without its
+        /// code, then entered as the register's incoming line.</summary>
+        [Fact]
+        public void AbsentInvoiceIsAddedToTheRegister()
+        {
+            Seed();
+            const long absent = 900000792;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", absent);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@inv, @org, @type, @date, @form, 0)",
+                    "inv", absent, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, FIRM_NAME) VALUES (@inv, @org, 0, @date, 'ТОВ Відсутній')",
+                    "inv", absent, "org", Org, "date", period.AddDays(6));
+            }
+            var orgs = new System.Collections.Generic.List<long> { Org };
+
+            Assert.Equal(absent, Convert.ToInt64(Assert.Single(new Nakl().GetNoImportedNaklWOCode(orgs, Org, period, EPeriodType.Month, Rst1, true).Rows.Cast<System.Data.DataRow>())["CODE"]));
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a => "J1201002"))
+                new FiscalAcc().LoadAbsentDocs(orgs, Org, true, NaklGalsaRixType.RNN2008_All, EPeriodType.Month, period, Rst1, true, true);
+
+            Assert.Contains(absent, Load(new Nakl()).FJ1201501_TAB1.Where(r => !r.IsNAKLCODENull()).Select(r => r.NAKLCODE));
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", absent);
+        }
+        /// <summary>Автоматична обробка → Оновити значення накладних (UCGlobalAutoProcJournal.update_nakl_values): the register's
+        /// line of a received invoice of the kind 7 whose sums changed takes them again from the invoice.</summary>
+        [Fact]
+        public void InvoicesValuesAreUpdatedInTheirLines()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_12, A5_7, A6_7, A5_8, A6_8) VALUES (@inv, @org, 0, @date, 7, 1, 1, 300, 60.5)",
+                    "inv", Invoice, "org", Org, "date", period.AddDays(3));
+            }
+
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a => "J1201002"))
+                new Nakl().UpdateNaklPDVValues(Org);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                Assert.Equal(300.0, Convert.ToDouble(db.ExecuteScalar(con, "SELECT TAB1_A7 FROM FJ1201501_TAB1 WHERE CARDCODE = @r1 AND NAKLCODE = @inv", "r1", Rst1, "inv", Invoice)));
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+            }
+        }
+
+        /// <summary>Консолідувати з пов'язаних реєстрів (DocNaklRst.ConsolidateFromAbLinks, the current portion's lines
+        /// replaced): the register holds the branch's register's lines of both tables in place of its own.</summary>
+        [Fact]
+        public void BranchesRegisterIsConsolidated()
+        {
+            SeedLines();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1) VALUES (@r2, 1, '7')", "r2", Rst2);
+            INakl nakl = new Nakl();
+
+            nakl.UpdateNaklRstRowsByAblinks(Rst2, Org, new System.Collections.Generic.List<long> { Rst1 }, false);
+
+            Assert.Equal(2, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing));
+        }
     }
 }
