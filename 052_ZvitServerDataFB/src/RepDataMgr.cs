@@ -163,9 +163,51 @@ namespace ZvitServerDataFB
         public string GetDocIdByCardCode(long cardCode) { throw new NotImplementedException(); }
         public DataSet OpenQuery(string TextQuery, int NumRecordSet) { throw new NotImplementedException(); }
         public DataTable FindSppQuery(long idorg, DateTime perdate) { throw new NotImplementedException(); }
-        public bool UpdateCardByCardCode(long cardcode, string docname, int status) { throw new NotImplementedException(); }
+        public bool UpdateCardByCardCode(long cardcode, string docname, int status)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET DOCNAME = @DocName, STATUS = @Status, MODDATE = @ModDate WHERE CODE = @CardCode";
+                cmd.Parameters.AddWithValue("DocName", docname);
+                cmd.Parameters.AddWithValue("Status", status);
+                cmd.Parameters.AddWithValue("ModDate", DateTime.Now);
+                cmd.Parameters.AddWithValue("CardCode", cardcode);
+                try
+                {
+                    return cmd.ExecuteNonQuery() > 0;
+                }
+                catch (FbException)
+                {
+                    return false;
+                }
+            }
+        }
         public int GetPartByDocSign(long DocSignId) { throw new NotImplementedException(); }
-        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID) { throw new NotImplementedException(); }
+        /// <summary>The organisation's cards of the form in the period, out of the trash, of no group its user's roles are denied (ACCESSTOFORMS), as PostgreSQL's.</summary>
+        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID)
+        {
+            RepDS.REPRST2DataTable table = new RepDS.REPRST2DataTable();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT card.SENDSTT, card.STATUS, form.CHARCODE, form.NAME, card.MODDATE, part.NAME AS PARTNAME, card.CODE, card.FORM," +
+                    " card.PERTYPE, card.PERDATE, groups.NAME AS GROUPNAME, COALESCE(form.TEST, 0) AS TEST FROM CARD" +
+                    " INNER JOIN FORM ON form.CODE = card.FORM INNER JOIN FORMPRT ON formprt.FORM = card.FORM" +
+                    " INNER JOIN PART ON part.CODE = formprt.PART INNER JOIN GROUPS ON groups.CODE = formprt.GRP" +
+                    " WHERE card.IDORG = @cidorg AND card.PERDATE = @cperdate AND card.PERTYPE = @cpertype AND card.FORM = @cformcode AND card.MOVETYPE = 0" +
+                    " AND (card.INTRASH = 0 OR card.INTRASH IS NULL) AND (SELECT COUNT(*) FROM ACCESSTOFORMS WHERE IDORG = card.IDORG AND IDGROUP = groups.CODE" +
+                    " AND ACCESSTOFORMS.PART = part.CODE AND IDROLE IN (SELECT IDROLE FROM RELATIONS_ROLEUSER WHERE IDUSER = @ciduser)) = 0";
+                cmd.Parameters.AddWithValue("cidorg", prms.IDOrg);
+                cmd.Parameters.AddWithValue("cperdate", prms.PerDateBeg);
+                cmd.Parameters.AddWithValue("cpertype", (int)prms.PerType);
+                cmd.Parameters.AddWithValue("cformcode", form_code);
+                cmd.Parameters.AddWithValue("ciduser", userID);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    table.Load(reader);
+            }
+            return table;
+        }
         public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID, long movetype) { throw new NotImplementedException(); }
         public UprocDocList GetUprocessedReps(long idOrg) { throw new NotImplementedException(); }
         public DataTable GetFormatedFormPrtUsrByOrg(long org_code) { throw new NotImplementedException(); }
@@ -187,13 +229,49 @@ namespace ZvitServerDataFB
                 cmd.ExecuteNonQuery();
             }
         }
-        public void SaveCardNotationData(string notes, long code) { throw new NotImplementedException(); }
+        public void SaveCardNotationData(string notes, long code)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET NOTATION = @NOTES WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("NOTES", notes);
+                cmd.Parameters.AddWithValue("CODE", code);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public long GetFormCodeByFileName(string fileName) { throw new NotImplementedException(); }
         public long GetFormCodeByFileNameFromCardJrnl(string fileName) { throw new NotImplementedException(); }
         public void UpdateDocId(long cardCode, string newId) { throw new NotImplementedException(); }
-        public void MarkDocOpReaded(UreadDocType docType, long docId, long idUser, DocSendStt op) { throw new NotImplementedException(); }
+        public void MarkDocOpReaded(UreadDocType docType, long docId, long idUser, DocSendStt op)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM CARDUREAD2 WHERE DOCTYPE = @DOCTYPE AND DOCID = @DOCID AND USR = @USR AND OPERTYPE = @OPERTYPE";
+                cmd.Parameters.AddWithValue("DOCTYPE", (int)docType);
+                cmd.Parameters.AddWithValue("DOCID", docId);
+                cmd.Parameters.AddWithValue("USR", idUser);
+                cmd.Parameters.AddWithValue("OPERTYPE", (int)op);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public RepDS.UREADCNTDataTable GetUReadCount(long idUser, long idOrg) { throw new NotImplementedException(); }
-        public DataTable GetUReadOp(UreadDocType ureadDocType, long idUser, long cardCode) { throw new NotImplementedException(); }
+        public DataTable GetUReadOp(UreadDocType ureadDocType, long idUser, long cardCode)
+        {
+            DataTable result = new DataTable();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT DOCTYPE, OPERTYPE FROM CARDUREAD2 WHERE DOCTYPE = @URTYPE AND USR = @USR AND DOCID = @DOCID";
+                cmd.Parameters.AddWithValue("URTYPE", (int)ureadDocType);
+                cmd.Parameters.AddWithValue("USR", idUser);
+                cmd.Parameters.AddWithValue("DOCID", cardCode);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    result.Load(reader);
+            }
+            return result;
+        }
         public void SetDocReceiver(long cardCode, MailAddrType? addrType, string addrPar) { throw new NotImplementedException(); }
         /// <summary>The form's send term for the period: the earliest SDATE of its calendar (CALFORMS) for that kind and date; DateTime.MinValue where there is none (as PostgreSQL's).</summary>
         public void GetFormSendTerm(int formCode, EPeriodType perType, DateTime perDate, out DateTime term)
@@ -211,15 +289,56 @@ namespace ZvitServerDataFB
         }
         public void SaveConsStatus(ConsolidateStatus status, long cardCode) { throw new NotImplementedException(); }
         public ConsolidateStatus GetDocConsStatus(long cardCode) { throw new NotImplementedException(); }
-        public List<long> GetCardCodesByParam(string charcode, int perType, DateTime perDate, long IDOrg, bool isConsoled, bool isCorp, bool isQualifier) { throw new NotImplementedException(); }
-        public void SetCardDeleted(long cardCode, bool deleted) { throw new NotImplementedException(); }
+        public List<long> GetCardCodesByParam(string charcode, int perType, DateTime perDate, long IDOrg, bool isConsoled, bool isCorp, bool isQualifier)
+        {
+            List<long> result = new List<long>();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT c.CODE FROM CARD c INNER JOIN FORM f ON c.FORM = f.CODE WHERE f.CHARCODE = @charcode AND c.PERTYPE = @pertype" +
+                    " AND c.PERDATE = @perdate AND COALESCE(c.CONSOLED, 0) >= @consoled AND c.IDORG = @idorg AND COALESCE(c.INTRASH, 0) = 0" +
+                    (isQualifier ? " AND c.IDREPCODE > 1" : string.Empty) + " AND COALESCE(c.MOVETYPE, 0) = @mt";
+                cmd.Parameters.AddWithValue("charcode", charcode);
+                cmd.Parameters.AddWithValue("pertype", perType);
+                cmd.Parameters.AddWithValue("perdate", perDate);
+                cmd.Parameters.AddWithValue("idorg", IDOrg);
+                cmd.Parameters.AddWithValue("consoled", isConsoled ? 1 : 0);
+                cmd.Parameters.AddWithValue("mt", isCorp ? 1 : 0);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        if (reader[0] != DBNull.Value)
+                            result.Add(Convert.ToInt64(reader[0]));
+            }
+            return result;
+        }
+        public void SetCardDeleted(long cardCode, bool deleted)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET DELETED = @D WHERE CODE = @CD";
+                cmd.Parameters.AddWithValue("D", deleted ? (object)1 : DBNull.Value);
+                cmd.Parameters.AddWithValue("CD", cardCode);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public DataTable GetDocsFromVALREREL(long IDOrg, long IDUsr) { throw new NotImplementedException(); }
         public DataTable GetDocsFromVALRERELOnline(long IDOrg, long IDUsr) { throw new NotImplementedException(); }
         public int SaveDocSTTInPackets(long cardCode, int docSendStt) { throw new NotImplementedException(); }
         public void SetPortionSendStt(long? docSignCode, string fileName, DocSendStt sendStt) { throw new NotImplementedException(); }
         public DocSendStt GetPortionSendStt(long? docSignCode, string fileName) { throw new NotImplementedException(); }
         public void ChangeFileNameInDocSign(string oldName, string newName) { throw new NotImplementedException(); }
-        public void SaveDocParent(long cardCode, long parentCode) { throw new NotImplementedException(); }
+        public void SaveDocParent(long cardCode, long parentCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET IDPARENT = @P WHERE CODE = @C";
+                cmd.Parameters.AddWithValue("P", parentCode);
+                cmd.Parameters.AddWithValue("C", cardCode);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public long SeekVATReturnDoc(long orgCode, int rstType, DateTime dataR, string nomR) { throw new NotImplementedException(); }
         public DataTable GetAblincksCardTable(long CardCode, bool AddCons) { throw new NotImplementedException(); }
         public DataTable GetAblincksCardTableWithoutMoveType(long CardCode) { throw new NotImplementedException(); }

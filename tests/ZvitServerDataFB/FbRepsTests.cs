@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using ZvitInterface;
+using static Tests.ZvitServerDataFB.FbServerMenuTests;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// The reports and documents (the published IReps) on Firebird: the members the Firebird layer's RepDataMgr writes as
+    /// PostgreSQL's does, through the application server's TCP channel as the station calls them.
+    /// </summary>
+    public class FbRepsTests
+    {
+        private const long Firm = 900000821;
+        private const long Form = 900000821;
+        private static readonly DateTime PerDate = new DateTime(2024, 3, 1);
+
+        /// <summary>A form J0000821 of part and group of its code, with the firm's report of March 2024, whose code is the form's.</summary>
+        private static void FormWithItsReport()
+        {
+            Fb("DELETE FROM CARDUREAD2 WHERE DOCID = @form", "form", Form);
+            Fb("DELETE FROM CARD WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM FORMPRT WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM GROUPS WHERE CODE = @form", "form", Form);
+            Fb("DELETE FROM PART WHERE CODE = @form", "form", Form);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Form);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000821', 'Форма')", "form", Form);
+            Fb("INSERT INTO PART (CODE, NAME) VALUES (@form, 'Розділ')", "form", Form);
+            Fb("INSERT INTO GROUPS (CODE, NAME) VALUES (@form, 'Група')", "form", Form);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @form, @form)", "form", Form);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, MOVETYPE, DOCNAME) VALUES (@form, @firm, @form, @pertype, @perdate, 1, 0, 'Звіт')",
+                "form", Form, "firm", Firm, "pertype", (int)EPeriodType.Month, "perdate", PerDate);
+        }
+
+        /// <summary>FormSelectReport (the reports of the chosen form in the period) lists the firm's report on Firebird.</summary>
+        [Fact]
+        public void TheChosenFormsReportsOfThePeriodAreListedOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                var filter = new RepListForSignRstParams { IDOrg = Firm, PerType = EPeriodType.Month, PerDateBeg = PerDate };
+                var listed = Assert.Single(reps.GetRepRst(filter, Form, 1L));
+                Assert.Equal(Form, listed.CODE);
+                Assert.Equal("Розділ", listed["PARTNAME"]);
+                filter.PerDateBeg = PerDate.AddMonths(1);
+                Assert.Empty(reps.GetRepRst(filter, Form, 1L));
+            });
+        }
+
+        /// <summary>Звітність's document of the current month (UCSelectReport) is found by its form, period and firm, not made again.</summary>
+        [Fact]
+        public void TheFirmsDocumentOfAPeriodIsFoundByItsFormOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                Assert.Equal(new[] { Form }, reps.GetCardCodesByParam("J0000821", (int)EPeriodType.Month, PerDate, Firm, false, false, false));
+                Assert.Empty(reps.GetCardCodesByParam("J0000821", (int)EPeriodType.Month, PerDate.AddMonths(1), Firm, false, false, false));
+            });
+        }
+
+        /// <summary>A document's operation marked unread is listed for its user until the user reads it (the signing's tabs).</summary>
+        [Fact]
+        public void AnUnreadOperationIsReadOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.MarkDocOpUnreaded((int)UreadDocType.SignFile, Form, DocSendStt.AllSend, null);
+                Assert.Equal((int)DocSendStt.AllSend, Convert.ToInt32(Assert.Single(reps.GetUReadOp(UreadDocType.SignFile, 0, Form).Rows.Cast<System.Data.DataRow>())["OPERTYPE"]));
+                reps.MarkDocOpReaded(UreadDocType.SignFile, Form, 0, DocSendStt.AllSend);
+                Assert.Empty(reps.GetUReadOp(UreadDocType.SignFile, 0, Form).Rows);
+            });
+        }
+
+        /// <summary>The note typed in the document's editor, and the one the registers give several documents, are kept in the card.</summary>
+        [Fact]
+        public void ANoteIsKeptInTheDocumentsCardOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SetNotationInOpenedDoc("Примітка", Form, "Admin");
+                Assert.Equal("Примітка", reps.GetCardFieldsData(Form, "NOTATION")["NOTATION"]);
+                Assert.Equal(string.Empty, reps.SetNotationFromUser("Друга", new List<long> { Form }, "Admin"));
+                Assert.Equal("Друга", reps.GetCardFieldsData(Form, "NOTATION")["NOTATION"]);
+            });
+        }
+
+        /// <summary>
+        /// The registers' writes to a card: an imported file's card marked deleted and back, a document put under its packet,
+        /// a report's name and status written.
+        /// </summary>
+        [Fact]
+        public void TheCardsMarksParentNameAndStatusAreWrittenOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SetCardDeleted(Form, true);
+                Assert.Equal(1, Convert.ToInt32(reps.GetCardFieldsData(Form, "DELETED")["DELETED"]));
+                reps.SetCardDeleted(Form, false);
+                Assert.Equal(DBNull.Value, reps.GetCardFieldsData(Form, "DELETED")["DELETED"]);
+                reps.SaveDocParent(Form, Firm + 1);
+                Assert.Equal(Firm + 1, Convert.ToInt64(reps.GetCardFieldsData(Form, "IDPARENT")["IDPARENT"]));
+                reps.UpdateCardByCardCode(Form, "Новий звіт", 3);
+                var fields = reps.GetCardFieldsData(Form, "DOCNAME", "STATUS");
+                Assert.Equal("Новий звіт", fields["DOCNAME"]);
+                Assert.Equal(3, Convert.ToInt32(fields["STATUS"]));
+            });
+        }
+
+    }
+}
