@@ -2260,6 +2260,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPDATE);
                 this.columnPTYPE = new global::System.Data.DataColumn("PTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPTYPE);
+                // the columns the properties dialog (FormBlankProperty) fills by name and IReps.GetPeriodTable, RecalculationCalForms set
+                base.Columns.Add("PERIODNAME", typeof(string));
+                base.Columns.Add("PRNAME", typeof(string));
+                base.Columns.Add("BDATE", typeof(global::System.DateTime));
+                base.Columns.Add("SDATE", typeof(global::System.DateTime));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2575,6 +2580,12 @@ namespace ZvitData {
                 base.Columns.Add(this.columnGRPCODE);
                 this.columnPARTCMPL = new global::System.Data.DataColumn("PARTCMPL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCMPL);
+                // the columns of IReps.GetFormProperty that the properties dialog (FormBlankProperty) binds and sets by name
+                foreach (string name in new[] { "PART", "GRP", "TEST", "NOTUSED", "EMAILABLE", "UM", "EMPTYTYPE", "EMPTYTYPEALL", "FORMCLS", "JAN", "FEB", "MAR", "QUART1", "APR", "MAY", "JUN", "QUART2", "HALF1",
+                    "JUL", "AUG", "SEP", "QUART3", "MONTH9", "OKT", "NOV", "DECEMB", "QUART4", "HALF2", "ISYEAR" })
+                    base.Columns.Add(name, typeof(int));
+                foreach (string name in new[] { "NAME", "TXTFILE", "WINFILE", "REASON", "CMPLNAME", "YEARMONTH" })
+                    base.Columns.Add(name, typeof(string));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

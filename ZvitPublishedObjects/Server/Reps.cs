@@ -155,9 +155,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>A new group of forms (GROUPS) of the name, its code the next after the greatest.</summary>
 		public int AddGroup(string newGrpName)
 		{
-			throw new NotImplementedException();
+			int code = ToInt(DB.ExecuteScalarNC("SELECT MAX(CODE) FROM GROUPS")) + 1;
+			DB.ExecuteNC("INSERT INTO GROUPS (CODE, NAME) VALUES (@code, @name)", "code", code, "name", newGrpName);
+			return code;
 		}
 
 		public void AddWaitingRevocation(object firmCode, string fileName, System.DateTime kvt_date, object p4)
@@ -227,9 +230,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the user's own settings of the form (FORMUS) are kept, so that its maker's defaults can be restored.</summary>
 		public bool CheckExistsFormUS(long code)
 		{
-			throw new NotImplementedException();
+			return Read("SELECT 1 FROM FORMUS WHERE FORM = @code", code) != null;
 		}
 
 		public bool CheckExistsUSCDOG(string charcode, object currentFirm, string guid)
@@ -275,9 +279,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The user's own settings of the form (FORMUS) dropped: its maker's (FORM) stand again.</summary>
 		public void ClearFormus(long code)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("DELETE FROM FORMUS WHERE FORM = @code", "code", code);
 		}
 
 		public void ClearReceivedImages(long pImpFilesCardCode)
@@ -770,9 +775,13 @@ namespace ZvitPublishedObjects.Server
 			return classif;
 		}
 
+		/// <summary>The forms whose main form is this one (FORMPRTUSR.CMPL).</summary>
 		public object GetCMPL(long code)
 		{
-			throw new NotImplementedException();
+			DataTable forms = new DataTable("CMPL");
+			DB.FillTableNC(forms, "SELECT DISTINCT FORM.CODE, FORM.CHARCODE, FORM.NAME FROM FORMPRTUSR INNER JOIN FORM ON FORM.CODE = FORMPRTUSR.FORM WHERE FORMPRTUSR.CMPL = @code ORDER BY FORM.CHARCODE", "code", code);
+			DB.TabColsToUpper(forms);
+			return forms;
 		}
 
 		/// <summary>
@@ -975,9 +984,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The form's properties as its maker gave them (FORM), without the user's own (FORMUS).</summary>
 		public System.Data.DataTable GetDefaultFormProperty(long code)
 		{
-			throw new NotImplementedException();
+			return FormProperty(code, false);
 		}
 
 		public ZvitInterface.ConsolidateStatus GetDocConsStatus(long newYrCode)
@@ -1184,9 +1194,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's counters of the form's documents (FORMCNT) by period.</summary>
 		public ZvitData.TmplDS.FORMCNTDataTable GetFormCntTable(long code, object currentFirm)
 		{
-			throw new NotImplementedException();
+			var counters = new ZvitData.TmplDS.FORMCNTDataTable();
+			DB.FillTableNC(counters, "SELECT PERTYPE, PERDATE, FROMCNT, TOCNT, ISCUSTOMCNT FROM FORMCNT WHERE FORM = @code AND IDORG = @org",
+				"code", code, "org", Convert.ToInt64(currentFirm));
+			DB.TabColsToUpper(counters);
+			return counters;
 		}
 
 		public long GetFormCodeByCHARCODE(string charCode)
@@ -1276,9 +1291,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The form's properties (FORM, its part and group of FORMPRT), with the user's own mark of it out of use (FORMUS) where kept.</summary>
 		public System.Data.DataTable GetFormProperty(long formcode)
 		{
-			throw new NotImplementedException();
+			return FormProperty(formcode, true);
 		}
 
 		public ZvitData.TmplDS.FormPropertyDataTable GetFormPropertyByCardCode(long cardCode)
@@ -1330,9 +1346,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The groups of forms (GROUPS), all of them (the properties dialog asks -1).</summary>
 		public System.Data.DataTable GetGroups(int p1)
 		{
-			throw new NotImplementedException();
+			DataTable groups = new DataTable("GROUPS");
+			DB.FillTableNC(groups, "SELECT CODE, NAME FROM GROUPS ORDER BY CODE");
+			DB.TabColsToUpper(groups);
+			return groups;
 		}
 
 		public int GetHBIDFromClassifbyID(int classifSpr)
@@ -1432,9 +1452,13 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetPartByDocSign(docSignCode);
 		}
 
+		/// <summary>The parts of forms (PART).</summary>
 		public System.Data.DataTable GetParts()
 		{
-			throw new NotImplementedException();
+			DataTable parts = new DataTable("PART");
+			DB.FillTableNC(parts, "SELECT CODE, NAME FROM PART ORDER BY CODE");
+			DB.TabColsToUpper(parts);
+			return parts;
 		}
 
 		/// <summary>
@@ -1489,9 +1513,17 @@ namespace ZvitPublishedObjects.Server
 			return periods;
 		}
 
+		/// <summary>The dialog's periods of the year with the form's send terms (CALFORMS) for each.</summary>
 		public System.Data.DataTable GetPeriodTable(System.Data.DataTable clone, long code)
 		{
-			throw new NotImplementedException();
+			foreach (DataRow period in clone.Rows)
+			{
+				DateTime term;
+				Data.GetFormSendTerm((int)code, (EPeriodType)Convert.ToInt32(period["PTYPE"]), Convert.ToDateTime(period["PDATE"]), out term);
+				period["SDATE"] = term == DateTime.MinValue ? (object)DBNull.Value : term;
+			}
+			clone.AcceptChanges();
+			return clone;
 		}
 
 		public byte[] GetPhysPersImage(object dRFO, object firmCode)
@@ -1793,9 +1825,13 @@ namespace ZvitPublishedObjects.Server
 			return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path, System.Text.Encoding.GetEncoding(1251)) : null;
 		}
 
+		/// <summary>The units of measure (HBUMEASURE: CODE its number, NAME).</summary>
 		public object GetUMSpr()
 		{
-			throw new NotImplementedException();
+			DataTable units = new DataTable("HBUMEASURE");
+			DB.FillTableNC(units, "SELECT NUM AS CODE, NAME FROM HBUMEASURE ORDER BY NUM");
+			DB.TabColsToUpper(units);
+			return units;
 		}
 
 		public long GetURExtraction(object fCardCode, object formCode, object i, out int line)
@@ -2118,9 +2154,18 @@ namespace ZvitPublishedObjects.Server
 			return visualDoc != null;
 		}
 
+		/// <summary>The send terms of the year's periods of the types chosen: the deadline day of the month after each period's last (the month's last day where it has fewer); kept only when the properties are applied.</summary>
 		public ZvitData.TmplDS.FORMPERIODDataTable RecalculationCalForms(long code, int year, int deadlineDay, System.Collections.Generic.List<ZvitInterface.EPeriodType> periodTypes, ZvitData.TmplDS.FORMPERIODDataTable fORMPERIOD)
 		{
-			throw new NotImplementedException();
+			var periods = (ZvitData.TmplDS.FORMPERIODDataTable)fORMPERIOD.Copy();
+			if (deadlineDay > 0)
+				foreach (ZvitData.TmplDS.FORMPERIODRow period in periods)
+					if (periodTypes.Contains((EPeriodType)period.PTYPE))
+					{
+						DateTime next = period.PDATE.AddMonths(1);
+						period["SDATE"] = new DateTime(next.Year, next.Month, Math.Min(deadlineDay, DateTime.DaysInMonth(next.Year, next.Month)));
+					}
+			return periods;
 		}
 
 		public void RefreshBudjetSprs()
@@ -2548,14 +2593,45 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's counters of the form's documents (FORMCNT) as the dialog's table holds them.</summary>
 		public void UpdateFormCnt(object fORMCNT, object currentFirm, long code)
 		{
-			throw new NotImplementedException();
+			long org = Convert.ToInt64(currentFirm);
+			DB.ExecuteNC("DELETE FROM FORMCNT WHERE FORM = @code AND IDORG = @org", "code", code, "org", org);
+			foreach (DataRow row in ((DataTable)fORMCNT).Rows)
+				if (row.RowState != DataRowState.Deleted)
+					DB.ExecuteNC("INSERT INTO FORMCNT (FORM, IDORG, PERTYPE, PERDATE, FROMCNT, TOCNT, ISCUSTOMCNT) VALUES (@code, @org, @type, @date, @from, @to, @custom)",
+						"code", code, "org", org, "type", row["PERTYPE"], "date", row["PERDATE"], "from", row["FROMCNT"], "to", row["TOCNT"], "custom", row["ISCUSTOMCNT"]);
 		}
 
+		/// <summary>The properties applied: the periods the form is given for (FORM), in the maker's mode its own columns too, else the user's mark of it out of use (FORMUS); its part and group (FORMPRT); the year's send terms (CALFORMS) of the dialog's periods.</summary>
 		public void UpdateFormProperty(System.Data.DataTable table, object editForm, int year, object fORMPERIOD)
 		{
-			throw new NotImplementedException();
+			DataRow form = table.Rows[0];
+			long code = Convert.ToInt64(form["FORM"]);
+			var prms = new System.Collections.Generic.List<object> { "code", code };
+			var sets = new System.Collections.Generic.List<string>();
+			foreach (string column in ((Convert.ToBoolean(editForm) ? FormMakerColumns + "," : string.Empty) + PeriodColumns).Split(','))
+				if (table.Columns.Contains(column))
+				{
+					sets.Add(column + " = @" + column);
+					prms.Add(column);
+					prms.Add(form[column]);
+				}
+			if (sets.Count > 0)
+				DB.ExecuteNC("UPDATE FORM SET " + String.Join(", ", sets) + " WHERE CODE = @code", prms.ToArray());
+			if (!Convert.ToBoolean(editForm) && table.Columns.Contains("NOTUSED"))
+			{
+				ClearFormus(code);
+				DB.ExecuteNC("INSERT INTO FORMUS (FORM, NOTUSED) VALUES (@code, @notused)", "code", code, "notused", form["NOTUSED"]);
+			}
+			if (table.Columns.Contains("PART") && table.Columns.Contains("GRP"))
+				DB.ExecuteNC("UPDATE FORMPRT SET PART = @part, GRP = @grp WHERE FORM = @code", "part", form["PART"], "grp", form["GRP"], "code", code);
+			DB.ExecuteNC("DELETE FROM CALFORMS WHERE FORM = @code AND PDATE >= @beg AND PDATE < @end", "code", code, "beg", new DateTime(year, 1, 1), "end", new DateTime(year + 1, 1, 1));
+			foreach (DataRow period in ((DataTable)fORMPERIOD).Rows)
+				if (period.RowState != DataRowState.Deleted && period["SDATE"] != DBNull.Value)
+					DB.ExecuteNC("INSERT INTO CALFORMS (FORM, PTYPE, PDATE, SDATE) VALUES (@code, @type, @pdate, @sdate)",
+						"code", code, "type", period["PTYPE"], "pdate", period["PDATE"], "sdate", period["SDATE"]);
 		}
 
 		public ZvitData.TmplDS.REPCODEDataTable UpdateRepCode(ZvitData.TmplDS.REPCODEDataTable repCodeTmp)
@@ -3031,6 +3107,23 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>The part (PART) the form stands in (FORMPRT), 0 for none.</summary>
+		/// <summary>FORM's period columns, as the properties dialog names them.</summary>
+		private const string PeriodColumns = "JAN,FEB,MAR,QUART1,APR,MAY,JUN,QUART2,HALF1,JUL,AUG,SEP,QUART3,MONTH9,OKT,NOV,DECEMB,QUART4,HALF2,ISYEAR";
+
+		/// <summary>FORM's columns that only its maker's mode (EditForm) changes.</summary>
+		private const string FormMakerColumns = "CHARCODE,NAME,TEST,NOTUSED,EMAILABLE,TXTFILE,DATEBEG,DATEEND,GRPCODE";
+
+		/// <summary>The form's properties (FORM, FORMPRT's part and group), with the user's own mark (FORMUS) where asked and kept.</summary>
+		private static DataTable FormProperty(long code, bool withUser)
+		{
+			DataTable form = new DataTable("FormProperty");
+			DB.FillTableNC(form, "SELECT FORM.CODE AS FORM, FORM." + FormMakerColumns.Replace(",", ", FORM.").Replace("FORM.NOTUSED", withUser ? "COALESCE(FORMUS.NOTUSED, FORM.NOTUSED) AS NOTUSED" : "FORM.NOTUSED")
+				+ ", FORM." + PeriodColumns.Replace(",", ", FORM.") + ", FORMPRT.PART, FORMPRT.GRP FROM FORM LEFT JOIN FORMPRT ON FORMPRT.FORM = FORM.CODE"
+				+ " LEFT JOIN FORMUS ON FORMUS.FORM = FORM.CODE WHERE FORM.CODE = @code", "code", code);
+			DB.TabColsToUpper(form);
+			return form;
+		}
+
 		public int GetFormPart(long code)
 		{
 			return ToInt(Read("SELECT MIN(PART) FROM FORMPRT WHERE FORM = @code", code));

@@ -2897,6 +2897,16 @@ CREATE TABLE FORMUS (
   FORM INTEGER,
   NOTUSED INTEGER
 );
+/* An organisation's counters of a form's documents by period (IReps.GetFormCntTable, UpdateFormCnt: the form's properties). */
+CREATE TABLE FORMCNT (
+  FORM INTEGER,
+  IDORG BIGINT,
+  PERTYPE SMALLINT,
+  PERDATE TIMESTAMP,
+  FROMCNT INTEGER,
+  TOCNT INTEGER,
+  ISCUSTOMCNT BOOLEAN
+);
 
 /* An organisation's own forms in its parts and groups, as the templates' lists show them (IReps.GetFormPRT,
    SaveFormPRTUser, GetFormPrtUsrByOrg). */

@@ -2526,6 +2526,16 @@ CREATE TABLE FORMUS (
   FORM integer,
   NOTUSED integer
 );
+-- An organisation's counters of a form's documents by period (IReps.GetFormCntTable, UpdateFormCnt: the form's properties).
+CREATE TABLE FORMCNT (
+  FORM integer,
+  IDORG bigint,
+  PERTYPE smallint,
+  PERDATE timestamp,
+  FROMCNT integer,
+  TOCNT integer,
+  ISCUSTOMCNT boolean
+);
 CREATE TABLE FORMCLS (
   IDFORM integer,
   CFGNMR integer,

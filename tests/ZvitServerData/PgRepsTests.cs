@@ -211,5 +211,104 @@ namespace Tests.ZvitServerData
             Assert.Null(errors[1].line);
             reps.DeleteDocument(card);
         }
+
+        /// <summary>A form J0000822 in its own part and group, as the properties dialog reads it.</summary>
+        private static void FormInItsPartAndGroup(IZvData db, int form)
+        {
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CALFORMS WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORMUS WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM GROUPS WHERE CODE >= @form", "form", form);
+                db.Execute(con, "DELETE FROM PART WHERE CODE = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000822', 'Форма')", "form", form);
+                db.Execute(con, "INSERT INTO PART (CODE, NAME) VALUES (@form, 'Розділ')", "form", form);
+                db.Execute(con, "INSERT INTO GROUPS (CODE, NAME) VALUES (@form, 'Група')", "form", form);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @form, @form)", "form", form);
+            }
+        }
+
+        /// <summary>
+        /// Звітність → Дії → Властивості: the dialog reads the form's properties, its parts, groups and periods; a new group
+        /// (the group combo's button) is chosen, January checked, the due day generated and applied, and all are read again.
+        /// </summary>
+        [Fact]
+        public void AFormsPropertiesAreAppliedAndReadAgain()
+        {
+            const int form = 900000822;
+            FormInItsPartAndGroup(DataFactory.GetZInterface<IZvData>(), form);
+            IReps reps = new Reps();
+            Assert.Contains("Розділ", reps.GetParts().AsEnumerable().Select(r => r["NAME"]));
+            Assert.NotNull(reps.GetUMSpr());
+            Assert.Empty(((DataTable)reps.GetCMPL(form)).Rows);
+            Assert.Empty(reps.GetFormCntTable(form, Org));
+            int group = reps.AddGroup("Нова група");
+            Assert.Contains("Нова група", reps.GetGroups(-1).AsEnumerable().Select(r => r["NAME"]));
+
+            var ds = new global::ZvitData.TmplDS();
+            DataRow read = Assert.Single(reps.GetFormProperty(form).AsEnumerable());
+            DataRow props = ds.FormProperty.NewRow();
+            foreach (DataColumn column in read.Table.Columns)
+                if (ds.FormProperty.Columns.Contains(column.ColumnName))
+                    props[column.ColumnName] = read[column];
+            ds.FormProperty.Rows.Add(props);
+            Assert.Equal("Форма", props["NAME"]);
+            props["GRP"] = group;
+            props["JAN"] = 1;
+            ds.FORMPERIOD.AddFORMPERIODRow(1, new DateTime(2024, 1, 1), (int)EPeriodType.Month);
+            ds.FORMPERIOD.AddFORMPERIODRow(0, new DateTime(2024, 3, 1), (int)EPeriodType.Quarter);
+            var periods = reps.RecalculationCalForms(form, 2024, 20, new List<EPeriodType> { EPeriodType.Month }, ds.FORMPERIOD);
+            reps.UpdateFormProperty(ds.FormProperty, false, 2024, periods);
+
+            DataRow again = Assert.Single(reps.GetFormProperty(form).AsEnumerable());
+            Assert.Equal(group, Convert.ToInt32(again["GRP"]));
+            Assert.Equal(1, Convert.ToInt32(again["JAN"]));
+            DataTable terms = reps.GetPeriodTable(ds.FORMPERIOD.Copy(), form);
+            Assert.Equal(new DateTime(2024, 2, 20), terms.Rows[0]["SDATE"]);
+            Assert.Equal(DBNull.Value, terms.Rows[1]["SDATE"]);
+        }
+
+        /// <summary>Властивості → default settings: the user's own mark of the form out of use is dropped, the maker's stands again.</summary>
+        [Fact]
+        public void AFormsDefaultPropertiesAreRestored()
+        {
+            const int form = 900000823;
+            FormInItsPartAndGroup(DataFactory.GetZInterface<IZvData>(), form);
+            IReps reps = new Reps();
+            Assert.False(reps.CheckExistsFormUS(form));
+            DataTable props = reps.GetFormProperty(form);
+            props.Rows[0]["NOTUSED"] = 1;
+            reps.UpdateFormProperty(props, false, 2024, new global::ZvitData.TmplDS.FORMPERIODDataTable());
+            Assert.True(reps.CheckExistsFormUS(form));
+            Assert.Equal(1, Convert.ToInt32(reps.GetFormProperty(form).Rows[0]["NOTUSED"]));
+            Assert.Equal(DBNull.Value, reps.GetDefaultFormProperty(form).Rows[0]["NOTUSED"]);
+            reps.ClearFormus(form);
+            Assert.False(reps.CheckExistsFormUS(form));
+            Assert.Equal(DBNull.Value, reps.GetFormProperty(form).Rows[0]["NOTUSED"]);
+        }
+
+        /// <summary>Властивості's counters tab: the organisation's counters of the form's documents are kept by period.</summary>
+        [Fact]
+        public void AFormsDocumentCountersAreKept()
+        {
+            const int form = 900000824;
+            FormInItsPartAndGroup(DataFactory.GetZInterface<IZvData>(), form);
+            IReps reps = new Reps();
+            var counters = reps.GetFormCntTable(form, Org);
+            var row = counters.NewFORMCNTRow();
+            row.PERTYPE = (short)EPeriodType.Month;
+            row.PERDATE = new DateTime(2024, 1, 1);
+            row.FROMCNT = 5;
+            row.TOCNT = 9;
+            row.ISCUSTOMCNT = true;
+            counters.AddFORMCNTRow(row);
+            reps.UpdateFormCnt(counters, Org, form);
+            var kept = Assert.Single(reps.GetFormCntTable(form, Org));
+            Assert.Equal(new[] { 5, 9 }, new[] { kept.FROMCNT, kept.TOCNT });
+            Assert.True(kept.ISCUSTOMCNT);
+            Assert.Empty(reps.GetFormCntTable(form, Org + 1));
+        }
     }
 }

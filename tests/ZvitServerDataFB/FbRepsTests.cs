@@ -113,5 +113,39 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>
+        /// Звітність → Дії → Властивості on Firebird: a new group is chosen, January checked, its due day generated and
+        /// applied; the properties and the send term are read again.
+        /// </summary>
+        [Fact]
+        public void AFormsPropertiesAreAppliedAndReadAgainOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("DELETE FROM CALFORMS WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM FORMUS WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM GROUPS WHERE CODE > @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                Assert.Contains("Розділ", reps.GetParts().Rows.Cast<System.Data.DataRow>().Select(r => r["NAME"]));
+                int group = reps.AddGroup("Нова група");
+                Assert.Contains("Нова група", reps.GetGroups(-1).Rows.Cast<System.Data.DataRow>().Select(r => r["NAME"]));
+                var ds = new global::ZvitData.TmplDS();
+                System.Data.DataRow read = reps.GetFormProperty(Form).Rows[0], props = ds.FormProperty.NewRow();
+                foreach (System.Data.DataColumn column in read.Table.Columns)
+                    if (ds.FormProperty.Columns.Contains(column.ColumnName))
+                        props[column.ColumnName] = read[column];
+                ds.FormProperty.Rows.Add(props);
+                props["GRP"] = group;
+                props["JAN"] = 1;
+                ds.FORMPERIOD.AddFORMPERIODRow(1, new DateTime(2024, 1, 1), (int)EPeriodType.Month);
+                reps.UpdateFormProperty(ds.FormProperty, false, 2024, reps.RecalculationCalForms(Form, 2024, 20, new List<EPeriodType> { EPeriodType.Month }, ds.FORMPERIOD));
+                System.Data.DataRow again = reps.GetFormProperty(Form).Rows[0];
+                Assert.Equal(group, Convert.ToInt32(again["GRP"]));
+                Assert.Equal(1, Convert.ToInt32(again["JAN"]));
+                Assert.Equal(new DateTime(2024, 2, 20), reps.GetPeriodTable(ds.FORMPERIOD.Copy(), Form).Rows[0]["SDATE"]);
+                Assert.True(reps.CheckExistsFormUS(Form));
+                Assert.Empty(reps.GetFormCntTable(Form, Firm));
+            });
+        }
     }
 }
