@@ -370,9 +370,13 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 
+		/// <summary>A copy of the document as CopyDocumentWithClassif makes it, with copies of the documents under it (IDPARENT) under the copy.</summary>
 		public ZvitInterface.ZDocumentImplData CopyAllDocuments(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5)
 		{
-			throw new NotImplementedException();
+			long copy = CopyCard(docDataFrom.FCardCode, docDataFrom.FormCode, uPerDate, uPerType, p5, 0);
+			foreach (DataRow child in Data.GetCardCodesByIdParent(docDataFrom.FCardCode).Rows)
+				CopyCard(Convert.ToInt64(child["CODE"]), Convert.ToInt64(child["FORM"]), uPerDate, uPerType, p5, copy);
+			return OpenDocument(copy, true);
 		}
 
 		public void CopyDocSttAndFlags(long docCardCode, long newMainParentCardCode)
@@ -385,9 +389,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>A copy of the document (of the form the caller gives) in the period: a new card of the organisation with its classification (IDREPCODE), name and values.</summary>
 		public ZvitInterface.ZDocumentImplData CopyDocumentWithClassif(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5)
 		{
-			throw new NotImplementedException();
+			return OpenDocument(CopyCard(docDataFrom.FCardCode, docDataFrom.FormCode, uPerDate, uPerType, p5, 0), true);
 		}
 
 		public void CopyLastDocOper(long iDPARENT, long fCardCode, ZvitInterface.DocSendStt send, bool p4)
@@ -1297,9 +1302,12 @@ namespace ZvitPublishedObjects.Server
 			return FormProperty(formcode, true);
 		}
 
+		/// <summary>The properties of the card's form, as GetFormProperty gives them (no row where there is no card).</summary>
 		public ZvitData.TmplDS.FormPropertyDataTable GetFormPropertyByCardCode(long cardCode)
 		{
-			throw new NotImplementedException();
+			var form = new ZvitData.TmplDS.FormPropertyDataTable();
+			form.Load(FormProperty(ToLong(Read("SELECT FORM FROM CARD WHERE CODE = @code", cardCode)), true).CreateDataReader());
+			return form;
 		}
 
 		public int GetFormPrtGrpByDocSign(long p1)
@@ -2024,9 +2032,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the form (its code, or its character code) is of the migration service's documents (FORM.SIGNCMPL DMSU), which are deleted, not put in the trash.</summary>
 		public bool IsDMSUDoc(object cHARCODE)
 		{
-			throw new NotImplementedException();
+			return FormSignCmpl(cHARCODE) == (int)ZFormPartSubSys.DMSU;
 		}
 
 		public bool IsDocSentBySDO(long cardCode, ref string recipientEDRPOU)
@@ -2054,9 +2063,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the form (its code, or its character code) is of the bank's documents to the tax office (FORM.SIGNCMPL NB), which are deleted, not put in the trash.</summary>
 		public bool IsNBU2GNAUDoc(object cHARCODE)
 		{
-			throw new NotImplementedException();
+			return FormSignCmpl(cHARCODE) == (int)ZFormPartSubSys.NB;
 		}
 
 		/// <summary>
@@ -2573,9 +2583,10 @@ namespace ZvitPublishedObjects.Server
 			Data.UpdateCardByCardCode(p1, strXmlTMP, status);
 		}
 
+		/// <summary>The user who made a copy of a document is its card's creator and last editor.</summary>
 		public void UpdateCardCRTMODUSER(long fCardCode, long userID)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("UPDATE CARD SET CRTUSER = @user, MODUSER = @user WHERE CODE = @code", "user", userID, "code", fCardCode);
 		}
 
 		public void UpdateCardCodeInCardjournaloper(long prevCardCode, long cardCode)
@@ -3122,6 +3133,28 @@ namespace ZvitPublishedObjects.Server
 				+ " LEFT JOIN FORMUS ON FORMUS.FORM = FORM.CODE WHERE FORM.CODE = @code", "code", code);
 			DB.TabColsToUpper(form);
 			return form;
+		}
+
+		/// <summary>FORM.SIGNCMPL of the form of the code, or of the character code given as a string; 0 for none.</summary>
+		private static int FormSignCmpl(object form)
+		{
+			return ToInt(form is string ? Read("SELECT MIN(SIGNCMPL) FROM FORM WHERE CHARCODE = @code", form) : Read("SELECT SIGNCMPL FROM FORM WHERE CODE = @code", Convert.ToInt64(form)));
+		}
+
+		/// <summary>A new card of the card's organisation, classification and name, of the form, in the period, with the card's values; its code.</summary>
+		private long CopyCard(long cardCode, long formCode, DateTime perDate, EPeriodType perType, int userId, long parent)
+		{
+			ZvitInterface.ZDocumentImplData from = OpenDocument(cardCode, true);
+			long copy = CreateDocument(new DocCrtParam
+			{
+				IDOrg = from.InitIdOrg, OrgEDRPOU = from.FCardData["EDRPOU"] as string, FormCode = formCode, PerType = perType, PerDate = perDate,
+				CrtUserId = userId, ModUserId = userId, RepCodeIden = ToLong(from.FCardData["IDREPCODE"]), MoveType = from.MoveType, IDParent = parent
+			});
+			ZvitInterface.ZDocumentImplData doc = OpenDocument(copy, true);
+			doc.vDocumentDS = from.vDocumentDS;
+			doc.FDocumentName = from.FDocumentName;
+			Save(doc);
+			return copy;
 		}
 
 		public int GetFormPart(long code)

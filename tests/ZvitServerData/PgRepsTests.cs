@@ -310,5 +310,71 @@ namespace Tests.ZvitServerData
             Assert.True(kept.ISCUSTOMCNT);
             Assert.Empty(reps.GetFormCntTable(form, Org + 1));
         }
+
+        /// <summary>
+        /// An open report's tab → Видалити: a report of an ordinary form goes to the trash, one of the migration service's forms
+        /// (FORM.SIGNCMPL DMSU) or of the bank's to the tax office (NB) is deleted; the tab asks by the form's code or character code.
+        /// </summary>
+        [Fact]
+        public void AReportsFormTellsWhetherItGoesToTheTrash()
+        {
+            const int form = 900000827;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000825', 'Звіт')", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form + 1, 'J0000826', 'Звіт ДМСУ', @dmsu)", "form", form, "dmsu", (int)ZFormPartSubSys.DMSU);
+            }
+            IReps reps = new Reps();
+            Assert.False(reps.IsNBU2GNAUDoc(form));
+            Assert.False(reps.IsDMSUDoc(form));
+            Assert.True(reps.IsDMSUDoc(form + 1));
+            Assert.True(reps.IsDMSUDoc("J0000826"));
+            Assert.False(reps.IsNBU2GNAUDoc("J0000826"));
+        }
+
+        /// <summary>
+        /// Документи на основі встановленого періоду → Перемістити: the report is copied with its values and name into the
+        /// period chosen, made by the user; with the documents under it where all are asked.
+        /// </summary>
+        [Fact]
+        public void AReportIsCopiedToAnotherPeriodWithItsValues()
+        {
+            const long org = 900000826;
+            const int form = 900000826;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+            }
+            IReps reps = new Reps();
+            var crt = new DocCrtParam { IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 3, 1), CrtUserId = 1 };
+            long card = reps.CreateDocument(crt);
+            crt.IDParent = card;
+            long child = reps.CreateDocument(crt);
+            ZDocumentImplData doc = reps.OpenDocument(card, true);
+            DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+            main.Rows.Add(main.NewRow());
+            main.Rows[0]["NAKL_TYPE"] = 2;
+            doc.FDocumentName = "ПН";
+            reps.Save(doc, false);
+
+            Assert.Equal(form, Assert.Single(reps.GetFormPropertyByCardCode(card)).FORM);
+            ZDocumentImplData copy = reps.CopyDocumentWithClassif(reps.OpenDocument(card, true), null, new DateTime(2024, 4, 1), EPeriodType.Month, 0);
+            reps.UpdateCardCRTMODUSER(copy.FCardCode, 0);
+            Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 4, 1), org, false, false, false));
+            Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            var fields = reps.GetCardFieldsData(copy.FCardCode, "DOCNAME", "CRTUSER", "IDPARENT");
+            Assert.Equal("ПН", fields["DOCNAME"]);
+            Assert.Equal(0, Convert.ToInt32(fields["CRTUSER"]));
+            Assert.Equal(DBNull.Value, fields["IDPARENT"]);
+
+            ZDocumentImplData all = reps.CopyAllDocuments(reps.OpenDocument(card, true), null, new DateTime(2024, 5, 1), EPeriodType.Month, 0);
+            Assert.Equal(2, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 5, 1), org, false, false, false).Count);
+            Assert.Single(reps.GetCardCodesByIdParent(all.FCardCode).Rows);
+        }
     }
 }
