@@ -147,5 +147,30 @@ namespace Tests.ZvitServerDataFB
                 Assert.Empty(reps.GetFormCntTable(Form, Firm));
             });
         }
+
+        /// <summary>
+        /// Документи на основі встановленого періоду → Перемістити on Firebird: the report is copied with its values into the
+        /// period chosen; the tab's Видалити finds its form an ordinary one (to the trash).
+        /// </summary>
+        [Fact]
+        public void AReportIsCopiedToAnotherPeriodOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'J1201002' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData doc = reps.OpenDocument(Form, true);
+                System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+                main.Rows.Add(main.NewRow());
+                main.Rows[0]["NAKL_TYPE"] = 2;
+                reps.Save(doc, false);
+                Assert.False(reps.IsNBU2GNAUDoc(Form) || reps.IsDMSUDoc(Form));
+                Assert.Equal(Form, Assert.Single(reps.GetFormPropertyByCardCode(Form)).FORM);
+                ZDocumentImplData copy = reps.CopyDocumentWithClassif(reps.OpenDocument(Form, true), null, PerDate.AddMonths(1), EPeriodType.Month, 0);
+                reps.UpdateCardCRTMODUSER(copy.FCardCode, 0);
+                Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate.AddMonths(1), Firm, false, false, false));
+                Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
     }
 }
