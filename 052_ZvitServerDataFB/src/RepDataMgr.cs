@@ -153,9 +153,29 @@ namespace ZvitServerDataFB
         public void UpdateBlobFromStream(string tableName, string keyFldName, long keyFldVal, string blobFldName, Stream stream) { throw new NotImplementedException(); }
         public void UpdateBlobFromStream(string tableName, string keyFldName, long keyFldVal, string blobFldName, Guid streamID) { throw new NotImplementedException(); }
         public void ClearCardDocTable(long card_code, string tableName) { throw new NotImplementedException(); }
-        public void SaveExchangeDocId(string exchDocId, long cardCode) { throw new NotImplementedException(); }
+        public void SaveExchangeDocId(string exchDocId, long cardCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET EXDOCID = @EXDOCID WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("EXDOCID", exchDocId);
+                cmd.Parameters.AddWithValue("CODE", cardCode);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public void SaveDocSrcAddr(long cardCode, int srcAddrTyp, string srcRcvPar) { throw new NotImplementedException(); }
-        public string GetExchangeDocId(long cardCode) { throw new NotImplementedException(); }
+        public string GetExchangeDocId(long cardCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT EXDOCID FROM CARD WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("CODE", cardCode);
+                object value = cmd.ExecuteScalar();
+                return value == null || value == DBNull.Value ? null : value.ToString();
+            }
+        }
         public bool ExistsExchDocId(string exchDocId) { throw new NotImplementedException(); }
         public bool SeekByExDocId(long idOrg, string exDocId, out long cardCode) { throw new NotImplementedException(); }
         public List<RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes) { throw new NotImplementedException(); }
@@ -183,7 +203,17 @@ namespace ZvitServerDataFB
                 }
             }
         }
-        public int GetPartByDocSign(long DocSignId) { throw new NotImplementedException(); }
+        public int GetPartByDocSign(long DocSignId)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT FORMPRT.PART FROM CARD, DOCSIGN, FORM, FORMPRT WHERE DOCSIGN.CODE = @code AND DOCSIGN.CARDCODE = CARD.CODE AND CARD.FORM = FORM.CODE AND FORM.CODE = FORMPRT.FORM";
+                cmd.Parameters.AddWithValue("code", DocSignId);
+                object value = cmd.ExecuteScalar();
+                return value == null || value == DBNull.Value ? -1 : Convert.ToInt32(value);
+            }
+        }
         /// <summary>The organisation's cards of the form in the period, out of the trash, of no group its user's roles are denied (ACCESSTOFORMS), as PostgreSQL's.</summary>
         public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID)
         {
@@ -212,11 +242,31 @@ namespace ZvitServerDataFB
         public UprocDocList GetUprocessedReps(long idOrg) { throw new NotImplementedException(); }
         public DataTable GetFormatedFormPrtUsrByOrg(long org_code) { throw new NotImplementedException(); }
         public DataTable GetBudgetCardTable(long CardCode) { throw new NotImplementedException(); }
-        public void UpdateFormByCARDCODE(long cardcode, decimal formcode) { throw new NotImplementedException(); }
+        public void UpdateFormByCARDCODE(long cardcode, decimal formcode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET FORM = @form WHERE CODE = @cardcode";
+                cmd.Parameters.AddWithValue("form", formcode);
+                cmd.Parameters.AddWithValue("cardcode", cardcode);
+                cmd.ExecuteNonQuery();
+            }
+        }
         public IDbTransaction BeginSaveCardTable(DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
         public IDbTransaction BeginInsertCardTable(ITableSchemaCache metaCache, DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
         public void EndSaveCardTable(IDbTransaction trans, DataSet ds) { throw new NotImplementedException(); }
-        public void SaveCardCtrlSumData(decimal? ctrl_sum, long code) { throw new NotImplementedException(); }
+        public void SaveCardCtrlSumData(decimal? ctrl_sum, long code)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET CTRLSUM = @CTRLSUM WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("CTRLSUM", (object)ctrl_sum ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("CODE", code);
+                cmd.ExecuteNonQuery();
+            }
+        }
         /// <summary>The card's notes (CARD.NOTES; the register of tax invoices keeps its tax office's number there).</summary>
         public void SaveCardNotesData(string notes, long code)
         {
@@ -287,8 +337,28 @@ namespace ZvitServerDataFB
                 term = termObj == null || termObj == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(termObj);
             }
         }
-        public void SaveConsStatus(ConsolidateStatus status, long cardCode) { throw new NotImplementedException(); }
-        public ConsolidateStatus GetDocConsStatus(long cardCode) { throw new NotImplementedException(); }
+        public void SaveConsStatus(ConsolidateStatus status, long cardCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET CONSOLED = @CONSOLED WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("CONSOLED", (int)status);
+                cmd.Parameters.AddWithValue("CODE", cardCode);
+                cmd.ExecuteNonQuery();
+            }
+        }
+        public ConsolidateStatus GetDocConsStatus(long cardCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT CONSOLED FROM CARD WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("CODE", cardCode);
+                object value = cmd.ExecuteScalar();
+                return value == null || value == DBNull.Value ? ConsolidateStatus.NOT : (ConsolidateStatus)Convert.ToInt32(value);
+            }
+        }
         public List<long> GetCardCodesByParam(string charcode, int perType, DateTime perDate, long IDOrg, bool isConsoled, bool isCorp, bool isQualifier)
         {
             List<long> result = new List<long>();
@@ -343,7 +413,23 @@ namespace ZvitServerDataFB
         public DataTable GetAblincksCardTable(long CardCode, bool AddCons) { throw new NotImplementedException(); }
         public DataTable GetAblincksCardTableWithoutMoveType(long CardCode) { throw new NotImplementedException(); }
         public RepDS.CARDTABLESDataTable GetRtfCardTables() { throw new NotImplementedException(); }
-        public List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent) { throw new NotImplementedException(); }
+        public List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent)
+        {
+            List<long> result = new List<long>();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT CODE FROM CARD WHERE IDORG = @IDORG AND FORM = @FORM AND IDREPCODE = @IDREPCODE AND IDPARENT = @IDPARENT AND (INTRASH = 0 OR INTRASH IS NULL)";
+                cmd.Parameters.AddWithValue("IDORG", idOrg);
+                cmd.Parameters.AddWithValue("FORM", formCode);
+                cmd.Parameters.AddWithValue("IDREPCODE", idRepCode);
+                cmd.Parameters.AddWithValue("IDPARENT", idParent);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        result.Add(reader.GetInt64(0));
+            }
+            return result;
+        }
         public void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr) { throw new NotImplementedException(); }
         public string GetSOFTWAREInCard(long cardcode) { throw new NotImplementedException(); }
     }

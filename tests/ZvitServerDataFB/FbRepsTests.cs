@@ -21,7 +21,7 @@ namespace Tests.ZvitServerDataFB
         private static void FormWithItsReport()
         {
             Fb("DELETE FROM CARDUREAD2 WHERE DOCID = @form", "form", Form);
-            Fb("DELETE FROM CARD WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
             Fb("DELETE FROM FORMPRT WHERE FORM = @form", "form", Form);
             Fb("DELETE FROM GROUPS WHERE CODE = @form", "form", Form);
             Fb("DELETE FROM PART WHERE CODE = @form", "form", Form);
@@ -170,6 +170,45 @@ namespace Tests.ZvitServerDataFB
                 reps.UpdateCardCRTMODUSER(copy.FCardCode, 0);
                 Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate.AddMonths(1), Firm, false, false, false));
                 Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
+
+        /// <summary>A card's exchange id, control sum and form (a document turned into another form) are kept on Firebird.</summary>
+        [Fact]
+        public void TheCardsExchangeIdControlSumAndFormAreKeptOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Form + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000822', 'Нова форма')", "form", Form + 1);
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SaveExchangeDocId("EX-821", (object)Form);
+                Assert.Equal("EX-821", reps.GetExchangeDocId(Form));
+                reps.SaveCardCtrlSumData(12.5m, Form);
+                reps.SetDocFormCode(Form, Form + 1);
+                var fields = reps.GetCardFieldsData(Form, "CTRLSUM", "FORM");
+                Assert.Equal(12.5, Convert.ToDouble(fields["CTRLSUM"]));
+                Assert.Equal(Form + 1, Convert.ToInt64(fields["FORM"]));
+            });
+        }
+
+        /// <summary>
+        /// A packet's document: its consolidation status kept, the documents under it found by their classification, the part
+        /// of a file it signs read by the signing's row, on Firebird.
+        /// </summary>
+        [Fact]
+        public void APacketsDocumentsConsolidationClassificationAndSigningPartAreReadOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDREPCODE, IDPARENT) VALUES (@code, @firm, @form, 2, @form)", "code", Form + 1, "firm", Firm, "form", Form);
+            Fb("INSERT INTO DOCSIGN (CARDCODE, FILENAME) VALUES (@form, 'J0000821.xml')", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SaveConsStatus(ConsolidateStatus.All, (object)Form);
+                Assert.Equal(ConsolidateStatus.All, reps.GetDocConsStatus(Form));
+                Assert.Equal(new[] { Form + 1 }, reps.SeekDocumentsRepCodeByIdParent(Firm, Form, 2, (object)Form));
+                long sign = Convert.ToInt64(reps.GetDocumentSigningDataWithoutBlob(Form).Rows[0]["CODE"]);
+                Assert.Equal((int)Form, reps.GetPartByDocSign(sign));
             });
         }
     }
