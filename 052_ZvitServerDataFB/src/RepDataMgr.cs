@@ -178,7 +178,33 @@ namespace ZvitServerDataFB
         }
         public bool ExistsExchDocId(string exchDocId) { throw new NotImplementedException(); }
         public bool SeekByExDocId(long idOrg, string exDocId, out long cardCode) { throw new NotImplementedException(); }
-        public List<RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes) { throw new NotImplementedException(); }
+        /// <summary>The cards' total (DOCSUM) and VAT (SUMPDV, none read as 0) of the primary documents asked that have a total, as PostgreSQL's.</summary>
+        public List<RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes)
+        {
+            List<RDAdditionalInfo> result = new List<RDAdditionalInfo>();
+            if (cardCodes == null || cardCodes.Length == 0)
+                return result;
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                string[] names = new string[cardCodes.Length];
+                for (int i = 0; i < cardCodes.Length; i++)
+                {
+                    names[i] = "@c" + i;
+                    cmd.Parameters.AddWithValue("c" + i, cardCodes[i]);
+                }
+                cmd.CommandText = "SELECT CARDCODE, DOCSUM, SUMPDV FROM RDCARD WHERE CARDCODE IN (" + string.Join(", ", names) + ") AND DOCSUM IS NOT NULL";
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        result.Add(new RDAdditionalInfo
+                        {
+                            CardCode = reader.GetInt64(0),
+                            AllSum = Convert.ToDecimal(reader.GetValue(1)),
+                            SumPdv = reader.IsDBNull(2) ? 0m : Convert.ToDecimal(reader.GetValue(2))
+                        });
+            }
+            return result;
+        }
         public List<string> GetDocSignActionNames(long cardCode) { throw new NotImplementedException(); }
         public string GetDocIdByCardCode(long cardCode) { throw new NotImplementedException(); }
         public DataSet OpenQuery(string TextQuery, int NumRecordSet) { throw new NotImplementedException(); }
@@ -240,7 +266,20 @@ namespace ZvitServerDataFB
         }
         public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID, long movetype) { throw new NotImplementedException(); }
         public UprocDocList GetUprocessedReps(long idOrg) { throw new NotImplementedException(); }
-        public DataTable GetFormatedFormPrtUsrByOrg(long org_code) { throw new NotImplementedException(); }
+        /// <summary>The character codes and codes of the organisation's own forms (FORMPRTUSR).</summary>
+        public DataTable GetFormatedFormPrtUsrByOrg(long org_code)
+        {
+            DataTable dt = new DataTable();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT FORM.CHARCODE, FORM.CODE FROM FORMPRTUSR INNER JOIN FORM ON FORMPRTUSR.FORM = FORM.CODE AND FORMPRTUSR.IDORG = @IDORG";
+                cmd.Parameters.AddWithValue("IDORG", org_code);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    dt.Load(reader);
+            }
+            return dt;
+        }
         public DataTable GetBudgetCardTable(long CardCode) { throw new NotImplementedException(); }
         public void UpdateFormByCARDCODE(long cardcode, decimal formcode)
         {

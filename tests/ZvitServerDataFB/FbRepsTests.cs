@@ -211,5 +211,32 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal((int)Form, reps.GetPartByDocSign(sign));
             });
         }
+
+        /// <summary>Реєстр первинних документів on Firebird: the register's primary documents' totals and VAT are read by their cards.</summary>
+        [Fact]
+        public void ThePrimaryDocumentsTotalsAreReadOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("INSERT INTO CARD (CODE, IDORG) VALUES (@code, @firm)", "code", Form + 1, "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, DOCSUM, SUMPDV) VALUES (@form, @firm, 120, 20)", "form", Form, "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG) VALUES (@code, @firm)", "code", Form + 1, "firm", Firm);
+            Served<IReps>("Reps", reps =>
+            {
+                var info = Assert.Single(reps.GetRDAdditionalInfo(new[] { Form, Form + 1 }));
+                Assert.Equal(Form, info.CardCode);
+                Assert.Equal(new[] { 120m, 20m }, new[] { info.AllSum, info.SumPdv });
+            });
+        }
+
+        /// <summary>The subscription to the tax office's notices (the organisation's wizard) reads the organisation's own forms on Firebird.</summary>
+        [Fact]
+        public void TheOrganisationsOwnFormsAreReadOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("DELETE FROM FORMPRTUSR WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) VALUES (@form, @firm, 0, 0)", "form", Form, "firm", Firm);
+            Served<IReps>("Reps", reps =>
+                Assert.Equal("J0000821", Assert.Single(reps.GetFormatedFormPrtUsrByOrg(Firm).Rows.Cast<System.Data.DataRow>())["CHARCODE"]));
+        }
     }
 }
