@@ -361,7 +361,18 @@ namespace ZvitServerDataFB
             }
             return result;
         }
-        public void SetDocReceiver(long cardCode, MailAddrType? addrType, string addrPar) { throw new NotImplementedException(); }
+        public void SetDocReceiver(long cardCode, MailAddrType? addrType, string addrPar)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE CARD SET LRCVADDRTYP = @TYP, LRCVRCVPAR = @PAR WHERE CODE = @CODE";
+                cmd.Parameters.AddWithValue("TYP", addrType.HasValue ? (object)(int)addrType.Value : DBNull.Value);
+                cmd.Parameters.AddWithValue("PAR", (object)addrPar ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("CODE", cardCode);
+                cmd.ExecuteNonQuery();
+            }
+        }
         /// <summary>The form's send term for the period: the earliest SDATE of its calendar (CALFORMS) for that kind and date; DateTime.MinValue where there is none (as PostgreSQL's).</summary>
         public void GetFormSendTerm(int formCode, EPeriodType perType, DateTime perDate, out DateTime term)
         {

@@ -491,6 +491,8 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CARD_ID;
 END^
 SET TERM ;^
+/* The receiver a document was last sent to, its kind of address and the receiver (IRepData.SetDocReceiver: DocManager's sending). */
+ALTER TABLE CARD ADD LRCVADDRTYP INTEGER, ADD LRCVRCVPAR VARCHAR(20);
 
 /* The signing register of a document (IReps.GetDocumentSigningData, RepDS.DOCSIGN), as PostgreSQL's: each file of
    the card to sign, its signed data (SIGNFILE), the signatures made (SIGNNUM) and its state. */

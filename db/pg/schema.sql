@@ -1024,6 +1024,9 @@ ALTER TABLE CARD ADD COLUMN IF NOT EXISTS KVTSTT integer;
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTATION varchar;
 -- The open document's note (IRepData.SaveCardNotesData).
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTES varchar;
+-- The receiver a document was last sent to, its kind of address and the receiver (IRepData.SetDocReceiver: DocManager's sending).
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LRCVADDRTYP integer;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LRCVRCVPAR varchar(20);
 
 CREATE TABLE RDCARD (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,

@@ -376,5 +376,22 @@ namespace Tests.ZvitServerData
             Assert.Equal(2, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 5, 1), org, false, false, false).Count);
             Assert.Single(reps.GetCardCodesByIdParent(all.FCardCode).Rows);
         }
+
+        /// <summary>A document sent by mail keeps its receiver (DocManager's sending: the receiver's kind of address and code).</summary>
+        [Fact]
+        public void ASentDocumentKeepsItsReceiver()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Org + 2);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG) VALUES (@card, @org)", "card", Org + 2, "org", Org);
+            }
+            IReps reps = new Reps();
+            reps.SetDocReceiver(Org + 2, MailAddrType.Pdr, "2650");
+            var fields = reps.GetCardFieldsData(Org + 2, "LRCVADDRTYP", "LRCVRCVPAR");
+            Assert.Equal((int)MailAddrType.Pdr, Convert.ToInt32(fields["LRCVADDRTYP"]));
+            Assert.Equal("2650", fields["LRCVRCVPAR"]);
+        }
     }
 }

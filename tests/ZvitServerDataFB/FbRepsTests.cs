@@ -238,5 +238,19 @@ namespace Tests.ZvitServerDataFB
             Served<IReps>("Reps", reps =>
                 Assert.Equal("J0000821", Assert.Single(reps.GetFormatedFormPrtUsrByOrg(Firm).Rows.Cast<System.Data.DataRow>())["CHARCODE"]));
         }
+
+        /// <summary>A document sent by mail keeps its receiver on Firebird.</summary>
+        [Fact]
+        public void ASentDocumentKeepsItsReceiverOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SetDocReceiver(Form, MailAddrType.Pdr, "2650");
+                var fields = reps.GetCardFieldsData(Form, "LRCVADDRTYP", "LRCVRCVPAR");
+                Assert.Equal((int)MailAddrType.Pdr, Convert.ToInt32(fields["LRCVADDRTYP"]));
+                Assert.Equal("2650", fields["LRCVRCVPAR"]);
+            });
+        }
     }
 }
