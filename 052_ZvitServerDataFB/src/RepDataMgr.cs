@@ -208,7 +208,21 @@ namespace ZvitServerDataFB
         public List<string> GetDocSignActionNames(long cardCode) { throw new NotImplementedException(); }
         public string GetDocIdByCardCode(long cardCode) { throw new NotImplementedException(); }
         public DataSet OpenQuery(string TextQuery, int NumRecordSet) { throw new NotImplementedException(); }
-        public DataTable FindSppQuery(long idorg, DateTime perdate) { throw new NotImplementedException(); }
+        /// <summary>The organisation's cards of the special service's bases (FORM СП_ПІД_П) of the period, the latest first, as PostgreSQL's.</summary>
+        public DataTable FindSppQuery(long idorg, DateTime perdate)
+        {
+            DataTable dt = new DataTable();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT c.CODE, c.MODDATE FROM CARD c, FORM WHERE c.FORM = FORM.CODE AND FORM.CHARCODE = 'СП_ПІД_П' AND c.PERDATE = @perdate AND c.IDORG = @idorg ORDER BY c.MODDATE DESC";
+                cmd.Parameters.AddWithValue("perdate", perdate);
+                cmd.Parameters.AddWithValue("idorg", idorg);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    dt.Load(reader);
+            }
+            return dt;
+        }
         public bool UpdateCardByCardCode(long cardcode, string docname, int status)
         {
             using (FbConnection cn = DBConnect.NewConnect())

@@ -252,5 +252,18 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal("2650", fields["LRCVRCVPAR"]);
             });
         }
+
+        /// <summary>The import of appendix 4 (TELDANEX) finds the organisation's card of the special service's bases of the period on Firebird.</summary>
+        [Fact]
+        public void TheSpecialServicesBasesCardOfThePeriodIsFoundOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'СП_ПІД_П' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                Assert.Equal(Form, Convert.ToInt64(Assert.Single(reps.FindSppQuery(Firm, PerDate).Rows.Cast<System.Data.DataRow>())["CODE"]));
+                Assert.Empty(reps.FindSppQuery(Firm, PerDate.AddMonths(1)).Rows);
+            });
+        }
     }
 }
