@@ -1194,9 +1194,15 @@ namespace ZvitPublishedObjects.Server
 			return new ZvitData.TmplDS.FORMCMPLDataTable();
 		}
 
+		/// <summary>The main forms (complects) the form is in, as GetCMPL reads them the other way (FORMPRTUSR.CMPL).</summary>
 		public int[] GetFormCmplCodes(int p1)
 		{
-			throw new NotImplementedException();
+			DataTable cmpl = new DataTable();
+			DB.FillTableNC(cmpl, "SELECT DISTINCT CMPL FROM FORMPRTUSR WHERE FORM = @form AND CMPL > 0", "form", p1);
+			int[] codes = new int[cmpl.Rows.Count];
+			for (int i = 0; i < codes.Length; i++)
+				codes[i] = Convert.ToInt32(cmpl.Rows[i][0]);
+			return codes;
 		}
 
 		/// <summary>The organisation's counters of the form's documents (FORMCNT) by period.</summary>

@@ -393,5 +393,28 @@ namespace Tests.ZvitServerData
             Assert.Equal((int)MailAddrType.Pdr, Convert.ToInt32(fields["LRCVADDRTYP"]));
             Assert.Equal("2650", fields["LRCVRCVPAR"]);
         }
+
+        /// <summary>
+        /// Звітність: a form opened (its blank's view) names the main forms (complects) it is in, and a main form lists the forms
+        /// in it in its Властивості (FORMPRTUSR.CMPL).
+        /// </summary>
+        [Fact]
+        public void AFormsComplectsAreReadBothWays()
+        {
+            const int form = 900000828;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORMPRTUSR WHERE FORM BETWEEN @form AND @form + 1", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000828', 'Головна')", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form + 1, 'J0000829', 'Додаток')", "form", form);
+                db.Execute(con, "INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP, CMPL) VALUES (@form + 1, @org, 0, 0, @form)", "form", form, "org", Org);
+            }
+            IReps reps = new Reps();
+            Assert.Equal(new[] { form }, reps.GetFormCmplCodes(form + 1));
+            Assert.Empty(reps.GetFormCmplCodes(form));
+            Assert.Equal("J0000829", Assert.Single(((DataTable)reps.GetCMPL(form)).AsEnumerable())["CHARCODE"]);
+        }
     }
 }
