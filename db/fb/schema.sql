@@ -491,6 +491,8 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CARD_ID;
 END^
 SET TERM ;^
+/* The receiver a document was last sent to, its kind of address and the receiver (IRepData.SetDocReceiver: DocManager's sending). */
+ALTER TABLE CARD ADD LRCVADDRTYP INTEGER, ADD LRCVRCVPAR VARCHAR(20);
 
 /* The signing register of a document (IReps.GetDocumentSigningData, RepDS.DOCSIGN), as PostgreSQL's: each file of
    the card to sign, its signed data (SIGNFILE), the signatures made (SIGNNUM) and its state. */
@@ -2896,6 +2898,16 @@ CREATE TABLE FORMPRT (
 CREATE TABLE FORMUS (
   FORM INTEGER,
   NOTUSED INTEGER
+);
+/* An organisation's counters of a form's documents by period (IReps.GetFormCntTable, UpdateFormCnt: the form's properties). */
+CREATE TABLE FORMCNT (
+  FORM INTEGER,
+  IDORG BIGINT,
+  PERTYPE SMALLINT,
+  PERDATE TIMESTAMP,
+  FROMCNT INTEGER,
+  TOCNT INTEGER,
+  ISCUSTOMCNT BOOLEAN
 );
 
 /* An organisation's own forms in its parts and groups, as the templates' lists show them (IReps.GetFormPRT,

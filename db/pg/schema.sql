@@ -1042,6 +1042,9 @@ ALTER TABLE CARD ADD COLUMN IF NOT EXISTS KVTSTT integer;
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTATION varchar;
 -- The open document's note (IRepData.SaveCardNotesData).
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTES varchar;
+-- The receiver a document was last sent to, its kind of address and the receiver (IRepData.SetDocReceiver: DocManager's sending).
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LRCVADDRTYP integer;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LRCVRCVPAR varchar(20);
 
 CREATE TABLE RDCARD (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
@@ -2551,6 +2554,16 @@ CREATE TABLE FORMPRT (
 CREATE TABLE FORMUS (
   FORM integer,
   NOTUSED integer
+);
+-- An organisation's counters of a form's documents by period (IReps.GetFormCntTable, UpdateFormCnt: the form's properties).
+CREATE TABLE FORMCNT (
+  FORM integer,
+  IDORG bigint,
+  PERTYPE smallint,
+  PERDATE timestamp,
+  FROMCNT integer,
+  TOCNT integer,
+  ISCUSTOMCNT boolean
 );
 CREATE TABLE FORMCLS (
   IDFORM integer,

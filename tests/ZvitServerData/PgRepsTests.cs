@@ -211,5 +211,210 @@ namespace Tests.ZvitServerData
             Assert.Null(errors[1].line);
             reps.DeleteDocument(card);
         }
+
+        /// <summary>A form J0000822 in its own part and group, as the properties dialog reads it.</summary>
+        private static void FormInItsPartAndGroup(IZvData db, int form)
+        {
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CALFORMS WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORMUS WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM GROUPS WHERE CODE >= @form", "form", form);
+                db.Execute(con, "DELETE FROM PART WHERE CODE = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000822', 'Форма')", "form", form);
+                db.Execute(con, "INSERT INTO PART (CODE, NAME) VALUES (@form, 'Розділ')", "form", form);
+                db.Execute(con, "INSERT INTO GROUPS (CODE, NAME) VALUES (@form, 'Група')", "form", form);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @form, @form)", "form", form);
+            }
+        }
+
+        /// <summary>
+        /// Звітність → Дії → Властивості: the dialog reads the form's properties, its parts, groups and periods; a new group
+        /// (the group combo's button) is chosen, January checked, the due day generated and applied, and all are read again.
+        /// </summary>
+        [Fact]
+        public void AFormsPropertiesAreAppliedAndReadAgain()
+        {
+            const int form = 900000822;
+            FormInItsPartAndGroup(DataFactory.GetZInterface<IZvData>(), form);
+            IReps reps = new Reps();
+            Assert.Contains("Розділ", reps.GetParts().AsEnumerable().Select(r => r["NAME"]));
+            Assert.NotNull(reps.GetUMSpr());
+            Assert.Empty(((DataTable)reps.GetCMPL(form)).Rows);
+            Assert.Empty(reps.GetFormCntTable(form, Org));
+            int group = reps.AddGroup("Нова група");
+            Assert.Contains("Нова група", reps.GetGroups(-1).AsEnumerable().Select(r => r["NAME"]));
+
+            var ds = new global::ZvitData.TmplDS();
+            DataRow read = Assert.Single(reps.GetFormProperty(form).AsEnumerable());
+            DataRow props = ds.FormProperty.NewRow();
+            foreach (DataColumn column in read.Table.Columns)
+                if (ds.FormProperty.Columns.Contains(column.ColumnName))
+                    props[column.ColumnName] = read[column];
+            ds.FormProperty.Rows.Add(props);
+            Assert.Equal("Форма", props["NAME"]);
+            props["GRP"] = group;
+            props["JAN"] = 1;
+            ds.FORMPERIOD.AddFORMPERIODRow(1, new DateTime(2024, 1, 1), (int)EPeriodType.Month);
+            ds.FORMPERIOD.AddFORMPERIODRow(0, new DateTime(2024, 3, 1), (int)EPeriodType.Quarter);
+            var periods = reps.RecalculationCalForms(form, 2024, 20, new List<EPeriodType> { EPeriodType.Month }, ds.FORMPERIOD);
+            reps.UpdateFormProperty(ds.FormProperty, false, 2024, periods);
+
+            DataRow again = Assert.Single(reps.GetFormProperty(form).AsEnumerable());
+            Assert.Equal(group, Convert.ToInt32(again["GRP"]));
+            Assert.Equal(1, Convert.ToInt32(again["JAN"]));
+            DataTable terms = reps.GetPeriodTable(ds.FORMPERIOD.Copy(), form);
+            Assert.Equal(new DateTime(2024, 2, 20), terms.Rows[0]["SDATE"]);
+            Assert.Equal(DBNull.Value, terms.Rows[1]["SDATE"]);
+        }
+
+        /// <summary>Властивості → default settings: the user's own mark of the form out of use is dropped, the maker's stands again.</summary>
+        [Fact]
+        public void AFormsDefaultPropertiesAreRestored()
+        {
+            const int form = 900000823;
+            FormInItsPartAndGroup(DataFactory.GetZInterface<IZvData>(), form);
+            IReps reps = new Reps();
+            Assert.False(reps.CheckExistsFormUS(form));
+            DataTable props = reps.GetFormProperty(form);
+            props.Rows[0]["NOTUSED"] = 1;
+            reps.UpdateFormProperty(props, false, 2024, new global::ZvitData.TmplDS.FORMPERIODDataTable());
+            Assert.True(reps.CheckExistsFormUS(form));
+            Assert.Equal(1, Convert.ToInt32(reps.GetFormProperty(form).Rows[0]["NOTUSED"]));
+            Assert.Equal(DBNull.Value, reps.GetDefaultFormProperty(form).Rows[0]["NOTUSED"]);
+            reps.ClearFormus(form);
+            Assert.False(reps.CheckExistsFormUS(form));
+            Assert.Equal(DBNull.Value, reps.GetFormProperty(form).Rows[0]["NOTUSED"]);
+        }
+
+        /// <summary>Властивості's counters tab: the organisation's counters of the form's documents are kept by period.</summary>
+        [Fact]
+        public void AFormsDocumentCountersAreKept()
+        {
+            const int form = 900000824;
+            FormInItsPartAndGroup(DataFactory.GetZInterface<IZvData>(), form);
+            IReps reps = new Reps();
+            var counters = reps.GetFormCntTable(form, Org);
+            var row = counters.NewFORMCNTRow();
+            row.PERTYPE = (short)EPeriodType.Month;
+            row.PERDATE = new DateTime(2024, 1, 1);
+            row.FROMCNT = 5;
+            row.TOCNT = 9;
+            row.ISCUSTOMCNT = true;
+            counters.AddFORMCNTRow(row);
+            reps.UpdateFormCnt(counters, Org, form);
+            var kept = Assert.Single(reps.GetFormCntTable(form, Org));
+            Assert.Equal(new[] { 5, 9 }, new[] { kept.FROMCNT, kept.TOCNT });
+            Assert.True(kept.ISCUSTOMCNT);
+            Assert.Empty(reps.GetFormCntTable(form, Org + 1));
+        }
+
+        /// <summary>
+        /// An open report's tab → Видалити: a report of an ordinary form goes to the trash, one of the migration service's forms
+        /// (FORM.SIGNCMPL DMSU) or of the bank's to the tax office (NB) is deleted; the tab asks by the form's code or character code.
+        /// </summary>
+        [Fact]
+        public void AReportsFormTellsWhetherItGoesToTheTrash()
+        {
+            const int form = 900000827;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000825', 'Звіт')", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form + 1, 'J0000826', 'Звіт ДМСУ', @dmsu)", "form", form, "dmsu", (int)ZFormPartSubSys.DMSU);
+            }
+            IReps reps = new Reps();
+            Assert.False(reps.IsNBU2GNAUDoc(form));
+            Assert.False(reps.IsDMSUDoc(form));
+            Assert.True(reps.IsDMSUDoc(form + 1));
+            Assert.True(reps.IsDMSUDoc("J0000826"));
+            Assert.False(reps.IsNBU2GNAUDoc("J0000826"));
+        }
+
+        /// <summary>
+        /// Документи на основі встановленого періоду → Перемістити: the report is copied with its values and name into the
+        /// period chosen, made by the user; with the documents under it where all are asked.
+        /// </summary>
+        [Fact]
+        public void AReportIsCopiedToAnotherPeriodWithItsValues()
+        {
+            const long org = 900000826;
+            const int form = 900000826;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+            }
+            IReps reps = new Reps();
+            var crt = new DocCrtParam { IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 3, 1), CrtUserId = 1 };
+            long card = reps.CreateDocument(crt);
+            crt.IDParent = card;
+            long child = reps.CreateDocument(crt);
+            ZDocumentImplData doc = reps.OpenDocument(card, true);
+            DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+            main.Rows.Add(main.NewRow());
+            main.Rows[0]["NAKL_TYPE"] = 2;
+            doc.FDocumentName = "ПН";
+            reps.Save(doc, false);
+
+            Assert.Equal(form, Assert.Single(reps.GetFormPropertyByCardCode(card)).FORM);
+            ZDocumentImplData copy = reps.CopyDocumentWithClassif(reps.OpenDocument(card, true), null, new DateTime(2024, 4, 1), EPeriodType.Month, 0);
+            reps.UpdateCardCRTMODUSER(copy.FCardCode, 0);
+            Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 4, 1), org, false, false, false));
+            Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            var fields = reps.GetCardFieldsData(copy.FCardCode, "DOCNAME", "CRTUSER", "IDPARENT");
+            Assert.Equal("ПН", fields["DOCNAME"]);
+            Assert.Equal(0, Convert.ToInt32(fields["CRTUSER"]));
+            Assert.Equal(DBNull.Value, fields["IDPARENT"]);
+
+            ZDocumentImplData all = reps.CopyAllDocuments(reps.OpenDocument(card, true), null, new DateTime(2024, 5, 1), EPeriodType.Month, 0);
+            Assert.Equal(2, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 5, 1), org, false, false, false).Count);
+            Assert.Single(reps.GetCardCodesByIdParent(all.FCardCode).Rows);
+        }
+
+        /// <summary>A document sent by mail keeps its receiver (DocManager's sending: the receiver's kind of address and code).</summary>
+        [Fact]
+        public void ASentDocumentKeepsItsReceiver()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Org + 2);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG) VALUES (@card, @org)", "card", Org + 2, "org", Org);
+            }
+            IReps reps = new Reps();
+            reps.SetDocReceiver(Org + 2, MailAddrType.Pdr, "2650");
+            var fields = reps.GetCardFieldsData(Org + 2, "LRCVADDRTYP", "LRCVRCVPAR");
+            Assert.Equal((int)MailAddrType.Pdr, Convert.ToInt32(fields["LRCVADDRTYP"]));
+            Assert.Equal("2650", fields["LRCVRCVPAR"]);
+        }
+
+        /// <summary>
+        /// Звітність: a form opened (its blank's view) names the main forms (complects) it is in, and a main form lists the forms
+        /// in it in its Властивості (FORMPRTUSR.CMPL).
+        /// </summary>
+        [Fact]
+        public void AFormsComplectsAreReadBothWays()
+        {
+            const int form = 900000828;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORMPRTUSR WHERE FORM BETWEEN @form AND @form + 1", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000828', 'Головна')", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form + 1, 'J0000829', 'Додаток')", "form", form);
+                db.Execute(con, "INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP, CMPL) VALUES (@form + 1, @org, 0, 0, @form)", "form", form, "org", Org);
+            }
+            IReps reps = new Reps();
+            Assert.Equal(new[] { form }, reps.GetFormCmplCodes(form + 1));
+            Assert.Empty(reps.GetFormCmplCodes(form));
+            Assert.Equal("J0000829", Assert.Single(((DataTable)reps.GetCMPL(form)).AsEnumerable())["CHARCODE"]);
+        }
     }
 }

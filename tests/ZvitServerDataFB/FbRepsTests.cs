@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using ZvitInterface;
+using static Tests.ZvitServerDataFB.FbServerMenuTests;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// The reports and documents (the published IReps) on Firebird: the members the Firebird layer's RepDataMgr writes as
+    /// PostgreSQL's does, through the application server's TCP channel as the station calls them.
+    /// </summary>
+    public class FbRepsTests
+    {
+        private const long Firm = 900000821;
+        private const long Form = 900000821;
+        private static readonly DateTime PerDate = new DateTime(2024, 3, 1);
+
+        /// <summary>A form J0000821 of part and group of its code, with the firm's report of March 2024, whose code is the form's.</summary>
+        private static void FormWithItsReport()
+        {
+            Fb("DELETE FROM CARDUREAD2 WHERE DOCID = @form", "form", Form);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORMPRT WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM GROUPS WHERE CODE = @form", "form", Form);
+            Fb("DELETE FROM PART WHERE CODE = @form", "form", Form);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Form);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000821', 'Форма')", "form", Form);
+            Fb("INSERT INTO PART (CODE, NAME) VALUES (@form, 'Розділ')", "form", Form);
+            Fb("INSERT INTO GROUPS (CODE, NAME) VALUES (@form, 'Група')", "form", Form);
+            Fb("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @form, @form)", "form", Form);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, PERTYPE, PERDATE, STATUS, MOVETYPE, DOCNAME) VALUES (@form, @firm, @form, @pertype, @perdate, 1, 0, 'Звіт')",
+                "form", Form, "firm", Firm, "pertype", (int)EPeriodType.Month, "perdate", PerDate);
+        }
+
+        /// <summary>FormSelectReport (the reports of the chosen form in the period) lists the firm's report on Firebird.</summary>
+        [Fact]
+        public void TheChosenFormsReportsOfThePeriodAreListedOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                var filter = new RepListForSignRstParams { IDOrg = Firm, PerType = EPeriodType.Month, PerDateBeg = PerDate };
+                var listed = Assert.Single(reps.GetRepRst(filter, Form, 1L));
+                Assert.Equal(Form, listed.CODE);
+                Assert.Equal("Розділ", listed["PARTNAME"]);
+                filter.PerDateBeg = PerDate.AddMonths(1);
+                Assert.Empty(reps.GetRepRst(filter, Form, 1L));
+            });
+        }
+
+        /// <summary>Звітність's document of the current month (UCSelectReport) is found by its form, period and firm, not made again.</summary>
+        [Fact]
+        public void TheFirmsDocumentOfAPeriodIsFoundByItsFormOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                Assert.Equal(new[] { Form }, reps.GetCardCodesByParam("J0000821", (int)EPeriodType.Month, PerDate, Firm, false, false, false));
+                Assert.Empty(reps.GetCardCodesByParam("J0000821", (int)EPeriodType.Month, PerDate.AddMonths(1), Firm, false, false, false));
+            });
+        }
+
+        /// <summary>A document's operation marked unread is listed for its user until the user reads it (the signing's tabs).</summary>
+        [Fact]
+        public void AnUnreadOperationIsReadOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.MarkDocOpUnreaded((int)UreadDocType.SignFile, Form, DocSendStt.AllSend, null);
+                Assert.Equal((int)DocSendStt.AllSend, Convert.ToInt32(Assert.Single(reps.GetUReadOp(UreadDocType.SignFile, 0, Form).Rows.Cast<System.Data.DataRow>())["OPERTYPE"]));
+                reps.MarkDocOpReaded(UreadDocType.SignFile, Form, 0, DocSendStt.AllSend);
+                Assert.Empty(reps.GetUReadOp(UreadDocType.SignFile, 0, Form).Rows);
+            });
+        }
+
+        /// <summary>The note typed in the document's editor, and the one the registers give several documents, are kept in the card.</summary>
+        [Fact]
+        public void ANoteIsKeptInTheDocumentsCardOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SetNotationInOpenedDoc("Примітка", Form, "Admin");
+                Assert.Equal("Примітка", reps.GetCardFieldsData(Form, "NOTATION")["NOTATION"]);
+                Assert.Equal(string.Empty, reps.SetNotationFromUser("Друга", new List<long> { Form }, "Admin"));
+                Assert.Equal("Друга", reps.GetCardFieldsData(Form, "NOTATION")["NOTATION"]);
+            });
+        }
+
+        /// <summary>
+        /// The registers' writes to a card: an imported file's card marked deleted and back, a document put under its packet,
+        /// a report's name and status written.
+        /// </summary>
+        [Fact]
+        public void TheCardsMarksParentNameAndStatusAreWrittenOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SetCardDeleted(Form, true);
+                Assert.Equal(1, Convert.ToInt32(reps.GetCardFieldsData(Form, "DELETED")["DELETED"]));
+                reps.SetCardDeleted(Form, false);
+                Assert.Equal(DBNull.Value, reps.GetCardFieldsData(Form, "DELETED")["DELETED"]);
+                reps.SaveDocParent(Form, Firm + 1);
+                Assert.Equal(Firm + 1, Convert.ToInt64(reps.GetCardFieldsData(Form, "IDPARENT")["IDPARENT"]));
+                reps.UpdateCardByCardCode(Form, "Новий звіт", 3);
+                var fields = reps.GetCardFieldsData(Form, "DOCNAME", "STATUS");
+                Assert.Equal("Новий звіт", fields["DOCNAME"]);
+                Assert.Equal(3, Convert.ToInt32(fields["STATUS"]));
+            });
+        }
+
+        /// <summary>
+        /// Звітність → Дії → Властивості on Firebird: a new group is chosen, January checked, its due day generated and
+        /// applied; the properties and the send term are read again.
+        /// </summary>
+        [Fact]
+        public void AFormsPropertiesAreAppliedAndReadAgainOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("DELETE FROM CALFORMS WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM FORMUS WHERE FORM = @form", "form", Form);
+            Fb("DELETE FROM GROUPS WHERE CODE > @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                Assert.Contains("Розділ", reps.GetParts().Rows.Cast<System.Data.DataRow>().Select(r => r["NAME"]));
+                int group = reps.AddGroup("Нова група");
+                Assert.Contains("Нова група", reps.GetGroups(-1).Rows.Cast<System.Data.DataRow>().Select(r => r["NAME"]));
+                var ds = new global::ZvitData.TmplDS();
+                System.Data.DataRow read = reps.GetFormProperty(Form).Rows[0], props = ds.FormProperty.NewRow();
+                foreach (System.Data.DataColumn column in read.Table.Columns)
+                    if (ds.FormProperty.Columns.Contains(column.ColumnName))
+                        props[column.ColumnName] = read[column];
+                ds.FormProperty.Rows.Add(props);
+                props["GRP"] = group;
+                props["JAN"] = 1;
+                ds.FORMPERIOD.AddFORMPERIODRow(1, new DateTime(2024, 1, 1), (int)EPeriodType.Month);
+                reps.UpdateFormProperty(ds.FormProperty, false, 2024, reps.RecalculationCalForms(Form, 2024, 20, new List<EPeriodType> { EPeriodType.Month }, ds.FORMPERIOD));
+                System.Data.DataRow again = reps.GetFormProperty(Form).Rows[0];
+                Assert.Equal(group, Convert.ToInt32(again["GRP"]));
+                Assert.Equal(1, Convert.ToInt32(again["JAN"]));
+                Assert.Equal(new DateTime(2024, 2, 20), reps.GetPeriodTable(ds.FORMPERIOD.Copy(), Form).Rows[0]["SDATE"]);
+                Assert.True(reps.CheckExistsFormUS(Form));
+                Assert.Empty(reps.GetFormCntTable(Form, Firm));
+            });
+        }
+
+        /// <summary>
+        /// Документи на основі встановленого періоду → Перемістити on Firebird: the report is copied with its values into the
+        /// period chosen; the tab's Видалити finds its form an ordinary one (to the trash).
+        /// </summary>
+        [Fact]
+        public void AReportIsCopiedToAnotherPeriodOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'J1201002' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData doc = reps.OpenDocument(Form, true);
+                System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+                main.Rows.Add(main.NewRow());
+                main.Rows[0]["NAKL_TYPE"] = 2;
+                reps.Save(doc, false);
+                Assert.False(reps.IsNBU2GNAUDoc(Form) || reps.IsDMSUDoc(Form));
+                Assert.Equal(Form, Assert.Single(reps.GetFormPropertyByCardCode(Form)).FORM);
+                ZDocumentImplData copy = reps.CopyDocumentWithClassif(reps.OpenDocument(Form, true), null, PerDate.AddMonths(1), EPeriodType.Month, 0);
+                reps.UpdateCardCRTMODUSER(copy.FCardCode, 0);
+                Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate.AddMonths(1), Firm, false, false, false));
+                Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
+
+        /// <summary>A card's exchange id, control sum and form (a document turned into another form) are kept on Firebird.</summary>
+        [Fact]
+        public void TheCardsExchangeIdControlSumAndFormAreKeptOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Form + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000822', 'Нова форма')", "form", Form + 1);
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SaveExchangeDocId("EX-821", (object)Form);
+                Assert.Equal("EX-821", reps.GetExchangeDocId(Form));
+                reps.SaveCardCtrlSumData(12.5m, Form);
+                reps.SetDocFormCode(Form, Form + 1);
+                var fields = reps.GetCardFieldsData(Form, "CTRLSUM", "FORM");
+                Assert.Equal(12.5, Convert.ToDouble(fields["CTRLSUM"]));
+                Assert.Equal(Form + 1, Convert.ToInt64(fields["FORM"]));
+            });
+        }
+
+        /// <summary>
+        /// A packet's document: its consolidation status kept, the documents under it found by their classification, the part
+        /// of a file it signs read by the signing's row, on Firebird.
+        /// </summary>
+        [Fact]
+        public void APacketsDocumentsConsolidationClassificationAndSigningPartAreReadOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDREPCODE, IDPARENT) VALUES (@code, @firm, @form, 2, @form)", "code", Form + 1, "firm", Firm, "form", Form);
+            Fb("INSERT INTO DOCSIGN (CARDCODE, FILENAME) VALUES (@form, 'J0000821.xml')", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SaveConsStatus(ConsolidateStatus.All, (object)Form);
+                Assert.Equal(ConsolidateStatus.All, reps.GetDocConsStatus(Form));
+                Assert.Equal(new[] { Form + 1 }, reps.SeekDocumentsRepCodeByIdParent(Firm, Form, 2, (object)Form));
+                long sign = Convert.ToInt64(reps.GetDocumentSigningDataWithoutBlob(Form).Rows[0]["CODE"]);
+                Assert.Equal((int)Form, reps.GetPartByDocSign(sign));
+            });
+        }
+
+        /// <summary>Реєстр первинних документів on Firebird: the register's primary documents' totals and VAT are read by their cards.</summary>
+        [Fact]
+        public void ThePrimaryDocumentsTotalsAreReadOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("INSERT INTO CARD (CODE, IDORG) VALUES (@code, @firm)", "code", Form + 1, "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, DOCSUM, SUMPDV) VALUES (@form, @firm, 120, 20)", "form", Form, "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG) VALUES (@code, @firm)", "code", Form + 1, "firm", Firm);
+            Served<IReps>("Reps", reps =>
+            {
+                var info = Assert.Single(reps.GetRDAdditionalInfo(new[] { Form, Form + 1 }));
+                Assert.Equal(Form, info.CardCode);
+                Assert.Equal(new[] { 120m, 20m }, new[] { info.AllSum, info.SumPdv });
+            });
+        }
+
+        /// <summary>The subscription to the tax office's notices (the organisation's wizard) reads the organisation's own forms on Firebird.</summary>
+        [Fact]
+        public void TheOrganisationsOwnFormsAreReadOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("DELETE FROM FORMPRTUSR WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) VALUES (@form, @firm, 0, 0)", "form", Form, "firm", Firm);
+            Served<IReps>("Reps", reps =>
+                Assert.Equal("J0000821", Assert.Single(reps.GetFormatedFormPrtUsrByOrg(Firm).Rows.Cast<System.Data.DataRow>())["CHARCODE"]));
+        }
+
+        /// <summary>A document sent by mail keeps its receiver on Firebird.</summary>
+        [Fact]
+        public void ASentDocumentKeepsItsReceiverOnFirebird()
+        {
+            FormWithItsReport();
+            Served<IReps>("Reps", reps =>
+            {
+                reps.SetDocReceiver(Form, MailAddrType.Pdr, "2650");
+                var fields = reps.GetCardFieldsData(Form, "LRCVADDRTYP", "LRCVRCVPAR");
+                Assert.Equal((int)MailAddrType.Pdr, Convert.ToInt32(fields["LRCVADDRTYP"]));
+                Assert.Equal("2650", fields["LRCVRCVPAR"]);
+            });
+        }
+
+        /// <summary>The import of appendix 4 (TELDANEX) finds the organisation's card of the special service's bases of the period on Firebird.</summary>
+        [Fact]
+        public void TheSpecialServicesBasesCardOfThePeriodIsFoundOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'СП_ПІД_П' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                Assert.Equal(Form, Convert.ToInt64(Assert.Single(reps.FindSppQuery(Firm, PerDate).Rows.Cast<System.Data.DataRow>())["CODE"]));
+                Assert.Empty(reps.FindSppQuery(Firm, PerDate.AddMonths(1)).Rows);
+            });
+        }
+    }
+}
