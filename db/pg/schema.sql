@@ -2495,6 +2495,13 @@ CREATE TABLE ZRPHBHOLIDAY (
   NAME varchar(250),
   HOLIDAYCONST smallint
 );
+-- The firm's transfers of working days (a graphic with USETRANSDAYS: its calendar swaps the day DT_OLD with DT_NEW).
+CREATE TABLE ZRPHBCHWRKDAY (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  DT_OLD date,
+  DT_NEW date
+);
 CREATE TABLE ZRPJOBS (
   CODE serial PRIMARY KEY,
   CD_MASTER bigint,

@@ -114,7 +114,8 @@ namespace PayGUI.PayTools.Graphics
         /// <param name="num">0-znachenie kodu, 1-poryadkoviy nomer kod, 2-nomer graphika</param>
         public int GetCode(GRAPHICDataTable table, Int16 num)
         {
-            int result = 0;
+            // A new schedule's number follows the standard schedules' 1-6 (read-only in SetDetail).
+            int result = num == 2 ? 6 : 0;
             foreach (GRAPHICRow row in table.Rows)
             {
                 if (num == 0)
@@ -140,7 +141,7 @@ namespace PayGUI.PayTools.Graphics
                 }
             }
             // Gives the largest value in the chosen column plus one, e.g. codes 4, 9, 7 give 10.
-            // An empty table, or a num other than 0, 1 or 2, gives 1. Unlike the name methods,
+            // An empty table gives 1 (7 for num 2), a num other than 0, 1 or 2 gives 1. Unlike the name methods,
             // rows with ISCHANGE 3 are counted here too.
             result++;
             return result;

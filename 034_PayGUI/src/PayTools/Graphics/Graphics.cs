@@ -176,6 +176,7 @@ namespace PayGUI.PayTools.Graphics
         private List<int> lstGrfAdd;
         private bool isChange = false;		        //Признак изменения 
         private int graphic_curr;
+        private bool isNormHours = false;
 
         /// <summary>
         /// Сумма часов ручного учета рабочего времени
@@ -417,7 +418,8 @@ namespace PayGUI.PayTools.Graphics
         /// </summary>
         private void dtbindingSourcePlan_PositionChanged(object sender, EventArgs e)
         {
-            if (dtbindingSourcePlan.DataSource != null)
+            // Mono's binding source tells position -1 when a table with rows is set, and its Current then throws.
+            if (dtbindingSourcePlan.DataSource != null && dtbindingSourcePlan.Position > -1)
                 SetCalendar();
         }
 
@@ -427,8 +429,13 @@ namespace PayGUI.PayTools.Graphics
         /// </summary>
         private void dtbindingSourceCycle_PositionChanged(object sender, EventArgs e)
         {
-            if (dtbindingSourceCycle.DataSource != null)
-                SetNormHours();
+            // Mono's CurrencyManager raises PositionChanged at each reset of the list too: SetNormHours' own
+            // UpdCycleRec resets it, which ran SetNormHours again without end.
+            if (dtbindingSourceCycle.DataSource != null && !isNormHours)
+            {
+                isNormHours = true;
+                try { SetNormHours(); } finally { isNormHours = false; }
+            }
         }
 
         #endregion

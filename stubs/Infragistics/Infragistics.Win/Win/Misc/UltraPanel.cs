@@ -32,6 +32,15 @@ namespace Infragistics.Win.Misc
             clientArea.Bounds = DisplayRectangle;
         }
 
+        /// <summary>An auto-sized panel takes the size of its client area's children (the client area fills the panel).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = Size.Empty;
+            foreach (Control child in clientArea.Controls)
+                size = new Size(Math.Max(size.Width, child.Right + child.Margin.Right), Math.Max(size.Height, child.Bottom + child.Margin.Bottom));
+            return SizeFromClientSize(size);
+        }
+
         /// <summary>A child added to the panel itself (as designer code adds some) shows over the client area.</summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
