@@ -430,8 +430,8 @@ namespace PayGUI.PayTools.Graphics
         private void dtbindingSourceCycle_PositionChanged(object sender, EventArgs e)
         {
             // Mono's CurrencyManager raises PositionChanged at each reset of the list too: SetNormHours' own
-            // UpdCycleRec resets it, which ran SetNormHours again without end.
-            if (dtbindingSourceCycle.DataSource != null && !isNormHours)
+            // UpdCycleRec resets it, which ran SetNormHours again without end; and at position -1 (Current throws).
+            if (dtbindingSourceCycle.DataSource != null && !isNormHours && dtbindingSourceCycle.Position > -1)
             {
                 isNormHours = true;
                 try { SetNormHours(); } finally { isNormHours = false; }
