@@ -80,6 +80,33 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Адміністрування → Ролі → Додати → Доступ до бланків: the forms' tree shows each group of forms under its part, and a
+        /// group unticked bars its forms in the role (the group's node key was formatted with a text of four places from
+        /// two values, so the tree's Load failed and the station ended).
+        /// </summary>
+        [Fact]
+        public void TheNewRolesFormsTreeOpensAndAGroupUntickedBarsItsForms()
+        {
+            InMain(main =>
+            {
+                UCManageRoles.Run(main);
+                Tool(Assert.Single(main.TabUserControls.OfType<UCManageRoles>()), "add");
+                var editor = Assert.Single(main.TabUserControls.OfType<UCEditRoles>());
+                main.Show();
+                Field<Infragistics.Win.UltraWinListView.UltraListView>(editor, "ulvNav").Items[1].Activate();
+                System.Windows.Forms.Application.DoEvents();
+                var tree = Field<Infragistics.Win.UltraWinTree.UltraTree>(Field<UCRoleBlanksTree>(editor, "_ucBlanksTree"), "utreeAccessToForms");
+                var group = tree.Nodes[0].Nodes[0].Nodes[0];
+                group.CheckedState = System.Windows.Forms.CheckState.Unchecked;
+                string[] key = group.Key.Split(':');
+                var blanks = Field<global::ZvitInterface.Adm.Role>(editor, "CurrentRole").Blanks.Where(b => b.Part == int.Parse(key[0]) && b.Group == int.Parse(key[1])).ToList();
+                Assert.NotEmpty(blanks);
+                Assert.All(blanks, b => Assert.Equal(global::ZvitInterface.RDRestrictionKind.Deny, b.Restriction));
+                main.Hide();
+            });
+        }
+
+        /// <summary>
         /// Адміністрування → Ролі: a role chosen lists its users by their logins (the server gave the role's users their codes
         /// alone, so each stood as an empty row).
         /// </summary>
