@@ -71,9 +71,10 @@ namespace ZvitPublishedObjects.Server
 			return GetAllRoles();
 		}
 
+		/// <summary>The roles, the administrator's under -1 (the roles' view gives its users as the administrators).</summary>
 		public object GetRoleCust()
 		{
-			return GetAllRoles();
+			return TypedRows.Fill(new ManageRolesDS.RoleCustDataTable(), "SELECT CASE WHEN CODE = @adm THEN -1 ELSE CODE END AS CODE, NAME FROM ROLES ORDER BY NAME", "adm", RoleAdministratorID);
 		}
 
 		public bool CheckRoleIsExist(string roleName)

@@ -107,6 +107,27 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Адміністрування → Ролі: the administrator's role stands as the administrators' row (-1), whose users need no
+        /// organisation (it stood under its own code, so leaving it for another role asked to take Admin out of it, and No
+        /// kept asking).
+        /// </summary>
+        [Fact]
+        public void TheAdministratorsRoleListsTheAdministratorsWithNoOrganisationAsked()
+        {
+            InMain(main =>
+            {
+                UCManageRoles.Run(main);
+                var view = Assert.Single(main.TabUserControls.OfType<UCManageRoles>());
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridRoles");
+                grid.ActiveRow = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["NAME"].Text.Trim() == "Адміністратор");
+                view.GetType().GetMethod("GridRolesActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var users = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridUsers");
+                Assert.Contains("Admin", users.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["name"].Text));
+                Assert.True((bool)view.GetType().GetMethod("CheckAllRelIsFull", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { false }));
+            });
+        }
+
+        /// <summary>
         /// Адміністрування → Ролі: a role chosen lists its users by their logins (the server gave the role's users their codes
         /// alone, so each stood as an empty row).
         /// </summary>
