@@ -261,6 +261,7 @@ namespace ZvitPublishedObjects.Server
 			if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM REL_USER_ROLE_ORG WHERE IDUSER = @u AND IDROLE = @role AND IDORG = @org",
 				"u", userCode, "role", role, "org", code)) == 0)
 				DB.ExecuteNC("INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@u, @role, @org)", "u", userCode, "role", role, "org", code);
+			MoveUserToRole(userCode, role);
 		}
 
 		public int DeleteOrgInRoleInUser(object userId, long roleId, object orgId)

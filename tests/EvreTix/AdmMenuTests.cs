@@ -158,6 +158,39 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Адміністрування → Ролі → Додати користувача, then Додати організацію (what its OK saves): the role opened again
+        /// lists the user with the organisation (only the organisation's row was written, so the user was gone on the next
+        /// start).
+        /// </summary>
+        [Fact]
+        public void AUserGivenAnOrganisationInARoleIsListedAgain()
+        {
+            var roles = new global::ZvitPublishedObjects.Server.ManageRolesData();
+            long old = roles.GetRoleCode("Тест установи ролі");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест установи ролі");
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46o'");
+                ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (9004604, 0, 'buh46o', 'Бухгалтер Іван')");
+                roles.AddOrgInRoleInUser(9004604, role, Firm);
+                UCManageRoles.Run(main);
+                var view = Assert.Single(main.TabUserControls.OfType<UCManageRoles>());
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridRoles");
+                grid.ActiveRow = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CODE"].Value) == role);
+                view.GetType().GetMethod("GridRolesActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var users = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridUsers");
+                Assert.Equal("buh46o", Assert.Single(users.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()).Cells["name"].Text);
+                var orgs = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridOrgs");
+                Assert.Equal(Firm, Convert.ToInt64(Assert.Single(orgs.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()).Cells["CODE"].Value));
+                roles.DeleteUserFromRole(9004604, role);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46o'");
+            });
+            roles.DeleteRole(role);
+        }
+
+        /// <summary>
         /// Адміністрування → Користувачі → Створити картку користувача with the root Всі chosen (key -1000): the user's card
         /// saves the user with no group (the root's key went to IUSER.IDWG, which no work group holds) under a code of its own
         /// (the card took the largest user's, the administrator's, and its save wrote the new login over the administrator).
