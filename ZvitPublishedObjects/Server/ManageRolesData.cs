@@ -71,9 +71,10 @@ namespace ZvitPublishedObjects.Server
 			return GetAllRoles();
 		}
 
+		/// <summary>The roles, the administrator's under -1 (the roles' view gives its users as the administrators).</summary>
 		public object GetRoleCust()
 		{
-			return GetAllRoles();
+			return TypedRows.Fill(new ManageRolesDS.RoleCustDataTable(), "SELECT CASE WHEN CODE = @adm THEN -1 ELSE CODE END AS CODE, NAME FROM ROLES ORDER BY NAME", "adm", RoleAdministratorID);
 		}
 
 		public bool CheckRoleIsExist(string roleName)
@@ -260,6 +261,7 @@ namespace ZvitPublishedObjects.Server
 			if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM REL_USER_ROLE_ORG WHERE IDUSER = @u AND IDROLE = @role AND IDORG = @org",
 				"u", userCode, "role", role, "org", code)) == 0)
 				DB.ExecuteNC("INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@u, @role, @org)", "u", userCode, "role", role, "org", code);
+			MoveUserToRole(userCode, role);
 		}
 
 		public int DeleteOrgInRoleInUser(object userId, long roleId, object orgId)

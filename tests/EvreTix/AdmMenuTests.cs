@@ -80,6 +80,54 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Адміністрування → Ролі → Додати → Доступ до бланків: the forms' tree shows each group of forms under its part, and a
+        /// group unticked bars its forms in the role (the group's node key was formatted with a text of four places from
+        /// two values, so the tree's Load failed and the station ended).
+        /// </summary>
+        [Fact]
+        public void TheNewRolesFormsTreeOpensAndAGroupUntickedBarsItsForms()
+        {
+            InMain(main =>
+            {
+                UCManageRoles.Run(main);
+                Tool(Assert.Single(main.TabUserControls.OfType<UCManageRoles>()), "add");
+                var editor = Assert.Single(main.TabUserControls.OfType<UCEditRoles>());
+                main.Show();
+                Field<Infragistics.Win.UltraWinListView.UltraListView>(editor, "ulvNav").Items[1].Activate();
+                System.Windows.Forms.Application.DoEvents();
+                var tree = Field<Infragistics.Win.UltraWinTree.UltraTree>(Field<UCRoleBlanksTree>(editor, "_ucBlanksTree"), "utreeAccessToForms");
+                var group = tree.Nodes[0].Nodes[0].Nodes[0];
+                group.CheckedState = System.Windows.Forms.CheckState.Unchecked;
+                string[] key = group.Key.Split(':');
+                var blanks = Field<global::ZvitInterface.Adm.Role>(editor, "CurrentRole").Blanks.Where(b => b.Part == int.Parse(key[0]) && b.Group == int.Parse(key[1])).ToList();
+                Assert.NotEmpty(blanks);
+                Assert.All(blanks, b => Assert.Equal(global::ZvitInterface.RDRestrictionKind.Deny, b.Restriction));
+                main.Hide();
+            });
+        }
+
+        /// <summary>
+        /// Адміністрування → Ролі: the administrator's role stands as the administrators' row (-1), whose users need no
+        /// organisation (it stood under its own code, so leaving it for another role asked to take Admin out of it, and No
+        /// kept asking).
+        /// </summary>
+        [Fact]
+        public void TheAdministratorsRoleListsTheAdministratorsWithNoOrganisationAsked()
+        {
+            InMain(main =>
+            {
+                UCManageRoles.Run(main);
+                var view = Assert.Single(main.TabUserControls.OfType<UCManageRoles>());
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridRoles");
+                grid.ActiveRow = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["NAME"].Text.Trim() == "Адміністратор");
+                view.GetType().GetMethod("GridRolesActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var users = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridUsers");
+                Assert.Contains("Admin", users.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["name"].Text));
+                Assert.True((bool)view.GetType().GetMethod("CheckAllRelIsFull", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { false }));
+            });
+        }
+
+        /// <summary>
         /// Адміністрування → Ролі: a role chosen lists its users by their logins (the server gave the role's users their codes
         /// alone, so each stood as an empty row).
         /// </summary>
@@ -105,6 +153,39 @@ namespace Tests.EvreTix
                 Assert.Equal("buh46u", Assert.Single(users.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()).Cells["name"].Text);
                 roles.DeleteUserFromRole(9004603, role);
                 ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46u'");
+            });
+            roles.DeleteRole(role);
+        }
+
+        /// <summary>
+        /// Адміністрування → Ролі → Додати користувача, then Додати організацію (what its OK saves): the role opened again
+        /// lists the user with the organisation (only the organisation's row was written, so the user was gone on the next
+        /// start).
+        /// </summary>
+        [Fact]
+        public void AUserGivenAnOrganisationInARoleIsListedAgain()
+        {
+            var roles = new global::ZvitPublishedObjects.Server.ManageRolesData();
+            long old = roles.GetRoleCode("Тест установи ролі");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест установи ролі");
+            InMain(main =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46o'");
+                ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (9004604, 0, 'buh46o', 'Бухгалтер Іван')");
+                roles.AddOrgInRoleInUser(9004604, role, Firm);
+                UCManageRoles.Run(main);
+                var view = Assert.Single(main.TabUserControls.OfType<UCManageRoles>());
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridRoles");
+                grid.ActiveRow = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CODE"].Value) == role);
+                view.GetType().GetMethod("GridRolesActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var users = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridUsers");
+                Assert.Equal("buh46o", Assert.Single(users.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()).Cells["name"].Text);
+                var orgs = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "gridOrgs");
+                Assert.Equal(Firm, Convert.ToInt64(Assert.Single(orgs.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()).Cells["CODE"].Value));
+                roles.DeleteUserFromRole(9004604, role);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE NAME = 'buh46o'");
             });
             roles.DeleteRole(role);
         }
