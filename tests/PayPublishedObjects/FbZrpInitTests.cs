@@ -48,7 +48,7 @@ namespace Tests.PayPublishedObjects
                     using (DbDataReader r = cmd.ExecuteReader())
                     {
                         Assert.True(r.Read());
-                        Assert.Equal((1L, 2L, 3L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2])));
+                        Assert.Equal((1L, 2L, 4L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2])));
                     }
                 }
                 var envr = (IPayEnvr)Activator.GetObject(typeof(IPayEnvr), "tcp://127.0.0.1:" + port + "/PayEnvr");

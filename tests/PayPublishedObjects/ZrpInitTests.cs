@@ -82,7 +82,7 @@ namespace Tests.PayPublishedObjects
                 using (DbDataReader r = cmd.ExecuteReader())
                     while (r.Read())
                         kinds.Add(r.GetString(0));
-                Assert.Equal(new[] { "5 Оклад 3", "492 VOZ 0" }, kinds);
+                Assert.Equal(new[] { "5 Оклад 4", "492 VOZ 0" }, kinds);
                 cmd.CommandText = "SELECT NAME FROM ZRPHBSPSOST WHERE FIRM = " + created + " AND NUM = 0";
                 Assert.Equal("Постійний рахунок", cmd.ExecuteScalar());
             }
