@@ -2036,6 +2036,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTAB1_D2;
 
+            private global::System.Data.DataColumn columnTAB1_CX;
+
             private global::System.Data.DataColumn columnTAB1_NA;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2588,6 +2590,7 @@ namespace ZvitData {
                 this.columnTAB1_A120 = base.Columns["TAB1_A120"];
                 this.columnTAB1_KM = base.Columns["TAB1_KM"];
                 this.columnTAB1_D2 = base.Columns["TAB1_D2"];
+                this.columnTAB1_CX = base.Columns["TAB1_CX"];
                 this.columnTAB1_NA = base.Columns["TAB1_NA"];
             }
 
@@ -2708,6 +2711,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB1_KM);
                 this.columnTAB1_D2 = new global::System.Data.DataColumn("TAB1_D2", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_D2);
+                this.columnTAB1_CX = new global::System.Data.DataColumn("TAB1_CX", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_CX);
                 this.columnTAB1_NA = new global::System.Data.DataColumn("TAB1_NA", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_NA);
             }

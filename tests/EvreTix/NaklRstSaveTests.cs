@@ -58,6 +58,58 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>A line typed in the add row of the incoming and of the outgoing lines' grid (UCDocNaklRst1, UCDocNaklRst2) is
+        /// saved with the register (DocSave, Зберегти): the grids had no add row, and the incoming lines' table lacked TAB1_CX, which
+        /// the server's insert of a line takes (its load of a register without lines gave none).</summary>
+        [Fact]
+        public void LinesTypedInTheGridsAddRowsAreSaved()
+        {
+            const long firm = 900000286;
+            DateTime month = new DateTime(2026, 3, 1);
+            int formAdded = 0;
+            Action clean = () =>
+            {
+                System.Transactions.Transaction.Current = null;
+                foreach (string table in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                    global::ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", firm);
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", firm);
+            };
+            clean();
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            Action restore = NaklAddTests.KeepTemplates("J1201508.tmpl");
+            try
+            {
+                NaklImportAbsentTests.InRegister(firm, month, reps, served => served, (main, view, rst, window) =>
+                {
+                    int rstForm = (int)NaklFunction.GetNaklRstFormCodeLast(rst.RstType, month, true);
+                    if (Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FORM WHERE CODE = @form", "form", rstForm)) == 0)
+                        global::ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1201508', 'J12015', 'Реєстр', 0)", "form", formAdded = rstForm);
+                    reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(NaklAddTests.Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), rstForm);
+                    rst.DocSave();
+                    foreach (string tab in new[] { "1", "2" })
+                    {
+                        // the tab of the incoming, then of the outgoing lines, read as the user opens it
+                        view.GetType().GetMethod(tab == "1" ? "ActivateIncoming" : "ActivateOutgoing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, null);
+                        view.GetType().GetMethod("refresh_Execute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                        var lines = (System.Windows.Forms.Control)view.GetType().GetField("_DocNaklRst" + tab, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                        var grid = (global::Infragistics.Win.UltraWinGrid.UltraGrid)lines.GetType().GetField("uGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lines);
+                        grid.Refresh();
+                        var shown = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                        shown[shown.Columns["TAB" + tab + "_A4"].Index, shown.RowCount - 1].Value = "ТОВ Сторона " + tab; // typed in the add row
+                        rst.DocSave();
+                        Assert.Equal("ТОВ Сторона " + tab, global::ZvData.DB.ExecuteScalarNC("SELECT T.TAB" + tab + "_A4 FROM FJ1201501_TAB" + tab
+                            + " T JOIN CARD C ON C.CODE = T.CARDCODE WHERE C.IDORG = @org", "org", firm));
+                    }
+                });
+            }
+            finally
+            {
+                restore();
+                clean();
+                global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
+            }
+        }
+
         /// <summary>A new register of nine months opens (DocNaklRst's load, the period's kind as the view keeps it) with the
         /// nine months' bounds; the load named the kind under another member, so the new register's N1 and N2 were today.</summary>
         [Fact]

@@ -224,6 +224,11 @@ namespace Infragistics.Win.UltraWinGrid
             AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
         }
 
+        internal override void RaiseAfterRowInsert(UltraGridRow row)
+        {
+            AfterRowInsert?.Invoke(this, new RowEventArgs(row));
+        }
+
         internal override bool RaiseBeforeRowsDeleted(UltraGridRow[] rows, bool displayPrompt)
         {
             BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(rows) { DisplayPromptMsg = displayPrompt };

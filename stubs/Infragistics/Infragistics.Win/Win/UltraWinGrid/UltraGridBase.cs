@@ -226,7 +226,16 @@ namespace Infragistics.Win.UltraWinGrid
             LoadRows(boundList);
             UltraGridRow row = rows.GetRowWithListIndex(boundList.IndexOf(item));
             ActiveRow = row;
+            if (row != null) RaiseAfterRowInsert(row);
             return row != null;
+        }
+
+        /// <summary>The grid's add row, under its rows, where the band allows adding: a value typed in it adds the new row.</summary>
+        private bool AddRowShown()
+        {
+            AllowAddNew allow = rows == null ? AllowAddNew.No : layout.GetOverride(rows.Band).AllowAddNew;
+            if (allow == AllowAddNew.Default) allow = layout.Override.AllowAddNew;
+            return this is UltraGrid && boundList != null && boundList.AllowNew && allow != AllowAddNew.Default && allow != AllowAddNew.No;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -333,6 +342,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal virtual bool RaiseBeforeCellUpdate(UltraGridCell cell, object newValue) { return true; }
         internal virtual void RaiseAfterCellUpdate(UltraGridCell cell) { }
         internal virtual void RaiseAfterRowUpdate(UltraGridRow row) { }
+        internal virtual void RaiseAfterRowInsert(UltraGridRow row) { }
         internal virtual bool RaiseBeforeRowsDeleted(UltraGridRow[] rows, bool displayPrompt) { return true; }
 
         // ----- active row and cell
@@ -510,7 +520,7 @@ namespace Infragistics.Win.UltraWinGrid
                 SyncColumns();
                 UltraGridRow active = activeRow;
                 View.RowCount = 0;
-                if (View.Columns.Count > 0) View.RowCount = shown.Count;
+                if (View.Columns.Count > 0) View.RowCount = shown.Count + (AddRowShown() ? 1 : 0);
                 if (active != null && shown.Contains(active) && View.Columns.Count > 0)
                 {
                     int column = FirstVisibleViewColumn();
@@ -661,6 +671,14 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnViewCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            UltraGridColumn column = ViewColumn(null, e.ColumnIndex);
+            if (cell == null && e.RowIndex == visibleRows.Count && column != null)
+            {
+                // a value typed in the add row: the new row takes it (the view shows it once its rows are synced)
+                BeginUpdate();
+                if (AddNewRow()) cell = ActiveRow.Cells[column];
+                EndUpdate();
+            }
             if (cell == null) return;
             object value = e.Value;
             if (value is CheckState)
