@@ -167,6 +167,67 @@ namespace Tests.EvreTix
             }
         }
 
+        // Коди ПФУ-04 (book 69): Додати запис, Код and Назва typed, Тип left empty, Зберегти. The dialog asks for Тип and nothing
+        // is written: the book's list names its records by TYPE and the grounds' dialog (FormSPP) reads a picked record's TYPE
+        // as an integer (the description let it stay empty, and the empty record picked there ended the station).
+        [Fact]
+        public void APfu04CodeIsNotWrittenWithoutItsType()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IRefBook>("GetZvitSprList", a => server.GetZvitSprList())
+                    .Serve<IRefBook>("GetSpr", a => { string err; DataTable t = server.GetSpr((int)a[0], (long)a[1], (bool)a[2], (bool)a[3], out err); a[4] = err; return t; })
+                    .Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0]))
+                    .Serve<IRefBook>("InsertRow", a => server.InsertRow(a[0], (DataTable)a[1], (long)a[2]))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var form = new Form { Size = new Size(900, 600) })
+                {
+                    global::EvreTix.UCRefBookList.Run(Globals.MainWindow, new Dictionary<string, object>());
+                    var view = (global::EvreTix.UCRefBookList)window.Tabs.Single();
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show(); // the view's Load
+                    var bar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar)view.GetType().GetField("ubLeft", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    bar.ActiveGroup = bar.Groups["5"]; // Персоніфікація
+                    var books = (Infragistics.Win.UltraWinListView.UltraListView)bar.ActiveGroup.Container.Controls[0];
+                    books.ActiveItem = books.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Text == "Коди ПФУ-04");
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<global::EvreTix.EditSpr>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null) return;
+                            timer.Stop();
+                            dialog.Controls.Cast<Control>().Single(c => c.Name == "txtNUM").Text = "0010091";
+                            dialog.Controls.Cast<Control>().Single(c => c.Name == "txtNAME").Text = "Підстава без типу";
+                            ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                            dialog.Close();
+                        };
+                        timer.Start();
+                        view.GetType().GetMethod("tsbAdd_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal("Поле(я) обов'язкові для заповнення: " + Environment.NewLine + "\tТип", window.Messages.Single());
+                    Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBPFU04 WHERE NUM = '0010091'")));
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                ZvData.DB.ExecuteNC("DELETE FROM HBPFU04 WHERE NUM = '0010091'");
+            }
+        }
+
         // Головне управління ПФУ with a record added: Додати запис, Скасувати, then Додати запис and Зберегти. The cancelled
         // record goes alone and the next one is written (Mono's BindingSource.AddNew left the listed record current, so
         // Скасувати deleted it, and the next save ended with "Deleted row information cannot be accessed through the row.").
