@@ -280,6 +280,45 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Список підстав (СПП) → Змінити запис, its confirmation changed and OK: the ground is saved (its form refused
+        /// it as a copy of itself, "Даний запис вже існує").</summary>
+        [Fact]
+        public void AGroundChangedInItsFormIsSaved()
+        {
+            var grounds = new global::ZvitData.PFUDS.FSPP_SRCDataTable();
+            DataRow ground = grounds.NewRow();
+            ground.ItemArray = new object[] { DBNull.Value, Org, 2009, DBNull.Value, "001", "001", "1", "1", new DateTime(2009, 3, 1), new DateTime(2009, 5, 1), "Довідка", 1 };
+            grounds.Rows.Add(ground);
+            EventHandler change = null;
+            change = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormSPP>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= change;
+                ((DataRowView)((BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormSPP).GetField("sppBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Current)["TAB1_A8"] = "Довідка змінена";
+                typeof(global::EvreTix.TELDANEX.Personification.FormSPP).GetMethod("ubtnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                if (form.DialogResult != DialogResult.OK) form.DialogResult = DialogResult.Cancel; // refused: the test fails instead of waiting
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    new global::ZvitPublishedObjects.Server.PFU().UpdateFSPP_SRC(grounds); // as Додати запис saves it
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[2]; // the list of grounds
+                    View.GetMethod("UpdateSpp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, null); // the tab's list
+                    Application.Idle += change;
+                    View.GetMethod("edit_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Empty(window.Messages);
+                    Assert.Equal("Довідка змінена", ZvData.DB.ExecuteScalarNC("SELECT TAB1_A8 FROM FSPP_SRC WHERE IDORG = @org", "org", Org));
+                });
+            }
+            finally
+            {
+                Application.Idle -= change;
+            }
+        }
+
         /// <summary>БСВ → Змінити запис: the record's header is read (GetFFPEN6_MAINByCode) and the line changed in its form (FormBSV) is saved.</summary>
         [Fact]
         public void AnInsuranceRecordIsChanged()

@@ -113,8 +113,9 @@ namespace EvreTix.TELDANEX.Personification
             DataRowView drv = sppBS.Current as DataRowView;
             for(int i = 0; i < dt.Rows.Count; i++)
             {
-                // Deleted rows are skipped because reading their current values throws.
-                if(dt.Rows[i].RowState != DataRowState.Deleted)
+                // Deleted rows are skipped because reading their current values throws, and so is the
+                // edited record itself (its copy in the table).
+                if(dt.Rows[i].RowState != DataRowState.Deleted && drv["CODE"].ToString() != dt.Rows[i]["CODE"].ToString())
                 if(drv["TAB1_A2"].ToString() == dt.Rows[i]["TAB1_A2"].ToString() &&
                    drv["TAB1_A3"].ToString() == dt.Rows[i]["TAB1_A3"].ToString() &&
                    drv["TAB1_A4"].ToString() == dt.Rows[i]["TAB1_A4"].ToString() &&
