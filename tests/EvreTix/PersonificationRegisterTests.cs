@@ -197,6 +197,34 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>БСВ → Додати запис, its form (FormBSV) cancelled: the new line is dropped without an error ("This row has
+        /// been removed from a table", as FormSPP's was).</summary>
+        [Fact]
+        public void AnInsuranceRecordCancelledInItsFormLeavesNoRow()
+        {
+            EventHandler cancel = null;
+            cancel = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= cancel;
+                form.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    Application.Idle += cancel;
+                    View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal("ПЕТРЕНКО", ((DataRowView)((BindingSource)View.GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Cast<object>().Single())["KPU_FAM"]);
+                }, bsv: true);
+            }
+            finally
+            {
+                Application.Idle -= cancel;
+            }
+        }
+
         /// <summary>Видалити документи пачки on the individual data's tab: the packet of the selected row's number goes
         /// (its description's card, DeleteYrlDoc) and the individual data leave it.</summary>
         [Fact]

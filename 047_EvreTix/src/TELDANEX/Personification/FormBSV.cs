@@ -84,6 +84,9 @@ namespace EvreTix.TELDANEX.Personification
             return true;
          }
 
+         // The bindings are suspended first: Mono's CancelEdit pushes the row back to the controls, and a new row it
+         // cancels is removed (RowNotInTableException).
+         frm.bsvBS.SuspendBinding();
          frm.bsvBS.CancelEdit();
          frm.Dispose();
          return false;
