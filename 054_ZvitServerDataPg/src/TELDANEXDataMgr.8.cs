@@ -499,6 +499,9 @@ teldanex.POSZAK from HBPFU04 teldanex
                     NpgsqlDataReader readerFromDB = cmdRead.ExecuteReader(CommandBehavior.Default);
                     res.Load(readerFromDB);
                     readerFromDB.Close();
+                    // named as the pickers read them (FormBSV's result["NUM"]); PostgreSQL gives them in lower case
+                    foreach (DataColumn column in res.Columns)
+                        column.ColumnName = column.ColumnName.ToUpper();
                 }
                 catch (NpgsqlException NpEx)
                 {

@@ -225,6 +225,15 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>БСВ → Додати запис, the law's picker: the year's grounds come under the names the form reads from the
+        /// picked one (result["NUM"]; PostgreSQL named them in lower case and the pick ended the station).</summary>
+        [Fact]
+        public void TheInsuranceRecordsGroundsAreOfferedUnderTheNamesItsFormReads()
+        {
+            DataTable grounds = new global::ZvitPublishedObjects.Server.PFU().GetFSPP_SRCByType(Org, 2009, new System.Collections.Generic.List<int> { 3 });
+            Assert.Equal(new[] { "CODE", "NUM", "NAME", "POSZAK" }, grounds.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+        }
+
         /// <summary>Видалити документи пачки on the individual data's tab: the packet of the selected row's number goes
         /// (its description's card, DeleteYrlDoc) and the individual data leave it.</summary>
         [Fact]
