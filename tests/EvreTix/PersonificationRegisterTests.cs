@@ -384,7 +384,8 @@ namespace Tests.EvreTix
             }
         }
 
-        /// <summary>БСВ → Видалити запис: the line goes, and its form 6 (its header and card, DeleteFFPEN6_mainByCardCode) with it.</summary>
+        /// <summary>БСВ → Видалити запис: the line goes, and its form 6 (its header and card, DeleteFFPEN6_mainByCardCode) with it;
+        /// a line added after it is saved.</summary>
         [Fact]
         public void AnInsuranceRecordIsDeletedWithItsForm()
         {
@@ -395,7 +396,37 @@ namespace Tests.EvreTix
                 Assert.Single(window.Messages); // the confirmation, no error
                 window.Messages.Clear();
                 Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org)));
+                // then Додати запис, its form confirmed: the new line is saved (the deleted one, still in the list, was
+                // sent again: "Concurrency violation: the DeleteCommand affected 0 of the expected 1 records")
+                EventHandler add = null;
+                add = (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault();
+                    if (form == null || !form.Visible) return;
+                    Application.Idle -= add;
+                    ((DataRowView)((BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormBSV).GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Current)["KPU_FAM"] = "ІВАНЕНКО";
+                    form.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += add;
+                try { View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null }); }
+                finally { Application.Idle -= add; }
+                Assert.Empty(window.Messages);
+                Assert.Equal("ІВАНЕНКО", ZvData.DB.ExecuteScalarNC("SELECT KPU_FAM FROM FFPEN6_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org));
             }, bsv: true);
+        }
+
+        /// <summary>The server's object given its arguments by value, as the remoting gives them (a table sent is a copy).</summary>
+        private sealed class ByValue : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly object _Target;
+            public ByValue(Type t, object target) : base(t) { _Target = target; }
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                object[] args = call.Args.Select(a => a is DataTable ? ((DataTable)a).Copy() : a).ToArray();
+                try { return new System.Runtime.Remoting.Messaging.ReturnMessage(call.MethodBase.Invoke(_Target, args), args, args.Length, call.LogicalCallContext, call); }
+                catch (TargetInvocationException e) { return new System.Runtime.Remoting.Messaging.ReturnMessage(e.InnerException, call); }
+            }
         }
 
         /// <summary>
@@ -438,7 +469,7 @@ namespace Tests.EvreTix
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU), typeof(IPersonSpr),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
-                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()))
+                .With(typeof(IPFU), new ByValue(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU())).GetTransparentProxy())
                 .With(typeof(IPersonSpr), ReportEditorOpenTests.Served(typeof(IPersonSpr), new global::ZvitPublishedObjects.Server.PersonSpr()))))
             try
             {

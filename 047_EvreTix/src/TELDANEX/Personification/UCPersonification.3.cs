@@ -884,6 +884,7 @@ namespace EvreTix.TELDANEX.Personification
                                 {
                                     TELDANEX.DeleteFFPEN6_mainByCardCode(cardCode);
                                 }
+                                UpdateBsv();
                             }
                         }
                     }
