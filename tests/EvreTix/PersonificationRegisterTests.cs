@@ -197,6 +197,43 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>БСВ → Додати запис, its form (FormBSV) cancelled: the new line is dropped without an error ("This row has
+        /// been removed from a table", as FormSPP's was).</summary>
+        [Fact]
+        public void AnInsuranceRecordCancelledInItsFormLeavesNoRow()
+        {
+            EventHandler cancel = null;
+            cancel = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= cancel;
+                form.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    Application.Idle += cancel;
+                    View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal("ПЕТРЕНКО", ((DataRowView)((BindingSource)View.GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Cast<object>().Single())["KPU_FAM"]);
+                }, bsv: true);
+            }
+            finally
+            {
+                Application.Idle -= cancel;
+            }
+        }
+
+        /// <summary>БСВ → Додати запис, the law's picker: the year's grounds come under the names the form reads from the
+        /// picked one (result["NUM"]; PostgreSQL named them in lower case and the pick ended the station).</summary>
+        [Fact]
+        public void TheInsuranceRecordsGroundsAreOfferedUnderTheNamesItsFormReads()
+        {
+            DataTable grounds = new global::ZvitPublishedObjects.Server.PFU().GetFSPP_SRCByType(Org, 2009, new System.Collections.Generic.List<int> { 3 });
+            Assert.Equal(new[] { "CODE", "NUM", "NAME", "POSZAK" }, grounds.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+        }
+
         /// <summary>Видалити документи пачки on the individual data's tab: the packet of the selected row's number goes
         /// (its description's card, DeleteYrlDoc) and the individual data leave it.</summary>
         [Fact]
@@ -280,6 +317,45 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Список підстав (СПП) → Змінити запис, its confirmation changed and OK: the ground is saved (its form refused
+        /// it as a copy of itself, "Даний запис вже існує").</summary>
+        [Fact]
+        public void AGroundChangedInItsFormIsSaved()
+        {
+            var grounds = new global::ZvitData.PFUDS.FSPP_SRCDataTable();
+            DataRow ground = grounds.NewRow();
+            ground.ItemArray = new object[] { DBNull.Value, Org, 2009, DBNull.Value, "001", "001", "1", "1", new DateTime(2009, 3, 1), new DateTime(2009, 5, 1), "Довідка", 1 };
+            grounds.Rows.Add(ground);
+            EventHandler change = null;
+            change = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormSPP>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= change;
+                ((DataRowView)((BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormSPP).GetField("sppBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Current)["TAB1_A8"] = "Довідка змінена";
+                typeof(global::EvreTix.TELDANEX.Personification.FormSPP).GetMethod("ubtnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                if (form.DialogResult != DialogResult.OK) form.DialogResult = DialogResult.Cancel; // refused: the test fails instead of waiting
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    new global::ZvitPublishedObjects.Server.PFU().UpdateFSPP_SRC(grounds); // as Додати запис saves it
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[2]; // the list of grounds
+                    View.GetMethod("UpdateSpp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, null); // the tab's list
+                    Application.Idle += change;
+                    View.GetMethod("edit_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Empty(window.Messages);
+                    Assert.Equal("Довідка змінена", ZvData.DB.ExecuteScalarNC("SELECT TAB1_A8 FROM FSPP_SRC WHERE IDORG = @org", "org", Org));
+                });
+            }
+            finally
+            {
+                Application.Idle -= change;
+            }
+        }
+
         /// <summary>БСВ → Змінити запис: the record's header is read (GetFFPEN6_MAINByCode) and the line changed in its form (FormBSV) is saved.</summary>
         [Fact]
         public void AnInsuranceRecordIsChanged()
@@ -308,7 +384,8 @@ namespace Tests.EvreTix
             }
         }
 
-        /// <summary>БСВ → Видалити запис: the line goes, and its form 6 (its header and card, DeleteFFPEN6_mainByCardCode) with it.</summary>
+        /// <summary>БСВ → Видалити запис: the line goes, and its form 6 (its header and card, DeleteFFPEN6_mainByCardCode) with it;
+        /// a line added after it is saved.</summary>
         [Fact]
         public void AnInsuranceRecordIsDeletedWithItsForm()
         {
@@ -319,7 +396,37 @@ namespace Tests.EvreTix
                 Assert.Single(window.Messages); // the confirmation, no error
                 window.Messages.Clear();
                 Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 948", "org", Org)));
+                // then Додати запис, its form confirmed: the new line is saved (the deleted one, still in the list, was
+                // sent again: "Concurrency violation: the DeleteCommand affected 0 of the expected 1 records")
+                EventHandler add = null;
+                add = (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Personification.FormBSV>().FirstOrDefault();
+                    if (form == null || !form.Visible) return;
+                    Application.Idle -= add;
+                    ((DataRowView)((BindingSource)typeof(global::EvreTix.TELDANEX.Personification.FormBSV).GetField("bsvBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Current)["KPU_FAM"] = "ІВАНЕНКО";
+                    form.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += add;
+                try { View.GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null }); }
+                finally { Application.Idle -= add; }
+                Assert.Empty(window.Messages);
+                Assert.Equal("ІВАНЕНКО", ZvData.DB.ExecuteScalarNC("SELECT KPU_FAM FROM FFPEN6_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org));
             }, bsv: true);
+        }
+
+        /// <summary>The server's object given its arguments by value, as the remoting gives them (a table sent is a copy).</summary>
+        private sealed class ByValue : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly object _Target;
+            public ByValue(Type t, object target) : base(t) { _Target = target; }
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                object[] args = call.Args.Select(a => a is DataTable ? ((DataTable)a).Copy() : a).ToArray();
+                try { return new System.Runtime.Remoting.Messaging.ReturnMessage(call.MethodBase.Invoke(_Target, args), args, args.Length, call.LogicalCallContext, call); }
+                catch (TargetInvocationException e) { return new System.Runtime.Remoting.Messaging.ReturnMessage(e.InnerException, call); }
+            }
         }
 
         /// <summary>
@@ -362,7 +469,7 @@ namespace Tests.EvreTix
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU), typeof(IPersonSpr),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
-                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()))
+                .With(typeof(IPFU), new ByValue(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU())).GetTransparentProxy())
                 .With(typeof(IPersonSpr), ReportEditorOpenTests.Served(typeof(IPersonSpr), new global::ZvitPublishedObjects.Server.PersonSpr()))))
             try
             {
