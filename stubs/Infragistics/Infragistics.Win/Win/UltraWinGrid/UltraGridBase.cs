@@ -230,12 +230,13 @@ namespace Infragistics.Win.UltraWinGrid
             return row != null;
         }
 
-        /// <summary>The grid's add row, under its rows, where the band allows adding: a value typed in it adds the new row.</summary>
+        /// <summary>The grid's add row, under its rows, where the band shows a template or fixed add row (Yes adds rows by the
+        /// code only): a value typed in it adds the new row.</summary>
         private bool AddRowShown()
         {
             AllowAddNew allow = rows == null ? AllowAddNew.No : layout.GetOverride(rows.Band).AllowAddNew;
             if (allow == AllowAddNew.Default) allow = layout.Override.AllowAddNew;
-            return this is UltraGrid && boundList != null && boundList.AllowNew && allow != AllowAddNew.Default && allow != AllowAddNew.No;
+            return this is UltraGrid && boundList != null && boundList.AllowNew && allow != AllowAddNew.Default && allow != AllowAddNew.No && allow != AllowAddNew.Yes;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
