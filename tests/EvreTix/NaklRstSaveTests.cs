@@ -59,8 +59,9 @@ namespace Tests.EvreTix
         }
 
         /// <summary>A line typed in the add row of the incoming and of the outgoing lines' grid (UCDocNaklRst1, UCDocNaklRst2) is
-        /// saved with the register (DocSave, Зберегти): the grids had no add row, and the incoming lines' table lacked TAB1_CX, which
-        /// the server's insert of a line takes (its load of a register without lines gave none).</summary>
+        /// saved with the register (DocSave, Зберегти): the grids had no add row, the incoming lines' table lacked TAB1_CX, which
+        /// the server's insert of a line takes (its load of a register without lines gave none), and the outgoing lines' cells
+        /// (selected by a click, CellSelect) took no typing.</summary>
         [Fact]
         public void LinesTypedInTheGridsAddRowsAreSaved()
         {
@@ -95,7 +96,11 @@ namespace Tests.EvreTix
                         var grid = (global::Infragistics.Win.UltraWinGrid.UltraGrid)lines.GetType().GetField("uGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lines);
                         grid.Refresh();
                         var shown = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
-                        shown[shown.Columns["TAB" + tab + "_A4"].Index, shown.RowCount - 1].Value = "ТОВ Сторона " + tab; // typed in the add row
+                        // typed in the add row: a keystroke or F2 starts the edit (the outgoing lines' cells are selected by a click)
+                        shown.CurrentCell = shown[shown.Columns["TAB" + tab + "_A4"].Index, shown.RowCount - 1];
+                        Assert.True(shown.BeginEdit(true));
+                        shown.EditingControl.Text = "ТОВ Сторона " + tab;
+                        shown.EndEdit();
                         rst.DocSave();
                         Assert.Equal("ТОВ Сторона " + tab, global::ZvData.DB.ExecuteScalarNC("SELECT T.TAB" + tab + "_A4 FROM FJ1201501_TAB" + tab
                             + " T JOIN CARD C ON C.CODE = T.CARDCODE WHERE C.IDORG = @org", "org", firm));

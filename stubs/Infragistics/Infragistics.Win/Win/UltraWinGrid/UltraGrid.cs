@@ -374,7 +374,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
-            if (cell.Activation != Activation.AllowEdit || !DisplayLayout.AllowsUpdate(cell.Band))
+            // a click on a cell of a CellSelect column selects it (a double click reaches DoubleClickRow), typing or F2 edits it
+            if (cell.Activation != Activation.AllowEdit || !DisplayLayout.AllowsUpdate(cell.Band)
+                || Control.MouseButtons != MouseButtons.None && ClickAction(cell.Column) == CellClickAction.CellSelect)
             {
                 e.Cancel = true;
                 return;

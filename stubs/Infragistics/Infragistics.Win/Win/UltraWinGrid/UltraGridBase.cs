@@ -617,10 +617,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         private bool IsReadOnly(UltraGridColumn column)
         {
-            // a column's click action left default is its band's (a row or cell selected by a click is not edited)
+            // a row selected by a click is not edited (a cell selected by a click is, by typing or F2: OnViewCellBeginEdit)
+            return column.CellActivation != Activation.AllowEdit || ClickAction(column) == CellClickAction.RowSelect;
+        }
+
+        internal CellClickAction ClickAction(UltraGridColumn column)
+        {
+            // a column's click action left default is its band's
             CellClickAction click = column.CellClickAction == CellClickAction.Default ? layout.GetOverride(column.Band).CellClickAction : column.CellClickAction;
-            if (click == CellClickAction.Default) click = layout.Override.CellClickAction;
-            return column.CellActivation != Activation.AllowEdit || click == CellClickAction.RowSelect || click == CellClickAction.CellSelect;
+            return click == CellClickAction.Default ? layout.Override.CellClickAction : click;
         }
 
         internal UltraGridRow ViewRow(int index)
