@@ -4046,6 +4046,11 @@ INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME)
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11530, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11518, 0, 0);
+/* Issue 81: the register of a natural person from December 2014 (11250, F1201508), as PostgreSQL's: a firm that is
+   not a legal person makes it at its register's first save; it takes the register's template (TXTFILE). */
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, TXTFILE, NAME)
+  VALUES (11250, 'F1201508', 'F12015', 0, 'J1201508', 'Реєстр виданих та отриманих податкових накладних');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11250, 0, 0);
 COMMIT;
 /* Річна персоніфікація's adds, as PostgreSQL's: the individual data (946, F946_MAIN) and the PFU form 6 (948, FPEN6,
    whose FFPEN6_MAIN and FFPEN6_TAB1 the code writes). */

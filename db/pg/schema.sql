@@ -3567,6 +3567,11 @@ INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
   (11530, 'J1201002', 'J12010', 0, 'Податкова накладна'),
   (11518, 'J1201202', 'J12012', 0, 'Розрахунок коригування (додаток 2)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (11518, 0, 0);
+-- Issue 81: the register of a natural person from December 2014 (11250: RNN1q2015_NotJ, F1201508), the one a firm
+-- that is not a legal person (ORG.JUR) makes at its register's first save; it takes the register's template (TXTFILE).
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, TXTFILE, NAME)
+  VALUES (11250, 'F1201508', 'F12015', 0, 'J1201508', 'Реєстр виданих та отриманих податкових накладних');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11250, 0, 0);
 -- Річна персоніфікація's adds: Додати новий звіт and Додати реєстр make the individual data (946, its code standing
 -- for the character code the code does not name; the values in F946_MAIN, the fields Додати реєстр writes), Додати
 -- запис of the insurance record's tab the PFU form 6 (948, FPEN6: the code writes its header and lines to FFPEN6_MAIN

@@ -145,13 +145,13 @@ namespace Tests.EvreTix
         /// the job runs on the main window, the view, its register and the window; the other tabs go after, all put back.
         /// </summary>
         internal static void InRegister(long org, DateTime month, global::ZvitPublishedObjects.Server.Reps reps, Func<ServedObjects, ServedObjects> more,
-            Action<ezvit.FormMain, UserControl, global::EvreTix.Nakl.DocNaklRst, NaklAddTests.Window> job, string perType = "Month")
+            Action<ezvit.FormMain, UserControl, global::EvreTix.Nakl.DocNaklRst, NaklAddTests.Window> job, string perType = "Month", bool jur = true)
         {
             long firm = Globals.CurrentFirm;
-            bool jur = Globals.IsCurrFirmJur;
+            bool wasJur = Globals.IsCurrFirmJur;
             Ctx ctx = Globals.Ctx;
             IMainWindow mainWindow = Globals.MainWindow;
-            Globals.IsCurrFirmJur = true;
+            Globals.IsCurrFirmJur = jur;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = org };
             Globals.CurrentFirm = org;
             SubSystemAccess.ResetCache();
@@ -185,7 +185,7 @@ namespace Tests.EvreTix
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
                 Globals.CurrentFirm = firm;
-                Globals.IsCurrFirmJur = jur;
+                Globals.IsCurrFirmJur = wasJur;
                 Globals.MainWindow = mainWindow;
                 Globals.Ctx = ctx;
                 SubSystemAccess.ResetCache();

@@ -58,6 +58,39 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>A new register of a firm that is not a legal person is saved (DocSave) of its form, the natural person's
+        /// register of 12.2014 on (11250, RNN1q2015_NotJ), which no FORM row held: the card's form refused it.</summary>
+        [Fact]
+        public void ANaturalPersonsNewRegisterIsSavedOfItsForm()
+        {
+            const long firm = 900000287;
+            DateTime month = new DateTime(2026, 3, 1);
+            Action clean = () =>
+            {
+                System.Transactions.Transaction.Current = null;
+                global::ZvData.DB.ExecuteNC("DELETE FROM FJ1201501_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", firm);
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", firm);
+            };
+            clean();
+            try
+            {
+                NaklImportAbsentTests.InRegister(firm, month, new global::ZvitPublishedObjects.Server.Reps(), served => served, (main, view, rst, window) =>
+                {
+                    rst.DocSave();
+
+                    var header = new System.Data.DataTable();
+                    global::ZvData.DB.FillTableNC(header, "SELECT C.FORM, M.RSTTYPE FROM FJ1201501_MAIN M JOIN CARD C ON C.CODE = M.CARDCODE WHERE C.IDORG = @org", "org", firm);
+                    System.Data.DataRow row = Assert.Single(header.Rows.Cast<System.Data.DataRow>());
+                    Assert.Equal(11250, Convert.ToInt32(row["FORM"]));
+                    Assert.Equal((int)NaklGalsaRixType.RNN1q2015_NotJ, Convert.ToInt32(row["RSTTYPE"]));
+                }, jur: false);
+            }
+            finally
+            {
+                clean();
+            }
+        }
+
         /// <summary>A line typed in the add row of the incoming and of the outgoing lines' grid (UCDocNaklRst1, UCDocNaklRst2) is
         /// saved with the register (DocSave, Зберегти): the grids had no add row, the incoming lines' table lacked TAB1_CX, which
         /// the server's insert of a line takes (its load of a register without lines gave none), and the outgoing lines' cells
