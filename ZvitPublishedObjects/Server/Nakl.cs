@@ -164,6 +164,7 @@ namespace ZvitPublishedObjects.Server
 		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur)
 		{
 			DateTime beg = PeriodInfo.GetPerBeg(EPeriodType.Quarter, pDate);
+			AddRstMain(newCardCode);
 			for (int tab = 1; tab <= 2; tab++)
 			{
 				ClearFJ1201501_TAB(tab, newCardCode);
@@ -189,6 +190,7 @@ namespace ZvitPublishedObjects.Server
 		/// replaced) clears first; the target is not copied into itself.</summary>
 		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType)
 		{
+			AddRstMain(newCardCode);
 			for (int tab = 1; tab <= 2; tab++)
 			{
 				if (impType == ImpRNNType.Replace)
@@ -197,6 +199,19 @@ namespace ZvitPublishedObjects.Server
 					if (card != newCardCode)
 						CopyLines(tab, card, newCardCode);
 			}
+		}
+		/// <summary>The register card's header (FJ1201501_MAIN) where it has none: a card the client makes for a copy, a
+		/// consolidation or the branches' lines gets its RSTTYPE, RECNO and HNP set in its document, whose values go to its
+		/// form's own tables, not to the register's. Of its form's type, the portion after the period's others.</summary>
+		private static void AddRstMain(long card)
+		{
+			if (Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", card)) > 0)
+				return;
+			long form = Convert.ToInt64(DB.ExecuteScalarNC("SELECT FORM FROM CARD WHERE CODE = @card", "card", card));
+			long portions = Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD C, CARD P, FJ1201501_MAIN M WHERE C.CODE = @card AND P.IDORG = C.IDORG"
+				+ " AND P.FORM = C.FORM AND P.PERTYPE = C.PERTYPE AND P.PERDATE = C.PERDATE AND M.CARDCODE = P.CODE", "card", card));
+			DB.ExecuteNC("INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, @rst, 0, @hnp)",
+				"card", card, "rst", (int)NaklFunction.GetRstTypeByForm(form), "hnp", portions + 1);
 		}
 		/// <summary>The lines of the card from's table tab (1 or 2) written again as the card to's, with all their values;
 		/// Firebird's take their CODE from the generator (PostgreSQL's are serial).</summary>
@@ -696,6 +711,7 @@ namespace ZvitPublishedObjects.Server
 		/// p4 (ImpRNNType.PostNewCur, added), else in their place.</summary>
 		public void UpdateNaklRstRowsByAblinks(long rstCardCode, object currentFirm, System.Collections.Generic.List<long> ablinkCards, bool p4)
 		{
+			AddRstMain(rstCardCode);
 			for (int tab = 1; tab <= 2; tab++)
 			{
 				if (!p4)

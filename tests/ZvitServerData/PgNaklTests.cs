@@ -442,6 +442,31 @@ namespace Tests.ZvitServerData
                 Assert.Equal("ТОВ Клієнт", db.ExecuteScalar(con, "SELECT TAB2_A4 FROM FJ1201501_TAB2 WHERE CARDCODE = @r2", "r2", Rst2));
         }
 
+        /// <summary>Копіювати реєстр into a month with no register: the card the view makes there (CopyRNNMethod; its document's
+        /// RSTTYPE, RECNO and HNP go to its form's own tables, not the register's) gets the register's header, of its form's
+        /// type and the first portion, so the month lists it with the copied lines.</summary>
+        [Fact]
+        public void ACopysNewCardGetsTheRegistersHeader()
+        {
+            SeedLines();
+            const long copy = 900000174;
+            DateTime april = period.AddMonths(1);
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @c", "c", copy);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, 11249, 0)",
+                    "card", copy, "org", Org, "type", (int)EPeriodType.Month, "date", april);
+            }
+            INakl nakl = new Nakl();
+
+            nakl.CopyRstReport(april, period, copy, new System.Collections.Generic.List<long> { Rst1 }, ImpRNNType.Replace);
+
+            Assert.Equal(copy, nakl.GetCardcodeByPeriodAndNaklType_LastPortion(april, (int)EPeriodType.Month, Org, (long)NaklGalsaRixType.RNN1q2015_TaxG1, true));
+            Assert.Equal(1, nakl.GetPortionByCardCodeRNN(copy));
+            Assert.Equal(2, nakl.GetRowsRNNCnt(copy, NaklMoveType.Incoming));
+        }
+
         /// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the period's register summed by the lines' codes, the incoming by PKRED
         /// and the outgoing by PZOB.</summary>
         [Fact]
