@@ -20,7 +20,8 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitPlusGUI
 {
     /// <summary>The five-period view (UCGalsaRixByPer5), as the menu opens it behind the licence check, on the PostgreSQL database
-    /// through the server's Reps and Org: an organisation without a department lists its report of this month.</summary>
+    /// through the server's Reps and Org: an organisation without a department lists its report of this month, whose row chosen
+    /// offers Друк.</summary>
     public class GalsaRixByPer5Tests
     {
         internal sealed class MainWindow : RealProxy
@@ -60,7 +61,7 @@ namespace Tests.ZvitPlusGUI
         }
 
         [Fact]
-        public void TheViewOpensWithTheFirmsReportsAndTheirDocuments()
+        public void TheViewOpensWithTheFirmsReportsAndAReportsRowOffersPrint()
         {
             // an organisation whose row holds only code, EDRPOU and names (no department), with a report of this month
             const long org = 900000166;
@@ -101,6 +102,9 @@ namespace Tests.ZvitPlusGUI
                     .Serve<IReps>("GetPeriodList", a => reps.GetPeriodList((bool)a[0]))
                     .Serve<IReps>("GetRepRst", a => reps.GetRepRst((RepListForSignRstParams)a[0], a[1], (bool)a[2], (long)a[3], (bool)a[4]))
                     .Serve<IProtect>("CanRunModule", a => false)
+                    .Serve<IReps>("GetFormPart", a => reps.GetFormPart((long)a[0]))
+                    .Serve<IReps>("GetCHARCODEByFormCode", a => reps.GetCHARCODEByFormCode((long)a[0]))
+                    .Serve<global::ZvitInterface.Archive.IRDHistory>("IsCardHistory", a => { bool removed; return new global::ZvitPublishedObjects.Server.RDHistory().IsCardHistory((long)a[0], out removed); })
                     .Serve<IOrg>("GetOrgByCode", a => orgs.GetOrgByCode((long)a[0]))
                     .Serve<IOrg>("GetOrgDateBeg", a => orgs.GetOrgDateBeg(a[0]))
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
@@ -116,6 +120,10 @@ namespace Tests.ZvitPlusGUI
                             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
                         Assert.Contains("T0100166", grid.Rows.Select(r => r.Cells["CHARCODE"].Value as string));
                         Assert.Empty(window.Messages);
+                        // the report's row chosen offers Друк (the register's tools for its row)
+                        grid.ActiveRow = null;
+                        grid.ActiveRow = grid.Rows.First(r => "T0100166".Equals(r.Cells["CHARCODE"].Value));
+                        Assert.True(window.Tools["print"].SharedProps.Enabled);
                         Assert.Equal("Документи за п'ятьма періодами", view.Caption); // the tab's title
                     }
                     finally { view.Dispose(); }

@@ -173,9 +173,13 @@ namespace EvreTix.galsarix
             UpdateMenu();
         }
 
+        /// <summary>The tools of the new row: the register's own (ITabUserControl2), which enable Друк and the row's other tools.</summary>
         protected void ultraGrid1_AfterRowActivate(object sender, EventArgs e)
         {
-            UpdateMenu();
+            if (this is ITabUserControl2 view)
+                view.UpdateMenu();
+            else
+                UpdateMenu();
         }
 
         protected void ultraGrid1_AfterColPosChanged(object sender, AfterColPosChangedEventArgs e)
