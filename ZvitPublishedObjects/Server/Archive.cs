@@ -34,10 +34,10 @@ namespace ZvitPublishedObjects.Server
 			return ds.Tables.Contains(table) ? ds.Tables[table].Select(where) : new DataRow[0];
 		}
 
-		/// <summary>The archive's rows of the card in the typed table (the columns of the same names).</summary>
-		private static T Fill<T>(T target, string fileName, string table, long cardCode) where T : DataTable
+		/// <summary>The archive's rows of the card (by its key column) in the typed table (the columns of the same names).</summary>
+		internal static T Fill<T>(T target, string fileName, string table, long cardCode, string key = "CARDCODE") where T : DataTable
 		{
-			foreach (DataRow r in Rows(Load(fileName), table, "CARDCODE = " + cardCode))
+			foreach (DataRow r in Rows(Load(fileName), table, key + " = " + cardCode))
 			{
 				DataRow n = target.NewRow();
 				foreach (DataColumn c in r.Table.Columns)

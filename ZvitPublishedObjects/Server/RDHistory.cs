@@ -17,8 +17,8 @@ namespace ZvitPublishedObjects.Server
 	/// period made before, enters it into the firm's register (IArchive.ConnectArhive) and removes the archived cards
 	/// from the database; the register's archives are listed, connected, disconnected (also when their file is gone)
 	/// and deleted; the automatic archiving's settings are the firm's ORG.ARCHIVESAVE (1: on), ARCHIVEPATH and ARCHIVEPER; whether a card is
-	/// archived, and an archived invoice's sending states. The members the archive manager and the archived documents' export do not call throw
-	/// NotImplementedException.
+	/// archived, an archived invoice's sending states, and what an archived document's views read of it (its archive, name, card and
+	/// linked documents). The members no user's action reaches throw NotImplementedException.
 	/// </summary>
 	public class RDHistory : MarshalByRefObject, IRDHistory
 	{
@@ -210,19 +210,81 @@ namespace ZvitPublishedObjects.Server
 				"org", currentFirm, "auto", Convert.ToBoolean(@checked) ? 1 : 0, "path", Convert.ToString(p3), "period", period);
 		}
 
+		/// <summary>The file and state (ArchStatuse) of the archive that holds the card; both left as given where none does.</summary>
 		public void GetArchiveStatusAndPathByCode(long cardCode, ref string archivePath, ref int status)
 		{
-			throw new NotImplementedException();
+			DataTable arch = Table("SELECT A.ARCH_PATH, A.ARCH_STATUS FROM ARCHCARD C JOIN ARCHIVES A ON A.ARCH_IDENT = C.ARCH_IDENT WHERE C.CARDCODE = @card", "card", cardCode);
+			if (arch.Rows.Count == 0)
+				return;
+			archivePath = Convert.ToString(arch.Rows[0]["ARCH_PATH"]);
+			status = Convert.ToInt32(arch.Rows[0]["ARCH_STATUS"]);
 		}
 
+		/// <summary>The archived card's rows of CARD joined with its RDCARD row (the columns of both), from the connected archive file that holds it.</summary>
+		private static DataRow[] ArchivedCards(long cardCode)
+		{
+			bool present;
+			string file = new Archive().GetPathforDoc(cardCode, out present);
+			if (!present)
+				return new DataRow[0];
+			var ds = new DataSet();
+			ds.ReadXml(file, XmlReadMode.ReadSchema);
+			DataTable cards = ds.Tables["CARD"].Copy();
+			foreach (DataColumn col in ds.Tables["RDCARD"].Columns)
+				if (!cards.Columns.Contains(col.ColumnName))
+					cards.Columns.Add(col.ColumnName, col.DataType);
+			foreach (DataRow card in cards.Rows)
+				foreach (DataRow rd in ds.Tables["RDCARD"].Select("CARDCODE = " + card["CODE"]))
+					foreach (DataColumn col in rd.Table.Columns)
+						if (col.ColumnName != "CARDCODE" && card[col.ColumnName] == DBNull.Value)
+							card[col.ColumnName] = rd[col];
+			return cards.Select();
+		}
+
+		/// <summary>The archived document's name with its number and date, as IRTFs.GetDocName names a document of the database.</summary>
 		public string GetDocName(long p1)
 		{
-			throw new NotImplementedException();
+			DataRow card = ArchivedCards(p1).FirstOrDefault(r => TypedRows.Long(r["CODE"]) == p1);
+			if (card == null)
+				return string.Empty;
+			string num = Convert.ToString(card["NUM"]);
+			string text = string.IsNullOrEmpty(num) ? string.Empty : "№" + num;
+			if (card["DOCDATE"] != DBNull.Value)
+				text = (text + " від " + Convert.ToDateTime(card["DOCDATE"]).ToString("dd.MM.yyyy")).Trim();
+			return (Convert.ToString(card["DOCNAME"]) + " " + text).Trim();
 		}
 
+		/// <summary>
+		/// The archived cards' linked documents as IRTFs.GetLinkedDocsRst lists those of the database: the main document
+		/// of each (its IDPARENT, itself where it has none) and the cards under it, of the archive that holds the card,
+		/// dated within the period where one is given.
+		/// </summary>
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(List<long> p1, DateTime? dtStart, DateTime? dtEnd)
 		{
-			throw new NotImplementedException();
+			var rst = new ZvitData.RTFDocDS.RDLINKSRSTDataTable();
+			foreach (long code in p1)
+			{
+				DataRow[] cards = ArchivedCards(code);
+				Func<DataRow, long> main = r => TypedRows.Long(r["IDPARENT"]) > 0 ? TypedRows.Long(r["IDPARENT"]) : TypedRows.Long(r["CODE"]);
+				DataRow self = cards.FirstOrDefault(r => TypedRows.Long(r["CODE"]) == code);
+				if (self == null)
+					continue;
+				foreach (DataRow c in cards.Where(r => main(self) == TypedRows.Long(r["CODE"]) || main(self) == TypedRows.Long(r["IDPARENT"])))
+				{
+					DateTime? date = c["DOCDATE"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(c["DOCDATE"]);
+					if (rst.Any(r => r.CODE == TypedRows.Long(c["CODE"])) || date < dtStart || date > dtEnd)
+						continue;
+					ZvitData.RTFDocDS.RDLINKSRSTRow row = rst.NewRDLINKSRSTRow();
+					foreach (string col in new[] { "CODE", "IDPARENT", "DOCNAME", "GRPID", "NOTATION", "IDORG", "STATUS", "SENDSTT", "DOGNUM", "DOCSUM", "ROUTE", "SDOCTYPE", "CHARCODE" })
+						if (c.Table.Columns.Contains(col) && c[col] != DBNull.Value && !(col == "IDPARENT" && TypedRows.Long(c[col]) == 0))
+							row[col] = Convert.ChangeType(c[col], rst.Columns[col].DataType);
+					if (c.Table.Columns.Contains("NUM") && c["NUM"] != DBNull.Value)
+						row.DOCNUM = Convert.ToString(c["NUM"]);
+					rst.AddRDLINKSRSTRow(row);
+				}
+			}
+			rst.AcceptChanges();
+			return rst;
 		}
 
 		/// <summary>The archived invoice's sending states as its archived values keep them (MAIN's SEND_DPA, SEND_PERSON), 0 where none.</summary>
@@ -244,9 +306,12 @@ namespace ZvitPublishedObjects.Server
 			nStatusStampPerson = main.Table.Columns.Contains("SEND_PERSON") ? (int)TypedRows.Long(main["SEND_PERSON"]) : 0;
 		}
 
+		/// <summary>The archived card's RDCARD row, from the connected archive file that holds it; empty where none does.</summary>
 		public ZvitData.RTFTmplDS.RDCARDDataTable GetRDCard(long code)
 		{
-			throw new NotImplementedException();
+			bool present;
+			string file = new Archive().GetPathforDoc(code, out present);
+			return present ? Archive.Fill(new ZvitData.RTFTmplDS.RDCARDDataTable(), file, "RDCARD", code) : new ZvitData.RTFTmplDS.RDCARDDataTable();
 		}
 
 		/// <summary>Whether the card is an archived one (ARCHCARD); the flag tells that its card has left the database.</summary>
@@ -266,9 +331,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The identifier of the archive that holds the card (ARCHCARD), empty where none does.</summary>
 		public string GetARCH_IDENTForDocument(long cardCode)
 		{
-			throw new NotImplementedException();
+			return Convert.ToString(DB.ExecuteScalarNC("SELECT ARCH_IDENT FROM ARCHCARD WHERE CARDCODE = @card", "card", cardCode));
 		}
 	}
 }

@@ -93,11 +93,17 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The card of the code with its form's character code and name (a primary document, which has no form, its own name: the name its view edits and saves), as the editor reads it (no row where there is none).</summary>
 		private static ZvitData.RepDS.CARDDataTable CardData(long cardCode)
 		{
+			ZvitData.RepDS.CARDDataTable card = NewCardTable();
+			DB.FillTableNC(card, "SELECT CARD.*, FORM.CHARCODE, COALESCE(FORM.NAME, CARD.DOCNAME) AS FORMNAME FROM CARD LEFT JOIN FORM ON FORM.CODE = CARD.FORM WHERE CARD.CODE = @code", "code", cardCode);
+			return card;
+		}
+
+		private static ZvitData.RepDS.CARDDataTable NewCardTable()
+		{
 			ZvitData.RepDS.CARDDataTable card = new ZvitData.RepDS.CARDDataTable();
 			card.Constraints.Clear();
 			foreach (DataColumn column in card.Columns)
 				column.AllowDBNull = true;
-			DB.FillTableNC(card, "SELECT CARD.*, FORM.CHARCODE, COALESCE(FORM.NAME, CARD.DOCNAME) AS FORMNAME FROM CARD LEFT JOIN FORM ON FORM.CODE = CARD.FORM WHERE CARD.CODE = @code", "code", cardCode);
 			return card;
 		}
 
@@ -2157,9 +2163,35 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// An archived card's document as OpenDocument gives it, read from the connected archive file that holds it
+		/// (IArchive.GetPathforDoc; its card may have left the database): its card, its form or the template of its archived
+		/// RDCARD row, and its archived values; marked archived, with the archive it was opened from. Null where no file holds it.
+		/// </summary>
 		public ZvitInterface.ZDocumentImplData OpenDocumentFromArchive(long code)
 		{
-			throw new NotImplementedException();
+			bool present;
+			var archive = new Archive { pathConn = new Archive().GetPathforDoc(code, out present) };
+			if (!present)
+				return null;
+			var archived = new DataSet();
+			archived.ReadXml(archive.pathConn, XmlReadMode.ReadSchema);
+			ZvitData.RepDS.CARDDataTable card = NewCardTable();
+			foreach (DataColumn column in archived.Tables["CARD"].Columns)
+				if (!card.Columns.Contains(column.ColumnName))
+					card.Columns.Add(column.ColumnName, column.DataType);
+			Archive.Fill(card, archive.pathConn, "CARD", code, "CODE");
+			if (card.Rows.Count == 0)
+				return null;
+			ZvitInterface.ZDocumentImplData doc = Document(card[0], OpenTemplate(ToInt(card[0]["FORM"])) ?? OpenRTFCardTemplate(Archive.Fill(new ZvitData.RTFTmplDS.RDCARDDataTable(), archive.pathConn, "RDCARD", code)));
+			string values = System.IO.Path.Combine(System.IO.Path.GetTempPath(), archive.ExportDocument(Convert.ToString(card[0]["DOCID"])).ToString());
+			doc.vDocumentDS = new DataSet();
+			doc.vDocumentDS.ReadXml(values, XmlReadMode.ReadSchema);
+			System.IO.File.Delete(values);
+			doc.DocDataLoaded = true;
+			doc.IsArchivedDoc = true;
+			doc.XMLArchive = archive.pathConn;
+			return doc;
 		}
 
 		/// <summary>The form (OpenTemplate) and the blank document its description makes; false where the form has no description.</summary>
@@ -2969,11 +3001,15 @@ namespace ZvitPublishedObjects.Server
 			ZvitData.RepDS.CARDDataTable card = CardData(cardCode);
 			if (card.Rows.Count == 0)
 				return null;
-			ZvitData.RepDS.CARDRow row = card[0];
+			return Document(card[0], OpenTemplate(ToInt(card[0]["FORM"])) ?? OpenRTFCardTemplate(new RTFs().GetRTFTemplate(cardCode, true)));
+		}
+
+		/// <summary>The document of the card's row and its template, without its values.</summary>
+		private static ZvitInterface.ZDocumentImplData Document(ZvitData.RepDS.CARDRow row, ZvitInterface.ZTemplateImplData tmpl)
+		{
 			int formCode = ToInt(row["FORM"]);
-			ZvitInterface.ZTemplateImplData tmpl = OpenTemplate(formCode) ?? OpenRTFCardTemplate(cardCode);
 			ZvitInterface.ZDocumentImplData doc = new ZvitInterface.ZDocumentImplData();
-			doc.FCardCode = cardCode;
+			doc.FCardCode = ToLong(row["CODE"]);
 			doc.FCardData = row;
 			doc.FormCode = formCode;
 			doc.FTmpl = tmpl;
@@ -3001,9 +3037,8 @@ namespace ZvitPublishedObjects.Server
 		/// card's body (RDCARD.DATA) as the binary string the client makes the document of (DocTemp); null where the card
 		/// has no RDCARD row.
 		/// </summary>
-		private static ZvitInterface.ZTemplateImplData OpenRTFCardTemplate(long cardCode)
+		private static ZvitInterface.ZTemplateImplData OpenRTFCardTemplate(ZvitData.RTFTmplDS.RDCARDDataTable cards)
 		{
-			ZvitData.RTFTmplDS.RDCARDDataTable cards = new RTFs().GetRTFTemplate(cardCode, true);
 			if (cards.Count == 0)
 				return null;
 			ZvitData.RTFTmplDS.RDCARDRow card = cards[0];

@@ -135,5 +135,46 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { 3, 4 }, new[] { nakl, person });
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// An archived document whose card has left the database opens from its archive (IReps.OpenDocumentFromArchive,
+        /// as DocManager.show_window and PrintDocumentList open it) with its values, and its views read its archive's
+        /// identifier, file and state, its card, its name and the documents linked with it from the archive.
+        /// </summary>
+        [Fact]
+        public void AnArchivedDocumentOpensFromItsArchiveWithWhatItsViewsRead()
+        {
+            const long Main = 900000207, Linked = 900000208, Org3 = Org + 2;
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN (@a, @b)", "a", Main, "b", Linked);
+            DB.ExecuteNC("DELETE FROM ARCHCARD WHERE CARDCODE IN (@a, @b)", "a", Main, "b", Linked);
+            DB.ExecuteNC("DELETE FROM ARCHIVES WHERE IDORG = @org", "org", Org3);
+            foreach (long card in new[] { Main, Linked })
+            {
+                DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID, DOCNAME, IDPARENT) VALUES (@card, @org, @docid, 'Акт', @parent)", "card", card, "org", Org3, "docid", "DOC" + card, "parent", card == Main ? 0 : Main);
+                DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, CHARCODE, DOCDATE, NUM) VALUES (@card, @org, 'J1201002', @date, @num)", "card", card, "org", Org3, "date", new DateTime(2026, 9, 10), "num", "N" + card);
+            }
+            DB.ExecuteNC("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, SEND_DPA) VALUES (@card, @org, 3)", "card", Main, "org", Org3);
+            string dir = Path.Combine(Path.GetTempPath(), "arch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var prm = new ArchiveParams { IdOrg = Org3, OrgEDRPOU = "12345678", OrgDEPT = "", Version = "1.0", ToDivide = true, DivType = DivideTypes.Month,
+                CrtDate = DateTime.Now, Date_Beg = new DateTime(2026, 9, 1), Date_End = new DateTime(2026, 9, 30), Directory = dir };
+            IRDHistory history = new RDHistory();
+            ArchiveItem made = Assert.Single(history.CreateArchive(prm, true));
+
+            ZDocumentImplData doc = new Reps().OpenDocumentFromArchive(Main);
+            Assert.Equal(Main, doc.FCardCode);
+            Assert.True(doc.IsArchivedDoc);
+            Assert.Equal(3, Convert.ToInt32(Assert.Single(doc.vDocumentDS.Tables["MAIN"].Rows.Cast<DataRow>())["SEND_DPA"]));
+            Assert.Equal(made.IdArchive, history.GetARCH_IDENTForDocument(Main));
+            string path = null;
+            int status = -1;
+            history.GetArchiveStatusAndPathByCode(Main, ref path, ref status);
+            Assert.Equal(new object[] { Path.Combine(dir, made.IdArchive + ".fdb"), (int)ArchStatuse.Con }, new object[] { path, status });
+            Assert.Equal("J1201002", Assert.Single(history.GetRDCard(Linked)).CHARCODE);
+            Assert.Equal("Акт №N900000207 від 10.09.2026", history.GetDocName(Main));
+            Assert.Equal(new[] { Main, Linked }, history.GetLinkedDocsRst(new System.Collections.Generic.List<long> { Linked }, null, null).Select(r => r.CODE).OrderBy(c => c));
+            Directory.Delete(dir, true);
+        }
     }
 }
