@@ -649,7 +649,16 @@ namespace ZvitPublishedObjects.Server
 			edrpou = DB.ExecuteScalarNC("SELECT PSNDEDRPOU FROM RDCARD WHERE CARDCODE = @card", "card", cardCode) as string;
 			email = null;
 		}
-		public ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The card's sign queue for its organisation, as IReps.GetDocSignInfoQueue gives a document's (the side is not
+		/// weighed); the flag tells that the signatures made (DOCSIGN.SIGNNUM) have gone through the queue.
+		/// </summary>
+		public ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag)
+		{
+			ZvitInterface.SignInfo[] queue = new Reps().GetDocSignInfoQueue(fCardCode, Convert.ToInt64(initIdOrg), side);
+			signQueueFlag = new Reps().GetSignNum(fCardCode) >= queue.Length;
+			return queue;
+		}
 		public void ImportRtfDocument(ZvitInterface.RTFDoc.RTFDocCrtParam rtfParam, string fName, byte[] unpackedFileBuff, ref string firmEdrpou, ref ZvitInterface.ZDocImpItem impDocItem, bool add2R, bool msgReplaceNom) { throw new NotImplementedException(); }
 		public ZvitInterface.UniversalImportDocPrms Import_ELSATEC(ZvitInterface.UniversalImportDocPrms impUnitPrm) { throw new NotImplementedException(); }
 		public ZvitInterface.RTFDoc.SendMessageProtoItem Import_Norneno(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc) { throw new NotImplementedException(); }

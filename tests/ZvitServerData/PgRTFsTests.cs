@@ -233,5 +233,26 @@ namespace Tests.ZvitServerData
             rtfs.UpdateRDCARDField(Card, "ISLASTVER", 0);
             Assert.False(rtfs.CheckLastVer(Card));
         }
+
+        /// <summary>
+        /// Реєстр документів документообігу asks the card's sign queue on each row that can be signed (IRTFs.GetSignQueueList):
+        /// the organisation's signing set as its parameters save it (ISignSettings.UpdateAllSettings), and whether the
+        /// signatures made went through it.
+        /// </summary>
+        [Fact]
+        public void ADocumentsSignQueueIsTheOrganisationsSigningSet()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                MakeCard(db, con);
+            var table = new global::ZvitData.SignSetDS.AllSettingsDataTable();
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.None, "Загальні", 1, (int)DocSignState.Director, "Директор", 1, "1234567890", "Іваненко", "", "", "" }, true);
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.None, "Загальні", 2, (int)DocSignState.Stamp, "Печатка", 1, "", "", "", "", "" }, true);
+            new SignSettings().UpdateAllSettings(Org, table, false);
+            bool allSigned;
+            SignInfo[] queue = new RTFs().GetSignQueueList(Card, Org, RTFDocumentSignersSide.Sender, out allSigned);
+            Assert.Equal(new[] { DocSignState.Director, DocSignState.Stamp }, Array.ConvertAll(queue, q => q.SignState));
+            Assert.False(allSigned);
+        }
 }
 }
