@@ -215,7 +215,7 @@ namespace Tests.EvreTix
                 using (new RemoteObjects(port, new Dictionary<Type, string>
                 {
                     { typeof(IStartupConnect), "StartupConnect" }, { typeof(IRDHistory), "RDHistory" }, { typeof(IArchive), "Archive" },
-                    { typeof(IProgress), "Progress" }, { typeof(ZvitDocFlowInterface.Rst.IDFDocs), "DFDocsMgr" },
+                    { typeof(IProgress), "Progress" }, { typeof(ZvitDocFlowInterface.Rst.IDFDocs), "DFDocsMgr" }, { typeof(IReps), "Reps" },
                 }))
                 {
                     Assert.True(UCArchiveMngr.CheckConnection());
@@ -269,6 +269,12 @@ namespace Tests.EvreTix
                         values.ReadXml(new MemoryStream(progress.ReadTempFileStream(exported)));
                         progress.DeleteTempFile(exported);
                         Assert.Equal(2, Convert.ToInt32(Assert.Single(values.Tables["MAIN"].Rows.Cast<System.Data.DataRow>())["NAKL_TYPE"]));
+
+                        // Opened from its journal (IReps.OpenDocumentFromArchive), the archived document has its values and archive.
+                        ZDocumentImplData doc = MELVILIAEnvironment.GetObject<IReps>().OpenDocumentFromArchive(Card1);
+                        Assert.True(doc.IsArchivedDoc);
+                        Assert.Equal(2, Convert.ToInt32(Assert.Single(doc.vDocumentDS.Tables["MAIN"].Rows.Cast<System.Data.DataRow>())["NAKL_TYPE"]));
+                        Assert.Equal("12345678_20250301-20250331", MELVILIAEnvironment.GetObject<IRDHistory>().GetARCH_IDENTForDocument(Card1));
                     }
                 }
                 var dispatcher = (ISrvDispatch)Activator.GetObject(typeof(ISrvDispatch), "tcp://127.0.0.1:" + port + "/SrvDispatchMgr");
