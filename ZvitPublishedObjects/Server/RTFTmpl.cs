@@ -161,7 +161,15 @@ namespace ZvitPublishedObjects.Server
 
 		public bool ExistFldTransferSettinsg(object mAINCHARCODE, object p2, object cHILDCHARCODE, object p4) { throw new NotImplementedException(); }
 
-		public bool FindDefaultCancelTmplIdentifier(object currentFirmEDRPOU, out string charCode, out string ownerEDRPOU) { throw new NotImplementedException(); }
+		/// <summary>The firm's default template of cancellation (RDDEFCANCELTMPL, by the firm's EDRPOU): its char code and owner; false where it has none.</summary>
+		public bool FindDefaultCancelTmplIdentifier(object currentFirmEDRPOU, out string charCode, out string ownerEDRPOU)
+		{
+			var row = new DataTable();
+			DB.FillTableNC(row, "SELECT CHARCODE, OWNEREDRPOU FROM RDDEFCANCELTMPL WHERE EDRPOU = @edrpou", "edrpou", Convert.ToString(currentFirmEDRPOU));
+			charCode = row.Rows.Count == 0 ? null : Convert.ToString(row.Rows[0][0]);
+			ownerEDRPOU = row.Rows.Count == 0 ? null : Convert.ToString(row.Rows[0][1]);
+			return row.Rows.Count > 0;
+		}
 
 		public System.Data.DataTable GetAllDataFromTable(string tableName) { throw new NotImplementedException(); }
 
@@ -372,7 +380,10 @@ namespace ZvitPublishedObjects.Server
 		{
 		}
 
-		public void RemoveDefaultCancelTmpl(object currentFirmEDRPOU) { throw new NotImplementedException(); }
+		public void RemoveDefaultCancelTmpl(object currentFirmEDRPOU)
+		{
+			DB.ExecuteNC("DELETE FROM RDDEFCANCELTMPL WHERE EDRPOU = @edrpou", "edrpou", Convert.ToString(currentFirmEDRPOU));
+		}
 
 		public void SaveFldTransferSettinsg(object dsfld) { throw new NotImplementedException(); }
 
@@ -403,7 +414,13 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 
-		public void SetDefaultCancelTmpl(object currentFirmEDRPOU, string charCode, object p3) { throw new NotImplementedException(); }
+		/// <summary>The template of the char code and owner (p3) becomes the firm's default template of cancellation.</summary>
+		public void SetDefaultCancelTmpl(object currentFirmEDRPOU, string charCode, object p3)
+		{
+			RemoveDefaultCancelTmpl(currentFirmEDRPOU);
+			DB.ExecuteNC("INSERT INTO RDDEFCANCELTMPL (EDRPOU, CHARCODE, OWNEREDRPOU) VALUES (@edrpou, @charcode, @owner)",
+				"edrpou", Convert.ToString(currentFirmEDRPOU), "charcode", charCode, "owner", Convert.ToString(p3));
+		}
 
 		public void SetIdGenDOCEXPPDF(int code) { throw new NotImplementedException(); }
 
@@ -413,7 +430,12 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE RDTMPLGRP SET PARENT = @parent, NAME = @name WHERE CODE = @grp", "parent", getParentId > 0 ? (object)getParentId : DBNull.Value, "name", getParentName, "grp", idGrp);
 		}
 
-		public System.Data.DataTable GetTemplatesWithGuid(string p1) { throw new NotImplementedException(); }
+		/// <summary>The current templates of the GUID (RDUSERTMPL, not an archived version), as the template's attributes name the chosen one.</summary>
+		public System.Data.DataTable GetTemplatesWithGuid(string p1)
+		{
+			return TypedRows.Fill(new RTFTmplDS.RDTEMPLATEDataTable(), "SELECT CODE, CHARCODE, NAME, GUID, OWNEREDRPOU, SDOCTYPE, PARTCODE, ORGCODE, GB_ACCESS, ARCH_VER, PUBLISHED, IDGRP"
+				+ " FROM RDUSERTMPL WHERE GUID = @guid AND COALESCE(ARCH_VER, 0) = 0", "guid", p1);
+		}
 
 		/// <summary>The owners' EDRPOUs of the published templates (OWNEREDRPOU), which the admin firm's list offers to browse.</summary>
 		public System.Data.DataTable GetGlobalEdrpouList()

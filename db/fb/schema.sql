@@ -810,6 +810,13 @@ CREATE TABLE RDUSERTMPL (
   RTFDOC BLOB SUB_TYPE BINARY
 );
 
+/* The firm's default template of cancellation (IRTFTmpl.SetDefaultCancelTmpl, by the firm's EDRPOU): its char code and owner. */
+CREATE TABLE RDDEFCANCELTMPL (
+  EDRPOU VARCHAR(20) NOT NULL PRIMARY KEY,
+  CHARCODE VARCHAR(20),
+  OWNEREDRPOU VARCHAR(20)
+);
+
 /* The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own. */
 CREATE TABLE RDTMPLGRP (
   CODE INTEGER NOT NULL PRIMARY KEY,

@@ -985,6 +985,13 @@ CREATE TABLE RDUSERTMPL (
   PUBLISHED smallint
 );
 
+-- The firm's default template of cancellation (IRTFTmpl.SetDefaultCancelTmpl, by the firm's EDRPOU): its char code and owner.
+CREATE TABLE RDDEFCANCELTMPL (
+  EDRPOU varchar(20) PRIMARY KEY,
+  CHARCODE varchar(20),
+  OWNEREDRPOU varchar(20)
+);
+
 -- The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own.
 CREATE TABLE RDTMPLGRP (
   CODE integer PRIMARY KEY,

@@ -203,5 +203,25 @@ namespace Tests.ZvitServerData
             Assert.Null(tmpls.GetGroupName("92000002"));
             Assert.Contains(tmpls.GetGlobalEdrpouList().Rows.Cast<System.Data.DataRow>(), r => (string)r["OWNEREDRPOU"] == "92000001");
         }
+
+        /// <summary>
+        /// A template's Атрибути (FormRtfDocTemplatesAttr): the template named as the one of cancellation is found by its
+        /// GUID, and a packing sheet's act made the firm's default template of cancellation is told so, until it is unticked.
+        /// </summary>
+        [Fact]
+        public void TheCancellationTemplateIsFoundAndTheFirmsDefaultOneKept()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            SaveTemplate(tmpls, "ACT925", Firm, RTFDocPart.Primary);
+            Assert.Equal("Акт ACT925", ((RTFTmplDS.RDTEMPLATERow)Assert.Single(tmpls.GetTemplatesWithGuid("guid-ACT925").Rows.Cast<System.Data.DataRow>())).NAME);
+            tmpls.RemoveDefaultCancelTmpl("92000001");
+            string charCode, owner;
+            Assert.False(tmpls.FindDefaultCancelTmplIdentifier("92000001", out charCode, out owner));
+            tmpls.SetDefaultCancelTmpl("92000001", "ACT925", "92000001");
+            Assert.True(tmpls.FindDefaultCancelTmplIdentifier("92000001", out charCode, out owner));
+            Assert.Equal(new[] { "ACT925", "92000001" }, new[] { charCode, owner });
+            tmpls.RemoveDefaultCancelTmpl("92000001");
+            Assert.False(tmpls.FindDefaultCancelTmplIdentifier("92000001", out charCode, out owner));
+        }
 }
 }
