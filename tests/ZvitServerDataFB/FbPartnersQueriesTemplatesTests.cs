@@ -54,8 +54,9 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
-        /// Шаблони первинних документів of the admin firm: the owners of the published templates offered, and Перепублікувати
-        /// загальні шаблони lists the public template with its owner's group.
+        /// Шаблони первинних документів of the admin firm: the owners of the published templates offered, Перепублікувати
+        /// загальні шаблони lists the public template with its owner's group, and a template's Атрибути keep its firm's
+        /// default template of cancellation.
         /// </summary>
         [Fact]
         public void PublicTemplatesAreListedForRepublishingOnFirebird()
@@ -63,12 +64,19 @@ namespace Tests.ZvitServerDataFB
             Fb("DELETE FROM RDUSERTMPL WHERE CODE = @firm", "firm", Firm);
             Fb("DELETE FROM RDTMPLGRP WHERE CODE = @firm", "firm", Firm);
             Fb("INSERT INTO RDTMPLGRP (CODE, NAME, IDORG, EDRPOU) VALUES (@firm, 'Акти', @firm, '93100085')", "firm", Firm);
-            Fb("INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, ORGCODE, IDGRP, OWNEREDRPOU, ARCH_VER, GB_ACCESS, PUBLISHED) VALUES (@firm, 'ACT085', 'Акт', @firm, @firm, '93100085', 0, 1, 1)", "firm", Firm);
+            Fb("INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, ORGCODE, IDGRP, OWNEREDRPOU, ARCH_VER, GB_ACCESS, PUBLISHED, GUID) VALUES (@firm, 'ACT085', 'Акт', @firm, @firm, '93100085', 0, 1, 1, 'guid-ACT085')", "firm", Firm);
             Served<IRTFs>("RTFs", rtfs => Assert.Equal("93100085", rtfs.GetActualPublicTemplates().Single(t => t.CHARCODE == "ACT085").OWNEREDRPOU));
             Served<IRTFTmpl>("RTFTmpl", tmpls =>
             {
                 Assert.Equal("Акти", tmpls.GetGroupName("93100085"));
                 Assert.Contains(tmpls.GetGlobalEdrpouList().Rows.Cast<DataRow>(), r => (string)r["OWNEREDRPOU"] == "93100085");
+                // its Атрибути: the template of cancellation found by its GUID, the firm's default one kept
+                Assert.Equal("Акт", Assert.Single(tmpls.GetTemplatesWithGuid("guid-ACT085").Rows.Cast<DataRow>())["NAME"]);
+                tmpls.SetDefaultCancelTmpl("93100085", "ACT085", "93100085");
+                string charCode, owner;
+                Assert.True(tmpls.FindDefaultCancelTmplIdentifier("93100085", out charCode, out owner));
+                Assert.Equal(new[] { "ACT085", "93100085" }, new[] { charCode, owner });
+                tmpls.RemoveDefaultCancelTmpl("93100085");
             });
         }
     }
