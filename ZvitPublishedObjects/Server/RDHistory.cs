@@ -326,9 +326,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The codes (CODE) of the archived cards under the archived card (their IDPARENT), from the archive file that holds it, as a copy of it takes its children.</summary>
 		public DataTable GetCardCodesByParentDocId(long parentDocId)
 		{
-			throw new NotImplementedException();
+			var codes = new DataTable();
+			codes.Columns.Add("CODE", typeof(long));
+			foreach (DataRow card in ArchivedCards(parentDocId).Where(r => TypedRows.Long(r["IDPARENT"]) == parentDocId))
+				codes.Rows.Add(TypedRows.Long(card["CODE"]));
+			return codes;
 		}
 
 		/// <summary>The identifier of the archive that holds the card (ARCHCARD), empty where none does.</summary>

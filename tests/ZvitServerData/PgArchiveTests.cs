@@ -139,7 +139,8 @@ namespace Tests.ZvitServerData
         /// <summary>
         /// An archived document whose card has left the database opens from its archive (IReps.OpenDocumentFromArchive,
         /// as DocManager.show_window and PrintDocumentList open it) with its values, and its views read its archive's
-        /// identifier, file and state, its card, its name and the documents linked with it from the archive.
+        /// identifier, file and state, its card, its name and the documents linked with it from the archive, and a copy of
+        /// it takes its archived children (FormSelectCopyPeriod).
         /// </summary>
         [Fact]
         public void AnArchivedDocumentOpensFromItsArchiveWithWhatItsViewsRead()
@@ -174,6 +175,7 @@ namespace Tests.ZvitServerData
             Assert.Equal("J1201002", Assert.Single(history.GetRDCard(Linked)).CHARCODE);
             Assert.Equal("Акт №N900000207 від 10.09.2026", history.GetDocName(Main));
             Assert.Equal(new[] { Main, Linked }, history.GetLinkedDocsRst(new System.Collections.Generic.List<long> { Linked }, null, null).Select(r => r.CODE).OrderBy(c => c));
+            Assert.Equal(Linked, Convert.ToInt64(Assert.Single(history.GetCardCodesByParentDocId(Main).Rows.Cast<DataRow>())["CODE"]));
             Directory.Delete(dir, true);
         }
     }
