@@ -570,7 +570,7 @@ namespace ZvitServerDataPg
 "     SELECT 1  " +
 "       FROM FYR_ROZ_MAIN , CARD c  " +
 "      WHERE FYR_ROZ_MAIN.CARDCODE =  c.CODE  " +
-"        AND FYR_ROZ_MAIN.NUM_REG = m.PN  " +
+"        AND FYR_ROZ_MAIN.NUM_REG = CAST(m.PN AS varchar)  " +
 "        AND ((FYR_ROZ_MAIN.IDFORM = 899) OR (FYR_ROZ_MAIN.N2 = 'LAB_PLG') OR (FYR_ROZ_MAIN.N2 = 'PLG_LST'))";
                 comm.CommandText = comm.CommandText + "        AND c.FORM = 968 AND c.PERTYPE = :PerType ";
                 comm.CommandText = comm.CommandText + " AND c.PERDATE = :PerDate ";

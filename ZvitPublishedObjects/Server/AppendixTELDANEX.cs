@@ -53,7 +53,18 @@ namespace ZvitPublishedObjects.Server
 			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
 				return data.GetAppendix5Table(Convert.ToInt32(p1), iDParent, form_type);
 		}
-		public DataTable GetAppendix7Table(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Appendix 7's table 1: the persons' cards under the card with their rows (FE0701D_MAIN, the table of every version
+		/// of the form, as the data layers' GetDocCountByFormType reads it); ERRKVT, which no table holds, stays empty.
+		/// </summary>
+		public DataTable GetAppendix7Table(long cardCode)
+		{
+			var table = new DataTable();
+			ZvData.DB.FillTableNC(table, "SELECT C.CODE CARDCODE, C.FORM FORMCODE, C.STATUS, C.SENDSTT, CAST(NULL AS INTEGER) ERRKVT, T.NUMIDENT, T.LN, T.NM, T.FTN, T.START_DT, T.END_DT, T.SUM_D, T.SUMY_0" +
+				" FROM CARD C JOIN FE0701D_MAIN T ON T.CARDCODE = C.CODE WHERE C.IDPARENT = @parent ORDER BY C.CODE", "parent", cardCode);
+			ZvData.DB.TabColsToUpper(table);
+			return table;
+		}
 		/// <summary>
 		/// The appendix registers' reports (appendixes 5, 6, 7): the firm's cards of the report's form of the period, or the
 		/// form alone where there is none, as the data layers' IMonthPersData.GetDocByFormCode gives a form's cards.

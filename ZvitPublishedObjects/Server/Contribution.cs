@@ -57,22 +57,54 @@ namespace ZvitPublishedObjects.Server
 		{
 			return data.GetCardTableNames(Convert.ToString(ZvData.DB.ExecuteScalarNC("SELECT F.CHARCODE FROM CARD C JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code", "code", card)));
 		}
-		public void FillNewBSVDoc(long activeCardCode, long currOrgCode, DateTime perDate, DateTime p4, bool p5) { throw new NotImplementedException(); }
-		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT) { throw new NotImplementedException(); }
+		/// <summary>A new table's persons (its TAB1) from the firm's staff of the period (IContributionData.FillNewBSVDoc).</summary>
+		public void FillNewBSVDoc(long activeCardCode, long currOrgCode, DateTime perDate, DateTime p4, bool p5)
+		{
+			using (IContributionData data = DataFactory.GetZInterface<IContributionData>())
+				data.FillNewBSVDoc(activeCardCode, currOrgCode, perDate, p4, p5);
+		}
+		/// <summary>The report's (IDPARENT's) card of the form, 0 where it has none.</summary>
+		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT)
+		{
+			object code = ZvData.DB.ExecuteScalarNC("SELECT MAX(CODE) FROM CARD WHERE FORM = @form AND IDPARENT = @parent", "form", form6_4, "parent", Convert.ToInt64(iDPARENT));
+			return code == null || code == DBNull.Value ? 0 : Convert.ToInt64(code);
+		}
 		/// <summary>The card's receipts (its journal operations 6, 7, 8), as the classic view's register lists them (IMonthPersData's).</summary>
 		public DataTable GetKvtPersonification(long cardCode)
 		{
 			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
 				return data.GetKvtPersonification(cardCode);
 		}
-		public long GetLastE05Yrl(object currentFirm, int p2, DateTime perDate, int formcode, int fORMCODE, int p6, DateTime lastPerDate) { throw new NotImplementedException(); }
+		/// <summary>The firm's newest packet (formcode) of the period not sent yet, made after lastPerDate and not an additional one (IContributionData.GetLastYrl), 0 where there is none.</summary>
+		public long GetLastE05Yrl(object currentFirm, int p2, DateTime perDate, int formcode, int fORMCODE, int p6, DateTime lastPerDate)
+		{
+			using (IContributionData data = DataFactory.GetZInterface<IContributionData>())
+				return data.GetLastYrl(Convert.ToInt64(currentFirm), p2, perDate, formcode, lastPerDate, false);
+		}
 		/// <summary>The columns of a form's table (F&lt;character code&gt;_&lt;table&gt;), typed, with no row, under the table's name.</summary>
 		public DataTable GetTableSchema(string p1)
 		{
 			return DataFactory.GetZInterface<IRepData>().GetCardTable(-1, p1);
 		}
 		public void RefreshForm_Type(int formCode, long activeCardCode) { throw new NotImplementedException(); }
-		public void SortTAB6(long shortCut) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Table 6 of the report (the card given, or the report's card of table 6): its persons' rows (TAB1) numbered anew
+		/// (RECNO, the order the document reads them in) by surname, name and patronymic.
+		/// </summary>
+		public void SortTAB6(long shortCut)
+		{
+			var cards = new DataTable();
+			ZvData.DB.FillTableNC(cards, "SELECT C.CODE, F.CHARCODE FROM CARD C JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code OR C.IDPARENT = @code", "code", shortCut);
+			ZvData.DB.TabColsToUpper(cards);
+			foreach (DataRow card in cards.Rows.Cast<DataRow>().Where(r => ContibutionFunc.IsTab6Contribution4(r["CHARCODE"] as string)))
+			{
+				string table = "F" + card["CHARCODE"] + "_TAB1";
+				var rows = new DataTable();
+				ZvData.DB.FillTableNC(rows, "SELECT CODE FROM " + table + " WHERE CARDCODE = @card ORDER BY LN, NM, FTN, RECNO", "card", card["CODE"]);
+				for (int i = 0; i < rows.Rows.Count; i++)
+					ZvData.DB.ExecuteNC("UPDATE " + table + " SET RECNO = @recno WHERE CODE = @code", "recno", i, "code", rows.Rows[i][0]);
+			}
+		}
 		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }
 		/// <summary>
 		/// The report's tables 1, 2 and 3 that the register reckons itself (autoCalcTab1..3) from their sources in the same

@@ -178,7 +178,13 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateFP0410B01_TAB1(object fP0410B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0410B01_TAB1((ZvitData.MonthPers.FP0410B01_TAB1DataTable)fP0410B01_TAB1DataTable); }
 		/// <summary>The packet as it stands, as Appendix8.UpdateShortCutForPerson leaves its own: which of its header's fields its tables total is in no file.</summary>
 		public void UpdateShortCutForPerson(long yrlCardCode, bool autoCalcTab1) { }
-		public void UpdateSysFields(long cardcode, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The individual data's card (FINDANI) takes the system fields as they stand now (Reps.GetSysFields): the firm's EDRPOU and name, the year.</summary>
+		public void UpdateSysFields(long cardcode, object currentFirm)
+		{
+			DataRow sys = new Reps().GetSysFields(cardcode).Tables["MAIN"].Rows[0];
+			ZvData.DB.ExecuteNC("UPDATE FINDANI SET FIRM_EDRPOU = @edrpou, FIRM_NAME = @name, REP_NYEAR = @year WHERE CARDCODE = @card",
+				"edrpou", sys["FIRM_EDRPOU"], "name", sys["FIRM_NAME"], "year", sys["REP_NYEAR"], "card", cardcode);
+		}
 		/// <summary>The packet's forms: each form's card under the packet, or the form alone where it has none.</summary>
 		public DataTable FormatingDocTreeNodes(long id_org, int perType, DateTime perDate, long cardcode)
 		{

@@ -63,5 +63,43 @@ namespace Tests.EvreTix
                 register.Dispose();
             }
         }
+
+        /// <summary>The report's table 1 on its tab (UCApp7Tab1, as the register opens it for the report): the persons'
+        /// cards under the report with their rows (GetAppendix7Table).</summary>
+        [Fact]
+        public void TheReportsTableOneIsListedOnItsTab()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0700I01', 'E0700', 'Додаток 7', 0)", "form", Form);
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0701D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+                db.Execute(con, "ALTER TABLE FE0701D_MAIN ADD COLUMN IF NOT EXISTS NUMIDENT varchar, ADD COLUMN IF NOT EXISTS LN varchar, ADD COLUMN IF NOT EXISTS NM varchar, ADD COLUMN IF NOT EXISTS FTN varchar,"
+                    + " ADD COLUMN IF NOT EXISTS START_DT date, ADD COLUMN IF NOT EXISTS END_DT date, ADD COLUMN IF NOT EXISTS SUM_D integer, ADD COLUMN IF NOT EXISTS SUMY_0 numeric"); // the columns the tab reads, as the form's update makes them
+                db.Execute(con, "INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) VALUES (@org, @form, @type, @month, @month)", "org", Org, "form", Form, "type", (int)EPeriodType.Month, "month", month);
+                db.Execute(con, "INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, FORM, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "INSERT INTO FE0701D_MAIN (CARDCODE, NUMIDENT, LN) SELECT CODE, '1234567890', 'ШЕВЧЕНКО' FROM CARD WHERE IDORG = @org AND IDPARENT IS NOT NULL", "org", Org);
+            }
+            long made = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND IDPARENT IS NULL", "org", Org));
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IAppendixTELDANEX), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()))))
+            try
+            {
+                using (var tab = new global::EvreTix.TELDANEX.Appendixes.Appendix7.UCApp7Tab1(Globals.MainWindow, true, made, month, EPeriodType.Month))
+                {
+                    var rows = ((UltraGrid)tab.GetType().GetField("uGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tab)).Rows;
+                    Assert.Equal("ШЕВЧЕНКО", Assert.Single(rows.Cast<UltraGridRow>()).Cells["LN"].Value);
+                }
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", Form);
+            }
+        }
     }
 }

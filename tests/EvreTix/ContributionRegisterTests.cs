@@ -41,6 +41,26 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>Сортувати таблицю 6 on the listed report: its table 6's persons are numbered (RECNO, the order the
+        /// document reads them in) by surname (SortTAB6).</summary>
+        [Fact]
+        public void TheReportsTableSixIsSorted()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (900004006, 'E0406I01', 'E0406', 'Таблиця 6', 0)");
+                ZvData.DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FE0406I01_TAB1 (CODE bigserial, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, LN varchar, NM varchar, FTN varchar)"); // as the form's update makes it
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 900004006, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @made", "made", made);
+                ZvData.DB.ExecuteNC("INSERT INTO FE0406I01_TAB1 (CARDCODE, RECNO, LN) SELECT CODE, 0, 'ШЕВЧЕНКО' FROM CARD WHERE IDPARENT = @made", "made", made);
+                ZvData.DB.ExecuteNC("INSERT INTO FE0406I01_TAB1 (CARDCODE, RECNO, LN) SELECT CODE, 1, 'АНДРІЄНКО' FROM CARD WHERE IDPARENT = @made", "made", made);
+                grid.ActiveRow = grid.Rows[0];
+                View.GetMethod("sortTab6EV_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // sorted
+                window.Messages.Clear();
+                Assert.Equal("АНДРІЄНКО", ZvData.DB.ExecuteScalarNC("SELECT LN FROM FE0406I01_TAB1 WHERE RECNO = 0 AND CARDCODE IN (SELECT CODE FROM CARD WHERE IDPARENT = @made)", "made", made));
+            });
+        }
+
         [Fact]
         public void TheListedReportIsDeleted()
         {
@@ -123,7 +143,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709)", "form", Form);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709, 900004006)", "form", Form); // and the test's table 6
                 }
             }
         }

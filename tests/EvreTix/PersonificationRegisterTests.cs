@@ -251,6 +251,37 @@ namespace Tests.EvreTix
             }, inPacket: true);
         }
 
+        /// <summary>Оновити системні поля on the individual data's tab: each listed card's individual data take the system
+        /// fields as they stand (UpdateSysFields): here the year of the card's period.</summary>
+        [Fact]
+        public void TheIndividualDatasSystemFieldsAreRenewed()
+        {
+            InRegister((register, window) =>
+            {
+                View.GetMethod("refresh_sysfld_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // renewed
+                window.Messages.Clear();
+                Assert.Equal(2009, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT REP_NYEAR FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org)));
+            });
+        }
+
+        /// <summary>Імпорт's last step (TELDANEXFunc.ConvertFSPPTAB1ToSRC): the grounds of the year's insurance records go to
+        /// the source (FSPP_SRC) and the records of no packet are deleted; on PostgreSQL the packets' numbers (text) were
+        /// compared with an integer.</summary>
+        [Fact]
+        public void TheImportedGroundsGoToTheSourceAndTheRecordsOfNoPacketAreDeleted()
+        {
+            InRegister((register, window) =>
+            {
+                ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (899, 'FSPP', 'FSPP', 'Страховий стаж', 0)");
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) VALUES (@org, 899, 30, @date, @date)", "org", Org, "date", new DateTime(2009, 12, 1));
+                ZvData.DB.ExecuteNC("INSERT INTO FSPP_MAIN (CARDCODE, PN) SELECT CODE, 2 FROM CARD WHERE IDORG = @org AND FORM = 899", "org", Org);
+                IPFU pfu = (IPFU)MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPFU));
+                pfu.UpdateFSPP_SRC(Org, 30, new DateTime(2009, 12, 1));
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 899", "org", Org)));
+            });
+        }
+
         /// <summary>Сформувати пакет, its start numbers confirmed and the writing to disk declined: the individual data out of
         /// a packet take the next packet's number and the packet's label (form 968, its FYR_ROZ_MAIN) is made.</summary>
         [Fact]
@@ -441,7 +472,7 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968)");
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968, 899)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (946, 'INDANI', 'INDANI', 'Індивідуальні відомості', 0)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (968, 'FYR_ROZ', 'FYR_ROZ', 'Опис пачки', 0)");
                 foreach (int form in new[] { 946, 968 }) // the cards of the year (the register's period type 30)
@@ -467,7 +498,8 @@ namespace Tests.EvreTix
             Globals.WorkDateBeg = new DateTime(2009, 1, 1); // the firm's work starts in the year: the years offered 2008 and 2009
             var host = new Form();
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU), typeof(IPersonSpr),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IMonthPers))
+                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers()))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
                 .With(typeof(IPFU), new ByValue(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU())).GetTransparentProxy())
                 .With(typeof(IPersonSpr), ReportEditorOpenTests.Served(typeof(IPersonSpr), new global::ZvitPublishedObjects.Server.PersonSpr()))))
@@ -506,7 +538,7 @@ namespace Tests.EvreTix
                     db.Execute(con, "DELETE FROM FFPEN6_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM FSPP_SRC WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968)");
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968, 899)");
                 }
             }
         }
