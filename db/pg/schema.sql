@@ -3570,9 +3570,9 @@ INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (1151
 -- Річна персоніфікація's adds: Додати новий звіт and Додати реєстр make the individual data (946, its code standing
 -- for the character code the code does not name; the values in F946_MAIN, the fields Додати реєстр writes), Додати
 -- запис of the insurance record's tab the PFU form 6 (948, FPEN6: the code writes its header and lines to FFPEN6_MAIN
--- and FFPEN6_TAB1).
+-- and FFPEN6_TAB1); Сформувати пакет the packet's label (968, its header in FYR_ROZ_MAIN).
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (946, '946', '946', 0, 'Індивідуальні відомості (ІНДАНІ)'),
-  (948, 'FPEN6', 'FPEN6', 0, 'Додаток 6');
+  (948, 'FPEN6', 'FPEN6', 0, 'Додаток 6'), (968, 'FYR_ROZ', 'FYR_ROZ', 0, 'Опис пачки');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (946, 0, 0), (948, 0, 0);
 CREATE TABLE F946_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
   KPU_INN varchar(100), KPU_FAM varchar(100), KPU_IMJ varchar(100), KPU_OTC varchar(100), FIRM_NAME varchar(250), REP_NYEAR integer,

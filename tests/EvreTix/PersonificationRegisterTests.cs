@@ -472,9 +472,8 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968, 899)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (946, 'INDANI', 'INDANI', 'Індивідуальні відомості', 0)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (968, 'FYR_ROZ', 'FYR_ROZ', 'Опис пачки', 0)");
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 899)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (946, 'INDANI', 'INDANI', 'Індивідуальні відомості', 0)"); // the packet's label (968) as shipped
                 foreach (int form in new[] { 946, 968 }) // the cards of the year (the register's period type 30)
                     db.Execute(con, "INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) VALUES (@org, @form, 30, @date, @date)",
                         "org", Org, "form", form, "date", new DateTime(2009, 12, 1));
@@ -538,7 +537,7 @@ namespace Tests.EvreTix
                     db.Execute(con, "DELETE FROM FFPEN6_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM FSPP_SRC WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968, 899)");
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 899)");
                 }
             }
         }
