@@ -41,6 +41,21 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>Перерахувати документ in the added table 1's editor (ESVDocEditParams): the report's table 6 is looked
+        /// for (GetCardCodeByFormAndIDParent); the report has none, so the table stays as it is.</summary>
+        [Fact]
+        public void TheAddedTableOneIsReckonedWithNoTableSix()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                var editor = Assert.IsType<global::EvreTix.UCDocMain2>(window.Tabs[1]).CurDoc;
+                Assert.False(editor.ReadOnly);
+                editor.CalcDocument();
+            });
+        }
+
         /// <summary>Сортувати таблицю 6 on the listed report: its table 6's persons are numbered (RECNO, the order the
         /// document reads them in) by surname (SortTAB6).</summary>
         [Fact]
