@@ -75,11 +75,11 @@ namespace ZvitPublishedObjects.Server
 			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
 				return data.GetKvtPersonification(cardCode);
 		}
-		/// <summary>The firm's newest packet (formcode) of the period not sent yet, made after lastPerDate and not an additional one (IContributionData.GetLastYrl), 0 where there is none.</summary>
+		/// <summary>Appendix 5's register: the firm's newest packet (formcode) of the period not sent yet, made after lastPerDate (IMonthPersData.GetLastYrl), 0 where there is none.</summary>
 		public long GetLastE05Yrl(object currentFirm, int p2, DateTime perDate, int formcode, int fORMCODE, int p6, DateTime lastPerDate)
 		{
-			using (IContributionData data = DataFactory.GetZInterface<IContributionData>())
-				return data.GetLastYrl(Convert.ToInt64(currentFirm), p2, perDate, formcode, lastPerDate, false);
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetLastYrl(Convert.ToInt64(currentFirm), p2, perDate, formcode, lastPerDate);
 		}
 		/// <summary>The columns of a form's table (F&lt;character code&gt;_&lt;table&gt;), typed, with no row, under the table's name.</summary>
 		public DataTable GetTableSchema(string p1)

@@ -50,6 +50,21 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>Створити пачку пенсій on the listed appendix: the year's packet not sent yet is offered (GetLastE05Yrl),
+        /// kept (a new one declined) and filled, and the register lists it still as the one appendix.</summary>
+        [Fact]
+        public void ARetiredPacketIsMadeInTheYearsUnsentAppendix()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0];
+                View.GetMethod("crtRetired_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Equal("Створити нову пачку?", Assert.Single(window.Messages));
+                window.Messages.Clear();
+                Assert.Equal(1, grid.Rows.Count);
+            });
+        }
+
         [Fact]
         public void TheListedAppendixIsDeleted()
         {
