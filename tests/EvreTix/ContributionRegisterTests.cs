@@ -56,6 +56,36 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>Змінити on the report's table 7 not made yet (БСВ, 9720, the firm keeping the special seniority): its card
+        /// is made, its persons taken from the firm's staff of the month (FillNewBSVDoc; the firm has none, so it keeps its
+        /// one empty line) and it opens.</summary>
+        [Fact]
+        public void TableSevenIsMadeAndFilledFromTheStaff()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                try
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (9720, 'E0407I01', 'E0407', 'Таблиця 7', 0)");
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, PFUPILG) VALUES (@org, '12345678', 'ТОВ', 1)", "org", Org);
+                    ZvData.DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FE0407C01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, NUMIDENT varchar, LN varchar,"
+                        + " NM varchar, FTN varchar, UKR_GROMAD smallint, C_PID varchar, START_DT integer, STOP_DT integer, DT_NAK date, NUM_NAK varchar)"); // as the form's update makes it
+                    RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE" }, new[] { "CODE", "CARDCODE", "ROWNUM", "RECNO", "NUMIDENT", "LN", "NM", "FTN",
+                        "UKR_GROMAD", "C_PID", "START_DT", "STOP_DT", "DT_NAK", "NUM_NAK", "DAYS", "HH", "MM", "NORMA", "NORMA_1", "NORMA_2", "NORMA_3", "NORMZ", "SEAZON" },
+                        new[] { "FIRM_EDRPOU" }, Tuple.Create(9720, "E0407I01")); // the table's template, of the columns its grid reads
+                    register.RefreshView();
+                    grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9720);
+                    View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE FORM = 9720 AND IDPARENT = @made", "made", made)));
+                    Assert.Equal(2, window.Tabs.Count); // its editor
+                }
+                finally
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                }
+            });
+        }
+
         /// <summary>Сортувати таблицю 6 on the listed report: its table 6's persons are numbered (RECNO, the order the
         /// document reads them in) by surname (SortTAB6).</summary>
         [Fact]
@@ -158,7 +188,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709, 900004006)", "form", Form); // and the test's table 6
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709, 9720, 900004006)", "form", Form); // and the tests' tables 7 and 6
                 }
             }
         }
