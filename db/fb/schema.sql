@@ -4059,11 +4059,12 @@ INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, TXTFILE, NAME)
   VALUES (11250, 'F1201508', 'F12015', 0, 'J1201508', 'Реєстр виданих та отриманих податкових накладних');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11250, 0, 0);
 COMMIT;
-/* Річна персоніфікація's adds, as PostgreSQL's: the individual data (946, F946_MAIN) and the PFU form 6 (948, FPEN6,
-   whose FFPEN6_MAIN and FFPEN6_TAB1 the code writes). */
+/* Річна персоніфікація's adds, as PostgreSQL's: the individual data (946, F946_MAIN), the PFU form 6 (948, FPEN6,
+   whose FFPEN6_MAIN and FFPEN6_TAB1 the code writes) and the packet's label (968, its header in FYR_ROZ_MAIN). */
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME)
   VALUES (946, '946', '946', 0, 'Індивідуальні відомості (ІНДАНІ)');
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (948, 'FPEN6', 'FPEN6', 0, 'Додаток 6');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES (968, 'FYR_ROZ', 'FYR_ROZ', 0, 'Опис пачки');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (946, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (948, 0, 0);
 CREATE TABLE F946_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
