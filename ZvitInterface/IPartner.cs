@@ -13,7 +13,7 @@ namespace ZvitInterface
 		ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd);
 		void CreateNewOrganizationPartnerGrp(long code);
 		ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS);
-		void GetDFStatuses(object dic, object currentFirm);
+		System.Collections.Generic.Dictionary<string, ZvitInterface.PartnerCertState> GetDFStatuses(object dic, object currentFirm);
 		string GetEdrpouByIPN(string strNum, object currentFirm, out string ipnReg);
 		ZvitData.PartnerDS.HBPARTNERDataTable GetPartnerByCodes(System.Collections.Generic.List<long> p1);
 		long GetPartnerCodeByEDRPOU(string eDRPOU, string dept, object currentFirm);

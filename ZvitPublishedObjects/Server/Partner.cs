@@ -285,8 +285,8 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckIfGlobalGroupsExists() { throw new NotImplementedException(); }
 		public void CheckPartner(string edrpou, string partnDept, string partnName, object currentFirm, object p5, object p6) { throw new NotImplementedException(); }
 		public ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd) { throw new NotImplementedException(); }
-		/// <summary>The exchange's state (the certificate's, CERTSTATE) of the firm's partner of each EDRPOU of the map; Unknown where none is kept.</summary>
-		public void GetDFStatuses(object dic, object currentFirm)
+		/// <summary>The map with the exchange's state (the certificate's, CERTSTATE) of the firm's partner of each EDRPOU; Unknown where none is kept.</summary>
+		public Dictionary<string, PartnerCertState> GetDFStatuses(object dic, object currentFirm)
 		{
 			var states = (Dictionary<string, PartnerCertState>)dic;
 			foreach (string edrpou in new List<string>(states.Keys))
@@ -295,6 +295,7 @@ namespace ZvitPublishedObjects.Server
 					"org", Convert.ToInt64(currentFirm), "edrpou", edrpou);
 				states[edrpou] = state == null || state == DBNull.Value ? PartnerCertState.Unknown : (PartnerCertState)Convert.ToInt32(state);
 			}
+			return states;
 		}
 
 		/// <summary>The partners' rows (HBPARTNER) of the codes.</summary>

@@ -9,6 +9,7 @@ using Xunit;
 using ZvitClientInterface.Client;
 using ZvitDocFlowGUI.Rst;
 using ZvitDocFlowInterface.Rst;
+using ZvitInterface;
 using ZvitShared.Helpers;
 
 namespace Tests.ZvitDocFlowGUI
@@ -42,11 +43,14 @@ namespace Tests.ZvitDocFlowGUI
             {
                 global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, @num)",
                     "card", card, "org", Org, "date", DateTime.Today, "num", num);
-                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, PARTCODE, CHARCODE, DOCDATE, NUM) VALUES (@card, @org, 2, @type, 7, 'AKT', @date, @num)",
-                    "card", card, "org", Org, "type", type, "date", DateTime.Today, "num", num);
+                global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, PARTCODE, CHARCODE, DOCDATE, NUM, PEDRPOU) VALUES (@card, @org, 2, @type, 7, 'AKT', @date, @num, @ptn)",
+                    "card", card, "org", Org, "type", type, "date", DateTime.Today, "num", num, "ptn", num == "А-1" ? "87654321" : "11111111");
                 global::ZvData.DB.ExecuteNC("INSERT INTO RDINPROC (CARDCODE, IDORG, ISCARD, XCHGCODE, POINTENTERED) VALUES (@card, @org, 0, @xchg, @now)",
                     "card", card, "org", Org, "xchg", Xchg, "now", DateTime.Now);
             }
+            // the partner of А-1, whose certificate is known (CERTSTATE 2, as the partners' list shows Існує)
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME, CERTSTATE) VALUES (@grp, '87654321', 'ТОВ Партнер', 2)",
+                "grp", new global::ZvitPublishedObjects.Server.Partner().CheckExistsPartnerGrp(Org));
             Ctx ctx = Globals.Ctx;
             long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
             Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
@@ -60,6 +64,9 @@ namespace Tests.ZvitDocFlowGUI
                         try { return typeof(IDFDocs).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
                         catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
                     });
+                    // the partners' states asked over the remoting: the server gets a copy of the map
+                    var partner = new global::ZvitPublishedObjects.Server.Partner();
+                    services.Add<IPartner>((method, args) => typeof(IPartner).GetMethod(method).Invoke(partner, args.Select(Copied).ToArray()));
 
                     using (var main = new FormMain())
                     {
@@ -77,6 +84,8 @@ namespace Tests.ZvitDocFlowGUI
                         // the user's pick: the acts of the exchange only
                         tree.ActiveNode = acts;
                         Assert.Equal(new[] { "А-1", "А-2" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).OrderBy(n => n).ToArray());
+                        // Стан документообігу: possible with the partner whose certificate is known
+                        Assert.Equal(new[] { "А-1 Можливий", "А-2 Ні" }, grid.Rows.Select(r => r.Cells["DOCNUM"].Value + " " + r.Cells["PDFSTT"].Value).OrderBy(n => n).ToArray());
                         mon.Dispose();
                     }
                 }
@@ -90,9 +99,22 @@ namespace Tests.ZvitDocFlowGUI
             }
         }
 
+        private static object Copied(object arg)
+        {
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (var stream = new System.IO.MemoryStream())
+            {
+                formatter.Serialize(stream, arg);
+                stream.Position = 0;
+                return formatter.Deserialize(stream);
+            }
+        }
+
         // This test's rows out (the shared books' too: other tests' registers read the kinds' book)
         private static void Clean()
         {
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org);
             global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", Org);
             global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
             global::ZvData.DB.ExecuteNC("DELETE FROM RDDOCXCHGLIM WHERE IDORG = @org", "org", Org);

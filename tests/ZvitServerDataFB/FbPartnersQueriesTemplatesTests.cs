@@ -54,6 +54,25 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Монітор статусів документів asks the states of its rows' partners over the remoting: the map comes back with
+        /// the state of the partner whose certificate is known (CERTSTATE 2).
+        /// </summary>
+        [Fact]
+        public void ThePartnersStatesComeBackToTheMonitorOnFirebird()
+        {
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP = @firm", "firm", Firm + 1);
+            Fb("DELETE FROM HBPARTNERGRP WHERE CODE = @firm", "firm", Firm + 1);
+            Fb("INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, 1, 'Партнери')", "firm", Firm + 1);
+            Fb("INSERT INTO HBPARTNER (CODE, IDPARTNERGRP, NUM, NAME, CERTSTATE) VALUES (@firm, @firm, '87654321', 'ТОВ Партнер', 2)", "firm", Firm + 1);
+            Served<IPartner>("Partner", partner =>
+            {
+                var states = new Dictionary<string, PartnerCertState> { { "87654321", PartnerCertState.Unknown }, { "11111111", PartnerCertState.Unknown } };
+                states = partner.GetDFStatuses(states, Firm + 1);
+                Assert.Equal(new[] { PartnerCertState.Ok, PartnerCertState.Unknown }, new[] { states["87654321"], states["11111111"] });
+            });
+        }
+
+        /// <summary>
         /// Шаблони первинних документів of the admin firm: the owners of the published templates offered, and Перепублікувати
         /// загальні шаблони lists the public template with its owner's group.
         /// </summary>

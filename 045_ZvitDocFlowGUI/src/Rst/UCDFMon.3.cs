@@ -235,7 +235,7 @@ namespace ZvitDocFlowGUI.Rst
         private void SetPartnerDFStates(DFDocsDS.GALSARIXDataTable rst)
         {
             // Collects distinct partner codes, each set to Unknown, and the GetDFStatuses call
-            // fills in their states. An empty result clears the map, so SetDFStateCaption then
+            // returns them with their states. An empty result clears the map, so SetDFStateCaption then
             // skips every row.
             var dic = new Dictionary<string, PartnerCertState>();
             foreach (DFDocsDS.GALSARIXRow ndr1 in rst)
@@ -253,8 +253,7 @@ namespace ZvitDocFlowGUI.Rst
 
             if (dic.Count > 0)
             {
-                ObjHelper.GetPartner.GetDFStatuses(dic, ZvitClientInterface.Client.Globals.CurrentFirm);
-                _PartnerDFStatuses = dic;
+                _PartnerDFStatuses = ObjHelper.GetPartner.GetDFStatuses(dic, ZvitClientInterface.Client.Globals.CurrentFirm);
             }
             else
             {
