@@ -284,7 +284,46 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckIfGlobalGroupsExists() { throw new NotImplementedException(); }
 		public void CheckPartner(string edrpou, string partnDept, string partnName, object currentFirm, object p5, object p6) { throw new NotImplementedException(); }
-		public ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Протокол заборони на відправку: each ban of the document flow of the firm's partners (PARTNDFHIST) from its event in the
+		/// partner's history (set from the list, or by the card's check box) to the next that lifts it (none: still in force),
+		/// those of the period (DateTime.MinValue: an open end); no table holds a contract's number (DOGNUM).
+		/// </summary>
+		public ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd)
+		{
+			var events = new DataTable();
+			DB.FillTableNC(events, "SELECT H.IDPARTNER, H.HISTORYDATE, H.EVENTKIND, P.NUM, COALESCE(P.SHORTNAME, P.NAME) AS SHORTNAME, P.DEPT FROM HBPARTNERHISTORY H"
+				+ " INNER JOIN HBPARTNER P ON P.CODE = H.IDPARTNER INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org ORDER BY H.IDPARTNER, H.HISTORYDATE, H.CODE", "org", currentFirm);
+			DB.TabColsToUpper(events);
+			var ds = new PartnerDS();
+			DataTable bans = ds.PARTNDFHIST;
+			bans.Columns.Add("DTSTART", typeof(DateTime));
+			bans.Columns.Add("DTEND", typeof(DateTime));
+			bans.Columns.Add("DOGNUM", typeof(string));
+			bans.Columns.Add("IDPARTNER", typeof(long));
+			bans.Columns.Add("EDRPOU", typeof(string));
+			bans.Columns.Add("SHORTNAME", typeof(string));
+			bans.Columns.Add("DEPTCODE", typeof(string));
+			DataRow open = null;
+			foreach (DataRow e in events.Rows)
+			{
+				string kind = Convert.ToString(e["EVENTKIND"]);
+				bool set = kind == PartnerEventKind.SetPartnerDfDenied.ToString() || kind == PartnerEventKind.DFDeniedEdRPOUUnbloked.ToString();
+				if (open != null && (Convert.ToInt64(open["IDPARTNER"]) != Convert.ToInt64(e["IDPARTNER"]) || !set))
+				{
+					if (!set && Convert.ToInt64(open["IDPARTNER"]) == Convert.ToInt64(e["IDPARTNER"]))
+						open["DTEND"] = e["HISTORYDATE"];
+					open = null;
+				}
+				if (set && open == null)
+					open = bans.Rows.Add(e["HISTORYDATE"], DBNull.Value, DBNull.Value, e["IDPARTNER"], e["NUM"], e["SHORTNAME"], e["DEPT"]);
+			}
+			foreach (DataRow ban in bans.Select())
+				if (dtEnd != DateTime.MinValue && (DateTime)ban["DTSTART"] >= dtEnd.Date.AddDays(1) || dtStart != DateTime.MinValue && !ban.IsNull("DTEND") && (DateTime)ban["DTEND"] < dtStart.Date)
+					ban.Delete();
+			ds.AcceptChanges();
+			return ds;
+		}
 		/// <summary>The map with the exchange's state (the certificate's, CERTSTATE) of the firm's partner of each EDRPOU; Unknown where none is kept.</summary>
 		public Dictionary<string, PartnerCertState> GetDFStatuses(object dic, object currentFirm)
 		{
@@ -351,7 +390,55 @@ namespace ZvitPublishedObjects.Server
 			DB.TabColsToUpper(groups);
 			return groups;
 		}
-		public ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Контрагенти → Експорт в DBF, Експорт в XML: the firm's partners (all, or those of the codes) with their addresses and
+		/// bank accounts, as the tables the partners' import names (PARTNER, PARTNADR, PARTNBNK: a DBF each, or one PARTNER.XML);
+		/// the protocol names the files. The export for the transfer (Dbf31) has no layout in any file.
+		/// </summary>
+		public ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat)
+		{
+			if (expType == PartnerExpType.Dbf31)
+				throw new NotImplementedException();
+			var prms = new List<object> { "org", currentFirm };
+			var names = new List<string>();
+			foreach (long code in p4 ? new List<long>() : codes)
+			{
+				names.Add("@c" + names.Count);
+				prms.AddRange(new object[] { "c" + (names.Count - 1), code });
+			}
+			string partners = OrgPartners + (p4 ? "" : " AND P.CODE IN (" + (names.Count == 0 ? "NULL" : string.Join(", ", names)) + ")");
+			var ds = new DataSet("PARTNER");
+			foreach (var table in new[] { new[] { "PARTNER", partners + " ORDER BY P.CODE" }, new[] { "PARTNADR", "SELECT * FROM HBPARTNERADR WHERE IDPARTNER IN (" + partners.Replace("P.*", "P.CODE") + ") ORDER BY CODE" },
+				new[] { "PARTNBNK", "SELECT * FROM HBPARTNERBNK WHERE IDPARTNER IN (" + partners.Replace("P.*", "P.CODE") + ") ORDER BY CODE" } })
+			{
+				DataTable rows = ds.Tables.Add(table[0]);
+				DB.FillTableNC(rows, table[1], prms.ToArray());
+				DB.TabColsToUpper(rows);
+			}
+			var result = new ZSprExportResult();
+			var msg = new System.Text.StringBuilder("Контрагентів: " + ds.Tables[0].Rows.Count);
+			if (expType == PartnerExpType.XML)
+				using (var xml = new System.IO.MemoryStream())
+				{
+					ds.WriteXml(xml, XmlWriteMode.WriteSchema);
+					result.ExportItems.Add(new ZSprExportItem { FileName = "PARTNER.XML", FileBody = xml.ToArray() });
+					msg.Append("\n  PARTNER.XML");
+				}
+			else
+				foreach (DataTable table in ds.Tables)
+					new Dbf().Add(table, result, msg, useFoxFormat);
+			result.Protocol = msg.ToString();
+			return result;
+		}
+
+		/// <summary>The project's DBF writer, a table a file of the result.</summary>
+		private sealed class Dbf : ZvitInterface.DBF.DBFExportBase
+		{
+			public void Add(DataTable table, ZSprExportResult result, System.Text.StringBuilder msg, bool useFoxFormat)
+			{
+				ExportTable(null, table.TableName, result, table, msg, true, useFoxFormat);
+			}
+		}
 		/// <summary>The named fields (e.g. EMAIL) of the partner's address, the first as its card shows it; null where it has none
 		/// (p3, which the only caller passes true, is read by no file: it is not used).</summary>
 		public System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3)

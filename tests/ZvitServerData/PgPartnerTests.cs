@@ -160,6 +160,67 @@ namespace Tests.ZvitServerData
                     data.GetPartnerHistoryByIdOrg(Org + 7).OrderBy(h => h.CODE).Select(h => h.EVENTKIND).ToArray());
         }
         /// <summary>
+        /// Контрагенти → Протокол заборони на відправку (UCPartnerDFRep): each ban of the firm's partners from the event that set it
+        /// to the one that lifted it, those of the period chosen.
+        /// </summary>
+        [Fact]
+        public void PartnersBansAreListedInTheProtocol()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 9);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 9);
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME, DEPT) VALUES (@grp, '87654321', 'ТОВ Партнер', '2')", "grp", partner.CheckExistsPartnerGrp(Org + 9));
+            }
+            long code = partner.GetPartnerCodeByEDRPOU("87654321", "2", Org + 9);
+            foreach (PartnerEventKind kind in new[] { PartnerEventKind.SetPartnerDfDenied, PartnerEventKind.ClearPartnerDfDenied, PartnerEventKind.DFDeniedEdRPOUUnbloked })
+                partner.SavePartnerHistoryEvent(code, kind);
+
+            var bans = partner.GetPartnerDfHistory(Org + 9, System.DateTime.MinValue, System.DateTime.MinValue).PARTNDFHIST.Rows.Cast<System.Data.DataRow>()
+                .Select(r => new object[] { r["EDRPOU"], r["SHORTNAME"], r["DEPTCODE"], r.IsNull("DTEND") }).ToArray();
+            Assert.Equal(new[] { new object[] { "87654321", "ТОВ Партнер", "2", false }, new object[] { "87654321", "ТОВ Партнер", "2", true } }, bans);
+            // from tomorrow: only the ban still in force
+            Assert.Single(partner.GetPartnerDfHistory(Org + 9, System.DateTime.Today.AddDays(1), System.DateTime.MinValue).PARTNDFHIST.Rows);
+        }
+
+        /// <summary>
+        /// Контрагенти → Експорт в DBF (PartnerExportHelper.ExportToDBF) of all the firm's partners, their addresses beside them;
+        /// Експорт в XML of the chosen ones.
+        /// </summary>
+        [Fact]
+        public void PartnersAreExportedToDbfAndXml()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 10);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 10);
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME) VALUES (@grp, '87654321', 'ТОВ Партнер'), (@grp, '12345678', 'ТОВ Інший')", "grp", partner.CheckExistsPartnerGrp(Org + 10));
+            }
+            long code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 10);
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERADR (IDPARTNER, JUR, ZIP) VALUES (@code, 1, '01001')", "code", code);
+
+            ZSprExportResult dbf = partner.Export(PartnerExpType.DBF, Org + 10, "11111111", true, new System.Collections.Generic.List<long>(), false);
+            Assert.Equal(new[] { "PARTNER.DBF", "PARTNADR.DBF", "PARTNBNK.DBF" }, dbf.ExportItems.Select(i => i.FileName).ToArray());
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString());
+            System.IO.Directory.CreateDirectory(dir);
+            foreach (ZSprExportItem item in dbf.ExportItems)
+                System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, item.FileName), item.FileBody);
+            var names = global::ZvitInterface.DBF.TDBFImport.GetDataTable(System.IO.Path.Combine(dir, "PARTNER.DBF"), CodePage.CP_Unknown).Rows.Cast<System.Data.DataRow>().Select(r => ((string)r["NAME"]).Trim());
+            Assert.Equal(new[] { "ТОВ Партнер", "ТОВ Інший" }, names.ToArray());
+            Assert.Equal("01001", ((string)Assert.Single(global::ZvitInterface.DBF.TDBFImport.GetDataTable(System.IO.Path.Combine(dir, "PARTNADR.DBF"), CodePage.CP_Unknown).Rows.Cast<System.Data.DataRow>())["ZIP"]).Trim());
+            System.IO.Directory.Delete(dir, true);
+
+            ZSprExportItem xml = Assert.Single(partner.Export(PartnerExpType.XML, Org + 10, "11111111", false, new System.Collections.Generic.List<long> { code }, false).ExportItems);
+            var read = new System.Data.DataSet();
+            read.ReadXml(new System.IO.MemoryStream(xml.FileBody));
+            Assert.Equal("ТОВ Партнер", Assert.Single(read.Tables["PARTNER"].Rows.Cast<System.Data.DataRow>())["NAME"]);
+        }
+
+        /// <summary>
         /// Монітор статусів документів (UCDFMon.SetPartnerDFStates) asks the exchange's state of its rows' partners by EDRPOU
         /// (GetDFStatuses), and the partners' list opened with chosen codes reads them (UCPartnerRst: GetPartnerByCodes).
         /// </summary>
