@@ -106,6 +106,24 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE GOVQRY SET NAKLACCDATE = (SELECT PERDATE FROM CARD WHERE CODE = @card) WHERE CARDCODE = @card", "card", cCode);
 		}
 
+		/// <summary>The excise documents of the card's query (J1303001) are those of the date its card asks.</summary>
+		public void UpdateExciseAccDateReqInGovQry(long documNumber)
+		{
+			UpdateNaklAccDateReqInGovQry(documNumber);
+		}
+
+		/// <summary>The excise documents with sums of the card's query (J1305201) are those of the date its card asks.</summary>
+		public void UpdateNewExciseAccDateReqInGovQry(long documNumber)
+		{
+			UpdateNaklAccDateReqInGovQry(documNumber);
+		}
+
+		/// <summary>The card's query asks for the form of document (FTYPE: its N17 consolidated 1, its N18 documents 2, else 0).</summary>
+		public void UpdateFormTypeReqInGovQry(long documNumber, int formType)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET FTYPE = @type WHERE CARDCODE = @card", "type", Convert.ToString(formType), "card", documNumber);
+		}
+
 		/// <summary>Whether a query's document was read: its first close made the answer it asks (GOVQRYREADDOC).</summary>
 		public bool CheckGovQryReadDoc(long fCardCode)
 		{
@@ -152,11 +170,8 @@ namespace ZvitPublishedObjects.Server
 		public GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode) { throw new NotImplementedException(); }
 		public StringBuilder ReplaceRequestAnswerCharcode(StringBuilder session, long p2, int p3) { throw new NotImplementedException(); }
 		public void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3) { throw new NotImplementedException(); }
-		public void UpdateExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
-		public void UpdateFormTypeReqInGovQry(long documNumber, int formType) { throw new NotImplementedException(); }
 		public void UpdateNaklAccDateReqInGovQryFOP(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateNaklAccDateReqInGovQrySMKOR(long documNumber) { throw new NotImplementedException(); }
-		public void UpdateNewExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateParnerRst(object ps, object currentFirm) { throw new NotImplementedException(); }
 
 		/// <summary>

@@ -2834,7 +2834,7 @@ SET TERM ;^
 
 /* The register of queries to state bodies and their answers (GovQry): the organisation, the form's part, the
    document's card and form, when sent, for which date, when the answer came, the file, the date of the tax
-   invoices' accounting. */
+   invoices' accounting, the form of document asked (FTYPE). */
 CREATE TABLE GOVQRY (
   CODE BIGINT NOT NULL PRIMARY KEY,
   IDORG BIGINT,
@@ -2849,7 +2849,8 @@ CREATE TABLE GOVQRY (
   NAKLACCDATE TIMESTAMP,
   IDQRYPARENT BIGINT,
   QRYNUM VARCHAR(50),
-  NOTATION VARCHAR(250)
+  NOTATION VARCHAR(250),
+  FTYPE VARCHAR(10)
 );
 CREATE SEQUENCE GEN_GOVQRY_ID;
 /* The queries' documents read (their answers made at the first close of the editor: IGovQry.SaveGovQryReadDoc). */

@@ -2632,7 +2632,7 @@ ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS CLIENTIP varchar;
 
 -- The register of queries to state bodies and their answers (GovQry): the organisation, the form's part, the
 -- document's card and form, when sent, for which date, when the answer came, the file, the date of the tax
--- invoices' accounting.
+-- invoices' accounting, the form of document asked (FTYPE).
 CREATE TABLE GOVQRY (
   CODE bigint PRIMARY KEY,
   IDORG bigint,
@@ -2647,7 +2647,8 @@ CREATE TABLE GOVQRY (
   NAKLACCDATE timestamp,
   IDQRYPARENT bigint,
   QRYNUM varchar(50),
-  NOTATION varchar(250)
+  NOTATION varchar(250),
+  FTYPE varchar(10)
 );
 CREATE SEQUENCE GEN_GOVQRY_ID;
 -- The queries' documents read (their answers made at the first close of the editor: IGovQry.SaveGovQryReadDoc).

@@ -79,6 +79,36 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
+        /// Копіювати (UCGovQry) enters each copy's query: an excise one (J1303001) and one with sums (J1305201) ask for their
+        /// card's date, the latter also for the form of document its N17/N18 mark.
+        /// </summary>
+        [Fact]
+        public void CopiedExciseQueriesTakeTheirDateAndForm()
+        {
+            IGovQry qrys = new GovQry();
+            DateTime per = new DateTime(2026, 3, 1);
+            var codes = new long[2];
+            for (int i = 0; i < 2; i++)
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", Card + 3 + i);
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, PERDATE) VALUES (@card, @org, @per)", "card", Card + 3 + i, "org", Org + 3, "per", per);
+                qrys.DeleteQryByCardcode(Card + 3 + i);
+                codes[i] = Convert.ToInt64(qrys.InsertQry((int)Org + 3, ZFormPart.Titl, DateTime.Now, DateTime.Now, null, null, Card + 3 + i, null, 1303001 + i).Rows[0]["CODE"]);
+            }
+            qrys.UpdateExciseAccDateReqInGovQry(Card + 3);
+            qrys.UpdateNewExciseAccDateReqInGovQry(Card + 4);
+            qrys.UpdateFormTypeReqInGovQry(Card + 4, 2);
+
+            DataRow excise = qrys.GetData(codes[0]).Rows[0], withSums = qrys.GetData(codes[1]).Rows[0];
+            Assert.Equal(new object[] { per, per, "2" }, new[] { excise["NAKLACCDATE"], withSums["NAKLACCDATE"], withSums["FTYPE"] });
+            for (int i = 0; i < 2; i++)
+            {
+                qrys.DeleteQryByCardcode(Card + 3 + i);
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", Card + 3 + i);
+            }
+        }
+
+        /// <summary>
         /// Надіслати реєстр and the editor's sending (UCGovQry, UCDocEdit: AfterSendQry) put the sent file on the card's query,
         /// entering the query for a card that had none.
         /// </summary>

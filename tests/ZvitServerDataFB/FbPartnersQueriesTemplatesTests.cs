@@ -53,6 +53,23 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Копіювати: the copy's query with sums (J1305201) asks for its card's date and the form of document.</summary>
+        [Fact]
+        public void ACopiedExciseQueryTakesItsDateAndFormOnFirebird()
+        {
+            Fb("DELETE FROM GOVQRY WHERE IDORG = @firm", "firm", Firm + 1);
+            Fb("DELETE FROM CARD WHERE CODE = @firm", "firm", Firm + 1);
+            Fb("INSERT INTO CARD (CODE, IDORG, PERDATE) VALUES (@firm, @firm, @per)", "firm", Firm + 1, "per", new DateTime(2026, 3, 1));
+            Served<IGovQry>("GovQry", qrys =>
+            {
+                long code = Convert.ToInt64(qrys.InsertQry((int)Firm + 1, ZFormPart.Titl, DateTime.Now, DateTime.Now, null, null, Firm + 1, null, 1305201).Rows[0]["CODE"]);
+                qrys.UpdateNewExciseAccDateReqInGovQry(Firm + 1);
+                qrys.UpdateFormTypeReqInGovQry(Firm + 1, 1);
+                DataRow qry = qrys.GetData(code).Rows[0];
+                Assert.Equal(new object[] { new DateTime(2026, 3, 1), "1" }, new[] { qry["NAKLACCDATE"], qry["FTYPE"] });
+            });
+        }
+
         /// <summary>
         /// Монітор статусів документів asks the states of its rows' partners over the remoting: the map comes back with
         /// the state of the partner whose certificate is known (CERTSTATE 2).
