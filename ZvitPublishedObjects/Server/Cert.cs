@@ -150,6 +150,22 @@ namespace ZvitPublishedObjects.Server
 			return GetSertReestr(edrpou, currentFirmEDRPOU, (CertFilterationParams)null);
 		}
 
+		/// <summary>
+		/// The certificates, with their bytes, of the organisation of the EDRPOU held by the owner of that code (DRFO), as the
+		/// address book looks up its own addresses' and a ПДР address's; the newest alone (by its start) when onlyLast. A
+		/// level asked has no query yet.
+		/// </summary>
+		public CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast)
+		{
+			if (raiseLevel != null)
+				throw new NotImplementedException();
+			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM")
+				+ " WHERE EDRPOU = @edrpou AND DRFO = @owner ORDER BY DTFROM DESC, CODE DESC", "edrpou", edrpou, "owner", ownerEdrpou);
+			while (onlyLast && certs.Count > 1)
+				certs.RemoveCERTIFRow(certs[1]);
+			return certs;
+		}
+
 		/// <summary>The certificate's own bytes (CERTIF.CERTDATA, as the register saved them), for its details; null when none.</summary>
 		public byte[] GetCertData(long cODE)
 		{
@@ -194,7 +210,6 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default) { throw new NotImplementedException(); }
 		public string GetLastProxyError() { throw new NotImplementedException(); }
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast) { throw new NotImplementedException(); }
 		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }

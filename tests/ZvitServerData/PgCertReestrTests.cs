@@ -140,5 +140,40 @@ namespace Tests.ZvitServerData
                     certs.DeleteCertByCode((int)old.CODE);
             }
         }
+
+        /// <summary>
+        /// Адресна книга: an address of the own list checks its certificates (UCAddrBook.check_cert) and a ПДР address's card
+        /// shows them (FormAddrBookRec) by the owner's code: the newest of the organisation's held by that owner, with its bytes.
+        /// </summary>
+        [Fact]
+        public void AnAddressesNewestCertificateIsFoundByItsOwner()
+        {
+            ICert certs = new Cert();
+            foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-A", CertAppointment.All))
+                certs.DeleteCertByCode((int)old.CODE);
+            var table = new global::ZvitData.CertDS.CERTIFDataTable();
+            foreach (int year in new[] { 2025, 2026 })
+            {
+                var row = table.NewCERTIFRow();
+                row.CODE = -1 - table.Count;
+                row.SERIAL = Serial + "-A";
+                row.EDRPOU = row.DRFO = "2323232323";
+                row.ISNAME = "Іваненко " + year;
+                row.CERTDATA = new byte[] { 48, (byte)(year - 2000) };
+                row.DTFROM = new DateTime(year, 1, 1);
+                table.AddCERTIFRow(row);
+            }
+            certs.SaveCertReestr(table);
+            try
+            {
+                var found = Assert.Single(certs.GetSertReestr("2323232323", "2323232323", null, true));
+                Assert.Equal(new object[] { "Іваненко 2026", (byte)26 }, new object[] { found.ISNAME, found.CERTDATA[1] });
+            }
+            finally
+            {
+                foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-A", CertAppointment.All))
+                    certs.DeleteCertByCode((int)old.CODE);
+            }
+        }
     }
 }
