@@ -4715,6 +4715,14 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // the columns UCPartnerDFRep's grid shows
+                base.Columns.Add(new global::System.Data.DataColumn("DTSTART", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("DTEND", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("DOGNUM", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("IDPARTNER", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SHORTNAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("DEPTCODE", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

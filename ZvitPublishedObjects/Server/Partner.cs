@@ -297,13 +297,6 @@ namespace ZvitPublishedObjects.Server
 			DB.TabColsToUpper(events);
 			var ds = new PartnerDS();
 			DataTable bans = ds.PARTNDFHIST;
-			bans.Columns.Add("DTSTART", typeof(DateTime));
-			bans.Columns.Add("DTEND", typeof(DateTime));
-			bans.Columns.Add("DOGNUM", typeof(string));
-			bans.Columns.Add("IDPARTNER", typeof(long));
-			bans.Columns.Add("EDRPOU", typeof(string));
-			bans.Columns.Add("SHORTNAME", typeof(string));
-			bans.Columns.Add("DEPTCODE", typeof(string));
 			DataRow open = null;
 			foreach (DataRow e in events.Rows)
 			{

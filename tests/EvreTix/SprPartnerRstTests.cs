@@ -289,6 +289,24 @@ namespace Tests.EvreTix
             return null;
         }
 
+        /// <summary>
+        /// Дії → Історія документообігу контрагента: a period chosen, Протокол заборони на відправку opens in its tab with the ban
+        /// of the partner's document flow that Заборонити документообіг set (the server's rows came into a table with no columns).
+        /// </summary>
+        [Fact]
+        public void TheProtocolOfTheBansShowsThePartnersBan()
+        {
+            Open((view, partners) =>
+            {
+                new ZvitPublishedObjects.Server.Partner().SavePartnerHistoryEvent(Scalar("SELECT MIN(P.CODE) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org"),
+                    PartnerEventKind.SetPartnerDfDenied);
+                Tool<global::EvreTix.Spr.Partner.FormSelRepPer>(view, "show_partner_df_history", form => form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick());
+                var protocol = Assert.Single(Globals.MainWindow.TabUserControls.OfType<global::EvreTix.Spr.Partner.UCPartnerDFRep>());
+                var bans = (UltraGrid)protocol.Controls.Find("ugPtnHistory", true).Single();
+                Assert.Equal("11111111", Assert.Single(bans.Rows).Cells["EDRPOU"].Value);
+            });
+        }
+
         [Fact]
         public void APartnerIsDeleted()
         {

@@ -19,7 +19,7 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// Контрагенти → Заборонити документообіг з контрагентами: the event is entered in the partner's history
-        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn).
+        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn); Протокол заборони на відправку lists the ban.
         /// </summary>
         [Fact]
         public void APartnersDocumentFlowIsForbiddenOnFirebird()
@@ -33,6 +33,9 @@ namespace Tests.ZvitServerDataFB
                 partner.SavePartnerHistoryEvent(Firm, PartnerEventKind.SetPartnerDfDenied);
                 partner.UpdatePartnerColumn(new Dictionary<long, object> { { Firm, (short)1 } }, "DFDENIED", typeof(short));
                 Assert.Equal(1, partner.GetPartnerDSByCode(Firm).HBPARTNERONE[0].DFDENIED);
+                // Протокол заборони на відправку lists the ban still in force
+                DataRow ban = partner.GetPartnerDfHistory(Firm, DateTime.MinValue, DateTime.MinValue).PARTNDFHIST.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "87654321", true }, new[] { ban["EDRPOU"], ban.IsNull("DTEND") });
             });
         }
 
