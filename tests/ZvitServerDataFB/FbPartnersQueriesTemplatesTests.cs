@@ -39,6 +39,22 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Контрагенти → Експорт в DBF: the firm's partners, their addresses and accounts, a DBF each.</summary>
+        [Fact]
+        public void PartnersAreExportedToDbfOnFirebird()
+        {
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP = @firm", "firm", Firm + 2);
+            Fb("DELETE FROM HBPARTNERGRP WHERE CODE = @firm", "firm", Firm + 2);
+            Fb("INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, 1, 'Партнери')", "firm", Firm + 2);
+            Fb("INSERT INTO HBPARTNER (CODE, IDPARTNERGRP, NUM, NAME) VALUES (@firm, @firm, '87654321', 'ТОВ Партнер')", "firm", Firm + 2);
+            Served<IPartner>("Partner", partner =>
+            {
+                ZSprExportResult dbf = partner.Export(PartnerExpType.DBF, Firm + 2, "93100085", false, new List<long> { Firm + 2 }, false);
+                Assert.Equal(new[] { "PARTNER.DBF", "PARTNADR.DBF", "PARTNBNK.DBF" }, dbf.ExportItems.Select(i => i.FileName).ToArray());
+                Assert.Contains("Контрагентів: 1", dbf.Protocol);
+            });
+        }
+
         /// <summary>Запити до державних органів: Видалити moves the query to the trash, Відновити з кошика brings it back.</summary>
         [Fact]
         public void AQueryIsDeletedToTheTrashAndRestoredOnFirebird()
