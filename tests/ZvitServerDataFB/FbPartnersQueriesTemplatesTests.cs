@@ -19,7 +19,7 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// Контрагенти → Заборонити документообіг з контрагентами: the event is entered in the partner's history
-        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn).
+        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn); Протокол заборони на відправку lists the ban.
         /// </summary>
         [Fact]
         public void APartnersDocumentFlowIsForbiddenOnFirebird()
@@ -33,6 +33,25 @@ namespace Tests.ZvitServerDataFB
                 partner.SavePartnerHistoryEvent(Firm, PartnerEventKind.SetPartnerDfDenied);
                 partner.UpdatePartnerColumn(new Dictionary<long, object> { { Firm, (short)1 } }, "DFDENIED", typeof(short));
                 Assert.Equal(1, partner.GetPartnerDSByCode(Firm).HBPARTNERONE[0].DFDENIED);
+                // Протокол заборони на відправку lists the ban still in force
+                DataRow ban = partner.GetPartnerDfHistory(Firm, DateTime.MinValue, DateTime.MinValue).PARTNDFHIST.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "87654321", true }, new[] { ban["EDRPOU"], ban.IsNull("DTEND") });
+            });
+        }
+
+        /// <summary>Контрагенти → Експорт в DBF: the firm's partners, their addresses and accounts, a DBF each.</summary>
+        [Fact]
+        public void PartnersAreExportedToDbfOnFirebird()
+        {
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP = @firm", "firm", Firm + 2);
+            Fb("DELETE FROM HBPARTNERGRP WHERE CODE = @firm", "firm", Firm + 2);
+            Fb("INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, 1, 'Партнери')", "firm", Firm + 2);
+            Fb("INSERT INTO HBPARTNER (CODE, IDPARTNERGRP, NUM, NAME) VALUES (@firm, @firm, '87654321', 'ТОВ Партнер')", "firm", Firm + 2);
+            Served<IPartner>("Partner", partner =>
+            {
+                ZSprExportResult dbf = partner.Export(PartnerExpType.DBF, Firm + 2, "93100085", false, new List<long> { Firm + 2 }, false);
+                Assert.Equal(new[] { "PARTNER.DBF", "PARTNADR.DBF", "PARTNBNK.DBF" }, dbf.ExportItems.Select(i => i.FileName).ToArray());
+                Assert.Contains("Контрагентів: 1", dbf.Protocol);
             });
         }
 
@@ -50,6 +69,42 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(new[] { 0, 1 }, new[] { listed(RstFilter.All), listed(RstFilter.InTrash) });
                 qrys.SetQryInTrash(code, false, 1L);
                 Assert.Equal(new[] { 1, 0 }, new[] { listed(RstFilter.All), listed(RstFilter.InTrash) });
+            });
+        }
+
+        /// <summary>Копіювати: the copy's query with sums (J1305201) asks for its card's date and the form of document.</summary>
+        [Fact]
+        public void ACopiedExciseQueryTakesItsDateAndFormOnFirebird()
+        {
+            Fb("DELETE FROM GOVQRY WHERE IDORG = @firm", "firm", Firm + 1);
+            Fb("DELETE FROM CARD WHERE CODE = @firm", "firm", Firm + 1);
+            Fb("INSERT INTO CARD (CODE, IDORG, PERDATE) VALUES (@firm, @firm, @per)", "firm", Firm + 1, "per", new DateTime(2026, 3, 1));
+            Served<IGovQry>("GovQry", qrys =>
+            {
+                long code = Convert.ToInt64(qrys.InsertQry((int)Firm + 1, ZFormPart.Titl, DateTime.Now, DateTime.Now, null, null, Firm + 1, null, 1305201).Rows[0]["CODE"]);
+                qrys.UpdateNewExciseAccDateReqInGovQry(Firm + 1);
+                qrys.UpdateFormTypeReqInGovQry(Firm + 1, 1);
+                DataRow qry = qrys.GetData(code).Rows[0];
+                Assert.Equal(new object[] { new DateTime(2026, 3, 1), "1" }, new[] { qry["NAKLACCDATE"], qry["FTYPE"] });
+            });
+        }
+
+        /// <summary>
+        /// Монітор статусів документів asks the states of its rows' partners over the remoting: the map comes back with
+        /// the state of the partner whose certificate is known (CERTSTATE 2).
+        /// </summary>
+        [Fact]
+        public void ThePartnersStatesComeBackToTheMonitorOnFirebird()
+        {
+            Fb("DELETE FROM HBPARTNER WHERE IDPARTNERGRP = @firm", "firm", Firm + 1);
+            Fb("DELETE FROM HBPARTNERGRP WHERE CODE = @firm", "firm", Firm + 1);
+            Fb("INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (@firm, @firm, 1, 'Партнери')", "firm", Firm + 1);
+            Fb("INSERT INTO HBPARTNER (CODE, IDPARTNERGRP, NUM, NAME, CERTSTATE) VALUES (@firm, @firm, '87654321', 'ТОВ Партнер', 2)", "firm", Firm + 1);
+            Served<IPartner>("Partner", partner =>
+            {
+                var states = new Dictionary<string, PartnerCertState> { { "87654321", PartnerCertState.Unknown }, { "11111111", PartnerCertState.Unknown } };
+                states = partner.GetDFStatuses(states, Firm + 1);
+                Assert.Equal(new[] { PartnerCertState.Ok, PartnerCertState.Unknown }, new[] { states["87654321"], states["11111111"] });
             });
         }
 
