@@ -766,6 +766,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNUMTEL);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
                 this.columnCODE.AllowDBNull = false;
                 this.columnCODE.Unique = true;
             }

@@ -306,9 +306,21 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>
+		/// Checks an X.509 certificate (DER or PEM) by its chain to the trusted root certificates (the machine's, the
+		/// engine's own roots being absent): valid where the chain holds. 0 where the certificate could be read.
+		/// </summary>
 		public static int CertVerify(byte[] certBuffer, ref bool valid)
 		{
-			return ErrLibraryNotLoaded;
+			System.Security.Cryptography.X509Certificates.X509Certificate2 x509;
+			if (!TryReadCert(certBuffer, out x509))
+				return ErrBadCertificate;
+			using (var chain = new System.Security.Cryptography.X509Certificates.X509Chain())
+			{
+				chain.ChainPolicy.RevocationMode = System.Security.Cryptography.X509Certificates.X509RevocationMode.NoCheck;
+				valid = chain.Build(x509);
+			}
+			return 0;
 		}
 
 		/// <summary>
@@ -365,8 +377,13 @@ namespace ZvitInterface.UniCrypt
 				OrganizationName = Part(subject, "O"),
 				OrganizationalUnitName = Part(subject, "OU"),
 				Title = Part(subject, "T"),
+				Surname = Part(subject, "SN"),
+				GivenName = Part(subject, "G"),
 				Obl = Part(subject, "S"),
 				Rayon = Part(subject, "L"),
+				Adres = Part(subject, "STREET"),
+				PostalCode = Part(subject, "PostalCode"),
+				Tel = Part(subject, "OID.2.5.4.20"),
 				UserSerialNumber = Part(subject, "SERIALNUMBER"),
 				DRFO = Code(Part(subject, "SERIALNUMBER"), "TINUA-"),
 				EDRPOU = Code(Part(subject, "OID.2.5.4.97"), "NTRUA-"),
@@ -422,6 +439,11 @@ namespace ZvitInterface.UniCrypt
 					case "OID.2.5.4.5": case "2.5.4.5": case "SERIALNUMBER": key = "SERIALNUMBER"; break;
 					case "EMAIL": case "EMAILADDRESS": case "OID.1.2.840.113549.1.9.1": key = "E"; break;
 					case "2.5.4.97": key = "OID.2.5.4.97"; break;
+					case "2.5.4.20": key = "OID.2.5.4.20"; break;
+					case "OID.2.5.4.4": case "2.5.4.4": case "SURNAME": key = "SN"; break;
+					case "OID.2.5.4.42": case "2.5.4.42": case "GIVENNAME": case "GN": key = "G"; break;
+					case "OID.2.5.4.9": case "2.5.4.9": key = "STREET"; break;
+					case "OID.2.5.4.17": case "2.5.4.17": case "POSTALCODE": key = "PostalCode"; break;
 				}
 				parts[key] = value;
 			}

@@ -84,9 +84,39 @@ namespace ZvitPublishedObjects.Server
 			};
 		}
 
-		// Not written yet: the sets built from the certificates and the check of a set come from no file here.
+		// Not written yet (no user action reaches it): the sets built from the organisation's certificate register.
 		public SignSetDS.AllSettingsDataTable AutoLoadSigners(object idOrg, bool isOrgJur = default) { throw new NotImplementedException(); }
-		public SignSetDS.AllSettingsDataTable AutoSetSign(CertDS.CERTIFDataTable certif, long idOrg) { throw new NotImplementedException(); }
+
+		/// <summary>
+		/// The organisation's sets (none for a new one) with each stage's signers taken from the certificates, as the
+		/// signing settings fill a set (UCSignSettings.ReloadChildRows): a signer for each certificate for signing whose
+		/// level (SIGNLEVEL) is the stage's role, those for encryption first, one a DRFO and department; a stage with no
+		/// such certificate keeps an empty signer for the user to pick.
+		/// </summary>
+		public SignSetDS.AllSettingsDataTable AutoSetSign(CertDS.CERTIFDataTable certif, long idOrg)
+		{
+			var table = new SignSetDS.AllSettingsDataTable();
+			var view = new DataView(certif) { Sort = "FORCRYPT DESC" };
+			foreach (var stage in Data.GetAllSettings(idOrg).GroupBy(r => new { r.HBSIGNSCODE, r.NUM }))
+			{
+				SignSetDS.AllSettingsRow first = stage.First();
+				var signers = view.Cast<DataRowView>().Select(v => (CertDS.CERTIFRow)v.Row)
+					.Where(c => (c.IsFORSIGNNull() || c.FORSIGN != 0) && c.SIGNLEVEL == first.CMPLSIGNERCODE)
+					.Select(c => new { DRFO = c.IsDRFONull() ? string.Empty : c.DRFO, DEPT = c.IsDEPTNull() ? string.Empty : c.DEPT, NAME = c.IsISNAMENull() ? string.Empty : c.ISNAME })
+					.GroupBy(c => new { c.DRFO, c.DEPT }).Select(g => g.First()).DefaultIfEmpty(new { DRFO = string.Empty, DEPT = string.Empty, NAME = string.Empty });
+				foreach (var c in signers)
+				{
+					SignSetDS.AllSettingsRow row = table.NewAllSettingsRow();
+					row.ItemArray = first.ItemArray;
+					row.SIGNERDRFO = c.DRFO;
+					row.SIGNERNAME = c.NAME;
+					row.SIGNERDEPT = c.DEPT;
+					row.SetCMPLCERTNAMENull();
+					table.AddAllSettingsRow(row);
+				}
+			}
+			return table;
+		}
 		/// <summary>The check of a set before it is saved: no file gives a rule of it, so every set passes (thin).</summary>
 		public bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result) { result = string.Empty; return true; }
 	}

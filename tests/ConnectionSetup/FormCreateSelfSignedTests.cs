@@ -18,10 +18,32 @@ namespace Tests.ConnectionSetup
         [Fact]
         public void TheCertificateIsMadeAndSavedWithItsKey()
         {
+            string pfx = MakeCertificate("zvitsrv", "secret1");
+            string crt = Path.ChangeExtension(pfx, ".crt");
+            try
+            {
+                Assert.Equal("zvitsrv.pfx", Path.GetFileName(pfx));
+                var withKey = new X509Certificate2(pfx, "secret1");
+                Assert.True(withKey.HasPrivateKey);
+                Assert.Equal("CN=Self-Signed SSL Certificate for zvitsrv", withKey.Subject);
+                Assert.Equal(withKey.Thumbprint, new X509Certificate2(crt).Thumbprint);
+                Assert.Contains("localhost", withKey.Extensions.OfType<X509Extension>()
+                    .Single(x => x.Oid.Value == "2.5.29.17").Format(false));
+            }
+            finally
+            {
+                File.Delete(pfx);
+                File.Delete(crt);
+            }
+        }
+
+        /// <summary>Генерувати for the server's name and password, the folder the dialog offers taken: the .pfx made.</summary>
+        internal static string MakeCertificate(string server, string password)
+        {
             using (var form = new FormCreateSelfSigned())
             {
-                Field<Control>(form, "uteServerName").Text = "zvitsrv";
-                Field<Control>(form, "utSslPwd").Text = "secret1";
+                Field<Control>(form, "uteServerName").Text = server;
+                Field<Control>(form, "utSslPwd").Text = password;
 
                 // Takes the folder the dialog offers, and closes the message that tells where the files are.
                 var timer = new Timer { Interval = 200 };
@@ -42,25 +64,8 @@ namespace Tests.ConnectionSetup
                         .Invoke(form, new object[] { form, EventArgs.Empty });
                 }
                 finally { timer.Dispose(); }
-
-                string pfx = Field<string>(form, "_fileName");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-                string crt = Path.ChangeExtension(pfx, ".crt");
-                try
-                {
-                    Assert.Equal("zvitsrv.pfx", Path.GetFileName(pfx));
-                    var withKey = new X509Certificate2(pfx, "secret1");
-                    Assert.True(withKey.HasPrivateKey);
-                    Assert.Equal("CN=Self-Signed SSL Certificate for zvitsrv", withKey.Subject);
-                    Assert.Equal(withKey.Thumbprint, new X509Certificate2(crt).Thumbprint);
-                    Assert.Contains("localhost", withKey.Extensions.OfType<X509Extension>()
-                        .Single(x => x.Oid.Value == "2.5.29.17").Format(false));
-                }
-                finally
-                {
-                    File.Delete(pfx);
-                    File.Delete(crt);
-                }
+                return Field<string>(form, "_fileName");
             }
         }
 

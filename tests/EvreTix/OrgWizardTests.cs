@@ -60,6 +60,53 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Файл → Нова організація on the main window: each sheet the wizard shows is named in sheets, filled by fill as the
+        /// user does and passed by Next; a message box is kept in boxes and answered.
+        /// </summary>
+        private static void DriveWizard(FormMain main, List<string> sheets, List<string> boxes, Action<object> fill)
+        {
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += delegate
+                {
+                    // a message box is kept and answered
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                        box.Close();
+                        return;
+                    }
+                    var wizard = Application.OpenForms.OfType<FormSheetMain>().FirstOrDefault();
+                    if (wizard == null)
+                        return;
+                    object sheet = wizard.CurrentSheet;
+                    sheets.Add(sheet.GetType().Name);
+                    if (sheets.Count > 20)
+                    {
+                        wizard.Close();
+                        return;
+                    }
+                    fill(sheet);
+                    // Next, after the tick (a message box the sheet shows is answered by the next tick)
+                    wizard.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            typeof(FormSheetMain).GetMethod("ultraBtNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wizard, new object[] { null, EventArgs.Empty });
+                        }
+                        catch (TargetInvocationException e)
+                        {
+                            boxes.Add(e.InnerException.ToString());
+                        }
+                    }));
+                };
+                timer.Start();
+                main.NewOrg();
+                timer.Stop();
+            }
+        }
+
+        /// <summary>
         /// Файл → Нова організація: the wizard's sheets of a new legal entity entered by hand (no certificate), each
         /// filled as the user does and passed by Next, the last one saving; the organisation is then on the server's list
         /// and the main window's current one, with its mail server and its head in the staff book.
@@ -85,29 +132,11 @@ namespace Tests.EvreTix
                 using (var services = CompanyParamsTests.ServerObjects())
                 {
                     using (var main = new FormMain())
-                    using (var timer = new Timer { Interval = 300 })
                     {
                         Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
                         Globals.UserID = 0;
-                        timer.Tick += delegate
+                        DriveWizard(main, sheets, boxes, sheet =>
                         {
-                            // a message box is kept and answered
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                            {
-                                boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
-                                box.Close();
-                                return;
-                            }
-                            var wizard = Application.OpenForms.OfType<FormSheetMain>().FirstOrDefault();
-                            if (wizard == null)
-                                return;
-                            object sheet = wizard.CurrentSheet;
-                            sheets.Add(sheet.GetType().Name);
-                            if (sheets.Count > 20)
-                            {
-                                wizard.Close();
-                                return;
-                            }
                             switch (sheet.GetType().Name)
                             {
                                 case "UCWOCertQuery":
@@ -132,22 +161,7 @@ namespace Tests.EvreTix
                                     Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(sheet, "cbSend").Checked = false;
                                     break;
                             }
-                            // Next, after the tick (a message box the sheet shows is answered by the next tick)
-                            wizard.BeginInvoke(new Action(() =>
-                            {
-                                try
-                                {
-                                    typeof(FormSheetMain).GetMethod("ultraBtNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wizard, new object[] { null, EventArgs.Empty });
-                                }
-                                catch (TargetInvocationException e)
-                                {
-                                    boxes.Add(e.InnerException.ToString());
-                                }
-                            }));
-                        };
-                        timer.Start();
-                        main.NewOrg();
-                        timer.Stop();
+                        });
 
                         Assert.True(boxes.Count == 0, string.Join("\n", boxes));
                         Assert.Equal(new[] { "UCWOWay", "UCWOCertQuery", "UCWONewPayer", "UCWOOrg", "UCWOEMail", "UCWOBoss", "UCWORstDoc", "UCWORstTeldanex",
@@ -175,6 +189,79 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM GROUPS WHERE CODE = 900313");
                 ZvData.DB.ExecuteNC("DELETE FROM PART WHERE CODE = 900313");
                 ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 900313");
+            }
+        }
+
+        /// <summary>
+        /// Файл → Нова організація through its certificates: a certificate made by the program's own dialog (ConnectionSetup's
+        /// self-signed one) in a folder, Завантажити сертифікати з каталогу на диску: the certificate is listed (the check of
+        /// a certificate answered "no library", then the certificates' table took no row without its CODE), its details are
+        /// read (the director's names were null), the signing page opens on the sets the certificates give
+        /// (ISignSettings.AutoSetSign threw NotImplementedException) and the organisation is saved and listed.
+        /// </summary>
+        [Fact]
+        public void TheWizardAddsAnOrganisationFromACertificateThroughItsSigningPage()
+        {
+            const string edrpou = "31313132";
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wizard-certs");
+            System.IO.Directory.CreateDirectory(folder);
+            string pfx = Tests.ConnectionSetup.FormCreateSelfSignedTests.MakeCertificate("orgcert", "secret1");
+            System.IO.File.Copy(System.IO.Path.ChangeExtension(pfx, ".crt"), System.IO.Path.Combine(folder, "orgcert.crt"), true);
+            var sheets = new List<string>();
+            var boxes = new List<string>();
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            long userId = Globals.UserID;
+            try
+            {
+                using (CompanyParamsTests.ServerObjects())
+                using (var main = new FormMain())
+                {
+                    Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
+                    Globals.UserID = 0;
+                    DriveWizard(main, sheets, boxes, sheet =>
+                    {
+                        switch (sheet.GetType().Name)
+                        {
+                            case "UCWOCertQuery":
+                                Field<RadioButton>(sheet, "rBtLoadFromDisc").Checked = true;
+                                Field<Control>(sheet, "ultraTextEditorCertPath").Text = folder;
+                                break;
+                            case "UCWOOrg":
+                                TypeInto(sheet, "utxtEDRPOU", edrpou);
+                                TypeInto(sheet, "utxtShortName", "Сертифікат");
+                                TypeInto(sheet, "utxtFullName", "ТОВ Сертифікат");
+                                break;
+                            case "UCWOEMail":
+                                Field<Control>(sheet, "edEMail").Text = "cert@example.com";
+                                break;
+                            case "UCWOBoss":
+                                TypeInto(sheet, "utxtLastname", "Шевченко");
+                                TypeInto(sheet, "utxtName", "Тарас");
+                                TypeInto(sheet, "utxtIPN", "1234567891");
+                                TypeInto(sheet, "utxtPosition", "Директор");
+                                break;
+                            case "UCWOMailTest":
+                                Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(sheet, "cbSend").Checked = false;
+                                break;
+                        }
+                    });
+                    Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                    Assert.Equal(new[] { "UCWOWay", "UCWOCertQuery", "UCWOCertLoadFromDisc", "UCWOEMail", "UCWOSignSett", "UCWOOrg", "UCWOBoss", "UCWORstDoc",
+                        "UCWORstTeldanex", "UCWORstOther", "UCWOLic", "UCWOTypeLawBlanks", "UCWOLawBlanks2", "UCWOMailTest", "UCWOFinal" }, sheets);
+                    OrgDS.OrgShortListRow listed = new ZvitPublishedObjects.Server.Org().GetOrgListForLogin().OrgShortList.Single(r => !r.IsEDRPOUNull() && r.EDRPOU == edrpou);
+                    Assert.Equal("ТОВ Сертифікат", listed.NAME);
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                Globals.UserID = userId;
+                foreach (string table in new[] { "PHYSPERSONS", "MAILSERVERS", "FORMPRTUSR", "LOGSEVENT", "HBPARTNERGRP", "SIGNSETTINGS" })
+                    ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG IN (SELECT CODE FROM ORG WHERE EDRPOU = @e)", "e", edrpou);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @e", "e", edrpou);
+                System.IO.Directory.Delete(folder, true);
             }
         }
 
