@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using FirebirdSql.Data.FirebirdClient;
 using MELVILIA.Config;
 using ZvitInterface;
@@ -16,7 +17,8 @@ namespace ZvitPublishedObjects.Server
 	/// machine and when, for an organisation whose jobs run now; and the journal's records (LOGSEVENT through the data
 	/// layers' IJournalEventsData): an event written, an organisation's records read by user, kind and period, a card's
 	/// records deleted; the events written (those the settings do not switch off, LOGSOFF), the days the records are kept
-	/// (LOGDAYS), the records the journal's view shows, and whether the database is an embedded Firebird one. The other
+	/// (LOGDAYS), the records the journal's view shows and its export to Excel, and whether the database is an embedded Firebird
+	/// one. The other
 	/// members throw NotImplementedException.
 	/// </summary>
 	public class JournalEvents : MarshalByRefObject, IJournalEvents
@@ -197,14 +199,60 @@ namespace ZvitPublishedObjects.Server
 			return (int)TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT"));
 		}
 
+		private static string exportFileName;
+
+		/// <summary>The file the journal's export is saved to, for the GetLogsExportedXLS that follows: its extension (.xls or
+		/// .xlsx) gives the workbook's format.</summary>
 		public void GetFileName(string fileName)
 		{
-			throw new NotImplementedException();
+			exportFileName = fileName;
 		}
 
+		/// <summary>
+		/// The whole journal (Експорт в Excel of all its records) as a workbook of GetFileName's format: the columns' captions in
+		/// their order, then each record (a column LOGSEVENT lacks stays empty) in the order the view sorts by, a sheet for each
+		/// 65535 records (.xls) or 1048575 (.xlsx); kept as a temporary file that the client reads and deletes through
+		/// IProgress: its id.
+		/// </summary>
 		public Guid GetLogsExportedXLS(LogsSeekParamsShort seekParams, System.Collections.Generic.List<JrnlColumnHeader> colHeaders, Guid progressId)
 		{
-			throw new NotImplementedException();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT CODE AS NUM, IDORG, IDUSER, EVENTNUM, DATETIME, TEXT, EREASON, CARDCODE, IDAPPENDIX, DOCSSENT, MACHINENAME FROM LOGSEVENT");
+			var view = new DataView(rows) { Sort = "NUM DESC" };
+			if (seekParams.ColumnsSorting != null && seekParams.ColumnsSorting.Count > 0)
+				view.Sort = string.Join(", ", seekParams.ColumnsSorting.Where(c => rows.Columns.Contains(c.Key))
+					.Select(c => c.Key + (c.Value == SrvSortOrder.Desc || c.Value == SrvSortOrder.Descending ? " DESC" : string.Empty)));
+			bool xlsx = string.Equals(System.IO.Path.GetExtension(exportFileName), ".xlsx", StringComparison.OrdinalIgnoreCase);
+			NPOI.SS.UserModel.IWorkbook book = xlsx ? (NPOI.SS.UserModel.IWorkbook)new NPOI.XSSF.UserModel.XSSFWorkbook() : new NPOI.HSSF.UserModel.HSSFWorkbook();
+			int perSheet = xlsx ? 1048575 : 65535;
+			NPOI.SS.UserModel.ISheet sheet = null;
+			for (int r = 0; r < view.Count || sheet == null; r++)
+			{
+				if (r % perSheet == 0)
+				{
+					sheet = book.CreateSheet("Журнал " + (r / perSheet + 1));
+					NPOI.SS.UserModel.IRow top = sheet.CreateRow(0);
+					for (int i = 0; i < colHeaders.Count; i++)
+						top.CreateCell(i).SetCellValue(colHeaders[i].Caption);
+				}
+				if (r == view.Count)
+					break;
+				NPOI.SS.UserModel.IRow line = sheet.CreateRow(r % perSheet + 1);
+				for (int i = 0; i < colHeaders.Count; i++)
+				{
+					object value = rows.Columns.Contains(colHeaders[i].FieldName) ? view[r][colHeaders[i].FieldName] : DBNull.Value;
+					if (value == DBNull.Value)
+						continue;
+					if (value is string || value is DateTime)
+						line.CreateCell(i).SetCellValue(value is DateTime ? ((DateTime)value).ToString("dd.MM.yyyy HH:mm:ss") : (string)value);
+					else
+						line.CreateCell(i).SetCellValue(Convert.ToDouble(value));
+				}
+			}
+			Guid id = Guid.NewGuid();
+			using (var file = new System.IO.FileStream(System.IO.Path.Combine(System.IO.Path.GetTempPath(), id.ToString()), System.IO.FileMode.Create))
+				book.Write(file);
+			return id;
 		}
 	}
 }
