@@ -2632,6 +2632,8 @@ CREATE TABLE HBTAXINSP (
   NUM VARCHAR(20) NOT NULL PRIMARY KEY,
   NAME VARCHAR(250)
 );
+/* One row of each book that the wizard requires a pick from (Довідники is licensed, so no screen of a fresh install adds one). */
+INSERT INTO HBTAXINSP (NUM, NAME) VALUES ('2650', 'ДПІ у Печерському районі м. Києва');
 /* The books that the new organisation's wizard picks from (ZVITSPR.XML): the pension fund's offices, the payers'
    categories (ORG.CATPLATNUM), the kinds of economic activity (ORG.KVED their CODE) and the KOATUU codes with their
    KATOTTG ones. */
@@ -2655,6 +2657,10 @@ CREATE TABLE HBKOATUU (
   NUM_COD VARCHAR(20),
   NAME_COD VARCHAR(250)
 );
+INSERT INTO HBPFU (NUM, NAME) VALUES ('26500', 'Управління ПФУ в Печерському районі м. Києва');
+INSERT INTO HBPFU03 (NUM, NAME) VALUES (5, 'Платник єдиного внеску');
+INSERT INTO HBKVED (CODE, NUM, NAME) VALUES (NEXT VALUE FOR GEN_HBKVED_ID, '62.01', 'Комп''ютерне програмування');
+INSERT INTO HBKOATUU (NUM, NAME, NUM_COD, NAME_COD) VALUES ('8000000000', 'м. Київ', 'UA80000000000093317', 'м. Київ');
 CREATE TABLE HBDOCS (
   CODE BIGINT NOT NULL PRIMARY KEY,
   NAME VARCHAR(250)

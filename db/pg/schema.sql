@@ -810,6 +810,8 @@ CREATE TABLE HBTAXINSP (
   NUM varchar(20) PRIMARY KEY,
   NAME varchar
 );
+-- One row of each book that the wizard requires a pick from (Довідники is licensed, so no screen of a fresh install adds one).
+INSERT INTO HBTAXINSP (NUM, NAME) VALUES ('2650', 'ДПІ у Печерському районі м. Києва');
 
 -- The books that the new organisation's wizard picks from (ZVITSPR.XML): the pension fund's offices, the payers'
 -- categories (ORG.CATPLATNUM), the kinds of economic activity (ORG.KVED their CODE) and the KOATUU codes with their
@@ -833,6 +835,10 @@ CREATE TABLE HBKOATUU (
   NUM_COD varchar(20),
   NAME_COD varchar
 );
+INSERT INTO HBPFU (NUM, NAME) VALUES ('26500', 'Управління ПФУ в Печерському районі м. Києва');
+INSERT INTO HBPFU03 (NUM, NAME) VALUES (5, 'Платник єдиного внеску');
+INSERT INTO HBKVED (NUM, NAME) VALUES ('62.01', 'Комп''ютерне програмування');
+INSERT INTO HBKOATUU (NUM, NAME, NUM_COD, NAME_COD) VALUES ('8000000000', 'м. Київ', 'UA80000000000093317', 'м. Київ');
 
 CREATE TABLE HBUMEASURE (
   NUM varchar(10) PRIMARY KEY,

@@ -15,7 +15,7 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// Файл → Нова організація, its pension fund's page (UCWORstTeldanex): Далі stays off until Управління ПФУ and
-    /// Категорія платника are picked from the books hbpfu and hbpfu03, which the user fills in Загальні довідники. The
+    /// Категорія платника are picked from the books hbpfu and hbpfu03, a row of each shipped with the schema. The
     /// pickers read them from the server's IRefBook (RefBook over config/ZVITSPR.XML and the PostgreSQL test database);
     /// neither book was described nor had a table, so both opened empty and the wizard could not go on.
     /// </summary>
@@ -25,10 +25,6 @@ namespace Tests.EvreTix
         public void ThePfuOfficeAndThePayersCategoryArePickedAndDaliIsOn()
         {
             System.Transactions.Transaction.Current = null;
-            global::ZvData.DB.ExecuteNC("DELETE FROM HBPFU WHERE NUM = '26501'");
-            global::ZvData.DB.ExecuteNC("DELETE FROM HBPFU03 WHERE NUM = 2");
-            global::ZvData.DB.ExecuteNC("INSERT INTO HBPFU (NUM, NAME) VALUES ('26501', 'УПФУ в Печерському районі')");
-            global::ZvData.DB.ExecuteNC("INSERT INTO HBPFU03 (NUM, NAME) VALUES (2, 'Юридична особа')");
             var server = new global::ZvitPublishedObjects.Server.RefBook();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -57,17 +53,15 @@ namespace Tests.EvreTix
                     foreach (string picker in new[] { "utxtTELDANEXCodeName", "utxtPayerCat" })
                         typeof(UCWORstTeldanex).GetMethod(picker + "_EditorButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
                             .Invoke(sheet, new object[] { null, new EditorButtonEventArgs(new EditorButton("show"), null) });
-                    Assert.Equal("26501", org.OrgDataTable[0]["PFUNUM"]);
-                    Assert.Equal("УПФУ в Печерському районі", org.OrgDataTable[0]["PFUNAME"]);
-                    Assert.Equal(2, Convert.ToInt32(org.OrgDataTable[0]["CATPLATNUM"]));
+                    Assert.Equal("26500", org.OrgDataTable[0]["PFUNUM"]);
+                    Assert.Equal("Управління ПФУ в Печерському районі м. Києва", org.OrgDataTable[0]["PFUNAME"]);
+                    Assert.Equal(5, Convert.ToInt32(org.OrgDataTable[0]["CATPLATNUM"]));
                     Assert.True(next.Enabled);
                 }
             }
             finally
             {
                 timer.Dispose();
-                global::ZvData.DB.ExecuteNC("DELETE FROM HBPFU WHERE NUM = '26501'");
-                global::ZvData.DB.ExecuteNC("DELETE FROM HBPFU03 WHERE NUM = 2");
             }
         }
 
