@@ -93,8 +93,8 @@ namespace Tests.EvreTix
 
         /// <summary>A line typed in the add row of the incoming and of the outgoing lines' grid (UCDocNaklRst1, UCDocNaklRst2) is
         /// saved with the register (DocSave, Зберегти): the grids had no add row, the incoming lines' table lacked TAB1_CX, which
-        /// the server's insert of a line takes (its load of a register without lines gave none), and the outgoing lines' cells
-        /// (selected by a click, CellSelect) took no typing.</summary>
+        /// the server's insert of a line takes (its load of a register without lines gave none), the outgoing lines' cells
+        /// (selected by a click, CellSelect) took no typing, and a first key of the Ukrainian layout started no edit.</summary>
         [Fact]
         public void LinesTypedInTheGridsAddRowsAreSaved()
         {
@@ -129,14 +129,27 @@ namespace Tests.EvreTix
                         var grid = (global::Infragistics.Win.UltraWinGrid.UltraGrid)lines.GetType().GetField("uGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lines);
                         grid.Refresh();
                         var shown = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
-                        // typed in the add row: a keystroke or F2 starts the edit (the outgoing lines' cells are selected by a click)
-                        shown.CurrentCell = shown[shown.Columns["TAB" + tab + "_A4"].Index, shown.RowCount - 1];
-                        Assert.True(shown.BeginEdit(true));
-                        shown.EditingControl.Text = "ТОВ Сторона " + tab;
-                        shown.EndEdit();
+                        // typed in the add row, the name in Ukrainian, then the tax number: a keystroke starts the edit (the outgoing
+                        // lines' cells are selected by a click); a key of the Ukrainian layout comes as its character only (WM_CHAR)
+                        Assert.NotEqual(IntPtr.Zero, grid.Handle); // the grid's windows, which the keys reach
+                        Assert.NotEqual(IntPtr.Zero, shown.Handle);
+                        int added = shown.RowCount - 1;
+                        foreach (var typed in new[] { ("_A4", "ТОВ Сторона " + tab), ("_A5", "12345678901" + tab) })
+                        {
+                            shown.CurrentCell = shown[shown.Columns["TAB" + tab + typed.Item1].Index, added];
+                            foreach (char key in typed.Item2)
+                            {
+                                // the key goes to the focused window: the grid's, then its editor's
+                                var focused = shown.IsCurrentCellInEditMode ? shown.EditingControl : shown;
+                                typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                    .Invoke(focused, new object[] { System.Windows.Forms.Message.Create(focused.Handle, 0x102, (IntPtr)key, IntPtr.Zero) });
+                            }
+                            shown.EndEdit();
+                            System.Windows.Forms.Application.DoEvents();
+                        }
                         rst.DocSave();
-                        Assert.Equal("ТОВ Сторона " + tab, global::ZvData.DB.ExecuteScalarNC("SELECT T.TAB" + tab + "_A4 FROM FJ1201501_TAB" + tab
-                            + " T JOIN CARD C ON C.CODE = T.CARDCODE WHERE C.IDORG = @org", "org", firm));
+                        Assert.Equal("ТОВ Сторона " + tab + "|12345678901" + tab, global::ZvData.DB.ExecuteScalarNC("SELECT T.TAB" + tab + "_A4 || '|' || T.TAB" + tab
+                            + "_A5 FROM FJ1201501_TAB" + tab + " T JOIN CARD C ON C.CODE = T.CARDCODE WHERE C.IDORG = @org", "org", firm));
                     }
                 });
             }

@@ -26,5 +26,14 @@ namespace Infragistics.Win.UltraWinGrid
             DoubleBuffered = true;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
         }
+
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            // a typed character starts the edit as a letter key does: a key of another layout (Cyrillic) comes with no key
+            // code the cell takes, only its character (WM_CHAR), which the base then hands to the editor
+            if (m.Msg == 0x102 && !IsCurrentCellInEditMode && CurrentCell != null && !char.IsControl((char)m.WParam.ToInt32()))
+                BeginEdit(true);
+            return base.ProcessKeyEventArgs(ref m);
+        }
     }
 }
