@@ -410,7 +410,14 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 		public string GetIPN(long fCardCode, long formCode) { throw new NotImplementedException(); }
-		public long GetImportedNakl(object currentFirm, object perDate, object perType, bool fakeRNN) { throw new NotImplementedException(); }
+		/// <summary>The organisation's register of the period imported last (its newest card), 0 when there is none: the import of
+		/// a register's file takes it once the period is chosen, to bind the register imported to it (AutoBindRNN).</summary>
+		public long GetImportedNakl(object currentFirm, object perDate, object perType, bool fakeRNN)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(M.CARDCODE) FROM FJ1201501_MAIN M, CARD C WHERE C.CODE = M.CARDCODE AND C.IDORG = @org"
+				+ " AND C.PERTYPE = @type AND C.PERDATE = @date AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.MOVETYPE, 0) = 0",
+				"org", Convert.ToInt64(currentFirm), "type", Convert.ToInt32(perType), "date", Convert.ToDateTime(perDate)));
+		}
 		public System.Data.DataTable GetInNaklKVTForExpDBF(long currentFirm, System.DateTime dateFrom, System.DateTime dateTo, string currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetMainTableDataList(System.Collections.Generic.List<long> cardCodes) { throw new NotImplementedException(); }
 		public object GetNaklAddition(int pertype, System.DateTime perdate, object currentFirm, string naklNum, System.DateTime naklDate) { throw new NotImplementedException(); }

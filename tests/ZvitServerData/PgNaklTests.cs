@@ -467,6 +467,16 @@ namespace Tests.ZvitServerData
             Assert.Equal(2, nakl.GetRowsRNNCnt(copy, NaklMoveType.Incoming));
         }
 
+        /// <summary>Імпорт of a register's file (DocManager, once its period is chosen) takes the period's register imported last,
+        /// the newest of its portions.</summary>
+        [Fact]
+        public void ARegistersImportTakesThePeriodsLastRegister()
+        {
+            Seed();
+
+            Assert.Equal(Rst2, new Nakl().GetImportedNakl(Org, period, EPeriodType.Month, false));
+        }
+
         /// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the period's register summed by the lines' codes, the incoming by PKRED
         /// and the outgoing by PZOB.</summary>
         [Fact]

@@ -20,7 +20,7 @@ namespace Tests.ZvitServerDataFB
         /// A register of March 2026 (two portions) with two incoming lines of the same number, the second with a tax number of
         /// spaces and a letter and only its invoice's date, and an outgoing line: Перевірити документ, Перевірити податкові
         /// номери with its clear, Знайти, Заповнити дату, Копіювати реєстр into the second portion and Декларація з ПДВ's sums
-        /// of both portions.
+        /// of both portions; Імпорт of a register's file takes the period's last register.
         /// </summary>
         [Fact]
         public void TheRegistersActionsRunOnFirebird()
@@ -43,6 +43,7 @@ namespace Tests.ZvitServerDataFB
 
             FbServerMenuTests.Served<INakl>("Nakl", nakl =>
             {
+                Assert.Equal(Rst2, nakl.GetImportedNakl(Org, period, EPeriodType.Month, false));
                 var dt = new DataTable();
                 foreach (string col in new[] { "TXT", "LINE", "TAB", "COLNAME", "MSGTYPE" })
                     dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
