@@ -642,7 +642,23 @@ namespace ZvitPublishedObjects.Server
 			return tmpl == null ? null : new ZvitInterface.RTFDoc.RTFTemplate(card[0].CHARCODE, tmpl.RtfDocTmpl);
 		}
 		public byte[] GetRTFXSDByGuid(object gUID) { throw new NotImplementedException(); }
-		public void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType) { throw new NotImplementedException(); }
+		/// <summary>What the journal of events writes of a document printed or sent: its partner's name, number and date (RDCARD), its card's period type and its template's char code.</summary>
+		public void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType)
+		{
+			var card = new DataTable();
+			DB.FillTableNC(card, "SELECT R.PNAME, R.NUM, R.DOCDATE, R.CHARCODE, C.PERTYPE FROM RDCARD R JOIN CARD C ON C.CODE = R.CARDCODE WHERE R.CARDCODE = @code", "code", cardCode);
+			DB.TabColsToUpper(card);
+			if (card.Rows.Count == 0)
+				return;
+			DataRow row = card.Rows[0];
+			rcvName = Text(row, "PNAME");
+			docNum = Text(row, "NUM");
+			sendSDocType = Text(row, "CHARCODE");
+			if (row["DOCDATE"] != DBNull.Value)
+				docDate = Convert.ToDateTime(row["DOCDATE"]);
+			if (row["PERTYPE"] != DBNull.Value)
+				periodType = (ZvitInterface.EPeriodType)Convert.ToInt32(row["PERTYPE"]);
+		}
 		/// <summary>The sending side's EDRPOU of the document (RDCARD.PSNDEDRPOU; the caller takes its firm's as "sent by us"); no e-mail is kept with the card, so none.</summary>
 		public void GetShortPartnerInfo(long cardCode, out string edrpou, out string email)
 		{

@@ -75,6 +75,23 @@ namespace Tests.ZvitServerData
             Assert.NotNull(rtfs.GetPQStatusChangeTime(Card));
         }
 
+        /// <summary>
+        /// A primary document's view → Друк: the journal of events is told the document's period, template and number
+        /// (IRTFs.GetRtfDocShortInfo).
+        /// </summary>
+        [Fact]
+        public void APrintedDocumentIsToldToTheJournal()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                MakeCard(db, con);
+            string rcv = null, num = null, charCode = null;
+            DateTime date = default(DateTime);
+            EPeriodType type = default(EPeriodType);
+            new RTFs().GetRtfDocShortInfo(Card, ref rcv, ref num, ref date, ref type, ref charCode);
+            Assert.Equal(new object[] { "17", new DateTime(2024, 3, 5), "AKT1" }, new object[] { num, date, charCode });
+        }
+
         [Fact]
         public void StatusGroupOfAnOrganisationNamesTheSendStatesAsTheirBookDoes()
         {

@@ -79,5 +79,26 @@ namespace Tests.ZvitServerDataFB
                 tmpls.RemoveDefaultCancelTmpl("93100085");
             });
         }
+
+        /// <summary>
+        /// A primary document's view → Друк: the journal of events is told the document's period, template and partner
+        /// (IRTFs.GetRtfDocShortInfo).
+        /// </summary>
+        [Fact]
+        public void APrintedDocumentIsToldToTheJournalOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE CODE = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, PERTYPE, DOCNAME) VALUES (@firm, @firm, 3, 'Акт')", "firm", Firm);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, CHARCODE, NUM, DOCDATE, PNAME) VALUES (@firm, @firm, 'AKT1', '7', @date, 'ТОВ Партнер')", "firm", Firm, "date", new DateTime(2024, 3, 5));
+            Served<IRTFs>("RTFs", rtfs =>
+            {
+                string rcv = null, num = null, charCode = null;
+                DateTime date = default(DateTime);
+                EPeriodType type = default(EPeriodType);
+                rtfs.GetRtfDocShortInfo(Firm, ref rcv, ref num, ref date, ref type, ref charCode);
+                Assert.Equal(new object[] { "ТОВ Партнер", "7", new DateTime(2024, 3, 5), (EPeriodType)3, "AKT1" }, new object[] { rcv, num, date, type, charCode });
+            });
+            Fb("DELETE FROM CARD WHERE CODE = @firm", "firm", Firm);
+        }
     }
 }
