@@ -18,6 +18,16 @@ namespace Infragistics.Win.UltraWinEditors
             CheckStateChanged += delegate { CheckedValueChanged?.Invoke(this, EventArgs.Empty); };
         }
 
+        /// <summary>A null (DBNull) bound to Checked shows unchecked, as Windows Forms' formatting binding gives it; Mono's binding
+        /// formats nothing and throws InvalidCastException, which left the later controls of the form unbound (empty).</summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            foreach (Binding binding in DataBindings)
+                if (binding.PropertyName == "Checked" && binding.NullValue == null)
+                    binding.NullValue = false;
+            base.OnBindingContextChanged(e);
+        }
+
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
         public EditCheckStyle Style { get; set; }

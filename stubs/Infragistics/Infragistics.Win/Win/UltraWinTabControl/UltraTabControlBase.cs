@@ -289,6 +289,14 @@ namespace Infragistics.Win.UltraWinTabControl
             base.OnLayout(levent);
         }
 
+        /// <summary>The layout asked while the handle was not made yet (the designer's tabs added under SuspendLayout) is
+        /// done now, as Windows Forms defers it; Mono drops it, which left the header 1 pixel high above its pages.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            PerformLayout();
+        }
+
         public UIElementButtonStyle TabButtonStyle { get; set; }
         public int MaxVisibleTabRows { get; set; }
         public bool ShowToolTips { get { return header.ShowToolTips; } set { header.ShowToolTips = value; } }
