@@ -1297,9 +1297,46 @@ namespace ZvitPublishedObjects.Server
 			return FormPerField(perType, perDate);
 		}
 
+		/// <summary>
+		/// The kinds of period the card's form is given for (FORM's period columns: a month's, a quarter's, a half year's,
+		/// MONTH9, ISYEAR), with its quarters and half years; both null where the form sets none (every period offered).
+		/// </summary>
 		public void GetFormPeriod(long doc_code, out System.Collections.Generic.List<ZvitInterface.EPeriodType> lstPeriodType, out System.Collections.Generic.List<ZvitInterface.EPeriodTypeDet> lstPeriodTypeDet)
 		{
-			throw new NotImplementedException();
+			DataTable form = new DataTable();
+			DB.FillTableNC(form, "SELECT FORM." + PeriodColumns.Replace(",", ", FORM.") + " FROM CARD INNER JOIN FORM ON FORM.CODE = CARD.FORM WHERE CARD.CODE = @code", "code", doc_code);
+			DB.TabColsToUpper(form);
+			lstPeriodType = null;
+			lstPeriodTypeDet = null;
+			var types = new System.Collections.Generic.List<ZvitInterface.EPeriodType>();
+			var dets = new System.Collections.Generic.List<ZvitInterface.EPeriodTypeDet>();
+			if (form.Rows.Count == 0)
+				return;
+			Func<string, bool> given = column => ToInt(form.Rows[0][column]) == 1;
+			bool month = false, quarter = false, half = false;
+			foreach (string column in new[] { "JAN", "FEB", "MAR", "APR", "MAY", "JUN", "JUL", "AUG", "SEP", "OKT", "NOV", "DECEMB" })
+				month |= given(column);
+			if (month)
+				types.Add(EPeriodType.Month);
+			string[] parts = { "QUART1", "QUART2", "QUART3", "QUART4", "HALF1", "HALF2" };
+			for (int i = 0; i < parts.Length; i++)
+				if (given(parts[i]))
+				{
+					dets.Add((ZvitInterface.EPeriodTypeDet)i);
+					if (i < 4) quarter = true; else half = true;
+				}
+			if (quarter)
+				types.Add(EPeriodType.Quarter);
+			if (half)
+				types.Add(EPeriodType.HalfYear);
+			if (given("MONTH9"))
+				types.Add(EPeriodType.NineMonths);
+			if (given("ISYEAR"))
+				types.Add(EPeriodType.Year);
+			if (types.Count == 0)
+				return;
+			lstPeriodType = types;
+			lstPeriodTypeDet = dets;
 		}
 
 		/// <summary>The form's properties (FORM, its part and group of FORMPRT), with the user's own mark of it out of use (FORMUS) where kept.</summary>

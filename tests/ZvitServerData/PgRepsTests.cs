@@ -335,7 +335,7 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
-        /// Документи на основі встановленого періоду → Перемістити: the report is copied with its values and name into the
+        /// An open report's Копіювати (FormSelectCopyPeriod.CopyDocument), Документи на основі встановленого періоду → Перемістити: the report is copied with its values and name into the
         /// period chosen, made by the user; with the documents under it where all are asked.
         /// </summary>
         [Fact]
@@ -348,11 +348,15 @@ namespace Tests.ZvitServerData
             {
                 db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME, JAN, QUART2) VALUES (@form, 'J1201002', 'Податкова накладна', 1, 1)", "form", form);
             }
             IReps reps = new Reps();
             var crt = new DocCrtParam { IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 3, 1), CrtUserId = 1 };
             long card = reps.CreateDocument(crt);
+            // an open report's Копіювати offers the periods its form is given for
+            reps.GetFormPeriod(card, out List<EPeriodType> types, out List<EPeriodTypeDet> parts);
+            Assert.Equal(new[] { EPeriodType.Month, EPeriodType.Quarter }, types.ToArray());
+            Assert.Equal(new[] { EPeriodTypeDet.Quart2 }, parts.ToArray());
             crt.IDParent = card;
             long child = reps.CreateDocument(crt);
             ZDocumentImplData doc = reps.OpenDocument(card, true);
