@@ -384,9 +384,25 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// A copy of the document as CopyDocumentWithClassif makes it: the document given by its data (of the form it names,
+		/// else its own), by its code, or, with no value, by the second argument; with a value, the second argument is the
+		/// organisation the copy is for (the document's own where none is given). In the period given, else the document's own.
+		/// </summary>
 		public ZvitInterface.ZDocumentImplData CopyDocument(object value, long? currentFirm, System.DateTime pERDATE = default, ZvitInterface.EPeriodType perType = default, int p5 = default)
 		{
-			throw new NotImplementedException();
+			ZvitInterface.ZDocumentImplData data = value as ZvitInterface.ZDocumentImplData;
+			long cardCode = data != null ? data.FCardCode : value != null ? Convert.ToInt64(value) : currentFirm.Value;
+			System.Collections.Generic.Dictionary<string, object> card = CardFields(cardCode, new[] { "FORM", "PERDATE", "PERTYPE" });
+			if (card.Count == 0)
+				return null;
+			if (pERDATE == default(DateTime) && card["PERDATE"] is DateTime)
+			{
+				pERDATE = (DateTime)card["PERDATE"];
+				perType = (EPeriodType)ToInt(card["PERTYPE"]);
+			}
+			return OpenDocument(CopyCard(cardCode, data != null && data.FormCode > 0 ? data.FormCode : ToLong(card["FORM"]), pERDATE, perType, p5, 0,
+				value != null && currentFirm.HasValue ? currentFirm.Value : 0), true);
 		}
 
 		/// <summary>A copy of the document (of the form the caller gives) in the period: a new card of the organisation with its classification (IDREPCODE), name and values.</summary>
@@ -2813,9 +2829,10 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetCardSttName(operType);
 		}
 
+		/// <summary>The name of the area's signing set (HBSIGNSCODE, the ZFormPartSubSys) as the signing settings keep it; empty where none names it.</summary>
 		public string GetSignsName(int subSystemType)
 		{
-			throw new NotImplementedException();
+			return Read("SELECT MAX(HBSIGNSNAME) FROM SIGNSETTINGS WHERE HBSIGNSCODE = @code", subSystemType) as string ?? string.Empty;
 		}
 
 		/// <summary>The card's receipt state (CARD.KVTSTT), as the editor reads it when its tab is closed.</summary>
@@ -3147,13 +3164,13 @@ namespace ZvitPublishedObjects.Server
 			return ToInt(form is string ? Read("SELECT MIN(SIGNCMPL) FROM FORM WHERE CHARCODE = @code", form) : Read("SELECT SIGNCMPL FROM FORM WHERE CODE = @code", Convert.ToInt64(form)));
 		}
 
-		/// <summary>A new card of the card's organisation, classification and name, of the form, in the period, with the card's values; its code.</summary>
-		private long CopyCard(long cardCode, long formCode, DateTime perDate, EPeriodType perType, int userId, long parent)
+		/// <summary>A new card of the card's organisation (or of the one given), classification and name, of the form, in the period, with the card's values; its code.</summary>
+		private long CopyCard(long cardCode, long formCode, DateTime perDate, EPeriodType perType, int userId, long parent, long org = 0)
 		{
 			ZvitInterface.ZDocumentImplData from = OpenDocument(cardCode, true);
 			long copy = CreateDocument(new DocCrtParam
 			{
-				IDOrg = from.InitIdOrg, OrgEDRPOU = from.FCardData["EDRPOU"] as string, FormCode = formCode, PerType = perType, PerDate = perDate,
+				IDOrg = org != 0 ? org : from.InitIdOrg, OrgEDRPOU = org != 0 ? Read("SELECT EDRPOU FROM ORG WHERE CODE = @code", org) as string : from.FCardData["EDRPOU"] as string, FormCode = formCode, PerType = perType, PerDate = perDate,
 				CrtUserId = userId, ModUserId = userId, RepCodeIden = ToLong(from.FCardData["IDREPCODE"]), MoveType = from.MoveType, IDParent = parent
 			});
 			ZvitInterface.ZDocumentImplData doc = OpenDocument(copy, true);

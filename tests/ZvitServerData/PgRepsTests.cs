@@ -377,6 +377,37 @@ namespace Tests.ZvitServerData
             Assert.Single(reps.GetCardCodesByIdParent(all.FCardCode).Rows);
         }
 
+        /// <summary>
+        /// A document copied (a register's Копіювати, a packet's documents copied with it): by its code for the firm in its own
+        /// period, and by its data into the period chosen, each with its values.
+        /// </summary>
+        [Fact]
+        public void ADocumentIsCopiedInItsOwnPeriodOrInTheOneChosen()
+        {
+            const long org = 900000831;
+            const int form = 900000831;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+            }
+            IReps reps = new Reps();
+            long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 3, 1), CrtUserId = 1 });
+            ZDocumentImplData doc = reps.OpenDocument(card, true);
+            DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+            main.Rows.Add(main.NewRow());
+            main.Rows[0]["NAKL_TYPE"] = 2;
+            reps.Save(doc, false);
+
+            ZDocumentImplData copy = reps.CopyDocument(card, org);
+            Assert.Equal(new[] { card, copy.FCardCode }.OrderBy(c => c), reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 3, 1), org, false, false, false).OrderBy(c => c));
+            Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            copy = reps.CopyDocument(new ZDocumentImplData { FCardCode = card }, null, new DateTime(2024, 4, 1), EPeriodType.Month, 1);
+            Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 4, 1), org, false, false, false));
+        }
+
         /// <summary>A document sent by mail keeps its receiver (DocManager's sending: the receiver's kind of address and code).</summary>
         [Fact]
         public void ASentDocumentKeepsItsReceiver()

@@ -48,5 +48,20 @@ namespace Tests.ZvitServerData
             Assert.Null(queue[1].Signers);
             Assert.Equal(4, editor.GetAllSettings(Org).Count);
         }
+
+        /// <summary>
+        /// Поставити на реєстр підписання with an area whose set has no enabled signer: the sign queue is empty and the message
+        /// names the area's set as the settings keep it (IReps.GetSignsName).
+        /// </summary>
+        [Fact]
+        public void AnAreaOfNoEnabledSignerHasAnEmptyQueueAndItsSetsName()
+        {
+            var table = new SignSetDS.AllSettingsDataTable();
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.DocFlow, "Документообіг", 1, (int)DocSignState.Director, "Директор", 0, "", "", "", "", "" }, true);
+            ISignSettings editor = new SignSettings();
+            editor.UpdateAllSettings(Org + 1, table, false);
+            Assert.Empty(editor.GetSignInfoList(Org + 1, ZFormPartSubSys.DocFlow));
+            Assert.Equal("Документообіг", new Reps().GetSignsName((int)ZFormPartSubSys.DocFlow));
+        }
     }
 }

@@ -173,6 +173,38 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>A document copied (a register's Копіювати) by its code for the firm, in its own period, with its values, on Firebird.</summary>
+        [Fact]
+        public void ADocumentIsCopiedInItsOwnPeriodOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'J1201002' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData doc = reps.OpenDocument(Form, true);
+                System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+                main.Rows.Add(main.NewRow());
+                main.Rows[0]["NAKL_TYPE"] = 2;
+                reps.Save(doc, false);
+                ZDocumentImplData copy = reps.CopyDocument(Form, Firm);
+                Assert.Equal(new[] { Form, copy.FCardCode }.OrderBy(c => c), reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate, Firm, false, false, false).OrderBy(c => c));
+                Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
+
+        /// <summary>
+        /// Поставити на реєстр підписання with an area whose set has no enabled signer: the message names the area's set as the
+        /// firm's signing settings (Параметри організації) keep it, on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheAreasSigningSetIsNamedOnFirebird()
+        {
+            var table = new global::ZvitData.SignSetDS.AllSettingsDataTable();
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 1, (int)DocSignState.Director, "Директор", 0, "", "", "", "", "" }, true);
+            Served<ISignSettings>("SignSettings", sets => sets.UpdateAllSettings(Firm, table, false));
+            Served<IReps>("Reps", reps => Assert.Equal("Акциз", reps.GetSignsName((int)ZFormPartSubSys.Excise)));
+        }
+
         /// <summary>A card's exchange id, control sum and form (a document turned into another form) are kept on Firebird.</summary>
         [Fact]
         public void TheCardsExchangeIdControlSumAndFormAreKeptOnFirebird()
