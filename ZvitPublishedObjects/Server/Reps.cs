@@ -388,12 +388,15 @@ namespace ZvitPublishedObjects.Server
 		/// A copy of the document as CopyDocumentWithClassif makes it: the document given by its data (of the form it names,
 		/// else its own), by its code, or, with no value, by the second argument; with a value, the second argument is the
 		/// organisation the copy is for (the document's own where none is given). In the period given, else the document's own.
+		/// A primary document (no form) is copied as a new document of its template (IRTFs.CreateRTFDocument) with its body
+		/// and name; none where the organisation has no such template.
 		/// </summary>
 		public ZvitInterface.ZDocumentImplData CopyDocument(object value, long? currentFirm, System.DateTime pERDATE = default, ZvitInterface.EPeriodType perType = default, int p5 = default)
 		{
 			ZvitInterface.ZDocumentImplData data = value as ZvitInterface.ZDocumentImplData;
 			long cardCode = data != null ? data.FCardCode : value != null ? Convert.ToInt64(value) : currentFirm.Value;
-			System.Collections.Generic.Dictionary<string, object> card = CardFields(cardCode, new[] { "FORM", "PERDATE", "PERTYPE" });
+			long org = value != null && currentFirm.HasValue ? currentFirm.Value : 0;
+			System.Collections.Generic.Dictionary<string, object> card = CardFields(cardCode, new[] { "FORM", "PERDATE", "PERTYPE", "IDORG", "EDRPOU", "DOCNAME" });
 			if (card.Count == 0)
 				return null;
 			if (pERDATE == default(DateTime) && card["PERDATE"] is DateTime)
@@ -401,8 +404,22 @@ namespace ZvitPublishedObjects.Server
 				pERDATE = (DateTime)card["PERDATE"];
 				perType = (EPeriodType)ToInt(card["PERTYPE"]);
 			}
-			return OpenDocument(CopyCard(cardCode, data != null && data.FormCode > 0 ? data.FormCode : ToLong(card["FORM"]), pERDATE, perType, p5, 0,
-				value != null && currentFirm.HasValue ? currentFirm.Value : 0), true);
+			if (ToLong(card["FORM"]) != 0)
+				return OpenDocument(CopyCard(cardCode, data != null && data.FormCode > 0 ? data.FormCode : ToLong(card["FORM"]), pERDATE, perType, p5, 0, org), true);
+			DataTable rd = new DataTable();
+			DB.FillTableNC(rd, "SELECT CHARCODE, GUID, OWNEREDRPOU, PARTCODE FROM RDCARD WHERE CARDCODE = @code", "code", cardCode);
+			if (rd.Rows.Count == 0)
+				return null;
+			long copy = new RTFs().CreateRTFDocument(new ZvitInterface.RTFDoc.RTFDocCrtParam
+			{
+				CharCode = rd.Rows[0]["CHARCODE"] as string, Guid = rd.Rows[0]["GUID"] as string, GlobalEdrpou = rd.Rows[0]["OWNEREDRPOU"] as string,
+				IDOrg = org != 0 ? org : ToLong(card["IDORG"]), OrgEDRPOU = org != 0 ? Read("SELECT EDRPOU FROM ORG WHERE CODE = @code", org) as string : card["EDRPOU"] as string,
+				PerDate = pERDATE, CrtUserId = p5, Name = card["DOCNAME"] as string, _RtfDocPart = (ZvitInterface.RTFDoc.RTFDocPart)ToInt(rd.Rows[0]["PARTCODE"])
+			}, false);
+			if (copy == 0)
+				return null;
+			DB.ExecuteNC("UPDATE RDCARD SET DATA = (SELECT DATA FROM RDCARD WHERE CARDCODE = @code) WHERE CARDCODE = @copy", "code", cardCode, "copy", copy);
+			return OpenDocument(copy, true);
 		}
 
 		/// <summary>A copy of the document (of the form the caller gives) in the period: a new card of the organisation with its classification (IDREPCODE), name and values.</summary>

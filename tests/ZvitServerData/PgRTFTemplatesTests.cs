@@ -126,6 +126,30 @@ namespace Tests.ZvitServerData
         }
     
         /// <summary>
+        /// Реєстр первинних документів → Копіювати: the copy is a new document of the template in the month asked, with the
+        /// document's body and name, listed in the register beside it.
+        /// </summary>
+        [Fact]
+        public void DocumentCopiedInTheRegisterHasItsBodyAndName()
+        {
+            SaveTemplate(new RTFTmpl(), "ACT924", Firm, RTFDocPart.Primary);
+            IRTFs rtfs = new RTFs();
+            long card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT924", IDOrg = Firm, CrtUserId = 1, Name = "Акт 1", _RtfDocPart = RTFDocPart.Primary }, true);
+            RTFTmplDS.RDCARDDataTable cards = rtfs.GetRTFTemplate(card);
+            cards[0].DATA = new byte[] { 1, 2 };
+            rtfs.UpdateRTFRDCard(cards);
+
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            ZDocumentImplData copy = new Reps().CopyDocument(new ZDocumentImplData { FCardCode = card }, null, month, EPeriodType.None, 1);
+            Assert.IsType<ZRTFTemplateImplData>(copy.FTmpl);
+            Assert.Equal(new byte[] { 1, 2 }, DB.ExecuteScalarNC("SELECT DATA FROM RDCARD WHERE CARDCODE = @card", "card", copy.FCardCode));
+            Assert.Equal("Акт 1", copy.FDocumentName);
+            var rows = rtfs.GetGalsaRix2(new RTFGalsaRixParams { IDOrg = Firm, UserID = 1, PartCode = RTFDocPart.Primary, Route = RTFDocRoute.Outgoing,
+                DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All);
+            Assert.Equal(new[] { card, copy.FCardCode }.OrderBy(c => c), rows.Select(r => r.CARDCODE).OrderBy(c => c));
+        }
+
+        /// <summary>
         /// The document's card as the RTF view reads it (with its body, or without when asked) and writes it back (its
         /// script repaired, as UCDoc does; a route and sender set, as the VALREREL documents are).
         /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using ZvitInterface;
+using ZvitInterface.RTFDoc;
 using static Tests.ZvitServerDataFB.FbServerMenuTests;
 
 namespace Tests.ZvitServerDataFB
@@ -189,6 +190,35 @@ namespace Tests.ZvitServerDataFB
                 ZDocumentImplData copy = reps.CopyDocument(Form, Firm);
                 Assert.Equal(new[] { Form, copy.FCardCode }.OrderBy(c => c), reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate, Firm, false, false, false).OrderBy(c => c));
                 Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
+
+        /// <summary>Реєстр первинних документів → Копіювати on Firebird: the copy is a new document of the template with the document's body.</summary>
+        [Fact]
+        public void APrimaryDocumentIsCopiedWithItsBodyOnFirebird()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+            Fb("DELETE FROM RDCARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IRTFTmpl>("RTFTmpl", tmpls =>
+            {
+                var tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, 0);
+                tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT947";
+                tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт";
+                tmpls.SaveRTFTemplate(tmpl);
+            });
+            long card = 0;
+            Served<IRTFs>("RTFs", rtfs =>
+            {
+                card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT947", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+                var cards = rtfs.GetRTFTemplate(card);
+                cards[0].DATA = new byte[] { 1, 2 };
+                rtfs.UpdateRTFRDCard(cards);
+            });
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData copy = reps.CopyDocument(new ZDocumentImplData { FCardCode = card }, null, PerDate, EPeriodType.None, 1);
+                Assert.Equal(new byte[] { 1, 2 }, ((ZRTFTemplateImplData)copy.FTmpl).TmplDS.RDCARD[0].DATA);
             });
         }
 
