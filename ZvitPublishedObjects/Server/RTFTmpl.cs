@@ -222,8 +222,9 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The schema of the system fields of a part's documents, which the list's preview and the designer add to a
 		/// template's fields: table MAIN, a field a column captioned with its name. No file lists a part's system fields, so
-		/// they are the firm's that Reps' FillSysFields gives, for every part, all shown (thin); a new template's designer
-		/// shows them as its first fields.
+		/// they are the firm's that Reps' FillSysFields gives, for every part, shown (thin); a new template's designer
+		/// shows them as its first fields. Beside them, unshown, the document's own fields, which its copy, save and sending set
+		/// (ROUTE, OUTID, VERSION, COMMENT: UCPDRst2.copy_Execute, UCDoc; FormSelectFieldFromDoc leaves them out).
 		/// </summary>
 		public System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default)
 		{
@@ -238,6 +239,8 @@ namespace ZvitPublishedObjects.Server
 			// the designer shows a system field in its tree only when its column says so
 			foreach (DataColumn column in main.Columns)
 				column.ExtendedProperties["visible"] = true;
+			foreach (string own in new[] { "ROUTE", "OUTID", "VERSION", "COMMENT" })
+				main.Columns.Add(own, own == "ROUTE" || own == "VERSION" ? typeof(int) : typeof(string)).ExtendedProperties["visible"] = false;
 			return ds;
 		}
 

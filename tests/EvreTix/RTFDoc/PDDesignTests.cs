@@ -35,6 +35,7 @@ namespace Tests.EvreTix.RTFDoc
             provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             provider.AddSimpleType(typeof(IRTFTmpl), typeof(RTFTmpl).AssemblyQualifiedName, null, null, false);
             provider.AddSimpleType(typeof(IRTFs), typeof(RTFs).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IReps), typeof(Reps).AssemblyQualifiedName, null, null, false);
         }
 
         private static void Execute(string sql)
@@ -158,6 +159,17 @@ namespace Tests.EvreTix.RTFDoc
                     using (var text = new RichTextBox { Rtf = doc.RTFReport.RTFShema })
                         Assert.Contains("Договір оренди приміщення", text.Text);
                     view.Dispose();
+
+                    // Реєстр первинних документів → Копіювати: the copy, a first version, is saved and opened
+                    UCPDRst2.Run(main);
+                    var rst = main.TabUserControls.OfType<UCPDRst2>().Single();
+                    Field<Timer>(rst, "timerBlinkNew").Stop();
+                    Field<UltraGrid>(rst, "ugRst").Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["CARDCODE"].Value, card)).Selected = true;
+                    Click(main, "copy", new Dictionary<string, Action<Form>>());
+                    var copy = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    Assert.NotEqual(card, copy.ParentNavControl.NavDocData.FCardData.CODE);
+                    Assert.Equal(1, Convert.ToInt32(copy.ParentNavControl.NavDocData.GetDocumentInstance().GetValue("VERSION")));
+                    copy.Dispose();
                 });
             }
             finally
