@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using ZvitInterface;
+using ZvitInterface.RTFDoc;
 using static Tests.ZvitServerDataFB.FbServerMenuTests;
 
 namespace Tests.ZvitServerDataFB
@@ -171,6 +172,67 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate.AddMonths(1), Firm, false, false, false));
                 Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
             });
+        }
+
+        /// <summary>A document copied (a register's Копіювати) by its code for the firm, in its own period, with its values, on Firebird.</summary>
+        [Fact]
+        public void ADocumentIsCopiedInItsOwnPeriodOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'J1201002' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData doc = reps.OpenDocument(Form, true);
+                System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+                main.Rows.Add(main.NewRow());
+                main.Rows[0]["NAKL_TYPE"] = 2;
+                reps.Save(doc, false);
+                ZDocumentImplData copy = reps.CopyDocument(Form, Firm);
+                Assert.Equal(new[] { Form, copy.FCardCode }.OrderBy(c => c), reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate, Firm, false, false, false).OrderBy(c => c));
+                Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
+
+        /// <summary>Реєстр первинних документів → Копіювати on Firebird: the copy is a new document of the template with the document's body.</summary>
+        [Fact]
+        public void APrimaryDocumentIsCopiedWithItsBodyOnFirebird()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+            Fb("DELETE FROM RDCARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IRTFTmpl>("RTFTmpl", tmpls =>
+            {
+                var tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, 0);
+                tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT947";
+                tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт";
+                tmpls.SaveRTFTemplate(tmpl);
+            });
+            long card = 0;
+            Served<IRTFs>("RTFs", rtfs =>
+            {
+                card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT947", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+                var cards = rtfs.GetRTFTemplate(card);
+                cards[0].DATA = new byte[] { 1, 2 };
+                rtfs.UpdateRTFRDCard(cards);
+            });
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData copy = reps.CopyDocument(new ZDocumentImplData { FCardCode = card }, null, PerDate, EPeriodType.None, 1);
+                Assert.Equal(new byte[] { 1, 2 }, ((ZRTFTemplateImplData)copy.FTmpl).TmplDS.RDCARD[0].DATA);
+            });
+        }
+
+        /// <summary>
+        /// Поставити на реєстр підписання with an area whose set has no enabled signer: the message names the area's set as the
+        /// firm's signing settings (Параметри організації) keep it, on Firebird.
+        /// </summary>
+        [Fact]
+        public void TheAreasSigningSetIsNamedOnFirebird()
+        {
+            var table = new global::ZvitData.SignSetDS.AllSettingsDataTable();
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 1, (int)DocSignState.Director, "Директор", 0, "", "", "", "", "" }, true);
+            Served<ISignSettings>("SignSettings", sets => sets.UpdateAllSettings(Firm, table, false));
+            Served<IReps>("Reps", reps => Assert.Equal("Акциз", reps.GetSignsName((int)ZFormPartSubSys.Excise)));
         }
 
         /// <summary>A card's exchange id, control sum and form (a document turned into another form) are kept on Firebird.</summary>
