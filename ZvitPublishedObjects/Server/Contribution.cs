@@ -73,7 +73,11 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void RefreshForm_Type(int formCode, long activeCardCode) { throw new NotImplementedException(); }
 		public void SortTAB6(long shortCut) { throw new NotImplementedException(); }
-		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>A report copied from the previous period with its tables (FormSelectCopyPeriod), as the joint report's copy is (IEsv1Df.UpdateCopiedDocs).</summary>
+		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm)
+		{
+			Esv1Df.UpdateCopied(Convert.ToInt64(fCardCode), Convert.ToDateTime(pERDATE), prevPerDate);
+		}
 		/// <summary>
 		/// The report's tables 1, 2 and 3 that the register reckons itself (autoCalcTab1..3) from their sources in the same
 		/// report, tables 6, 8 and 9 (as the editor's reckoning, ESVDocEditParams, takes them): a table or a source the

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using ZvData;
 using ZvitInterface;
+using ZvitServerData;
 
 namespace ZvitPublishedObjects.Server
 {
@@ -81,10 +82,93 @@ namespace ZvitPublishedObjects.Server
 
 		public void Consolidate(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, object p5, DateTime perDate, EPeriodType perType, long value) { throw new NotImplementedException(); }
 		public void CopyOldEsvTable(int formCode, long cardCode, object value, DateTime perDate, int newFormCode, object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
-		public void FillDod6(object fCardCode, object currentFirm, DateTime dateBeg, DateTime p4, bool p5) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Appendix 6 (the persons' special service) made anew for the month dateBeg..p4, as the contribution report's table 7
+		/// is (IContributionData.FillNewBSVDoc): a row for each insurance period (PHYSPERSONSEXP, its ground's number in HBPFU04
+		/// as C_PID) of the firm's persons in use and not registered apart (SPD) that overlaps the month and the person's own
+		/// dates, in the order of their names, with its first and last day in the month; p5: the number formatted for the fund.
+		/// </summary>
+		public void FillDod6(object fCardCode, object currentFirm, DateTime dateBeg, DateTime p4, bool p5)
+		{
+			long card = Convert.ToInt64(fCardCode);
+			var persons = new DataTable();
+			DB.FillTableNC(persons, "SELECT P.NUM, P.LASTNAME, P.FIRSTNAME, P.MIDDLENAME, P.UKR_GROMAD, P.DATEADD, P.DATEEND, E.DATEBEG AS EXPBEG, E.DATEEND AS EXPEND,"
+				+ " H.NUM AS C_PID, E.DT_NAK, E.NUM_NAK FROM PHYSPERSONS P JOIN PHYSPERSONSEXP E ON E.PERSCODE = P.CODE JOIN HBPFU04 H ON H.CODE = E.PFUEXPCODE"
+				+ " WHERE P.IDORG = @org AND COALESCE(P.NOTUSED, 0) = 0 AND COALESCE(P.SPD, 0) = 0 AND E.DATEBEG < @dend AND (E.DATEEND > @dbeg OR E.DATEEND IS NULL)"
+				+ " AND (P.DATEADD < @dend OR P.DATEADD IS NULL) AND (P.DATEEND > @dbeg OR P.DATEEND IS NULL) ORDER BY P.LASTNAME, P.FIRSTNAME, P.MIDDLENAME",
+				"org", Convert.ToInt64(currentFirm), "dbeg", dateBeg, "dend", p4);
+			DB.TabColsToUpper(persons);
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			string name = CardTables(data, card).First(t => t.EndsWith("_TAB1"));
+			DataTable tab1 = data.GetCardTable(-1, name);
+			tab1.TableName = tab1.Namespace = name;
+			Func<object, string> upper = v => v == DBNull.Value ? null : Convert.ToString(v).ToUpper();
+			Func<object, DateTime, DateTime> or = (v, d) => v == DBNull.Value ? d : Convert.ToDateTime(v);
+			foreach (DataRow p in persons.Rows)
+			{
+				DataRow row = tab1.Rows.Add();
+				var values = new Dictionary<string, object> { { "CARDCODE", card }, { "RECNO", tab1.Rows.Count - 1 }, { "ROWNUM", tab1.Rows.Count },
+					{ "NUMIDENT", p5 ? ZMonthPersValidate.FormatINN(upper(p["NUM"])) : upper(p["NUM"]) }, { "LN", upper(p["LASTNAME"]) }, { "NM", upper(p["FIRSTNAME"]) },
+					{ "FTN", upper(p["MIDDLENAME"]) }, { "UKR_GROMAD", p["UKR_GROMAD"] }, { "C_PID", p["C_PID"] }, { "DT_NAK", p["DT_NAK"] }, { "NUM_NAK", p["NUM_NAK"] },
+					{ "START_DT", new[] { dateBeg, or(p["EXPBEG"], dateBeg), or(p["DATEADD"], dateBeg) }.Max().Day },
+					{ "STOP_DT", new[] { p4, or(p["EXPEND"], p4), or(p["DATEEND"], p4) }.Min().Day } };
+				foreach (var value in values.Where(v => tab1.Columns.Contains(v.Key)))
+					row[value.Key] = value.Value ?? DBNull.Value;
+			}
+			var rows = new DataSet();
+			rows.Tables.Add(tab1);
+			data.SaveCardTableData(rows, true, card);
+		}
 		public void FillYr(long value, int formCode, bool autoCalcEsv1DfDod1, bool autoCalcEsv1DfDod2) { throw new NotImplementedException(); }
-		public void ResetOznValue(object fCardCode, object formCode) { throw new NotImplementedException(); }
-		public void UpdateCopiedDocs(object fCardCode, int p2, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }
-		public DataTable GetDod6Tab1(long fCardCode) { throw new NotImplementedException(); }
+
+		/// <summary>The rows' marks (OZN: 1 a row cancelled, 0 charged), which a corrective report alone takes, cleared in the card's tables.</summary>
+		public void ResetOznValue(object fCardCode, object formCode)
+		{
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			foreach (string table in CardTables(data, Convert.ToInt64(fCardCode)).Where(t => data.GetCardTable(-1, t).Columns.Contains("OZN")))
+				DB.ExecuteNC("UPDATE " + table + " SET OZN = NULL WHERE CARDCODE = @code", "code", Convert.ToInt64(fCardCode));
+		}
+
+		/// <summary>
+		/// A report or appendix copied from the previous period (FormSelectCopyPeriod), with the cards under it: its rows paid in
+		/// the previous period's months (PAY_YEAR, PAY_MNTH) move to the same months of its new period, and its rows' marks are
+		/// reset (ResetOznValue), the copy being a report of its period, not a correction.
+		/// </summary>
+		public void UpdateCopiedDocs(object fCardCode, int p2, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm)
+		{
+			UpdateCopied(Convert.ToInt64(fCardCode), Convert.ToDateTime(pERDATE), prevPerDate);
+		}
+
+		/// <summary>UpdateCopiedDocs' work, which the contribution report's copy shares (IContribution.UpdateCopiedESVDocs).</summary>
+		internal static void UpdateCopied(long card, DateTime perDate, DateTime prevPerDate)
+		{
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			var perType = (EPeriodType)Convert.ToInt32(DB.ExecuteScalarNC("SELECT PERTYPE FROM CARD WHERE CODE = @code", "code", card));
+			int shift = (perDate.Year - prevPerDate.Year) * 12 + perDate.Month - prevPerDate.Month;
+			var months = new List<DateTime>();
+			for (DateTime m = PeriodInfo.GetPerBeg(perType, prevPerDate); shift != 0 && m <= PeriodInfo.GetPerEnd(perType, prevPerDate); m = m.AddMonths(1))
+				months.Insert(shift > 0 ? 0 : months.Count, m); // the latest first where they move on, so that none moves twice
+			foreach (long code in new[] { card }.Concat(data.GetCardCodesByIdParent(card).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["CODE"]))))
+			{
+				foreach (string table in CardTables(data, code).Where(t => data.GetCardTable(-1, t).Columns.Contains("PAY_MNTH")))
+					foreach (DateTime m in months)
+						DB.ExecuteNC("UPDATE " + table + " SET PAY_YEAR = @ny, PAY_MNTH = @nm WHERE CARDCODE = @code AND PAY_YEAR = @y AND PAY_MNTH = @m",
+							"ny", m.AddMonths(shift).Year, "nm", m.AddMonths(shift).Month, "code", code, "y", m.Year, "m", m.Month);
+				new Esv1Df().ResetOznValue(code, null);
+			}
+		}
+
+		/// <summary>Appendix 6's rows (its TAB1), as FillDod6 made them.</summary>
+		public DataTable GetDod6Tab1(long fCardCode)
+		{
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			return data.GetCardTable(fCardCode, CardTables(data, fCardCode).First(t => t.EndsWith("_TAB1")));
+		}
+
+		/// <summary>The tables of the card's form (F&lt;character code&gt;_&lt;table&gt;).</summary>
+		private static List<string> CardTables(IRepData data, long card)
+		{
+			return data.GetCardTableNames(Convert.ToString(DB.ExecuteScalarNC("SELECT F.CHARCODE FROM CARD C JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code", "code", card)));
+		}
 	}
 }

@@ -261,9 +261,22 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The archived cards under the archived card (IDPARENT) in its base, as Reps.GetCardCodesByIdParent lists a card's: CODE, FORM, CHARCODE.</summary>
 		public DataTable GetCardCodesByParentDocId(long parentDocId)
 		{
-			throw new NotImplementedException();
+			bool present;
+			string path = new Archive().GetPathforDoc(parentDocId, out present);
+			var cards = new DataTable();
+			cards.Columns.Add("CODE", typeof(long));
+			cards.Columns.Add("FORM", typeof(long));
+			cards.Columns.Add("CHARCODE", typeof(string));
+			var archive = new DataSet();
+			if (present)
+				archive.ReadXml(path, XmlReadMode.ReadSchema);
+			if (archive.Tables.Contains("CARD"))
+				foreach (DataRow r in archive.Tables["CARD"].Select("IDPARENT = " + parentDocId))
+					cards.Rows.Add(r["CODE"], r["FORM"], DB.ExecuteScalarNC("SELECT CHARCODE FROM FORM WHERE CODE = @form", "form", Convert.ToInt64(r["FORM"])));
+			return cards;
 		}
 
 		public string GetARCH_IDENTForDocument(long cardCode)

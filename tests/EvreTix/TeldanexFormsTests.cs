@@ -32,6 +32,12 @@ namespace Tests.EvreTix
             return f;
         }
 
+        /// <summary>The joint report's appendix 1's table, as an update brings it.</summary>
+        internal const string Dod1Tab1 = "CREATE TABLE IF NOT EXISTS FJ0510106_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer,"
+            + " NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, UKR_GROMAD integer, ST varchar, STNAME varchar, ZO integer, PAY_TP integer,"
+            + " PAY_MNTH integer, PAY_YEAR integer, KD_NP integer, KD_NZP integer, KD_PTV integer, KD_VP integer, SUM_TOTAL numeric, SUM_MAX numeric,"
+            + " SUM_DIFF numeric, SUM_INS numeric, SUM_NARAH numeric, OTK integer, EXP integer, NRM integer, NRC integer, OZN integer, OTD integer)";
+
         /// <summary>The form's template: its own fields and its table TAB1 with the grid's columns.</summary>
         internal static VisualDocument Template(string[] main, string[] tab1, string[] text)
         {
@@ -118,8 +124,9 @@ namespace Tests.EvreTix
             Globals.CurrentFirm = Org;
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(global::ZvitInterface.RTFDoc.IRTFs),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry), typeof(IRefBook), typeof(IMonthPers))
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry), typeof(IRefBook), typeof(IMonthPers), typeof(IEsv1Df))
                 .With(typeof(IReps), reps)
+                .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df()))
                 .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()))
                 .With(typeof(IRefBook), ReportEditorOpenTests.Served(typeof(IRefBook), new global::ZvitPublishedObjects.Server.RefBook()))
                 .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers()));
@@ -251,10 +258,7 @@ namespace Tests.EvreTix
                     "CREATE TABLE IF NOT EXISTS FJ0510106_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NMONTHKV integer,"
                     + " PNUM1 integer, H01 integer, H02 integer, DECRCOEF numeric, PAGE_SUM_MAX numeric, PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric,"
                     + " PAGE_SUM_DIFF numeric, PAGE_SUM_NARAH numeric)",
-                    "CREATE TABLE IF NOT EXISTS FJ0510106_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer,"
-                    + " NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, UKR_GROMAD integer, ST varchar, STNAME varchar, ZO integer, PAY_TP integer,"
-                    + " PAY_MNTH integer, PAY_YEAR integer, KD_NP integer, KD_NZP integer, KD_PTV integer, KD_VP integer, SUM_TOTAL numeric, SUM_MAX numeric,"
-                    + " SUM_DIFF numeric, SUM_INS numeric, SUM_NARAH numeric, OTK integer, EXP integer, NRM integer, NRC integer, OZN integer, OTD integer)",
+                    Dod1Tab1,
                 },
                 (editor, eForm, card) =>
                 {
@@ -268,6 +272,42 @@ namespace Tests.EvreTix
                     Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", "ІВАН", "1", "Ч" },
                         Saved("SELECT NUMIDENT, LN, NM, ST, STNAME FROM FJ0510106_TAB1 WHERE CARDCODE = @card", card).ItemArray);
                 }, "ST");
+        }
+
+        /// <summary>
+        /// Appendix 6 of the joint report (J0510606): the editor opens its form (UCEsv1DfDod6EForm); with the quarter's month
+        /// given, its fill from the persons (AutoFillFromPersons) takes the rows that the server's IEsv1Df makes of the firm's
+        /// persons' insurance periods in that month (FillDod6, GetDod6Tab1): the names, the period's ground and its first and
+        /// last day in the month, its order's number.
+        /// </summary>
+        [Fact]
+        public void Esv1DfAppendix6IsFilledFromThePersonsInsurancePeriods()
+        {
+            string[] tab1 = { "CODE", "RECNO", "ROWNUM", "UKR_GROMAD", "NUMIDENT", "C_PID", "LN", "NM", "FTN", "START_DT", "STOP_DT", "DAYS", "HH", "MM",
+                "NORMA_1", "NORMA_2", "NORMA_3", "NUM_NAK", "DT_NAK", "SEAZON", "OZN" };
+            Run(900000409, "J0510606", new[] { "NMONTHKV", "PNUM1", "H01" }, tab1,
+                new[]
+                {
+                    "CREATE TABLE IF NOT EXISTS FJ0510606_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NMONTHKV integer, PNUM1 integer, H01 integer)",
+                    "CREATE TABLE IF NOT EXISTS FJ0510606_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer,"
+                    + " UKR_GROMAD integer, NUMIDENT varchar, C_PID varchar, LN varchar, NM varchar, FTN varchar, START_DT integer, STOP_DT integer, DAYS integer,"
+                    + " HH integer, MM integer, NORMA_1 integer, NORMA_2 integer, NORMA_3 integer, NUM_NAK varchar, DT_NAK date, SEAZON integer, OZN integer)",
+                    "DELETE FROM HBPFU04 WHERE CODE = 42",
+                    "INSERT INTO HBPFU04 (CODE, NUM, NAME) VALUES (42, 'ЗП3013А1', 'Спецстаж')",
+                },
+                (editor, eForm, card) =>
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO PHYSPERSONSEXP (PERSCODE, PFUEXPCODE, DATEBEG, NUM_NAK) SELECT CODE, 42, @beg, '15-к' FROM PHYSPERSONS WHERE IDORG = @org",
+                        "beg", new DateTime(2026, 3, 10), "org", Org);
+                    var form = Assert.IsType<global::EvreTix.Esv1Df.EForms.UCEsv1DfDod6EForm>(eForm);
+                    editor.VisualDoc.SetValue("NMONTHKV", 3L);
+                    form.AutoFillFromPersons();
+                    var rows = editor.VisualDoc.GetTable("TAB1");
+                    Assert.Equal(1, rows.GetRowCount());
+                    var row = rows.GetRow(0);
+                    Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", "ЗП3013А1", 10L, 31L, "15-к" },
+                        new[] { "NUMIDENT", "LN", "C_PID", "START_DT", "STOP_DT", "NUM_NAK" }.Select(f => row.GetValue(f)));
+                }, "C_PID", "NUM_NAK");
         }
     }
 }

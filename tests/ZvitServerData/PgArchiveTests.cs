@@ -135,5 +135,35 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { 3, 4 }, new[] { nakl, person });
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// Копіювати з попереднього періоду (FormSelectCopyPeriod) of an archived document copies the documents under it as its
+        /// archive lists them (IRDHistory.GetCardCodesByParentDocId): the archived cards under it, with their forms.
+        /// </summary>
+        [Fact]
+        public void AnArchivedDocumentsChildrenAreListedFromItsArchive()
+        {
+            const long Card7 = 900000207, Card8 = 900000208;
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN (@a, @b)", "a", Card7, "b", Card8);
+            DB.ExecuteNC("DELETE FROM ARCHCARD WHERE CARDCODE IN (@a, @b)", "a", Card7, "b", Card8);
+            DB.ExecuteNC("DELETE FROM ARCHIVES WHERE IDORG = @org", "org", Org + 2);
+            foreach (long card in new[] { Card7, Card8 })
+            {
+                DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID, FORM, IDPARENT) VALUES (@card, @org, @docid, 11530, @parent)",
+                    "card", card, "org", Org + 2, "docid", "DOC" + card, "parent", card == Card8 ? (object)Card7 : DBNull.Value);
+                DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, CHARCODE, DOCDATE, NUM) VALUES (@card, 'J1201002', @date, @num)", "card", card, "date", new DateTime(2026, 9, 10), "num", "N" + card);
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "arch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var prm = new ArchiveParams { IdOrg = Org + 2, OrgEDRPOU = "12345678", OrgDEPT = "", Version = "1.0", ToDivide = true, DivType = DivideTypes.Month,
+                CrtDate = DateTime.Now, Date_Beg = new DateTime(2026, 9, 1), Date_End = new DateTime(2026, 9, 30), Directory = dir };
+            IRDHistory history = new RDHistory();
+            Assert.Null(Assert.Single(history.CreateArchive(prm, true)).Error);
+
+            DataRow child = Assert.Single(history.GetCardCodesByParentDocId(Card7).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { Card8, 11530L, "J1201002" }, child.ItemArray);
+            Directory.Delete(dir, true);
+        }
     }
 }
