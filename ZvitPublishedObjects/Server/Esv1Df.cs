@@ -80,7 +80,51 @@ namespace ZvitPublishedObjects.Server
 			return reports;
 		}
 
-		public void Consolidate(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, object p5, DateTime perDate, EPeriodType perType, long value) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The register's Об'єднати звіти of the period's reports ticked (p5, their cards): a new report of the form in force, of
+		/// the first one's flags and the number (PNUM) the add's dialog gave, marked consolidated (CONSOLED, shown bold), as
+		/// DBFImport.ImportEsv1Df makes one; under it a card of each appendix form of theirs with their appendixes' rows one
+		/// after another (the first one's MAIN), renumbered.
+		/// </summary>
+		public void Consolidate(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, object p5, DateTime perDate, EPeriodType perType, long value)
+		{
+			var reports = (List<long>)p5;
+			var reps = new Reps();
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			var crt = new DocCrtParam { PerType = perType, PerDate = perDate, IDOrg = Convert.ToInt64(currentFirm), OrgEDRPOU = Convert.ToString(currentFirmEDRPOU), CrtUserId = Convert.ToInt64(userID),
+				CtrlSum = -1, Consoled = ConsolidateStatus.All, Flags = Convert.ToInt32(DB.ExecuteScalarNC("SELECT COALESCE(FLAGS, 0) FROM CARD WHERE CODE = @code", "code", reports[0])),
+				FormCode = (int)Esv1DfFunctions.GetActualYrFomCode(Convert.ToBoolean(isCurrFirmJur), perType) };
+			long report = reps.CreateDocument(crt);
+			using (ZDocumentImplData doc = reps.OpenDocument(report, false))
+			{
+				doc.GetDocumentInstance().SetValue("PNUM", value);
+				reps.Save(doc, false);
+			}
+			foreach (var form in reports.SelectMany(r => data.GetCardCodesByIdParent(r).Rows.Cast<DataRow>()).GroupBy(r => Convert.ToInt32(r["FORM"])))
+			{
+				crt.FormCode = form.Key;
+				crt.IDParent = report;
+				crt.CtrlSum = Esv1DfFunctions.IsDod4Form(form.Key) ? 0 : -1;
+				long card = reps.CreateDocument(crt);
+				var rows = new DataSet();
+				foreach (string table in CardTables(data, card))
+				{
+					DataTable all = data.GetCardTable(-1, table);
+					all.TableName = all.Namespace = table;
+					foreach (DataRow source in table.EndsWith("_MAIN") ? form.Take(1) : form)
+						foreach (DataRow r in data.GetCardTable(Convert.ToInt64(source["CODE"]), table).Rows)
+						{
+							DataRow row = all.Rows.Add(r.ItemArray);
+							row["CARDCODE"] = card;
+							foreach (var number in new[] { Tuple.Create("CODE", (object)DBNull.Value), Tuple.Create("RECNO", (object)(all.Rows.Count - 1)), Tuple.Create("ROWNUM", (object)all.Rows.Count) })
+								if (all.Columns.Contains(number.Item1) && (number.Item1 == "CODE" || !table.EndsWith("_MAIN")))
+									row[number.Item1] = number.Item2;
+						}
+					rows.Tables.Add(all);
+				}
+				data.SaveCardTableData(rows, true, card);
+			}
+		}
 		public void CopyOldEsvTable(int formCode, long cardCode, object value, DateTime perDate, int newFormCode, object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
 		/// <summary>
 		/// Appendix 6 (the persons' special service) made anew for the month dateBeg..p4, as the contribution report's table 7

@@ -34,8 +34,8 @@ namespace Tests.EvreTix
         [Fact]
         public void AContributionReportCopiedFromThePreviousMonthHasItsTablesRowsInTheNewMonth()
         {
-            Copied("E0400I01", "E0406I01", "CREATE TABLE IF NOT EXISTS FE0406I01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint,"
-                + " PAY_MNTH integer, PAY_YEAR integer)", "", (copy, perDate) => new global::ZvitPublishedObjects.Server.Contribution().UpdateCopiedESVDocs(copy, "E0400I01", perDate, Feb, true, Org),
+            Copied("E0400H01", "E0406H01", "CREATE TABLE IF NOT EXISTS FE0406H01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint,"
+                + " PAY_MNTH integer, PAY_YEAR integer)", "", (copy, perDate) => new global::ZvitPublishedObjects.Server.Contribution().UpdateCopiedESVDocs(copy, "E0400H01", perDate, Feb, true, Org),
                 (table, copied, source) =>
                 {
                     Assert.Equal(new[] { "2026 3", "2025 12" }, Rows(table, copied, ""));

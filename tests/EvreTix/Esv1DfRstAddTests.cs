@@ -69,6 +69,48 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>
+        /// Об'єднати звіти (consolidate_mnthPers): the period's two reports, each with its appendix 1, ticked in FormSelectConsReps
+        /// and the new report's number answered OK: the server's IEsv1Df.Consolidate makes a report marked consolidated with
+        /// one appendix 1 of both appendixes' rows, which the register lists beside them.
+        /// </summary>
+        [Fact]
+        public void TwoReportsAreConsolidatedIntoOne()
+        {
+            InRegister((register, rows, window) =>
+            {
+                ZvData.DB.ExecuteNC(TeldanexFormsTests.Dod1Tab1);
+                Add(register);
+                Add(register);
+                var reps = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
+                var reports = new DataTable();
+                ZvData.DB.FillTableNC(reports, "SELECT CODE, PERDATE FROM CARD WHERE FORM = @yr AND IDORG = @org ORDER BY CODE", "yr", Yr, "org", Org);
+                foreach (DataRow report in reports.Rows)
+                {
+                    long dod1 = reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = Dod1, PerType = EPeriodType.Month, PerDate = Convert.ToDateTime(report[1]), IDParent = Convert.ToInt64(report[0]) });
+                    ZvData.DB.ExecuteNC("INSERT INTO FJ0510106_TAB1 (CARDCODE, RECNO, ROWNUM, NUMIDENT) VALUES (@card, 0, 1, @num)", "card", dod1, "num", "100000000" + reports.Rows.IndexOf(report));
+                }
+                using (var answer = new Timer { Interval = 100 }) // the reports, all ticked; the new report's number as it stands
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f is global::EvreTix.Esv1Df.FormSelectConsReps || f is global::EvreTix.Esv1Df.FormEsv1DfAddNewRep));
+                        foreach (CheckedListBox list in dialog?.Controls.OfType<CheckedListBox>() ?? new CheckedListBox[0])
+                            for (int i = 0; i < list.Items.Count; i++)
+                                list.SetItemChecked(i, true);
+                        ((Button)dialog?.AcceptButton)?.PerformClick();
+                    };
+                    answer.Start();
+                    View.GetMethod("consolidate_mnthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                }
+                long made = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = @yr AND IDORG = @org AND CONSOLED = @all", "yr", Yr, "org", Org, "all", (int)ConsolidateStatus.All));
+                var consolidated = new DataTable();
+                ZvData.DB.FillTableNC(consolidated, "SELECT NUMIDENT, ROWNUM FROM FJ0510106_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDPARENT = @made) ORDER BY ROWNUM", "made", made);
+                Assert.Equal(new[] { "1000000000 1", "1000000001 2" }, consolidated.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                Assert.Equal(3, rows.Count);
+            });
+        }
+
         /// <summary>The register's "add" (the new report's type and number answered OK): the report made.</summary>
         private static long Add(global::EvreTix.Esv1Df.UCEsv1DfRst register)
         {
