@@ -13,7 +13,8 @@ namespace ZvitPublishedObjects.Server
 	/// (group J05001, F05001 of a person) with its own row of the year's form and its appendixes 1-6 (groups J05101 ...
 	/// J05106) below it, the cards of its own or, where it has none, the form in force this month (as Esv1DfFunctions
 	/// takes a group's form) with no card, which the register creates when it is opened; the cards in the register's
-	/// recycle bin are listed apart. The members no job of the main window reaches yet throw NotImplementedException.
+	/// recycle bin are listed apart. FillYr (the year form's own fields, which no file names) and CopyOldEsvTable (no view
+	/// starts the migration that calls it) throw NotImplementedException.
 	/// </summary>
 	public class Esv1Df : MarshalByRefObject, IEsv1Df
 	{
