@@ -1297,9 +1297,31 @@ namespace ZvitPublishedObjects.Server
 			return FormPerField(perType, perDate);
 		}
 
+		/// <summary>
+		/// The periods the card's form is given for, which the copy's period choice offers (FormSelectCopyPeriod): the kinds
+		/// of FORM's period columns set to 1 (a month's, all of QUART1..4, both HALF1..2, MONTH9, ISYEAR) and its single
+		/// quarters and halves; none (null) where the form sets none, every period being offered then.
+		/// </summary>
 		public void GetFormPeriod(long doc_code, out System.Collections.Generic.List<ZvitInterface.EPeriodType> lstPeriodType, out System.Collections.Generic.List<ZvitInterface.EPeriodTypeDet> lstPeriodTypeDet)
 		{
-			throw new NotImplementedException();
+			DataTable form = new DataTable();
+			DB.FillTableNC(form, "SELECT F.* FROM FORM F JOIN CARD C ON C.FORM = F.CODE WHERE C.CODE = @code", "code", doc_code);
+			DB.TabColsToUpper(form);
+			Func<string, bool> set = column => form.Rows.Count > 0 && form.Columns.Contains(column) && ToInt(form.Rows[0][column]) == 1;
+			string[] months = { "JAN", "FEB", "MAR", "APR", "MAY", "JUN", "JUL", "AUG", "SEP", "OKT", "NOV", "DECEMB" }, parts = { "QUART1", "QUART2", "QUART3", "QUART4", "HALF1", "HALF2" };
+			lstPeriodType = new System.Collections.Generic.List<EPeriodType>();
+			lstPeriodTypeDet = new System.Collections.Generic.List<EPeriodTypeDet>();
+			foreach (var kind in new[] { Tuple.Create(Array.Exists(months, c => set(c)), EPeriodType.Month), Tuple.Create(Array.TrueForAll(parts, c => c.StartsWith("HALF") || set(c)), EPeriodType.Quarter),
+				Tuple.Create(set("HALF1") && set("HALF2"), EPeriodType.HalfYear), Tuple.Create(set("MONTH9"), EPeriodType.NineMonths), Tuple.Create(set("ISYEAR"), EPeriodType.Year) })
+				if (kind.Item1)
+					lstPeriodType.Add(kind.Item2);
+			for (int i = 0; i < parts.Length; i++)
+				if (set(parts[i]))
+					lstPeriodTypeDet.Add((EPeriodTypeDet)i);
+			if (lstPeriodType.Count == 0 && lstPeriodTypeDet.Count == 0)
+				lstPeriodType = null;
+			if (lstPeriodType == null)
+				lstPeriodTypeDet = null;
 		}
 
 		/// <summary>The form's properties (FORM, its part and group of FORMPRT), with the user's own mark of it out of use (FORMUS) where kept.</summary>

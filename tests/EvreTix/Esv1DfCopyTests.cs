@@ -43,6 +43,37 @@ namespace Tests.EvreTix
                 });
         }
 
+        /// <summary>
+        /// The copy's period choice (FormSelectCopyPeriod.CopyDocument, the editor's Копіювати) offers the periods the card's form
+        /// is given for (IReps.GetFormPeriod): its quarters and year; every period (none named) for a form that sets none.
+        /// </summary>
+        [Fact]
+        public void TheCopysPeriodsAreTheFormsOwn()
+        {
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE IN (@report, @table)", "report", Report, "table", Table);
+            try
+            {
+                ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE, QUART1, QUART2, QUART3, QUART4, ISYEAR) VALUES (@report, 'J0500106', 'J05001', 'Звіт', 0, 1, 1, 1, 1, 1)", "report", Report);
+                ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@table, 'J0510106', 'J05101', 'Таблиця', 0)", "table", Table);
+                var reps = new global::ZvitPublishedObjects.Server.Reps();
+                System.Collections.Generic.List<EPeriodType> kinds;
+                System.Collections.Generic.List<EPeriodTypeDet> parts;
+                reps.GetFormPeriod(reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = Report, PerType = EPeriodType.Quarter, PerDate = Feb, CrtUserId = 1 }), out kinds, out parts);
+                Assert.Equal("Quarter Year", string.Join(" ", kinds));
+                Assert.Equal("Quart1 Quart2 Quart3 Quart4", string.Join(" ", parts));
+                reps.GetFormPeriod(reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = Table, PerType = EPeriodType.Month, PerDate = Feb, CrtUserId = 1 }), out kinds, out parts);
+                Assert.Null(kinds);
+                Assert.Null(parts);
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE IN (@report, @table)", "report", Report, "table", Table);
+            }
+        }
+
         /// <summary>The report of February with its table's two rows (paid in February and in the December before, marked 1 and 0) copied to March and updated; the check of the copy's table and the source's.</summary>
         private static void Copied(string report, string table, string tableDdl, string ozn, Action<long, DateTime> update, Action<string, long, long> check)
         {
