@@ -148,9 +148,11 @@ namespace Tests.ZvitServerData
             DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN (@a, @b)", "a", Card7, "b", Card8);
             DB.ExecuteNC("DELETE FROM ARCHCARD WHERE CARDCODE IN (@a, @b)", "a", Card7, "b", Card8);
             DB.ExecuteNC("DELETE FROM ARCHIVES WHERE IDORG = @org", "org", Org + 2);
+            DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", Card7);
+            DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'R0000207', 'R00002', 'Акт', 0)", "form", Card7);
             foreach (long card in new[] { Card7, Card8 })
             {
-                DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID, FORM, IDPARENT) VALUES (@card, @org, @docid, 11530, @parent)",
+                DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID, FORM, IDPARENT) VALUES (@card, @org, @docid, @form, @parent)", "form", Card7,
                     "card", card, "org", Org + 2, "docid", "DOC" + card, "parent", card == Card8 ? (object)Card7 : DBNull.Value);
                 DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, CHARCODE, DOCDATE, NUM) VALUES (@card, 'J1201002', @date, @num)", "card", card, "date", new DateTime(2026, 9, 10), "num", "N" + card);
             }
@@ -162,8 +164,9 @@ namespace Tests.ZvitServerData
             Assert.Null(Assert.Single(history.CreateArchive(prm, true)).Error);
 
             DataRow child = Assert.Single(history.GetCardCodesByParentDocId(Card7).Rows.Cast<DataRow>());
-            Assert.Equal(new object[] { Card8, 11530L, "J1201002" }, child.ItemArray);
+            Assert.Equal(new object[] { Card8, Card7, "R0000207" }, child.ItemArray);
             Directory.Delete(dir, true);
+            DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", Card7);
         }
     }
 }
