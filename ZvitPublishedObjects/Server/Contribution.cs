@@ -105,7 +105,11 @@ namespace ZvitPublishedObjects.Server
 					ZvData.DB.ExecuteNC("UPDATE " + table + " SET RECNO = @recno WHERE CODE = @code", "recno", i, "code", rows.Rows[i][0]);
 			}
 		}
-		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>A report copied from the previous period with its tables (FormSelectCopyPeriod), as the joint report's copy is (IEsv1Df.UpdateCopiedDocs).</summary>
+		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm)
+		{
+			Esv1Df.UpdateCopied(Convert.ToInt64(fCardCode), Convert.ToDateTime(pERDATE), prevPerDate);
+		}
 		/// <summary>
 		/// The report's tables 1, 2 and 3 that the register reckons itself (autoCalcTab1..3) from their sources in the same
 		/// report, tables 6, 8 and 9 (as the editor's reckoning, ESVDocEditParams, takes them): a table or a source the

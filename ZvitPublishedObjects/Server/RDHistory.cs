@@ -326,13 +326,15 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		/// <summary>The codes (CODE) of the archived cards under the archived card (their IDPARENT), from the archive file that holds it, as a copy of it takes its children.</summary>
+		/// <summary>The archived cards under the archived card (their IDPARENT), from the archive file that holds it, as Reps.GetCardCodesByIdParent lists a card's: CODE, FORM, CHARCODE.</summary>
 		public DataTable GetCardCodesByParentDocId(long parentDocId)
 		{
 			var codes = new DataTable();
 			codes.Columns.Add("CODE", typeof(long));
+			codes.Columns.Add("FORM", typeof(long));
+			codes.Columns.Add("CHARCODE", typeof(string));
 			foreach (DataRow card in ArchivedCards(parentDocId).Where(r => TypedRows.Long(r["IDPARENT"]) == parentDocId))
-				codes.Rows.Add(TypedRows.Long(card["CODE"]));
+				codes.Rows.Add(TypedRows.Long(card["CODE"]), TypedRows.Long(card["FORM"]), DB.ExecuteScalarNC("SELECT CHARCODE FROM FORM WHERE CODE = @form", "form", TypedRows.Long(card["FORM"])));
 			return codes;
 		}
 

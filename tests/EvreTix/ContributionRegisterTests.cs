@@ -94,7 +94,8 @@ namespace Tests.EvreTix
             InRegister((register, grid, window, made) =>
             {
                 ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (900004006, 'E0406I01', 'E0406', 'Таблиця 6', 0)");
-                ZvData.DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FE0406I01_TAB1 (CODE bigserial, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, LN varchar, NM varchar, FTN varchar)"); // as the form's update makes it
+                ZvData.DB.ExecuteNC("DROP TABLE IF EXISTS FE0406I01_TAB1"); // TeldanexFormsTests makes it with other columns
+                ZvData.DB.ExecuteNC("CREATE TABLE FE0406I01_TAB1 (CODE bigserial, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, LN varchar, NM varchar, FTN varchar)"); // as the form's update makes it
                 ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 900004006, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @made", "made", made);
                 ZvData.DB.ExecuteNC("INSERT INTO FE0406I01_TAB1 (CARDCODE, RECNO, LN) SELECT CODE, 0, 'ШЕВЧЕНКО' FROM CARD WHERE IDPARENT = @made", "made", made);
                 ZvData.DB.ExecuteNC("INSERT INTO FE0406I01_TAB1 (CARDCODE, RECNO, LN) SELECT CODE, 1, 'АНДРІЄНКО' FROM CARD WHERE IDPARENT = @made", "made", made);
@@ -103,6 +104,7 @@ namespace Tests.EvreTix
                 Assert.Single(window.Messages); // sorted
                 window.Messages.Clear();
                 Assert.Equal("АНДРІЄНКО", ZvData.DB.ExecuteScalarNC("SELECT LN FROM FE0406I01_TAB1 WHERE RECNO = 0 AND CARDCODE IN (SELECT CODE FROM CARD WHERE IDPARENT = @made)", "made", made));
+                ZvData.DB.ExecuteNC("DROP TABLE FE0406I01_TAB1");
             });
         }
 
