@@ -231,9 +231,23 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The documents' own check (their form's script and required fields, as the editor's check runs it), by
+		/// document in their order: the errors found, with the informational lines too where p2 asks for them.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.DocErrorInfo> CheckDocumentList(System.Collections.Generic.List<long> cc, bool p2)
 		{
-			throw new NotImplementedException();
+			var errors = new System.Collections.Generic.List<ZvitInterface.DocErrorInfo>();
+			foreach (long cardCode in cc)
+			{
+				ZvitInterface.ZDocumentImplData doc = OpenDocument(cardCode);
+				MELVILIA.Document.VisualDocument visualDoc = doc.GetDocumentInstance();
+				visualDoc.Script.isScriptAllow = true; // as the editor allows it on opening the document
+				visualDoc.Check();
+				foreach (MELVILIA.Report.Document.ErorrInfo error in p2 ? System.Linq.Enumerable.Concat(visualDoc.ErrorInfoList, visualDoc.InfoList) : visualDoc.ErrorInfoList)
+					errors.Add(new ZvitInterface.DocErrorInfo { cardCode = cardCode, docName = doc.FDocumentName, docFieldName = error.filedName, errorMessage = error.errorMessage, line = error.line ?? 0 });
+			}
+			return errors;
 		}
 
 		/// <summary>Whether the user's own settings of the form (FORMUS) are kept, so that its maker's defaults can be restored.</summary>

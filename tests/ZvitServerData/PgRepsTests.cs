@@ -416,5 +416,29 @@ namespace Tests.ZvitServerData
             Assert.Empty(reps.GetFormCmplCodes(form));
             Assert.Equal("J0000829", Assert.Single(((DataTable)reps.GetCMPL(form)).AsEnumerable())["CHARCODE"]);
         }
+
+        /// <summary>Дії → Перевірити документ of a register: the server checks each document as its editor does.</summary>
+        [Fact]
+        public void DocumentsAreCheckedOnTheServer()
+        {
+            const int form = 900000049;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0049', 'Звіт')", "form", form);
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FT0049_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar)");
+            }
+            var reps = new Reps();
+            reps.SaveOvlFile("T0049.tmpl", Convert.FromBase64String(Tests.EvreTix.ReportEditorOpenTests.Template().ToBinaryString()), form);
+            long card = reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 1, 1), CrtUserId = 1 });
+
+            DocErrorInfo error = Assert.Single(reps.CheckDocumentList(new List<long> { card }, false));
+            Assert.Equal(card, error.cardCode);
+            Assert.Equal("NAME", error.docFieldName);
+            Assert.Equal("Звіт", error.docName);
+            Assert.False(string.IsNullOrEmpty(error.errorMessage));
+        }
     }
 }
