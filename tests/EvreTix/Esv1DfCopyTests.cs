@@ -43,6 +43,39 @@ namespace Tests.EvreTix
                 });
         }
 
+        /// <summary>The report of February with its table's two rows (paid in February and in the December before, marked 1 and 0) copied to March and updated; the check of the copy's table and the source's.</summary>
+        private static void Copied(string report, string table, string tableDdl, string ozn, Action<long, DateTime> update, Action<string, long, long> check)
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@report, @table)", "report", Report, "table", Table);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@report, @code, @grp, 'Звіт', 0)", "report", Report, "code", report, "grp", report.Substring(0, 6));
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@table, @code, @grp, 'Таблиця', 0)", "table", Table, "code", table, "grp", table.Substring(0, 6));
+                db.Execute(con, tableDdl);
+            }
+            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "PNUM" }, new[] { "CODE", "CARDCODE", "RECNO", "PAY_MNTH", "PAY_YEAR" }.Concat(ozn == "" ? new string[0] : new[] { "OZN" }).ToArray(),
+                new string[0], Tuple.Create(Report, report), Tuple.Create(Table, table));
+            try
+            {
+                long parent = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Report, PerType = EPeriodType.Month, PerDate = Feb, CrtUserId = 1 });
+                long source = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Table, PerType = EPeriodType.Month, PerDate = Feb, CrtUserId = 1, IDParent = parent });
+                ZvData.DB.ExecuteNC("INSERT INTO F" + table + "_TAB1 (CARDCODE, RECNO, PAY_MNTH, PAY_YEAR" + ozn + ") VALUES (@card, 0, 2, 2026" + (ozn == "" ? "" : ", 1")
+                    + "), (@card, 1, 12, 2025" + (ozn == "" ? "" : ", 0") + ")", "card", source);
+
+                ZDocumentImplData copy = reps.CopyAllDocuments(new ZDocumentImplData { FCardCode = parent, FormCode = Report }, null, new DateTime(2026, 3, 1), EPeriodType.Month, 1);
+                update(copy.FCardCode, copy.FCardData.PERDATE);
+                check(table, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDPARENT = @copy", "copy", copy.FCardCode)), source);
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE IN (@report, @table)", "report", Report, "table", Table);
+            }
+        }
+
         private static string[] Rows(string table, long card, string ozn)
         {
             var rows = new DataTable();
