@@ -17,7 +17,7 @@ namespace ZvitPublishedObjects.Server
 	/// machine and when, for an organisation whose jobs run now; and the journal's records (LOGSEVENT through the data
 	/// layers' IJournalEventsData): an event written, an organisation's records read by user, kind and period, a card's
 	/// records deleted; the events written (those the settings do not switch off, LOGSOFF), the days the records are kept
-	/// (LOGDAYS), the records the journal's view shows and its export to Excel, and whether the database is an embedded Firebird
+	/// (LOGDAYS), the records the journal's view shows and its export to Excel, a user's records cleared, and whether the database is an embedded Firebird
 	/// one. The other
 	/// members throw NotImplementedException.
 	/// </summary>
@@ -40,9 +40,14 @@ namespace ZvitPublishedObjects.Server
 			return builder.ServerType == FbServerType.Embedded || string.IsNullOrEmpty(builder.DataSource) || string.IsNullOrEmpty(builder.Database);
 		}
 
+		/// <summary>Deletes the records of the user p1 (IUSER's RCD); 0, as APMonitor's Очистити журнал empties its whole
+		/// journal, deletes every user's.</summary>
 		public void ClearUserEvents(int p1)
 		{
-			throw new NotImplementedException();
+			if (p1 == 0)
+				DB.ExecuteNC("DELETE FROM LOGSEVENT");
+			else
+				DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE IDUSER = @usr", "usr", p1);
 		}
 
 		public void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, long userID, string machineName, object currentFirm, long? fCardCode = null)

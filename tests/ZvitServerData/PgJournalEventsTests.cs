@@ -76,5 +76,19 @@ namespace Tests.ZvitServerData
             journal.SetDaysSaveJournal(0);
             journal.DeleteEventsByCode(Card);
         }
+
+        /// <summary>APMonitor → Очистити журнал (ClearUserEvents(0)): every user's records go; a user's code clears only his.</summary>
+        [Fact]
+        public void ClearingAUsersEventsDeletesHisAndZeroDeletesAll()
+        {
+            IJournalEvents journal = new JournalEvents();
+            journal.SaveUserEvent(Org, 900000262L, LogEnum.Info, DateTime.Today, "his", null, null, null, 0);
+            journal.SaveUserEvent(Org, 8L, LogEnum.Info, DateTime.Today, "other", null, null, null, 0);
+            int count = journal.GetMergedLogsCount();
+            journal.ClearUserEvents(900000262);
+            Assert.Equal(count - 1, journal.GetMergedLogsCount());
+            journal.ClearUserEvents(0);
+            Assert.Equal(0, journal.GetMergedLogsCount());
+        }
     }
 }

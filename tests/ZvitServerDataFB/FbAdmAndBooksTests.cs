@@ -64,6 +64,18 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>APMonitor → Очистити журнал: ClearUserEvents(0) deletes every user's records.</summary>
+        [Fact]
+        public void ClearingTheJournalDeletesItsRecordsOnFirebird()
+        {
+            Served<IJournalEvents>("JournalEvents", journal =>
+            {
+                journal.SaveUserEvent(900000498L, 8L, LogEnum.Info, DateTime.Today, "x", null, null, null, 0);
+                journal.ClearUserEvents(0);
+                Assert.Equal(0, journal.GetMergedLogsCount());
+            });
+        }
+
         /// <summary>Файл → Параметри організації → Зберегти: the organisation's SIUR connection and sending service's login are kept.</summary>
         [Fact]
         public void OrgParamsSaveTheSiurAndSendingServiceSettingsOnFirebird()
