@@ -94,7 +94,9 @@ namespace Tests.EvreTix
         /// <summary>A line typed in the add row of the incoming and of the outgoing lines' grid (UCDocNaklRst1, UCDocNaklRst2) is
         /// saved with the register (DocSave, Зберегти): the grids had no add row, the incoming lines' table lacked TAB1_CX, which
         /// the server's insert of a line takes (its load of a register without lines gave none), the outgoing lines' cells
-        /// (selected by a click, CellSelect) took no typing, and a first key of the Ukrainian layout started no edit.</summary>
+        /// (selected by a click, CellSelect) took no typing, and a first key of the Ukrainian layout started no edit; the name's
+        /// commit as the tax number's cell was entered (the line added, its activation switched by the view) rebuilt the
+        /// grid's columns under that move: the view was left without columns and the number was lost.</summary>
         [Fact]
         public void LinesTypedInTheGridsAddRowsAreSaved()
         {
@@ -133,6 +135,8 @@ namespace Tests.EvreTix
                         // lines' cells are selected by a click); a key of the Ukrainian layout comes as its character only (WM_CHAR)
                         Assert.NotEqual(IntPtr.Zero, grid.Handle); // the grid's windows, which the keys reach
                         Assert.NotEqual(IntPtr.Zero, shown.Handle);
+                        main.Show(); // the window shown and the grid focused, as the user's click has it
+                        shown.Focus();
                         int added = shown.RowCount - 1;
                         foreach (var typed in new[] { ("_A4", "ТОВ Сторона " + tab), ("_A5", "12345678901" + tab) })
                         {
@@ -144,9 +148,10 @@ namespace Tests.EvreTix
                                 typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                                     .Invoke(focused, new object[] { System.Windows.Forms.Message.Create(focused.Handle, 0x102, (IntPtr)key, IntPtr.Zero) });
                             }
-                            shown.EndEdit();
                             System.Windows.Forms.Application.DoEvents();
                         }
+                        // the name was committed by moving to the tax number's cell (a click or Tab), the number by leaving the line
+                        shown.EndEdit();
                         rst.DocSave();
                         Assert.Equal("ТОВ Сторона " + tab + "|12345678901" + tab, global::ZvData.DB.ExecuteScalarNC("SELECT T.TAB" + tab + "_A4 || '|' || T.TAB" + tab
                             + "_A5 FROM FJ1201501_TAB" + tab + " T JOIN CARD C ON C.CODE = T.CARDCODE WHERE C.IDORG = @org", "org", firm));

@@ -578,7 +578,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (column.Hidden || (column.Group != null && column.Group.Hidden)) continue;
                     columns.Add(column);
                     signature.Append(column.Key).Append('|').Append(column.Header.Caption).Append('|').Append(column.Width).Append('|')
-                        .Append(IsReadOnly(column)).Append('|').Append(column.Style).Append('|').Append(column.SortIndicator).Append(';');
+                        .Append(column.Style).Append('|').Append(column.SortIndicator).Append(';');
                 }
             UltraGridOverride settings = layout.GetOverride(band);
             View.RowHeadersVisible = settings.RowSelectors != DefaultableBoolean.False;
@@ -590,6 +590,9 @@ namespace Infragistics.Win.UltraWinGrid
             View.ReadOnly = !layout.AllowsUpdate(band);
             View.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (layout.Appearance != null && !layout.Appearance.BackColor.IsEmpty) View.BackgroundColor = layout.Appearance.BackColor;
+            // a column's activation (which views switch as a row is activated, while a cell is edited) is kept in place
+            foreach (DataGridViewColumn viewColumn in View.Columns)
+                if (viewColumn.Tag is UltraGridColumn) viewColumn.ReadOnly = IsReadOnly((UltraGridColumn)viewColumn.Tag);
             if (signature.ToString() == columnSignature) return;
             columnSignature = signature.ToString();
             View.Columns.Clear();
