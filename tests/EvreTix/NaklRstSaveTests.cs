@@ -96,7 +96,8 @@ namespace Tests.EvreTix
         /// the server's insert of a line takes (its load of a register without lines gave none), the outgoing lines' cells
         /// (selected by a click, CellSelect) took no typing, and a first key of the Ukrainian layout started no edit; the name's
         /// commit as the tax number's cell was entered (the line added, its activation switched by the view) rebuilt the
-        /// grid's columns under that move: the view was left without columns and the number was lost.</summary>
+        /// grid's columns under that move: the view was left without columns and the number was lost; and a cell entered as
+        /// the value of another was committed went back to the line's first cell once the grid was synced (typing there).</summary>
         [Fact]
         public void LinesTypedInTheGridsAddRowsAreSaved()
         {
@@ -138,9 +139,11 @@ namespace Tests.EvreTix
                         main.Show(); // the window shown and the grid focused, as the user's click has it
                         shown.Focus();
                         int added = shown.RowCount - 1;
-                        foreach (var typed in new[] { ("_A4", "ТОВ Сторона " + tab), ("_A5", "12345678901" + tab) })
+                        // the name, the tax number, then the name mended: each cell entered as the user's click enters it
+                        foreach (var typed in new[] { ("_A4", "ТОВ Інша " + tab), ("_A5", "12345678901" + tab), ("_A4", "ТОВ Сторона " + tab) })
                         {
                             shown.CurrentCell = shown[shown.Columns["TAB" + tab + typed.Item1].Index, added];
+                            System.Windows.Forms.Application.DoEvents();
                             foreach (char key in typed.Item2)
                             {
                                 // the key goes to the focused window: the grid's, then its editor's

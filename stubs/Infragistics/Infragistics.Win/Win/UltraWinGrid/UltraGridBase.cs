@@ -520,6 +520,9 @@ namespace Infragistics.Win.UltraWinGrid
                 visibleRows = shown;
                 SyncColumns();
                 UltraGridRow active = activeRow;
+                // the column the user is in stays current: a value committed as another cell is entered re-syncs the view, whose
+                // refill (Mono) moves to the first cell
+                int current = View.CurrentCell != null ? View.CurrentCell.ColumnIndex : -1;
                 View.RowCount = 0;
                 if (View.Columns.Count > 0) View.RowCount = shown.Count + (AddRowShown() ? 1 : 0);
                 if (active != null && shown.Contains(active) && View.Columns.Count > 0)
@@ -533,6 +536,11 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 // a child row the view does not show (its parent collapsed) stays active
                 else if (active != null && !shown.Contains(active) && active.Band.ParentBand == null) activeRow = null;
+                if (current >= 0 && current < View.Columns.Count && View.CurrentCell != null && View.CurrentCell.ColumnIndex != current)
+                {
+                    try { View.CurrentCell = View[current, View.CurrentCell.RowIndex]; }
+                    catch (InvalidOperationException) { }
+                }
                 SelectionToView();
                 View.Invalidate();
                 OnViewSynced();
