@@ -520,6 +520,9 @@ namespace Infragistics.Win.UltraWinGrid
                 visibleRows = shown;
                 SyncColumns();
                 UltraGridRow active = activeRow;
+                // the column the user is in stays current: a value committed as another cell is entered re-syncs the view, whose
+                // refill (Mono) moves to the first cell
+                int current = View.CurrentCell != null ? View.CurrentCell.ColumnIndex : -1;
                 View.RowCount = 0;
                 if (View.Columns.Count > 0) View.RowCount = shown.Count + (AddRowShown() ? 1 : 0);
                 if (active != null && shown.Contains(active) && View.Columns.Count > 0)
@@ -533,6 +536,11 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 // a child row the view does not show (its parent collapsed) stays active
                 else if (active != null && !shown.Contains(active) && active.Band.ParentBand == null) activeRow = null;
+                if (current >= 0 && current < View.Columns.Count && View.CurrentCell != null && View.CurrentCell.ColumnIndex != current)
+                {
+                    try { View.CurrentCell = View[current, View.CurrentCell.RowIndex]; }
+                    catch (InvalidOperationException) { }
+                }
                 SelectionToView();
                 View.Invalidate();
                 OnViewSynced();
@@ -578,7 +586,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (column.Hidden || (column.Group != null && column.Group.Hidden)) continue;
                     columns.Add(column);
                     signature.Append(column.Key).Append('|').Append(column.Header.Caption).Append('|').Append(column.Width).Append('|')
-                        .Append(IsReadOnly(column)).Append('|').Append(column.Style).Append('|').Append(column.SortIndicator).Append(';');
+                        .Append(column.Style).Append('|').Append(column.SortIndicator).Append(';');
                 }
             UltraGridOverride settings = layout.GetOverride(band);
             View.RowHeadersVisible = settings.RowSelectors != DefaultableBoolean.False;
@@ -590,6 +598,9 @@ namespace Infragistics.Win.UltraWinGrid
             View.ReadOnly = !layout.AllowsUpdate(band);
             View.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (layout.Appearance != null && !layout.Appearance.BackColor.IsEmpty) View.BackgroundColor = layout.Appearance.BackColor;
+            // a column's activation (which views switch as a row is activated, while a cell is edited) is kept in place
+            foreach (DataGridViewColumn viewColumn in View.Columns)
+                if (viewColumn.Tag is UltraGridColumn) viewColumn.ReadOnly = IsReadOnly((UltraGridColumn)viewColumn.Tag);
             if (signature.ToString() == columnSignature) return;
             columnSignature = signature.ToString();
             View.Columns.Clear();
