@@ -17,7 +17,7 @@ namespace ZvitPublishedObjects.Server
 	/// card is made (IReps.CreateDocument) when the portion has none. ImportPossibleMsg and Import1DFDocumentList check
 	/// and import the tax office's 1DF files as 1DF reports, ImportEsv1DF_1DF_Document one into a joint ESV/1DF report's appendix 4;
 	/// Import5..9_TAB1 the contribution report's and the ESV/1DF appendixes' tables from files of their columns, ImportESVDBF the
-	/// contribution report from the files of its tables, ImportEsv1Df the ESV/1DF report's appendixes. The other members
+	/// contribution report from the files of its tables, ImportEsv1Df the ESV/1DF report's appendixes, ImportPartnerDBF the partners' tables. The other members
 	/// throw NotImplementedException.
 	/// </summary>
 	public class DBFImport : MarshalByRefObject, IDBFImport
@@ -395,6 +395,96 @@ namespace ZvitPublishedObjects.Server
 				return String.Format("{0}: імпортовано рядків {1}", name, count);
 			}
 		}
-		public Tuple<int, string, List<string>> ImportPartnerDBF(List<string> srvFiles, Guid id, int currentGrpCode, long currentFirm, int codePage, int tableCnt, ref int duplicatesCount, ref string resultMessage, ref List<string> lstDuplicates, long userID, bool canUseBankStatementsFeatures) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Контрагенти → Імпорт з DBF (PartnerImp.ImportDBFTables): the uploaded tables as Partner.Export writes them (PARTNER,
+		/// PARTNADR, PARTNBNK), into the group given, each partner's addresses and accounts bound to its new code. The files
+		/// come up under random names, so each is known by its fields (ACCNUM the accounts, ZIP the addresses, NUM and NAME the
+		/// partners); the other tables and the memo files are not read. A field cut to DBF's 10 letters fills the column it
+		/// begins. A partner whose EDRPOU (NUM) and department the firm has is left and listed; one repeated in the file counted.
+		/// </summary>
+		public Tuple<int, string, List<string>> ImportPartnerDBF(List<string> srvFiles, Guid id, int currentGrpCode, long currentFirm, int codePage, int tableCnt, ref int duplicatesCount, ref string resultMessage, ref List<string> lstDuplicates, long userID, bool canUseBankStatementsFeatures)
+		{
+			var files = new Dictionary<string, DataTable>();
+			foreach (string file in srvFiles)
+			{
+				if (!file.EndsWith(".DBF", StringComparison.OrdinalIgnoreCase))
+				{
+					System.IO.File.Delete(file);
+					continue;
+				}
+				DataTable rows = Uploaded(file, codePage < 0 ? CodePage.CP_Unknown : (CodePage)codePage);
+				string table = rows.Columns.Contains("ACCNUM") ? "HBPARTNERBNK" : rows.Columns.Contains("ZIP") ? "HBPARTNERADR"
+					: rows.Columns.Contains("NUM") && rows.Columns.Contains("NAME") ? "HBPARTNER" : null;
+				if (table != null)
+					files[table] = rows;
+			}
+			var codes = new Dictionary<string, object>();
+			var seen = new HashSet<string>();
+			int dups = 0, count = 0;
+			var existing = new List<string>();
+			var progress = new Progress().GetProgressParam(id);
+			using (var con = DB.NewConnect())
+				foreach (string table in new[] { "HBPARTNER", "HBPARTNERADR", "HBPARTNERBNK" })
+				{
+					DataTable rows;
+					if (!files.TryGetValue(table, out rows))
+						continue;
+					var cols = new DataTable();
+					DB.FillTableNC(cols, "SELECT * FROM " + table + " WHERE 1 = 0");
+					DB.TabColsToUpper(cols);
+					if (progress != null)
+						progress.ProgressMax = rows.Rows.Count;
+					foreach (DataRow row in rows.Rows)
+					{
+						string key = Convert.ToString(row["CODE"], CultureInfo.InvariantCulture).Trim();
+						object code = DB.Gen_Id(con, "GEN_" + table + "_ID");
+						var prms = new List<object> { "CODE", code };
+						if (table == "HBPARTNER")
+						{
+							string num = Convert.ToString(row["NUM"]).Trim(), dept = rows.Columns.Contains("DEPT") ? Convert.ToString(row["DEPT"]).Trim() : "";
+							if (!seen.Add(num + "-" + dept))
+							{
+								dups++;
+								continue;
+							}
+							if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP"
+								+ " WHERE G.IDORG = @org AND P.NUM = @num AND COALESCE(P.DEPT, '') = @dept", "org", currentFirm, "num", num, "dept", dept)) > 0)
+							{
+								existing.Add(num + (dept == "" ? "" : "-" + dept) + " " + Convert.ToString(row["NAME"]).Trim());
+								continue;
+							}
+							codes[key] = code;
+							prms.AddRange(new object[] { "IDPARTNERGRP", (long)currentGrpCode });
+							count++;
+						}
+						else if (codes.ContainsKey(Convert.ToString(row["IDPARTNER"], CultureInfo.InvariantCulture).Trim()))
+							prms.AddRange(new object[] { "IDPARTNER", codes[Convert.ToString(row["IDPARTNER"], CultureInfo.InvariantCulture).Trim()] });
+						else
+							continue;
+						foreach (DataColumn field in rows.Columns)
+						{
+							DataColumn target = cols.Columns[field.ColumnName];
+							foreach (DataColumn c in cols.Columns)
+								if (target == null && field.ColumnName.Length == 10 && c.ColumnName.StartsWith(field.ColumnName))
+									target = c;
+							if (target == null || prms.Contains(target.ColumnName) || row.IsNull(field) || Convert.ToString(row[field]).Trim() == "")
+								continue;
+							prms.Add(target.ColumnName);
+							prms.Add(target.DataType == typeof(string) ? Convert.ToString(row[field], CultureInfo.InvariantCulture).Trim()
+								: Convert.ChangeType(row[field], target.DataType, CultureInfo.InvariantCulture));
+						}
+						var names = new List<string>();
+						for (int i = 0; i < prms.Count; i += 2)
+							names.Add((string)prms[i]);
+						DB.Execute(con, "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")", prms.ToArray());
+						if (progress != null)
+							progress.ProgressCur++;
+					}
+				}
+			duplicatesCount = dups;
+			lstDuplicates = existing;
+			resultMessage = "Імпортовано контрагентів: " + count;
+			return Tuple.Create(duplicatesCount, resultMessage, lstDuplicates);
+		}
 	}
 }

@@ -243,5 +243,47 @@ namespace Tests.ZvitServerData
             long code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 8);
             Assert.Equal("ТОВ Партнер", Assert.Single(partner.GetPartnerByCodes(new System.Collections.Generic.List<long> { code })).NAME);
         }
+
+        /// <summary>
+        /// Контрагенти → Експорт в DBF, the partner deleted, then Імпорт з DBF (PartnerImp.ImportDBFTables uploads the files as
+        /// DocManager.GoFilesOnServer does, under random server names) brings it back into the group with its address.
+        /// </summary>
+        [Fact]
+        public void PartnersExportedToDbfAreImportedBack()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 11);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 11);
+            }
+            long grp = partner.CheckExistsPartnerGrp(Org + 11);
+            var ds = new PartnerDS();
+            PartnerDS.HBPARTNERRow added = ds.HBPARTNER.NewHBPARTNERRow();
+            added.CODE = -1;
+            added.IDPARTNERGRP = grp;
+            added.NUM = "87654321";
+            added.NAME = "ТОВ Партнер";
+            ds.HBPARTNER.AddHBPARTNERRow(added);
+            partner.DataSetUpdate(ds);
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERADR (IDPARTNER, JUR, ZIP, STREETNAME) VALUES (@code, 1, '01001', 'Хрещатик')", "code", added.CODE);
+
+            ZSprExportResult dbf = partner.Export(PartnerExpType.DBF, Org + 11, "11111111", true, new System.Collections.Generic.List<long>(), false);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERADR WHERE IDPARTNER = @code", "code", added.CODE);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE CODE = @code", "code", added.CODE);
+            var files = dbf.ExportItems.Select(i => new FileNamesSrv { clientFileName = i.FileName }).ToList();
+            for (int i = 0; i < files.Count; i++)
+                files = new UniImp().SaveFile(".DBF", dbf.ExportItems[i].FileBody, dbf.ExportItems[i].FileBody.Length, i, files);
+            int dups = 0;
+            string msg = null;
+            var existing = new System.Collections.Generic.List<string>();
+            new DBFImport().ImportPartnerDBF(files.Select(f => f.serverFileName).ToList(), System.Guid.Empty, (int)grp, Org + 11, -2, 3, ref dups, ref msg, ref existing, 1, false);
+
+            long code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 11);
+            Assert.NotEqual(0, code);
+            Assert.Equal("ТОВ Партнер", partner.GetPartnerDSByEDRPOU("87654321", null, Org + 11).HBPARTNERONE[0].NAME);
+            Assert.Equal("Хрещатик", partner.GetPartnerAdrFields(new[] { "STREETNAME" }, code, true)["STREETNAME"]);
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
-        /// <summary>Контрагенти → Експорт в DBF: the firm's partners, their addresses and accounts, a DBF each.</summary>
+        /// <summary>Контрагенти → Експорт в DBF: the firm's partners, their addresses and accounts, a DBF each; Імпорт з DBF brings them back.</summary>
         [Fact]
         public void PartnersAreExportedToDbfOnFirebird()
         {
@@ -52,6 +52,24 @@ namespace Tests.ZvitServerDataFB
                 ZSprExportResult dbf = partner.Export(PartnerExpType.DBF, Firm + 2, "93100085", false, new List<long> { Firm + 2 }, false);
                 Assert.Equal(new[] { "PARTNER.DBF", "PARTNADR.DBF", "PARTNBNK.DBF" }, dbf.ExportItems.Select(i => i.FileName).ToArray());
                 Assert.Contains("Контрагентів: 1", dbf.Protocol);
+
+                // Імпорт з DBF of the files, the partner deleted: it comes back under a new code
+                Fb("DELETE FROM HBPARTNER WHERE CODE = @firm", "firm", Firm + 2);
+                var files = dbf.ExportItems.Select(i => new FileNamesSrv { clientFileName = i.FileName }).ToList();
+                Served<IUniImp>("UniImp", uni =>
+                {
+                    for (int i = 0; i < files.Count; i++)
+                        files = uni.SaveFile(".DBF", dbf.ExportItems[i].FileBody, dbf.ExportItems[i].FileBody.Length, i, files);
+                });
+                Served<IDBFImport>("DBFImport", import =>
+                {
+                    int dups = 0;
+                    string msg = null;
+                    var existing = new List<string>();
+                    Assert.Equal("Імпортовано контрагентів: 1", import.ImportPartnerDBF(files.Select(f => f.serverFileName).ToList(), Guid.Empty, (int)Firm + 2, Firm + 2, -2, 3,
+                        ref dups, ref msg, ref existing, 1, false).Item2);
+                });
+                Assert.NotEqual(0, partner.GetPartnerCodeByEDRPOU("87654321", null, Firm + 2));
             });
         }
 
