@@ -397,10 +397,10 @@ namespace ZvitPublishedObjects.Server
 		}
 		/// <summary>
 		/// Контрагенти → Імпорт з DBF (PartnerImp.ImportDBFTables): the uploaded tables as Partner.Export writes them (PARTNER,
-		/// PARTNADR, PARTNBNK), into the group given, each partner's addresses and accounts bound to its new code. The files
-		/// come up under random names, so each is known by its fields (ACCNUM the accounts, ZIP the addresses, NUM and NAME the
-		/// partners); the other tables and the memo files are not read. A field cut to DBF's 10 letters fills the column it
-		/// begins. A partner whose EDRPOU (NUM) and department the firm has is left and listed; one repeated in the file counted.
+		/// PARTNADR, PARTNBNK), into the group given (none: the firm's group of those created automatically), each partner's
+		/// addresses and accounts bound to its new code. The files come up under random names, so each is known by its fields
+		/// (ACCNUM the accounts, ZIP the addresses, NUM and NAME the partners); the other tables and the memo files are not
+		/// read. A field cut to DBF's 10 letters fills the column it begins. A partner whose EDRPOU (NUM) and department the firm has is left and listed; one repeated in the file counted.
 		/// </summary>
 		public Tuple<int, string, List<string>> ImportPartnerDBF(List<string> srvFiles, Guid id, int currentGrpCode, long currentFirm, int codePage, int tableCnt, ref int duplicatesCount, ref string resultMessage, ref List<string> lstDuplicates, long userID, bool canUseBankStatementsFeatures)
 		{
@@ -454,7 +454,7 @@ namespace ZvitPublishedObjects.Server
 								continue;
 							}
 							codes[key] = code;
-							prms.AddRange(new object[] { "IDPARTNERGRP", (long)currentGrpCode });
+							prms.AddRange(new object[] { "IDPARTNERGRP", currentGrpCode != 0 ? currentGrpCode : new Partner().CheckExistsPartnerGrp(currentFirm) });
 							count++;
 						}
 						else if (codes.ContainsKey(Convert.ToString(row["IDPARTNER"], CultureInfo.InvariantCulture).Trim()))

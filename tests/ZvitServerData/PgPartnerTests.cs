@@ -246,7 +246,8 @@ namespace Tests.ZvitServerData
 
         /// <summary>
         /// Контрагенти → Експорт в DBF, the partner deleted, then Імпорт з DBF (PartnerImp.ImportDBFTables uploads the files as
-        /// DocManager.GoFilesOnServer does, under random server names) brings it back into the group with its address.
+        /// DocManager.GoFilesOnServer does, under random server names; no group active in the list) brings it back into the firm's group
+        /// of those created automatically, with its address.
         /// </summary>
         [Fact]
         public void PartnersExportedToDbfAreImportedBack()
@@ -278,10 +279,10 @@ namespace Tests.ZvitServerData
             int dups = 0;
             string msg = null;
             var existing = new System.Collections.Generic.List<string>();
-            new DBFImport().ImportPartnerDBF(files.Select(f => f.serverFileName).ToList(), System.Guid.Empty, (int)grp, Org + 11, -2, 3, ref dups, ref msg, ref existing, 1, false);
+            new DBFImport().ImportPartnerDBF(files.Select(f => f.serverFileName).ToList(), System.Guid.Empty, 0, Org + 11, -2, 3, ref dups, ref msg, ref existing, 1, false);
 
             long code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 11);
-            Assert.NotEqual(0, code);
+            Assert.Equal(grp, partner.GetPartnerDSByEDRPOU("87654321", null, Org + 11).HBPARTNERONE[0].IDPARTNERGRP);
             Assert.Equal("ТОВ Партнер", partner.GetPartnerDSByEDRPOU("87654321", null, Org + 11).HBPARTNERONE[0].NAME);
             Assert.Equal("Хрещатик", partner.GetPartnerAdrFields(new[] { "STREETNAME" }, code, true)["STREETNAME"]);
         }
