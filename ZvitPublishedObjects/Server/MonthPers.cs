@@ -124,7 +124,28 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD c JOIN " + table + " m ON m.CARDCODE = c.CODE WHERE c.IDPARENT = @parent AND c.FORM = @form AND m.FORM_TYPE = @type",
 				"parent", lastYrl, "form", form_code, "type", Convert.ToInt32(p3))) > 0;
 		}
-		public void ConsolidateMonthPers(System.Collections.Generic.List<long> allCodes) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Консолідувати of the period's packets (their forms all initial): the others merge into the first, as the data layer
+		/// merges a form's cards (UpdateTab1CardCode: the rows move, the emptied header and card go); a form the first packet
+		/// lacks moves with its card (UpdateCARDIdParent); the emptied packets are deleted.
+		/// </summary>
+		public void ConsolidateMonthPers(System.Collections.Generic.List<long> allCodes)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				foreach (long packet in allCodes.GetRange(1, allCodes.Count - 1))
+				{
+					foreach (DataRow card in DataFactory.GetZInterface<IRepData>().GetCardCodesByIdParent(packet).Rows)
+					{
+						int form = Convert.ToInt32(card["FORM"]);
+						long to = new Contribution().GetCardCodeByFormAndIDParent(form, allCodes[0]);
+						if (to != 0 && form >= 5859 && form <= 5864)
+							data.UpdateTab1CardCode(to, Convert.ToInt64(card["CODE"]), form);
+						else
+							data.UpdateCARDIdParent(Convert.ToInt64(card["CODE"]), allCodes[0]);
+					}
+					data.DeleteFP0400B01_MAINByCardCode(packet);
+				}
+		}
 		/// <summary>The packet's header (FP0400B01_MAIN) and then its card, once the register has deleted the packet's forms.</summary>
 		public void DeleteFP0400B01_MAINByCardCode(long cardCode)
 		{

@@ -96,6 +96,36 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Консолідувати пачки with a second packet of the period, each holding an initial table 5 (Sp, 5859) of one person:
+        /// the second packet merges into the first (ConsolidateMonthPers): one packet stays, its table 5 with both rows.
+        /// </summary>
+        [Fact]
+        public void ThePeriodsPacketsAreConsolidatedIntoTheFirst()
+        {
+            try
+            {
+                InRegister((register, grid, window, packet) =>
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5859, 'P0405B01', 'P0405', 'Таблиця 5', 0)");
+                    ZvData.DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FP0405B01_TAB1 (CODE bigserial, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer)"); // as the form's update makes it
+                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, CRTDATE FROM CARD WHERE CODE = @packet", "packet", packet);
+                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 5859, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE IDORG = @org AND FORM = 5858", "org", Org);
+                    ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_MAIN (CARDCODE, FORM_TYPE) SELECT CODE, 1 FROM CARD WHERE IDORG = @org AND FORM = 5859", "org", Org);
+                    ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_TAB1 (CARDCODE, RECNO) SELECT CODE, 0 FROM CARD WHERE IDORG = @org AND FORM = 5859", "org", Org);
+                    register.RefreshView();
+                    window.Messages.Clear();
+                    View.GetMethod("consolidate_mnthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org))); // the packet and its table 5
+                    Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FP0405B01_TAB1 t JOIN CARD c ON c.CODE = t.CARDCODE WHERE c.IDPARENT = @packet", "packet", packet)));
+                });
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 5859");
+            }
+        }
+
+        /// <summary>
         /// The firm's Globals as the register reads them (the document editor UCDocEdit2: the classic one has no layout
         /// resources), the server's IReps (reps) and IMonthPers, the main window's link with 1C.
         /// </summary>
