@@ -24,7 +24,30 @@ namespace ZvitPublishedObjects.Server
 			DataFactory.GetZInterface<INaklData2>().AddNakl(js, currentCARDCODE, Convert.ToBoolean(isCurrFirmJur), currentFirmDept as string, curPortion);
 		}
 		public string AddNaklReg(System.Collections.Generic.List<ZvitInterface.AddNaklRegRNN> addNaklRegRNNList, object currentCARDCODE, object currentFirm, object currentFirmDept, object isCurrFirmJur, ref int totalCount, ref int addNew, ref int existsAdd) { throw new NotImplementedException(); }
-		public void AutoBindRNN(object currentFirm, object perDate, object perType, object rstType, object isCurrFirmJur, long fIDOrg_Orig, bool fakeRNN) { throw new NotImplementedException(); }
+		/// <summary>After Імпорт of a register's file (DocManager.ImportDocumentListInternal): each line of the period's register of
+		/// the type imported now (its cards other than fIDOrg_Orig, the period's newest before the import: GetImportedNakl) with
+		/// no invoice, that repeats a line of fIDOrg_Orig's bound to one (the same table, invoice's number A3, date A2 and tax
+		/// number A5), is bound to that invoice (NAKLCODE), whose line in the register (RSTCODE, as INaklData2.AddNakl keeps
+		/// it) is then the new one. A fake register's card is deleted at once: it has none.</summary>
+		public void AutoBindRNN(object currentFirm, object perDate, object perType, object rstType, object isCurrFirmJur, long fIDOrg_Orig, bool fakeRNN)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				string a = "TAB" + tab + "_A", cols = "NAKLCODE, " + a + "2, " + a + "3, " + a + "5";
+				System.Data.DataRow[] bound = Lines(fIDOrg_Orig, tab, cols).Select("NAKLCODE IS NOT NULL");
+				foreach (long card in Portions(Convert.ToDateTime(perDate), Convert.ToInt32(perType), currentFirm, Convert.ToInt64(rstType), "ASC").Keys)
+					foreach (System.Data.DataRow line in Lines(card, tab, cols).Rows)
+					{
+						System.Data.DataRow old = card == fIDOrg_Orig || !line.IsNull("NAKLCODE") ? null : Array.Find(bound,
+							o => o[a + "2"].Equals(line[a + "2"]) && o[a + "3"].Equals(line[a + "3"]) && o[a + "5"].Equals(line[a + "5"]));
+						if (old == null)
+							continue;
+						DB.ExecuteNC("UPDATE FJ1201501_TAB" + tab + " SET NAKLCODE = @nakl WHERE CODE = @code", "nakl", old["NAKLCODE"], "code", line["CODE"]);
+						foreach (string t in new[] { "FJ1201002_MAIN", "FJ1201202_MAIN" })
+							DB.ExecuteNC("UPDATE " + t + " SET RSTCODE = @code WHERE CARDCODE = @nakl", "code", line["CODE"], "nakl", old["NAKLCODE"]);
+					}
+			}
+		}
 		public System.Data.DataSet BuildNNStatusDS() { throw new NotImplementedException(); }
 		/// <summary>True for an incoming (RDCARD.ROUTE) fuel excise invoice whose sending has not begun (CARD.SENDSTT): it may go to the tax office.</summary>
 		public bool CanSendDPAIncomingExciseInvoice(long fCardCode)
@@ -36,7 +59,16 @@ namespace ZvitPublishedObjects.Server
 			return card.Rows.Count > 0 && NaklFunction.IsFuelExciseInvoice(card.Rows[0]["CHARCODE"] as string)
 				&& NaklFunction.IsPreceedingSendStatus(card.Rows[0]["SENDSTT"] == DBNull.Value ? DocSendStt.None : (DocSendStt)Convert.ToInt32(card.Rows[0]["SENDSTT"]));
 		}
-		public void ChangeRSTTYPEAndFormCodeInRNN(decimal pImpFilesCardCode, object rstType, object dateBeg, object isCurrFirmJur, bool p5) { throw new NotImplementedException(); }
+		/// <summary>An imported register whose type is out of date for its period (DocManager's import, ZDI's) moved to the type's
+		/// version that holds then (rstType, from dateBeg: NaklFunction.GetLastRstType): its header's RSTTYPE and its card's
+		/// form, that version's, whose name and code the import's protocol then reads.</summary>
+		public void ChangeRSTTYPEAndFormCodeInRNN(decimal pImpFilesCardCode, object rstType, object dateBeg, object isCurrFirmJur, bool p5)
+		{
+			var type = (NaklGalsaRixType)Convert.ToInt32(rstType);
+			DB.ExecuteNC("UPDATE FJ1201501_MAIN SET RSTTYPE = @rst WHERE CARDCODE = @card", "rst", (int)type, "card", (long)pImpFilesCardCode);
+			DB.ExecuteNC("UPDATE CARD SET FORM = @form WHERE CODE = @card", "form", (int)NaklFunction.GetLastRstType(type, Convert.ToDateTime(dateBeg), Convert.ToBoolean(isCurrFirmJur)).FormCode,
+				"card", (long)pImpFilesCardCode);
+		}
 		/// <summary>Змінити тип рядка for all the register card's lines: what the dialog set (rnn, a WMDTYPE_STRInfo; a field
 		/// not set is left) written to every line of its incoming (TAB1) or, for isOutgoing, outgoing (TAB2) table, as the
 		/// view writes it to the selected rows (UCDocNaklRst1/2.ChangeWmdTypeStr).</summary>

@@ -477,6 +477,53 @@ namespace Tests.ZvitServerData
             Assert.Equal(Rst2, new Nakl().GetImportedNakl(Org, period, EPeriodType.Month, false));
         }
 
+        /// <summary>Імпорт of a register's file into a period that has one (DocManager, after the file): the line of the register
+        /// imported, which repeats a line of the period's earlier register bound to an invoice, is bound to that invoice, and
+        /// the invoice's line is the new one.</summary>
+        [Fact]
+        public void AnImportedRegistersLineIsBoundToTheEarlierOnesInvoice()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "UPDATE FJ1201501_TAB1 SET TAB1_A2 = @d, TAB1_A3 = '15', TAB1_A5 = '1234567890' WHERE CARDCODE = @r1", "r1", Rst1, "d", period);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1, TAB1_A2, TAB1_A3, TAB1_A4, TAB1_A5) VALUES (@r2, 1, '1', @d, '15', 'ТОВ Покупець', '1234567890')",
+                    "r2", Rst2, "d", period);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTCODE) SELECT @inv, @org, 0, CODE FROM FJ1201501_TAB1 WHERE CARDCODE = @r1",
+                    "inv", Invoice, "org", Org, "r1", Rst1);
+            }
+
+            new Nakl().AutoBindRNN(Org, period, EPeriodType.Month, 0L, true, Rst1, false);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                var line = db.FillTable(con, "SELECT CODE, NAKLCODE FROM FJ1201501_TAB1 WHERE CARDCODE = @r2", "r2", Rst2).Rows[0];
+                Assert.Equal(Invoice, Convert.ToInt64(line["NAKLCODE"]));
+                Assert.Equal(Convert.ToInt64(line["CODE"]), Convert.ToInt64(db.ExecuteScalar(con, "SELECT RSTCODE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice)));
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+            }
+        }
+
+        /// <summary>Імпорт of a register of a type that its period's date outdates (DocManager, ZDI): the register is moved to
+        /// the type's version then, the register of December 2014 (J1201508): its card's form and its header's type.</summary>
+        [Fact]
+        public void AnImportedRegisterIsMovedToItsTypesVersion()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE FJ1201501_MAIN SET RSTTYPE = @rst WHERE CARDCODE = @r2", "rst", (int)NaklGalsaRixType.RNN2014_TaxG1, "r2", Rst2);
+            INakl nakl = new Nakl();
+
+            nakl.ChangeRSTTYPEAndFormCodeInRNN(Rst2, NaklGalsaRixType.RNN1q2015_TaxG1, NaklFunction.Date01122014, true, false);
+
+            Assert.Equal(Rst2, nakl.GetCardcodeByPeriodAndNaklType_LastPortion(period, (int)EPeriodType.Month, Org, (long)NaklGalsaRixType.RNN1q2015_TaxG1, true));
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(11249, Convert.ToInt32(db.ExecuteScalar(con, "SELECT FORM FROM CARD WHERE CODE = @r2", "r2", Rst2)));
+        }
+
         /// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the period's register summed by the lines' codes, the incoming by PKRED
         /// and the outgoing by PZOB.</summary>
         [Fact]

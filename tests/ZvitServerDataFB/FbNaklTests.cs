@@ -138,5 +138,42 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal(2, nakl.GetRowsRNNCnt(quarterly, NaklMoveType.Outgoing));
             });
         }
+
+        /// <summary>
+        /// After Імпорт of a register's file on Firebird: the line of the register imported that repeats the earlier register's
+        /// line of an invoice is bound to it, and the register, of a type its period outdates, is moved to the type's version then
+        /// (J1201508 of December 2014), the form the import's protocol reads.
+        /// </summary>
+        [Fact]
+        public void TheImportedRegisterIsBoundAndMovedOnFirebird()
+        {
+            const long invoice = Rst2 + 1;
+            foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                FbServerMenuTests.Fb("DELETE FROM " + t + " WHERE CARDCODE IN (@r1, @r2)", "r1", Rst1, "r2", Rst2);
+            FbServerMenuTests.Fb("DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", invoice);
+            FbServerMenuTests.Fb("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            foreach (long card in new[] { invoice, Rst1, Rst2 })
+                FbServerMenuTests.Fb("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, MOVETYPE) VALUES (@card, @org, @type, @date, 0)",
+                    "card", card, "org", Org, "type", (int)EPeriodType.Month, "date", period);
+            foreach (long card in new[] { Rst1, Rst2 })
+            {
+                FbServerMenuTests.Fb("INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, @rst, 0, @hnp)",
+                    "card", card, "rst", (int)NaklGalsaRixType.RNN2014_TaxG1, "hnp", card == Rst1 ? 1 : 2);
+                FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB1 (CODE, CARDCODE, NAKLCODE, RECNO, TAB1_A1, TAB1_A2, TAB1_A3, TAB1_A5) VALUES (@card, @card, @inv, 1, '1', @d, '15', '1234567890')",
+                    "card", card, "inv", card == Rst1 ? (object)invoice : DBNull.Value, "d", period);
+            }
+            FbServerMenuTests.Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTCODE) VALUES (@inv, @org, 0, @r1)", "inv", invoice, "org", Org, "r1", Rst1);
+
+            FbServerMenuTests.Served<INakl>("Nakl", nakl =>
+            {
+                nakl.AutoBindRNN(Org, period, EPeriodType.Month, (long)NaklGalsaRixType.RNN2014_TaxG1, true, Rst1, false);
+                var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2014_TaxG1, CardCode = Rst2, FillFirstTable = true };
+                Assert.Equal(invoice, nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB1[0].NAKLCODE);
+
+                nakl.ChangeRSTTYPEAndFormCodeInRNN(Rst2, NaklGalsaRixType.RNN1q2015_TaxG1, NaklFunction.Date01122014, true, false);
+                Assert.Equal(Rst2, nakl.GetCardcodeByPeriodAndNaklType_LastPortion(period, (int)EPeriodType.Month, Org, (long)NaklGalsaRixType.RNN1q2015_TaxG1, true));
+            });
+            FbServerMenuTests.Served<IReps>("Reps", reps => Assert.Equal(11249, Convert.ToInt32(reps.GetCardFieldsData(Rst2, "FORM")["FORM"])));
+        }
     }
 }
