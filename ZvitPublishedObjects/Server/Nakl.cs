@@ -451,7 +451,38 @@ namespace ZvitPublishedObjects.Server
 				"org", Convert.ToInt64(currentFirm), "type", Convert.ToInt32(perType), "date", Convert.ToDateTime(perDate)));
 		}
 		public System.Data.DataTable GetInNaklKVTForExpDBF(long currentFirm, System.DateTime dateFrom, System.DateTime dateTo, string currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetMainTableDataList(System.Collections.Generic.List<long> cardCodes) { throw new NotImplementedException(); }
+		/// <summary>The firm's tax invoices and corrections (Appendix 2) given, in their order, as their cards and main tables hold
+		/// them: the form, period, sending state and group; the number and date (a correction's N1 and N15), by which the import
+		/// of an invoice's file gives its card the invoice's month (DocManager); the direction (NAKL_TYPE 1 issued, 0 received),
+		/// the partner (of an issued one N3 and N4, of a received one FIRM_NAME and FIRM_INN), the firm's code, the sending
+		/// states and who sent it. A card that is neither is left out.</summary>
+		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetMainTableDataList(System.Collections.Generic.List<long> cardCodes)
+		{
+			var items = new System.Collections.Generic.List<NaklMainTableItem>();
+			foreach (long card in cardCodes)
+			{
+				var rows = new System.Data.DataTable();
+				DB.FillTableNC(rows, "SELECT C.FORM, F.CHARCODE, F.NAME, C.PERTYPE, C.PERDATE, C.SENDSTT, C.GRPID, M.* FROM CARD C JOIN FORM F ON F.CODE = C.FORM"
+					+ " JOIN (SELECT CARDCODE, NAKL_TYPE, N2_1 AS DOCNUM, N11 AS DOCDATE, N3, N4, FIRM_NAME, FIRM_INN, FIRM_EDRPOU, SEND_DPA, SEND_PERSON, SENDER FROM FJ1201002_MAIN"
+					+ " UNION ALL SELECT CARDCODE, NAKL_TYPE, N1, N15, N3, N4, FIRM_NAME, FIRM_INN, FIRM_EDRPOU, SEND_DPA, SEND_PERSON, SENDER FROM FJ1201202_MAIN) M ON M.CARDCODE = C.CODE"
+					+ " WHERE C.CODE = @card", "card", card);
+				DB.TabColsToUpper(rows);
+				foreach (System.Data.DataRow r in rows.Rows)
+				{
+					bool issued = r["NAKL_TYPE"] == DBNull.Value || Convert.ToInt32(r["NAKL_TYPE"]) == 1;
+					Func<string, long?> num = c => r[c] == DBNull.Value ? (long?)null : Convert.ToInt64(r[c]);
+					items.Add(new NaklMainTableItem(card, Convert.ToInt64(r["FORM"]), r["NAME"] as string, r["DOCNUM"] as string, r["DOCDATE"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(r["DOCDATE"]),
+						(issued ? r["N3"] : r["FIRM_NAME"]) as string)
+					{
+						CHARCODE = r["CHARCODE"] as string, PERTYPE = r["PERTYPE"] == DBNull.Value ? EPeriodType.None : (EPeriodType)Convert.ToInt32(r["PERTYPE"]), PERDATE = r["PERDATE"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(r["PERDATE"]),
+						SendStt = r["SENDSTT"] == DBNull.Value ? DocSendStt.None : (DocSendStt)Convert.ToInt32(r["SENDSTT"]), GrpId = r["GRPID"] as string, NAKL_TYPE = issued ? 1 : 0, NaklType = issued ? NaklMoveType.Outcom : NaklMoveType.Incom,
+						PartnerIpn = (issued ? r["N4"] : r["FIRM_INN"]) as string, FirmEdrpou = r["FIRM_EDRPOU"] as string, SEND_DPA = num("SEND_DPA"), SEND_PERSON = num("SEND_PERSON"),
+						Sender = r["SENDER"] == DBNull.Value ? MailAddrType.This : (MailAddrType)Convert.ToInt32(r["SENDER"])
+					});
+				}
+			}
+			return items;
+		}
 		public object GetNaklAddition(int pertype, System.DateTime perdate, object currentFirm, string naklNum, System.DateTime naklDate) { throw new NotImplementedException(); }
 		public long GetNaklCardCodeBySignCode(long docSignId) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklPacketData GetNaklDataPacket(long fCardCode, object userID) { throw new NotImplementedException(); }

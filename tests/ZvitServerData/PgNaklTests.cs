@@ -524,6 +524,29 @@ namespace Tests.ZvitServerData
                 Assert.Equal(11249, Convert.ToInt32(db.ExecuteScalar(con, "SELECT FORM FROM CARD WHERE CODE = @r2", "r2", Rst2)));
         }
 
+        /// <summary>Імпорт of a tax invoice's file (DocManager, after the file): the invoice as its card and main table hold it,
+        /// its date by which its card takes the invoice's month, its number and partner.</summary>
+        [Fact]
+        public void AnImportedInvoiceIsReadWithItsDate()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                db.Execute(con, "UPDATE CARD SET FORM = 11530 WHERE CODE = @inv", "inv", Invoice);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, N3, N4) VALUES (@inv, @org, 1, @date, '15', 'ТОВ Покупець', '1234567890')",
+                    "inv", Invoice, "org", Org, "date", new DateTime(2026, 2, 17));
+            }
+
+            NaklMainTableItem item = Assert.Single(new Nakl().GetMainTableDataList(new System.Collections.Generic.List<long> { Invoice }));
+
+            Assert.Equal(new object[] { new DateTime(2026, 2, 17), "15", "J1201002", "ТОВ Покупець", "1234567890", NaklMoveType.Outcom },
+                new object[] { item.DocDate, item.DocNum, item.CHARCODE, item.PartnerName, item.PartnerIpn, item.NaklType });
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+        }
+
         /// <summary>Декларація з ПДВ (DocNaklRst.Exp1): the period's register summed by the lines' codes, the incoming by PKRED
         /// and the outgoing by PZOB.</summary>
         [Fact]

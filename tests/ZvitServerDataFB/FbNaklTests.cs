@@ -140,12 +140,12 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
-        /// After Імпорт of a register's file on Firebird: the line of the register imported that repeats the earlier register's
-        /// line of an invoice is bound to it, and the register, of a type its period outdates, is moved to the type's version then
-        /// (J1201508 of December 2014), the form the import's protocol reads.
+        /// After Імпорт on Firebird: an invoice imported is read with its date (its card takes its month); the line of a register
+        /// imported that repeats the earlier register's line of an invoice is bound to it, and the register, of a type its
+        /// period outdates, is moved to the type's version then (J1201508 of December 2014), the form the protocol reads.
         /// </summary>
         [Fact]
-        public void TheImportedRegisterIsBoundAndMovedOnFirebird()
+        public void TheImportsFollowUpsRunOnFirebird()
         {
             const long invoice = Rst2 + 1;
             foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
@@ -162,10 +162,12 @@ namespace Tests.ZvitServerDataFB
                 FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB1 (CODE, CARDCODE, NAKLCODE, RECNO, TAB1_A1, TAB1_A2, TAB1_A3, TAB1_A5) VALUES (@card, @card, @inv, 1, '1', @d, '15', '1234567890')",
                     "card", card, "inv", card == Rst1 ? (object)invoice : DBNull.Value, "d", period);
             }
-            FbServerMenuTests.Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTCODE) VALUES (@inv, @org, 0, @r1)", "inv", invoice, "org", Org, "r1", Rst1);
+            FbServerMenuTests.Fb("UPDATE CARD SET FORM = 11530 WHERE CODE = @inv", "inv", invoice);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTCODE, N11, N2_1) VALUES (@inv, @org, 0, @r1, @d, '15')", "inv", invoice, "org", Org, "r1", Rst1, "d", period);
 
             FbServerMenuTests.Served<INakl>("Nakl", nakl =>
             {
+                Assert.Equal(period, Assert.Single(nakl.GetMainTableDataList(new List<long> { invoice })).DocDate);
                 nakl.AutoBindRNN(Org, period, EPeriodType.Month, (long)NaklGalsaRixType.RNN2014_TaxG1, true, Rst1, false);
                 var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2014_TaxG1, CardCode = Rst2, FillFirstTable = true };
                 Assert.Equal(invoice, nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB1[0].NAKLCODE);
