@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
 using ZvData;
 using ZvitInterface;
 
@@ -13,7 +18,8 @@ namespace ZvitPublishedObjects.Server
 	/// and read back, and it is closed with the helpful question or a call-back request. No operator answers here,
 	/// so each message sent is answered "no consultant" and the chat offers the call-back; no frequent questions
 	/// are offered. The sign-in, billing and licence calls refuse or answer unpaid (no token, no invoice, no grant);
-	/// the news and the other services throw NotImplementedException.
+	/// the organisation's SIUR readings come from its own SIUR service (LoadSIURData); the news and the other services
+	/// throw NotImplementedException.
 	/// </summary>
 	public class WebSupport : MarshalByRefObject, IWebSupport
 	{
@@ -137,7 +143,66 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.MeNewsDBItem GetNewsItemByLocalUrlFromDb(string p1) { throw new NotImplementedException(); }
 		public void GetVBNews(ZvitInterface.MeNewsVBItemFlag? filter, out List<ZvitInterface.MeNewsVBDBItem> allNews) { throw new NotImplementedException(); }
 		public string GetVerDocking(object userID) { throw new NotImplementedException(); }
-		public bool LoadSIURData(object currentFirm, object userID, bool p3, object apiErrors) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The organisation's readings of its tank gauges and flow meters, loaded from its SIUR service at the address, port and
+		/// login that Параметри організації keeps (ORGSIURPRM): http://address:port/api.v1/tanks and /pumps answer each a JSON
+		/// list of readings under the columns of their books (HBTANKSTATE, HBPUMPSTATE); those newer than the organisation's
+		/// last reading are added to its books, or, with p3 (Заповнити всі таблиці), the books are loaded again whole. False,
+		/// with the error in apiErrors, where the service is not turned on, not reached or refuses.
+		/// </summary>
+		public bool LoadSIURData(object currentFirm, object userID, bool p3, object apiErrors)
+		{
+			var error = (APIErrorInfo)apiErrors;
+			long firm = Convert.ToInt64(currentFirm);
+			DataRow prm = new Org().GetOrgSIURPrm(firm, false).Rows.Cast<DataRow>().FirstOrDefault();
+			if (prm == null || Convert.ToInt32(prm["ISUSESIUR"]) == 0)
+			{
+				error.ErrorText = "Підключення до СІУР не увімкнено";
+				return false;
+			}
+			string tanks, pumps;
+			try
+			{
+				using (var web = new WebClient { Encoding = Encoding.UTF8 })
+				{
+					web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(prm["LOGIN"] + ":" + prm["PWD"]));
+					string url = "http://" + prm["ADRRSRW"] + (Convert.ToInt32(prm["PORT"]) > 0 ? ":" + prm["PORT"] : "") + "/api.v1/";
+					tanks = web.DownloadString(url + "tanks");
+					pumps = web.DownloadString(url + "pumps");
+				}
+			}
+			catch (WebException ex)
+			{
+				error.IsServiceDown = ex.Response == null;
+				error.ErrorText = "Сервер СІУР: " + ex.Message;
+				return false;
+			}
+			using (DbConnection con = DB.NewConnect())
+			{
+				StoreReadings<ZvitData.SIURDS.HBTANKSTATEDataTable>(con, firm, tanks, p3);
+				StoreReadings<ZvitData.SIURDS.HBPUMPSTATEDataTable>(con, firm, pumps, p3);
+			}
+			return true;
+		}
+
+		private static void StoreReadings<T>(DbConnection con, long firm, string json, bool refillAll) where T : DataTable, new()
+		{
+			T book = new T();
+			string[] columns = book.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+			if (refillAll)
+				DB.Execute(con, "DELETE FROM " + book.TableName + " WHERE IDORG = @org", "org", firm);
+			object last = DB.ExecuteScalar(con, "SELECT MAX(DTCLIENT) FROM " + book.TableName + " WHERE IDORG = @org", "org", firm);
+			string sql = "INSERT INTO " + book.TableName + " (IDORG, " + string.Join(", ", columns) + ") VALUES (@IDORG, @" + string.Join(", @", columns) + ")";
+			foreach (DataRow row in JsonConvert.DeserializeObject<T>(json).Rows)
+			{
+				if (last is DateTime && !(row["DTCLIENT"] is DateTime && (DateTime)row["DTCLIENT"] > (DateTime)last))
+					continue;
+				var prms = new List<object> { "IDORG", firm };
+				foreach (string column in columns)
+					prms.AddRange(new[] { column, row[column] });
+				DB.Execute(con, sql, prms.ToArray());
+			}
+		}
 		public void UpdateNewsBBStat(object userID, object currentFirmEDRPOU, long id) { throw new NotImplementedException(); }
 		public void UpdateNewsVBStat(object userID, object currentFirmEDRPOU, long id) { throw new NotImplementedException(); }
 		public string GetNewsItemText(ZvitInterface.MeNewsDBItem dBItem, long userID) { throw new NotImplementedException(); }

@@ -1,5 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -128,6 +133,30 @@ namespace Tests.ZvitServerData
             ZvData.DB.ExecuteNC("DELETE FROM HBLOCALITY WHERE CODE = @code", "code", 900000143);
         }
 
+        /// <summary>
+        /// Параметри організації → СІУР → Перевірити з'єднання: the readings of the organisation's SIUR service come into its
+        /// books of the tank gauges' and flow meters' readings, a later check adds only the newer ones; a service not reached fails.
+        /// </summary>
+        [Fact]
+        public void CheckingTheSiurConnectionLoadsItsReadings()
+        {
+            IWebSupport web = new WebSupport();
+            Func<string, long> count = table => Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM " + table + " WHERE IDORG = @firm", "firm", Firm));
+            using (var siur = new SiurService())
+            {
+                new ZvitPublishedObjects.Server.Org().SetOrgSIURPrm(Firm, 1, "127.0.0.1", "api.v1", siur.Port, "siur", "pwd", 0, DateTime.Today);
+                Assert.True(web.LoadSIURData(Firm, 0L, true, new APIErrorInfo(ErrorRequestType.Host)));
+                Assert.Equal("Бензин А-95", ZvData.DB.ExecuteScalarNC("SELECT PRODNMNTS FROM HBTANKSTATE WHERE IDORG = @firm", "firm", Firm));
+                Assert.Equal(1L, count("HBPUMPSTATE"));
+                siur.Tanks = siur.Tanks.Replace("]", ", {\"DTCLIENT\": \"2026-12-02T08:00:00\", \"TANKUID\": \"1\", \"FUELVBP\": \"900\", \"ISBROKEN\": false}]");
+                Assert.True(web.LoadSIURData(Firm, 0L, false, new APIErrorInfo(ErrorRequestType.Host)));
+                Assert.Equal(2L, count("HBTANKSTATE"));
+            }
+            var error = new APIErrorInfo(ErrorRequestType.Host);
+            Assert.False(web.LoadSIURData(Firm, 0L, false, error));
+            Assert.True(error.IsServiceDown);
+        }
+
         /// <summary>As Інформація про ліцензію saves the organisation's package of forms (FormLicInfo.SaveLic), which it reads back as FORMPART.</summary>
         [Fact]
         public void LicencesPackageOfFormsIsSaved()
@@ -138,6 +167,46 @@ namespace Tests.ZvitServerData
             orgs.ChangeOrgFormPackage(Firm, 3);
             Assert.Equal(3, (int)Assert.Single(orgs.GetOrgInfo(Firm, null)).FORMPART);
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+        }
+    }
+
+    /// <summary>An organisation's SIUR service on loopback: its tank gauges' and flow meters' readings under /api.v1/.</summary>
+    public class SiurService : IDisposable
+    {
+        private readonly TcpListener _Listener = new TcpListener(IPAddress.Loopback, 0);
+        public string Tanks = "[{\"DTCLIENT\": \"2026-12-01T08:00:00\", \"TANKUID\": \"1\", \"PRODUIDNTS\": \"2710124100\", \"PRODNMNTS\": \"Бензин А-95\", \"FUELVBP\": \"1000\", \"ISBROKEN\": false}]";
+        public string Pumps = "[{\"DTCLIENT\": \"2026-12-01T08:00:00\", \"PUMPSERIAL\": \"P-1\", \"PRNMNTS\": \"Бензин А-95\", \"FUELVBP\": \"100\", \"ISBROKEN\": false}]";
+
+        public SiurService()
+        {
+            _Listener.Start();
+            Task.Run(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient client = _Listener.AcceptTcpClient())
+                        using (NetworkStream stream = client.GetStream())
+                        {
+                            var reader = new StreamReader(stream, Encoding.ASCII);
+                            string path = reader.ReadLine().Split(' ')[1];
+                            while (reader.ReadLine() != "") { }
+                            byte[] body = Encoding.UTF8.GetBytes(path == "/api.v1/tanks" ? Tanks : Pumps);
+                            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                            stream.Write(head, 0, head.Length);
+                            stream.Write(body, 0, body.Length);
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            });
+        }
+
+        public int Port => ((IPEndPoint)_Listener.LocalEndpoint).Port;
+
+        public void Dispose()
+        {
+            _Listener.Stop();
         }
     }
 }

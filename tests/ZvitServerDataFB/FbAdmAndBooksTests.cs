@@ -90,6 +90,24 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Параметри організації → СІУР → Перевірити з'єднання: the readings of the organisation's SIUR service come into its books.</summary>
+        [Fact]
+        public void CheckingTheSiurConnectionLoadsItsReadingsOnFirebird()
+        {
+            const long firm = 900000501;
+            using (var siur = new Tests.ZvitServerData.SiurService())
+            {
+                Served<IOrg>("Org", org => org.SetOrgSIURPrm(firm, 1, "127.0.0.1", "api.v1", siur.Port, "siur", "pwd", 0, DateTime.Today));
+                Served<IWebSupport>("WebSupport", web => Assert.True(web.LoadSIURData(firm, 0L, true, new APIErrorInfo(ErrorRequestType.Host))));
+            }
+            var db = (global::ZvitServerData.IZvData)Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
+            using (var con = db.NewConnect("DataSource=localhost;Database=/var/lib/firebird/3.0/data/zvit.fdb;User=ZVIT;Password=zvit;Charset=UTF8"))
+            {
+                Assert.Equal("Бензин А-95", db.ExecuteScalar(con, "SELECT PRODNMNTS FROM HBTANKSTATE WHERE IDORG = @firm", "firm", firm));
+                Assert.Equal("P-1", db.ExecuteScalar(con, "SELECT PUMPSERIAL FROM HBPUMPSTATE WHERE IDORG = @firm", "firm", firm));
+            }
+        }
+
         /// <summary>Адміністрування → Інформація про ліцензію → Зберегти: the organisation's package of forms is kept.</summary>
         [Fact]
         public void LicencesPackageOfFormsIsSavedOnFirebird()
