@@ -2751,8 +2751,6 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnDFDENIED_DISP;
 
-            private global::System.Data.DataColumn columnUCHECKED;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERDataTable() {
@@ -3044,12 +3042,6 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn UCHECKEDColumn {
-                get {
-                    return this.columnUCHECKED;
-                }
-            }
-
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3079,7 +3071,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERRow AddHBPARTNERRow(string ADR, long CODE, string CODENDS, string DEPT, int DFDENIED, long IDPARTNERGRP, string INDTAXNUM, string NAME, string NUM, string SHORTNAME, string BANK, string ACCNUM, string MFO, string NREZ, string DRAGMET, string CALCCONTROL, global::System.DateTime LASTLICDATE, string CERTSTATE, string LASTCH, global::System.DateTime MAXCERTDATE, string LASTCERTCHECK, string LEADFIO, string RESPPERS, string QRYSTT, string NDSQRYSENT, global::System.DateTime NDSQRYSNDDATE, global::System.DateTime PTNQRYSNDDATE, global::System.DateTime CHECKDATE, string CHECKSTATUS, global::System.DateTime ETALONDATE, string LICBANK, global::System.DateTime LICBANKDATE, string ALTERED, string PARTNERTXTID, string SENDDOCURL, string LEADPOS, string RESPPERSPOS, string KB, string NUM_NREZ, global::System.DateTime LASTLICDATE_DISP, string DOCFLOWAB, string CERTSTT_DISP, string DFDENIED_DISP, string UCHECKED) {
+            public HBPARTNERRow AddHBPARTNERRow(string ADR, long CODE, string CODENDS, string DEPT, int DFDENIED, long IDPARTNERGRP, string INDTAXNUM, string NAME, string NUM, string SHORTNAME, string BANK, string ACCNUM, string MFO, string NREZ, string DRAGMET, string CALCCONTROL, global::System.DateTime LASTLICDATE, string CERTSTATE, string LASTCH, global::System.DateTime MAXCERTDATE, string LASTCERTCHECK, string LEADFIO, string RESPPERS, string QRYSTT, string NDSQRYSENT, global::System.DateTime NDSQRYSNDDATE, global::System.DateTime PTNQRYSNDDATE, global::System.DateTime CHECKDATE, string CHECKSTATUS, global::System.DateTime ETALONDATE, string LICBANK, global::System.DateTime LICBANKDATE, string ALTERED, string PARTNERTXTID, string SENDDOCURL, string LEADPOS, string RESPPERSPOS, string KB, string NUM_NREZ, global::System.DateTime LASTLICDATE_DISP, string DOCFLOWAB, string CERTSTT_DISP, string DFDENIED_DISP) {
                 HBPARTNERRow rowHBPARTNERRow = ((HBPARTNERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADR,
@@ -3124,8 +3116,7 @@ namespace ZvitData {
                         LASTLICDATE_DISP,
                         DOCFLOWAB,
                         CERTSTT_DISP,
-                        DFDENIED_DISP,
-                        UCHECKED};
+                        DFDENIED_DISP};
                 rowHBPARTNERRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERRow);
                 return rowHBPARTNERRow;
@@ -3191,7 +3182,6 @@ namespace ZvitData {
                 this.columnDOCFLOWAB = base.Columns["DOCFLOWAB"];
                 this.columnCERTSTT_DISP = base.Columns["CERTSTT_DISP"];
                 this.columnDFDENIED_DISP = base.Columns["DFDENIED_DISP"];
-                this.columnUCHECKED = base.Columns["UCHECKED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3283,8 +3273,6 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCERTSTT_DISP);
                 this.columnDFDENIED_DISP = new global::System.Data.DataColumn("DFDENIED_DISP", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDFDENIED_DISP);
-                this.columnUCHECKED = new global::System.Data.DataColumn("UCHECKED", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnUCHECKED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7204,20 +7192,6 @@ namespace ZvitData {
                 }
             }
 
-            public string UCHECKED {
-                get {
-                    try {
-                        return ((string)(this[this.tableHBPARTNER.UCHECKEDColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UCHECKED\' в таблице \'HBPARTNER\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableHBPARTNER.UCHECKEDColumn] = value;
-                }
-            }
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsADRNull() {
@@ -7732,18 +7706,6 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetDFDENIED_DISPNull() {
                 this[this.tableHBPARTNER.DFDENIED_DISPColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsUCHECKEDNull() {
-                return this.IsNull(this.tableHBPARTNER.UCHECKEDColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetUCHECKEDNull() {
-                this[this.tableHBPARTNER.UCHECKEDColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -307,6 +307,23 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>
+        /// Позначити всіх ticks every partner and, cleared, unticks them (the grid's own check column UCHECKED, unticked until
+        /// ticked, was a text column of the data set, whose empty text ended the station in FormatException).
+        /// </summary>
+        [Fact]
+        public void AllPartnersAreTickedAndUntickedTogether()
+        {
+            Open((view, partners) =>
+            {
+                var all = (Infragistics.Win.UltraWinEditors.UltraCheckEditor)view.Controls.Find("uceCheckAll", true).Single();
+                all.Checked = true;
+                Assert.Equal(true, Assert.Single(partners.Rows).Cells["UCHECKED"].Value);
+                all.Checked = false;
+                Assert.Equal(false, partners.Rows[0].Cells["UCHECKED"].Value);
+            });
+        }
+
         [Fact]
         public void APartnerIsDeleted()
         {

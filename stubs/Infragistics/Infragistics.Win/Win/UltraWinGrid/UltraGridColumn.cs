@@ -86,6 +86,8 @@ namespace Infragistics.Win.UltraWinGrid
             set { dataType = value; }
         }
 
+        internal bool DataTypeGiven { get { return dataType != null; } }
+
         public SortIndicator SortIndicator
         {
             get { return sortIndicator; }

@@ -178,7 +178,12 @@ namespace Infragistics.Win.UltraWinGrid
                 DataChanged = true;
             }
             else
+            {
+                // an unbound column given a data type holds its values as that type (a check box column's 1 is true)
+                if (column.DataTypeGiven && value != null && !(value is DBNull) && !column.DataType.IsInstanceOfType(value))
+                    value = Convert.ChangeType(value, column.DataType, CultureInfo.CurrentCulture);
                 cells[column].UnboundValue = value;
+            }
         }
 
         /// <summary>Commits the edits of the list object (ends its edit).</summary>
