@@ -614,7 +614,26 @@ namespace ZvitPublishedObjects.Server
 			}
 			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COALESCE(MIN(IDPARENT), 0) FROM CARD WHERE IDPARENT > 0 AND CODE IN (" + string.Join(", ", names) + ")", prms.ToArray()));
 		}
-		public string GetNextDocNum(long fCardCode, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The number a copy of the card takes (the RTF view's Копіювати, into the document's DOCNUM, else NUM): one past the
+		/// highest whole number of that field among the firm's documents of the card's template (their bodies, RDCARD.DATA).
+		/// </summary>
+		public string GetNextDocNum(long fCardCode, object currentFirm)
+		{
+			var bodies = new DataTable();
+			DB.FillTableNC(bodies, "SELECT R.DATA FROM RDCARD R JOIN RDCARD C ON C.CHARCODE = R.CHARCODE WHERE C.CARDCODE = @card AND R.IDORG = @org AND R.DATA IS NOT NULL",
+				"card", fCardCode, "org", currentFirm);
+			long last = 0;
+			foreach (DataRow row in bodies.Rows)
+			{
+				var doc = MELVILIA.Document.VisualDocument.FromBinaryStrig(System.Text.Encoding.GetEncoding(1251).GetString((byte[])row[0]));
+				string field = doc.GetPropertyInfoByName("DOCNUM") != null ? "DOCNUM" : "NUM";
+				long num;
+				if (doc.GetPropertyInfoByName(field) != null && long.TryParse(Convert.ToString(doc.GetValue(field)).Trim(), out num))
+					last = Math.Max(last, num);
+			}
+			return (last + 1).ToString();
+		}
 		public string GetOrigFilenamePartner(long cARDCODE) { throw new NotImplementedException(); }
 		public long GetPrimaryDocCardCodeFromJrnByFileName(object fileName, object p2) { throw new NotImplementedException(); }
 		/// <summary>

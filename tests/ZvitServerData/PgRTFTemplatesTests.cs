@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using MELVILIA.Config;
+using MELVILIA.Document.MetaInfo;
+using MELVILIA.Document.Setter;
 using Xunit;
 using ZvData;
 using ZvitData;
@@ -147,6 +149,51 @@ namespace Tests.ZvitServerData
             var rows = rtfs.GetGalsaRix2(new RTFGalsaRixParams { IDOrg = Firm, UserID = 1, PartCode = RTFDocPart.Primary, Route = RTFDocRoute.Outgoing,
                 DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All);
             Assert.Equal(new[] { card, copy.FCardCode }.OrderBy(c => c), rows.Select(r => r.CARDCODE).OrderBy(c => c));
+        }
+
+        /// <summary>A template's document as the designer makes it with a field of the ID DOCNUM (Номер).</summary>
+        internal static MELVILIA.Document.RTFDocument NumberedDesign()
+        {
+            var design = new MELVILIA.Document.RTFDocument(true);
+            SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+            SetterVisualDocument.SetParam(design, "rtfreport", null);
+            var number = new PropertyXInfo { Description = "Номер" };
+            SetterPropertyInfo.SetParam(number, "name", "DOCNUM");
+            SetterPropertyInfo.SetParam(number, "type", TypeProperty.typeText);
+            SetterClassInfo.AddPropertyInfo(design.Class, number);
+            design.InitNewDoc();
+            return MELVILIA.Document.RTFDocument.FromBinaryRTFString(design.ToBinaryString());
+        }
+
+        /// <summary>The document's body with its DOCNUM given, as the view's save writes it (RDCARD.DATA).</summary>
+        internal static void Number(IRTFs rtfs, long card, string number)
+        {
+            RTFTmplDS.RDCARDDataTable cards = rtfs.GetRTFTemplate(card);
+            var doc = MELVILIA.Document.VisualDocument.FromBinaryStrig(System.Text.Encoding.GetEncoding(1251).GetString(cards[0].DATA));
+            doc.SetValue("DOCNUM", number);
+            cards[0].DATA = System.Text.Encoding.GetEncoding(1251).GetBytes(doc.ToBinaryString());
+            rtfs.UpdateRTFRDCard(cards);
+        }
+
+        /// <summary>
+        /// The RTF view's Копіювати of a document whose template has a number field (DOCNUM): the copy is numbered past the
+        /// highest number of the firm's documents of the template (IRTFs.GetNextDocNum threw NotImplementedException).
+        /// </summary>
+        [Fact]
+        public void ACopyIsNumberedPastTheTemplatesDocuments()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            ZRTFTemplateImplData tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, Group);
+            tmpl.RtfDocTmpl = NumberedDesign();
+            tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT926";
+            tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт ACT926";
+            tmpls.SaveRTFTemplate(tmpl);
+            IRTFs rtfs = new RTFs();
+            long first = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT926", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+            long second = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT926", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+            Number(rtfs, first, "7");
+            Number(rtfs, second, "3");
+            Assert.Equal("8", rtfs.GetNextDocNum(second, Firm));
         }
 
         /// <summary>

@@ -42,6 +42,31 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// The RTF view's Копіювати of a numbered document (its template's field DOCNUM) on Firebird: the copy's number is the
+        /// one past the firm's highest of the template's documents.
+        /// </summary>
+        [Fact]
+        public void ACopyIsNumberedPastTheTemplatesDocumentsOnFirebird()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+            Fb("DELETE FROM RDCARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IRTFTmpl>("RTFTmpl", tmpls =>
+            {
+                ZRTFTemplateImplData tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, Group);
+                tmpl.RtfDocTmpl = Tests.ZvitServerData.PgRTFTemplatesTests.NumberedDesign();
+                tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT947";
+                tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт з номером";
+                tmpls.SaveRTFTemplate(tmpl);
+            });
+            Served<IRTFs>("RTFs", rtfs =>
+            {
+                long card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT947", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+                Tests.ZvitServerData.PgRTFTemplatesTests.Number(rtfs, card, "41");
+                Assert.Equal("42", rtfs.GetNextDocNum(card, Firm));
+            });
+        }
+
+        /// <summary>
         /// Монітор повідомлень про відкриття/закриття рахунків → Реєстр on a month without notices: the state list's count
         /// table holds its All row (32767, which the view always lists and selects) with none counted, and the register is empty.
         /// </summary>
