@@ -2095,12 +2095,51 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType, bool ignoreCheckErrors, bool onlyPreview, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> attoutlist, bool forceDocProcess, ZvitInterface.TypeImpDup typeImpDup, long orgs_new_kod, long orgd_new_kod, bool addKeystoHeader, bool crlcheck, string Grpid, string RecipientPortalId, bool IsDeleted, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> replacement_attoutlist, string usr_org_dept_cod)
 		{
-			throw new NotImplementedException();
+			return ImportUniXmlRtfDoc(filename, docData, firmCode, userID);
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default)
 		{
-			throw new NotImplementedException();
+			return ImportUniXmlRtfDoc(filename, docData, firmCode, userID);
+		}
+
+		/// <summary>
+		/// A primary document in the portable XML (ZVIT/ORG/CARD, as DocHrefImport reads it) imported into the firm: a new
+		/// document of the firm's template of the card's FIELDS/CHARCODE (GLOBALTMPLID and TMPLEDRPOUOWNER name a published
+		/// one), made as the register's add makes it (IRTFs.CreateRTFDocument), its body given the values of DOCUMENT's rows as
+		/// DocHrefImport sets a received document's (TAB 0 the document's own fields, another the row LINE of its table
+		/// TAB&lt;n&gt;). One item: the card made, or the error when the firm has no such template.
+		/// </summary>
+		private System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUniXmlRtfDoc(string filename, byte[] docData, long firm, object userID)
+		{
+			System.Xml.XmlDocument xml = new System.Xml.XmlDocument { XmlResolver = null };
+			using (System.IO.MemoryStream ms = new System.IO.MemoryStream(docData))
+				xml.Load(ms);
+			System.Xml.XmlNode card = xml.SelectSingleNode("/ZVIT/ORG/CARD");
+			string charCode = card?.SelectSingleNode("FIELDS/CHARCODE")?.InnerText;
+			string guid = card?.SelectSingleNode("FIELDS/GLOBALTMPLID")?.InnerText, owner = card?.SelectSingleNode("FIELDS/TMPLEDRPOUOWNER")?.InnerText;
+			DateTime now = DateTime.Now;
+			ZDocImpItem item = new ZDocImpItem { pImpFilesFileName = filename, pImpFilesFormCharCode = charCode, pImpFilesOrgCode = firm, pImpFilesCreateDate = now,
+				pImpFilesPerDate = new DateTime(now.Year, now.Month, 1), pImpFilesPerType = (int)EPeriodType.Month, pImpFilesCancelled = DocImpCancelled.AllOk };
+			ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl = charCode == null ? null : new RTFTmpl().OpenRTFTemplate(charCode, firm, guid, ToLong(userID), owner);
+			if (tmpl == null)
+			{
+				item.HasError = true;
+				item.pImpFilesCancelled = DocImpCancelled.Error;
+				item.ErrorList = new System.Collections.Specialized.StringCollection { "В організації відсутній шаблон первинного документа " + charCode };
+				return new System.Collections.Generic.List<ZDocImpItem> { item };
+			}
+			item.pImpFilesOrgEDRPOU = Read("SELECT EDRPOU FROM ORG WHERE CODE = @code", firm) as string;
+			item.pImpFilesDocName = tmpl.DocName;
+			item.pImpFilesCardCode = new RTFs().CreateRTFDocument(new ZvitInterface.RTFDoc.RTFDocCrtParam { CharCode = charCode, Guid = guid, GlobalEdrpou = owner, IDOrg = firm,
+				OrgEDRPOU = item.pImpFilesOrgEDRPOU, CrtUserId = ToLong(userID), _RtfDocPart = tmpl.RTFPart }, false);
+			System.Text.Encoding win1251 = System.Text.Encoding.GetEncoding(1251);
+			MELVILIA.Document.RTFDocument doc = MELVILIA.Document.RTFDocument.FromBinaryRTFString(win1251.GetString(tmpl.TmplDS.RDTEMPLATE[0].RTFDOC));
+			doc.Script.isScriptAllow = false;
+			if (card.SelectSingleNode("DOCUMENT") != null)
+				new ZvitShared.Mechanics.DocHrefImport().LoadNativeXmlVals(doc, card.SelectSingleNode("DOCUMENT"));
+			DB.ExecuteNC("UPDATE RDCARD SET DATA = @data WHERE CARDCODE = @card", "data", win1251.GetBytes(doc.ToBinaryString()), "card", item.pImpFilesCardCode);
+			return new System.Collections.Generic.List<ZDocImpItem> { item };
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf)

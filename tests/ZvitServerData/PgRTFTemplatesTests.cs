@@ -150,6 +150,29 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
+        /// Імпорт документів (XML, PCK, ZVB, ZDI) of a primary document in the portable XML (ZVIT/ORG/CARD, as DocHrefImport
+        /// reads it), as DocManager hands it to the server: a new document of the firm's template with the file's values,
+        /// listed in the register's month.
+        /// </summary>
+        [Fact]
+        public void PrimaryDocumentInThePortableXmlIsImportedAsANewDocument()
+        {
+            SaveTemplate(new RTFTmpl(), "ACT929", Firm, RTFDocPart.Primary);
+            byte[] xml = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><ZVIT><TRANSPORT><VERSION>4.1</VERSION></TRANSPORT>" +
+                "<ORG><FIELDS><EDRPOU>92000001</EDRPOU></FIELDS><CARD><FIELDS><CHARCODE>ACT929</CHARCODE><DOCNAME>Акт ACT929</DOCNAME></FIELDS><DOCUMENT>" +
+                "<ROW LINE=\"0\" TAB=\"0\" NAME=\"NUMBER\"><VALUE>17</VALUE></ROW></DOCUMENT></CARD></ORG></ZVIT>");
+
+            ZDocImpItem item = Assert.Single(new Reps().ImportUNIXMLDoc("ACT929.XML", xml, null, Firm, false, true, null, 1L, DocMoveType.Default, false, false, new List<string>()));
+            Assert.Equal(DocImpCancelled.AllOk, item.pImpFilesCancelled);
+            var data = (byte[])DB.ExecuteScalarNC("SELECT DATA FROM RDCARD WHERE CARDCODE = @card", "card", item.pImpFilesCardCode);
+            Assert.Equal("17", MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(data)).GetValue("NUMBER"));
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var rows = new RTFs().GetGalsaRix2(new RTFGalsaRixParams { IDOrg = Firm, UserID = 1, PartCode = RTFDocPart.Primary, Route = RTFDocRoute.Outgoing,
+                DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All);
+            Assert.Equal(item.pImpFilesCardCode, Assert.Single(rows).CARDCODE);
+        }
+
+        /// <summary>
         /// The document's card as the RTF view reads it (with its body, or without when asked) and writes it back (its
         /// script repaired, as UCDoc does; a route and sender set, as the VALREREL documents are).
         /// </summary>

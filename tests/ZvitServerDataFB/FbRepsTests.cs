@@ -223,6 +223,37 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Імпорт документів (XML, PCK, ZVB, ZDI) of a primary document in the portable XML on Firebird: a new document of the
+        /// firm's template with the file's values, listed in the register's month.
+        /// </summary>
+        [Fact]
+        public void APrimaryDocumentInThePortableXmlIsImportedOnFirebird()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+            Fb("DELETE FROM RDCARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IRTFTmpl>("RTFTmpl", tmpls =>
+            {
+                var tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, 0);
+                tmpl.RtfDocTmpl = Tests.MELVILIADocument.RTFDocumentTests.LoadedDocument();
+                tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT948";
+                tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт";
+                tmpls.SaveRTFTemplate(tmpl);
+            });
+            byte[] xml = System.Text.Encoding.UTF8.GetBytes("<ZVIT><ORG><CARD><FIELDS><CHARCODE>ACT948</CHARCODE></FIELDS><DOCUMENT>" +
+                "<ROW LINE=\"0\" TAB=\"0\" NAME=\"NUMBER\"><VALUE>17</VALUE></ROW></DOCUMENT></CARD></ORG></ZVIT>");
+            long card = 0;
+            Served<IReps>("Reps", reps => card = Assert.Single(reps.ImportUNIXMLDoc("ACT948.XML", xml, null, Firm, false, true, null, 1L, DocMoveType.Default, false, false, new List<string>())).pImpFilesCardCode);
+            Served<IRTFs>("RTFs", rtfs =>
+            {
+                DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                Assert.Equal(card, Assert.Single(rtfs.GetGalsaRix2(new RTFGalsaRixParams { IDOrg = Firm, UserID = 1, PartCode = RTFDocPart.Primary, Route = RTFDocRoute.Outgoing,
+                    DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All)).CARDCODE);
+                Assert.Equal("17", MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(rtfs.GetRTFTemplate(card)[0].DATA)).GetValue("NUMBER"));
+            });
+        }
+
+        /// <summary>
         /// Поставити на реєстр підписання with an area whose set has no enabled signer: the message names the area's set as the
         /// firm's signing settings (Параметри організації) keep it, on Firebird.
         /// </summary>

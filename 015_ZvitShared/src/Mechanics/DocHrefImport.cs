@@ -641,7 +641,7 @@ namespace ZvitShared.Mechanics
             return rtf;
         }
 
-        private void LoadNativeXmlVals(RTFDocument doc, XmlNode documentNode)
+        public void LoadNativeXmlVals(RTFDocument doc, XmlNode documentNode)
         {
             if (doc != null)
             {
