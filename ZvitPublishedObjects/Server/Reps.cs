@@ -2095,12 +2095,12 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType, bool ignoreCheckErrors, bool onlyPreview, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> attoutlist, bool forceDocProcess, ZvitInterface.TypeImpDup typeImpDup, long orgs_new_kod, long orgd_new_kod, bool addKeystoHeader, bool crlcheck, string Grpid, string RecipientPortalId, bool IsDeleted, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> replacement_attoutlist, string usr_org_dept_cod)
 		{
-			return ImportUniXmlRtfDoc(filename, docData, firmCode, userID);
+			return ImportUniXmlRtfDoc(filename, docData, firmCode, userID, DocImpCancelled.NotCancelled);
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default)
 		{
-			return ImportUniXmlRtfDoc(filename, docData, firmCode, userID);
+			return ImportUniXmlRtfDoc(filename, docData, firmCode, userID, DocImpCancelled.AllOk);
 		}
 
 		/// <summary>
@@ -2108,9 +2108,10 @@ namespace ZvitPublishedObjects.Server
 		/// document of the firm's template of the card's FIELDS/CHARCODE (GLOBALTMPLID and TMPLEDRPOUOWNER name a published
 		/// one), made as the register's add makes it (IRTFs.CreateRTFDocument), its body given the values of DOCUMENT's rows as
 		/// DocHrefImport sets a received document's (TAB 0 the document's own fields, another the row LINE of its table
-		/// TAB&lt;n&gt;). One item: the card made, or the error when the firm has no such template.
+		/// TAB&lt;n&gt;). One item: the card made, in the state its callers take for imported (DocManager AllOk, RTFDocMailFilter
+		/// NotCancelled), or the error when the firm has no such template.
 		/// </summary>
-		private System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUniXmlRtfDoc(string filename, byte[] docData, long firm, object userID)
+		private System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUniXmlRtfDoc(string filename, byte[] docData, long firm, object userID, DocImpCancelled imported)
 		{
 			System.Xml.XmlDocument xml = new System.Xml.XmlDocument { XmlResolver = null };
 			using (System.IO.MemoryStream ms = new System.IO.MemoryStream(docData))
@@ -2120,7 +2121,7 @@ namespace ZvitPublishedObjects.Server
 			string guid = card?.SelectSingleNode("FIELDS/GLOBALTMPLID")?.InnerText, owner = card?.SelectSingleNode("FIELDS/TMPLEDRPOUOWNER")?.InnerText;
 			DateTime now = DateTime.Now;
 			ZDocImpItem item = new ZDocImpItem { pImpFilesFileName = filename, pImpFilesFormCharCode = charCode, pImpFilesOrgCode = firm, pImpFilesCreateDate = now,
-				pImpFilesPerDate = new DateTime(now.Year, now.Month, 1), pImpFilesPerType = (int)EPeriodType.Month, pImpFilesCancelled = DocImpCancelled.AllOk };
+				pImpFilesPerDate = new DateTime(now.Year, now.Month, 1), pImpFilesPerType = (int)EPeriodType.Month, pImpFilesCancelled = imported };
 			ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl = charCode == null ? null : new RTFTmpl().OpenRTFTemplate(charCode, firm, guid, ToLong(userID), owner);
 			if (tmpl == null)
 			{
