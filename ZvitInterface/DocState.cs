@@ -79,8 +79,8 @@ namespace ZvitInterface
 		Entered,
 		EnteredBuild,
 		NotProcessed,
-		UnSigned,
-		Ready,
+		UnSigned = Entered, // UCContribution's consolidation reads NotProcessed/UnSigned as the state before signing
+		Ready = NotProcessed + 2,
 		Maked = Ready + 2, // its value as it stood before NotSet, below
 		// One state before signing and one after, under the names the registers read: the server sets SignNotAllowed
 		// (UCMonthPers), UCContribution reads InWorkDoc/ReportCut and Entered/Maked (and NotSet, no signing state yet, where

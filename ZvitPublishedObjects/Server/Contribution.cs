@@ -32,7 +32,36 @@ namespace ZvitPublishedObjects.Server
 				return data.FormatingDocTreeNodes(firm_code, p2, perDate, cardCode, flag);
 		}
 
-		public void ConsolidateContribution(System.Collections.Generic.List<long> mainCards) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Консолідувати of the register's reports (its choice: of one form, their tables all initial): the others merge into
+		/// the first, as the monthly packets do (MonthPers.ConsolidateMonthPers): a table's rows move into the first report's
+		/// table of the same form, after its own (RECNO), the emptied table deleted; a table the first lacks moves with its
+		/// card; the emptied reports deleted.
+		/// </summary>
+		public void ConsolidateContribution(System.Collections.Generic.List<long> mainCards)
+		{
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			foreach (long report in mainCards.Skip(1))
+			{
+				foreach (DataRow card in data.GetCardCodesByIdParent(report).Rows)
+				{
+					long from = Convert.ToInt64(card["CODE"]), to = GetCardCodeByFormAndIDParent(Convert.ToInt32(card["FORM"]), mainCards[0]);
+					if (to == 0)
+						ZvData.DB.ExecuteNC("UPDATE CARD SET IDPARENT = @to WHERE CODE = @code", "to", mainCards[0], "code", from);
+					else
+					{
+						foreach (string table in CardTables(data, from).Where(t => !t.EndsWith("_MAIN")))
+						{
+							object after = ZvData.DB.ExecuteScalarNC("SELECT MAX(RECNO) + 1 FROM " + table + " WHERE CARDCODE = @to", "to", to);
+							ZvData.DB.ExecuteNC("UPDATE " + table + " SET CARDCODE = @to, RECNO = RECNO + @after WHERE CARDCODE = @from",
+								"to", to, "after", after == null || after == DBNull.Value ? 0 : Convert.ToInt32(after), "from", from);
+						}
+						DeleteMAINByCardCode(from, 0);
+					}
+				}
+				DeleteMAINByCardCode(report, 0);
+			}
+		}
 		public void ConsolidateContributionForCorp(ConsolidationProperty cp) { throw new NotImplementedException(); }
 		/// <summary>
 		/// A report's card (or a table's, its rows gone), once the register has deleted the cards under it: its rows in its

@@ -108,6 +108,28 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>Консолідувати with a second report of the month, each holding a table 6 of one person (none signed, as a
+        /// saved report stands): the second merges into the first (ConsolidateContribution), one report listed, its table 6
+        /// with both persons, the second's after the first's.</summary>
+        [Fact]
+        public void TheMonthsReportsAreConsolidatedIntoTheFirst()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (900004006, 'E0406I01', 'E0406', 'Таблиця 6', 0)");
+                ZvData.DB.ExecuteNC("DROP TABLE IF EXISTS FE0406I01_TAB1");
+                ZvData.DB.ExecuteNC("CREATE TABLE FE0406I01_TAB1 (CODE bigserial, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, LN varchar)"); // as the form's update makes it
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, CRTDATE FROM CARD WHERE CODE = @made", "made", made);
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 900004006, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE IDORG = @org", "org", Org);
+                ZvData.DB.ExecuteNC("INSERT INTO FE0406I01_TAB1 (CARDCODE, RECNO, LN) SELECT CODE, 0, CASE WHEN IDPARENT = @made THEN 'ШЕВЧЕНКО' ELSE 'АНДРІЄНКО' END FROM CARD WHERE FORM = 900004006", "made", made);
+                register.RefreshView();
+                View.GetMethod("consolidate_mnthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Equal(made, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
+                Assert.Equal("АНДРІЄНКО", ZvData.DB.ExecuteScalarNC("SELECT LN FROM FE0406I01_TAB1 t JOIN CARD c ON c.CODE = t.CARDCODE WHERE c.IDPARENT = @made AND t.RECNO = 1", "made", made));
+                ZvData.DB.ExecuteNC("DROP TABLE FE0406I01_TAB1");
+            });
+        }
+
         [Fact]
         public void TheListedReportIsDeleted()
         {
