@@ -90,6 +90,36 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// Додаток 4's Консолідувати of the month's two reports, each with a table of one person (the shipped form 948's
+        /// table, FFPEN6_TAB1, standing for a table the forms' updates make): the second merges into the first.
+        /// </summary>
+        [Fact]
+        public void TheMonthsContributionReportsAreConsolidatedOnFirebird()
+        {
+            DateTime month = new DateTime(2024, 4, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0400I01'", "form", Firm);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4')", "form", Firm);
+            Served(objects =>
+            {
+                var reps = (IReps)objects(typeof(IReps), "Reps");
+                var reports = Enumerable.Range(0, 2).Select(i => reps.CreateDocument(new DocCrtParam { IDOrg = Firm, OrgEDRPOU = "12345678", FormCode = Firm, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 })).ToList();
+                foreach (long report in reports)
+                {
+                    Fb("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 948, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @report", "report", report);
+                    Fb("INSERT INTO FFPEN6_TAB1 (CODE, CARDCODE, RECNO, KPU_FAM) SELECT GEN_ID(GEN_FFPEN6_TAB1_ID, 1), CODE, 0, @name FROM CARD WHERE IDPARENT = @report", "name", "П" + report, "report", report);
+                }
+                var contribution = (IContribution)objects(typeof(IContribution), "Contribution");
+                contribution.ConsolidateContribution(reports);
+                DataRow listed = Assert.Single(contribution.GetDocByFormCode(Firm, (int)EPeriodType.Month, month, true).Rows.Cast<DataRow>());
+                Assert.Equal(reports[0], Convert.ToInt64(listed["CARDCODE"]));
+                var db = (IZvData)Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
+                using (DbConnection con = db.NewConnect(FbConnection)) // the second's person after the first's, in the first's table
+                    Assert.Equal("П" + reports[1], db.ExecuteScalar(con, "SELECT t.KPU_FAM FROM FFPEN6_TAB1 t JOIN CARD c ON c.CODE = t.CARDCODE WHERE c.IDPARENT = @first AND t.RECNO = 1", "first", reports[0]));
+            });
+        }
+
+        /// <summary>
         /// Додаток 5: the year's appendix is added and the register lists it.
         /// </summary>
         [Fact]
