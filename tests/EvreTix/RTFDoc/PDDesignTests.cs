@@ -96,6 +96,55 @@ namespace Tests.EvreTix.RTFDoc
             Assert.True(closed.Count == 0, string.Join("\n", closed));
         }
 
+        /// <summary>
+        /// The designer's panes are unpinned (UCRtfDocDsgnContainer): the tab Структура шаблона at its side slides out the
+        /// template's structure tree, whose field Змінити поле edits (the stand-in showed no tab, so no tree).
+        /// </summary>
+        [Fact]
+        public void TheDesignersStructureTabShowsTheTemplatesTree()
+        {
+            System.Transactions.Transaction.Current = null;
+            Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+            Execute("INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Договори', @firm)");
+            Execute("DELETE FROM ORG WHERE CODE = @firm");
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Договори')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    UltraGridRow group = Field<UltraGrid>(list, "gridTemplates").Rows.Cast<UltraGridRow>().First(r => ((global::ZvitData.RTFTmplDS.RDTEMPLATERSTRow)((System.Data.DataRowView)r.ListObject).Row).GRPCODE == Group);
+                    typeof(UCRtfDocTemplate).GetMethod("ActivateRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { group });
+                    Click(main, "add_rec", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormAddRtfDocTemplate", f =>
+                            {
+                                Field<Control>(f, "edCharCode").Text = "DOG933";
+                                Field<Control>(f, "edCaption").Text = "Акт";
+                                f.GetType().GetMethod("ubOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            } },
+                        { "FormRTFDsgn", f =>
+                            {
+                                var container = Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer");
+                                Control tab = container.Controls.OfType<Infragistics.Win.UltraWinDock.UnpinnedTabArea>().SelectMany(a => a.Controls.Cast<Control>()).Single(t => t.Name == "DockShemaStructPanel");
+                                ((Button)tab).PerformClick();
+                                Assert.True(Field<Control>(container, "trStruct").Visible);
+                                f.BeginInvoke(new Action(f.Close));
+                            } },
+                        // the new template's closing asks to save it
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
+                    });
+                });
+            }
+            finally
+            {
+                Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+                Execute("DELETE FROM ORG WHERE CODE = @firm");
+            }
+        }
+
         [Fact]
         public void ATemplateDesignedInTheDesignerMakesADocumentOfItsText()
         {

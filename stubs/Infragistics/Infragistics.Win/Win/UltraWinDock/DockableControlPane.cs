@@ -48,7 +48,7 @@ namespace Infragistics.Win.UltraWinDock
         public void Pin() { Pinned = true; }
         public void Unpin() { Pinned = false; }
 
-        /// <summary>Slides an unpinned pane out: its control is shown and brought to the front.</summary>
+        /// <summary>Slides an unpinned pane out: its control is shown and brought to the front, over the host beside its side's tabs.</summary>
         public void Flyout()
         {
             Control window = Control == null ? null : Control.Parent as DockableWindow;
@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinDock
             if (host == null) return;
             host.Visible = true;
             host.BringToFront();
+            if (window != null && window.Parent is AutoHideControl) ((AutoHideControl)window.Parent).Slide(window, this);
         }
     }
 }
