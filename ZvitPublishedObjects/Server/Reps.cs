@@ -2108,9 +2108,63 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Imports a report of the tax service's XML (DECLAR, as ExportToXmlEx writes it; the body given, or the server's
+		/// temporary file of the stream id): the form of its head's C_DOC, C_DOC_SUB and C_DOC_VER, in the period of its
+		/// PERIOD_TYPE 1-5 (month to year), PERIOD_MONTH and PERIOD_YEAR (a register's, the one chosen), a new card of the
+		/// organisation with the body's values: a tag of a field of MAIN its value, a tag with ROWNUM the row's field of
+		/// the form's table that has it; dates ddMMyyyy. A form the install lacks imports nothing (the error).
+		/// </summary>
 		public ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default)
 		{
-			throw new NotImplementedException();
+			System.Xml.XmlDocument xml = new System.Xml.XmlDocument { XmlResolver = null };
+			xml.Load(new System.IO.MemoryStream(fileBody as byte[] ?? new Progress().ReadTempFileStream((Guid)fileBody)));
+			Func<string, string> head = tag => (xml.SelectSingleNode("/DECLAR/DECLARHEAD/" + tag) ?? xml.CreateElement(tag)).InnerText.Trim();
+			ZvitInterface.ZDocImpItem item = new ZvitInterface.ZDocImpItem { pImpFilesFileName = fileName, pImpFilesOrgCode = iDOrg, pDocMoveType = moveType, pNaklImpInfo = naklImpInfo,
+				pImpFilesFormCharCode = head("C_DOC") + head("C_DOC_SUB") + head("C_DOC_VER").PadLeft(2, '0'), pImpFilesCreateDate = DateTime.Now };
+			long form = GetFormCodeByCHARCODE(item.pImpFilesFormCharCode);
+			int perType, month, year;
+			if (form == 0 || !int.TryParse(head("PERIOD_TYPE"), out perType) || !int.TryParse(head("PERIOD_MONTH"), out month) || !int.TryParse(head("PERIOD_YEAR"), out year))
+			{
+				item.HasError = true;
+				item.pImpFilesCancelled = ZvitInterface.DocImpCancelled.Error;
+				item.ErrorList = new System.Collections.Specialized.StringCollection { form == 0 ? "Бланк " + item.pImpFilesFormCharCode + " відсутній" : "Не заповнено період звіту" };
+				return item;
+			}
+			item.pImpFilesIdForm = form;
+			item.pImpFilesPerType = naklImpInfo != null ? (int)naklImpInfo.PerType : (int)new[] { EPeriodType.Month, EPeriodType.Quarter, EPeriodType.Year, EPeriodType.HalfYear, EPeriodType.NineMonths }[perType >= 1 && perType <= 5 ? perType - 1 : 0];
+			item.pImpFilesPerDate = naklImpInfo != null ? naklImpInfo.PerDate : new DateTime(year, month, 1);
+			item.pImpFilesOrgEDRPOU = Read("SELECT EDRPOU FROM ORG WHERE CODE = @code", iDOrg) as string;
+			item.pImpFilesCardCode = CreateDocument(new DocCrtParam
+			{
+				IDOrg = iDOrg, OrgEDRPOU = item.pImpFilesOrgEDRPOU, FormCode = form, PerType = (EPeriodType)item.pImpFilesPerType, PerDate = item.pImpFilesPerDate,
+				CrtUserId = Convert.ToInt64(userID), ModUserId = Convert.ToInt64(userID), MoveType = moveType, IDParent = iDParent
+			});
+			ZvitInterface.ZDocumentImplData doc = OpenDocument(item.pImpFilesCardCode, true);
+			DataTable main = doc.vDocumentDS.Tables["MAIN"];
+			if (main != null)
+				main.Rows.Add(main.NewRow());
+			foreach (System.Xml.XmlElement tag in xml.SelectNodes("/DECLAR/DECLARBODY/*"))
+			{
+				int rowNum;
+				bool inRow = int.TryParse(tag.GetAttribute("ROWNUM"), out rowNum);
+				foreach (DataTable table in doc.vDocumentDS.Tables)
+				{
+					if ((table == main) == inRow || !table.Columns.Contains(tag.Name) || tag.InnerText.Trim().Length == 0)
+						continue;
+					while (table.Rows.Count < Math.Max(1, rowNum))
+						table.Rows.Add(table.NewRow());
+					Type type = table.Columns[tag.Name].DataType;
+					table.Rows[Math.Max(1, rowNum) - 1][tag.Name] = type == typeof(DateTime) ? DateTime.ParseExact(tag.InnerText.Trim(), "ddMMyyyy", null)
+						: Convert.ChangeType(tag.InnerText.Trim(), type, System.Globalization.CultureInfo.InvariantCulture);
+					break;
+				}
+			}
+			doc.FStatus = DocStatus.Imported;
+			Save(doc);
+			item.pImpFilesDocName = doc.FDocumentName;
+			item.pImpFilesCancelled = ZvitInterface.DocImpCancelled.AllOk;
+			return item;
 		}
 
 		public ZvitInterface.ZDocImpItem ImportXMLDocToConvert5thForm(string s, byte[] bArr, object currentFirm, object userID, object convertSettings)

@@ -475,5 +475,31 @@ namespace Tests.ZvitServerData
             Assert.Equal("Звіт", error.docName);
             Assert.False(string.IsNullOrEmpty(error.errorMessage));
         }
+
+        /// <summary>
+        /// A report's XML of the tax service's form (DECLAR), as Імпорт reads it: the shipped notice J1620101 of March 2024,
+        /// its values in the body; the document is made for the firm in that period, listed and opened with its values.
+        /// </summary>
+        internal static readonly byte[] NoticeXml = System.Text.Encoding.GetEncoding(1251).GetBytes("<?xml version=\"1.0\" encoding=\"windows-1251\"?><DECLAR>"
+            + "<DECLARHEAD><TIN>12345678</TIN><C_DOC>J16</C_DOC><C_DOC_SUB>201</C_DOC_SUB><C_DOC_VER>1</C_DOC_VER><PERIOD_MONTH>3</PERIOD_MONTH>"
+            + "<PERIOD_TYPE>1</PERIOD_TYPE><PERIOD_YEAR>2024</PERIOD_YEAR></DECLARHEAD><DECLARBODY><N1>Доручення 7</N1><N2>15032024</N2></DECLARBODY></DECLAR>");
+
+        [Fact]
+        public void AReportsXmlIsImportedAsTheFirmsDocumentOfItsPeriod()
+        {
+            const long org = 900000831;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+            IReps reps = new Reps();
+            ZDocImpItem item = reps.ImportXMLDoc("J1620101.XML", NoticeXml, org, false, true, null, 1L);
+            Assert.Equal(DocImpCancelled.AllOk, item.pImpFilesCancelled);
+            Assert.Equal(18968m, item.pImpFilesIdForm);
+            Assert.Equal("J1620101", item.pImpFilesFormCharCode);
+            Assert.Equal(new[] { item.pImpFilesCardCode }, reps.GetCardCodesByParam("J1620101", (int)EPeriodType.Month, new DateTime(2024, 3, 1), org, false, false, false));
+            System.Data.DataRow main = Assert.Single(reps.OpenDocument(item.pImpFilesCardCode, true).GetDocumentDS().Tables["MAIN"].AsEnumerable());
+            Assert.Equal("Доручення 7", main["N1"]);
+            Assert.Equal(new DateTime(2024, 3, 15), main["N2"]);
+        }
     }
 }

@@ -174,6 +174,22 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Імпорт of a report's XML on Firebird, through the server: the firm's document of its period, with its values.</summary>
+        [Fact]
+        public void AReportsXmlIsImportedAsTheFirmsDocumentOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocImpItem item = reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L);
+                Assert.Equal(DocImpCancelled.AllOk, item.pImpFilesCancelled);
+                Assert.Equal(new[] { item.pImpFilesCardCode }, reps.GetCardCodesByParam("J1620101", (int)EPeriodType.Month, PerDate, Firm, false, false, false));
+                System.Data.DataRow main = reps.OpenDocument(item.pImpFilesCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0];
+                Assert.Equal("Доручення 7", main["N1"]);
+                Assert.Equal(new DateTime(2024, 3, 15), main["N2"]);
+            });
+        }
+
         /// <summary>A document copied (a register's Копіювати) by its code for the firm, in its own period, with its values, on Firebird.</summary>
         [Fact]
         public void ADocumentIsCopiedInItsOwnPeriodOnFirebird()
