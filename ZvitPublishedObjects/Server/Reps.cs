@@ -1169,10 +1169,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		/// <summary>The card's rows of the signing register with their signed data.</summary>
+		/// <summary>The card's rows of the signing register with their signed data; a file's name given (the import's look for the file put to sign before), that file's rows.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode)
 		{
-			return GetDocumentSigningData(Convert.ToInt64(fCardCode), null);
+			if (!(fCardCode is string))
+				return GetDocumentSigningData(Convert.ToInt64(fCardCode), null);
+			ZvitData.RepDS.DOCSIGNDataTable rows = GetDocumentSigningData(-1, null);
+			DB.FillTableNC(rows, "SELECT * FROM DOCSIGN WHERE FILENAME = @name ORDER BY CODE", "name", fCardCode);
+			return rows;
 		}
 
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataFromArchive(object xMLArchive, long cardCode)

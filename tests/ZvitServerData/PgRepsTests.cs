@@ -500,6 +500,10 @@ namespace Tests.ZvitServerData
             System.Data.DataRow main = Assert.Single(reps.OpenDocument(item.pImpFilesCardCode, true).GetDocumentDS().Tables["MAIN"].AsEnumerable());
             Assert.Equal("Доручення 7", main["N1"]);
             Assert.Equal(new DateTime(2024, 3, 15), main["N2"]);
+            // in demo mode the import looks for the file put to sign before by its name, then puts it to sign
+            Assert.Empty(reps.GetDocumentSigningData((object)"J1620101.XML"));
+            reps.SetDocumentToSigningReestr(item.pImpFilesCardCode, NoticeXml, "J1620101.XML", null);
+            Assert.Equal(item.pImpFilesCardCode, Assert.Single(reps.GetDocumentSigningData((object)"J1620101.XML")).CARDCODE);
         }
     }
 }
