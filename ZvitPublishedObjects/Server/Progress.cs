@@ -53,9 +53,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>A new, empty temporary file of the server of the id given, which the client fills (WriteBufferToTempFile).</summary>
 		public void CreateTempFile(Guid fileStreamID)
 		{
-			throw new NotImplementedException();
+			File.WriteAllBytes(TempFile(fileStreamID), new byte[0]);
 		}
 
 		public void DelTmpFileStream(FileStream p1)

@@ -504,6 +504,15 @@ namespace Tests.ZvitServerData
             Assert.Empty(reps.GetDocumentSigningData((object)"J1620101.XML"));
             reps.SetDocumentToSigningReestr(item.pImpFilesCardCode, NoticeXml, "J1620101.XML", null);
             Assert.Equal(item.pImpFilesCardCode, Assert.Single(reps.GetDocumentSigningData((object)"J1620101.XML")).CARDCODE);
+
+            // a body over 100 MB in the network mode comes through the server's temporary file of its stream id
+            IProgress progress = new Progress();
+            Guid stream = Guid.NewGuid();
+            progress.CreateTempFile(stream);
+            progress.WriteBufferToTempFile(stream, NoticeXml);
+            long streamed = reps.ImportXMLDoc("J1620101.XML", stream, org, false, true, null, 1L, DocMoveType.None, false, false, 0L, false, true, false, null, true).pImpFilesCardCode;
+            progress.DeleteTempFile(stream);
+            Assert.Equal("Доручення 7", reps.OpenDocument(streamed, true).GetDocumentDS().Tables["MAIN"].Rows[0]["N1"]);
         }
     }
 }
