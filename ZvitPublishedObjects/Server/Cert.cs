@@ -210,7 +210,29 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default) { throw new NotImplementedException(); }
 		public string GetLastProxyError() { throw new NotImplementedException(); }
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
-		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The certificates of the EDRPOU (a person's DRFO) that the certification centre's certificate server publishes: the
+		/// server of global.xml's CMPHost and CMPPort, asked over HTTP (?edrpou=), answering with the certificates in PEM.
+		/// None found: NotFoundInACSK; the server not reached: FailedToConnectedToACSK. What the last flag asks is not known.
+		/// </summary>
+		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4)
+		{
+			certList = new System.Collections.Generic.List<byte[]>();
+			var config = new GlobalConfig();
+			string pem;
+			try
+			{
+				using (var web = new ZvitInterface.Utl.ZvitWebClient())
+					pem = web.DownloadString(new UriBuilder("http", config.CMPHost, config.CMPPort) { Query = "edrpou=" + Uri.EscapeDataString(currentFirmEDRPOU) }.Uri);
+			}
+			catch (System.Net.WebException)
+			{
+				return LoadCertResult.FailedToConnectedToACSK;
+			}
+			foreach (System.Text.RegularExpressions.Match cert in System.Text.RegularExpressions.Regex.Matches(pem, "-----BEGIN CERTIFICATE-----([^-]*)-----END CERTIFICATE-----"))
+				certList.Add(Convert.FromBase64String(cert.Groups[1].Value));
+			return certList.Count == 0 ? LoadCertResult.NotFoundInACSK : LoadCertResult.Success;
+		}
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
 		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4) { throw new NotImplementedException(); }

@@ -204,7 +204,32 @@ namespace ZvitPublishedObjects.Server
 				if (RcvLocks.TryGetValue(key, out var holder) && Equals(holder.Session, blockUserID))
 					RcvLocks.Remove(key);
 		}
-		public void UpdateAddrCert(long code, byte[] certData, ZvitInterface.UniCrypt.UAExtCertInfo certExt) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The address's certificate (from the register or downloaded from the centre): the address keeps its owner's code
+		/// (EDRPOU, a person's DRFO), which the exchange finds its certificates by (CERTSERIAL), and its end (DTEND); the
+		/// certificate goes to the register (CERTIF) for the exchange where the register lacks its serial.
+		/// </summary>
+		public void UpdateAddrCert(long code, byte[] certData, ZvitInterface.UniCrypt.UAExtCertInfo certExt)
+		{
+			DB.ExecuteNC("UPDATE ADDRBOOK SET CERTSERIAL = @owner, DTEND = @end WHERE CODE = @code",
+				"owner", string.IsNullOrEmpty(certExt.EDRPOU) ? certExt.DRFO : certExt.EDRPOU, "end", certExt.GetDateEnd, "code", code);
+			var register = new Cert();
+			if (register.GetCertBySerial(certExt.serialNumber, CertAppointment.All).Count > 0)
+				return;
+			var certs = new CertDS.CERTIFDataTable();
+			CertDS.CERTIFRow row = certs.NewCERTIFRow();
+			row.CERTDATA = certData;
+			row.SERIAL = row.SN = certExt.serialNumber;
+			row.EDRPOU = certExt.EDRPOU;
+			row.DRFO = certExt.DRFO;
+			row.ISNAME = certExt.Name;
+			row.DTFROM = certExt.GetDateBeg;
+			row.DTEND = certExt.GetDateEnd;
+			row.FORSIGN = (certExt.KeyUsage & 0xC0) != 0 ? 1 : 0;
+			row.FORCRYPT = 1;
+			certs.AddCERTIFRow(row);
+			register.SaveCertReestr(certs);
+		}
 		public void UpdateCertSerial(long partnerCode, object eDRPOU) { throw new NotImplementedException(); }
 	}
 }

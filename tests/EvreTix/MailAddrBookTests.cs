@@ -208,5 +208,65 @@ namespace Tests.EvreTix
                 SubSystemAccess.ResetCache();
             }
         }
+
+        // Оновити сертифікати адресатів: the partner's address and the certificate's owner, far above what the sequences hand out.
+        private const long CertPartnerAddr = 920000860;
+
+        /// <summary>
+        /// Оновити сертифікати адресатів on a partner's address whose certificate the register lacks (ICert.LoadCertFromInternet
+        /// and IZMail.UpdateAddrCert were not written) downloads the partner's certificate from the certification centre's
+        /// certificate server (the stand-in on global.xml's CMPPort holding it) and gives it to the address: its end shown
+        /// in the book, the certificate in the register for the exchange.
+        /// </summary>
+        [Fact]
+        public void RefreshingAddresseesCertificatesDownloadsThePartnersCertificate()
+        {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ADDRBOOK WHERE RCVORG = @org OR CODE = @a", "org", KindsFirm, "a", CertPartnerAddr);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+            global::ZvData.DB.ExecuteNC("INSERT INTO ADDRBOOK (CODE, RCVEMAIL, RCVNAME, RCVPARENT, RCVORG, RCVTYPE) VALUES (@a, 'office@romashka.ua', 'ТОВ Ромашка', '12345678', @org, @type)",
+                "a", CertPartnerAddr, "org", KindsFirm, "type", (int)MailAddrType.AddrPartner);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "acsk" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            byte[] issued = CertRootAddTests.MakeCert("UA-00000001");
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "romashka.cer"), issued);
+            var cert = new global::ZvitPublishedObjects.Server.Cert();
+            var mail = new global::ZvitPublishedObjects.Server.ZMail();
+            long firm = Globals.CurrentFirm;
+            Ctx ctx = Globals.Ctx;
+            try
+            {
+                using (new global::AcskCertServer.CertServer(new global::ZvitPublishedObjects.Server.GlobalConfig().CMPPort, folder))
+                using (var main = new ezvit.FormMain())
+                using (Served()
+                    .Serve<IZMail>("UpdateAddrCert", a => { mail.UpdateAddrCert((long)a[0], (byte[])a[1], (global::ZvitInterface.UniCrypt.UAExtCertInfo)a[2]); return null; })
+                    .Serve<ICert>("GetSertReestr", a => cert.GetSertReestr(a[0], (string)a[1], (CertAppointment)a[2], (bool)a[3]))
+                    .Serve<ICert>("LoadCertFromInternet", a =>
+                    {
+                        var result = cert.LoadCertFromInternet(a[0], (string)a[1], out List<byte[]> certs, (bool)a[3]);
+                        a[2] = certs;
+                        return result;
+                    })
+                    .Serve<IPartner>("SetPartnerCertActual", a => { new global::ZvitPublishedObjects.Server.Partner().SetPartnerCertActual(a[0], (string)a[1]); return null; }))
+                {
+                    var book = OpenKind(main, MailAddrType.AddrPartner);
+                    Grid(book).Rows[0].Selected = true;
+                    book.RefreshAddrCert_Execute(null);
+
+                    Assert.Equal(new DateTime(2030, 1, 1), mail.GetAddrByCode(CertPartnerAddr)[0].DTEND.Date);
+                    Assert.Equal("12345678", mail.GetAddrByCode(CertPartnerAddr)[0].CERTSERIAL);
+                    Assert.Equal(issued, cert.GetSertReestr("12345678", "1234567890", null, true)[0].CERTDATA);
+                    book.RefreshView();
+                    Assert.Equal(new DateTime(2030, 1, 1), ((DateTime)Assert.Single(Grid(book).Rows).Cells["DTEND"].Value).Date);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
 }
 }
