@@ -173,5 +173,26 @@ namespace Tests.ZvitServerDataFB
             });
             Fb("DELETE FROM CARD WHERE CODE = @firm", "firm", Firm);
         }
+
+        /// <summary>
+        /// Оновити сертифікати адресатів: the partner's certificate, downloaded, given to its address (IZMail.UpdateAddrCert)
+        /// keeps the certificate's owner and end on the address and the certificate in the register.
+        /// </summary>
+        [Fact]
+        public void AnAddressTakesItsPartnersCertificateOnFirebird()
+        {
+            Fb("DELETE FROM ADDRBOOK WHERE CODE = @firm", "firm", Firm + 3);
+            Fb("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+            Fb("INSERT INTO ADDRBOOK (CODE, RCVPARENT, RCVORG, RCVTYPE) VALUES (@firm, '12345678', @firm, @type)", "firm", Firm + 3, "type", (int)MailAddrType.AddrPartner);
+            byte[] cert = Tests.EvreTix.CertRootAddTests.MakeCert("UA-00000001");
+            var info = new global::ZvitInterface.UniCrypt.UAExtCertInfo();
+            Assert.Equal(0, global::ZvitInterface.UniCrypt.UniCryptWrapper.UCL_Cert_GetExtStructB(cert, ref info));
+            Served<IZMail>("ZMail", mail =>
+            {
+                mail.UpdateAddrCert(Firm + 3, cert, info);
+                Assert.Equal(new object[] { "12345678", new DateTime(2030, 1, 1) }, new object[] { mail.GetAddrByCode(Firm + 3)[0].CERTSERIAL, mail.GetAddrByCode(Firm + 3)[0].DTEND.Date });
+            });
+            Served<ICert>("Cert", register => Assert.Equal(cert, register.GetSertReestr("12345678", "1234567890", null, true)[0].CERTDATA));
+        }
     }
 }
