@@ -241,7 +241,16 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn) { throw new NotImplementedException(); }
 		public ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode) { throw new NotImplementedException(); }
-		public ZvitData.CertDS GetSertData(string edrpouInn) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The register's certificates, with their bytes, of the organisation of that EDRPOU or the person of that DRFO, which
+		/// the organisation wizard lists beside those the certification centre gives.
+		/// </summary>
+		public ZvitData.CertDS GetSertData(string edrpouInn)
+		{
+			var ds = new CertDS();
+			TypedRows.Fill(ds.CERTIF, SelectCerts.Replace(" FROM", ", CERTDATA FROM") + " WHERE EDRPOU = @code OR DRFO = @code ORDER BY CODE", "code", edrpouInn);
+			return ds;
+		}
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID) { throw new NotImplementedException(); }
 		public ZvitInterface.Cert.CertExtInfo ExtGetAdmRegIdAndCheckMoney(long userID, string currentFirmEDRPOU, bool isCurrFirmJur, int certDaysRemain, long currentFirm) { throw new NotImplementedException(); }
 	}

@@ -266,6 +266,48 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Файл → Нова організація → Завантажити сертифікати з сервера ЦСК за кодом: the page asks the certification centre's
+        /// certificate server (the stand-in on global.xml's CMPPort) for the code's certificates, lists them with those the
+        /// register holds (a certificate of each) and goes on to the certificates' list (ICert.LoadCertFromInternet and GetSertData threw
+        /// NotImplementedException in the page's worker, which ended the station).
+        /// </summary>
+        [Fact]
+        public void TheWizardLoadsTheCertificatesOfTheCodeFromTheCentresServer()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "acsk" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "romashka.cer"), CertRootAddTests.MakeCert("UA-00000001"));
+            ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+            // a certificate of the code that the register holds already, as the certificates' manager keeps it
+            var held = new CertDS.CERTIFDataTable();
+            CertDS.CERTIFRow row = held.NewCERTIFRow();
+            row.EDRPOU = "12345678";
+            row.CERTDATA = CertRootAddTests.MakeCert("UA-00000001");
+            held.AddCERTIFRow(row);
+            new ZvitPublishedObjects.Server.Cert().SaveCertReestr(held);
+            try
+            {
+                using (new global::AcskCertServer.CertServer(new ZvitPublishedObjects.Server.GlobalConfig().CMPPort, folder))
+                using (CompanyParamsTests.ServerObjects())
+                using (var wizard = new FormSheetMain())
+                {
+                    wizard.Show();
+                    var org = wizard.OrgInstance = new ManageOrgInstance { LoadEDRPOUINN = "12345678" };
+                    wizard.CurrentSheet = ((ISheetSinkProvider)new UCWOCertLoad()).CreateSheetSink(org, null);
+                    wizard.CurrentSheet.Activate(wizard);
+                    for (DateTime end = DateTime.Now.AddSeconds(30); !(wizard.CurrentSheet is UCWOCertLoadFromDisc) && DateTime.Now < end;)
+                        Application.DoEvents();
+                    Assert.IsType<UCWOCertLoadFromDisc>(wizard.CurrentSheet);
+                    Assert.Equal(new[] { "12345678", "12345678" }, org.CertTable.Select(r => r.EDRPOU));
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
         /// Перевірка обміну with Надіслати тестові повідомлення left ticked, as it opens: Далі reads the parts of the forms
         /// in parts and groups with their forms (IReps.GetFullFormPRT), puts the test message into the signing register
         /// (IReps.SetDocumentToSigningReestr) and opens the last page; both threw NotImplementedException, the station ended.
