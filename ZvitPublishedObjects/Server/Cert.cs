@@ -210,7 +210,29 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default) { throw new NotImplementedException(); }
 		public string GetLastProxyError() { throw new NotImplementedException(); }
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
-		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The certificates of the EDRPOU (a person's DRFO) that the certification centre's certificate server publishes: the
+		/// server of global.xml's CMPHost and CMPPort, asked over HTTP (?edrpou=), answering with the certificates in PEM.
+		/// None found: NotFoundInACSK; the server not reached: FailedToConnectedToACSK. What the last flag asks is not known.
+		/// </summary>
+		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4)
+		{
+			certList = new System.Collections.Generic.List<byte[]>();
+			var config = new GlobalConfig();
+			string pem;
+			try
+			{
+				using (var web = new ZvitInterface.Utl.ZvitWebClient())
+					pem = web.DownloadString(new UriBuilder("http", config.CMPHost, config.CMPPort) { Query = "edrpou=" + Uri.EscapeDataString(currentFirmEDRPOU) }.Uri);
+			}
+			catch (System.Net.WebException)
+			{
+				return LoadCertResult.FailedToConnectedToACSK;
+			}
+			foreach (System.Text.RegularExpressions.Match cert in System.Text.RegularExpressions.Regex.Matches(pem, "-----BEGIN CERTIFICATE-----([^-]*)-----END CERTIFICATE-----"))
+				certList.Add(Convert.FromBase64String(cert.Groups[1].Value));
+			return certList.Count == 0 ? LoadCertResult.NotFoundInACSK : LoadCertResult.Success;
+		}
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
 		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4) { throw new NotImplementedException(); }
@@ -219,7 +241,16 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn) { throw new NotImplementedException(); }
 		public ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode) { throw new NotImplementedException(); }
-		public ZvitData.CertDS GetSertData(string edrpouInn) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The register's certificates, with their bytes, of the organisation of that EDRPOU or the person of that DRFO, which
+		/// the organisation wizard lists beside those the certification centre gives.
+		/// </summary>
+		public ZvitData.CertDS GetSertData(string edrpouInn)
+		{
+			var ds = new CertDS();
+			TypedRows.Fill(ds.CERTIF, SelectCerts.Replace(" FROM", ", CERTDATA FROM") + " WHERE EDRPOU = @code OR DRFO = @code ORDER BY CODE", "code", edrpouInn);
+			return ds;
+		}
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID) { throw new NotImplementedException(); }
 		public ZvitInterface.Cert.CertExtInfo ExtGetAdmRegIdAndCheckMoney(long userID, string currentFirmEDRPOU, bool isCurrFirmJur, int certDaysRemain, long currentFirm) { throw new NotImplementedException(); }
 	}
