@@ -994,14 +994,15 @@ namespace ezvit
         }
 
         /// <summary>
-        /// Reads the licence of the current organisation again (none when the server refuses it)
-        /// and, when asked, refreshes the views.
+        /// Reads the licence of the current organisation again (none when the server refuses it: the demonstration
+        /// mode) and, when asked, refreshes the views.
         /// </summary>
         public void UpdateLicAndView(bool refreshView)
         {
             LicInfo licInfo;
             _LicInfo = MELVILIAEnvironment.GetObject<IProtect>().GetLicenseParams(Globals.CurrentFirmEDRPOU, Globals.CurrentFirmDept, null, false, true, out licInfo)
                 ? licInfo : null;
+            Globals.DemoMode = _LicInfo == null; // with no licence the organisation works in the demonstration mode
             if (refreshView)
                 RefreshView(false);
         }

@@ -35,6 +35,7 @@ namespace Tests.Station
                     return false;
                 });
 
+                Globals.DemoMode = false;
                 using (var main = new FormMain())
                 {
                     Assert.Same(main, Globals.MainWindow);
@@ -48,6 +49,7 @@ namespace Tests.Station
                     Assert.Equal(12, Globals.CurrentFirm);
                     Assert.Equal("87654321", Globals.CurrentFirmEDRPOU);
                     Assert.Null(main.LicenseInfo);
+                    Assert.True(Globals.DemoMode); // refused: the demonstration mode
                     Assert.False(main.SelectOrg(13));
 
                     // The licence refuses the reports' module, so nothing is opened.
