@@ -683,7 +683,7 @@ CREATE TABLE CARD (
   PACKPRNT integer,
   GRPID varchar,
   PORTALCODE integer,
-  SENDSTT integer,
+  SENDSTT integer DEFAULT 0,
   DELETED integer,
   EXDOCID varchar(100)
 );

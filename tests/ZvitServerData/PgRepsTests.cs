@@ -382,6 +382,23 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
+        /// Копіювати into a period that holds the form's report (FormSelectCopyPeriod's OK): its check for a duplicate reads
+        /// the sending state of the period's reports (REPRST2.SENDSTT); a report just made is not sent (0).
+        /// </summary>
+        [Fact]
+        public void ANewReportIsNotSentForTheCopysCheckForADuplicate()
+        {
+            const long org = 900000832;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+            IReps reps = new Reps();
+            reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31313131", FormCode = 18968, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 12, 1), CrtUserId = 0 });
+            var filter = new RepListForSignRstParams { IDOrg = org, PerType = EPeriodType.Month, PerDateBeg = new DateTime(2026, 12, 1) };
+            Assert.Equal(0, Assert.Single(reps.GetRepRst(filter, 18968L, 0L)).SENDSTT);
+        }
+
+        /// <summary>
         /// A document copied (a register's Копіювати, a packet's documents copied with it): by its code for the firm in its own
         /// period, and by its data into the period chosen, each with its values.
         /// </summary>

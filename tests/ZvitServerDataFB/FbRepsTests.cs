@@ -51,6 +51,19 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Копіювати into a period that holds the form's report (FormSelectCopyPeriod's OK) reads its sending state: a report just made is not sent (0).</summary>
+        [Fact]
+        public void ANewReportIsNotSentForTheCopysCheckForADuplicateOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm + 1);
+            Served<IReps>("Reps", reps =>
+            {
+                reps.CreateDocument(new DocCrtParam { IDOrg = Firm + 1, OrgEDRPOU = "31313131", FormCode = 18968, PerType = EPeriodType.Month, PerDate = PerDate, CrtUserId = 0 });
+                var filter = new RepListForSignRstParams { IDOrg = Firm + 1, PerType = EPeriodType.Month, PerDateBeg = PerDate };
+                Assert.Equal(0, Assert.Single(reps.GetRepRst(filter, 18968L, 0L)).SENDSTT);
+            });
+        }
+
         /// <summary>Звітність's document of the current month (UCSelectReport) is found by its form, period and firm, not made again.</summary>
         [Fact]
         public void TheFirmsDocumentOfAPeriodIsFoundByItsFormOnFirebird()
