@@ -2799,9 +2799,48 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Консолідувати пачки of the registers (the chosen documents, card to form): for each form with two or more of them, a new
+		/// document of the organisation and period of its first one, as a copy of that one (CopyCard) whose one-row table (MAIN)
+		/// has the number fields of the others added, and whose other tables have the others' rows after its own; the
+		/// documents with no parent go under it (IDPARENT), as Consolidate puts a setup's reports. A reading: no file tells
+		/// which fields a pack's consolidation adds.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, long userID)
 		{
-			throw new NotImplementedException();
+			System.Collections.Generic.List<ZvitInterface.ConsResultItem> result = new System.Collections.Generic.List<ZvitInterface.ConsResultItem>();
+			foreach (long form in new System.Collections.Generic.HashSet<long>(docList.Values))
+			{
+				System.Collections.Generic.List<long> cards = new System.Collections.Generic.List<long>();
+				foreach (System.Collections.Generic.KeyValuePair<long, long> doc in docList)
+					if (doc.Value == form)
+						cards.Add(doc.Key);
+				if (cards.Count < 2)
+					continue;
+				System.Collections.Generic.Dictionary<string, object> period = CardFields(cards[0], new[] { "PERDATE", "PERTYPE" });
+				ZvitInterface.ZDocumentImplData cons = OpenDocument(CopyCard(cards[0], form, (DateTime)period["PERDATE"], (EPeriodType)ToInt(period["PERTYPE"]), (int)userID, 0), true);
+				foreach (long card in cards.GetRange(1, cards.Count - 1))
+					foreach (DataTable source in OpenDocument(card, true).vDocumentDS.Tables)
+					{
+						DataTable table = cons.vDocumentDS.Tables[source.TableName];
+						foreach (DataRow row in source.Rows)
+							if (table.TableName != "MAIN" || table.Rows.Count == 0)
+								table.Rows.Add(row.ItemArray);
+							else
+								foreach (DataColumn column in table.Columns)
+								{
+									TypeCode type = Type.GetTypeCode(column.DataType);
+									if (type >= TypeCode.SByte && type <= TypeCode.Decimal && row[column.ColumnName] != DBNull.Value && column.ColumnName != "CARDCODE")
+										table.Rows[0][column] = Convert.ChangeType((table.Rows[0][column] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][column]))
+											+ Convert.ToDecimal(row[column.ColumnName]), column.DataType);
+								}
+					}
+				Save(cons);
+				foreach (long card in cards)
+					DB.ExecuteNC("UPDATE CARD SET IDPARENT = @cons WHERE CODE = @card AND IDPARENT IS NULL", "cons", cons.FCardCode, "card", card);
+				result.Add(new ZvitInterface.ConsResultItem { ConsCardCode = cons.FCardCode, ConsForm = form });
+			}
+			return result;
 		}
 
 		public void RenumberChilds(long idParent)

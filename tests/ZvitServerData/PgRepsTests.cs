@@ -429,6 +429,47 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { copy.FCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 4, 1), org, false, false, false));
         }
 
+        /// <summary>
+        /// Документи за п'ятьма періодами → Виділити все → Консолідувати пачки: two documents of a form make a new one of the
+        /// first one's period with the number fields of their one-row table added and the lines of both; the two go under it.
+        /// </summary>
+        [Fact]
+        public void TwoDocumentsOfAFormAreConsolidatedIntoANewOne()
+        {
+            const long org = 900000833;
+            const int form = 900000833;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+            }
+            IReps reps = new Reps();
+            long[] cards = new[] { 2, 3 }.Select(n =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2024, n, 1), CrtUserId = 1 });
+                ZDocumentImplData doc = reps.OpenDocument(card, true);
+                DataSet values = doc.GetDocumentDS();
+                DataRow main = values.Tables["MAIN"].NewRow();
+                main["NAKL_TYPE"] = n;
+                values.Tables["MAIN"].Rows.Add(main);
+                DataRow line = values.Tables["TAB1"].NewRow();
+                line["TAB1_A9"] = "рядок " + n;
+                values.Tables["TAB1"].Rows.Add(line);
+                reps.Save(doc, false);
+                return card;
+            }).ToArray();
+
+            ConsResultItem cons = Assert.Single(reps.ConsolidateDocumentList(new Dictionary<long, long> { { cards[0], form }, { cards[1], form } }, 0L));
+            Assert.Equal(form, cons.ConsForm);
+            DataSet consolidated = reps.OpenDocument(cons.ConsCardCode, true).GetDocumentDS();
+            Assert.Equal(5, Convert.ToInt32(consolidated.Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            Assert.Equal(new[] { "рядок 2", "рядок 3" }, consolidated.Tables["TAB1"].Rows.Cast<DataRow>().Select(r => (string)r["TAB1_A9"]));
+            Assert.Equal(new[] { cons.ConsCardCode }, reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, new DateTime(2024, 2, 1), org, false, false, false).Where(c => !cards.Contains(c)));
+            Assert.Equal(cards, reps.GetCardCodesByIdParent(cons.ConsCardCode).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["CODE"])).OrderBy(c => c));
+        }
+
         /// <summary>A document sent by mail keeps its receiver (DocManager's sending: the receiver's kind of address and code).</summary>
         [Fact]
         public void ASentDocumentKeepsItsReceiver()

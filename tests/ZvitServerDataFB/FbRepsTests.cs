@@ -206,6 +206,32 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Документи за п'ятьма періодами → Консолідувати пачки on Firebird: the report and its copy make a new one with their numbers added and both lines, over them.</summary>
+        [Fact]
+        public void TwoReportsOfAFormAreConsolidatedOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'J1201002' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData doc = reps.OpenDocument(Form, true);
+                System.Data.DataSet values = doc.GetDocumentDS();
+                System.Data.DataRow main = values.Tables["MAIN"].NewRow();
+                main["NAKL_TYPE"] = 2;
+                values.Tables["MAIN"].Rows.Add(main);
+                System.Data.DataRow line = values.Tables["TAB1"].NewRow();
+                line["TAB1_A131"] = "рядок";
+                values.Tables["TAB1"].Rows.Add(line);
+                reps.Save(doc, false);
+                long copy = reps.CopyDocument(Form, Firm).FCardCode;
+                ConsResultItem cons = Assert.Single(reps.ConsolidateDocumentList(new Dictionary<long, long> { { Form, Form }, { copy, Form } }, 0L));
+                values = reps.OpenDocument(cons.ConsCardCode, true).GetDocumentDS();
+                Assert.Equal(4, Convert.ToInt32(values.Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+                Assert.Equal(2, values.Tables["TAB1"].Rows.Count);
+                Assert.Equal(2, reps.GetCardCodesByIdParent(cons.ConsCardCode).Rows.Count);
+            });
+        }
+
         /// <summary>Реєстр первинних документів → Копіювати on Firebird: the copy is a new document of the template with the document's body.</summary>
         [Fact]
         public void APrimaryDocumentIsCopiedWithItsBodyOnFirebird()
