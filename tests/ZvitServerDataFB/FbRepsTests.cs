@@ -51,6 +51,19 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Копіювати into a period that holds the form's report (FormSelectCopyPeriod's OK) reads its sending state: a report just made is not sent (0).</summary>
+        [Fact]
+        public void ANewReportIsNotSentForTheCopysCheckForADuplicateOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm + 1);
+            Served<IReps>("Reps", reps =>
+            {
+                reps.CreateDocument(new DocCrtParam { IDOrg = Firm + 1, OrgEDRPOU = "31313131", FormCode = 18968, PerType = EPeriodType.Month, PerDate = PerDate, CrtUserId = 0 });
+                var filter = new RepListForSignRstParams { IDOrg = Firm + 1, PerType = EPeriodType.Month, PerDateBeg = PerDate };
+                Assert.Equal(0, Assert.Single(reps.GetRepRst(filter, 18968L, 0L)).SENDSTT);
+            });
+        }
+
         /// <summary>Звітність's document of the current month (UCSelectReport) is found by its form, period and firm, not made again.</summary>
         [Fact]
         public void TheFirmsDocumentOfAPeriodIsFoundByItsFormOnFirebird()
@@ -206,6 +219,32 @@ namespace Tests.ZvitServerDataFB
                 ZDocumentImplData copy = reps.CopyDocument(Form, Firm);
                 Assert.Equal(new[] { Form, copy.FCardCode }.OrderBy(c => c), reps.GetCardCodesByParam("J1201002", (int)EPeriodType.Month, PerDate, Firm, false, false, false).OrderBy(c => c));
                 Assert.Equal(2, Convert.ToInt32(reps.OpenDocument(copy.FCardCode, true).GetDocumentDS().Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+            });
+        }
+
+        /// <summary>Документи за п'ятьма періодами → Консолідувати пачки on Firebird: the report and its copy make a new one with their numbers added and both lines, over them.</summary>
+        [Fact]
+        public void TwoReportsOfAFormAreConsolidatedOnFirebird()
+        {
+            FormWithItsReport();
+            Fb("UPDATE FORM SET CHARCODE = 'J1201002' WHERE CODE = @form", "form", Form);
+            Served<IReps>("Reps", reps =>
+            {
+                ZDocumentImplData doc = reps.OpenDocument(Form, true);
+                System.Data.DataSet values = doc.GetDocumentDS();
+                System.Data.DataRow main = values.Tables["MAIN"].NewRow();
+                main["NAKL_TYPE"] = 2;
+                values.Tables["MAIN"].Rows.Add(main);
+                System.Data.DataRow line = values.Tables["TAB1"].NewRow();
+                line["TAB1_A131"] = "рядок";
+                values.Tables["TAB1"].Rows.Add(line);
+                reps.Save(doc, false);
+                long copy = reps.CopyDocument(Form, Firm).FCardCode;
+                ConsResultItem cons = Assert.Single(reps.ConsolidateDocumentList(new Dictionary<long, long> { { Form, Form }, { copy, Form } }, 0L));
+                values = reps.OpenDocument(cons.ConsCardCode, true).GetDocumentDS();
+                Assert.Equal(4, Convert.ToInt32(values.Tables["MAIN"].Rows[0]["NAKL_TYPE"]));
+                Assert.Equal(2, values.Tables["TAB1"].Rows.Count);
+                Assert.Equal(2, reps.GetCardCodesByIdParent(cons.ConsCardCode).Rows.Count);
             });
         }
 
