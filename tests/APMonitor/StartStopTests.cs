@@ -153,5 +153,29 @@ namespace Tests.APMonitor
                 }
             }
         }
+
+        /// <summary>
+        /// While an action (Очистити журнал, Старт, ...) waits for the service, the main window shows its wait over
+        /// itself, a dimmed copy of what lies under it (a screen copy through user32's GetWindowDC).
+        /// </summary>
+        [Fact]
+        public void TheWaitOverTheMainWindowIsPainted()
+        {
+            using (Serve(new global::ZvitShared.Mechanics.APServiceControl()))
+            using (var monitor = new Monitor())
+            {
+                System.Exception thrown = null;
+                System.Threading.ThreadExceptionEventHandler paint = (s, e) => thrown = thrown ?? e.Exception;
+                Application.ThreadException += paint;
+                try
+                {
+                    var wait = (Control)monitor.Form.GetType().GetMethod("ShowWaitControl").Invoke(monitor.Form, new object[] { "Зачекайте" });
+                    Monitor.TakeLateAnswers();
+                    Assert.Null(thrown);
+                    Assert.True(wait.Visible, wait.Parent + " " + monitor.Form.Visible + " " + wait.Bounds);
+                }
+                finally { Application.ThreadException -= paint; }
+            }
+        }
     }
 }
