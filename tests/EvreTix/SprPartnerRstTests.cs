@@ -228,6 +228,22 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// After Додавання партнера the list's Дії → Експорт в DBF and Експорт в XML stay offered (they were greyed until the
+        /// list was opened again: the view asked the grid's rows while the list changed, before the grid had them).
+        /// </summary>
+        [Fact]
+        public void TheListIsExportedAfterAPartnerIsAdded()
+        {
+            Open((view, partners) =>
+            {
+                Tool(view, "add_rec", Card("22222222", "ТОВ Другий"));
+                Assert.Equal(2, partners.Rows.Count);
+                Assert.True(Globals.MainWindow.GetButtonToolByName("export").SharedProps.Enabled);
+                Assert.True(Globals.MainWindow.GetButtonToolByName("exportXML").SharedProps.Enabled);
+            });
+        }
+
+        /// <summary>
         /// A partner's card → Адреси → Додати запис, its address and e-mail given, Зберегти: the card opens again with its Адреса
         /// (neither schema had HBPARTNERADR, the server wrote and read none), and Дії → Додати до адресної книги gets the
         /// e-mail from the server (IPartner.GetPartnerAdrFields threw NotImplementedException).

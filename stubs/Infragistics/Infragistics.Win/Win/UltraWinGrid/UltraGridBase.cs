@@ -68,6 +68,11 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 if (rows == null) rows = new RowsCollection(this, layout.Bands.Count > 0 ? layout.Bands[0] : EnsureBand(null), null);
+                // the rows follow the bound list when read, as Infragistics' own: a handler of the list's change that runs
+                // before the grid's (whose handler, bound again, comes last) reads the rows the list has now
+                else if (boundList != null && rows.List == boundList && rows.Count != boundList.Count && !BoundListStale())
+                    foreach (UltraGridRow row in rows.Load(boundList))
+                        RaiseInitializeRow(row, false);
                 return rows;
             }
         }
@@ -212,7 +217,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void LoadRows(IList list)
         {
-            foreach (UltraGridRow row in Rows.Load(list))
+            foreach (UltraGridRow row in rows.Load(list))
                 RaiseInitializeRow(row, false);
             RefreshView();
         }
@@ -256,8 +261,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
-                BindColumns(Rows.Band, boundList, BindingHelper.GetItemProperties(boundList), layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
-                InitializeLayoutOnce(Rows.Band);
+                BindColumns(rows.Band, boundList, BindingHelper.GetItemProperties(boundList), layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
+                InitializeLayoutOnce(rows.Band);
             }
             LoadRows(boundList);
             // the item the binding source's AddNew added becomes its current one and the grid's active row, as in .NET
