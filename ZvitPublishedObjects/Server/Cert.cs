@@ -198,7 +198,21 @@ namespace ZvitPublishedObjects.Server
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default) { return null; }
 		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The register's certificates for encryption (FORCRYPT), with their bytes, of the organisation of that EDRPOU held by
+		/// the owner of the first code (DRFO; an organisation's own keeps its EDRPOU there), as the address book's card looks up
+		/// a partner's after its download; the newest alone (by its start) when onlyLast. The other forms have no query yet.
+		/// </summary>
+		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default)
+		{
+			if (raiseLevel != null || certsign != CertAppointment.Crypt || p6 != null || p7 || rcvDEPT != null)
+				throw new NotImplementedException();
+			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM")
+				+ " WHERE EDRPOU = @edrpou AND DRFO = @owner AND FORCRYPT = 1 ORDER BY DTFROM DESC, CODE DESC", "edrpou", currentFirmEDRPOU, "owner", empty);
+			while (onlyLast && certs.Count > 1)
+				certs.RemoveCERTIFRow(certs[1]);
+			return certs;
+		}
 		public ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document) { throw new NotImplementedException(); }
 		public string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO) { throw new NotImplementedException(); }
@@ -238,7 +252,43 @@ namespace ZvitPublishedObjects.Server
 		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4) { throw new NotImplementedException(); }
 		public void UpdateIsGenCertReq(long fCardCode) { throw new NotImplementedException(); }
 		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
-		public ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Downloads the partner's certificates from the certification centre (LoadCertFromInternet) into the register, as the
+		/// partner's card saves one (those whose key identifier it lacks; an owner with no DRFO keeps the EDRPOU there; for
+		/// encryption and for signing by the key's usage): CertFound, NoCertificate when the centre has none, Failed when it
+		/// is not reached. A call with no partner has no query yet.
+		/// </summary>
+		public ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo)
+		{
+			if (partnerInfo == null)
+				throw new NotImplementedException();
+			LoadCertResult result = LoadCertFromInternet(idUser, partnerInfo.EDRPOU, out System.Collections.Generic.List<byte[]> downloaded, false);
+			if (result != LoadCertResult.Success)
+				return result == LoadCertResult.NotFoundInACSK ? PartnerCertState.NoCertificate : PartnerCertState.Failed;
+			var certs = new CertDS.CERTIFDataTable();
+			foreach (byte[] data in downloaded)
+			{
+				var info = new ZvitInterface.UniCrypt.UAExtCertInfo();
+				if (ZvitInterface.UniCrypt.UniCryptWrapper.UCL_Cert_GetExtStructB(data, ref info) != 0 || GetCertBySerial(info.subjectKeyIdentifier, CertAppointment.All).Count > 0)
+					continue;
+				CertDS.CERTIFRow row = certs.NewCERTIFRow();
+				row.CERTDATA = data;
+				row.SERIAL = info.subjectKeyIdentifier;
+				row.SN = info.serialNumber;
+				row.EDRPOU = info.EDRPOU;
+				row.DRFO = string.IsNullOrEmpty(info.DRFO) ? info.EDRPOU : info.DRFO;
+				row.ISNAME = info.Name;
+				row.SIGNLEVEL = info.Type;
+				row.DTFROM = info.GetDateBeg;
+				row.DTEND = info.GetDateEnd;
+				row.FORCRYPT = (info.KeyUsage & (ZvitInterface.UniCrypt.CertKeyUsage.KeyEncipherment | ZvitInterface.UniCrypt.CertKeyUsage.DataEncipherment | ZvitInterface.UniCrypt.CertKeyUsage.KeyAgreement)) != 0 ? 1 : 0;
+				row.FORSIGN = (info.KeyUsage & ZvitInterface.UniCrypt.CertKeyUsage.DigitalSignature) != 0 ? 1 : 0;
+				row.CERTTYPE = ZvitInterface.UniCrypt.UniCryptWrapper.GetCertACSK(info.iUserSerialNumber);
+				certs.AddCERTIFRow(row);
+			}
+			SaveCertReestr(certs);
+			return PartnerCertState.CertFound;
+		}
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn) { throw new NotImplementedException(); }
 		public ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>

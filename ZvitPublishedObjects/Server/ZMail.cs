@@ -207,19 +207,20 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The address's certificate (from the register or downloaded from the centre): the address keeps its owner's code
 		/// (EDRPOU, a person's DRFO), which the exchange finds its certificates by (CERTSERIAL), and its end (DTEND); the
-		/// certificate goes to the register (CERTIF) for the exchange where the register lacks its serial.
+		/// certificate goes to the register (CERTIF) for the exchange where the register lacks its key's identifier.
 		/// </summary>
 		public void UpdateAddrCert(long code, byte[] certData, ZvitInterface.UniCrypt.UAExtCertInfo certExt)
 		{
 			DB.ExecuteNC("UPDATE ADDRBOOK SET CERTSERIAL = @owner, DTEND = @end WHERE CODE = @code",
 				"owner", string.IsNullOrEmpty(certExt.EDRPOU) ? certExt.DRFO : certExt.EDRPOU, "end", certExt.GetDateEnd, "code", code);
 			var register = new Cert();
-			if (register.GetCertBySerial(certExt.serialNumber, CertAppointment.All).Count > 0)
+			if (register.GetCertBySerial(certExt.subjectKeyIdentifier, CertAppointment.All).Count > 0)
 				return;
 			var certs = new CertDS.CERTIFDataTable();
 			CertDS.CERTIFRow row = certs.NewCERTIFRow();
 			row.CERTDATA = certData;
-			row.SERIAL = row.SN = certExt.serialNumber;
+			row.SERIAL = certExt.subjectKeyIdentifier;
+			row.SN = certExt.serialNumber;
 			row.EDRPOU = certExt.EDRPOU;
 			row.DRFO = certExt.DRFO;
 			row.ISNAME = certExt.Name;

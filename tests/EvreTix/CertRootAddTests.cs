@@ -101,12 +101,16 @@ namespace Tests.EvreTix
             }
         }
 
-        internal static byte[] MakeCert(string issuerSerial)
+        /// <summary>A person's signing certificate of ТОВ Ромашка; seal: the organisation's own for encryption (no DRFO).</summary>
+        internal static byte[] MakeCert(string issuerSerial, bool seal = false)
         {
             var keys = new RsaKeyPairGenerator();
             keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new SecureRandom(), 1024));
             var pair = keys.GenerateKeyPair();
-            var subject = new X509Name(
+            var subject = seal
+                ? new X509Name(new List<DerObjectIdentifier> { X509Name.CN, X509Name.O, new DerObjectIdentifier("2.5.4.97"), X509Name.EmailAddress },
+                    new List<string> { "ТОВ Ромашка", "ТОВ Ромашка", "NTRUA-12345678", "office@romashka.ua" })
+                : new X509Name(
                 new List<DerObjectIdentifier> { X509Name.CN, X509Name.SerialNumber, X509Name.O, new DerObjectIdentifier("2.5.4.97"), X509Name.EmailAddress },
                 new List<string> { "Петренко Петро", "TINUA-1234567890", "ТОВ Ромашка", "NTRUA-12345678", "petro@example.com" });
             var issuer = new X509Name(
@@ -120,7 +124,7 @@ namespace Tests.EvreTix
             gen.SetNotAfter(new DateTime(2030, 1, 1, 12, 0, 0, DateTimeKind.Utc));
             gen.SetPublicKey(pair.Public);
             gen.AddExtension(X509Extensions.SubjectKeyIdentifier, false, new SubjectKeyIdentifierStructure(pair.Public));
-            gen.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
+            gen.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(seal ? KeyUsage.KeyAgreement : KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
             return gen.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private)).GetEncoded();
         }
 

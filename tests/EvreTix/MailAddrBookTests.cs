@@ -268,5 +268,81 @@ namespace Tests.EvreTix
                 SubSystemAccess.ResetCache();
             }
         }
+
+        /// <summary>
+        /// A partner's addressee added through its card (Контрагенти → Додати) whose certificate the register lacks: Так to its
+        /// download brings the partner's own certificate from the certification centre (the stand-in) into the register and
+        /// onto the card (ICert.UpdatePartnerCert and the 8-argument GetCertReestr were not written), and the card saves.
+        /// </summary>
+        [Fact]
+        public void APartnersAddresseeIsAddedThroughItsCardWithItsDownloadedCertificate()
+        {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ADDRBOOK WHERE RCVORG = @org", "org", KindsFirm);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "acsk" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "romashka.cer"), CertRootAddTests.MakeCert("UA-00000001", true));
+            var shown = new List<string>();
+            // the message boxes answered Так as they come, their texts kept
+            var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                    .Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                    box.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                }
+            };
+            // the card: the partner as its book's choice gives it, then OK
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                var card = System.Windows.Forms.Application.OpenForms.OfType<global::EvreTix.Mail.FormAddrBookRec>().FirstOrDefault(f => f.Visible);
+                if (card == null) return;
+                answer.Stop();
+                typeof(global::EvreTix.Mail.FormAddrBookRec).GetField("_KGInn", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(card, "12345678");
+                ((System.Windows.Forms.Control)typeof(global::EvreTix.Mail.FormAddrBookRec).GetField("edName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card)).Text = "ТОВ Ромашка";
+                typeof(global::EvreTix.Mail.FormAddrBookRec).GetMethod("GetCertMsg", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { true });
+                typeof(global::EvreTix.Mail.FormAddrBookRec).GetMethod("btOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, EventArgs.Empty });
+            };
+            var cert = new global::ZvitPublishedObjects.Server.Cert();
+            var mail = new global::ZvitPublishedObjects.Server.ZMail();
+            long firm = Globals.CurrentFirm;
+            Ctx ctx = Globals.Ctx;
+            try
+            {
+                using (new global::AcskCertServer.CertServer(new global::ZvitPublishedObjects.Server.GlobalConfig().CMPPort, folder))
+                using (var main = new ezvit.FormMain())
+                using (Served()
+                    .Serve<IZMail>("UpdateAddrCert", a => { mail.UpdateAddrCert((long)a[0], (byte[])a[1], (global::ZvitInterface.UniCrypt.UAExtCertInfo)a[2]); return null; })
+                    .Serve<ICert>("GetSertReestr", a => cert.GetSertReestr(a[0], (string)a[1], (CertAppointment)a[2], (bool)a[3]))
+                    .Serve<ICert>("UpdatePartnerCert", a => cert.UpdatePartnerCert((long)a[0], (long)a[1], (PartnerInfo)a[2]))
+                    .Serve<ICert>("GetCertReestr", a => cert.GetCertReestr((string)a[0], (string)a[1], a[2], (bool)a[3], (CertAppointment)a[4], (bool?)a[5], (bool)a[6], (string)a[7])))
+                {
+                    var book = OpenKind(main, MailAddrType.AddrPartner);
+                    boxes.Start();
+                    answer.Start();
+                    book.add_rec_Execute(null);
+
+                    Assert.Contains(shown, t => t.Contains("Сертифікати завантажено."));
+                    var saved = mail.GetAddrListByType(MailAddrType.AddrPartner, KindsFirm).Single(r => Equals(r["RCVPARENT"], "12345678"));
+                    Assert.Equal("12345678", saved.CERTSERIAL);
+                    Assert.Equal("office@romashka.ua", saved.RCVEMAIL);
+                    Assert.Equal(1, Assert.Single(cert.GetCertReestr("12345678", "12345678", null, true, CertAppointment.Crypt)).FORCRYPT);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                boxes.Dispose();
+                System.IO.Directory.Delete(folder, true);
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
 }
 }

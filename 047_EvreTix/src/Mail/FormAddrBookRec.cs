@@ -428,9 +428,13 @@ namespace EvreTix.Mail
 					{
 						loadResult = LoadCertResult.NotFound;
 					}
-					else if (cert[0].IsCERTDATANull())
+					else
 					{
-						cert[0].CERTDATA = ObjHelper.GetCert.GetCertData(cert[0].CODE);
+						if (cert[0].IsCERTDATANull())
+							cert[0].CERTDATA = ObjHelper.GetCert.GetCertData(cert[0].CODE);
+						data = cert[0].CERTDATA;
+						certSerial = cert[0].DRFO;
+						certInfo = cert[0].ISNAME;
 					}
 
 					if (loadResult == LoadCertResult.ErrorConnectACSK)
@@ -447,10 +451,6 @@ namespace EvreTix.Mail
 
 					UAExtCertInfo extInfo = new UAExtCertInfo();
 
-					// This branch uses data, certSerial and certInfo from the earlier
-					// PartnerCertHelper.GetCert call that returned false; the freshly read cert
-					// table is not consulted here, so the row is updated only when that earlier
-					// call still produced parseable bytes.
 					if (loadResult == LoadCertResult.None 
 						&& data != null 
 						&& UniCryptWrapper.UCL_Cert_GetExtStructB(data, ref extInfo) == 0)
