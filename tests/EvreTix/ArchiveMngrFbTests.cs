@@ -124,7 +124,7 @@ namespace Tests.EvreTix
             string global = Path.Combine(links, "config", "global.xml");
             File.Delete(global); // a link to bin/'s file: replaced, not written through
             File.WriteAllText(global, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<items>\n  <ConnectionType value=\"FB\"/>\n  <ConnectionString value=\""
-                + FbConnection + "\"/>\n  <MODE value=\"NET\">NET</MODE>\n  <VERSION value=\"01.00.000\">01.00.000</VERSION>\n</items>\n");
+                + FbConnection + "\"/>\n  <MODE value=\"NET\">NET</MODE>\n  <VERSION value=\"01.00.000\">01.00.000</VERSION>\n  <CMPHost value=\"localhost\"/>\n  <CMPPort value=\"9995\"/>\n</items>\n");
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(links, "MELVILIA.AppServer.exe") + "\" -console -plain: -port:" + port)
             {
                 UseShellExecute = false,

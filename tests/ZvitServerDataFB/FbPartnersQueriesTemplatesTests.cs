@@ -39,6 +39,32 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>
+        /// Адресна книга → a partner's addressee's card, Так to the certificate's download: the partner's own certificate comes
+        /// from the certification centre (the stand-in) into the register (UpdatePartnerCert) and the card finds it there (GetCertReestr).
+        /// </summary>
+        [Fact]
+        public void APartnersCertificateIsDownloadedForItsAddresseeOnFirebird()
+        {
+            Fb("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "acsk" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "romashka.cer"), Tests.EvreTix.CertRootAddTests.MakeCert("UA-00000001", true));
+            try
+            {
+                using (new global::AcskCertServer.CertServer(new global::ZvitPublishedObjects.Server.GlobalConfig().CMPPort, folder))
+                    Served<ICert>("Cert", cert =>
+                    {
+                        Assert.Equal(PartnerCertState.CertFound, cert.UpdatePartnerCert(Firm, 1, new PartnerInfo("12345678")));
+                        Assert.Equal("ТОВ Ромашка", Assert.Single(cert.GetCertReestr("12345678", "12345678", null, true, CertAppointment.Crypt)).ISNAME);
+                    });
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>Контрагенти → Експорт в DBF: the firm's partners, their addresses and accounts, a DBF each; Імпорт з DBF brings them back.</summary>
         [Fact]
         public void PartnersAreExportedToDbfOnFirebird()
