@@ -425,6 +425,8 @@ namespace ZvitPlusGUI
 
 			if (_Owner is EvreTix.UCGalsaRixMain5)
 				(_Owner as EvreTix.UCGalsaRixMain5).RefreshView();
+			else
+				UpdateGrid(); // the view of its own tab reads its list again
 		}
 
 		private void ultraGrid1_KeyPress(object sender, KeyPressEventArgs e)
@@ -532,7 +534,7 @@ namespace ZvitPlusGUI
 			}
 
 			DocManager.ImportDocumentList(kind);
-
+			InternalRefreshData();
 			Client.Globals.MainWindow.RefreshView(true);
 		}
 

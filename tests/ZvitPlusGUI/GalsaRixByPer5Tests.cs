@@ -21,7 +21,7 @@ namespace Tests.ZvitPlusGUI
 {
     /// <summary>The five-period view (UCGalsaRixByPer5), as the menu opens it behind the licence check, on the PostgreSQL database
     /// through the server's Reps and Org: an organisation without a department lists its report of this month, whose row chosen
-    /// offers Друк.</summary>
+    /// offers Друк, and on Оновити a report made since.</summary>
     public class GalsaRixByPer5Tests
     {
         internal sealed class MainWindow : RealProxy
@@ -104,6 +104,7 @@ namespace Tests.ZvitPlusGUI
                     .Serve<IProtect>("CanRunModule", a => false)
                     .Serve<IReps>("GetFormPart", a => reps.GetFormPart((long)a[0]))
                     .Serve<IReps>("GetCHARCODEByFormCode", a => reps.GetCHARCODEByFormCode((long)a[0]))
+                    .Serve<IReps>("CheckIsDPAPacketForm", a => reps.CheckIsDPAPacketForm((long)a[0], (PacketFormType)a[1]))
                     .Serve<global::ZvitInterface.Archive.IRDHistory>("IsCardHistory", a => { bool removed; return new global::ZvitPublishedObjects.Server.RDHistory().IsCardHistory((long)a[0], out removed); })
                     .Serve<IOrg>("GetOrgByCode", a => orgs.GetOrgByCode((long)a[0]))
                     .Serve<IOrg>("GetOrgDateBeg", a => orgs.GetOrgDateBeg(a[0]))
@@ -125,6 +126,10 @@ namespace Tests.ZvitPlusGUI
                         grid.ActiveRow = grid.Rows.First(r => "T0100166".Equals(r.Cells["CHARCODE"].Value));
                         Assert.True(window.Tools["print"].SharedProps.Enabled);
                         Assert.Equal("Документи за п'ятьма періодами", view.Caption); // the tab's title
+                        // a report made after the view opened (an import's) is listed on Оновити
+                        reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "90016600", FormCode = form, PerType = EPeriodType.Month, PerDate = month, CrtUserId = 1 });
+                        view.refresh_Execute(null);
+                        Assert.Equal(2, grid.Rows.Count(r => "T0100166".Equals(r.Cells["CHARCODE"].Value)));
                     }
                     finally { view.Dispose(); }
                 }
