@@ -2157,7 +2157,8 @@ namespace ZvitPublishedObjects.Server
 		/// temporary file of the stream id): the form of its head's C_DOC, C_DOC_SUB and C_DOC_VER, in the period of its
 		/// PERIOD_TYPE 1-5 (month to year), PERIOD_MONTH and PERIOD_YEAR (a register's, the one chosen), a new card of the
 		/// organisation with the body's values: a tag of a field of MAIN its value, a tag with ROWNUM the row's field of
-		/// the form's table that has it; dates ddMMyyyy. A form the install lacks imports nothing (the error).
+		/// the form's table that has it; dates ddMMyyyy. A form the install lacks imports nothing (the error); with
+		/// checkForDuplicate, a report the period holds already throws DocOperationException 7 (DocManager asks to replace it).
 		/// </summary>
 		public ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default)
 		{
@@ -2179,6 +2180,12 @@ namespace ZvitPublishedObjects.Server
 			item.pImpFilesPerType = naklImpInfo != null ? (int)naklImpInfo.PerType : (int)new[] { EPeriodType.Month, EPeriodType.Quarter, EPeriodType.Year, EPeriodType.HalfYear, EPeriodType.NineMonths }[perType >= 1 && perType <= 5 ? perType - 1 : 0];
 			item.pImpFilesPerDate = naklImpInfo != null ? naklImpInfo.PerDate : new DateTime(year, month, 1);
 			item.pImpFilesOrgEDRPOU = Read("SELECT EDRPOU FROM ORG WHERE CODE = @code", iDOrg) as string;
+			// a report stands once in its period (tax invoices, many a period, are not checked): DocManager asks to replace it
+			ZvitData.RepDS.REPRST2DataTable dups = checkForDuplicate && !NaklFunction.IsNaklForm(form) ? Data.GetRepRst(new RepListForSignRstParams { IDOrg = iDOrg,
+				PerType = (EPeriodType)item.pImpFilesPerType, PerDateBeg = item.pImpFilesPerDate }, form, Convert.ToInt64(userID)) : null;
+			if (dups != null && dups.Count > 0)
+				throw new DocOperationException("Документ уже існує") { OperErrorCode = 7, Data = { { "charcode", item.pImpFilesFormCharCode },
+					{ "period", PeriodInfo.GetPeriodAnsiName(item.pImpFilesPerDate, (EPeriodType)item.pImpFilesPerType, true) }, { "dupcardcode", dups[0].CODE } } };
 			item.pImpFilesCardCode = CreateDocument(new DocCrtParam
 			{
 				IDOrg = iDOrg, OrgEDRPOU = item.pImpFilesOrgEDRPOU, FormCode = form, PerType = (EPeriodType)item.pImpFilesPerType, PerDate = item.pImpFilesPerDate,

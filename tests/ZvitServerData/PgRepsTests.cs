@@ -510,9 +510,31 @@ namespace Tests.ZvitServerData
             Guid stream = Guid.NewGuid();
             progress.CreateTempFile(stream);
             progress.WriteBufferToTempFile(stream, NoticeXml);
-            long streamed = reps.ImportXMLDoc("J1620101.XML", stream, org, false, true, null, 1L, DocMoveType.None, false, false, 0L, false, true, false, null, true).pImpFilesCardCode;
+            long streamed = reps.ImportXMLDoc("J1620101.XML", stream, org, false, false, null, 1L, DocMoveType.None, false, false, 0L, false, true, false, null, true).pImpFilesCardCode;
             progress.DeleteTempFile(stream);
             Assert.Equal("Доручення 7", reps.OpenDocument(streamed, true).GetDocumentDS().Tables["MAIN"].Rows[0]["N1"]);
+        }
+
+        /// <summary>
+        /// Імпорт of a report its period holds already, with the check for duplicates: DocOperationException 7 with the
+        /// form's code, the period and the card, from which DocManager asks «Документ … уже існує. Замінити його новим?»;
+        /// the answer Так imports it again without the check.
+        /// </summary>
+        [Fact]
+        public void AReportImportedAgainIntoItsPeriodAsksToReplaceIt()
+        {
+            const long org = 900000832;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+            IReps reps = new Reps();
+            long card = reps.ImportXMLDoc("J1620101.XML", NoticeXml, org, false, true, null, 1L).pImpFilesCardCode;
+            DocOperationException dup = Assert.Throws<DocOperationException>(() => reps.ImportXMLDoc("J1620101.XML", NoticeXml, org, false, true, null, 1L));
+            Assert.Equal(7, dup.OperErrorCode);
+            Assert.Equal("J1620101", dup.Data["charcode"]);
+            Assert.Equal(card, dup.Data["dupcardcode"]);
+            Assert.False(string.IsNullOrEmpty(dup.Data["period"] as string));
+            Assert.Equal(DocImpCancelled.AllOk, reps.ImportXMLDoc("J1620101.XML", NoticeXml, org, false, false, null, 1L).pImpFilesCancelled);
         }
     }
 }

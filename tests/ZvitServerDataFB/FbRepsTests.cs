@@ -190,6 +190,22 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>Імпорт of a report its period holds already, on Firebird: DocOperationException 7 crosses the channel
+        /// with the form's code, the period and the card, from which DocManager asks to replace it.</summary>
+        [Fact]
+        public void AReportImportedAgainIntoItsPeriodAsksToReplaceItOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Served<IReps>("Reps", reps =>
+            {
+                long card = reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L).pImpFilesCardCode;
+                DocOperationException dup = Assert.Throws<DocOperationException>(() => reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L));
+                Assert.Equal(7, dup.OperErrorCode);
+                Assert.Equal("J1620101", dup.Data["charcode"]);
+                Assert.Equal(card, dup.Data["dupcardcode"]);
+            });
+        }
+
         /// <summary>A document copied (a register's Копіювати) by its code for the firm, in its own period, with its values, on Firebird.</summary>
         [Fact]
         public void ADocumentIsCopiedInItsOwnPeriodOnFirebird()
