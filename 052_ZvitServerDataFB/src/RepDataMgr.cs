@@ -278,7 +278,37 @@ namespace ZvitServerDataFB
             }
             return table;
         }
-        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID, long movetype) { throw new NotImplementedException(); }
+        /// <summary>The organisation's cards of the form in the period made by that move, out of the trash (with a user, of no
+        /// group all his roles in the organisation are denied, REL_ROLE_BLANK), as PostgreSQL's.</summary>
+        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID, long movetype)
+        {
+            RepDS.REPRST2DataTable table = new RepDS.REPRST2DataTable();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT card.SENDSTT, card.STATUS, form.CHARCODE, form.NAME, card.MODDATE, part.NAME AS PARTNAME, card.CODE, card.FORM," +
+                    " card.PERTYPE, card.PERDATE, groups.NAME AS GROUPNAME, COALESCE(form.TEST, 0) AS TEST FROM CARD" +
+                    " INNER JOIN FORM ON form.CODE = card.FORM INNER JOIN FORMPRT ON formprt.FORM = card.FORM" +
+                    " INNER JOIN PART ON part.CODE = formprt.PART INNER JOIN GROUPS ON groups.CODE = formprt.GRP" +
+                    " WHERE card.IDORG = @cidorg AND card.PERDATE = @cperdate AND card.PERTYPE = @cpertype AND card.FORM = @cformcode AND card.MOVETYPE = @cmovetype" +
+                    " AND (card.INTRASH = 0 OR card.INTRASH IS NULL)";
+                if (userID != 0)
+                {
+                    cmd.CommandText = "WITH t0 AS (SELECT IDROLE FROM REL_USER_ROLE_ORG WHERE IDUSER = @ciduser AND IDORG = @cidorg), tcnt AS (SELECT COUNT(*) AS CNT FROM t0)," +
+                        " v AS (SELECT rr.GRPCODE FROM REL_ROLE_BLANK rr, t0, tcnt WHERE rr.IDROLE IN (t0.IDROLE) GROUP BY rr.GRPCODE HAVING COUNT(rr.GRPCODE) = MAX(tcnt.CNT)) " +
+                        cmd.CommandText + " AND (SELECT COUNT(GRPCODE) FROM v WHERE form.GRPCODE = v.GRPCODE) = 0";
+                    cmd.Parameters.AddWithValue("ciduser", userID);
+                }
+                cmd.Parameters.AddWithValue("cidorg", prms.IDOrg);
+                cmd.Parameters.AddWithValue("cperdate", prms.PerDateBeg);
+                cmd.Parameters.AddWithValue("cpertype", (int)prms.PerType);
+                cmd.Parameters.AddWithValue("cformcode", form_code);
+                cmd.Parameters.AddWithValue("cmovetype", movetype);
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    table.Load(reader);
+            }
+            return table;
+        }
         public UprocDocList GetUprocessedReps(long idOrg) { throw new NotImplementedException(); }
         /// <summary>The character codes and codes of the organisation's own forms (FORMPRTUSR).</summary>
         public DataTable GetFormatedFormPrtUsrByOrg(long org_code)

@@ -2180,9 +2180,9 @@ namespace ZvitPublishedObjects.Server
 			item.pImpFilesPerType = naklImpInfo != null ? (int)naklImpInfo.PerType : (int)new[] { EPeriodType.Month, EPeriodType.Quarter, EPeriodType.Year, EPeriodType.HalfYear, EPeriodType.NineMonths }[perType >= 1 && perType <= 5 ? perType - 1 : 0];
 			item.pImpFilesPerDate = naklImpInfo != null ? naklImpInfo.PerDate : new DateTime(year, month, 1);
 			item.pImpFilesOrgEDRPOU = Read("SELECT EDRPOU FROM ORG WHERE CODE = @code", iDOrg) as string;
-			// a report stands once in its period (tax invoices, many a period, are not checked): DocManager asks to replace it
+			// a report stands once in its period, whoever's roles (tax invoices, many a period, are not checked): DocManager asks to replace it
 			ZvitData.RepDS.REPRST2DataTable dups = checkForDuplicate && !NaklFunction.IsNaklForm(form) ? Data.GetRepRst(new RepListForSignRstParams { IDOrg = iDOrg,
-				PerType = (EPeriodType)item.pImpFilesPerType, PerDateBeg = item.pImpFilesPerDate }, form, Convert.ToInt64(userID)) : null;
+				PerType = (EPeriodType)item.pImpFilesPerType, PerDateBeg = item.pImpFilesPerDate }, form, 0L, (long)moveType) : null;
 			if (dups != null && dups.Count > 0)
 				throw new DocOperationException("Документ уже існує") { OperErrorCode = 7, Data = { { "charcode", item.pImpFilesFormCharCode },
 					{ "period", PeriodInfo.GetPeriodAnsiName(item.pImpFilesPerDate, (EPeriodType)item.pImpFilesPerType, true) }, { "dupcardcode", dups[0].CODE } } };

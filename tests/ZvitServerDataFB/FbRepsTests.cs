@@ -198,8 +198,9 @@ namespace Tests.ZvitServerDataFB
             Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
             Served<IReps>("Reps", reps =>
             {
-                long card = reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L).pImpFilesCardCode;
-                DocOperationException dup = Assert.Throws<DocOperationException>(() => reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L));
+                // the move DocManager's Імпорт passes
+                long card = reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L, DocMoveType.Default).pImpFilesCardCode;
+                DocOperationException dup = Assert.Throws<DocOperationException>(() => reps.ImportXMLDoc("J1620101.XML", Tests.ZvitServerData.PgRepsTests.NoticeXml, Firm, false, true, null, 1L, DocMoveType.Default));
                 Assert.Equal(7, dup.OperErrorCode);
                 Assert.Equal("J1620101", dup.Data["charcode"]);
                 Assert.Equal(card, dup.Data["dupcardcode"]);
