@@ -75,6 +75,7 @@ namespace Tests.Station
                     Assert.Equal("check_doc", doc.Executed);
                     Assert.Null(docTab.Executed);
                 }
+                Globals.DemoMode = false; // the other tests' views run as under a licence
             }
         }
 

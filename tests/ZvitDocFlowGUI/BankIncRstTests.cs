@@ -128,6 +128,11 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                using (DbConnection con = db.NewConnect()) // its second J1620101 form stays out of the other tests' way
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE CODE BETWEEN @card AND @card + 2", "card", Card);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE BETWEEN @form AND @form + 1", "form", Form);
+                }
             }
         }
     }

@@ -89,6 +89,7 @@ namespace Tests.ZvitDocFlowGUI
                     {
                         main.Show();
                         Globals.ShowExciseSpoiler = true; // the firm's parameters do not hide it
+                        Globals.DemoMode = false; // nor the demonstration mode: the test begins behind the licence, as with a key
                         UCExciseRst.Run(); // what the menu item runs once CanRunModule allows the register
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCExciseRst>());
                         rst.GetType().GetMethod("UpdateMenu").Invoke(rst, null);

@@ -534,6 +534,8 @@ namespace Tests.ZvitServerData
             using (DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+                // the shipped invoice form (NaklAddTests replaces the forms of its group with its own)
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) SELECT 11530, 'J1201002', 'J12010', 'Податкова накладна' WHERE NOT EXISTS (SELECT 1 FROM FORM WHERE CODE = 11530)");
                 db.Execute(con, "UPDATE CARD SET FORM = 11530 WHERE CODE = @inv", "inv", Invoice);
                 db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, N3, N4) VALUES (@inv, @org, 1, @date, '15', 'ТОВ Покупець', '1234567890')",
                     "inv", Invoice, "org", Org, "date", new DateTime(2026, 2, 17));
