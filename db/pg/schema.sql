@@ -1188,7 +1188,8 @@ CREATE TABLE HBPARTNERBNK (
 );
 -- A partner's addresses (PartnerDS.HBPARTNERADR: its card's Адреси, whose first is the Адреса of its general page; JUR 1
 -- the legal one): the typed table's columns but the books' names that the data layers join (COUNTRYNAME of HBCOUNTRY by
--- COUNTRY, REGIONNAME by REGION); the data layers' own inserts name no CODE.
+-- COUNTRY, REGIONNAME by REGION; AREA, LOCALITY and STREET the codes of HBAREA, HBLOCALITY and HBSTREET that Контрагенти's
+-- book joins); the data layers' own inserts name no CODE.
 CREATE SEQUENCE GEN_HBPARTNERADR_ID;
 CREATE TABLE HBPARTNERADR (
   CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNERADR_ID'),
@@ -1201,8 +1202,8 @@ CREATE TABLE HBPARTNERADR (
   EMAIL varchar,
   WWW varchar,
   COMMENTS varchar,
-  AREA varchar, AREANAME varchar, LOCALITY varchar, LOCALITYNAME varchar, DISTRICT varchar, DISTRICTNAME varchar,
-  STREET varchar, STREETNAME varchar, STREETCAT varchar, STREETCATNAME varchar, BUILDNUM varchar, BUILDLETTER varchar,
+  AREA integer, AREANAME varchar, LOCALITY integer, LOCALITYNAME varchar, DISTRICT varchar, DISTRICTNAME varchar,
+  STREET integer, STREETNAME varchar, STREETCAT varchar, STREETCATNAME varchar, BUILDNUM varchar, BUILDLETTER varchar,
   CORPSNUM varchar, APARTNUM varchar, CITYTYPE varchar, CITYTYPENAME varchar, APARTTYPE varchar, APARTTYPENAME varchar
 );
 

@@ -278,6 +278,42 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>
+        /// Адресна книга → Додати адресата → the partner's picker (FormAddrBookRec.SelectPartner: book 47, Контрагенти) lists a
+        /// partner with an address: the book's query joins the address's AREA, LOCALITY and STREET to the books' integer CODE,
+        /// which PostgreSQL refused while the schema made those columns text ("operator does not exist: integer = character varying").
+        /// </summary>
+        [Fact]
+        public void APartnerWithAnAddressIsListedInTheAddresseesPicker()
+        {
+            Open((view, partners) =>
+            {
+                var server = new ZvitPublishedObjects.Server.Partner();
+                PartnerDS ds = server.GetPartnerDSByCode(Scalar("SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org"));
+                PartnerDS.HBPARTNERADRRow address = ds.HBPARTNERADR.NewHBPARTNERADRRow();
+                address.IDPARTNER = ds.HBPARTNERONE[0].CODE;
+                address.ADDADDRESS = "м. Київ, вул. Хрещатик, 1";
+                ds.HBPARTNERADR.AddHBPARTNERADRRow(address);
+                server.DataSetUpdate(ds);
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    FormZvitSpr picker = Application.OpenForms.OfType<FormZvitSpr>().FirstOrDefault(f => f.Visible);
+                    if (picker == null) return;
+                    timer.Stop();
+                    UltraGrid book = FindGrid(picker);
+                    book.ActiveRow = book.Rows.First(r => (string)r.Cells["NUM"].Value == "11111111");
+                    typeof(FormZvitSpr).GetMethod("ubtnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { null, EventArgs.Empty });
+                };
+                timer.Start();
+                try
+                {
+                    Assert.Equal("ТОВ Перший", FormZvitSpr.GetRecord(47, string.Empty)["NAME"]);
+                }
+                finally { timer.Dispose(); }
+            });
+        }
+
         [Fact]
         public void APartnerIsMovedToTheGroupChosen()
         {
