@@ -265,29 +265,38 @@ namespace ZvitPublishedObjects.Server
 			LoadCertResult result = LoadCertFromInternet(idUser, partnerInfo.EDRPOU, out System.Collections.Generic.List<byte[]> downloaded, false);
 			if (result != LoadCertResult.Success)
 				return result == LoadCertResult.NotFoundInACSK ? PartnerCertState.NoCertificate : PartnerCertState.Failed;
-			var certs = new CertDS.CERTIFDataTable();
 			foreach (byte[] data in downloaded)
 			{
 				var info = new ZvitInterface.UniCrypt.UAExtCertInfo();
-				if (ZvitInterface.UniCrypt.UniCryptWrapper.UCL_Cert_GetExtStructB(data, ref info) != 0 || GetCertBySerial(info.subjectKeyIdentifier, CertAppointment.All).Count > 0)
-					continue;
-				CertDS.CERTIFRow row = certs.NewCERTIFRow();
-				row.CERTDATA = data;
-				row.SERIAL = info.subjectKeyIdentifier;
-				row.SN = info.serialNumber;
-				row.EDRPOU = info.EDRPOU;
-				row.DRFO = string.IsNullOrEmpty(info.DRFO) ? info.EDRPOU : info.DRFO;
-				row.ISNAME = info.Name;
-				row.SIGNLEVEL = info.Type;
-				row.DTFROM = info.GetDateBeg;
-				row.DTEND = info.GetDateEnd;
-				row.FORCRYPT = (info.KeyUsage & (ZvitInterface.UniCrypt.CertKeyUsage.KeyEncipherment | ZvitInterface.UniCrypt.CertKeyUsage.DataEncipherment | ZvitInterface.UniCrypt.CertKeyUsage.KeyAgreement)) != 0 ? 1 : 0;
-				row.FORSIGN = (info.KeyUsage & ZvitInterface.UniCrypt.CertKeyUsage.DigitalSignature) != 0 ? 1 : 0;
-				row.CERTTYPE = ZvitInterface.UniCrypt.UniCryptWrapper.GetCertACSK(info.iUserSerialNumber);
-				certs.AddCERTIFRow(row);
+				if (ZvitInterface.UniCrypt.UniCryptWrapper.UCL_Cert_GetExtStructB(data, ref info) == 0)
+					AddToReestr(data, info);
 			}
-			SaveCertReestr(certs);
 			return PartnerCertState.CertFound;
+		}
+		/// <summary>
+		/// A certificate put into the register (CERTIF) unless it holds its key's identifier already, as the partner's card
+		/// saves one: an owner with no DRFO keeps the EDRPOU there; for encryption and for signing by the key's usage.
+		/// </summary>
+		internal void AddToReestr(byte[] data, ZvitInterface.UniCrypt.UAExtCertInfo info)
+		{
+			if (GetCertBySerial(info.subjectKeyIdentifier, CertAppointment.All).Count > 0)
+				return;
+			var certs = new CertDS.CERTIFDataTable();
+			CertDS.CERTIFRow row = certs.NewCERTIFRow();
+			row.CERTDATA = data;
+			row.SERIAL = info.subjectKeyIdentifier;
+			row.SN = info.serialNumber;
+			row.EDRPOU = info.EDRPOU;
+			row.DRFO = string.IsNullOrEmpty(info.DRFO) ? info.EDRPOU : info.DRFO;
+			row.ISNAME = info.Name;
+			row.SIGNLEVEL = info.Type;
+			row.DTFROM = info.GetDateBeg;
+			row.DTEND = info.GetDateEnd;
+			row.FORCRYPT = (info.KeyUsage & (ZvitInterface.UniCrypt.CertKeyUsage.KeyEncipherment | ZvitInterface.UniCrypt.CertKeyUsage.DataEncipherment | ZvitInterface.UniCrypt.CertKeyUsage.KeyAgreement)) != 0 ? 1 : 0;
+			row.FORSIGN = (info.KeyUsage & ZvitInterface.UniCrypt.CertKeyUsage.DigitalSignature) != 0 ? 1 : 0;
+			row.CERTTYPE = ZvitInterface.UniCrypt.UniCryptWrapper.GetCertACSK(info.iUserSerialNumber);
+			certs.AddCERTIFRow(row);
+			SaveCertReestr(certs);
 		}
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn) { throw new NotImplementedException(); }
 		public ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode) { throw new NotImplementedException(); }

@@ -47,7 +47,8 @@ namespace ZvitPublishedObjects.Server
 				{
 					long from = Convert.ToInt64(card["CODE"]), to = GetCardCodeByFormAndIDParent(Convert.ToInt32(card["FORM"]), mainCards[0]);
 					if (to == 0)
-						ZvData.DB.ExecuteNC("UPDATE CARD SET IDPARENT = @to WHERE CODE = @code", "to", mainCards[0], "code", from);
+						using (IMonthPersData cards = DataFactory.GetZInterface<IMonthPersData>())
+							cards.UpdateCARDIdParent(from, mainCards[0]);
 					else
 					{
 						foreach (string table in CardTables(data, from).Where(t => !t.EndsWith("_MAIN")))

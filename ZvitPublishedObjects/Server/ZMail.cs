@@ -213,23 +213,7 @@ namespace ZvitPublishedObjects.Server
 		{
 			DB.ExecuteNC("UPDATE ADDRBOOK SET CERTSERIAL = @owner, DTEND = @end WHERE CODE = @code",
 				"owner", string.IsNullOrEmpty(certExt.EDRPOU) ? certExt.DRFO : certExt.EDRPOU, "end", certExt.GetDateEnd, "code", code);
-			var register = new Cert();
-			if (register.GetCertBySerial(certExt.subjectKeyIdentifier, CertAppointment.All).Count > 0)
-				return;
-			var certs = new CertDS.CERTIFDataTable();
-			CertDS.CERTIFRow row = certs.NewCERTIFRow();
-			row.CERTDATA = certData;
-			row.SERIAL = certExt.subjectKeyIdentifier;
-			row.SN = certExt.serialNumber;
-			row.EDRPOU = certExt.EDRPOU;
-			row.DRFO = certExt.DRFO;
-			row.ISNAME = certExt.Name;
-			row.DTFROM = certExt.GetDateBeg;
-			row.DTEND = certExt.GetDateEnd;
-			row.FORSIGN = (certExt.KeyUsage & 0xC0) != 0 ? 1 : 0;
-			row.FORCRYPT = 1;
-			certs.AddCERTIFRow(row);
-			register.SaveCertReestr(certs);
+			new Cert().AddToReestr(certData, certExt);
 		}
 		public void UpdateCertSerial(long partnerCode, object eDRPOU) { throw new NotImplementedException(); }
 	}
