@@ -173,7 +173,24 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataTable GetAllDataFromTable(string tableName) { throw new NotImplementedException(); }
 
-		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetAllTemplates(int p1, ZvitInterface.RTFDoc.RTFDocPart rdpAll) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The current templates (ARCH_VER 0) with a char code that the firm may use, of every part (rdpAll) or of the one
+		/// given: its own, the common ones (no ORGCODE) and the published ones open to all (GB_ACCESS 0 or 1) or its own
+		/// EDRPOU's; the signing settings list their char codes and document types.
+		/// </summary>
+		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetAllTemplates(int p1, ZvitInterface.RTFDoc.RTFDocPart rdpAll)
+		{
+			var prms = new System.Collections.Generic.List<object> { "org", (long)p1 };
+			string sql = "SELECT CODE, CHARCODE, NAME, PARTCODE, IDGRP, SDOCTYPE, GUID, OWNEREDRPOU, GB_ACCESS, PUBLISHED, MODDATE FROM RDUSERTMPL"
+				+ " WHERE COALESCE(ARCH_VER, 0) = 0 AND CHARCODE IS NOT NULL AND (ORGCODE IS NULL OR ORGCODE = @org OR OWNEREDRPOU IS NOT NULL"
+				+ " AND (COALESCE(GB_ACCESS, 0) IN (0, 1) OR OWNEREDRPOU = (SELECT EDRPOU FROM ORG WHERE CODE = @org)))";
+			if (rdpAll != RTFDocPart.rdpAll && rdpAll != RTFDocPart.All)
+			{
+				sql += " AND PARTCODE = @part";
+				prms.AddRange(new object[] { "part", (int)rdpAll });
+			}
+			return TypedRows.Fill(new RTFDocDS.RDTEMPLATEDataTable(), sql + " ORDER BY CHARCODE, CODE", prms.ToArray());
+		}
 
 		public string GetBarcodeByCardcode(long cardCode) { throw new NotImplementedException(); }
 

@@ -74,6 +74,23 @@ namespace Tests.ZvitServerData
                 .RDTEMPLATERST.Where(r => !r.IsCHARCODENull()));
         }
 
+        /// <summary>
+        /// Налаштування підписання → a rule's condition Коди документів (FormSSCharCode) lists the char codes of the firm's
+        /// templates of every part, not another firm's.
+        /// </summary>
+        [Fact]
+        public void SigningSettingsListTheFirmsTemplatesOfEveryPart()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            SaveTemplate(tmpls, "ACT921", Firm, RTFDocPart.Primary);
+            SaveTemplate(tmpls, "ACT921B", Firm, RTFDocPart.PRIMARY_DOCS_SERVICE_CONTRACT);
+            SaveTemplate(tmpls, "ACT921X", OtherFirm, RTFDocPart.Primary);
+
+            var codes = tmpls.GetAllTemplates((int)Firm, RTFDocPart.rdpAll).Where(t => t.CHARCODE.StartsWith("ACT921")).ToList();
+            Assert.Equal(new[] { "ACT921", "ACT921B" }, codes.Select(t => t.CHARCODE).ToArray());
+            Assert.Equal(10, codes[0].SDOCTYPE);
+        }
+
         /// <summary>A designed template is kept with its document and opened again, by its char code or its code.</summary>
         [Fact]
         public void DesignedTemplateIsKeptAndOpenedAgain()
