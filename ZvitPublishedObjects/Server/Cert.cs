@@ -199,16 +199,19 @@ namespace ZvitPublishedObjects.Server
 		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
 		/// <summary>
-		/// The register's certificates for encryption (FORCRYPT), with their bytes, of the organisation of that EDRPOU held by
-		/// the owner of the first code (DRFO; an organisation's own keeps its EDRPOU there), as the address book's card looks up
-		/// a partner's after its download; the newest alone (by its start) when onlyLast. The other forms have no query yet.
+		/// The register's certificates, with their bytes, of the organisation of that EDRPOU held by the owner of the first code
+		/// (DRFO; an organisation's own keeps its EDRPOU there; empty: any owner), for encryption (FORCRYPT) as the address
+		/// book's card looks up a partner's after its download, or with no appointment named, as the signing of a template to
+		/// publish lists the organisation's keys; the newest alone (by its start) when onlyLast. The other forms have no query yet.
 		/// </summary>
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default)
 		{
-			if (raiseLevel != null || certsign != CertAppointment.Crypt || p6 != null || p7 || rcvDEPT != null)
+			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.None) || p6 != null || p7 || rcvDEPT != null)
 				throw new NotImplementedException();
-			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM")
-				+ " WHERE EDRPOU = @edrpou AND DRFO = @owner AND FORCRYPT = 1 ORDER BY DTFROM DESC, CODE DESC", "edrpou", currentFirmEDRPOU, "owner", empty);
+			bool anyOwner = string.IsNullOrEmpty(empty);
+			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM") + " WHERE EDRPOU = @edrpou"
+				+ (anyOwner ? "" : " AND DRFO = @owner") + (certsign == CertAppointment.Crypt ? " AND FORCRYPT = 1" : "") + " ORDER BY DTFROM DESC, CODE DESC",
+				anyOwner ? new object[] { "edrpou", currentFirmEDRPOU } : new object[] { "edrpou", currentFirmEDRPOU, "owner", empty });
 			while (onlyLast && certs.Count > 1)
 				certs.RemoveCERTIFRow(certs[1]);
 			return certs;

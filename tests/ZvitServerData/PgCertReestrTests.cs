@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -172,6 +173,45 @@ namespace Tests.ZvitServerData
             finally
             {
                 foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-A", CertAppointment.All))
+                    certs.DeleteCertByCode((int)old.CODE);
+            }
+        }
+
+        /// <summary>
+        /// Шаблони первинних документів → Опублікувати шаблон для всіх: the template is signed with a key of the owner's
+        /// organisation (PDRstUtils.CallCertFormForCheckAndSignBlob), whose certificates, any owner's and appointment's, with
+        /// their bytes, the key's choice lists (GetCertReestr with the owner's code empty).
+        /// </summary>
+        [Fact]
+        public void TheOrganisationsCertificatesAreListedToSignATemplate()
+        {
+            ICert certs = new Cert();
+            foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-P", CertAppointment.All))
+                certs.DeleteCertByCode((int)old.CODE);
+            var table = new global::ZvitData.CertDS.CERTIFDataTable();
+            foreach (string owner in new[] { "1111111111", "2222222222" })
+            {
+                var row = table.NewCERTIFRow();
+                row.CODE = -1 - table.Count;
+                row.SERIAL = Serial + "-P";
+                row.EDRPOU = "14414414";
+                row.DRFO = owner;
+                row.ISNAME = owner;
+                row.CERTDATA = new byte[] { 48, (byte)table.Count };
+                row.FORSIGN = 1 - table.Count;
+                row.FORCRYPT = table.Count;
+                table.AddCERTIFRow(row);
+            }
+            certs.SaveCertReestr(table);
+            try
+            {
+                var listed = certs.GetCertReestr(string.Empty, "14414414");
+                Assert.Equal(new[] { "1111111111", "2222222222" }, listed.Select(r => r.ISNAME).OrderBy(n => n).ToArray());
+                Assert.All(listed, r => Assert.Equal(2, r.CERTDATA.Length));
+            }
+            finally
+            {
+                foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-P", CertAppointment.All))
                     certs.DeleteCertByCode((int)old.CODE);
             }
         }

@@ -220,5 +220,21 @@ namespace Tests.ZvitServerDataFB
             });
             Served<ICert>("Cert", register => Assert.Equal(cert, register.GetSertReestr("12345678", "1234567890", null, true)[0].CERTDATA));
         }
+
+        /// <summary>
+        /// Налаштування підписання → Коди документів lists the firm's templates (GetAllTemplates); Опублікувати шаблон для
+        /// всіх lists the owner's organisation's keys to sign it with (GetCertReestr with the owner's code empty).
+        /// </summary>
+        [Fact]
+        public void TheFirmsTemplatesAndKeysAreListedOnFirebird()
+        {
+            Fb("DELETE FROM RDUSERTMPL WHERE CODE = @firm", "firm", Firm + 4);
+            Fb("DELETE FROM CERTIF WHERE EDRPOU = '93100089'");
+            Fb("INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, ORGCODE, PARTCODE, SDOCTYPE, ARCH_VER) VALUES (@code, 'ACT089', 'Акт', @firm, 69, 10, 0)", "code", Firm + 4, "firm", Firm);
+            Fb("INSERT INTO CERTIF (CODE, EDRPOU, DRFO, ISNAME, FORSIGN, FORCRYPT) VALUES (@code, '93100089', '1111111111', 'Петренко', 1, 0)", "code", Firm + 4);
+            Served<IRTFTmpl>("RTFTmpl", tmpls => Assert.Equal(10, tmpls.GetAllTemplates((int)Firm, RTFDocPart.rdpAll).Single(t => t.CHARCODE == "ACT089").SDOCTYPE));
+            Served<ICert>("Cert", cert => Assert.Equal("Петренко", Assert.Single(cert.GetCertReestr(string.Empty, "93100089")).ISNAME));
+            Fb("DELETE FROM CERTIF WHERE EDRPOU = '93100089'");
+        }
     }
 }
