@@ -252,7 +252,16 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
-		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Loads the certification centres' lists of revoked certificates into the signing engine, in a thread of its own,
+		/// for the check by CRL that the organisation's parameters turn on. The engine (UniCryptWrapper) is not there and
+		/// holds no list, so the thread loads none and logs the engine's answer.
+		/// </summary>
+		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4)
+		{
+			new System.Threading.Thread(() => MELVILIA.Config.Logger.LogTrace("Cert.ThreadLoadCrl", "no list of revoked certificates is loaded: {0}",
+				ZvitInterface.UniCrypt.UniCryptWrapper.GetCryptErrorString(ZvitInterface.UniCrypt.UniCryptWrapper.ErrLibraryNotLoaded))) { IsBackground = true }.Start();
+		}
 		public void UpdateIsGenCertReq(long fCardCode) { throw new NotImplementedException(); }
 		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
 		/// <summary>

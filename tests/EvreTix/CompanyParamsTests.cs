@@ -143,6 +143,8 @@ namespace Tests.EvreTix
                             limits.Checked = false;
                             // the tax invoices' signer checked (their check then asks the signer of the set)
                             Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "uceCheckSigner").Checked = true;
+                            // the signatures checked by the centres' lists of revoked certificates (the save has the server load them)
+                            Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "cbUseCrl").Checked = true;
                             Click(form, "sbSave_Click");
                         }, boxes);
                         Assert.True(boxes.Count == 0, string.Join("\n", boxes));
