@@ -17,8 +17,8 @@ namespace ZvitPublishedObjects.Server
 	/// form's part (FORMPRT) and period, a page of FetchedRows at a time (Page counted from 1, as the journal's pager
 	/// counts). The unread filter keeps the operations the user has an unread mark of (CARDUREAD2: the card, its
 	/// operation's send state and the user, as the mail filters mark them through IReps.MarkDocOpUnreaded and
-	/// IReps.RemoveUnreadedMsgs takes them off); the organisations are not narrowed by the user's roles. The journal of the automatic processing lists the firm's operations of a period; the 1C count throws
-	/// NotImplementedException.
+	/// IReps.RemoveUnreadedMsgs takes them off); the organisations are not narrowed by the user's roles. The journal of the automatic processing lists the firm's operations of a period; 1C's add-in
+	/// counts the journal's rows.
 	/// </summary>
 	public class CorrespodenceJournal : MarshalByRefObject, ICorrespodenceJournal
 	{

@@ -158,9 +158,18 @@ namespace ZvitPublishedObjects.Server
 			UpdateFileNameByCardCode(card, Convert.ToString(fILENAME));
 		}
 
+		/// <summary>
+		/// The request types of the exchange between servers, whose received messages the corporate mail filter leaves to
+		/// others (by their header's ReqType): no table of the schemas holds such a type and nothing here sends such a
+		/// request, so none.
+		/// </summary>
+		public List<int> GetReqtypes()
+		{
+			return new List<int>();
+		}
+
 		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the budget statements of the
 		// state's API, the requests' dates of the excise registers).
-		public List<int> GetReqtypes() { throw new NotImplementedException(); }
 		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void FillFOR1CFJ1310101(object cARDCODE) { throw new NotImplementedException(); }
 		public List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref APIErrorInfo error) { throw new NotImplementedException(); }

@@ -28,7 +28,8 @@ namespace Tests.ZvitShared
             var reps = new ServerCalls(typeof(IReps), (name, args) => name == "GetJournalOperByName" && (string)args[0] == "MSG-7" ? journal : null);
             var answers = new ServerCalls(typeof(IMailAnswTransport), (name, args) => null);
             server.Objects[typeof(IReps)] = reps;
-            server.Objects[typeof(IGovQry)] = new ServerCalls(typeof(IGovQry), (name, args) => new System.Collections.Generic.List<int>());
+            // The request types the filter leaves to others are the server's own answer (GovQry.GetReqtypes).
+            server.Objects[typeof(IGovQry)] = new ServerCalls(typeof(IGovQry), (name, args) => new ZvitPublishedObjects.Server.GovQry().GetReqtypes());
             server.Objects[typeof(IGlobalConfig)] = new ServerCalls(typeof(IGlobalConfig), (name, args) => null);
             server.Objects[typeof(global::ZvitInterface.ExeCryptor.IProtect)] = new ServerCalls(typeof(global::ZvitInterface.ExeCryptor.IProtect), (name, args) => new System.Collections.Generic.List<int>());
             var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
