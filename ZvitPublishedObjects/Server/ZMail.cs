@@ -60,7 +60,33 @@ namespace ZvitPublishedObjects.Server
 			lock (RcvLocks)
 				return !RcvLocks.Any(l => l.Key.Firm == Convert.ToInt64(currentFirm) && Equals(l.Value.Session, blockUserID));
 		}
-		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The mail servers of the settings tried as the firm's mail uses them (Перевірити in the settings' mail page): the
+		/// incoming one (POP3, or IMAP where the protocol says so) connected to and logged in to with its log-in, else the
+		/// address; the outgoing one (SMTP) connected to, logged in to where a log-in is given. A refusal is thrown with the
+		/// server's answer, which the settings show.
+		/// </summary>
+		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID)
+		{
+			using (MailKit.MailService incoming = testParams.PopProto == MailProto.IMAP4 ? (MailKit.MailService)new MailKit.Net.Imap.ImapClient() : new MailKit.Net.Pop3.Pop3Client())
+			{
+				Connect(incoming, testParams.Pop3Srv, testParams.Pop3Port, testParams.Pop3SSL);
+				incoming.Authenticate(string.IsNullOrEmpty(testParams.Pop3User) ? testParams.EMail : testParams.Pop3User, testParams.Pop3Pwd ?? string.Empty);
+				incoming.Disconnect(true);
+			}
+			using (var outgoing = new MailKit.Net.Smtp.SmtpClient())
+			{
+				Connect(outgoing, testParams.SmtpSrv, testParams.SmtpPort, testParams.SmtpSSL);
+				if (!string.IsNullOrEmpty(testParams.SmtpUser))
+					outgoing.Authenticate(testParams.SmtpUser, testParams.SmtpPwd ?? string.Empty);
+				outgoing.Disconnect(true);
+			}
+		}
+
+		private static void Connect(MailKit.MailService client, string host, int port, bool ssl)
+		{
+			client.Connect(host, port, ssl ? MailKit.Security.SecureSocketOptions.SslOnConnect : MailKit.Security.SecureSocketOptions.None);
+		}
 		public ZvitData.MailAddrBookDS.CHKADDRDataTable ChkAddrByType(ZvitInterface.MailAddrType system, long currentFirm, string p3, string p4 = default) { throw new NotImplementedException(); }
 		/// <summary>The organisation's addresses of the codes no longer sent through the special operator (USESPECOP 0).</summary>
 		public void ClearAddrbspecOpForOrg(object currentFirm, long[] p2)
@@ -195,7 +221,42 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 		public void SaveNotDecrypted(object mf, object firmEDRPOU, object firmDept) { throw new NotImplementedException(); }
-		public void SendEmail(ZvitInterface.EmailSendOptions options) { throw new NotImplementedException(); }
+		/// <summary>
+		/// An e-mail sent from the organisation's address through its outgoing server (its MAILSERVERS row's SMTP server,
+		/// port, encryption and log-in, as the client's mailer sends): to the recipient's addresses, with the subject, the
+		/// text (HTML where asked) and the attachments given either way. The server's refusal is thrown with its answer.
+		/// </summary>
+		public void SendEmail(ZvitInterface.EmailSendOptions options)
+		{
+			var servers = GetMailSettings(options.IdOrg);
+			if (servers.Count == 0 || servers[0].IsSMTP_SERVERNull() || servers[0].IsEMAILNull())
+				throw new InvalidOperationException(string.Format(ZvitShared.Resource.MailResource.ChkMailError, "SMTP"));
+			var settings = servers[0];
+			var message = new MimeKit.MimeMessage();
+			message.From.Add(MimeKit.MailboxAddress.Parse(settings.EMAIL));
+			foreach (string address in (options.Recipient ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+				message.To.Add(MimeKit.MailboxAddress.Parse(address.Trim()));
+			message.Subject = options.Subject ?? string.Empty;
+			var builder = new MimeKit.BodyBuilder();
+			if (options.IsHtml)
+				builder.HtmlBody = options.Text;
+			else
+				builder.TextBody = options.Text ?? string.Empty;
+			foreach (var (name, content) in options.Attachments ?? new System.Collections.Generic.List<(string name, byte[] content)>())
+				builder.Attachments.Add(name, content);
+			foreach (ZMailAttachFile file in options.AttachFiles ?? new System.Collections.Generic.List<ZMailAttachFile>())
+				builder.Attachments.Add(file.FileName, file.Data);
+			message.Body = builder.ToMessageBody();
+			using (var client = new MailKit.Net.Smtp.SmtpClient())
+			{
+				bool ssl = !settings.IsSMTP_SSLNull() && settings.SMTP_SSL != 0;
+				Connect(client, settings.SMTP_SERVER, settings.IsSMTP_PORTNull() || settings.SMTP_PORT == 0 ? (ssl ? 465 : 25) : (int)settings.SMTP_PORT, ssl);
+				if (!settings.IsSMTP_AUTHNull() && settings.SMTP_AUTH != 0)
+					client.Authenticate(settings.IsSMTP_LOGINNull() ? settings.EMAIL : settings.SMTP_LOGIN, settings.IsSMTP_PASSNull() ? string.Empty : settings.SMTP_PASS);
+				client.Send(message);
+				client.Disconnect(true);
+			}
+		}
 		/// <summary>Frees the firm's receiving method that the session holds.</summary>
 		public void UnlockRcvThreads(object c12, object currentFirm, object blockUserID)
 		{

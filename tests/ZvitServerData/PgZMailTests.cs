@@ -60,5 +60,56 @@ namespace Tests.ZvitServerData
             mail.DeleteMailLog();
             Assert.Null(mail.GetMailLog());
         }
+
+        /// <summary>
+        /// Параметри організації → Електронна пошта → Перевірити (FormCompanyParams.btnCheckMail): the incoming server is
+        /// logged in to by POP3 and the outgoing one greeted by SMTP (CheckMailSettings); a server that is not there is
+        /// told with its error.
+        /// </summary>
+        [Fact]
+        public void TheMailSettingsAreCheckedOnBothServers()
+        {
+            IZMail mail = new ZMail();
+            using (var box = new global::Tests.ZvitShared.Pop3Box())
+            using (var smtp = new global::Tests.ZvitShared.SmtpSink())
+            {
+                mail.CheckMailSettings(new MailChkParams { Pop3Srv = "127.0.0.1", Pop3Port = box.Port, EMail = "buh@svitanok.ua", SmtpSrv = "127.0.0.1", SmtpPort = smtp.Port }, 1L);
+                Assert.True(box.Deleted.Wait(5000) && smtp.Received.Wait(5000));
+            }
+            var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            Assert.ThrowsAny<System.Net.Sockets.SocketException>(() => mail.CheckMailSettings(new MailChkParams { Pop3Srv = "127.0.0.1", Pop3Port = port }, 1L));
+        }
+
+        /// <summary>
+        /// Надіслати PDF поштою (DocManager.SendPdfMail): the document's PDF goes from the firm's address through its
+        /// outgoing server (its MAILSERVERS row, as the wizard saves it) to the address typed (SendEmail).
+        /// </summary>
+        [Fact]
+        public void APdfIsMailedThroughTheFirmsOutgoingServer()
+        {
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM MAILSERVERS WHERE IDORG = @org", "org", Firm);
+            IZMail mail = new ZMail();
+            using (var smtp = new global::Tests.ZvitShared.SmtpSink())
+            {
+                var servers = new MailAddrBookDS.MAILSERVERSDataTable();
+                MailAddrBookDS.MAILSERVERSRow row = servers.NewMAILSERVERSRow();
+                row.IDORG = Firm;
+                row.EMAIL = "buh@svitanok.ua";
+                row.SMTP_SERVER = "127.0.0.1";
+                row.SMTP_PORT = smtp.Port;
+                servers.AddMAILSERVERSRow(row);
+                mail.SaveMailSettings(servers);
+                mail.SendEmail(new EmailSendOptions { IdOrg = Firm, Recipient = "partner@example.com", Subject = "NAME_SHORT Act",
+                    AttachFiles = new System.Collections.Generic.List<ZMailAttachFile> { new ZMailAttachFile("act.pdf", new byte[] { 37, 80, 68, 70 }) } });
+                Assert.True(smtp.Received.Wait(5000));
+                Assert.Contains("To: partner@example.com", smtp.Received.Result);
+                Assert.Contains("From: buh@svitanok.ua", smtp.Received.Result);
+                Assert.Contains("act.pdf", smtp.Received.Result);
+            }
+        }
     }
 }
