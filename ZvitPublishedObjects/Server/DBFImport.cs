@@ -418,6 +418,21 @@ namespace ZvitPublishedObjects.Server
 				if (table != null)
 					files[table] = rows;
 			}
+			var imported = ImportPartners(files, id, currentGrpCode, currentFirm);
+			duplicatesCount = imported.Item2;
+			lstDuplicates = imported.Item3;
+			resultMessage = "Імпортовано контрагентів: " + imported.Item1;
+			return Tuple.Create(duplicatesCount, resultMessage, lstDuplicates);
+		}
+
+		/// <summary>
+		/// The partners' tables (HBPARTNER, HBPARTNERADR, HBPARTNERBNK, as Partner.Export writes them) added to the firm's
+		/// group given (none: its group of those created automatically), each partner's addresses and accounts bound to its
+		/// new code; a partner the firm has (its EDRPOU, NUM, and department) left and named, one repeated counted. The
+		/// partners added, those repeated and those named.
+		/// </summary>
+		internal static Tuple<int, int, List<string>> ImportPartners(Dictionary<string, DataTable> files, Guid id, int currentGrpCode, long currentFirm)
+		{
 			var codes = new Dictionary<string, object>();
 			var seen = new HashSet<string>();
 			int dups = 0, count = 0;
@@ -481,10 +496,7 @@ namespace ZvitPublishedObjects.Server
 							progress.ProgressCur++;
 					}
 				}
-			duplicatesCount = dups;
-			lstDuplicates = existing;
-			resultMessage = "Імпортовано контрагентів: " + count;
-			return Tuple.Create(duplicatesCount, resultMessage, lstDuplicates);
+			return Tuple.Create(count, dups, existing);
 		}
 	}
 }

@@ -346,7 +346,28 @@ namespace ZvitPublishedObjects.Server
 		public object GetPartnerNameByIPN(object currentFirm, string ipn) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerInfo GetRecordForHistory(long partnerCode) { throw new NotImplementedException(); }
 		public object GetShortNameFromHBPartnerByEDRPOU(string edrpou) { throw new NotImplementedException(); }
-		public ZvitInterface.ZSprImpResult ImportSpr(object currentFirm, int currentGrpCode, byte[] fileBody, object userID, object canUseBankStatementsFeatures, object id) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Контрагенти → Імпорт з XML (PartnerImp.ImportXML): a file as Export writes it (the data set PARTNER of the tables
+		/// PARTNER, PARTNADR and PARTNBNK) added to the group given as the import from DBF adds its tables
+		/// (DBFImport.ImportPartners); the partners read, those added and those left, repeated in the file or had by the firm.
+		/// </summary>
+		public ZvitInterface.ZSprImpResult ImportSpr(object currentFirm, int currentGrpCode, byte[] fileBody, object userID, object canUseBankStatementsFeatures, object id)
+		{
+			var ds = new DataSet();
+			using (var xml = new System.IO.MemoryStream(fileBody))
+				ds.ReadXml(xml);
+			var files = new Dictionary<string, DataTable>();
+			foreach (string[] table in new[] { new[] { "PARTNER", "HBPARTNER" }, new[] { "PARTNADR", "HBPARTNERADR" }, new[] { "PARTNBNK", "HBPARTNERBNK" } })
+				if (ds.Tables.Contains(table[0]))
+					files[table[1]] = ds.Tables[table[0]];
+			var imported = DBFImport.ImportPartners(files, (Guid)id, currentGrpCode, Convert.ToInt64(currentFirm));
+			return new ZSprImpResult
+			{
+				RecordsProcessed = files.ContainsKey("HBPARTNER") ? files["HBPARTNER"].Rows.Count : 0,
+				SuccessullyImported = imported.Item1,
+				DuplicateCount = imported.Item2 + imported.Item3.Count
+			};
+		}
 		/// <summary>The event (PartnerEventKind: the document flow's ban set or lifted) entered into the partner's history (HBPARTNERHISTORY) now.</summary>
 		public void SavePartnerHistoryEvent(long cODE, object eventKind)
 		{

@@ -286,5 +286,34 @@ namespace Tests.ZvitServerData
             Assert.Equal("ТОВ Партнер", partner.GetPartnerDSByEDRPOU("87654321", null, Org + 11).HBPARTNERONE[0].NAME);
             Assert.Equal("Хрещатик", partner.GetPartnerAdrFields(new[] { "STREETNAME" }, code, true)["STREETNAME"]);
         }
+
+        /// <summary>
+        /// Контрагенти → Експорт в XML, the partner deleted, then Імпорт з XML (PartnerImp.ImportXML hands the file to
+        /// IPartner.ImportSpr) brings it back with its address; imported again, the firm has it and it is left.
+        /// </summary>
+        [Fact]
+        public void PartnersExportedToXmlAreImportedBack()
+        {
+            IPartner partner = new Partner();
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 12);
+            long grp = partner.CheckExistsPartnerGrp(Org + 12);
+            var ds = new PartnerDS();
+            PartnerDS.HBPARTNERRow added = ds.HBPARTNER.NewHBPARTNERRow();
+            added.CODE = -1;
+            added.IDPARTNERGRP = grp;
+            added.NUM = "87654322";
+            added.NAME = "ТОВ Партнер";
+            ds.HBPARTNER.AddHBPARTNERRow(added);
+            partner.DataSetUpdate(ds);
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERADR (IDPARTNER, JUR, ZIP, STREETNAME) VALUES (@code, 1, '01001', 'Хрещатик')", "code", added.CODE);
+            byte[] xml = partner.Export(PartnerExpType.XML, Org + 12, "11111111", true, new System.Collections.Generic.List<long>(), false).ExportItems[0].FileBody;
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERADR WHERE IDPARTNER = @code", "code", added.CODE);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE CODE = @code", "code", added.CODE);
+
+            Assert.Equal(1, partner.ImportSpr(Org + 12, (int)grp, xml, 1L, false, System.Guid.Empty).SuccessullyImported);
+            long code = partner.GetPartnerCodeByEDRPOU("87654322", null, Org + 12);
+            Assert.Equal("Хрещатик", partner.GetPartnerAdrFields(new[] { "STREETNAME" }, code, true)["STREETNAME"]);
+            Assert.Equal(1, partner.ImportSpr(Org + 12, (int)grp, xml, 1L, false, System.Guid.Empty).DuplicateCount);
+        }
     }
 }
