@@ -570,7 +570,11 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 		public string DCardCodeForChapters { get; set; }
-		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
+		/// <summary>The designer's save of a changed template gives it a new GUID: the rows of TMPLSIGNMPL kept under the old one go.</summary>
+		public void DeleteFromTMPLSIGNMPL(object gUID)
+		{
+			DB.ExecuteNC("DELETE FROM TMPLSIGNMPL WHERE GUID = @guid", "guid", Convert.ToString(gUID));
+		}
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }

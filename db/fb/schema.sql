@@ -810,6 +810,12 @@ CREATE TABLE RDUSERTMPL (
   RTFDOC BLOB SUB_TYPE BINARY
 );
 
+/* The rows kept under a primary documents' template's GUID in TMPLSIGNMPL: the designer's save of a changed template,
+   which gives it a new GUID, deletes those of the old one (IRTFs.DeleteFromTMPLSIGNMPL). */
+CREATE TABLE TMPLSIGNMPL (
+  GUID VARCHAR(50)
+);
+
 /* The firm's default template of cancellation (IRTFTmpl.SetDefaultCancelTmpl, by the firm's EDRPOU): its char code and owner. */
 CREATE TABLE RDDEFCANCELTMPL (
   EDRPOU VARCHAR(20) NOT NULL PRIMARY KEY,

@@ -197,6 +197,23 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
+        /// The designer's Зберегти of a changed template (it takes a new GUID) deletes the rows TMPLSIGNMPL keeps under the
+        /// old GUID, and no other's (IRTFs.DeleteFromTMPLSIGNMPL threw NotImplementedException).
+        /// </summary>
+        [Fact]
+        public void ASavedChangedTemplateLeavesNoRowsUnderItsOldGuid()
+        {
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM TMPLSIGNMPL WHERE GUID IN ('guid-old', 'guid-other')");
+                DB.Execute(con, "INSERT INTO TMPLSIGNMPL (GUID) VALUES ('guid-old')");
+                DB.Execute(con, "INSERT INTO TMPLSIGNMPL (GUID) VALUES ('guid-other')");
+            }
+            new RTFs().DeleteFromTMPLSIGNMPL("guid-old");
+            Assert.Equal("guid-other", DB.ExecuteScalarNC("SELECT MAX(GUID) FROM TMPLSIGNMPL WHERE GUID IN ('guid-old', 'guid-other')"));
+        }
+
+        /// <summary>
         /// Імпорт документів (XML, PCK, ZVB, ZDI) of a primary document in the portable XML (ZVIT/ORG/CARD, as DocHrefImport
         /// reads it), as DocManager hands it to the server: a new document of the firm's template with the file's values,
         /// listed in the register's month.

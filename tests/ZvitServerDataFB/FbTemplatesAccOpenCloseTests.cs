@@ -66,6 +66,19 @@ namespace Tests.ZvitServerDataFB
             });
         }
 
+        /// <summary>The designer's Зберегти of a changed template on Firebird: the rows of TMPLSIGNMPL under its old GUID go.</summary>
+        [Fact]
+        public void ASavedChangedTemplateLeavesNoRowsUnderItsOldGuidOnFirebird()
+        {
+            Fb("DELETE FROM TMPLSIGNMPL WHERE GUID IN ('guid-old', 'guid-other')");
+            Fb("INSERT INTO TMPLSIGNMPL (GUID) VALUES ('guid-old')");
+            Fb("INSERT INTO TMPLSIGNMPL (GUID) VALUES ('guid-other')");
+            Served<IRTFs>("RTFs", rtfs => rtfs.DeleteFromTMPLSIGNMPL("guid-old"));
+            var db = (global::ZvitServerData.IZvData)System.Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
+            using (var con = db.NewConnect("DataSource=localhost;Database=/var/lib/firebird/3.0/data/zvit.fdb;User=ZVIT;Password=zvit;Charset=UTF8"))
+                Assert.Equal("guid-other", db.ExecuteScalar(con, "SELECT MAX(GUID) FROM TMPLSIGNMPL WHERE GUID IN ('guid-old', 'guid-other')"));
+        }
+
         /// <summary>
         /// Монітор повідомлень про відкриття/закриття рахунків → Реєстр on a month without notices: the state list's count
         /// table holds its All row (32767, which the view always lists and selects) with none counted, and the register is empty.
