@@ -490,7 +490,15 @@ namespace ZvitPublishedObjects.Server
 			return vals;
 		}
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
-		public void AddRdcardLink(object cardCode, object fCardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Links the second card to the first one's linked documents, as GetLinkedDocsRst reads them: its CARD.IDPARENT becomes
+		/// their main document (the first card's IDPARENT, or the first card itself where it has none).
+		/// </summary>
+		public void AddRdcardLink(object cardCode, object fCardCode)
+		{
+			DB.ExecuteNC("UPDATE CARD SET IDPARENT = (SELECT COALESCE(NULLIF(S.IDPARENT, 0), S.CODE) FROM CARD S WHERE S.CODE = @main) WHERE CODE = @code",
+				"main", Convert.ToInt64(cardCode), "code", Convert.ToInt64(fCardCode));
+		}
 		public void BreakRdcardLink(object cardCode) { throw new NotImplementedException(); }
 		/// <summary>
 		/// Whether the document may be moved to the archive (its actions offer it on Firebird): a primary document's card

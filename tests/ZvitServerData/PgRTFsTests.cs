@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -38,6 +39,27 @@ namespace Tests.ZvitServerData
             db.Execute(con, "INSERT INTO CARD (CODE, IDORG, DOCNAME, SENDSTT) VALUES (@card, @org, 'Акт', 5)", "card", Card, "org", Org);
             db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, CHARCODE, NUM, DOCDATE, PEDRPOU) VALUES (@card, @org, 2, 10, 'AKT1', '17', @date, '12345678')",
                 "card", Card, "org", Org, "date", new DateTime(2024, 3, 5));
+        }
+
+        /// <summary>
+        /// A primary document's Дії → Створити податкову накладну на підставі акта links the invoice made to the act
+        /// (IRTFs.AddRdcardLink threw NotImplementedException); a document linked to the invoice goes under the act too.
+        /// </summary>
+        [Fact]
+        public void ADocumentMadeOnAnActIsLinkedUnderTheAct()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                MakeCard(db, con);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@a, @b)", "a", Card + 1, "b", Card + 2);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, DOCNAME) VALUES (@a, @org, 'Податкова накладна'), (@b, @org, 'Акт')", "a", Card + 1, "b", Card + 2, "org", Org);
+            }
+            IRTFs rtfs = new RTFs();
+            rtfs.AddRdcardLink(Card, Card + 1);
+            rtfs.AddRdcardLink(Card + 1, Card + 2);
+            Assert.Equal(new long[] { Card, Card + 1, Card + 2 }, rtfs.GetLinkedDocsRst(new List<long> { Card + 2 }, null).Select(r => r.CODE));
+            Assert.Equal(Card, new Reps().GetIDParentByCardCode(Card + 2));
         }
 
         [Fact]
