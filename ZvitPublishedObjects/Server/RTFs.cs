@@ -490,7 +490,15 @@ namespace ZvitPublishedObjects.Server
 			return vals;
 		}
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
-		public void AddRdcardLink(object cardCode, object fCardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Links the second card to the first one's linked documents, as GetLinkedDocsRst reads them: its CARD.IDPARENT becomes
+		/// their main document (the first card's IDPARENT, or the first card itself where it has none).
+		/// </summary>
+		public void AddRdcardLink(object cardCode, object fCardCode)
+		{
+			DB.ExecuteNC("UPDATE CARD SET IDPARENT = (SELECT COALESCE(NULLIF(S.IDPARENT, 0), S.CODE) FROM CARD S WHERE S.CODE = @main) WHERE CODE = @code",
+				"main", Convert.ToInt64(cardCode), "code", Convert.ToInt64(fCardCode));
+		}
 		public void BreakRdcardLink(object cardCode) { throw new NotImplementedException(); }
 		/// <summary>
 		/// Whether the document may be moved to the archive (its actions offer it on Firebird): a primary document's card
@@ -570,7 +578,11 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 		public string DCardCodeForChapters { get; set; }
-		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
+		/// <summary>The designer's save of a changed template gives it a new GUID: the rows of TMPLSIGNMPL kept under the old one go.</summary>
+		public void DeleteFromTMPLSIGNMPL(object gUID)
+		{
+			DB.ExecuteNC("DELETE FROM TMPLSIGNMPL WHERE GUID = @guid", "guid", Convert.ToString(gUID));
+		}
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }
