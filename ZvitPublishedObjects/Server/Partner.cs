@@ -82,8 +82,9 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 
-		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined) and
-		/// its addresses (HBPARTNERADR, the country's name joined as the data layers join it; no table holds the regions' book).</summary>
+		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined), its
+		/// addresses (HBPARTNERADR, the country's name joined as the data layers join it; no table holds the regions' book) and its
+		/// history (HBPARTNERHISTORY: its card's records and its document flow's events).</summary>
 		public ZvitData.PartnerDS GetPartnerDSByCode(long partnerId, bool p2 = default)
 		{
 			var ds = new PartnerDS();
@@ -93,6 +94,7 @@ namespace ZvitPublishedObjects.Server
 				+ " LEFT JOIN HBBANK B ON B.CODE = T.BANK LEFT JOIN HBCURRENCY C ON C.CODE = T.CURR LEFT JOIN HBACCTYPE A ON A.CODE = T.ACCTYPE"
 				+ " WHERE T.IDPARTNER = @code ORDER BY T.CODE", "code", partnerId);
 			Fill(ds.HBPARTNERADR, PartnerAdr, "code", partnerId);
+			Fill(ds.HBPARTNERHISTORY, "SELECT * FROM HBPARTNERHISTORY WHERE IDPARTNER = @code ORDER BY HISTORYDATE, CODE", "code", partnerId);
 			return ds;
 		}
 
@@ -121,17 +123,18 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// Writes the groups' rows of the set (HBPARTNERGRP) to HBPARTNERGRP, the partners' rows (HBPARTNERONE, HBPARTNER) to
-		/// HBPARTNER, the card's bank accounts (HBPARTNERBNK) and addresses (HBPARTNERADR; a new card's under its partner) to their tables: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
-		/// GEN_HBPARTNER_ID, GEN_HBPARTNERBNK_ID, GEN_HBPARTNERADR_ID), the deleted removed; the columns the table has. The set comes back accepted.
+		/// HBPARTNER, the card's bank accounts (HBPARTNERBNK), addresses (HBPARTNERADR) and history (HBPARTNERHISTORY; a new card's under its partner) to their tables: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
+		/// GEN_HBPARTNER_ID, GEN_HBPARTNERBNK_ID, GEN_HBPARTNERADR_ID, GEN_HBPARTNERHISTORY_ID), the deleted removed; the columns the table has. The set comes back accepted.
 		/// </summary>
 		public ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS)
 		{
 			using (DbConnection con = DB.NewConnect())
 			{
 				// the groups first: the list adds a group on its own, then its partners
-				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK, partnerDS.HBPARTNERADR })
+				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK, partnerDS.HBPARTNERADR, partnerDS.HBPARTNERHISTORY })
 				{
-					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : table == partnerDS.HBPARTNERBNK ? "HBPARTNERBNK" : table == partnerDS.HBPARTNERADR ? "HBPARTNERADR" : "HBPARTNER";
+					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : table == partnerDS.HBPARTNERBNK ? "HBPARTNERBNK" : table == partnerDS.HBPARTNERADR ? "HBPARTNERADR"
+						: table == partnerDS.HBPARTNERHISTORY ? "HBPARTNERHISTORY" : "HBPARTNER";
 					var cols = new DataTable();
 					DB.FillTableNC(cols, "SELECT * FROM " + dbTable + " WHERE 1 = 0");
 					DB.TabColsToUpper(cols);
@@ -148,8 +151,8 @@ namespace ZvitPublishedObjects.Server
 						}
 						if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
 							continue;
-						// a new card's account or address names no partner yet: the card's partner, now saved
-						if ((table == partnerDS.HBPARTNERBNK || table == partnerDS.HBPARTNERADR) && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
+						// a new card's account, address or history record names no partner yet: the card's partner, now saved
+						if ((table == partnerDS.HBPARTNERBNK || table == partnerDS.HBPARTNERADR || table == partnerDS.HBPARTNERHISTORY) && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
 							row["IDPARTNER"] = partnerDS.HBPARTNERONE[0].CODE;
 						var prms = new List<object>();
 						foreach (string name in names)
@@ -293,7 +296,8 @@ namespace ZvitPublishedObjects.Server
 		{
 			var events = new DataTable();
 			DB.FillTableNC(events, "SELECT H.IDPARTNER, H.HISTORYDATE, H.EVENTKIND, P.NUM, COALESCE(P.SHORTNAME, P.NAME) AS SHORTNAME, P.DEPT FROM HBPARTNERHISTORY H"
-				+ " INNER JOIN HBPARTNER P ON P.CODE = H.IDPARTNER INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org ORDER BY H.IDPARTNER, H.HISTORYDATE, H.CODE", "org", currentFirm);
+				+ " INNER JOIN HBPARTNER P ON P.CODE = H.IDPARTNER INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND H.EVENTKIND IS NOT NULL"
+				+ " ORDER BY H.IDPARTNER, H.HISTORYDATE, H.CODE", "org", currentFirm);
 			DB.TabColsToUpper(events);
 			var ds = new PartnerDS();
 			DataTable bans = ds.PARTNDFHIST;

@@ -3030,13 +3030,17 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_HBPARTNER_ID;
 END^
 SET TERM ;^
-/* A partner's history (PartnerDS.HBPARTNERHISTORY): the events of its document flow's ban (IPartner.SavePartnerHistoryEvent). */
+/* A partner's history (PartnerDS.HBPARTNERHISTORY): the events of its document flow's ban (IPartner.SavePartnerHistoryEvent)
+   and the records its card's Історія page adds (NUM, HISTORYTEXT, COMMENTS). */
 CREATE SEQUENCE GEN_HBPARTNERHISTORY_ID;
 CREATE TABLE HBPARTNERHISTORY (
   CODE BIGINT NOT NULL PRIMARY KEY,
   IDPARTNER BIGINT,
   HISTORYDATE TIMESTAMP,
-  EVENTKIND VARCHAR(50)
+  EVENTKIND VARCHAR(50),
+  NUM VARCHAR(50),
+  HISTORYTEXT VARCHAR(500),
+  COMMENTS VARCHAR(500)
 );
 /* A partner's bank accounts (PartnerDS.HBPARTNERBNK): the bank, currency and account's type by their books' CODE, as
    IZvitSprData.GetDictionaryHBPARTNERBNK joins them. */

@@ -1166,13 +1166,17 @@ CREATE TABLE HBPARTNER (
   CHECKSTATUS smallint,
   ALTERED integer
 );
--- A partner's history (PartnerDS.HBPARTNERHISTORY): the events of its document flow's ban (IPartner.SavePartnerHistoryEvent).
+-- A partner's history (PartnerDS.HBPARTNERHISTORY): the events of its document flow's ban (IPartner.SavePartnerHistoryEvent)
+-- and the records its card's Історія page adds (NUM, HISTORYTEXT, COMMENTS).
 CREATE SEQUENCE GEN_HBPARTNERHISTORY_ID;
 CREATE TABLE HBPARTNERHISTORY (
   CODE bigint PRIMARY KEY,
   IDPARTNER bigint,
   HISTORYDATE timestamp,
-  EVENTKIND varchar(50)
+  EVENTKIND varchar(50),
+  NUM varchar,
+  HISTORYTEXT varchar,
+  COMMENTS varchar
 );
 -- A partner's bank accounts (PartnerDS.HBPARTNERBNK: its card's bank page): the bank, currency and account's type by
 -- their books' CODE, as IZvitSprData.GetDictionaryHBPARTNERBNK joins them.

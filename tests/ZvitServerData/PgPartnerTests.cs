@@ -160,6 +160,32 @@ namespace Tests.ZvitServerData
                     data.GetPartnerHistoryByIdOrg(Org + 7).OrderBy(h => h.CODE).Select(h => h.EVENTKIND).ToArray());
         }
         /// <summary>
+        /// The partner's card → Історія → Додати запис, Зберегти (UCPartner: DataSetUpdate of its set): the record comes back
+        /// when the card opens again, beside the ban of its document flow; the ban's protocol takes no record for an event.
+        /// </summary>
+        [Fact]
+        public void PartnersHistoryRecordIsSavedWithItsCard()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 4);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 4);
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME) VALUES (@grp, '87654321', 'ТОВ Партнер')", "grp", partner.CheckExistsPartnerGrp(Org + 4));
+            }
+            long code = partner.GetPartnerCodeByEDRPOU("87654321", null, Org + 4);
+            partner.SavePartnerHistoryEvent(code, PartnerEventKind.SetPartnerDfDenied);
+            PartnerDS card = partner.GetPartnerDSByCode(code);
+            card.HBPARTNERHISTORY.AddHBPARTNERHISTORYRow(-1, "Н-1", code, "Стара назва", null, System.DateTime.Now.AddSeconds(1), null);
+            partner.DataSetUpdate(card);
+
+            Assert.Equal(new[] { "SetPartnerDfDenied|", "|Н-1 Стара назва" }, partner.GetPartnerDSByCode(code).HBPARTNERHISTORY
+                .Select(h => (h.IsEVENTKINDNull() ? "" : h.EVENTKIND) + "|" + (h.IsNUMNull() ? "" : h.NUM + " " + h.HISTORYTEXT)).ToArray());
+            Assert.True(((System.Data.DataRow)Assert.Single(partner.GetPartnerDfHistory(Org + 4, System.DateTime.MinValue, System.DateTime.MinValue).PARTNDFHIST.Rows)).IsNull("DTEND"));
+        }
+
+        /// <summary>
         /// Контрагенти → Протокол заборони на відправку (UCPartnerDFRep): each ban of the firm's partners from the event that set it
         /// to the one that lifted it, those of the period chosen.
         /// </summary>

@@ -19,7 +19,8 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// Контрагенти → Заборонити документообіг з контрагентами: the event is entered in the partner's history
-        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn); Протокол заборони на відправку lists the ban.
+        /// (SavePartnerHistoryEvent) and the partner banned (UpdatePartnerColumn); a record of the card's Історія is saved with
+        /// the card; Протокол заборони на відправку lists the ban.
         /// </summary>
         [Fact]
         public void APartnersDocumentFlowIsForbiddenOnFirebird()
@@ -33,6 +34,11 @@ namespace Tests.ZvitServerDataFB
                 partner.SavePartnerHistoryEvent(Firm, PartnerEventKind.SetPartnerDfDenied);
                 partner.UpdatePartnerColumn(new Dictionary<long, object> { { Firm, (short)1 } }, "DFDENIED", typeof(short));
                 Assert.Equal(1, partner.GetPartnerDSByCode(Firm).HBPARTNERONE[0].DFDENIED);
+                // the card's Історія → Додати запис, Зберегти: the record comes back with the card
+                global::ZvitData.PartnerDS card = partner.GetPartnerDSByCode(Firm);
+                card.HBPARTNERHISTORY.AddHBPARTNERHISTORYRow(-1, "Н-1", Firm, "Стара назва", null, DateTime.Now, null);
+                partner.DataSetUpdate(card);
+                Assert.Contains(partner.GetPartnerDSByCode(Firm).HBPARTNERHISTORY, h => !h.IsNUMNull() && h.NUM == "Н-1");
                 // Протокол заборони на відправку lists the ban still in force
                 DataRow ban = partner.GetPartnerDfHistory(Firm, DateTime.MinValue, DateTime.MinValue).PARTNDFHIST.Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "87654321", true }, new[] { ban["EDRPOU"], ban.IsNull("DTEND") });
