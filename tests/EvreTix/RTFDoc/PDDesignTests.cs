@@ -145,6 +145,62 @@ namespace Tests.EvreTix.RTFDoc
             }
         }
 
+        /// <summary>
+        /// Вихід of the designer of a new template asks whether to save it (FormRTFDsgn_FormClosing, which nothing
+        /// subscribed: the template was dropped unasked); Так saves it into the list's group.
+        /// </summary>
+        [Fact]
+        public void ANewTemplateLeftByExitIsSavedOnTheAnswerYes()
+        {
+            System.Transactions.Transaction.Current = null;
+            Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
+            Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+            Execute("INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Договори', @firm)");
+            Execute("DELETE FROM ORG WHERE CODE = @firm");
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Договори')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    UltraGridRow group = Field<UltraGrid>(list, "gridTemplates").Rows.Cast<UltraGridRow>().First(r => ((global::ZvitData.RTFTmplDS.RDTEMPLATERSTRow)((System.Data.DataRowView)r.ListObject).Row).GRPCODE == Group);
+                    typeof(UCRtfDocTemplate).GetMethod("ActivateRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { group });
+                    Click(main, "add_rec", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormAddRtfDocTemplate", f =>
+                            {
+                                Field<Control>(f, "edCharCode").Text = "DOG934";
+                                Field<Control>(f, "edCaption").Text = "Акт приймання";
+                                f.GetType().GetMethod("ubOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            } },
+                        { "FormRTFDsgn", f =>
+                            {
+                                var txtc = (Control)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
+                                txtc.Text = "Акт приймання робіт";
+                                f.BeginInvoke(new Action(() => Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(f, "tbManager").Tools["exit"].PerformClick()));
+                            } },
+                        // Так to the closing's question; Ні to the save's own about the signers
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "")
+                            == (Field<string>(f, "msgbox_text").Contains("підписант") ? "No" : "Yes")).PerformClick() },
+                    });
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT COUNT(*) FROM RDUSERTMPL WHERE CHARCODE = 'DOG934' AND ORGCODE = " + Firm + " AND IDGRP = " + Group;
+                        Assert.Equal(1L, Convert.ToInt64(cmd.ExecuteScalar()));
+                    }
+                });
+            }
+            finally
+            {
+                Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
+                Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+                Execute("DELETE FROM ORG WHERE CODE = @firm");
+            }
+        }
+
         [Fact]
         public void ATemplateDesignedInTheDesignerMakesADocumentOfItsText()
         {
@@ -187,8 +243,8 @@ namespace Tests.EvreTix.RTFDoc
                             } },
                         { "MessageBoxForm", f =>
                             {
-                                // the save's question: the template shows no signers' information; no tag added
-                                Assert.Contains("підписант", Field<string>(f, "msgbox_text"));
+                                // the save's question (the template shows no signers' information; no tag added), then
+                                // the closing's of the template, new to the designer: not again
                                 f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
                             } },
                     });

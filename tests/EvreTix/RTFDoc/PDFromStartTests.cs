@@ -182,7 +182,7 @@ namespace Tests.EvreTix.RTFDoc
                             {
                                 var txtc = (TXTextControl.TextControl)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
                                 fields = txtc.TextFields.Cast<TXTextControl.TextField>().Select(t => t.Text).ToArray();
-                                f.Close();
+                                f.BeginInvoke(new Action(f.Close));
                             } },
                         { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     }, () => list.GetType().GetMethod("EditTemplate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null));
@@ -343,8 +343,9 @@ namespace Tests.EvreTix.RTFDoc
                                 tables = TextOf(f).Tables.Cast<TXTextControl.Table>().ToList();
                                 var doc = (MELVILIA.Document.RTFDocument)typeof(FormRTFDsgn).GetProperty("ActualRtfDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                                 tableId = ((MELVILIA.Document.MetaInfo.PropertyXInfo)doc.Class.Properties.Cast<MELVILIA.Document.MetaInfo.PropertyInfo>().Single(p => p.Name == "TAB1")).ExtendedProperties[FormRTFDsgn.TABLE_ID];
-                                f.Close();
+                                f.BeginInvoke(new Action(f.Close));
                             } },
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     }, () => new FormRTFDsgn(tmpl, false, false).ShowDialog());
                     // the table that shows TAB1's fields (its data rows, of the dialog's 2 by 2), under the ID its description keeps
                     var data = Assert.Single(tables, t => Equals(t.ID, Convert.ToInt32(tableId)));
@@ -458,7 +459,8 @@ namespace Tests.EvreTix.RTFDoc
                     grid.Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["GRPCODE"].Value, 100)).ChildBands[0].Rows[0].Activate();
                     string part = null;
                     // the row's double click opens the template in the designer
-                    Click(main, null, new Dictionary<string, Action<Form>> { { "FormRTFDsgn", f => { part = Field<Control>(f, "edTmplGrp").Text; f.Close(); } } },
+                    Click(main, null, new Dictionary<string, Action<Form>> { { "FormRTFDsgn", f => { part = Field<Control>(f, "edTmplGrp").Text; f.BeginInvoke(new Action(f.Close)); } },
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() } },
                         () => list.GetType().GetMethod("gridTemplates_DoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid, null }));
                     Assert.Equal(RTFDocPart.Primary.ToString(), part);
                 });
