@@ -3602,6 +3602,10 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AutoProcRstDataTable : global::System.Data.TypedTableBase<AutoProcRstRow> {
 
+            private global::System.Data.DataColumn columnSTTNAME;
+
+            private global::System.Data.DataColumn columnCNT;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public AutoProcRstDataTable() {
@@ -3690,11 +3694,17 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnSTTNAME = base.Columns["STTNAME"];
+                this.columnCNT = base.Columns["CNT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnSTTNAME = new global::System.Data.DataColumn("STTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTTNAME);
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -398,7 +398,19 @@ namespace ZvitPublishedObjects.Server
 			return TypedRows.Fill(new ZvitData.RTFTmplDS.RDTEMPLATEDataTable(), "SELECT CODE, CHARCODE, NAME, GUID, OWNEREDRPOU, SDOCTYPE, IDGRP, ORGCODE, PUBLISHED, GB_ACCESS FROM RDUSERTMPL"
 				+ " WHERE COALESCE(ARCH_VER, 0) = 0 AND PUBLISHED = 1 AND GB_ACCESS = @access ORDER BY CHARCODE, CODE", "access", (int)GlobalTemplateAccessEnum.GlobalAccess);
 		}
-		public ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Реєстр автоматичної обробки: the firm's documents the automatic processing wrote to the journal of events
+		/// (LOGSEVENT.CARDCODE, as the registers' filter of the automatic processing takes them) from the first day to the
+		/// last, counted by their send state (its CARDSENDSTT name, else its code). Every caller asks for REP.
+		/// </summary>
+		public ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm)
+		{
+			var rst = new ZvitData.RTFDocDS.AutoProcRstDataTable();
+			DB.FillTableNC(rst, "SELECT COALESCE(S.NAME, CAST(C.SENDSTT AS VARCHAR(20))) AS STTNAME, COUNT(*) AS CNT FROM CARD C LEFT JOIN CARDSENDSTT S ON S.CODE = C.SENDSTT " +
+				"WHERE C.IDORG = @org AND EXISTS (SELECT 1 FROM LOGSEVENT L WHERE L.CARDCODE = C.CODE AND L.DATETIME >= @beg AND L.DATETIME < @end) GROUP BY C.SENDSTT, S.NAME",
+				"org", currentFirm, "beg", dtStart.Date, "end", dtEnd.Date.AddDays(1));
+			return rst;
+		}
 		/// <summary>
 		/// The char codes of the current templates (RDUSERTMPL, ARCH_VER 0) of the document types given (null: all) that the
 		/// organisation may use: its own, the common ones (no ORGCODE) and those open to all (GB_ACCESS 0 or 1).

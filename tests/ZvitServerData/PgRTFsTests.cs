@@ -293,5 +293,26 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { DocSignState.Director, DocSignState.Stamp }, Array.ConvertAll(queue, q => q.SignState));
             Assert.False(allSigned);
         }
+
+        /// <summary>
+        /// Документи товарно-розрахункових систем → Реєстр автоматичної обробки (IRTFs.GetAutoProcRst threw and the station
+        /// closed): the firm's documents the automatic processing wrote to the journal of events in the days asked, counted
+        /// once each by their send state.
+        /// </summary>
+        [Fact]
+        public void TheAutomaticProcessingsRegisterCountsItsDocumentsBySendState()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                MakeCard(db, con);
+                db.Execute(con, "DELETE FROM LOGSEVENT WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "INSERT INTO LOGSEVENT (IDORG, EVENTNUM, DATETIME, CARDCODE) VALUES (@org, 1, @a, @card), (@org, 1, @b, @card)",
+                    "org", Org, "a", new DateTime(2024, 3, 5, 10, 0, 0), "b", new DateTime(2024, 3, 6, 23, 0, 0), "card", Card);
+            }
+            var rst = new RTFs().GetAutoProcRst(new DateTime(2024, 3, 1), new DateTime(2024, 3, 6), DFXchgCode.REP, Org);
+            Assert.Equal(1L, Assert.Single(rst)["CNT"]);
+            Assert.Empty(new RTFs().GetAutoProcRst(new DateTime(2024, 3, 7), new DateTime(2024, 3, 31), DFXchgCode.REP, Org));
+        }
 }
 }
