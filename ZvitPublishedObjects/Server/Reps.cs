@@ -1639,9 +1639,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's code on the exchange portal (CARD.PORTALCODE, as the card is written with it); null where none.</summary>
 		public string GetPortalCode(object cardCode)
 		{
-			throw new NotImplementedException();
+			object code = DB.ExecuteScalarNC("SELECT PORTALCODE FROM CARD WHERE CODE = @code", "code", cardCode);
+			return code == null || code == DBNull.Value ? null : Convert.ToString(code);
 		}
 
 		public long[] GetPortionCodeList(long value)

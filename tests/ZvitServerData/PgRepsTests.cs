@@ -594,5 +594,25 @@ namespace Tests.ZvitServerData
             Assert.False(string.IsNullOrEmpty(dup.Data["period"] as string));
             Assert.Equal(DocImpCancelled.AllOk, reps.ImportXMLDoc("J1620101.XML", NoticeXml, org, false, false, null, 1L).pImpFilesCancelled);
         }
+
+        /// <summary>
+        /// A primary document's «Надіслати посилання на документ» puts the card's code on the exchange portal into what it
+        /// sends (IReps.GetPortalCode threw NotImplementedException and the station closed): CARD.PORTALCODE, none for a
+        /// card without one.
+        /// </summary>
+        [Fact]
+        public void ACardsPortalCodeIsRead()
+        {
+            const long card = 900000481;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@a, @b)", "a", card, "b", card + 1);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PORTALCODE) VALUES (@a, @org, 4711), (@b, @org, NULL)", "a", card, "b", card + 1, "org", Org);
+            }
+            IReps reps = new Reps();
+            Assert.Equal("4711", reps.GetPortalCode(card));
+            Assert.Null(reps.GetPortalCode(card + 1));
+        }
     }
 }
