@@ -108,7 +108,7 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// Файл → Нова організація: the wizard's sheets of a new legal entity entered by hand (no certificate), each
-        /// filled as the user does and passed by Next, the last one saving; the organisation is then on the server's list
+        /// filled as the user does (the e-mail page's Перевірити enabled by the address) and passed by Next, the last one saving; the organisation is then on the server's list
         /// and the main window's current one, with its mail server and its head in the staff book.
         /// </summary>
         [Fact]
@@ -149,6 +149,8 @@ namespace Tests.EvreTix
                                     break;
                                 case "UCWOEMail":
                                     Field<Control>(sheet, "edEMail").Text = "master@example.com";
+                                    // Перевірити: enabled once the address gives the mail servers (its handler was attached to nothing)
+                                    Assert.True(Field<Control>(sheet, "btnCheckMail").Enabled);
                                     break;
                                 case "UCWOBoss":
                                     TypeInto(sheet, "utxtLastname", "Шевченко");

@@ -456,6 +456,7 @@ namespace EvreTix.Org.Wizard
 			this.edEMail.Name = "edEMail";
 			this.hpEmail.SetShowHelp(this.edEMail, ((bool)(resources.GetObject("edEMail.ShowHelp"))));
 			this.edEMail.TextChanged += new System.EventHandler(this.edEMail_TextChanged);
+			this.edEMail.TextChanged += new System.EventHandler(this.edPOPSrv_ValueChanged);
 			this.edEMail.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edEMail_KeyPress);
 			// 
 			// ultraLabel9
