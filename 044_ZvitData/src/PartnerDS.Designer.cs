@@ -2096,6 +2096,9 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
                 this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEMAIL);
                 this.columnPARTNERCONTACT = new global::System.Data.DataColumn("PARTNERCONTACT", typeof(long), null, global::System.Data.MappingType.Element);
@@ -2560,8 +2563,12 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
                 this.columnPARTNERCONTACT = new global::System.Data.DataColumn("PARTNERCONTACT", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTNERCONTACT);
+                base.Columns.Add(new global::System.Data.DataColumn("TELNUM", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

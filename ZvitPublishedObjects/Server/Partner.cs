@@ -82,8 +82,9 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 
-		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined) and
-		/// its addresses (HBPARTNERADR, the country's name joined as the data layers join it; no table holds the regions' book).</summary>
+		/// <summary>The partner's row (HBPARTNERONE) by its code, with its bank accounts (HBPARTNERBNK, their books' names joined),
+		/// its addresses (HBPARTNERADR, the country's name joined as the data layers join it; no table holds the regions' book) and
+		/// its contacts (HBPARTNERCONTACTS) with their phones and e-mails (HBPARTNERCONTACTSTEL, HBPARTNERCONTACTSEMAIL).</summary>
 		public ZvitData.PartnerDS GetPartnerDSByCode(long partnerId, bool p2 = default)
 		{
 			var ds = new PartnerDS();
@@ -93,6 +94,9 @@ namespace ZvitPublishedObjects.Server
 				+ " LEFT JOIN HBBANK B ON B.CODE = T.BANK LEFT JOIN HBCURRENCY C ON C.CODE = T.CURR LEFT JOIN HBACCTYPE A ON A.CODE = T.ACCTYPE"
 				+ " WHERE T.IDPARTNER = @code ORDER BY T.CODE", "code", partnerId);
 			Fill(ds.HBPARTNERADR, PartnerAdr, "code", partnerId);
+			Fill(ds.HBPARTNERCONTACTS, "SELECT * FROM HBPARTNERCONTACTS WHERE IDPARTNER = @code ORDER BY CODE", "code", partnerId);
+			foreach (DataTable table in new DataTable[] { ds.HBPARTNERCONTACTSTEL, ds.HBPARTNERCONTACTSEMAIL })
+				Fill(table, "SELECT T.* FROM " + table.TableName + " T INNER JOIN HBPARTNERCONTACTS C ON C.CODE = T.PARTNERCONTACT WHERE C.IDPARTNER = @code ORDER BY T.CODE", "code", partnerId);
 			return ds;
 		}
 
@@ -121,17 +125,21 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// Writes the groups' rows of the set (HBPARTNERGRP) to HBPARTNERGRP, the partners' rows (HBPARTNERONE, HBPARTNER) to
-		/// HBPARTNER, the card's bank accounts (HBPARTNERBNK) and addresses (HBPARTNERADR; a new card's under its partner) to their tables: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
-		/// GEN_HBPARTNER_ID, GEN_HBPARTNERBNK_ID, GEN_HBPARTNERADR_ID), the deleted removed; the columns the table has. The set comes back accepted.
+		/// HBPARTNER, the card's bank accounts (HBPARTNERBNK), addresses (HBPARTNERADR) and contacts (HBPARTNERCONTACTS; a new card's under its partner) and
+		/// the contacts' phones and e-mails (HBPARTNERCONTACTSTEL, HBPARTNERCONTACTSEMAIL; a new contact's under its new code) to their tables: the changed by their code, the new with a code of the table's generator (GEN_HBPARTNERGRP_ID,
+		/// GEN_HBPARTNER_ID, GEN_ and the table's name and _ID for the others), the deleted removed; the columns the table has. The set comes back accepted.
 		/// </summary>
 		public ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS)
 		{
 			using (DbConnection con = DB.NewConnect())
 			{
 				// the groups first: the list adds a group on its own, then its partners
-				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK, partnerDS.HBPARTNERADR })
+				// a new contact's code as the server gives it, for its phones and e-mails
+				var contacts = new Dictionary<long, object>();
+				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERGRP, partnerDS.HBPARTNERONE, partnerDS.HBPARTNER, partnerDS.HBPARTNERBNK, partnerDS.HBPARTNERADR,
+					partnerDS.HBPARTNERCONTACTS, partnerDS.HBPARTNERCONTACTSTEL, partnerDS.HBPARTNERCONTACTSEMAIL })
 				{
-					string dbTable = table == partnerDS.HBPARTNERGRP ? "HBPARTNERGRP" : table == partnerDS.HBPARTNERBNK ? "HBPARTNERBNK" : table == partnerDS.HBPARTNERADR ? "HBPARTNERADR" : "HBPARTNER";
+					string dbTable = table == partnerDS.HBPARTNERONE ? "HBPARTNER" : table.TableName;
 					var cols = new DataTable();
 					DB.FillTableNC(cols, "SELECT * FROM " + dbTable + " WHERE 1 = 0");
 					DB.TabColsToUpper(cols);
@@ -149,8 +157,10 @@ namespace ZvitPublishedObjects.Server
 						if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
 							continue;
 						// a new card's account or address names no partner yet: the card's partner, now saved
-						if ((table == partnerDS.HBPARTNERBNK || table == partnerDS.HBPARTNERADR) && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
+						if ((table == partnerDS.HBPARTNERBNK || table == partnerDS.HBPARTNERADR || table == partnerDS.HBPARTNERCONTACTS) && row.RowState == DataRowState.Added && (row.IsNull("IDPARTNER") || Convert.ToInt64(row["IDPARTNER"]) <= 0) && partnerDS.HBPARTNERONE.Count > 0)
 							row["IDPARTNER"] = partnerDS.HBPARTNERONE[0].CODE;
+						if (table.Columns.Contains("PARTNERCONTACT") && !row.IsNull("PARTNERCONTACT") && contacts.ContainsKey(Convert.ToInt64(row["PARTNERCONTACT"])))
+							row["PARTNERCONTACT"] = contacts[Convert.ToInt64(row["PARTNERCONTACT"])];
 						var prms = new List<object>();
 						foreach (string name in names)
 						{
@@ -160,7 +170,12 @@ namespace ZvitPublishedObjects.Server
 						if (row.RowState == DataRowState.Added)
 						{
 							if (row.IsNull("CODE") || Convert.ToInt64(row["CODE"]) <= 0)
+							{
+								long old = row.IsNull("CODE") ? 0 : Convert.ToInt64(row["CODE"]);
 								row["CODE"] = DB.Gen_Id(con, "GEN_" + dbTable + "_ID");
+								if (table == partnerDS.HBPARTNERCONTACTS)
+									contacts[old] = row["CODE"];
+							}
 							prms.Add("CODE");
 							prms.Add(row["CODE"]);
 							DB.Execute(con, "INSERT INTO " + dbTable + " (CODE, " + string.Join(", ", names) + ") VALUES (@CODE, @" + string.Join(", @", names) + ")", prms.ToArray());

@@ -40,7 +40,17 @@ namespace ZvitPublishedObjects.Server
 			return addr;
 		}
 
-		public bool CheckDomainMailAddress(string mail, ref string comment) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Whether the address's mail services are free to use: false for one whose services the state bans (the decree of
+		/// 15.05.2017 №133/2017 its callers' warning names), whose address they mark red and warn of; the comment tells why. No
+		/// list of such domains or of their mail servers is held here (no table, setting or resource of the repository names
+		/// one), so no domain is listed and every address passes with an empty comment.
+		/// </summary>
+		public bool CheckDomainMailAddress(string mail, ref string comment)
+		{
+			comment = string.Empty;
+			return true;
+		}
 		public bool CheckExistsEdrpouInAddrBook(string edrpou, long currentFirm, ZvitInterface.MailAddrType fNS) { throw new NotImplementedException(); }
 		/// <summary>
 		/// Whether the e-mail is a government body's: one the book holds for an exchange's participant (AddrLocal, the

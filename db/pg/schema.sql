@@ -1206,6 +1206,27 @@ CREATE TABLE HBPARTNERADR (
   STREET integer, STREETNAME varchar, STREETCAT varchar, STREETCATNAME varchar, BUILDNUM varchar, BUILDLETTER varchar,
   CORPSNUM varchar, APARTNUM varchar, CITYTYPE varchar, CITYTYPENAME varchar, APARTTYPE varchar, APARTTYPENAME varchar
 );
+-- A partner's contacts (PartnerDS.HBPARTNERCONTACTS: its card's Контактні дані) with their phones and e-mails
+-- (HBPARTNERCONTACTSTEL, HBPARTNERCONTACTSEMAIL, by the contact's CODE in PARTNERCONTACT), as FormPartnerContactsEdit edits them.
+CREATE SEQUENCE GEN_HBPARTNERCONTACTS_ID;
+CREATE TABLE HBPARTNERCONTACTS (
+  CODE bigint PRIMARY KEY,
+  IDPARTNER bigint,
+  NAME varchar(100),
+  DESCRIPTION varchar(500)
+);
+CREATE SEQUENCE GEN_HBPARTNERCONTACTSTEL_ID;
+CREATE TABLE HBPARTNERCONTACTSTEL (
+  CODE bigint PRIMARY KEY,
+  PARTNERCONTACT bigint,
+  TELNUM varchar(20)
+);
+CREATE SEQUENCE GEN_HBPARTNERCONTACTSEMAIL_ID;
+CREATE TABLE HBPARTNERCONTACTSEMAIL (
+  CODE bigint PRIMARY KEY,
+  PARTNERCONTACT bigint,
+  EMAIL varchar(100)
+);
 
 -- The primary documents' register (IRTFsDataMgr.GetGalsaRix2): the card's own code and its contract kind
 -- (PCTTYPE), a user's unread send state of a card (CARDUREAD2.OPERTYPE), and the contracts' operations,

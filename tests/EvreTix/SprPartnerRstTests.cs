@@ -64,6 +64,8 @@ namespace Tests.EvreTix
         private static void Clear()
         {
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERBNK WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERCONTACTSEMAIL WHERE PARTNERCONTACT IN (SELECT C.CODE FROM HBPARTNERCONTACTS C INNER JOIN HBPARTNER P ON P.CODE = C.IDPARTNER INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERCONTACTS WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERADR WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Firm);
             ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Firm);
@@ -90,11 +92,13 @@ namespace Tests.EvreTix
                     var roles = new ZvitPublishedObjects.Server.ManageRolesData();
                     var journal = new ZvitPublishedObjects.Server.JournalEvents();
                     var books = new ZvitPublishedObjects.Server.RefBook();
+                    var mail = new ZvitPublishedObjects.Server.ZMail();
                     // a data set goes to the server and comes back as a copy, as over the channel
                     services.Add<IPartner>((m, a) => Served(partner, m, m == "DataSetUpdate" ? new object[] { ((PartnerDS)a[0]).Copy() } : a));
                     services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
                     services.Add<IJournalEvents>((m, a) => Served(journal, m, a));
                     services.Add<IRefBook>((m, a) => Served(books, m, a));
+                    services.Add<IZMail>((m, a) => Served(mail, m, a));
                     // the licence stand-in: every module refused
                     services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
                     using (var main = new FormMain())
@@ -475,6 +479,52 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM HBBANK WHERE CODE = 900241");
                 ZvData.DB.ExecuteNC("DELETE FROM HBACCTYPE WHERE CODE = 900241");
             }
+        }
+
+        /// <summary>
+        /// A partner's card → Контактні дані → Додати запис: the contact's form, its name typed, E-Mail → Додати (threw
+        /// StrongTypingException: the new e-mail row got no CODE), the address typed, OK (its banned-domain check,
+        /// IZMail.CheckDomainMailAddress, threw), Зберегти: the contact and its e-mail are saved (the server wrote no contact)
+        /// and the card opens again with them.
+        /// </summary>
+        [Fact]
+        public void APartnersContactWithAnEMailIsSavedAndTheCardOpensAgainWithIt()
+        {
+            Open((view, partners) =>
+            {
+                partners.ActiveRow = partners.Rows[0];
+                Tool<UCPartnerDlg>(view, "edit_rec", dlg =>
+                {
+                    UCPartner card = dlg.Controls.OfType<UCPartner>().Single();
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)typeof(UCPartner).GetField("tabPages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                    tabs.SelectedTab = tabs.Tabs[6]; // Контактні дані
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        FormPartnerContactsEdit form = Application.OpenForms.OfType<FormPartnerContactsEdit>().FirstOrDefault();
+                        if (form == null || !form.Visible) return;
+                        timer.Stop();
+                        form.Controls.Find("utxtName", true).Single().Text = "Бухгалтерія";
+                        typeof(FormPartnerContactsEdit).GetMethod("ultraToolbarsManager2_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new ToolClickEventArgs(new ButtonTool("add_rec"), null) });
+                        var mails = (UltraGrid)form.Controls.Find("ugEMail", true).Single();
+                        mails.PerformAction(UltraGridAction.ExitEditMode);
+                        mails.Rows[0].Cells["EMAIL"].Value = "buh@svitanok.ua";
+                        typeof(FormPartnerContactsEdit).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    };
+                    timer.Start();
+                    typeof(UCPartner).GetMethod("uToolbarsManager_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, new ToolClickEventArgs(new ButtonTool("add_rec"), null) });
+                    timer.Dispose();
+                    dlg.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Зберегти").PerformClick();
+                });
+                Assert.Equal("buh@svitanok.ua", ZvData.DB.ExecuteScalarNC("SELECT E.EMAIL FROM HBPARTNERCONTACTSEMAIL E INNER JOIN HBPARTNERCONTACTS C ON C.CODE = E.PARTNERCONTACT"
+                    + " INNER JOIN HBPARTNER P ON P.CODE = C.IDPARTNER INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND C.NAME = 'Бухгалтерія'", "org", Firm));
+                Tool<UCPartnerDlg>(view, "edit_rec", dlg =>
+                {
+                    var card = (PartnerDS)typeof(UCPartner).GetField("PartnerOneDS", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(dlg.Controls.OfType<UCPartner>().Single());
+                    Assert.Equal(card.HBPARTNERCONTACTS.Single().CODE, card.HBPARTNERCONTACTSEMAIL.Single(r => r.EMAIL == "buh@svitanok.ua").PARTNERCONTACT);
+                    dlg.DialogResult = DialogResult.OK; // closed as seen, nothing changed
+                });
+            });
         }
     }
 }
