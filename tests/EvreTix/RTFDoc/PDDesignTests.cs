@@ -133,13 +133,16 @@ namespace Tests.EvreTix.RTFDoc
                                 Assert.True(Field<Control>(container, "trStruct").Visible);
                                 f.BeginInvoke(new Action(f.Close));
                             } },
-                        // the new template's closing asks to save it
-                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
+                        // the new template's closing asks to save it: Yes keeps it (no signers' tag added)
+                        { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == (Field<string>(f, "msgbox_text").Contains("підписант") ? "No" : "Yes")).PerformClick() },
                     });
                 });
+                using (DbConnection con = DB.NewConnect())
+                    Assert.Equal(1L, Convert.ToInt64(DB.ExecuteScalar(con, "SELECT COUNT(*) FROM RDUSERTMPL WHERE CHARCODE = 'DOG933' AND ORGCODE = @firm", "firm", Firm)));
             }
             finally
             {
+                Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
                 Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
                 Execute("DELETE FROM ORG WHERE CODE = @firm");
             }
@@ -187,8 +190,8 @@ namespace Tests.EvreTix.RTFDoc
                             } },
                         { "MessageBoxForm", f =>
                             {
-                                // the save's question: the template shows no signers' information; no tag added
-                                Assert.Contains("підписант", Field<string>(f, "msgbox_text"));
+                                // the save's question: the template shows no signers' information; no tag added (then the
+                                // new template's closing asks to save it again: No)
                                 f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
                             } },
                     });

@@ -192,6 +192,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             Controls.Add(_FormDogDsgn_Toolbars_Dock_Area_Top);
             Load += FormRTFDsgn_Load;
             Shown += FormRTFDsgn_Shown;
+            FormClosing += FormRTFDsgn_FormClosing;
             ResumeLayout(false);
         }
 
