@@ -62,10 +62,13 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The groups under the group, at any depth, with the group itself (RDTMPLGRP's tree).</summary>
 		private const string GroupTree = "WITH RECURSIVE T AS (SELECT CODE FROM RDTMPLGRP WHERE CODE = @grp UNION ALL SELECT G.CODE FROM RDTMPLGRP G INNER JOIN T ON G.PARENT = T.CODE) ";
 
-		/// <summary>True when the parent chosen for the group is the group itself or one under it (the tree would close).</summary>
+		/// <summary>
+		/// True when the parent chosen for the group is one under it (the tree would close). Not the group itself: a new
+		/// group's form passes the group it is added under as both, and a changed group's form does not offer the group.
+		/// </summary>
 		public bool CheckIsGrpChild(int idGrp, int getParentId)
 		{
-			return Convert.ToInt64(DB.ExecuteScalarNC(GroupTree + "SELECT COUNT(*) FROM T WHERE CODE = @parent", "grp", idGrp, "parent", getParentId)) > 0;
+			return Convert.ToInt64(DB.ExecuteScalarNC(GroupTree + "SELECT COUNT(*) FROM T WHERE CODE = @parent AND CODE <> @grp", "grp", idGrp, "parent", getParentId)) > 0;
 		}
 
 		/// <summary>

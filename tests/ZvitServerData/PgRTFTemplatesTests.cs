@@ -281,6 +281,8 @@ namespace Tests.ZvitServerData
             tmpls.UpdateTmplGrp(Firm, sub, Group, "Акти послуг", true);
             Assert.True(tmpls.CheckIsGrpChild(Group, sub));
             Assert.False(tmpls.CheckIsGrpChild(sub, Group));
+            // Додати групу on a group: the form passes the group as both
+            Assert.False(tmpls.CheckIsGrpChild(Group, Group));
 
             tmpls.MoveTmplToGrp(code, sub);
             var rows = tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, null).RDTEMPLATERST;
