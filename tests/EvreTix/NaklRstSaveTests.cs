@@ -169,6 +169,60 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>A value the cell refuses (letters in Код, typed in the incoming lines' add row, committed as Enter on the
+        /// last row does) adds the line with an empty Код and shows the register's box once: the box's messages re-synced
+        /// the grid's view under its commit, which Mono's view then committed again (a second box), and the main window
+        /// enabled again as the box closed refilled the view with its current cell in a removed row
+        /// (ArgumentOutOfRangeException, which ended the station).</summary>
+        [Fact]
+        public void AValueTheCellRefusesShowsOneBoxAndTheLineStays()
+        {
+            const long firm = 900000288;
+            var boxes = new System.Collections.Generic.HashSet<System.Windows.Forms.Form>();
+            // the box, closed by its OK as the user does
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    if (boxes.Add(box)) box.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
+            };
+            try
+            {
+                NaklImportAbsentTests.InRegister(firm, new DateTime(2026, 11, 1), new global::ZvitPublishedObjects.Server.Reps(), served => served, (main, view, rst, window) =>
+                {
+                    view.GetType().GetMethod("ActivateIncoming", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, null);
+                    var lines = (System.Windows.Forms.Control)view.GetType().GetField("_DocNaklRst1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    var grid = (global::Infragistics.Win.UltraWinGrid.UltraGrid)lines.GetType().GetField("uGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lines);
+                    var shown = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    main.Show();
+                    grid.Refresh();
+                    shown.Focus();
+                    shown.CurrentCell = shown[shown.Columns["PKRED"].Index, shown.RowCount - 1];
+                    System.Windows.Forms.Application.DoEvents();
+                    foreach (char key in "12 34A")
+                    {
+                        var focused = shown.IsCurrentCellInEditMode ? shown.EditingControl : shown;
+                        typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(focused, new object[] { System.Windows.Forms.Message.Create(focused.Handle, 0x102, (IntPtr)key, IntPtr.Zero) });
+                    }
+                    // the box is the main window's own, modal, as the user sees it
+                    global::ZvitClientInterface.Client.Globals.MainWindow = main;
+                    answer.Start();
+                    shown.EndEdit();
+                    System.Windows.Forms.Application.DoEvents();
+                    answer.Stop();
+
+                    Assert.Single(boxes);
+                    Assert.True(Assert.Single(rst.DS.FJ1201501_TAB1).IsPKREDNull());
+                    Assert.Equal(2, shown.RowCount); // the line and the add row
+                });
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
         /// <summary>A new register of nine months opens (DocNaklRst's load, the period's kind as the view keeps it) with the
         /// nine months' bounds; the load named the kind under another member, so the new register's N1 and N2 were today.</summary>
         [Fact]

@@ -692,15 +692,26 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
-            UltraGridColumn column = ViewColumn(null, e.ColumnIndex);
-            if (cell == null && e.RowIndex == visibleRows.Count && column != null)
+            // The view is synced once the value is in, not while it commits it: a box its handlers show (a refused value's)
+            // runs the messages, and a sync then changed the rows under the commit (Mono's view committed the value again
+            // and was left with its current cell in a removed row).
+            BeginUpdate();
+            try
             {
-                // a value typed in the add row: the new row takes it (the view shows it once its rows are synced)
-                BeginUpdate();
-                if (AddNewRow()) cell = ActiveRow.Cells[column];
+                PushValue(e);
+            }
+            finally
+            {
                 EndUpdate();
             }
+        }
+
+        private void PushValue(DataGridViewCellValueEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            UltraGridColumn column = ViewColumn(null, e.ColumnIndex);
+            // a value typed in the add row: the new row takes it (the view shows it once its rows are synced)
+            if (cell == null && e.RowIndex == visibleRows.Count && column != null && AddNewRow()) cell = ActiveRow.Cells[column];
             if (cell == null) return;
             object value = e.Value;
             if (value is CheckState)
