@@ -3962,3 +3962,99 @@ END $$;
 CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE FUNCTION FFPEN6_TAB1_CODE();
 -- and the payments' reasons' legislation (HBPFU04.POSZAK), which those pickers offer (IPFUData.GetFSPP_SRCByType)
 ALTER TABLE HBPFU04 ADD COLUMN POSZAK varchar(250);
+
+-- Issue 93: Щомісячна персоніфікація
+-- The forms the register (UCMonthPers) makes documents of by their codes: the packet 5858 (P0400B01, its header
+-- FP0400B01_MAIN with the fields FormatYrl writes) and its tables 5 to 10 (5859 P0405B01 ... 5864 P0410B01, the character
+-- codes the document editor knows them by), whose MAIN and TAB1 hold the fields of the data set ZvitData.MonthPers that
+-- the register, its forms' grids and the data layers read and write; each row's CODE from GEN_<table>_ID, as an update
+-- numbers it. Each in FORMPRT's part 0, group 0, GRPCODE the character code less its version. The register offers only
+-- the periods of 2010 (its own rule), so the forms carry no dates. The forms 5844, 5849, 5850 and 5845 that the packet's
+-- list also names are left out: no file names their character codes or fields.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES
+  (5858, 'P0400B01', 'P0400', 0, 0, 'Щомісячна персоніфікація'),
+  (5859, 'P0405B01', 'P0405', 0, 0, 'Таблиця 5 додатку 4'),
+  (5860, 'P0406B01', 'P0406', 0, 0, 'Таблиця 6 додатку 4'),
+  (5861, 'P0407B01', 'P0407', 0, 0, 'Таблиця 7 додатку 4'),
+  (5862, 'P0408B01', 'P0408', 0, 0, 'Таблиця 8 додатку 4'),
+  (5863, 'P0409B01', 'P0409', 0, 0, 'Таблиця 9 додатку 4'),
+  (5864, 'P0410B01', 'P0410', 0, 0, 'Таблиця 10 додатку 4');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (5858, 0, 0), (5859, 0, 0), (5860, 0, 0), (5861, 0, 0), (5862, 0, 0), (5863, 0, 0), (5864, 0, 0);
+CREATE SEQUENCE GEN_FP0400B01_MAIN_ID;
+CREATE TABLE FP0400B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0400B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, REP_NYEAR integer, FIRM_NAME varchar,
+  FIRM_EDRPOU varchar, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar,
+  REP_NMONTH integer, REP_DATE timestamp, FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT timestamp,
+  REP_PERTYP integer);
+CREATE SEQUENCE GEN_FP0405B01_MAIN_ID;
+CREATE TABLE FP0405B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0405B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ID_OUT varchar, PAGE_NUM integer,
+  REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar, ROWS integer, FIRM_RUK varchar,
+  FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar, REP_NMONTH integer, REP_DATE timestamp,
+  FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT timestamp, REP_PERTYP integer, PK varchar, SK varchar,
+  KR varchar);
+CREATE SEQUENCE GEN_FP0405B01_TAB1_ID;
+CREATE TABLE FP0405B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0405B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_A1 integer, TAB1_A2 varchar,
+  TAB1_A3 integer, TAB1_A4 integer, TAB1_A5 varchar, TAB1_A6 varchar, TAB1_A7 varchar);
+CREATE SEQUENCE GEN_FP0406B01_MAIN_ID;
+CREATE TABLE FP0406B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0406B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ID_OUT varchar, PAGE_NUM integer,
+  REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar, PAGE_SUM_TOTAL numeric(15,2),
+  PAGE_SUM_INS numeric(15,2), ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar,
+  FIRM_BUHINN varchar, REP_NMONTH integer, REP_DATE timestamp, PAGE_SUM_MAX numeric(15,2), FIRM_PFUDEPT varchar,
+  REP_NAZV varchar, REP_PERDAT timestamp, REP_PERTYP integer, PK varchar, SK varchar);
+CREATE SEQUENCE GEN_FP0406B01_TAB1_ID;
+CREATE TABLE FP0406B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0406B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_ROWNUM integer, TAB1_ZO integer,
+  TAB1_ZIC integer, TAB1_SUM_TOTAL numeric(15,2), TAB1_SUM_INS numeric(15,2), TAB1_SUM_MAX numeric(15,2),
+  TAB1_OTK integer, TAB1_EXP integer, TAB1_NUMIDENT varchar, TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar);
+CREATE SEQUENCE GEN_FP0407B01_MAIN_ID;
+CREATE TABLE FP0407B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0407B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ID_OUT varchar, PAGE_NUM integer,
+  REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar, PAGE_SUM_TOTAL numeric(15,2),
+  PAGE_SUM_INS numeric(15,2), ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar,
+  FIRM_BUHINN varchar, REP_NMONTH integer, REP_DATE timestamp, PAGE_SUM_MAX numeric(15,2), FIRM_PFUDEPT varchar,
+  REP_NAZV varchar, REP_PERDAT timestamp, REP_PERTYP integer, PK varchar, SK varchar);
+CREATE SEQUENCE GEN_FP0407B01_TAB1_ID;
+CREATE TABLE FP0407B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0407B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar,
+  TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric(15,2), TAB1_SUM_INS numeric(15,2), TAB1_OTK integer,
+  TAB1_EXP integer, TAB1_SUM_MAX numeric(15,2), TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar,
+  TAB1_PAY_MNTH integer, TAB1_PAY_YEAR integer, TAB1_PAY_TP integer);
+CREATE SEQUENCE GEN_FP0408B01_MAIN_ID;
+CREATE TABLE FP0408B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0408B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ID_OUT varchar, REP_NYEAR integer,
+  FIRM_NAME varchar, FIRM_EDRPOU varchar, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar,
+  FIRM_BUHINN varchar, REP_NMONTH integer, REP_DATE timestamp, PAGE_NUM integer, ROWS integer, FORM_TYPE integer,
+  FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT timestamp, REP_PERTYP integer, PK varchar, SK varchar);
+CREATE SEQUENCE GEN_FP0408B01_TAB1_ID;
+CREATE TABLE FP0408B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0408B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_A1 integer, TAB1_A2 varchar,
+  TAB1_A3 varchar, TAB1_A4 varchar, TAB1_A5 integer, TAB1_A6 integer, TAB1_A9 varchar, TAB1_LN varchar,
+  TAB1_NM varchar, TAB1_FTN varchar, TAB1_A10 varchar, TAB1_NORMZ integer, TAB1_HH integer, TAB1_MM integer,
+  TAB1_DAYS integer);
+CREATE SEQUENCE GEN_FP0409B01_MAIN_ID;
+CREATE TABLE FP0409B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0409B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ID_OUT varchar, PAGE_NUM integer,
+  REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar, PAGE_SUM_MAX numeric(15,2),
+  PAGE_SUM_INS numeric(15,2), ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar,
+  FIRM_BUHINN varchar, REP_NMONTH integer, REP_DATE timestamp, PAGE_SUM numeric(15,2), FIRM_PFUDEPT varchar,
+  REP_NAZV varchar, REP_PERDAT timestamp, REP_PERTYP integer, PK varchar, SK varchar);
+CREATE SEQUENCE GEN_FP0409B01_TAB1_ID;
+CREATE TABLE FP0409B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0409B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar,
+  TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM numeric(15,2), TAB1_SUM_MAX numeric(15,2), TAB1_LN varchar,
+  TAB1_NM varchar, TAB1_FTN varchar, TAB1_START_DT integer, TAB1_STOP_DT integer);
+CREATE SEQUENCE GEN_FP0410B01_MAIN_ID;
+CREATE TABLE FP0410B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0410B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ID_OUT varchar, PAGE_NUM integer,
+  REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar, PAGE_SUM numeric(15,2),
+  PAGE_SUM_INS numeric(15,2), ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar,
+  FIRM_BUHINN varchar, REP_NMONTH integer, REP_DATE timestamp, FIRM_PFUDEPT varchar, REP_NAZV varchar,
+  REP_PERDAT timestamp, REP_PERTYP integer, PK varchar, SK varchar);
+CREATE SEQUENCE GEN_FP0410B01_TAB1_ID;
+CREATE TABLE FP0410B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0410B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar,
+  TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM numeric(15,2), TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar,
+  TAB1_START_DT integer, TAB1_STOP_DT integer);

@@ -63,36 +63,28 @@ namespace Tests.EvreTix
         [Fact]
         public void ACorrectiveReportIsRefusedInALaterPacketHoldingTheForm()
         {
-            try
+            InRegister((register, grid, window, packet) =>
             {
-                InRegister((register, grid, window, packet) =>
+                DateTime made = Convert.ToDateTime(ZvData.DB.ExecuteScalarNC("SELECT CRTDATE FROM CARD WHERE CODE = @packet", "packet", packet));
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, @later FROM CARD WHERE CODE = @packet",
+                    "later", made.AddMinutes(1), "packet", packet); // the later packet
+                var packets = new DataTable();
+                ZvData.DB.FillTableNC(packets, "SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 5858", "org", Org);
+                foreach (DataRow p in packets.Rows) // each with its saved initial document
                 {
-                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5859, 'P0405B01', 'P0405', 'Таблиця 5', 0)");
-                    DateTime made = Convert.ToDateTime(ZvData.DB.ExecuteScalarNC("SELECT CRTDATE FROM CARD WHERE CODE = @packet", "packet", packet));
-                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, @later FROM CARD WHERE CODE = @packet",
-                        "later", made.AddMinutes(1), "packet", packet); // the later packet
-                    var packets = new DataTable();
-                    ZvData.DB.FillTableNC(packets, "SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 5858", "org", Org);
-                    foreach (DataRow p in packets.Rows) // each with its saved initial document
-                    {
-                        ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 5859, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @p", "p", p["CODE"]);
-                        ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_MAIN (CARDCODE, FORM_TYPE) SELECT CODE, 1 FROM CARD WHERE IDPARENT = @p", "p", p["CODE"]);
-                    }
-                    register.RefreshView();
-                    UltraGridRow sp = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CARDCODE"].Value) == packet)
-                        .ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5859);
-                    grid.ActiveRow = sp;
-                    window.Messages.Clear();
-                    window.Answer = DialogResult.No;
-                    View.GetMethod("crtCorrected_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-                    Assert.Equal(new[] { "Створити нову пачку?", "В пачці вже існує Документ з даним типом форми.\r\nСтворення документа в даній пачці заборонено.\r\nСтворити нову пачку?" }, window.Messages);
-                    Assert.Equal(4L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
-                });
-            }
-            finally
-            {
-                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 5859");
-            }
+                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 5859, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE CODE = @p", "p", p["CODE"]);
+                    ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_MAIN (CARDCODE, FORM_TYPE) SELECT CODE, 1 FROM CARD WHERE IDPARENT = @p", "p", p["CODE"]);
+                }
+                register.RefreshView();
+                UltraGridRow sp = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CARDCODE"].Value) == packet)
+                    .ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5859);
+                grid.ActiveRow = sp;
+                window.Messages.Clear();
+                window.Answer = DialogResult.No;
+                View.GetMethod("crtCorrected_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Equal(new[] { "Створити нову пачку?", "В пачці вже існує Документ з даним типом форми.\r\nСтворення документа в даній пачці заборонено.\r\nСтворити нову пачку?" }, window.Messages);
+                Assert.Equal(4L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+            });
         }
 
         /// <summary>
@@ -102,27 +94,18 @@ namespace Tests.EvreTix
         [Fact]
         public void ThePeriodsPacketsAreConsolidatedIntoTheFirst()
         {
-            try
+            InRegister((register, grid, window, packet) =>
             {
-                InRegister((register, grid, window, packet) =>
-                {
-                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5859, 'P0405B01', 'P0405', 'Таблиця 5', 0)");
-                    ZvData.DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FP0405B01_TAB1 (CODE bigserial, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer)"); // as the form's update makes it
-                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, CRTDATE FROM CARD WHERE CODE = @packet", "packet", packet);
-                    ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 5859, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE IDORG = @org AND FORM = 5858", "org", Org);
-                    ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_MAIN (CARDCODE, FORM_TYPE) SELECT CODE, 1 FROM CARD WHERE IDORG = @org AND FORM = 5859", "org", Org);
-                    ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_TAB1 (CARDCODE, RECNO) SELECT CODE, 0 FROM CARD WHERE IDORG = @org AND FORM = 5859", "org", Org);
-                    register.RefreshView();
-                    window.Messages.Clear();
-                    View.GetMethod("consolidate_mnthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-                    Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org))); // the packet and its table 5
-                    Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FP0405B01_TAB1 t JOIN CARD c ON c.CODE = t.CARDCODE WHERE c.IDPARENT = @packet", "packet", packet)));
-                });
-            }
-            finally
-            {
-                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 5859");
-            }
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) SELECT IDORG, FORM, PERTYPE, PERDATE, CRTDATE FROM CARD WHERE CODE = @packet", "packet", packet);
+                ZvData.DB.ExecuteNC("INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE, IDPARENT) SELECT IDORG, 5859, PERTYPE, PERDATE, CRTDATE, CODE FROM CARD WHERE IDORG = @org AND FORM = 5858", "org", Org);
+                ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_MAIN (CARDCODE, FORM_TYPE) SELECT CODE, 1 FROM CARD WHERE IDORG = @org AND FORM = 5859", "org", Org);
+                ZvData.DB.ExecuteNC("INSERT INTO FP0405B01_TAB1 (CARDCODE, RECNO) SELECT CODE, 0 FROM CARD WHERE IDORG = @org AND FORM = 5859", "org", Org);
+                register.RefreshView();
+                window.Messages.Clear();
+                View.GetMethod("consolidate_mnthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org))); // the packet and its table 5
+                Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FP0405B01_TAB1 t JOIN CARD c ON c.CODE = t.CARDCODE WHERE c.IDPARENT = @packet", "packet", packet)));
+            });
         }
 
         /// <summary>
@@ -149,15 +132,11 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5845)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5858, 'P0400B01', 'P0400', 'Пачка', 0)");
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = 5845"); // the packet's form 3.4, which the schemas do not ship (the packet and its tables they do)
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5845, 'P0434B01', 'P0434', 'Додаток 3.4', 0)");
-                db.Execute(con, TeldanexFormsTests.Tab6Main); // the forms' tables the packet's list joins, as their updates make them
-                foreach (string table in new[] { "FP0400B01_MAIN", "FP0405B01_MAIN", "FP0407B01_MAIN", "FP0408B01_MAIN", "FP0409B01_MAIN", "FP0410B01_MAIN" })
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CODE bigint, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
             IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(5858, "P0400B01"), Tuple.Create(5845, "P0434B01"));
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(5845, "P0434B01"));
             long packet = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
 
             using (var run = Served(Org, reps))
@@ -176,7 +155,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5845)");
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = 5845");
                 }
             }
         }

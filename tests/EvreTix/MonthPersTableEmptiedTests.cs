@@ -30,25 +30,8 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5860)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5858, 'P0400B01', 'P0400', 'Пачка', 0)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5860, 'P0406B01', 'P0406', 'Таблиця 6', 0)");
-                db.Execute(con, TeldanexFormsTests.Tab6Main); // the forms' tables the packet's list joins, as their updates make them
-                foreach (string table in new[] { "FP0400B01_MAIN", "FP0405B01_MAIN", "FP0407B01_MAIN", "FP0408B01_MAIN", "FP0409B01_MAIN", "FP0410B01_MAIN" })
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CODE bigint, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0406B01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
-                    + " RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar(10), TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric, TAB1_SUM_INS numeric,"
-                    + " TAB1_OTK integer, TAB1_EXP integer, TAB1_SUM_MAX numeric, TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar)");
-                foreach (string table in new[] { "FP0406B01_MAIN", "FP0406B01_TAB1" }) // a new row numbered from GEN_<table>_ID, as an update's table numbers it (the add saves through IReps)
-                {
-                    db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_" + table + "_ID");
-                    db.Execute(con, "ALTER TABLE " + table + " ALTER COLUMN CODE SET DEFAULT nextval('GEN_" + table + "_ID')");
-                }
             }
-            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE" },
-                new[] { "CODE", "CARDCODE", "RECNO", "TAB1_ROWNUM", "TAB1_NUMIDENT", "TAB1_ZO", "TAB1_ZIC", "TAB1_SUM_TOTAL", "TAB1_SUM_INS",
-                    "TAB1_OTK", "TAB1_EXP", "TAB1_SUM_MAX", "TAB1_LN", "TAB1_NM", "TAB1_FTN" },
-                new[] { "NUMIDENT", "LN", "NM", "FTN", "FIRM_EDRPOU" }, Tuple.Create(5858, "P0400B01"), Tuple.Create(5860, "P0406B01"));
+            IReps reps = RegisterRun.Templates(null, null, null); // the shipped forms 5858 and 5860 and their templates
             reps.UnloadTemplateByCode(5860);
             long packet = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
 
@@ -91,7 +74,6 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5860)");
                 }
             }
         }

@@ -80,16 +80,9 @@ namespace Tests.EvreTix
 
         private const long Org = 900000406;
 
-        /// <summary>The monthly personification's table 6 MAIN, as its form's update makes it (the register's packets join it too).</summary>
-        internal const string Tab6Main = "CREATE TABLE IF NOT EXISTS FP0406B01_MAIN (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
-            + " RECNO bigint, ID_OUT varchar, PAGE_NUM integer, REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar,"
-            + " PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric, ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar,"
-            + " REP_NMONTH integer, REP_DATE date, PAGE_SUM_MAX numeric, FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT date, REP_PERTYP integer,"
-            + " PK varchar, SK varchar)";
-
         /// <summary>
-        /// The form (its FORM row, its template kept by the server, its tables made by the given statements) and the
-        /// firm's one person; a new card of it opened in the editor, as the journals open one, and handed to the job
+        /// The form (its FORM row, its template kept by the server, its tables made by the given statements; a shipped
+        /// form's own where no fields are given) and the firm's one person; a new card of it opened in the editor, as the journals open one, and handed to the job
         /// with the editor's grid. The picker that the grid opens chooses the person.
         /// </summary>
         private static void Run(int form, string charCode, string[] main, string[] tab1, string[] tables, Action<global::EvreTix.UCDocEdit2, object, long> job,
@@ -100,17 +93,21 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
                 db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, @charcode, @grp, 'Таблиця 6', 0)",
-                    "form", form, "charcode", charCode, "grp", charCode.Substring(0, 5));
+                if (main != null)
+                {
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                    db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, @charcode, @grp, 'Таблиця 6', 0)",
+                        "form", form, "charcode", charCode, "grp", charCode.Substring(0, 5));
+                }
                 foreach (string table in tables)
                     db.Execute(con, table);
                 db.Execute(con, "INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, LASTNAME, FIRSTNAME, MIDDLENAME, WORKBOOK, WOFEE, SEX)"
                     + " VALUES (@org, '2345678901', 'Петренко Іван Степанович', 'Петренко', 'Іван', 'Степанович', 1, 0, 0)", "org", Org);
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile(charCode + ".tmpl", Convert.FromBase64String(Template(main, tab1, text.Concat(new[] { "NUMIDENT", "LN", "NM", "FTN", "STNAME", "FIRM_EDRPOU" }).ToArray()).ToBinaryString()), form);
+            if (main != null)
+                server.SaveOvlFile(charCode + ".tmpl", Convert.FromBase64String(Template(main, tab1, text.Concat(new[] { "NUMIDENT", "LN", "NM", "FTN", "STNAME", "FIRM_EDRPOU" }).ToArray()).ToBinaryString()), form);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
 
             var window = new ReportEditorOpenTests.MainWindow();
@@ -180,18 +177,7 @@ namespace Tests.EvreTix
         [Fact]
         public void MonthlyPersonificationTable6IsFilledFromThePersonsBookCheckedAndSaved()
         {
-            Run(900000406, "P0406B01", new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "RECNO", "TAB1_ROWNUM", "TAB1_NUMIDENT", "TAB1_ZO", "TAB1_ZIC", "TAB1_SUM_TOTAL", "TAB1_SUM_INS",
-                    "TAB1_OTK", "TAB1_EXP", "TAB1_SUM_MAX", "TAB1_LN", "TAB1_NM", "TAB1_FTN" },
-                new[]
-                {
-                    "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_MAIN_ID",
-                    "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_TAB1_ID",
-                    Tab6Main,
-                    "CREATE TABLE IF NOT EXISTS FP0406B01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
-                    + " RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar(10), TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric, TAB1_SUM_INS numeric,"
-                    + " TAB1_OTK integer, TAB1_EXP integer, TAB1_SUM_MAX numeric, TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar)",
-                },
+            Run(5860, "P0406B01", null, null, new string[0], // the shipped form, its tables and template
                 (editor, eForm, card) =>
                 {
                     var grid = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UGrids.UCIndaniGrid>(eForm);
