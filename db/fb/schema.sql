@@ -4440,3 +4440,9 @@ COMMIT;
 INSERT INTO PART (CODE) VALUES (0);
 INSERT INTO GROUPS (CODE) VALUES (0);
 COMMIT;
+-- Issue 93: Об'єднана звітність ПДФО та ЄСВ
+/* The joint report's main part that the register's Додати makes (J0500106, code 20110, group J05001 in force at any
+   date), its values in FJ0500106_MAIN (PNUM, HZD), as db/pg/schema.sql tells. */
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (20110, 'J0500106', 'J05001', 0, 0, 'Об''єднана звітність ПДФО та ЄСВ');
+CREATE TABLE FJ0500106_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, PNUM BIGINT, HZD INTEGER);
+COMMIT;

@@ -3962,3 +3962,14 @@ END $$;
 CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE FUNCTION FFPEN6_TAB1_CODE();
 -- and the payments' reasons' legislation (HBPFU04.POSZAK), which those pickers offer (IPFUData.GetFSPP_SRCByType)
 ALTER TABLE HBPFU04 ADD COLUMN POSZAK varchar(250);
+
+-- Issue 93: Об'єднана звітність ПДФО та ЄСВ
+-- The joint report's main part that the register's Додати makes (UCEsv1DfRst.CreateYr: the form of group J05001 in
+-- force this month, Esv1DfFunctions.GetActualYrFomCode, of a legal person), J0500106, the version of the appendixes'
+-- tables the code names (Esv1DfConstData: FJ0510106_TAB1 ...); its code 20110, the form whose read-only mark Додати
+-- checks. In force at any date (no DATEBEG, DATEEND); its values in FJ0500106_MAIN, the fields the add writes (PNUM,
+-- the report's number, and HZD, set on a reference report); its template J0500106.tmpl. The appendixes (J05101 ...
+-- J05106), which Додати does not make, and the forms of a natural person (F05001), whose fields no file names, are
+-- not shipped.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (20110, 'J0500106', 'J05001', 0, 0, 'Об''єднана звітність ПДФО та ЄСВ');
+CREATE TABLE FJ0500106_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, PNUM bigint, HZD integer);

@@ -21,7 +21,7 @@ namespace Tests.EvreTix
     public class Esv1DfDbfImportTests
     {
         private const long Org = 900005201;
-        private const int Yr = 900005201, Dod5 = 900005501;
+        private const int Yr = 20110, Dod5 = 900005501; // the report's form as a fresh install ships it, its appendix 5 the test's
 
         /// <summary>
         /// A DBF of two persons' rows of appendix 5 and (withReport) a report of the register's period with its appendix 5;
@@ -35,20 +35,16 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod5) OR GRPCODE IN ('J05001', 'J05105')", "yr", Yr, "dod5", Dod5);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@yr, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ', 0)", "yr", Yr);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @dod5 OR GRPCODE = 'J05105'", "dod5", Dod5);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@dod5, 'J0510506', 'J05105', 'Додаток 5', 0)", "dod5", Dod5);
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FJ0510506_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint,"
                     + " ROWNUM bigint, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, ZO bigint)"); // as the form's update makes it
                 db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FJ0510506_TAB1_ID");
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("J0500106.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "PNUM", "HZD" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new string[0]).ToBinaryString()), Yr);
             server.SaveOvlFile("J0510506.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE" },
                 new[] { "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "ZO" }, new[] { "NUMIDENT", "LN", "NM", "FTN" }).ToBinaryString()), Dod5);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
-            reps.UnloadTemplateByCode(Yr);
             reps.UnloadTemplateByCode(Dod5);
 
             string dir = RegisterRun.PersonsDbf("esv1df-dbf", "DOD5", new[] { "ROWNUM", "ZO" },
@@ -128,7 +124,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod5)", "yr", Yr, "dod5", Dod5);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @dod5", "dod5", Dod5);
                 }
                 Directory.Delete(dir, true);
             }

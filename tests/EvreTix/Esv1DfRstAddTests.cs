@@ -15,12 +15,13 @@ namespace Tests.EvreTix
     /// allows ZDFO, over the server's IEsv1Df: with no report of the period it lists the report's form in force with its
     /// own row of that form and its appendix, and its "add" (the new report's type and number answered OK) creates the
     /// report, which it then lists;
-    /// the report deleted goes to the register's recycle bin, which lists it, and is restored from it.
+    /// the report deleted goes to the register's recycle bin, which lists it, and is restored from it. The report's form is
+    /// the one a fresh install ships (J0500106, 20110, its template in the server's TMPL folder); its appendix 1 the test's.
     /// </summary>
     public class Esv1DfRstAddTests
     {
         private const long Org = 900005001;
-        private const int Yr = 900005001, Dod1 = 900005101;
+        private const int Yr = 20110, Dod1 = 900005101;
 
         private static readonly Type View = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
 
@@ -38,6 +39,29 @@ namespace Tests.EvreTix
                 Assert.Equal(made, report.CardCode);
                 Assert.Equal(new long?[] { made, null }, report.ChildReps.Select(r => r.CardCode)); // its appendix not yet made
             });
+        }
+
+        /// <summary>
+        /// On a fresh install's forms alone: the register lists the shipped form in force, its Додати makes the report of it
+        /// (its number kept in FJ0500106_MAIN), which the register lists, and Змінити opens it in the document editor.
+        /// </summary>
+        [Fact]
+        public void AReportOfTheShippedFormIsAddedListedAndOpened()
+        {
+            InRegister((register, rows, window) =>
+            {
+                Assert.Equal(new[] { Yr }, Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).ChildReps.Select(r => r.FormCode));
+                long made = Add(register);
+                Assert.Equal(made, Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).CardCode);
+                Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT PNUM FROM FJ0500106_MAIN WHERE CARDCODE = @card", "card", made)));
+
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)View.GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                grid.ActiveCell = grid.Rows[0].Cells[0];
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                var editor = Assert.IsType<global::EvreTix.UCDocMain>(window.Tabs.Last());
+                Assert.Equal(made, editor.CurDoc.Doc.FCardCode);
+                editor.Dispose();
+            }, appendix: false);
         }
 
         [Fact]
@@ -130,20 +154,18 @@ namespace Tests.EvreTix
         }
 
         /// <summary>What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO, refreshed, for the firm with no report; all undone after.</summary>
-        private static void InRegister(Action<global::EvreTix.Esv1Df.UCEsv1DfRst, BindingSource, ReportEditorOpenTests.MainWindow> job)
+        private static void InRegister(Action<global::EvreTix.Esv1Df.UCEsv1DfRst, BindingSource, ReportEditorOpenTests.MainWindow> job, bool appendix = true)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod1) OR GRPCODE IN ('J05001', 'J05101')", "yr", Yr, "dod1", Dod1);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@yr, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ', 0)", "yr", Yr);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@dod1, 'J0510106', 'J05101', 'Додаток 1', 0)", "dod1", Dod1);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @dod1 OR GRPCODE = 'J05101'", "dod1", Dod1);
+                if (appendix)
+                    db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@dod1, 'J0510106', 'J05101', 'Додаток 1', 0)", "dod1", Dod1);
             }
-            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "PNUM", "HZD" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new string[0], Tuple.Create(Yr, "J0500106"));
-            reps.UnloadTemplateByCode(Yr);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps());
 
             global::EvreTix.Esv1Df.UCEsv1DfRst register = null;
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df),
@@ -164,7 +186,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod1)", "yr", Yr, "dod1", Dod1);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @dod1", "dod1", Dod1);
                 }
             }
         }

@@ -164,23 +164,21 @@ namespace Tests.ZvitServerDataFB
 
         /// <summary>
         /// Об’єднана звітність ПДФО та ЄСВ: with no report of the month the register lists the report's form in force (its
-        /// group J05001); the report added, it lists the report.
+        /// group J05001, the form 20110 the schema ships); the report added, it lists the report.
         /// </summary>
         [Fact]
         public void TheJointReportIsAddedAndListedOnFirebird()
         {
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm + 1);
-            Fb("DELETE FROM FORM WHERE CODE = @form OR GRPCODE = 'J05001'", "form", Firm + 1);
-            Fb("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ')", "form", Firm + 1);
             Served(objects =>
             {
                 var reps = (IReps)objects(typeof(IReps), "Reps");
                 var esv = (IEsv1Df)objects(typeof(IEsv1Df), "Esv1Df");
                 Esv1DfRstReportLevel1 form = Assert.Single(esv.GetRst(Firm + 1, true, month, EPeriodType.Month, false, 1));
-                Assert.Equal((int)Firm + 1, form.FormCode);
+                Assert.Equal(20110, form.FormCode);
                 Assert.Null(form.CardCode);
-                long made = reps.CreateDocument(new DocCrtParam { IDOrg = Firm + 1, OrgEDRPOU = "12345678", FormCode = Firm + 1, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+                long made = reps.CreateDocument(new DocCrtParam { IDOrg = Firm + 1, OrgEDRPOU = "12345678", FormCode = 20110, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
                 Assert.Equal(made, Assert.Single(esv.GetRst(Firm + 1, true, month, EPeriodType.Month, false, 1)).CardCode);
             });
         }
