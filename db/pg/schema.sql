@@ -4058,3 +4058,14 @@ CREATE TABLE FP0410B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0410
   CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar,
   TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM numeric(15,2), TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar,
   TAB1_START_DT integer, TAB1_STOP_DT integer);
+
+-- Issue 93: Об'єднана звітність ПДФО та ЄСВ
+-- The joint report's main part that the register's Додати makes (UCEsv1DfRst.CreateYr: the form of group J05001 in
+-- force this month, Esv1DfFunctions.GetActualYrFomCode, of a legal person), J0500106, the version of the appendixes'
+-- tables the code names (Esv1DfConstData: FJ0510106_TAB1 ...); its code 20110, the form whose read-only mark Додати
+-- checks. In force at any date (no DATEBEG, DATEEND); its values in FJ0500106_MAIN, the fields the add writes (PNUM,
+-- the report's number, and HZD, set on a reference report); its template J0500106.tmpl. The appendixes (J05101 ...
+-- J05106), which Додати does not make, and the forms of a natural person (F05001), whose fields no file names, are
+-- not shipped.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (20110, 'J0500106', 'J05001', 0, 0, 'Об''єднана звітність ПДФО та ЄСВ');
+CREATE TABLE FJ0500106_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, PNUM bigint, HZD integer);
