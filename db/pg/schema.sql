@@ -3962,3 +3962,47 @@ END $$;
 CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE FUNCTION FFPEN6_TAB1_CODE();
 -- and the payments' reasons' legislation (HBPFU04.POSZAK), which those pickers offer (IPFUData.GetFSPP_SRCByType)
 ALTER TABLE HBPFU04 ADD COLUMN POSZAK varchar(250);
+
+-- Issue 93: Додаток 5 and Додаток 8: their forms
+-- Додаток 5 (UCAppTELDANEX5): its report, the form its Додати makes (CreateYrlAndDoc): 11816, the code's own report form,
+-- which the data layers list as the report's head for the reports from 2016 (FormatingDocTreeNodesApp5), and from 01.2016
+-- the newest version of its tab 00 in force for the period (ContibutionFunc.GetYrl5ByPeriod): E0500I01, the newest the
+-- code names (FormSelectCopyPeriod), so DATEBEG 01.2016. Its MAIN holds what MonthPersMain.FillMainTable writes; the
+-- tables of its tabs that the forms' tree joins for their FORM_TYPE (FE0501D_MAIN, FE0502D_MAIN, FE0503D_MAIN,
+-- FE0506D_MAIN), whichever forms are held. Its tabs' forms are not shipped: no file names their fields.
+-- Додаток 8 (UCAppendix8Rst): the packet 8062 (P0800B01; the code writes none of its fields: its title in MAIN) and its
+-- table 8063 (P0801B01), whose header MonthPersMain.FillSysFields fills and whose rows its e-form UCTab1 edits
+-- (FP0801B01_MAIN, FP0801B01_TAB1; a new row numbered from GEN_<table>_ID, which the server's update draws from).
+-- Each in FORMPRT's part 0, group 0; GRPCODE the character code less its version; EMAILABLE 0, NOTUSED 0.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, DATEBEG, NAME) VALUES
+  (11816, 'E0500I01', 'E0500', 0, 0, '2016-01-01', 'Додаток 5 Звіт про суми нарахованого доходу застрахованих осіб та суми нарахованого єдиного внеску');
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES
+  (8062, 'P0800B01', 'P0800', 0, 0, 'Пачка додатка 8'),
+  (8063, 'P0801B01', 'P0801', 0, 0, 'Додаток 8');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11816, 0, 0), (8062, 0, 0), (8063, 0, 0);
+CREATE TABLE FE0500I01_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FORM_TYPE integer, REP_PERDAT date, REP_NYEAR integer, REP_NMONTH integer);
+CREATE TABLE FE0501D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE TABLE FE0502D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE TABLE FE0503D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE TABLE FE0506D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE TABLE FP0800B01_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
+CREATE SEQUENCE GEN_FP0801B01_MAIN_ID;
+CREATE TABLE FP0801B01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0801B01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer, FIRM_EDRPOU varchar, FIRM_NAME varchar,
+  FIRM_RUK varchar, FIRM_BUH varchar, FIRM_RUKINN varchar, FIRM_BUHINN varchar, FIRM_PFUDEPT varchar, REP_PERDAT date,
+  REP_NYEAR integer, REP_NMONTH integer, REP_PERTYP integer, REP_DATE timestamp);
+CREATE SEQUENCE GEN_FP0801B01_TAB1_ID;
+CREATE TABLE FP0801B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0801B01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint, ROWNUM integer, NUMIDENT varchar, LN varchar,
+  NM varchar, FTN varchar, CD integer, START_DT varchar, END_DT varchar);
+-- a row the document's save writes gives no CODE (as db/fb/schema.sql's triggers do)
+CREATE FUNCTION FP0801B01_CODE() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+  IF NEW.CODE IS NULL THEN
+    NEW.CODE = nextval(TG_ARGV[0]);
+  END IF;
+  RETURN NEW;
+END $$;
+CREATE TRIGGER FP0801B01_MAIN_BI BEFORE INSERT ON FP0801B01_MAIN FOR EACH ROW EXECUTE FUNCTION FP0801B01_CODE('GEN_FP0801B01_MAIN_ID');
+CREATE TRIGGER FP0801B01_TAB1_BI BEFORE INSERT ON FP0801B01_TAB1 FOR EACH ROW EXECUTE FUNCTION FP0801B01_CODE('GEN_FP0801B01_TAB1_ID');

@@ -18,7 +18,7 @@ namespace Tests.EvreTix
     public class AppTeldanex5RegisterTests
     {
         private const long Org = 900005000;
-        private const int Form = 900005000;
+        private const int Form = 11816; // the shipped report form (E0500I01)
 
         private const int Contract = 11826; // the contract table the forms' tree lists under a report of 2016 on (FE0506D)
         private static readonly Type View = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5);
@@ -31,6 +31,21 @@ namespace Tests.EvreTix
                 View.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != made && Convert.ToInt32(r.Cells["FORMCODE"].Value) == Form);
+            });
+        }
+
+        /// <summary>Issue 93: with no report of the year yet (the register as a fresh install opens it), Додати makes the
+        /// report of the shipped form (11816, E0500I01, the one GetYrl5ByPeriod gives from 2016) and lists it.</summary>
+        [Fact]
+        public void AddMakesTheYearsReportOfTheShippedForm()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                View.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                UltraGridRow added = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.True(Convert.ToInt64(added.Cells["CARDCODE"].Value) > 0);
+                Assert.Equal("E0500I01", added.Cells["CHARCODE"].Value);
             });
         }
 
@@ -111,15 +126,12 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0500I01'", "form", Form);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0500I01', 'E0500', 'Додаток 5', 0)", "form", Form);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Contract);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0506I01', 'E0506', 'Договори', 0)", "form", Contract);
-                foreach (string table in new[] { "FE0501D_MAIN", "FE0502D_MAIN", "FE0503D_MAIN", "FE0504D_MAIN", "FE0505D_MAIN", "FE0506D_MAIN" }) // the forms' tree joins them, as the forms' updates make them
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0504D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)"); // table 4's, as its form's update makes it
             }
             IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE", "PK" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Form, "E0500I01"), Tuple.Create(Contract, "E0506I01"));
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Contract, "E0506I01"));
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
@@ -144,7 +156,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @contract)", "form", Form, "contract", Contract);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @contract", "contract", Contract);
                 }
             }
         }

@@ -132,28 +132,9 @@ namespace Tests.EvreTix
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                 db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
                 db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, PFUDEPT) VALUES (@org, '38006062', 'ТОВ Додаток 8', '2601')", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (8062, 8063)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (8062, 'P0800B01', 'P0800', 'Пачка додатка 8', 0)");
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (8063, 'P0801B01', 'P0801', 'Додаток 8', 0)");
-                foreach (string table in new[] { "MAIN", "TAB1" }) // the table's form's tables, as its update makes them (a new row numbered by the table)
-                {
-                    db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FP0801B01_" + table + "_ID");
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0801B01_" + table + " (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0801B01_" + table + "_ID'),"
-                        + " CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, " + (table == "MAIN"
-                        ? "FORM_TYPE integer, FIRM_EDRPOU varchar, FIRM_NAME varchar, FIRM_RUK varchar, FIRM_BUH varchar, FIRM_RUKINN varchar, FIRM_BUHINN varchar,"
-                        + " FIRM_PFUDEPT varchar, REP_PERDAT date, REP_NYEAR integer, REP_NMONTH integer, REP_PERTYP integer, REP_DATE timestamp" // the firm's fields MonthPersMain fills
-                        : "RECNO bigint, ROWNUM integer, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, CD integer, START_DT varchar, END_DT varchar") + ")");
-                }
             }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("P0800B01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), 8062);
-            server.SaveOvlFile("P0801B01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FORM_TYPE" },
-                new[] { "CODE", "CARDCODE", "RECNO", "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "CD", "START_DT", "END_DT" }, // the columns its e-form UCTab1 reads
-                new[] { "NUMIDENT", "LN", "NM", "FTN", "START_DT", "END_DT" }).ToBinaryString()), 8063);
+            var server = new global::ZvitPublishedObjects.Server.Reps(); // the shipped forms 8062, 8063 with their tables and templates
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
-            reps.UnloadTemplateByCode(8062);
-            reps.UnloadTemplateByCode(8063);
 
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendix8), typeof(IContribution),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
@@ -178,7 +159,6 @@ namespace Tests.EvreTix
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (8062, 8063)");
                 }
             }
         }
