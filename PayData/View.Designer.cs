@@ -1301,6 +1301,8 @@ namespace PayData {
             private void InitClass() {
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // a scheme comes unchanged (SC_ACT__NONE) from the server, which reads no ISCHANGE: ViewEdit.SaveScheme reads each row's
+                this.columnISCHANGE.DefaultValue = 0;
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);

@@ -1056,9 +1056,9 @@ END^
 SET TERM ;^
 /* A firm's payroll parameters (ZrpInit): the month in calculation, the start of use and the settings of payments.
    ZRP_CREATEFIRM gives a firm its parameters, those of the template firm (the second argument, -1 for the shared
-   rows) where it has them, and copies that firm's staff categories, kinds of pay and their parameters (the payroll reads
-   them as the firm's own; made at the end, after those tables, in the block of issue 61); ZRP_DROPFIRM removes a
-   firm's payroll rows. */
+   rows) where it has them, and copies that firm's staff categories, kinds of pay and their parameters and its schemes of
+   display with their fields (the payroll reads them as the firm's own; made at the end, after those tables, in the block
+   of issue 61); ZRP_DROPFIRM removes a firm's payroll rows (its schemes of display too, altered in the block of issue 91). */
 CREATE TABLE ZRPPARAMS (
   FIRM BIGINT NOT NULL PRIMARY KEY,
   DT_RP TIMESTAMP,
@@ -3841,8 +3841,8 @@ BEGIN
 END^
 SET TERM ;^
 /* The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
-   (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), with no fields: EnvIni takes them for a firm
-   without its own, and without them each payroll window says the database lacks its system schemes. */
+   (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:
+   EnvIni takes them for a firm without its own, and without them each payroll window says the database lacks its system schemes. */
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 2, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 3, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 4, 'Системна', 0, 0, 0);
@@ -4056,6 +4056,14 @@ BEGIN
     INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM)
       SELECT :FIRM, N.CODE, P.CD_PARAM, P.VAL_PARAM FROM ZRPVOPARAMS P
         JOIN ZRPVO T ON T.CODE = P.CDVO JOIN ZRPVO N ON N.FIRM = :FIRM AND N.NUM = T.NUM WHERE P.FIRM = :TMPLFIRM;
+    INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO, VO_NUM, DT_BEG, DT_END, DT_RP, RPERCENT, RSUM, FIXED)
+      SELECT :FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO, VO_NUM, DT_BEG, DT_END, DT_RP, RPERCENT, RSUM, FIXED
+      FROM ZRPSCHEME WHERE FIRM = :TMPLFIRM;
+    INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN,
+        COL_GROUP, COL_SORT, PART_SORT)
+      SELECT N.CODE, F.NUM, F.NAME, F.SHORTNAME, F.COL_SRC, F.COL_SHOW, F.COL_SYS, F.COL_WIDTH, F.COL_LEN, F.COL_TYPE, F.COL_ALLIGN,
+        F.COL_GROUP, F.COL_SORT, F.PART_SORT FROM ZRPSCHEMEFLD F JOIN ZRPSCHEME T ON T.CODE = F.SCHEME
+        JOIN ZRPSCHEME N ON N.FIRM = :FIRM AND N.SC_TYPE = T.SC_TYPE AND N.NAME = T.NAME WHERE T.FIRM = :TMPLFIRM;
   END
 END^
 SET TERM ;^
@@ -4439,4 +4447,40 @@ COMMIT;
 -- Issue 60 (i60e): the shipped forms' part and group (FORMPRT 0, 0), which the period's journal (GetRepRst) joins
 INSERT INTO PART (CODE) VALUES (0);
 INSERT INTO GROUPS (CODE) VALUES (0);
+COMMIT;
+-- Issue 91: payroll schemes' fields
+/* The fields of the template firm's system schemes of display (ZRPSCHEMEFLD), which ZRP_CREATEFIRM copies to a new firm with
+   the schemes, as db/pg/schema.sql tells: Кадрові дані (LICSCHET 2) shows the personnel number and the name; Розрахункові
+   листи (CALCPAPER 3) these, the position and the planned and worked days and hours; the time sheet (BOARD 5) the number, the
+   name and the days and hours; Вигляд offers them under their parts (PART_SORT 71, 72). */
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 1, 'Табельний номер', 'Тн', 'TN', 1, 0, 40, 0, 0, 0, 1, 0, 71 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (2, 3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 2, 'Прізвище, ім''я, по батькові', 'ПІБ', 'NAME', 1, 0, 200, 0, 0, 0, 2, 0, 71 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (2, 3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 3, 'Посада', 'Посада', 'POSTNAME', 1, 0, 120, 0, 0, 0, 3, 0, 71 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE = 3;
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 4, 'Дні за планом', 'Дні план', 'PLANDAYS', 1, 0, 50, 0, 0, 0, 4, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 5, 'Години за планом', 'Години план', 'PLANHOURS', 1, 0, 50, 0, 2, 0, 5, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 6, 'Відпрацьовані дні', 'Дні факт', 'FACTDAYS', 1, 0, 50, 0, 0, 0, 6, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 7, 'Відпрацьовані години', 'Години факт', 'FACTHOURS', 1, 0, 50, 0, 2, 0, 7, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+/* ZRP_DROPFIRM, which the set-up runs before ZRP_CREATEFIRM, removes the firm's schemes with their fields as well (altered here,
+   after those tables), so that the copy is not made twice. */
+SET TERM ^;
+ALTER PROCEDURE ZRP_DROPFIRM (FIRM BIGINT) AS
+BEGIN
+  DELETE FROM ZRPVOPOSTING WHERE FIRM = :FIRM;
+  DELETE FROM ZRPFUNDPOSTING WHERE FIRM = :FIRM;
+  DELETE FROM ZRPHBPOSTING WHERE FIRM = :FIRM;
+  DELETE FROM ZRPHBSCHET WHERE FIRM = :FIRM;
+  DELETE FROM ZRPVO WHERE FIRM = :FIRM;
+  DELETE FROM ZRPFUND WHERE FIRM = :FIRM;
+  DELETE FROM ZRPSCHEMEFLD WHERE SCHEME IN (SELECT CODE FROM ZRPSCHEME WHERE FIRM = :FIRM);
+  DELETE FROM ZRPSCHEME WHERE FIRM = :FIRM;
+  DELETE FROM ZRPPARAMS WHERE FIRM = :FIRM;
+END^
+SET TERM ;^
 COMMIT;

@@ -1603,8 +1603,8 @@ CREATE TABLE ZRPPARAMS (
 );
 
 -- ZRP_CREATEFIRM gives a firm its parameters, those of the template firm (the second argument, -1 for the shared rows)
--- where it has them, and copies that firm's staff categories, kinds of pay and their parameters (the payroll reads them as
--- the firm's own); ZRP_DROPFIRM removes a firm's payroll rows (ZrpInit CALLs them, as the Firebird ones).
+-- where it has them, and copies that firm's staff categories, kinds of pay and their parameters and its schemes of display
+-- with their fields (the payroll reads them as the firm's own); ZRP_DROPFIRM removes a firm's payroll rows (ZrpInit CALLs them, as the Firebird ones).
 CREATE OR REPLACE PROCEDURE ZRP_CREATEFIRM(P_FIRM bigint, P_TMPLFIRM bigint) LANGUAGE plpgsql AS $$
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM ZRPPARAMS WHERE FIRM = P_FIRM) THEN
@@ -1624,6 +1624,14 @@ BEGIN
     INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM)
       SELECT P_FIRM, N.CODE, P.CD_PARAM, P.VAL_PARAM FROM ZRPVOPARAMS P
         JOIN ZRPVO T ON T.CODE = P.CDVO JOIN ZRPVO N ON N.FIRM = P_FIRM AND N.NUM = T.NUM WHERE P.FIRM = P_TMPLFIRM;
+    INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO, VO_NUM, DT_BEG, DT_END, DT_RP, RPERCENT, RSUM, FIXED)
+      SELECT P_FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO, VO_NUM, DT_BEG, DT_END, DT_RP, RPERCENT, RSUM, FIXED
+      FROM ZRPSCHEME WHERE FIRM = P_TMPLFIRM;
+    INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN,
+        COL_GROUP, COL_SORT, PART_SORT)
+      SELECT N.CODE, F.NUM, F.NAME, F.SHORTNAME, F.COL_SRC, F.COL_SHOW, F.COL_SYS, F.COL_WIDTH, F.COL_LEN, F.COL_TYPE, F.COL_ALLIGN,
+        F.COL_GROUP, F.COL_SORT, F.PART_SORT FROM ZRPSCHEMEFLD F JOIN ZRPSCHEME T ON T.CODE = F.SCHEME
+        JOIN ZRPSCHEME N ON N.FIRM = P_FIRM AND N.SC_TYPE = T.SC_TYPE AND N.NAME = T.NAME WHERE T.FIRM = P_TMPLFIRM;
   END IF;
 END $$;
 
@@ -1635,6 +1643,8 @@ BEGIN
   DELETE FROM ZRPHBSCHET WHERE FIRM = P_FIRM;
   DELETE FROM ZRPVO WHERE FIRM = P_FIRM;
   DELETE FROM ZRPFUND WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPSCHEMEFLD WHERE SCHEME IN (SELECT CODE FROM ZRPSCHEME WHERE FIRM = P_FIRM);
+  DELETE FROM ZRPSCHEME WHERE FIRM = P_FIRM;
   DELETE FROM ZRPPARAMS WHERE FIRM = P_FIRM;
 END $$;
 
@@ -3310,8 +3320,8 @@ ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS ISSMARTID smallint;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;
 
 -- The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
--- (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), with no fields: EnvIni takes them for a firm
--- without its own, and without them each payroll window says the database lacks its system schemes.
+-- (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:
+-- EnvIni takes them for a firm without its own, and without them each payroll window says the database lacks its system schemes.
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES
   (-1, 2, 'Системна', 0, 0, 0),
   (-1, 3, 'Системна', 0, 0, 0),
@@ -3962,3 +3972,24 @@ END $$;
 CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE FUNCTION FFPEN6_TAB1_CODE();
 -- and the payments' reasons' legislation (HBPFU04.POSZAK), which those pickers offer (IPFUData.GetFSPP_SRCByType)
 ALTER TABLE HBPFU04 ADD COLUMN POSZAK varchar(250);
+-- Issue 91: payroll schemes' fields
+-- The fields of the template firm's system schemes of display (ZRPSCHEMEFLD), which ZRP_CREATEFIRM copies to a new firm with
+-- the schemes: each list shows the columns its scheme names (Units.ToolLSView hides the others, ToolReestrView adds them), and
+-- Вигляд offers the fields of the template firm's schemes (ViewEdit.GetSysFields), each under its part (PART_SORT, the
+-- SchemeParts number: 71 the personal account's data, 72 the working time's indicators). Кадрові дані (LICSCHET 2) shows the
+-- personnel number and the name; Розрахункові листи (CALCPAPER 3) these, the position and the planned and worked days and
+-- hours that ToolReestrView reads by name; the time sheet (BOARD 5) the number, the name and the days and hours.
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 1, 'Табельний номер', 'Тн', 'TN', 1, 0, 40, 0, 0, 0, 1, 0, 71 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (2, 3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 2, 'Прізвище, ім''я, по батькові', 'ПІБ', 'NAME', 1, 0, 200, 0, 0, 0, 2, 0, 71 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (2, 3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 3, 'Посада', 'Посада', 'POSTNAME', 1, 0, 120, 0, 0, 0, 3, 0, 71 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE = 3;
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 4, 'Дні за планом', 'Дні план', 'PLANDAYS', 1, 0, 50, 0, 0, 0, 4, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 5, 'Години за планом', 'Години план', 'PLANHOURS', 1, 0, 50, 0, 2, 0, 5, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 6, 'Відпрацьовані дні', 'Дні факт', 'FACTDAYS', 1, 0, 50, 0, 0, 0, 6, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
+INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
+  SELECT CODE, 7, 'Відпрацьовані години', 'Години факт', 'FACTHOURS', 1, 0, 50, 0, 2, 0, 7, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);

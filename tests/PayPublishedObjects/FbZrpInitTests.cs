@@ -39,16 +39,20 @@ namespace Tests.PayPublishedObjects
                 Assert.False(init.ExistFirm(Firm));
                 Assert.True(init.InitFirm(Firm));
                 Assert.True(init.ExistFirm(Firm));
-                // the template firm's staff category and kinds of pay copied with the parameters of the firm's own codes
+                // the template firm's staff category and kinds of pay copied with the parameters of the firm's own codes, its schemes of
+                // display with their fields
                 using (DbConnection con = db.NewConnect(FbConnection))
                 using (DbCommand cmd = con.CreateCommand())
                 {
                     cmd.CommandText = "SELECT (SELECT COUNT(*) FROM ZRPHBSPSOST WHERE FIRM = " + Firm + "), (SELECT COUNT(*) FROM ZRPVO WHERE FIRM = " + Firm
-                        + "), (SELECT COUNT(*) FROM ZRPVOPARAMS P JOIN ZRPVO V ON V.CODE = P.CDVO AND V.FIRM = P.FIRM WHERE P.FIRM = " + Firm + ") FROM RDB$DATABASE";
+                        + "), (SELECT COUNT(*) FROM ZRPVOPARAMS P JOIN ZRPVO V ON V.CODE = P.CDVO AND V.FIRM = P.FIRM WHERE P.FIRM = " + Firm + "),"
+                        + " (SELECT COUNT(*) FROM ZRPSCHEME WHERE FIRM = " + Firm + "), (SELECT COUNT(*) FROM ZRPSCHEMEFLD F JOIN ZRPSCHEME S ON S.CODE = F.SCHEME"
+                        + " WHERE S.FIRM = " + Firm + ") FROM RDB$DATABASE";
                     using (DbDataReader r = cmd.ExecuteReader())
                     {
                         Assert.True(r.Read());
-                        Assert.Equal((1L, 2L, 4L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2])));
+                        Assert.Equal((1L, 2L, 4L, 9L, 15L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2]), Convert.ToInt64(r[3]),
+                            Convert.ToInt64(r[4])));
                     }
                 }
                 var envr = (IPayEnvr)Activator.GetObject(typeof(IPayEnvr), "tcp://127.0.0.1:" + port + "/PayEnvr");
