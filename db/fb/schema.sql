@@ -4605,12 +4605,14 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_FP0410B01_TAB1_ID;
 END^
 SET TERM ;^
+COMMIT;
 
 -- Issue 93: Об'єднана звітність ПДФО та ЄСВ
 /* The joint report's main part that the register's Додати makes (J0500106, code 20110, group J05001 in force at any
    date), its values in FJ0500106_MAIN (PNUM, HZD), as db/pg/schema.sql tells. */
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (20110, 'J0500106', 'J05001', 0, 0, 'Об''єднана звітність ПДФО та ЄСВ');
 CREATE TABLE FJ0500106_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, PNUM BIGINT, HZD INTEGER);
+COMMIT;
 
 -- Issue 93: Додаток 5 and Додаток 8: their forms
 /* Додаток 5's report (11816, E0500I01, in force from 01.2016), its MAIN and the tables of its tabs that the forms' tree
@@ -4645,6 +4647,9 @@ END^
 CREATE TRIGGER FP0801B01_TAB1_BI FOR FP0801B01_TAB1 BEFORE INSERT AS
 BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_FP0801B01_TAB1_ID;
+END^
+SET TERM ;^
+COMMIT;
 
 -- Issue 91: payroll schemes' fields
 /* The fields of the template firm's system schemes of display (ZRPSCHEMEFLD), which ZRP_CREATEFIRM copies to a new firm with
