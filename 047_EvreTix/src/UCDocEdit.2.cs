@@ -250,7 +250,7 @@ namespace EvreTix
             }
 
             (visualDoc as Document).StartTraceChanges();
-            SetCallBackChanged(ReportSelectedCellChanged);
+            SetCallBackChanged(new MELVILIA.Report.Control.ReportOperationEnabledEventHandler(ReportSelectedCellChanged));
 
             // EForm
             if (IsEFormMode)

@@ -409,7 +409,7 @@ namespace EvreTix
             // Change tracking starts only after the document has been filled and rendered, so
             // setup changes are not recorded as user edits.
             visualDoc.StartTraceChanges();
-            SetCallBackChanged(ReportSelectedCellChanged);
+            SetCallBackChanged(new MELVILIA.Report.Control.ReportOperationEnabledEventHandler(ReportSelectedCellChanged));
             if (IsEFormMode && !needViewReport)
                 eForm.SetPageCount = viewVisualDocument.Report.PrintPageCount;
             if (FDocData.FTmpl.FormPart == 6) {

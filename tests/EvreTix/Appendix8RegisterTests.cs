@@ -8,6 +8,7 @@ using Xunit;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
+using Tab1 = EvreTix.TELDANEX.Contribution.Appendix8.UGrids.UCTab1;
 
 namespace Tests.EvreTix
 {
@@ -41,6 +42,25 @@ namespace Tests.EvreTix
                 Assert.Equal(Convert.ToInt64(added["IDPARENT"]), Convert.ToInt64(packet.Cells["CARDCODE"].Value));
                 Assert.Equal(Convert.ToInt64(added["CODE"]), Convert.ToInt64(Assert.Single(packet.ChildBands[0].Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
             });
+        }
+
+        [Fact]
+        public void TheTableOpensInTheClassicViewAndTakesARow()
+        {
+            InRegister((register, grid, window) =>
+            {
+                long card = Convert.ToInt64(Add(register, grid)["CODE"]);
+                global::EvreTix.UCDocEdit editor = Assert.IsType<global::EvreTix.UCDocMain>(window.Tabs.Last()).CurDoc;
+                var table = Assert.IsType<Tab1>(typeof(global::EvreTix.UCDocEdit)
+                    .GetField("eForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)); // the template's doc_charcode and TAB1 row
+                var rows = (UltraGrid)typeof(Tab1).GetField("uGridDocTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table);
+                rows.ActiveCell = rows.Rows[0].Cells["CD"];
+                typeof(Tab1).GetMethod("uGridDocTable_AfterEnterEditMode", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(table, new object[] { rows, EventArgs.Empty }); // the editor's tools follow the cell
+                table.TAB1.Rows[0]["CD"] = 1;
+                editor.Doc.SaveDocument(ObjHelper.GetReps);
+                Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT CD FROM FP0801B01_TAB1 WHERE CARDCODE = @card", "card", card)));
+            }, modern: false);
         }
 
         [Fact]
@@ -122,8 +142,8 @@ namespace Tests.EvreTix
             return types.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
         }
 
-        /// <summary>What mnuAppendix8's handler runs once CanRunModule allows Appendix8, for the firm with no packet; all undone after.</summary>
-        private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst, UltraGrid, ReportEditorOpenTests.MainWindow> job)
+        /// <summary>What mnuAppendix8's handler runs once CanRunModule allows Appendix8 (in the modern view unless told), for the firm with no packet; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst, UltraGrid, ReportEditorOpenTests.MainWindow> job, bool modern = true)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -140,7 +160,7 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IAppendix8), ReportEditorOpenTests.Served(typeof(IAppendix8), new global::ZvitPublishedObjects.Server.Appendix8()))
-                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution())), modern: true))
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution())), modern: modern))
             try
             {
                 global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst.Run(Globals.MainWindow);
