@@ -54,12 +54,14 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The table's new or changed header rows (IContribution.GetTableSchema's FP0801B01_MAIN), a new one numbered from its GEN_&lt;table&gt;_ID.</summary>
 		public void UpdateTab1_MAIN(DataTable dt)
 		{
+			dt.TableName = "FP0801B01_MAIN"; // the e-form's MAIN
 			DB.Update(dt);
 		}
 
 		/// <summary>The table's new or changed rows (FP0801B01_TAB1), numbered as UpdateTab1_MAIN's; the rows as written.</summary>
 		public DataTable UpdateTab1_TAB1(DataTable dtTab1)
 		{
+			dtTab1.TableName = "FP0801B01_TAB1"; // the e-form's TAB1
 			DB.Update(dtTab1);
 			return dtTab1;
 		}

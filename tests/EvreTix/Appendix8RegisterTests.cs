@@ -57,9 +57,9 @@ namespace Tests.EvreTix
                 rows.ActiveCell = rows.Rows[0].Cells["CD"];
                 typeof(Tab1).GetMethod("uGridDocTable_AfterEnterEditMode", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(table, new object[] { rows, EventArgs.Empty }); // the editor's tools follow the cell
-                table.TAB1.Rows[0]["CD"] = 1;
-                editor.Doc.SaveDocument(ObjHelper.GetReps);
-                Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT CD FROM FP0801B01_TAB1 WHERE CARDCODE = @card", "card", card)));
+                table.TAB1.Rows[0]["CD"] = 2;
+                Assert.True(table.SaveDoc()); // Зберегти's e-form part
+                Assert.Equal(2, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT MAX(CD) FROM FP0801B01_TAB1 WHERE CARDCODE = @card", "card", card)));
             }, modern: false);
         }
 
