@@ -56,8 +56,9 @@ namespace ZvitInterface
 		private static DataTable GetTable(MELVILIA.Document.Data.IDocumentTable docTable)
 		{
 			DataTable table = new DataTable(docTable.Name);
+			// a number field CODE, the rows' key, is a number column: the adds of rows number their new rows by it (AutoIncrement)
 			foreach (PropertyInfo col in docTable.Properties)
-				table.Columns.Add(col.Name, typeof(object));
+				table.Columns.Add(col.Name, col.Name == "CODE" && col.Type == TypeProperty.typeLong ? typeof(long) : typeof(object));
 			for (int i = 0; i < docTable.GetRowCount(); i++)
 			{
 				MELVILIA.Document.Data.IDocumentRow docRow = docTable.GetRow(i);

@@ -3962,3 +3962,73 @@ END $$;
 CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE FUNCTION FFPEN6_TAB1_CODE();
 -- and the payments' reasons' legislation (HBPFU04.POSZAK), which those pickers offer (IPFUData.GetFSPP_SRCByType)
 ALTER TABLE HBPFU04 ADD COLUMN POSZAK varchar(250);
+
+-- Issue 93: Додаток 4 (the contribution report, UCContribution)
+-- Its forms as the code names them for a period from 2016 (ContibutionFunc.GetYrl4ByPeriod: the report's main form
+-- E0400?01 in force for the period, FORM.DATEBEG from ZMonthPersValidate.Date01_2016; then, its code not 11766, the
+-- report's tables of the set the forms' tree lists with it, IContributionData.FormatingDocTreeNodes' oldForms): the
+-- main form 9715 and tables 5 to 9 (9744, 9719, 9720, 9721, 9722), of version C, whose tables F<CHARCODE>_MAIN/_TAB1
+-- are the FE04..C01 tables the data layers read and write (the tree's FORM_TYPE, the rows' updates, AddCards), each
+-- CODE from its GEN_<table>_ID. GRPCODE the character code less its version; FORMPRT part 0, group 0. MAIN: FORM_TYPE
+-- (the register's edit and the additional report's FillMainTable set it), the period's fields FillMainTable writes on
+-- the main form, table 6's DECRCOEF; TAB1: the fields the register's add of rows from DBF writes (UCContribution.6, the
+-- newest layouts) and those the table's grid (UCSPGrid, UCIndaniGrid, UCBSVGrid, UCIndaniSovbesGrid,
+-- UCIndaniSoldierGrid) reads without asking, RECNO the rows' order (SortTAB6); table 5 without the flag DOG_CPH, which
+-- its grid sets as it opens and then counts as data (a table left blank would stay). Tables 1 to 4 (9709, 9716, 9717,
+-- 9718) are not shipped: no file names their fields.
+INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, DATEBEG, NAME) VALUES
+  (9715, 'E0400C01', 'E0400C', 0, 0, '2016-01-01', 'Додаток 4. Звіт щодо сум нарахованого єдиного внеску'),
+  (9744, 'E0405C01', 'E0405C', 0, 0, '2016-01-01', 'Таблиця 5'),
+  (9719, 'E0406C01', 'E0406C', 0, 0, '2016-01-01', 'Таблиця 6'),
+  (9720, 'E0407C01', 'E0407C', 0, 0, '2016-01-01', 'Таблиця 7'),
+  (9721, 'E0408C01', 'E0408C', 0, 0, '2016-01-01', 'Таблиця 8'),
+  (9722, 'E0409C01', 'E0409C', 0, 0, '2016-01-01', 'Таблиця 9');
+INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (9715, 0, 0), (9744, 0, 0), (9719, 0, 0), (9720, 0, 0), (9721, 0, 0), (9722,
+  0, 0);
+CREATE SEQUENCE GEN_FE0400C01_MAIN_ID;
+CREATE TABLE FE0400C01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0400C01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer, REP_PERDAT timestamp, REP_NYEAR integer,
+  REP_NMONTH integer);
+CREATE SEQUENCE GEN_FE0405C01_MAIN_ID;
+CREATE TABLE FE0405C01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0405C01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE SEQUENCE GEN_FE0405C01_TAB1_ID;
+CREATE TABLE FE0405C01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0405C01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, ROWNUM integer, UKR_GROMAD integer,
+  NUMIDENT varchar(10), LN varchar(100), NM varchar(100), FTN varchar(100), START_DT integer, END_DT integer, ZO integer,
+  NRM_DT integer, PID_ZV varchar(250));
+CREATE SEQUENCE GEN_FE0406C01_MAIN_ID;
+CREATE TABLE FE0406C01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0406C01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer, DECRCOEF numeric);
+CREATE SEQUENCE GEN_FE0406C01_TAB1_ID;
+CREATE TABLE FE0406C01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0406C01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, ROWNUM integer, UKR_GROMAD integer, ST integer,
+  STNAME varchar(250), NUMIDENT varchar(10), LN varchar(100), NM varchar(100), FTN varchar(100), ZO integer, PAY_TP integer,
+  PAY_MNTH integer, PAY_YEAR integer, KD_PTV integer, SUM_TOTAL numeric, SUM_MAX numeric, SUM_INS numeric, OTK integer,
+  EXP integer, KD_NP integer, KD_NZP integer, NRM integer, KD_VP integer, SUM_DIFF numeric, SUM_NARAH numeric, NRC integer);
+CREATE SEQUENCE GEN_FE0407C01_MAIN_ID;
+CREATE TABLE FE0407C01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0407C01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE SEQUENCE GEN_FE0407C01_TAB1_ID;
+CREATE TABLE FE0407C01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0407C01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, ROWNUM integer, UKR_GROMAD integer,
+  NUMIDENT varchar(10), LN varchar(100), NM varchar(100), FTN varchar(100), C_PID varchar(20), START_DT integer,
+  STOP_DT integer,
+  DAYS integer, NORMZ varchar(20), HH integer, MM integer, NORMA integer, NORMA_1 integer, NORMA_2 integer, NORMA_3 integer,
+  NUM_NAK varchar(50), DT_NAK timestamp, SEAZON integer);
+CREATE SEQUENCE GEN_FE0408C01_MAIN_ID;
+CREATE TABLE FE0408C01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0408C01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE SEQUENCE GEN_FE0408C01_TAB1_ID;
+CREATE TABLE FE0408C01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0408C01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, ROWNUM integer, UKR_GROMAD integer,
+  NUMIDENT varchar(10), LN varchar(100), NM varchar(100), FTN varchar(100), ZO integer, START_DT integer, STOP_DT integer,
+  PAY_TP integer, PAY_MNTH integer, PAY_YEAR integer, SUM_TOTAL numeric, SUM_MAX numeric, SUM_INS numeric);
+CREATE SEQUENCE GEN_FE0409C01_MAIN_ID;
+CREATE TABLE FE0409C01_MAIN (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0409C01_MAIN_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer);
+CREATE SEQUENCE GEN_FE0409C01_TAB1_ID;
+CREATE TABLE FE0409C01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FE0409C01_TAB1_ID'),
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, ROWNUM integer, NUMIDENT varchar(10),
+  LN varchar(100), NM varchar(100), FTN varchar(100), ZO integer, START_DT integer, STOP_DT integer, PAY_MNTH integer,
+  PAY_YEAR integer, SUM_MIN numeric, SUM_VN numeric);

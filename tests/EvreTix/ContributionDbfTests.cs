@@ -15,14 +15,14 @@ namespace Tests.EvreTix
     /// <summary>
     /// The contribution report's register (UCContribution, opened as mnuContribution opens it once the licence allows
     /// Contribution) and its DBF imports over the server's IUniImp (the upload), IDBFImport and IContribution: a file of
-    /// table 6's rows (E0406I01) becomes the rows of the table's card (FE0406C01_TAB1), the file's fields in the columns of
-    /// their names.
+    /// table 6's rows (the shipped E0406C01) becomes the rows of the table's card (FE0406C01_TAB1), the file's fields in the
+    /// columns of their names.
     /// </summary>
     public class ContributionDbfTests
     {
         private const long Org = 900004100;
         private const int Form = 900004100;
-        private const int Tab6 = 9721; // table 6 as the tree lists it under a report of a later form than 11766
+        private const int Tab6 = 9719; // table 6 as the tree lists it under a report of a later form than 11766, shipped (E0406C01)
 
         /// <summary>
         /// The report of the register's first period with its table 6, a DBF of two persons' rows; the register opened and
@@ -37,20 +37,12 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab6)", "form", Form, "tab6", Tab6);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4', 0)", "form", Form);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@tab6, 'E0406I01', 'E0406', 'Таблиця 6', 0)", "tab6", Tab6);
-                foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // as the forms' updates make them
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0406C01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint,"
-                    + " ROWNUM bigint, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, ZO bigint, SUM_TOTAL numeric)");
-                db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FE0406C01_TAB1_ID");
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
             server.SaveOvlFile("E0400I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
                 new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
-            server.SaveOvlFile("E0406I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "ZO", "SUM_TOTAL" }, new[] { "NUMIDENT", "LN", "NM", "FTN", "FIRM_EDRPOU" }).ToBinaryString()), Tab6);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             reps.UnloadTemplateByCode(Tab6);
             long report = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
@@ -104,7 +96,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab6)", "form", Form, "tab6", Tab6);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
                 }
                 Directory.Delete(dir, true);
             }

@@ -56,9 +56,9 @@ namespace Tests.EvreTix
             });
         }
 
-        /// <summary>Змінити on the report's table 7 not made yet (БСВ, 9720, the firm keeping the special seniority): its card
-        /// is made, its persons taken from the firm's staff of the month (FillNewBSVDoc; the firm has none, so it keeps its
-        /// one empty line) and it opens.</summary>
+        /// <summary>Змінити on the report's table 7 not made yet (БСВ, the shipped 9720, E0407C01, the firm keeping the special
+        /// seniority): its card is made, its persons taken from the firm's staff of the month (FillNewBSVDoc; the firm has
+        /// none, so it keeps its one empty line) and it opens.</summary>
         [Fact]
         public void TableSevenIsMadeAndFilledFromTheStaff()
         {
@@ -66,13 +66,7 @@ namespace Tests.EvreTix
             {
                 try
                 {
-                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (9720, 'E0407I01', 'E0407', 'Таблиця 7', 0)");
                     ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, PFUPILG) VALUES (@org, '12345678', 'ТОВ', 1)", "org", Org);
-                    ZvData.DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FE0407C01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, NUMIDENT varchar, LN varchar,"
-                        + " NM varchar, FTN varchar, UKR_GROMAD smallint, C_PID varchar, START_DT integer, STOP_DT integer, DT_NAK date, NUM_NAK varchar)"); // as the form's update makes it
-                    RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE" }, new[] { "CODE", "CARDCODE", "ROWNUM", "RECNO", "NUMIDENT", "LN", "NM", "FTN",
-                        "UKR_GROMAD", "C_PID", "START_DT", "STOP_DT", "DT_NAK", "NUM_NAK", "DAYS", "HH", "MM", "NORMA", "NORMA_1", "NORMA_2", "NORMA_3", "NORMZ", "SEAZON" },
-                        new[] { "FIRM_EDRPOU" }, Tuple.Create(9720, "E0407I01")); // the table's template, of the columns its grid reads
                     register.RefreshView();
                     grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9720);
                     View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
@@ -184,8 +178,6 @@ namespace Tests.EvreTix
                 db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709) OR CHARCODE IN ('E0400I01', 'E0401I01')", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4', 0)", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (9709, 'E0401I01', 'E0401', 'Таблиця 1', 0)"); // table 1 as the tree lists it under a report of a later form than 11766
-                foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // the forms' tree joins them, as the forms' updates make them
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
             IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
                 new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Form, "E0400I01"), Tuple.Create(9709, "E0401I01"));
@@ -212,7 +204,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709, 9720, 900004006)", "form", Form); // and the tests' tables 7 and 6
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709, 900004006)", "form", Form); // and the test's table 6
                 }
             }
         }

@@ -15,13 +15,14 @@ namespace Tests.EvreTix
     /// table 5 added to the month's report opens in its grid (Contribution's UCSPGrid) with one blank row; the user closes
     /// it so, and the grid deletes the table through the server's IContribution (DeleteTab1ByCardCode, DeleteMAINByCardCode,
     /// named with the 09/2013 form 9888, which the database lacks: the card's own form is 9744), its rows gone from its
-    /// form's tables; the register refreshed lists table 5 with no card.
+    /// form's tables; the register refreshed lists table 5 with no card. Table 5 is the shipped form (E0405C01), with its
+    /// tables and template.
     /// </summary>
     public class ContributionTableEmptiedTests
     {
         private const long Org = 900004150;
         private const int Form = 900004150;
-        private const int Tab5 = 9744; // table 5 as the tree lists it under a report of a later form than 11766
+        private const int Tab5 = 9744; // table 5 as the tree lists it under a report of a later form than 11766, shipped
 
         [Fact]
         public void ATableLeftEmptyIsDeletedWithItsRows()
@@ -29,28 +30,15 @@ namespace Tests.EvreTix
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
             var db = DataFactory.GetZInterface<IZvData>();
-            // table 5's columns but the flags DOG_CPH, VS, PIR, which the grid sets 0 as it opens (and then counts as data)
-            string[] tab1 = { "CODE", "CARDCODE", "RECNO", "ROWNUM", "UKR_GROMAD", "ZO", "NUMIDENT", "LN", "NM", "FTN", "START_DT", "END_DT",
-                "PNR", "ZKPP", "PROF", "POS", "PID", "PID_ZV", "NRM_DT", "VZV" };
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab5)", "form", Form, "tab5", Tab5);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4', 0)", "form", Form);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@tab5, 'E0405I01', 'E0405', 'Таблиця 5', 0)", "tab5", Tab5);
-                foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // the forms' tree joins them
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
-                // the form's own tables, with no key to the card: only the server's deletes take their rows
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0405I01_MAIN (CARDCODE bigint, CODE bigint, FIRM_EDRPOU varchar, FORM_TYPE integer)");
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0405I01_TAB1 (CARDCODE bigint, CODE bigint, RECNO integer, ROWNUM integer, UKR_GROMAD integer,"
-                    + " ZO integer, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, START_DT integer, END_DT integer, PNR integer,"
-                    + " ZKPP varchar, PROF varchar, POS varchar, PID varchar, PID_ZV varchar, NRM_DT integer, VZV varchar)");
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
             server.SaveOvlFile("E0400I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
                 new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
-            server.SaveOvlFile("E0405I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE" },
-                tab1, new[] { "NUMIDENT", "LN", "NM", "FTN", "ZKPP", "PROF", "POS", "PID", "PID_ZV", "VZV", "FIRM_EDRPOU" }).ToBinaryString()), Tab5);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             reps.UnloadTemplateByCode(Tab5);
             long report = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
@@ -75,15 +63,15 @@ namespace Tests.EvreTix
                 view.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
                 long card = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = @tab5 AND IDPARENT = @report", "tab5", Tab5, "report", report));
                 Func<string, long> rows = table => Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM " + table + " WHERE CARDCODE = @card", "card", card));
-                Assert.Equal(1L, rows("FE0405I01_TAB1")); // the add's blank row
+                Assert.Equal(1L, rows("FE0405C01_TAB1")); // the add's blank row
                 var tab = Assert.IsType<global::EvreTix.UCDocMain2>(window.Tabs[1]);
                 Assert.IsType<global::EvreTix.TELDANEX.Contribution.UGrids.UCSPGrid>(typeof(global::EvreTix.UCDocEdit2).GetField("eForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tab.CurDoc));
 
                 object userData = null;
                 Assert.Equal(global::EvreTix.CloseControlResult.Yes, tab.TryCloseControl(ref userData)); // the main window closes the tab, the table left empty
 
-                Assert.Equal(0L, rows("FE0405I01_TAB1"));
-                Assert.Equal(0L, rows("FE0405I01_MAIN"));
+                Assert.Equal(0L, rows("FE0405C01_TAB1"));
+                Assert.Equal(0L, rows("FE0405C01_MAIN"));
                 Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE CODE = @card", "card", card)));
                 register.RefreshView(); // the main window's refresh
                 Assert.Equal(DBNull.Value, table5().Cells["CARDCODE"].Value);
@@ -96,10 +84,8 @@ namespace Tests.EvreTix
                 run.Dispose();
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
-                    foreach (string table in new[] { "FE0405I01_MAIN", "FE0405I01_TAB1" })
-                        db.Execute(con, "DELETE FROM " + table + " WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab5)", "form", Form, "tab5", Tab5);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
                 }
             }
         }
