@@ -60,6 +60,7 @@ namespace Tests.EvreTix
                 table.TAB1.Rows[0]["CD"] = 2;
                 Assert.True(table.SaveDoc()); // Зберегти's e-form part
                 Assert.Equal(2, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT MAX(CD) FROM FP0801B01_TAB1 WHERE CARDCODE = @card", "card", card)));
+                Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FP0801B01_TAB1 WHERE CARDCODE = @card", "card", card))); // the row made at Змінити, not a copy
             }, modern: false);
         }
 

@@ -904,6 +904,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
                 if (docRow.GetValue("RECNO") == null) docRow.SetValue("RECNO", 0);
             }
             fm.docDS = doc_data.GetDocumentDS();
+            fm.docDS.AcceptChanges(); // the rows as saved: SaveDoc sends only what the grid changes
             fm.uGridDocTable.DataSource = fm.TAB1;
             fm.uGridDocTable.DataBind();
             fm.mnthPersMain = new MonthPersMain((EPeriodType)fm.FDocData.FCardData.PERTYPE, fm.FDocData.FCardData.PERDATE);
