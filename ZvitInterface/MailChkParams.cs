@@ -17,6 +17,7 @@ namespace ZvitInterface
 		public bool Pop3SSL;
 		public string SmtpSrv;
 		public int SmtpPort;
+		public bool SmtpAuth;
 		public string SmtpUser;
 		public string SmtpPwd;
 		public bool SmtpSSL;
@@ -34,6 +35,7 @@ namespace ZvitInterface
 			copy.Pop3SSL = Pop3SSL;
 			copy.SmtpSrv = SmtpSrv;
 			copy.SmtpPort = SmtpPort;
+			copy.SmtpAuth = SmtpAuth;
 			copy.SmtpUser = SmtpUser;
 			copy.SmtpPwd = SmtpPwd;
 			copy.SmtpSSL = SmtpSSL;

@@ -497,6 +497,7 @@ namespace EvreTix
                 Pop3SSL = cbPOPssl.Checked,
                 SmtpSrv = edSMTPSrv.Text,
                 SmtpPort = Convert.ToInt32(edSMTPPort.Value),
+                SmtpAuth = cbSMTPAuth.Checked,
                 SmtpUser = cbSMTPAuth.Checked ? edSMTPLogin.Text : string.Empty,
                 SmtpPwd = cbSMTPAuth.Checked ? edSMTPPasw.Text : string.Empty,
                 SmtpSSL = cbSMTPssl.Checked,

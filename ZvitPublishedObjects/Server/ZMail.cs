@@ -73,8 +73,8 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The mail servers of the settings tried as the firm's mail uses them (Перевірити in the settings' mail page): the
 		/// incoming one (POP3, or IMAP where the protocol says so) connected to and logged in to with its log-in, else the
-		/// address; the outgoing one (SMTP) connected to, logged in to where a log-in is given. A refusal is thrown with the
-		/// server's answer, which the settings show.
+		/// address; the outgoing one (SMTP) connected to and, as sending does, logged in to only where its log-in is asked
+		/// (SmtpAuth), with its log-in, else the address. A refusal is thrown with the server's answer, which the settings show.
 		/// </summary>
 		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID)
 		{
@@ -87,8 +87,8 @@ namespace ZvitPublishedObjects.Server
 			using (var outgoing = new MailKit.Net.Smtp.SmtpClient())
 			{
 				Connect(outgoing, testParams.SmtpSrv, testParams.SmtpPort, testParams.SmtpSSL);
-				if (!string.IsNullOrEmpty(testParams.SmtpUser))
-					outgoing.Authenticate(testParams.SmtpUser, testParams.SmtpPwd ?? string.Empty);
+				if (testParams.SmtpAuth)
+					outgoing.Authenticate(string.IsNullOrEmpty(testParams.SmtpUser) ? testParams.EMail : testParams.SmtpUser, testParams.SmtpPwd ?? string.Empty);
 				outgoing.Disconnect(true);
 			}
 		}

@@ -1,7 +1,7 @@
 // A stand-in for the organisation's mail server, the servers of its mail settings that the application server's ZMail
-// reaches (CheckMailSettings logs in to both, SendEmail hands a letter to the outgoing one): a POP3 server with an empty
-// mailbox that takes any log-in, and an SMTP server that keeps each letter it takes as a file of the folder mail beside
-// it (<n>.eml). No encryption.
+// reaches (CheckMailSettings tries both, SendEmail hands a letter to the outgoing one): a POP3 server with an empty
+// mailbox that takes any log-in, and an SMTP server without log-in that keeps each letter it takes as a file of the folder
+// mail beside it (<n>.eml). No encryption.
 using System;
 using System.IO;
 using System.Net;

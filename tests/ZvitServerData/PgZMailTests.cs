@@ -62,9 +62,10 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>
-        /// Параметри організації → Електронна пошта → Перевірити (FormCompanyParams.btnCheckMail): the incoming server is
-        /// logged in to by POP3 and the outgoing one greeted by SMTP (CheckMailSettings); a server that is not there is
-        /// told with its error.
+        /// Параметри організації → Електронна пошта → Перевірити (FormCompanyParams.btnCheckMail) and the wizard's mail page
+        /// (UCWOEMail, which hands the greyed log-in too): the incoming server is logged in to by POP3 and the outgoing one
+        /// greeted by SMTP without a log-in, none being asked (CheckMailSettings); a server that is not there is told with
+        /// its error.
         /// </summary>
         [Fact]
         public void TheMailSettingsAreCheckedOnBothServers()
@@ -73,7 +74,7 @@ namespace Tests.ZvitServerData
             using (var box = new global::Tests.ZvitShared.Pop3Box())
             using (var smtp = new global::Tests.ZvitShared.SmtpSink())
             {
-                mail.CheckMailSettings(new MailChkParams { Pop3Srv = "127.0.0.1", Pop3Port = box.Port, EMail = "buh@svitanok.ua", SmtpSrv = "127.0.0.1", SmtpPort = smtp.Port }, 1L);
+                mail.CheckMailSettings(new MailChkParams { Pop3Srv = "127.0.0.1", Pop3Port = box.Port, EMail = "buh@svitanok.ua", SmtpSrv = "127.0.0.1", SmtpPort = smtp.Port, SmtpUser = "buh", SmtpPwd = "pw" }, 1L);
                 Assert.True(box.Deleted.Wait(5000) && smtp.Received.Wait(5000));
             }
             var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -81,6 +82,19 @@ namespace Tests.ZvitServerData
             int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
             closed.Stop();
             Assert.ThrowsAny<System.Net.Sockets.SocketException>(() => mail.CheckMailSettings(new MailChkParams { Pop3Srv = "127.0.0.1", Pop3Port = port }, 1L));
+        }
+
+        /// <summary>
+        /// Перевірити with "Сервер вимагає автентифікації" ticked and no log-in typed: the outgoing server is logged in to
+        /// with the address, as sending does; one that offers no log-in refuses, and the page shows its answer.
+        /// </summary>
+        [Fact]
+        public void TheOutgoingServerIsLoggedInToWhereItsLogInIsAsked()
+        {
+            using (var box = new global::Tests.ZvitShared.Pop3Box())
+            using (var smtp = new global::Tests.ZvitShared.SmtpSink())
+                Assert.Contains("does not support authentication", Assert.Throws<NotSupportedException>(() => new ZMail().CheckMailSettings(new MailChkParams
+                    { Pop3Srv = "127.0.0.1", Pop3Port = box.Port, EMail = "buh@svitanok.ua", SmtpSrv = "127.0.0.1", SmtpPort = smtp.Port, SmtpAuth = true }, 1L)).Message);
         }
 
         /// <summary>

@@ -80,6 +80,7 @@ namespace EvreTix.Org.Wizard
 				param.Pop3SSL = _MoreSettings.POPssl;
 				param.SmtpSrv = _MoreSettings.SMTPSrv;
 				param.SmtpPort = _MoreSettings.SMTPPort;
+				param.SmtpAuth = _MoreSettings.SMTPAuth;
 				param.SmtpUser = _MoreSettings.SMTPLogin;
 				param.SmtpPwd = _MoreSettings.SMTPPasw;
 				param.SmtpSSL = _MoreSettings.SMTPssl;
