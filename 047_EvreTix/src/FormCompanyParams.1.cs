@@ -518,9 +518,9 @@ namespace EvreTix
                 Client.Globals.MainWindow.HideWait(waitIndicator);
             }
             if (param.ErrMsg != string.Empty)
-                MsgBox.Show(param.ErrMsg, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MsgBox.Show(string.Format(ZvitShared.Resource.MailResource.ChkMailError, param.ErrMsg), Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
-                MsgBox.Show("Перевірка пошти пройшла успішно", Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MsgBox.Show(ZvitShared.Resource.MailResource.ChkMailOk, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private static void CheckMailThProc(object data)
