@@ -70,7 +70,7 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.SDoc GetSDocType(long item);
 		/// <summary>The group of the template of the char code (RDTMPLGRP's code, RDUSERTMPL.IDGRP), of its current version when asked; -1 where there is none.</summary>
 		int GetGroupId(string charCode, bool actualVersion);
-		void GetShortPartnerInfo(long cardCode, out string edrpou, out string email);
+		void GetShortPartnerInfo(long cardCode, out string name, out string email);
 		ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag);
 		object GetWaitOpRst(ZvitInterface.RTFDoc.RTFGalsaRixParams prms);
 		void ImportRtfDocument(ZvitInterface.RTFDoc.RTFDocCrtParam rtfParam, string fName, byte[] unpackedFileBuff, ref string firmEdrpou, ref ZvitInterface.ZDocImpItem impDocItem, bool add2R, bool msgReplaceNom);

@@ -179,7 +179,7 @@ namespace ZvitPublishedObjects.Server
 				DocDate = row["DOCDATE"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(row["DOCDATE"]),
 				DocId = Text(row, "DOCID"),
 				DocName = Text(row, "DOCNAME"),
-				DocNum = Text(row, "NUM"),
+				DocNum = Text(row, "NUM") ?? string.Empty,
 				DocPtnName = Text(row, "PNAME"),
 				Edrpou = Text(row, "PEDRPOU"),
 				FormCode = row["FORM"] == DBNull.Value ? 0 : Convert.ToInt32(row["FORM"]),
@@ -702,10 +702,14 @@ namespace ZvitPublishedObjects.Server
 			if (row["PERTYPE"] != DBNull.Value)
 				periodType = (ZvitInterface.EPeriodType)Convert.ToInt32(row["PERTYPE"]);
 		}
-		/// <summary>The sending side's EDRPOU of the document (RDCARD.PSNDEDRPOU; the caller takes its firm's as "sent by us"); no e-mail is kept with the card, so none.</summary>
-		public void GetShortPartnerInfo(long cardCode, out string edrpou, out string email)
+		/// <summary>
+		/// The partner's name the card holds (RDCARD.PNAME; empty for a document with none), which Надіслати PDF поштою puts in
+		/// the mail's subject (RtfDocImages compares it with its firm's EDRPOU, which no name matches); no e-mail is kept with
+		/// the card, so none.
+		/// </summary>
+		public void GetShortPartnerInfo(long cardCode, out string name, out string email)
 		{
-			edrpou = DB.ExecuteScalarNC("SELECT PSNDEDRPOU FROM RDCARD WHERE CARDCODE = @card", "card", cardCode) as string;
+			name = DB.ExecuteScalarNC("SELECT PNAME FROM RDCARD WHERE CARDCODE = @card", "card", cardCode) as string ?? string.Empty;
 			email = null;
 		}
 		/// <summary>

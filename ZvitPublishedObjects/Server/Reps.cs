@@ -2751,9 +2751,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's state of its PDF's export (CARD.PDFEXPSTT, a PdfSendStt: Надіслати PDF поштою's after the mail).</summary>
 		public void SetPdfExpStt(object cardCode, long p2)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("UPDATE CARD SET PDFEXPSTT = @stt WHERE CODE = @code", "stt", p2, "code", Convert.ToInt64(cardCode));
 		}
 
 		/// <summary>The card's period (CARD.PERDATE), as the RTF view sets it from the document's date.</summary>

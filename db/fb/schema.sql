@@ -493,6 +493,8 @@ END^
 SET TERM ;^
 /* The receiver a document was last sent to, its kind of address and the receiver (IRepData.SetDocReceiver: DocManager's sending). */
 ALTER TABLE CARD ADD LRCVADDRTYP INTEGER, ADD LRCVRCVPAR VARCHAR(20);
+/* The state of the document's PDF's export (IReps.SetPdfExpStt: Надіслати PDF поштою). */
+ALTER TABLE CARD ADD PDFEXPSTT INTEGER;
 
 /* The signing register of a document (IReps.GetDocumentSigningData, RepDS.DOCSIGN), as PostgreSQL's: each file of
    the card to sign, its signed data (SIGNFILE), the signatures made (SIGNNUM) and its state. */

@@ -1064,6 +1064,8 @@ ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTES varchar;
 -- The receiver a document was last sent to, its kind of address and the receiver (IRepData.SetDocReceiver: DocManager's sending).
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LRCVADDRTYP integer;
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LRCVRCVPAR varchar(20);
+-- The state of the document's PDF's export (IReps.SetPdfExpStt: Надіслати PDF поштою).
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS PDFEXPSTT integer;
 
 CREATE TABLE RDCARD (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
