@@ -472,6 +472,8 @@ namespace ZvitData {
             base.Tables.Add(this.tableRDCARD);
             this.tableRDLINKSRST_CHILD = new RDLINKSRST_CHILDDataTable();
             base.Tables.Add(this.tableRDLINKSRST_CHILD);
+            // the linked documents' grid shows the documents under the main one in its second band (UCLinkedDocs)
+            base.Relations.Add(new global::System.Data.DataRelation("RDLINKSRST_RDLINKSRST_CHILD", this.tableRDLINKSRST.CODEColumn, this.tableRDLINKSRST_CHILD.Columns["IDPARENT"], false));
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -841,6 +843,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnRDLINKSRST_RDLINKSRST_CHILD;
 
+            private global::System.Data.DataColumn columnSUMWITHOUTPDV;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDLINKSRSTDataTable() {
@@ -1144,6 +1148,7 @@ namespace ZvitData {
                 this.columnNOTATION = base.Columns["NOTATION"];
                 this.columnTYPENAME = base.Columns["TYPENAME"];
                 this.columnRDLINKSRST_RDLINKSRST_CHILD = base.Columns["RDLINKSRST_RDLINKSRST_CHILD"];
+                this.columnSUMWITHOUTPDV = base.Columns["SUMWITHOUTPDV"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1203,6 +1208,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTYPENAME);
                 this.columnRDLINKSRST_RDLINKSRST_CHILD = new global::System.Data.DataColumn("RDLINKSRST_RDLINKSRST_CHILD", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRDLINKSRST_RDLINKSRST_CHILD);
+                this.columnSUMWITHOUTPDV = new global::System.Data.DataColumn("SUMWITHOUTPDV", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSUMWITHOUTPDV);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4383,6 +4390,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnISCARD;
 
+            private global::System.Data.DataColumn columnIDPARENT;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDLINKSRST_CHILDDataTable() {
@@ -4486,6 +4495,7 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnISCARD = base.Columns["ISCARD"];
+                this.columnIDPARENT = base.Columns["IDPARENT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4495,6 +4505,16 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnISCARD = new global::System.Data.DataColumn("ISCARD", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCARD);
+                this.columnIDPARENT = new global::System.Data.DataColumn("IDPARENT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARENT);
+                // the columns of the first band that UCLinkedDocs sets on the second too
+                base.Columns.Add(new global::System.Data.DataColumn("DOGDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("DOGNUM", typeof(string), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("DOCSUM", typeof(decimal), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("TAG", typeof(string), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("NOTATION", typeof(string), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("TYPENAME", typeof(string), null, global::System.Data.MappingType.Element));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -444,7 +444,7 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The linked documents' tree of the cards: the main document (the card's CARD.IDPARENT, or the card itself where it
 		/// has none; its IDPARENT empty) and the cards linked under it. The organisations, the row count and the flags are not
-		/// applied (no file shows their rule).
+		/// applied (no file shows their rule). The sum without VAT as the register reads it (RDCARD.DOCSUM less SUMPDV).
 		/// </summary>
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default)
 		{
@@ -457,7 +457,7 @@ namespace ZvitPublishedObjects.Server
 				prms.Add(cardCodes[i]);
 			}
 			return TypedRows.Fill(new ZvitData.RTFDocDS.RDLINKSRSTDataTable(), "SELECT C.CODE, NULLIF(C.IDPARENT, 0) AS IDPARENT, C.DOCNAME, C.GRPID, C.NOTATION, C.IDORG, C.STATUS, C.SENDSTT,"
-				+ " R.NUM AS DOCNUM, R.DOCDATE, R.DOGNUM, R.DOCSUM, R.ROUTE, R.SDOCTYPE, R.CHARCODE FROM CARD C LEFT JOIN RDCARD R ON R.CARDCODE = C.CODE"
+				+ " R.NUM AS DOCNUM, R.DOCDATE, R.DOGNUM, R.DOCSUM, R.DOCSUM - COALESCE(R.SUMPDV, 0) AS SUMWITHOUTPDV, R.ROUTE, R.SDOCTYPE, R.CHARCODE FROM CARD C LEFT JOIN RDCARD R ON R.CARDCODE = C.CODE"
 				+ " WHERE EXISTS (SELECT 1 FROM CARD S WHERE S.CODE IN (" + string.Join(", ", names) + ")"
 				+ " AND COALESCE(NULLIF(S.IDPARENT, 0), S.CODE) IN (C.CODE, C.IDPARENT)) ORDER BY C.CODE", prms.ToArray());
 		}

@@ -39,6 +39,8 @@ namespace EvreTix.RTFDoc
             _GridDataSet = new ZvitData.RTFDocDS();
             bsDocs.DataSource = _GridDataSet;
             bsDocsChild.DataSource = _GridDataSet;
+            // Mono's BindingSource drops the designer's data member when the data set is set after it: the grid's first band reads RDLINKSRST
+            bsDocs.DataMember = "RDLINKSRST";
         }
 
         private void ugDocs_AfterRowRegionScroll(object sender, RowScrollRegionEventArgs e)
