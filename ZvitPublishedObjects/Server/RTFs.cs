@@ -597,7 +597,8 @@ namespace ZvitPublishedObjects.Server
 		}
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
-		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }
+		/// <summary>The document's partner check against the central register: nothing here checks one or keeps a result, so none was made.</summary>
+		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { return ZvitInterface.PartnerCheckDocResult.NoCheck; }
 		/// <summary>
 		/// The route's sides of the document as its body's route table TAB9000 holds them (as the RTF view seeds it: the
 		/// row's DOCROUTE_POSITION, else its place, DOCROUTE_EDRPOU, DOCROUTE_NAME), the first row the sender (Outgoing),
