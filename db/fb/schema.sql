@@ -3841,14 +3841,13 @@ BEGIN
 END^
 SET TERM ;^
 /* The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
-   (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:
+   (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:
    EnvIni takes them for a firm without its own, and without them each payroll window says the database lacks its system schemes. */
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 2, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 3, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 4, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 5, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 14, 'Системна', 0, 0, 0);
-INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 15, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 16, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 17, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 18, 'Системна', 0, 0, 0);

@@ -51,7 +51,7 @@ namespace Tests.PayPublishedObjects
                     using (DbDataReader r = cmd.ExecuteReader())
                     {
                         Assert.True(r.Read());
-                        Assert.Equal((1L, 2L, 4L, 9L, 15L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2]), Convert.ToInt64(r[3]),
+                        Assert.Equal((1L, 2L, 4L, 8L, 15L), (Convert.ToInt64(r[0]), Convert.ToInt64(r[1]), Convert.ToInt64(r[2]), Convert.ToInt64(r[3]),
                             Convert.ToInt64(r[4])));
                     }
                 }

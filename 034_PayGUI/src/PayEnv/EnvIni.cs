@@ -409,7 +409,7 @@ namespace PayGUI.PayEnv
         /// <summary>
         /// Rebuilds all per-firm state, so it runs again after the firm changes. Groups must be
         /// registered before loadActiveScView, which only walks the keys already present. CALCPAPER
-        /// gets a scheme but no filter slot.
+        /// (Вигляд's PAY) gets a scheme and a filter slot.
         /// </summary>
         public void InitIni()
         {           
@@ -418,7 +418,6 @@ namespace PayGUI.PayEnv
             _scFilters = new Dictionary<SchemeGroups, FilterItem>();
 
             _scGroups.Add(SchemeGroups.CONTRACT, new ScViewItem());
-            _scGroups.Add(SchemeGroups.PAY, new ScViewItem());
             _scGroups.Add(SchemeGroups.INV, new ScViewItem());
             _scGroups.Add(SchemeGroups.LICSCHET, new ScViewItem());
             _scGroups.Add(SchemeGroups.ACT, new ScViewItem());
@@ -861,7 +860,7 @@ namespace PayGUI.PayEnv
         }
 
         /// <summary>
-        /// Groups with no filter slot, such as CALCPAPER, are ignored. A null filter is saved as
+        /// Groups with no filter slot are ignored. A null filter is saved as
         /// code 0.
         /// </summary>
         public void SetActiveFilter(SchemeGroups grp, FilterItem filter)

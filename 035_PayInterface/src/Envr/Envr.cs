@@ -268,9 +268,16 @@ namespace PayInterface.Envr
         /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
         /// numbers, in the order the files first name them.
         /// </summary>
-        VHOURS = 8, DSCHEME, ALL = 13, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
+        VHOURS = 8, DSCHEME, ALL = 13, CONTRACT, INV = 16, ACT, TITUL, RS, SVS, Calc,
         TableSums, LicSchets, Doc_Rs, PAYREESTR = 27, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
-        PLAT, PLATGRP, PLATEZ, All_ReestrStatement, All_ReestrToDoc, BRD, LIC, VPAY, CPAY, HPAY, RREP
+        PLAT, PLATGRP, PLATEZ, All_ReestrStatement, All_ReestrToDoc,
+        /// <summary>
+        /// Вигляд's names of the scheme editor's groups: PAY the calculation paper (View.RefreshReestr refreshes
+        /// ReestrStatement for it), VPAY the personal accounts (PayLicSchets), RREP the time sheet (PayBoards), BRD its
+        /// legend (the board tools' tab), LIC the document templates (DocTmplAlt, the kind of pay), HPAY the calculation
+        /// list's register (the paper's parts), CPAY the documents register (PayDocViewTools shows Вигляд on it).
+        /// </summary>
+        PAY = CALCPAPER, VPAY = LICSCHET, RREP = BOARD, BRD = BOARDTOOL, LIC = TMPLDOC, HPAY = REESTR, CPAY = DOC
     };
 
 	/// <summary>
@@ -309,8 +316,13 @@ namespace PayInterface.Envr
 		/// numbers, in the order the files first name them.
 		/// </summary>
 		OSOBRAXUNOK = 71, TABELRABOCHOGOHASU, NARUX, UTRUM, FOND, SUMARNO, RAZDATOCHNYJ, PERERAH, Source,
-		DefaultValue, Sum, Date, Payment, S_DEPART, S_LICSCHET, S_MAIN, S_OBJSERV, S_SCHET, S_PLATEZ, VedFlds,
-		VedSubFlds, DetFlds, FormFlds, DocFlds, Graphs, CalcBuild
+		DefaultValue, Sum, Date, Payment, S_DEPART, S_LICSCHET, S_MAIN, S_OBJSERV, S_SCHET, S_PLATEZ,
+		DetFlds = 92, FormFlds, DocFlds, Graphs, CalcBuild,
+		/// <summary>
+		/// Вигляд's names of the parts: the personal account's data (every group offers it, the personal accounts' alone)
+		/// and the working time's indicators (the time sheet's and the calculation paper's).
+		/// </summary>
+		VedFlds = OSOBRAXUNOK, VedSubFlds = TABELRABOCHOGOHASU
 	}
 
 	/// <summary>

@@ -637,6 +637,8 @@ namespace PayGUI.PayTools.View
                 }
 
                 viewEdit.SaveFields ();
+                // The grid's rows take the saved state, so a field just added and saved is taken out of the scheme too.
+                viewEdit.BuildFields (_Scheme);
                 
                 svField = false;
             }
