@@ -317,12 +317,13 @@ namespace PayInterface.Envr
 		/// </summary>
 		OSOBRAXUNOK = 71, TABELRABOCHOGOHASU, NARUX, UTRUM, FOND, SUMARNO, RAZDATOCHNYJ, PERERAH, Source,
 		DefaultValue, Sum, Date, Payment, S_DEPART, S_LICSCHET, S_MAIN, S_OBJSERV, S_SCHET, S_PLATEZ,
-		DetFlds = 92, FormFlds, DocFlds, Graphs, CalcBuild,
+		DetFlds = 92, FormFlds, Graphs = 95, CalcBuild,
 		/// <summary>
 		/// Вигляд's names of the parts: the personal account's data (every group offers it, the personal accounts' alone)
-		/// and the working time's indicators (the time sheet's and the calculation paper's).
+		/// and the working time's indicators (the time sheet's and the calculation paper's); the documents' fields the accruals,
+		/// the part of the kinds of pay the payroll's documents (vacation, sick list, business trip) take (PART_TYPE).
 		/// </summary>
-		VedFlds = OSOBRAXUNOK, VedSubFlds = TABELRABOCHOGOHASU
+		VedFlds = OSOBRAXUNOK, VedSubFlds = TABELRABOCHOGOHASU, DocFlds = NARUX
 	}
 
 	/// <summary>
