@@ -4390,8 +4390,6 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnISCARD;
 
-            private global::System.Data.DataColumn columnIDPARENT;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDLINKSRST_CHILDDataTable() {
@@ -4495,7 +4493,6 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnISCARD = base.Columns["ISCARD"];
-                this.columnIDPARENT = base.Columns["IDPARENT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4505,8 +4502,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnISCARD = new global::System.Data.DataColumn("ISCARD", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCARD);
-                this.columnIDPARENT = new global::System.Data.DataColumn("IDPARENT", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIDPARENT);
+                base.Columns.Add(new global::System.Data.DataColumn("IDPARENT", typeof(long), null, global::System.Data.MappingType.Element));
                 // the columns of the first band that UCLinkedDocs sets on the second too
                 base.Columns.Add(new global::System.Data.DataColumn("DOGDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("DOGNUM", typeof(string), null, global::System.Data.MappingType.Element));
