@@ -460,12 +460,12 @@ namespace ezvit
         }
 
         /// <summary>
-        /// Calls a public method of a tab's view by name (the views' interfaces belong to the
-        /// subsystems); null when the view has no such method.
+        /// Calls a method of a tab's view by name: a public one, else the view's ITabUserControl's (an interface of the
+        /// subsystems, which a view may implement explicitly); null when the view has no such method.
         /// </summary>
         private static object CallView(Control view, string method)
         {
-            MethodInfo m = view.GetType().GetMethod(method, Type.EmptyTypes);
+            MethodInfo m = view.GetType().GetMethod(method, Type.EmptyTypes) ?? view.GetType().GetInterface("ITabUserControl")?.GetMethod(method, Type.EmptyTypes);
             return m == null ? null : m.Invoke(view, null);
         }
 

@@ -788,13 +788,19 @@ namespace EvreTix.Doc.DocProps
         #endregion
 
         #region Showing and hiding the panel
+        /// <summary>What opens and folds: the panel the views fill with the control (the splitter above it resizes it), else the control.</summary>
+        private Control PropsHost
+        {
+            get { return Dock == DockStyle.Fill && Parent != null ? Parent : this; }
+        }
+
         private void HideProps()
         {
             if (!_PropsVisible)
                 return;
             // Only the tab strip stays visible.
-            _PropsHeight = Height;
-            Height = tcProps.Height - tcProps.TabPageSize.Height;
+            _PropsHeight = PropsHost.Height;
+            PropsHost.Height = tcProps.Height - tcProps.TabPageSize.Height;
             if (_TabPropsSplitter != null)
                 _TabPropsSplitter.Visible = false;
             _PropsVisible = false;
@@ -806,7 +812,7 @@ namespace EvreTix.Doc.DocProps
         {
             if (_PropsVisible)
                 return;
-            Height = _OpenedForLinkedDocs ? OPENED_FOR_LINKED_DOCS_HEIGHT : _PropsHeight;
+            PropsHost.Height = _OpenedForLinkedDocs ? OPENED_FOR_LINKED_DOCS_HEIGHT : _PropsHeight;
             if (_TabPropsSplitter != null)
                 _TabPropsSplitter.Visible = true;
             _PropsVisible = true;

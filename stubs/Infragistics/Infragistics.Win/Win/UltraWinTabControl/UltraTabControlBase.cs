@@ -32,6 +32,9 @@ namespace Infragistics.Win.UltraWinTabControl
                 SelectedTab = (UltraTab)header.SelectedTab.Tag;
             };
             header.MouseUp += OnHeaderMouseUp;
+            // the header is the control's own tab area: its clicks and keys are the control's
+            header.MouseClick += (sender, e) => OnMouseClick(new MouseEventArgs(e.Button, e.Clicks, e.X + header.Left, e.Y + header.Top, e.Delta));
+            header.KeyDown += (sender, e) => OnKeyDown(e);
         }
 
         public UltraTabsCollection Tabs { get { return tabs; } }
@@ -308,6 +311,20 @@ namespace Infragistics.Win.UltraWinTabControl
         public int MinTabWidth { get; set; }
         public Infragistics.Win.UltraWinTabs.TextOrientation TextOrientation { get; set; }
         public bool ShowButtonSeparators { get; set; }
-        public UIElement UIElement { get { return new TabHeaderAreaUIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
+        /// <summary>The control's area, with the header's tabs as its tab items where they are shown.</summary>
+        public UIElement UIElement
+        {
+            get
+            {
+                TabHeaderAreaUIElement area = new TabHeaderAreaUIElement(null) { Rect = ClientRectangle, Control = this, Context = this };
+                for (int i = 0; header.Visible && i < header.TabPages.Count; i++)
+                {
+                    Rectangle rect = header.GetTabRect(i);
+                    rect.Offset(header.Location);
+                    new TabItemUIElement(area, (UltraTab)header.TabPages[i].Tag) { Rect = rect, Control = this };
+                }
+                return area;
+            }
+        }
     }
 }
