@@ -42,6 +42,12 @@ namespace Infragistics.Win.UltraWinDataSource
             return row;
         }
 
+        /// <summary>A row of the values given; the stand-in raises no RowAdding/RowAdded, whatever raiseAddEvents says.</summary>
+        public UltraDataRow Add(bool raiseAddEvents, object[] cellValues)
+        {
+            return Add(cellValues);
+        }
+
         public int Add(UltraDataRow row)
         {
             row.ParentCollection = this;
