@@ -477,6 +477,8 @@ namespace EvreTix.RTFDoc.RTFView
             if (_FirstTimeRaise)
             {
                 _FirstTimeRaise = false;
+                // the panel's journal (its properties, signers, linked documents) before the view's own tabs, which follow them
+                _PropsTabViewer.UpdateCardJournal();
 
                 if (_RtfPartMode == RTFDocPart.Doc)
                 {
