@@ -714,9 +714,9 @@ namespace EvreTix.RTFDoc
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.ugRst);
+            this.Controls.Add(this.propsSplitter);
             this.Controls.Add(this.panelOper);
             this.Controls.Add(this.splitter2);
-            this.Controls.Add(this.propsSplitter);
             this.Controls.Add(this.ultraPanel1);
             this.Controls.Add(this.ugOpWaitRst);
             this.Name = "UCPDRst2";
