@@ -2988,9 +2988,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The tags a card was given and taken off (TAGHISTORY), the oldest first.</summary>
 		public System.Data.DataTable GetTagHistory(long cardCode)
 		{
-			throw new NotImplementedException();
+			DataTable history = new DataTable();
+			DB.FillTableNC(history, "SELECT TAGTEXT FROM TAGHISTORY WHERE CARDCODE = @code ORDER BY DATEADDED", "code", cardCode);
+			DB.TabColsToUpper(history);
+			return history;
 		}
 
 		public System.Data.DataSet PhisPers(long currentFirm)
