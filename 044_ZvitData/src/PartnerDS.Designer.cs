@@ -3523,6 +3523,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNAME);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.PrimaryKey = new global::System.Data.DataColumn[] { this.columnCODE };
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
