@@ -2990,7 +2990,10 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataTable GetTagHistory(long cardCode)
 		{
-			throw new NotImplementedException();
+			DataTable history = new DataTable();
+			DB.FillTableNC(history, "SELECT TAGTEXT FROM TAGHISTORY WHERE CARDCODE = @code ORDER BY DATEADDED", "code", cardCode);
+			DB.TabColsToUpper(history);
+			return history;
 		}
 
 		public System.Data.DataSet PhisPers(long currentFirm)
