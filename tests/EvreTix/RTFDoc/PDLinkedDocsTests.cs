@@ -1,5 +1,9 @@
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 using ZvitInterface;
 using ZvitPublishedObjects.Server;
@@ -7,13 +11,19 @@ using ZvitPublishedObjects.Server;
 namespace Tests.EvreTix.RTFDoc
 {
     /// <summary>
-    /// The linked documents of a saved primary document as its view's properties panel loads them (UCPropsTab's journal,
-    /// which Надіслати посилання на документ reloads), over the server's RTFs on the PostgreSQL test database.
+    /// The properties panel of a saved primary document's view as the main window shows it: its tabs (the versions among
+    /// them), a click on a tab that opens and folds it, and the linked documents it loads (UCPropsTab's journal, which
+    /// Надіслати посилання на документ reloads), over the server's RTFs on the PostgreSQL test database.
     /// </summary>
     public class PDLinkedDocsTests
     {
-        [Fact]
-        public void TheSavedDocumentsPanelListsItsLinkedDocuments()
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>A saved document's view opened in the main window and refreshed by it, as the register's add leaves it.</summary>
+        private static void InView(System.Action<global::EvreTix.RTFDoc.RTFView.UCDoc> body)
         {
             long card = PDOpenTests.DocumentOfTheTemplate();
             PDMenuTests.InMainWindow(served => served
@@ -22,16 +32,74 @@ namespace Tests.EvreTix.RTFDoc
                 PDRstUtils.OpenDocView(card, false, true, "AKT931", PDOpenTests.Firm, false, true);
                 var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
                 view.ParentNavControl.Save();
+                main.RefreshView(false);
+                body(view);
+                view.Dispose();
+            });
+        }
+
+        [Fact]
+        public void TheSavedDocumentsPanelListsItsLinkedDocuments()
+        {
+            InView(view =>
+            {
                 // the list the properties panel's journal loads (UCPropsTab.UpdateCardJournal)
                 var linked = new UCLinkedDocs();
                 linked.DocData = view.ParentNavControl.NavDocData;
                 Assert.Equal(1, linked.LinkedDocCount);
 
                 // a second document linked under it: the main document and the one under it
-                new RTFs().AddRdcardLink(card, PDOpenTests.DocumentOfTheTemplate());
+                new RTFs().AddRdcardLink(view.ParentNavControl.NavDocData.FCardData.CODE, PDOpenTests.DocumentOfTheTemplate());
                 linked.Refresh(false);
                 Assert.Equal(2, linked.LinkedDocCount);
-                view.Dispose();
+            });
+        }
+
+        /// <summary>The main window's refresh reaches the view's own (UCDoc's ITabUserControl.RefreshView): the versions
+        /// are in the panel's Версії tab, not over its tab strip.</summary>
+        [Fact]
+        public void TheMainWindowsRefreshPutsTheVersionsInThePanelsTab()
+        {
+            InView(view =>
+            {
+                var page = Assert.IsType<UltraTabPageControl>(Field<Control>(view, "ugVersions").Parent);
+                Assert.Equal("Версії", page.Tab.Text);
+                Assert.True(Field<UCPropsTab>(view, "_PropsTabViewer").Contains(page));
+            });
+        }
+
+        /// <summary>A click on a tab of the strip (the tab control's header, where a user's click arrives) opens the panel the
+        /// view fills with it to the panel's height, the splitter above shown; a second click on it, or Esc, folds it back
+        /// to the strip.</summary>
+        [Fact]
+        public void AClickOnAPanelsTabOpensItASecondClickOrEscFoldsIt()
+        {
+            InView(view =>
+            {
+                var props = Field<UCPropsTab>(view, "_PropsTabViewer");
+                Control panel = props.Parent;
+                var splitter = Field<Splitter>(view, "propsSplitter");
+                var header = Field<UltraTabControl>(props, "tcProps").Controls.OfType<TabControl>().Single();
+                System.Action click = () =>
+                {
+                    System.Drawing.Rectangle tab = header.GetTabRect(0);
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0) });
+                    Application.DoEvents();
+                };
+                click();
+                Assert.Equal(270, panel.Height);
+                Assert.Equal(panel.ClientSize.Height, props.Height);
+                Assert.True(splitter.Visible);
+                click();
+                Assert.Equal(header.Height, panel.Height);
+                Assert.False(splitter.Visible);
+
+                click();
+                Assert.Equal(270, panel.Height);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { new KeyEventArgs(Keys.Escape) });
+                Application.DoEvents();
+                Assert.Equal(header.Height, panel.Height);
             });
         }
     }
