@@ -37,7 +37,8 @@ namespace Tests.EvreTix.RTFDoc
             string folder = Path.Combine(Path.GetTempPath(), "pdexport-" + Guid.NewGuid().ToString("N"));
             try
             {
-                PDMenuTests.InMainWindow(served => served.Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])), main =>
+                PDMenuTests.InMainWindow(served => served.Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0]))
+                    .Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
                 {
                     PDRstUtils.OpenDocView(card, false, true, "AKT931", PDOpenTests.Firm, false, true);
                     var view = Assert.IsType<UCDoc>(Assert.Single(main.TabUserControls));

@@ -27,7 +27,8 @@ namespace Tests.EvreTix.RTFDoc
         {
             long card = PDOpenTests.DocumentOfTheTemplate();
             PDMenuTests.InMainWindow(served => served
-                .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])), main =>
+                .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0]))
+                .Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
             {
                 PDRstUtils.OpenDocView(card, false, true, "AKT931", PDOpenTests.Firm, false, true);
                 var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
@@ -56,15 +57,17 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>The main window's refresh reaches the view's own (UCDoc's ITabUserControl.RefreshView): the versions
-        /// are in the panel's Версії tab, not over its tab strip.</summary>
+        /// are in the panel's Версії tab, not over its tab strip, and the panel's journal lists the linked documents.</summary>
         [Fact]
-        public void TheMainWindowsRefreshPutsTheVersionsInThePanelsTab()
+        public void TheMainWindowsRefreshPutsTheVersionsAndTheLinkedDocumentsInThePanelsTabs()
         {
             InView(view =>
             {
                 var page = Assert.IsType<UltraTabPageControl>(Field<Control>(view, "ugVersions").Parent);
                 Assert.Equal("Версії", page.Tab.Text);
-                Assert.True(Field<UCPropsTab>(view, "_PropsTabViewer").Contains(page));
+                var props = Field<UCPropsTab>(view, "_PropsTabViewer");
+                Assert.True(props.Contains(page));
+                Assert.Equal(1, Field<UCLinkedDocs>(props, "_UCLinkedDocs").LinkedDocCount);
             });
         }
 
@@ -80,18 +83,25 @@ namespace Tests.EvreTix.RTFDoc
                 Control panel = props.Parent;
                 var splitter = Field<Splitter>(view, "propsSplitter");
                 var header = Field<UltraTabControl>(props, "tcProps").Controls.OfType<TabControl>().Single();
-                System.Action click = () =>
+                // a user's click: the header chooses the tab on the button's press, then the click arrives
+                System.Action<int> clickOn = index =>
                 {
-                    System.Drawing.Rectangle tab = header.GetTabRect(0);
+                    header.SelectedIndex = index;
+                    System.Drawing.Rectangle tab = header.GetTabRect(index);
                     typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0) });
                     Application.DoEvents();
                 };
+                System.Action click = () => clickOn(0);
                 click();
                 Assert.Equal(270, panel.Height);
                 Assert.Equal(panel.ClientSize.Height, props.Height);
                 Assert.True(splitter.Visible);
-                click();
+                // another tab's click shows that tab in the open panel
+                clickOn(1);
+                Assert.Equal(270, panel.Height);
+                Assert.Same(header.TabPages[1].Tag, Field<UltraTabControl>(props, "tcProps").SelectedTab);
+                clickOn(1);
                 Assert.Equal(header.Height, panel.Height);
                 Assert.False(splitter.Visible);
 
