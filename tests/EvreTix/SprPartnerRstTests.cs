@@ -167,7 +167,8 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// The list opens with the firm's groups and partners, in a tab of the main window, which keeps its size and place (the
-        /// view's load took its tab for a dialog and widened and centred the main window as a dialog's form).
+        /// view's load took its tab for a dialog and widened and centred the main window as a dialog's form); the main window's
+        /// refresh lists each group once.
         /// </summary>
         [Fact]
         public void TheListOpensWithTheFirmsGroupsAndPartners()
@@ -178,6 +179,9 @@ namespace Tests.EvreTix
                 UltraGrid groups = (UltraGrid)view.Controls.Find("ugGroup", true).Single();
                 Assert.Equal(new[] { "Покупці", "Постачальники" }, groups.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
                 Assert.Equal(new[] { "ТОВ Перший" }, Names(partners));
+                // the main window's refresh (Оновити, the tab shown again) merges the groups read again into those listed
+                ((FormMain)view.FindForm()).RefreshView(false);
+                Assert.Equal(new[] { "Покупці", "Постачальники" }, groups.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
             });
         }
 
