@@ -2988,7 +2988,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		/// <summary>The card's tags as they were added (TAGHISTORY), the first first.</summary>
+		/// <summary>The card's tags as they were added (TAGHISTORY), the oldest first.</summary>
 		public System.Data.DataTable GetTagHistory(long cardCode)
 		{
 			DataTable history = new DataTable();
