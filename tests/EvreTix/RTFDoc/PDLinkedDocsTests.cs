@@ -72,8 +72,8 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>A click on a tab of the strip (the tab control's header, where a user's click arrives) opens the panel the
-        /// view fills with it to the panel's height, the splitter above shown; a second click on it, or Esc, folds it back
-        /// to the strip.</summary>
+        /// view fills with it to the panel's height, the splitter above shown; another tab's click shows that tab; a second
+        /// click on it, or Esc, folds it back to the strip.</summary>
         [Fact]
         public void AClickOnAPanelsTabOpensItASecondClickOrEscFoldsIt()
         {
@@ -92,8 +92,7 @@ namespace Tests.EvreTix.RTFDoc
                         .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0) });
                     Application.DoEvents();
                 };
-                System.Action click = () => clickOn(0);
-                click();
+                clickOn(0);
                 Assert.Equal(270, panel.Height);
                 Assert.Equal(panel.ClientSize.Height, props.Height);
                 Assert.True(splitter.Visible);
@@ -105,7 +104,7 @@ namespace Tests.EvreTix.RTFDoc
                 Assert.Equal(header.Height, panel.Height);
                 Assert.False(splitter.Visible);
 
-                click();
+                clickOn(0);
                 Assert.Equal(270, panel.Height);
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { new KeyEventArgs(Keys.Escape) });
                 Application.DoEvents();
