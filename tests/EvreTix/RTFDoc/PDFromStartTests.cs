@@ -47,7 +47,7 @@ namespace Tests.EvreTix.RTFDoc
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        private static void Clean()
+        internal static void Clean()
         {
             Execute("DELETE FROM RDCARD WHERE IDORG = @firm");
             Execute("DELETE FROM CARD WHERE IDORG = @firm");

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -103,6 +104,33 @@ namespace Infragistics.Win.FormattedLinkLabel
             Links.Clear();
             foreach (LinkLabel.Link link in links) Links.Add(link);
         }
+
+        /// <summary>Mono's LinkLabel lays its text's pieces out in the client area less the padding and then moves them by the padding
+        /// once more, so where a link answers and what the painted text is clipped to lay a padding lower and further right than
+        /// the text (tops cut, a click running the link above); and it adds a link's new pieces to its old ones, which go on
+        /// answering. Each set of pieces it makes is moved back once before use, and its links keep only these.</summary>
+        private static readonly FieldInfo monoPieces = typeof(LinkLabel).GetField("pieces", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo monoLinkPieces = typeof(LinkLabel.Link).GetField("pieces", BindingFlags.Instance | BindingFlags.NonPublic);
+        private object placedPieces;
+
+        private void PlacePieces()
+        {
+            Array pieces = monoPieces == null ? null : monoPieces.GetValue(this) as Array;
+            if (pieces == null || pieces == placedPieces) return;
+            placedPieces = pieces;
+            foreach (LinkLabel.Link link in Links) ((System.Collections.ArrayList)monoLinkPieces.GetValue(link)).Clear();
+            foreach (object piece in pieces)
+            {
+                ((Region)piece.GetType().GetField("region").GetValue(piece)).Translate(-Padding.Left, -Padding.Top);
+                LinkLabel.Link link = (LinkLabel.Link)piece.GetType().GetField("link").GetValue(piece);
+                if (link != null) ((System.Collections.ArrayList)monoLinkPieces.GetValue(link)).Add(piece);
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e) { PlacePieces(); base.OnPaint(e); }
+        protected override void OnMouseMove(MouseEventArgs e) { PlacePieces(); base.OnMouseMove(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { PlacePieces(); base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { PlacePieces(); base.OnMouseUp(e); }
 
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
