@@ -23,7 +23,7 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>A saved document's view opened in the main window and refreshed by it, as the register's add leaves it.</summary>
-        private static void InView(System.Action<global::EvreTix.RTFDoc.RTFView.UCDoc> body)
+        internal static void InView(System.Action<global::EvreTix.RTFDoc.RTFView.UCDoc> body)
         {
             long card = PDOpenTests.DocumentOfTheTemplate();
             PDMenuTests.InMainWindow(served => served

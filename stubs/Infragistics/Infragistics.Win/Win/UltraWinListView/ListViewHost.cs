@@ -10,7 +10,7 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinListView
 {
-    /// <summary>The Windows Forms list view inside an UltraListView; it hands its item events to the UltraListView.</summary>
+    /// <summary>The Windows Forms list view inside an UltraListView; it hands its item events, and its items' drawing when the UltraListView has a draw filter, to the UltraListView.</summary>
     internal class ListViewHost : ListView
     {
         private readonly UltraListView owner;
@@ -23,5 +23,7 @@ namespace Infragistics.Win.UltraWinListView
         protected override void OnItemChecked(ItemCheckedEventArgs e) { base.OnItemChecked(e); owner.HostItemChecked(e); }
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); owner.HostSelectedIndexChanged(e); }
         protected override void OnMouseDoubleClick(MouseEventArgs e) { base.OnMouseDoubleClick(e); owner.HostMouseDoubleClick(e); }
+        protected override void OnDrawItem(DrawListViewItemEventArgs e) { base.OnDrawItem(e); owner.HostDrawItem(e); }
+        protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e) { e.DrawDefault = true; base.OnDrawColumnHeader(e); }
     }
 }

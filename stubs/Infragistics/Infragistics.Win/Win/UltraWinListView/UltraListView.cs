@@ -78,7 +78,9 @@ namespace Infragistics.Win.UltraWinListView
         public Appearance Appearance { get; set; } = new Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
         public Color ImageTransparentColor { get; set; }
-        public IUIElementDrawFilter DrawFilter { get; set; }
+        private IUIElementDrawFilter drawFilter;
+        /// <summary>Draws the items in the phases it asks for (HostDrawItem).</summary>
+        public IUIElementDrawFilter DrawFilter { get { return drawFilter; } set { drawFilter = value; Host.OwnerDraw = value != null; } }
         public IUIElementCreationFilter CreationFilter { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
@@ -228,6 +230,30 @@ namespace Infragistics.Win.UltraWinListView
         {
             UltraListViewItem item = ItemFromPoint(e.Location);
             if (item != null) ItemDoubleClick?.Invoke(this, new ItemDoubleClickEventArgs(item));
+        }
+
+        /// <summary>Hands an item's drawing to the draw filter: an element standing for the item (its row, the list's width
+        /// in a one-column list), drawn in the phases the filter asks for; a phase it leaves, or answers false, is drawn here.</summary>
+        internal void HostDrawItem(DrawListViewItemEventArgs e)
+        {
+            Rectangle rect = e.Bounds;
+            if (view == UltraListViewStyle.List && !ViewSettingsList.MultiColumn) rect.Width = Math.Max(rect.Width, Host.ClientSize.Width - rect.X);
+            UIElementDrawParams drawParams = new UIElementDrawParams(e.Graphics, new UIElement(null) { Rect = rect, Control = this, Context = e.Item.Tag });
+            DrawPhase phases = drawFilter.GetPhasesToFilter(ref drawParams);
+            if (phases == DrawPhase.None) { e.DrawDefault = true; return; }
+            bool selected = e.Item.Selected && (Host.Focused || !Host.HideSelection);
+            drawParams.AppearanceData.BackColor = selected ? SystemColors.Highlight : e.Item.BackColor;
+            drawParams.AppearanceData.ForeColor = selected ? SystemColors.HighlightText : e.Item.ForeColor;
+            if (Filtered(phases, DrawPhase.BeforeDrawElement, ref drawParams)) return;
+            if (!Filtered(phases, DrawPhase.BeforeDrawBackColor, ref drawParams)) drawParams.DrawBackColor(rect);
+            if (!Filtered(phases, DrawPhase.BeforeDrawForeground, ref drawParams) && !Filtered(phases, DrawPhase.BeforeDrawText, ref drawParams))
+                drawParams.DrawString(e.Item.GetBounds(ItemBoundsPortion.Label), e.Item.Text, false, false);
+            Filtered(phases, DrawPhase.AfterDrawElement, ref drawParams);
+        }
+
+        private bool Filtered(DrawPhase phases, DrawPhase phase, ref UIElementDrawParams drawParams)
+        {
+            return (phases & phase) != 0 && drawFilter.DrawElement(phase, ref drawParams);
         }
 
         public Size ItemSizeResolved { get { return Items.Count > 0 ? Items[0].View.Bounds.Size : new Size(100, Font.Height + 4); } }
