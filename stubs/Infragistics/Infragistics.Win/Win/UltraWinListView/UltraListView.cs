@@ -219,6 +219,8 @@ namespace Infragistics.Win.UltraWinListView
 
         internal void HostSelectedIndexChanged(EventArgs e)
         {
+            // the rows a draw filter draws are wider than the items the list view repaints
+            if (drawFilter != null) Host.Invalidate();
             ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
             // Mono's list view selects the item of a key before it moves the focus onto it: the one selected is taken
             ListViewItem item = Host.FocusedItem != null && Host.FocusedItem.Selected ? Host.FocusedItem
@@ -246,6 +248,8 @@ namespace Infragistics.Win.UltraWinListView
             drawParams.AppearanceData.ForeColor = selected ? SystemColors.HighlightText : e.Item.ForeColor;
             if (Filtered(phases, DrawPhase.BeforeDrawElement, ref drawParams)) return;
             if (!Filtered(phases, DrawPhase.BeforeDrawBackColor, ref drawParams)) drawParams.DrawBackColor(rect);
+            // a selected item's back color the filter replaced takes the item's own text color
+            if (selected && drawParams.AppearanceData.BackColor != SystemColors.Highlight) drawParams.AppearanceData.ForeColor = e.Item.ForeColor;
             if (!Filtered(phases, DrawPhase.BeforeDrawForeground, ref drawParams) && !Filtered(phases, DrawPhase.BeforeDrawText, ref drawParams))
                 drawParams.DrawString(e.Item.GetBounds(ItemBoundsPortion.Label), e.Item.Text, false, false);
             Filtered(phases, DrawPhase.AfterDrawElement, ref drawParams);
