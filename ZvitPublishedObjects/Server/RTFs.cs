@@ -529,7 +529,22 @@ namespace ZvitPublishedObjects.Server
 				"code", fCardCode, "approved", (int)DocSendStt.Approved, "finally", (int)DocSendStt.FinallyApproved)) > 0;
 		}
 		public bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode) { throw new NotImplementedException(); }
-		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Whether moving the card to the trash takes linked documents with it, and which: the firm's cards linked under it
+		/// (their CARD.IDPARENT, as AddRdcardLink links a document made from it) that are not in the trash. A card linked
+		/// under a main document takes none (its callers then detach it alone). The send state is not applied (no file
+		/// shows its rule).
+		/// </summary>
+		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT CODE FROM CARD WHERE IDPARENT = @card AND IDORG = @org AND COALESCE(INTRASH, 0) = 0 ORDER BY CODE",
+				"card", cardCode, "org", Convert.ToInt64(currentFirm));
+			linkedDocs = new List<long>();
+			foreach (DataRow row in rows.Rows)
+				linkedDocs.Add(Convert.ToInt64(row[0]));
+			return linkedDocs.Count > 0;
+		}
 		/// <summary>Whether the card is its document's last version (IsLastVersionDoc).</summary>
 		public bool CheckLastVer(long cardCode)
 		{

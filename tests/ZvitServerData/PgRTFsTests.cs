@@ -62,6 +62,34 @@ namespace Tests.ZvitServerData
             Assert.Equal(Card, new Reps().GetIDParentByCardCode(Card + 2));
         }
 
+        /// <summary>
+        /// Наступні дії → Перемістити до кошика asks IRTFs.CheckIfNeedDeleteLinkedDoc (it threw NotImplementedException and the
+        /// station closed) which documents go to the trash with the card: none for a card without linked documents; the
+        /// firm's documents linked under it and not in the trash; none for the document linked under it.
+        /// </summary>
+        [Fact]
+        public void TheDocumentsLinkedUnderACardGoToTheTrashWithIt()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@a, @b, @c)", "a", Card + 3, "b", Card + 4, "c", Card + 5);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, DOCNAME, INTRASH) VALUES (@a, @org, 'Акт', 0), (@b, @org, 'Рахунок', 0), (@c, @org, 'Рахунок', 1)",
+                    "a", Card + 3, "b", Card + 4, "c", Card + 5, "org", Org);
+            }
+            IRTFs rtfs = new RTFs();
+            List<long> linked;
+            Assert.False(rtfs.CheckIfNeedDeleteLinkedDoc(Card + 3, DocSendStt.None, Org, out linked));
+            Assert.Empty(linked);
+
+            rtfs.AddRdcardLink(Card + 3, Card + 4);
+            rtfs.AddRdcardLink(Card + 3, Card + 5);
+            Assert.True(rtfs.CheckIfNeedDeleteLinkedDoc(Card + 3, DocSendStt.None, Org, out linked));
+            Assert.Equal(new[] { Card + 4 }, linked);
+            Assert.False(rtfs.CheckIfNeedDeleteLinkedDoc(Card + 4, DocSendStt.None, Org, out linked));
+            Assert.Empty(linked);
+        }
+
         [Fact]
         public void PrimaryDocumentsCardIsReadAndItsStateAndPlaceKept()
         {
