@@ -42,7 +42,6 @@ namespace ZvitInterface.RTFDoc
 		SenConfirmReceived,
 		AllDocs,
 		prfInWork,
-		NONE,
 		DOC_PROJECT,
 		DOCS_WAIT_APPROVE,
 		DOCS_APPROVE,
@@ -86,5 +85,8 @@ namespace ZvitInterface.RTFDoc
 		/// <summary>All the documents of a route: the register's root item (PDRstNavParams' name for All, as the mail register
 		/// gives All the same caption).</summary>
 		AllDocsInJournal = All,
+		/// <summary>The same root item as the trash's and the lifecycle lists' first (their caption RstNav1), which the register
+		/// reads under All.</summary>
+		NONE = All,
 	}
 }
