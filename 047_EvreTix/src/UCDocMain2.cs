@@ -36,6 +36,8 @@ namespace EvreTix
 		private bool _DisableActionTab;
 		private bool _ResendVisible;
 		private int _currTabIndex;
+		/// <summary>The tab a click opened the panel on: the tab control chooses a clicked tab (_currTabIndex) before its click arrives.</summary>
+		private int _ClickedTabIndex = -1;
 		private SubSystems _SubSystem;
 		private bool showLastKvt;
 		private string _InitialContent;
@@ -859,7 +861,8 @@ namespace EvreTix
 
 		private void tcProps_SizeChanged(object sender, EventArgs e)
 		{
-			if (_PropsVisible)
+			// the fold's own resize (to the strip, no page shown) is not the height ShowProps opens to
+			if (_PropsVisible && tcProps.TabPageSize.Height > 0)
 				_PropsHeight = tcProps.Parent.ClientSize.Height;
 		}
 
