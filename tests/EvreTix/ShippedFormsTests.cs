@@ -273,6 +273,72 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// The properties panel under a report's tab (the modern view's UCDocMain2): a click on its tab (on the tab control's
+        /// header, where a user's click lands) opens it on that tab, the splitter above shown; another tab's click shows that
+        /// tab; a second click on it folds the panel to its strip, and a click on a tab opens it again to its height. The
+        /// header chooses a clicked tab on the press, so the panel folded on the click meant for another tab, and the fold's
+        /// own resize was kept as the height to open to; the header's page of its first tab, once chosen, lay over the tabs.
+        /// </summary>
+        [Fact]
+        public void AClickOnAReportsPanelsTabOpensItASecondClickFoldsIt()
+        {
+            const long org = 900000609;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            bool modern = Globals.ModernView;
+            Globals.ModernView = true; // the global configuration's modern view, which shows the panel
+            try
+            {
+                WithEditorWindow(org, window, reps =>
+                {
+                    long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400609", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                    using (var main = new ezvit.FormMain())
+                    {
+                        main.Show();
+                        var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.Zvit);
+                        Application.DoEvents();
+                        Control tab = editor.Parent;
+                        while (!(tab is global::EvreTix.UCDocMain2))
+                            tab = tab.Parent;
+                        System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                        var props = (Infragistics.Win.UltraWinTabControl.UltraTabControl)typeof(global::EvreTix.UCDocMain2).GetField("tcProps", own).GetValue(tab);
+                        var splitter = (Splitter)typeof(global::EvreTix.UCDocMain2).GetField("splitter2", own).GetValue(tab);
+                        var header = props.Controls.OfType<TabControl>().Single();
+                        // a user's click: the header chooses the tab on the press, then the click reaches what lies on the tab
+                        Action<string> clickOn = text =>
+                        {
+                            int index = header.TabPages.IndexOf(header.TabPages.Cast<TabPage>().Single(p => p.Text == text));
+                            System.Drawing.Rectangle rect = header.GetTabRect(index);
+                            var point = new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+                            header.SelectedIndex = index;
+                            Application.DoEvents();
+                            typeof(Control).GetMethod("OnMouseClick", own).Invoke(header.GetChildAtPoint(point, GetChildAtPointSkip.Invisible) ?? header,
+                                new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+                            Application.DoEvents();
+                        };
+                        clickOn("Властивості");
+                        int height = props.Parent.Height;
+                        Assert.True(height > header.Height);
+                        Assert.True(splitter.Visible);
+                        clickOn("Наступні дії");
+                        Assert.Equal(height, props.Parent.Height);
+                        Assert.Equal("Наступні дії", props.SelectedTab.Text);
+                        clickOn("Наступні дії");
+                        Assert.Equal(header.Height, props.Parent.Height);
+                        Assert.False(splitter.Visible);
+                        clickOn("Примітка");
+                        Assert.Equal(height, props.Parent.Height);
+                        Assert.True(splitter.Visible);
+                        Assert.Equal("Примітка", props.SelectedTab.Text);
+                    }
+                });
+            }
+            finally
+            {
+                Globals.ModernView = modern;
+            }
+        }
+
+        /// <summary>
         /// The main window's Перевірити документ (MAINMENU.XML check_doc) on a report's tab of the modern view reaches its
         /// editor (UCDocEdit2.check_doc_Execute(ButtonTool)): the check names the title left empty.
         /// </summary>

@@ -225,7 +225,10 @@ namespace Infragistics.Win.UltraWinTabControl
                 if (!same)
                 {
                     header.TabPages.Clear();
-                    foreach (UltraTab tab in shown) header.TabPages.Add(new TabPage(tab.Text ?? tab.Key) { Tag = tab, ToolTipText = tab.ToolTipText });
+                    // the header's pages hold nothing and are laid out with no height: made with no size, as Mono keeps
+                    // the size a page's window was made with (the first page's, made as it is added: 200x100) and shows
+                    // it over the tabs once that tab is chosen
+                    foreach (UltraTab tab in shown) header.TabPages.Add(new TabPage(tab.Text ?? tab.Key) { Tag = tab, ToolTipText = tab.ToolTipText, Size = Size.Empty });
                 }
                 foreach (TabPage page in header.TabPages)
                 {
