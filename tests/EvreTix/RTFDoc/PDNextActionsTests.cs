@@ -26,10 +26,8 @@ namespace Tests.EvreTix.RTFDoc
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        /// <summary>A click where the label paints "Відкрити документ" (its text laid out in the label less its padding) runs
-        /// that link: the document's tab opens. Mono's link label answered a padding lower, on the line above's place.</summary>
-        [Fact]
-        public void AClickOnTheDrawnOpenLinkOpensTheDocument()
+        /// <summary>The register's Наступні дії for its first row, as the main window shows it, with the label of its links.</summary>
+        private static void InActions(System.Action<ezvit.FormMain, Control> act)
         {
             System.Transactions.Transaction.Current = null;
             PDFromStartTests.Clean();
@@ -48,30 +46,59 @@ namespace Tests.EvreTix.RTFDoc
                     var props = Field<UCPropsTab>(rst, "_PropsTabViewer");
                     ((IPropsTabViewer)props).ShowActionTab();
                     Application.DoEvents();
-
-                    var label = Field<Control>(props, "lblAction");
-                    const string open = "Відкрити документ";
-                    int start = label.Text.IndexOf(open);
-                    Assert.True(start >= 0, label.Text);
-                    RectangleF drawn;
-                    using (Graphics g = label.CreateGraphics())
-                    using (var format = new StringFormat())
-                    {
-                        format.SetMeasurableCharacterRanges(new[] { new CharacterRange(start, open.Length) });
-                        var area = new Rectangle(label.Padding.Left, label.Padding.Top, label.ClientSize.Width - label.Padding.Horizontal, label.ClientSize.Height - label.Padding.Vertical);
-                        drawn = g.MeasureCharacterRanges(label.Text, label.Font, area, format)[0].GetBounds(g);
-                    }
-                    var at = new MouseEventArgs(MouseButtons.Left, 1, (int)(drawn.X + drawn.Width / 2), (int)(drawn.Y + drawn.Height / 2), 0);
-                    foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
-                        typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { at });
-                    Application.DoEvents();
-                    Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last()).Dispose();
+                    act(main, Field<Control>(props, "lblAction"));
                 });
             }
             finally
             {
                 PDFromStartTests.Clean();
             }
+        }
+
+        /// <summary>Presses and lets go the mouse where the label paints the link's text (its text laid out in the label less its
+        /// padding).</summary>
+        private static void ClickDrawn(Control label, string link)
+        {
+            int start = label.Text.IndexOf(link);
+            Assert.True(start >= 0, label.Text);
+            RectangleF drawn;
+            using (Graphics g = label.CreateGraphics())
+            using (var format = new StringFormat())
+            {
+                format.SetMeasurableCharacterRanges(new[] { new CharacterRange(start, link.Length) });
+                var area = new Rectangle(label.Padding.Left, label.Padding.Top, label.ClientSize.Width - label.Padding.Horizontal, label.ClientSize.Height - label.Padding.Vertical);
+                drawn = g.MeasureCharacterRanges(label.Text, label.Font, area, format)[0].GetBounds(g);
+            }
+            var at = new MouseEventArgs(MouseButtons.Left, 1, (int)(drawn.X + drawn.Width / 2), (int)(drawn.Y + drawn.Height / 2), 0);
+            foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { at });
+            Application.DoEvents();
+        }
+
+        /// <summary>A click where the label paints "Відкрити документ" runs that link: the document's tab opens. Mono's link label
+        /// answered a padding lower, on the line above's place.</summary>
+        [Fact]
+        public void AClickOnTheDrawnOpenLinkOpensTheDocument()
+        {
+            InActions((main, label) =>
+            {
+                ClickDrawn(label, "Відкрити документ");
+                Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last()).Dispose();
+            });
+        }
+
+        /// <summary>A click where "Перемістити до кошика" is painted puts the card in the trash, and the panel then offers its one
+        /// link back; the label losing the focus after that left the station (Mono read the clicked second link's index).</summary>
+        [Fact]
+        public void AClickOnTheDrawnTrashLinkPutsTheDocumentInTheTrash()
+        {
+            InActions((main, label) =>
+            {
+                ClickDrawn(label, "Перемістити до кошика");
+                Assert.Equal(1L, System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT INTRASH FROM CARD WHERE IDORG = @org", "org", Firm)));
+                Assert.Contains("Відновити з кошика", label.Text);
+                typeof(Control).GetMethod("OnLostFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { System.EventArgs.Empty });
+            });
         }
     }
 }

@@ -71,6 +71,8 @@ namespace Infragistics.Win.FormattedLinkLabel
 
         private void Render(string formatted)
         {
+            // Mono keeps the index of the link a click focused over a new set of links, and reads it when the focus leaves.
+            if (monoFocusedIndex != null) monoFocusedIndex.SetValue(this, -1);
             if (TreatValueAs == TreatValueAs.URL)
             {
                 base.Text = formatted;
@@ -111,10 +113,14 @@ namespace Infragistics.Win.FormattedLinkLabel
         /// answering. Each set of pieces it makes is moved back once before use, and its links keep only these.</summary>
         private static readonly FieldInfo monoPieces = typeof(LinkLabel).GetField("pieces", BindingFlags.Instance | BindingFlags.NonPublic);
         private static readonly FieldInfo monoLinkPieces = typeof(LinkLabel.Link).GetField("pieces", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo monoFocusedIndex = typeof(LinkLabel).GetField("focused_index", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo monoSortedLinks = typeof(LinkLabel).GetField("sorted_links", BindingFlags.Instance | BindingFlags.NonPublic);
         private object placedPieces;
 
         private void PlacePieces()
         {
+            // With no text Mono sorts no links, and the mouse's handlers then read the missing list.
+            if (monoSortedLinks != null && Links.Count == 0 && monoSortedLinks.GetValue(this) == null) monoSortedLinks.SetValue(this, new LinkLabel.Link[0]);
             Array pieces = monoPieces == null ? null : monoPieces.GetValue(this) as Array;
             if (pieces == null || pieces == placedPieces) return;
             placedPieces = pieces;
