@@ -42,6 +42,7 @@ namespace Infragistics.Win.UltraWinListView
             Host.DragDrop += delegate (object s, DragEventArgs e) { OnDragDrop(e); };
             Host.DragOver += delegate (object s, DragEventArgs e) { OnDragOver(e); };
             Host.DragEnter += delegate (object s, DragEventArgs e) { OnDragEnter(e); };
+            Host.Resize += delegate { if (OneColumn && MainColumn.Header != null) MainColumn.Header.Width = OneColumnWidth; };
             RebuildColumns();
         }
 
@@ -92,12 +93,13 @@ namespace Infragistics.Win.UltraWinListView
             set
             {
                 view = value;
-                Host.View = value == UltraListViewStyle.Details ? System.Windows.Forms.View.Details
-                    : value == UltraListViewStyle.List ? System.Windows.Forms.View.List
-                    : value == UltraListViewStyle.Tile ? System.Windows.Forms.View.Tile
-                    : value == UltraListViewStyle.SmallIcon ? System.Windows.Forms.View.SmallIcon : System.Windows.Forms.View.LargeIcon;
+                RebuildColumns();
             }
         }
+
+        /// <summary>A list of one column (MultiColumn false): shown as Mono's details view of the main column, as wide as the list, without header.</summary>
+        private bool OneColumn { get { return view == UltraListViewStyle.List && !ViewSettingsList.MultiColumn; } }
+        private int OneColumnWidth { get { return Math.Max(Host.ClientSize.Width - SystemInformation.VerticalScrollBarWidth, 0); } }
 
         /// <summary>The item with focus; setting it raises ItemActivating (cancellable) and ItemActivated.</summary>
         public UltraListViewItem ActiveItem
@@ -162,10 +164,15 @@ namespace Infragistics.Win.UltraWinListView
 
         internal void RebuildColumns()
         {
+            Host.View = view == UltraListViewStyle.Details || OneColumn ? System.Windows.Forms.View.Details
+                : view == UltraListViewStyle.List ? System.Windows.Forms.View.List
+                : view == UltraListViewStyle.Tile ? System.Windows.Forms.View.Tile
+                : view == UltraListViewStyle.SmallIcon ? System.Windows.Forms.View.SmallIcon : System.Windows.Forms.View.LargeIcon;
+            Host.HeaderStyle = OneColumn ? ColumnHeaderStyle.None : ColumnHeaderStyle.Clickable;
             Host.Columns.Clear();
-            MainColumn.Header = Host.Columns.Add(MainColumn.Text == "MainColumn" ? string.Empty : MainColumn.Text, MainColumn.Width);
+            MainColumn.Header = Host.Columns.Add(MainColumn.Text == "MainColumn" ? string.Empty : MainColumn.Text, OneColumn ? OneColumnWidth : MainColumn.Width);
             foreach (UltraListViewSubItemColumn column in SubItemColumns)
-                column.Header = Host.Columns.Add(column.Text, column.Width);
+                column.Header = OneColumn ? null : Host.Columns.Add(column.Text, column.Width);
             foreach (UltraListViewItem item in Items) item.Refresh();
         }
 
@@ -207,6 +214,7 @@ namespace Infragistics.Win.UltraWinListView
         {
             base.OnCreateControl();
             if (ViewSettingsList.CheckBoxStyle == CheckBoxStyle.CheckBox || ViewSettingsDetails.CheckBoxStyle == CheckBoxStyle.CheckBox) Host.CheckBoxes = true;
+            if (OneColumn) RebuildColumns();
             RebuildItems();
         }
 
@@ -239,7 +247,7 @@ namespace Infragistics.Win.UltraWinListView
         internal void HostDrawItem(DrawListViewItemEventArgs e)
         {
             Rectangle rect = e.Bounds;
-            if (view == UltraListViewStyle.List && !ViewSettingsList.MultiColumn) rect.Width = Math.Max(rect.Width, Host.ClientSize.Width - rect.X);
+            if (OneColumn) rect.Width = Math.Max(rect.Width, Host.ClientSize.Width - rect.X);
             UIElementDrawParams drawParams = new UIElementDrawParams(e.Graphics, new UIElement(null) { Rect = rect, Control = this, Context = e.Item.Tag });
             DrawPhase phases = drawFilter.GetPhasesToFilter(ref drawParams);
             if (phases == DrawPhase.None) { e.DrawDefault = true; return; }
