@@ -108,45 +108,6 @@ namespace Tests.EvreTix.RTFDoc
             });
         }
 
-        /// <summary>
-        /// A document put in the trash (Дії → Видалити, Наступні дії → Перемістити до кошика) is counted under Стани
-        /// документів' Кошик, and choosing the node lists it (the node was never shown: the trash's item was kept under
-        /// another name than the one the register reads).
-        /// </summary>
-        [Fact]
-        public void TheRegistersTrashListsTheDocumentInTheTrash()
-        {
-            using (DbConnection con = DB.NewConnect())
-            {
-                DB.Execute(con, "DELETE FROM RDCARD WHERE CARDCODE IN (@card, @trashed)", "card", Card, "trashed", Card + 1);
-                DB.Execute(con, "DELETE FROM CARD WHERE CODE IN (@card, @trashed)", "card", Card, "trashed", Card + 1);
-                DB.Execute(con, "INSERT INTO CARD (CODE, IDORG, DOCNAME, SENDSTT, INTRASH) VALUES (@card, @org, 'Акт', 0, 0), (@trashed, @org, 'Акт', 0, 1)",
-                    "card", Card, "trashed", Card + 1, "org", Firm);
-                DB.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, PARTCODE, CHARCODE, NUM, DOCDATE) VALUES (@card, @org, @route, @part, 'AKT1', '17', @date), " +
-                    "(@trashed, @org, @route, @part, 'AKT1', '18', @date)", "card", Card, "trashed", Card + 1, "org", Firm, "route", (int)RTFDocRoute.Outgoing,
-                    "part", (int)RTFDocPart.Primary, "date", DateTime.Today);
-            }
-            try
-            {
-                InMainWindow(served => served, main =>
-                {
-                    UCPDRst2.Run(main);
-                    var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
-                    ((Timer)typeof(UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
-                    var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(UCPDRst2).GetField("tvStt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst);
-                    var trash = Assert.Single(tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>(), n => n.Text == "Кошик (1)");
-                    trash.Selected = true;
-                    var rows = (BindingSource)typeof(UCPDRst2).GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst);
-                    Assert.Equal(Card + 1, ((global::ZvitData.RTFDocDS.RDRSTRow)Assert.Single(rows.Cast<System.Data.DataRowView>()).Row).CARDCODE);
-                });
-            }
-            finally
-            {
-                DB.ExecuteNC("DELETE FROM RDCARD WHERE CARDCODE = @trashed", "trashed", Card + 1);
-                DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @trashed", "trashed", Card + 1);
-            }
-        }
-
         [Fact]
         public void TheTemplatesItemOpensTheFirmsTemplates()
         {

@@ -88,9 +88,11 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>A click where "Перемістити до кошика" is painted puts the card in the trash, and the panel then offers its one
-        /// link back; the label losing the focus after that left the station (Mono read the clicked second link's index).</summary>
+        /// link back; the label losing the focus after that left the station (Mono read the clicked second link's index).
+        /// Стани документів then counts it under Кошик, which lists it when chosen (the trash's item was kept under another name
+        /// than the one the register reads).</summary>
         [Fact]
-        public void AClickOnTheDrawnTrashLinkPutsTheDocumentInTheTrash()
+        public void AClickOnTheDrawnTrashLinkPutsTheDocumentInTheListedTrash()
         {
             InActions((main, label) =>
             {
@@ -98,6 +100,12 @@ namespace Tests.EvreTix.RTFDoc
                 Assert.Equal(1L, System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT INTRASH FROM CARD WHERE IDORG = @org", "org", Firm)));
                 Assert.Contains("Відновити з кошика", label.Text);
                 typeof(Control).GetMethod("OnLostFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { System.EventArgs.Empty });
+
+                var rst = Assert.IsType<UCPDRst2>(main.TabUserControls.First());
+                var tree = Field<Infragistics.Win.UltraWinTree.UltraTree>(rst, "tvStt");
+                Assert.Single(tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>(), n => n.Text == "Кошик (1)").Selected = true;
+                var row = (global::ZvitData.RTFDocDS.RDRSTRow)Assert.Single(Field<BindingSource>(rst, "bsRst").Cast<System.Data.DataRowView>()).Row;
+                Assert.Equal(System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org", "org", Firm)), row.CARDCODE);
             });
         }
     }
