@@ -171,14 +171,14 @@ namespace EvreTix
 				{
 					// Clicking the tab that is already open collapses the panel. Resetting the
 					// index to -1 then stops the code below from selecting a tab again.
-					if (tabItem.Index == _ClickedTabIndex && _PropsVisible)
+					if (tabItem.Index == _currTabIndex && _PropsVisible)
 					{//если нажали на закладку текущую
 						HideProps();
 						_currTabIndex = -1;
 						break;
 					}
 					ShowProps();
-					_currTabIndex = _ClickedTabIndex = tabItem.Index;
+					_currTabIndex = tabItem.Index;
 					break;
 				}
 				element = element.Parent;
@@ -210,7 +210,6 @@ namespace EvreTix
 			splitter2.Visible = false;
 
 			_PropsVisible = false;
-			_ClickedTabIndex = -1;
 			tcProps.SelectedTab = null;
 			tcProps.ActiveTab = null;
 		}

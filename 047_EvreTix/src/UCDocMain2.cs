@@ -36,8 +36,6 @@ namespace EvreTix
 		private bool _DisableActionTab;
 		private bool _ResendVisible;
 		private int _currTabIndex;
-		/// <summary>The tab a click opened the panel on: the tab control chooses a clicked tab (_currTabIndex) before its click arrives.</summary>
-		private int _ClickedTabIndex = -1;
 		private SubSystems _SubSystem;
 		private bool showLastKvt;
 		private string _InitialContent;

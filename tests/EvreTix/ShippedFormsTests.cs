@@ -303,16 +303,15 @@ namespace Tests.EvreTix
                         var props = (Infragistics.Win.UltraWinTabControl.UltraTabControl)typeof(global::EvreTix.UCDocMain2).GetField("tcProps", own).GetValue(tab);
                         var splitter = (Splitter)typeof(global::EvreTix.UCDocMain2).GetField("splitter2", own).GetValue(tab);
                         var header = props.Controls.OfType<TabControl>().Single();
-                        // a user's click: the header chooses the tab on the press, then the click reaches what lies on the tab
+                        // a user's click: the press, the click and the release reach what lies on the tab
                         Action<string> clickOn = text =>
                         {
                             int index = header.TabPages.IndexOf(header.TabPages.Cast<TabPage>().Single(p => p.Text == text));
                             System.Drawing.Rectangle rect = header.GetTabRect(index);
                             var point = new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
-                            header.SelectedIndex = index;
-                            Application.DoEvents();
-                            typeof(Control).GetMethod("OnMouseClick", own).Invoke(header.GetChildAtPoint(point, GetChildAtPointSkip.Invisible) ?? header,
-                                new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+                            Control under = header.GetChildAtPoint(point, GetChildAtPointSkip.Invisible) ?? header;
+                            foreach (string mouse in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                                typeof(Control).GetMethod(mouse, own).Invoke(under, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
                             Application.DoEvents();
                         };
                         clickOn("Властивості");

@@ -83,13 +83,13 @@ namespace Tests.EvreTix.RTFDoc
                 Control panel = props.Parent;
                 var splitter = Field<Splitter>(view, "propsSplitter");
                 var header = Field<UltraTabControl>(props, "tcProps").Controls.OfType<TabControl>().Single();
-                // a user's click: the header chooses the tab on the button's press, then the click arrives
+                // a user's click on the tab: the button's press, its click and its release
                 System.Action<int> clickOn = index =>
                 {
-                    header.SelectedIndex = index;
                     System.Drawing.Rectangle tab = header.GetTabRect(index);
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0) });
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                        typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0) });
                     Application.DoEvents();
                 };
                 clickOn(0);

@@ -28,10 +28,10 @@ namespace Tests.EvreTix.RTFDoc
                 // a user's click on the tab (the tab control's header) opens the panel on it
                 var header = tcProps.Controls.OfType<TabControl>().Single();
                 int index = header.TabPages.IndexOf(header.TabPages.Cast<TabPage>().Single(p => p.Tag == tab));
-                header.SelectedIndex = index;
                 Rectangle strip = header.GetTabRect(index);
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, strip.X + strip.Width / 2, strip.Y + strip.Height / 2, 0) });
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                    typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, strip.X + strip.Width / 2, strip.Y + strip.Height / 2, 0) });
                 Application.DoEvents();
                 var list = tab.TabPage.Controls.OfType<UltraListView>().Single();
                 Assert.Contains(list.Items.Cast<UltraListViewItem>(), i => i.Text == "Змінено");

@@ -140,8 +140,6 @@ namespace EvreTix.Doc.DocProps
         public bool DisableCloseButtonForLinked { get; set; }
 
         private int _currTabIndex;
-        /// <summary>The tab a click opened the panel on: the tab control chooses a clicked tab (_currTabIndex) before its click arrives.</summary>
-        private int _ClickedTabIndex = -1;
 
         private bool _AppendixTabEnabled = false;
 
@@ -806,7 +804,6 @@ namespace EvreTix.Doc.DocProps
             if (_TabPropsSplitter != null)
                 _TabPropsSplitter.Visible = false;
             _PropsVisible = false;
-            _ClickedTabIndex = -1;
             tcProps.SelectedTab = null;
             tcProps.ActiveTab = null;
         }
@@ -830,14 +827,14 @@ namespace EvreTix.Doc.DocProps
                 Infragistics.Win.UltraWinTabs.TabItemUIElement tabItemElement = element as Infragistics.Win.UltraWinTabs.TabItemUIElement;
                 if (tabItemElement != null && element.Enabled)
                 {
-                    if (tabItemElement.TabItem.Index == _ClickedTabIndex && _PropsVisible)
+                    if (tabItemElement.TabItem.Index == _currTabIndex && _PropsVisible)
                     {
                         HideProps();
                         _currTabIndex = -1;
                         return;
                     }
                     ShowProps();
-                    _currTabIndex = _ClickedTabIndex = tabItemElement.TabItem.Index;
+                    _currTabIndex = tabItemElement.TabItem.Index;
                     tcProps.Tabs[_currTabIndex].Active = true;
                     tcProps.Tabs[_currTabIndex].Selected = true;
                     return;

@@ -13,7 +13,9 @@ namespace Infragistics.Win.UltraWinTabControl
     /// <summary>A header of tabs over the selected tab's page.</summary>
     public abstract class UltraTabControlBase : Control, ISupportInitialize
     {
-        private readonly TabControl header = new TabControl { Dock = DockStyle.Top, Height = 24 };
+        private readonly TabHeader header = new TabHeader { Dock = DockStyle.Top, Height = 24 };
+        /// <summary>The tab a press on the header chose, and the one chosen before it: handed on when the press ends.</summary>
+        private UltraTab pressed, pressedOver;
         private readonly UltraTabsCollection tabs;
         private UltraTab selected;
         private bool refreshing;
@@ -29,6 +31,9 @@ namespace Infragistics.Win.UltraWinTabControl
             header.SelectedIndexChanged += delegate
             {
                 if (refreshing || header.SelectedTab == null) return;
+                // Mono's header chooses a tab as it is pressed, before the click; the views' click handlers tell a click on
+                // the tab chosen before from one on another tab, so the press's tab is chosen after its click
+                if (header.Pressing) { pressed = (UltraTab)header.SelectedTab.Tag; pressedOver = selected; return; }
                 SelectedTab = (UltraTab)header.SelectedTab.Tag;
             };
             header.MouseUp += OnHeaderMouseUp;
@@ -284,9 +289,23 @@ namespace Infragistics.Win.UltraWinTabControl
 
         private void OnHeaderMouseUp(object sender, MouseEventArgs e)
         {
+            if (pressed != null)
+            {
+                UltraTab tab = pressed;
+                pressed = null;
+                // unless the click's handler chose a tab (or none) itself
+                if (selected == pressedOver) SelectedTab = tab; else RefreshHeader();
+            }
             if (e.Button == MouseButtons.Middle && AllowTabClosing)
                 for (int i = 0; i < header.TabPages.Count; i++)
                     if (header.GetTabRect(i).Contains(e.Location)) CloseTab((UltraTab)header.TabPages[i].Tag);
+        }
+
+        /// <summary>The header; Pressing while a press on it chooses its tab.</summary>
+        private sealed class TabHeader : TabControl
+        {
+            internal bool Pressing;
+            protected override void OnMouseDown(MouseEventArgs e) { Pressing = true; try { base.OnMouseDown(e); } finally { Pressing = false; } }
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
