@@ -267,11 +267,22 @@ namespace ezvit
             });
         }
 
+        // each type's handlers by name, read once: the menu asks for each tool of each control of the view on every offer
+        private static readonly Dictionary<Type, Dictionary<string, MethodInfo>> _Handlers = new Dictionary<Type, Dictionary<string, MethodInfo>>();
+
         private static MethodInfo ToolHandler(object view, string key)
         {
+            if (view == null)
+                return null;
+            Dictionary<string, MethodInfo> handlers;
             // the handler takes the tool as a ToolBase or as the button it is (UCDocEdit2.check_doc_Execute(ButtonTool))
-            return view?.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(m =>
-                m.Name == key + "_Execute" && m.GetParameters().Length == 1 && typeof(ToolBase).IsAssignableFrom(m.GetParameters()[0].ParameterType));
+            if (!_Handlers.TryGetValue(view.GetType(), out handlers))
+                _Handlers[view.GetType()] = handlers = view.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(m =>
+                    m.Name.EndsWith("_Execute") && m.GetParameters().Length == 1 && typeof(ToolBase).IsAssignableFrom(m.GetParameters()[0].ParameterType))
+                    .GroupBy(m => m.Name).ToDictionary(g => g.Key, g => g.First());
+            MethodInfo handler;
+            handlers.TryGetValue(key + "_Execute", out handler);
+            return handler;
         }
 
         private static IEnumerable<Control> Descendants(Control control)
@@ -406,6 +417,11 @@ namespace ezvit
             object doc = view == null || view is IDocumentOperation ? null : Descendants(view).OfType<IDocumentOperation>().FirstOrDefault();
             foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools)
                 tool.SharedProps.Visible = view != null && (tool.Key == "refresh" || ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null);
+            // a drop-down's own tools likewise, a front page's counted (the certificates' adds): the drop-down that the view shows
+            // (the primary documents' register's Додати первинний документ after an action) offers those that the view runs
+            foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools.OfType<PopupMenuTool>().SelectMany(p => p.Tools.Cast<ToolBase>()))
+                tool.SharedProps.Visible = view != null && (ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null
+                    || Descendants(view).Any(c => c.Visible && ToolHandler(c, tool.Key) != null));
             if (view != null)
                 TakeToolsEnabled(view, true);
             (view as IMenuProc)?.UpdateMenu();

@@ -184,8 +184,8 @@ namespace EvreTix.RTFDoc
             SetToolState(Client.Globals.MainWindow.GetPopupMenuToolByName("addprimarydoc"), !templateMode, !templateMode);
             SetToolState(Client.Globals.MainWindow.GetButtonToolByName("send"), templateMode, null);
             SetToolState(Client.Globals.MainWindow.GetPopupMenuToolByName("sendPrimary"), !templateMode, null);
-            SetToolState(Client.Globals.MainWindow.GetPopupMenuToolByName("sendDPA"), !templateMode, null);
-            SetToolState(Client.Globals.MainWindow.GetPopupMenuToolByName("sendPartner"), !templateMode, null);
+            SetToolState(Client.Globals.MainWindow.GetButtonToolByName("sendDPA"), !templateMode, null);
+            SetToolState(Client.Globals.MainWindow.GetButtonToolByName("sendPartner"), !templateMode, null);
             RTFDocMenus.UpdateMenuStatusVisible(true, "del");
             RTFDocMenus.UpdateMenuStatusVisible(true, "edit");
             RTFDocMenus.UpdateMenuStatusEnabled(true, "edit");

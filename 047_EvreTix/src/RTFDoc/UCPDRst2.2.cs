@@ -346,6 +346,10 @@ namespace EvreTix.RTFDoc {
             long code =ZvitInterface.ObjHelper.GetReps.CreateDocument(param);
             if (code > 0) OpenDocView(code, true, true);
         }
+        // the adds that RefreshRowOpMenuItems shows in place of add (Дії → Додати первинний документ)
+        public void addpr_Execute(ToolBase t) { add_Execute(t); }
+        public void addprnakl_Execute(ToolBase t) { addnakl_Execute(t); }
+        public void addprdodnakl_Execute(ToolBase t) { adddodnakl_Execute(t); }
         public void adddodonnakl_Execute(ToolBase tool) {
             if (ugRst.ActiveRow == null || ugRst.ActiveRow.Cells["CARDCODE"].Value == DBNull.Value)
                 return;

@@ -241,6 +241,8 @@ namespace EvreTix.RTFDoc {
             }
         }
 
+        // Надіслати контрагенту, which RefreshRowOpMenuItems shows in place of send
+        public void sendPartner_Execute(ToolBase t) { send_Execute(t); }
         public void send_Execute(ToolBase t) {
             if (bsRst.Current != null) {
                 long? cCode = null;

@@ -821,13 +821,13 @@ namespace EvreTix.RTFDoc
                 (menuItemAdd).SharedProps.Visible = !templateMode;
             }
 
-            menuItemAdd = ZvitClientInterface.Client.Globals.MainWindow.GetPopupMenuToolByName("sendDPA");
+            menuItemAdd = ZvitClientInterface.Client.Globals.MainWindow.GetButtonToolByName("sendDPA");
             if (menuItemAdd != null)
             {
                 (menuItemAdd).SharedProps.Visible = !templateMode;
             }
 
-            menuItemAdd = ZvitClientInterface.Client.Globals.MainWindow.GetPopupMenuToolByName("sendPartner");
+            menuItemAdd = ZvitClientInterface.Client.Globals.MainWindow.GetButtonToolByName("sendPartner");
             if (menuItemAdd != null)
             {
                 (menuItemAdd).SharedProps.Visible = !templateMode;

@@ -40,11 +40,11 @@ namespace Tests.EvreTix.RTFDoc
         }
 
         /// <summary>
-        /// Clicks the main window's tool "add" while a timer answers the template's choice once it has loaded (its list
+        /// Clicks the main window's tool while a timer answers the template's choice once it has loaded (its list
         /// is made in its Load, under a wait window) by the action given; any other window that comes up is closed and
         /// named in the failure.
         /// </summary>
-        private static void Click(ezvit.FormMain main, Action<FormRtfDocTemplate> choose)
+        internal static void Click(ezvit.FormMain main, string tool, Action<FormRtfDocTemplate> choose)
         {
             var closed = new System.Collections.Generic.List<string>();
             Exception failed = null;
@@ -78,8 +78,8 @@ namespace Tests.EvreTix.RTFDoc
             // a failure in the choice's Load would end its modal loop unseen
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
             Application.ThreadException += thrown;
-            Assert.True(main.GetMenuItemByName("add").SharedProps.Enabled);
-            try { main.GetMenuItemByName("add").PerformClick(); }
+            Assert.True(main.GetMenuItemByName(tool).SharedProps.Enabled);
+            try { main.GetMenuItemByName(tool).PerformClick(); }
             finally { timer.Dispose(); Application.ThreadException -= thrown; }
             if (failed != null)
                 throw failed;
@@ -111,7 +111,7 @@ namespace Tests.EvreTix.RTFDoc
                     var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
                     ((Timer)typeof(UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
 
-                    Click(main, f =>
+                    Click(main, "add", f =>
                     {
                         var list = (UCRtfDocTemplate)typeof(FormRtfDocTemplate).GetField("_ucRtfDocTmpl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                         Assert.NotNull(typeof(UCRtfDocTemplate).GetMethod("FindRowByCharCode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { "AKT931", true }));

@@ -31,7 +31,8 @@ namespace Tests.EvreTix.RTFDoc
         {
             System.Transactions.Transaction.Current = null;
             PDFromStartTests.Clean();
-            PDOpenTests.TemplateOfTheFirm(Firm, 0);
+            // in the common group, as a new firm makes it (the add's choice lists a template under its group)
+            PDOpenTests.TemplateOfTheFirm(Firm, 100);
             new RTFs().CreateRTFDocument(new RTFDocCrtParam { CharCode = "AKT931", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
             try
             {
@@ -106,6 +107,26 @@ namespace Tests.EvreTix.RTFDoc
                 Assert.Single(tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>(), n => n.Text == "Кошик (1)").Selected = true;
                 var row = (global::ZvitData.RTFDocDS.RDRSTRow)Assert.Single(Field<BindingSource>(rst, "bsRst").Cast<System.Data.DataRowView>()).Row;
                 Assert.Equal(System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org", "org", Firm)), row.CARDCODE);
+            });
+        }
+
+        /// <summary>After a panel action the register shows Додати первинний документ in place of add (RefreshRowOpMenuItems);
+        /// its Додати первинний документ, the tool the user then has, makes a document of the template chosen and opens it
+        /// (the main window found no addpr of the register's and did nothing).</summary>
+        [Fact]
+        public void AfterAPanelActionTheRegistersShownAddMakesADocument()
+        {
+            InActions((main, label) =>
+            {
+                ClickDrawn(label, "Перемістити до кошика");
+                Assert.True(main.GetMenuItemByName("addprimarydoc").SharedProps.Visible);
+                Assert.True(main.GetMenuItemByName("addpr").SharedProps.Visible);
+                // the drop-down offers the adds that the register runs, not the document view's
+                Assert.False(main.GetMenuItemByName("addprnew").SharedProps.Visible);
+                Assert.False(main.GetMenuItemByName("add").SharedProps.Visible);
+                PDAddTests.Click(main, "addpr", f => f.DialogResult = DialogResult.OK);
+                Assert.Equal(2L, System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Firm)));
+                Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last()).Dispose();
             });
         }
     }
