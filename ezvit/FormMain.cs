@@ -422,6 +422,9 @@ namespace ezvit
             foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools.OfType<PopupMenuTool>().SelectMany(p => p.Tools.Cast<ToolBase>()))
                 tool.SharedProps.Visible = view != null && (ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null
                     || Descendants(view).Any(c => c.Visible && ToolHandler(c, tool.Key) != null));
+            // and the drop-down is offered with them: the register disabled its add for it, and its tab comes back with both
+            foreach (PopupMenuTool popup in GetPopupMenuToolByName("mnuActions").Tools.OfType<PopupMenuTool>())
+                popup.SharedProps.Visible |= popup.Tools.Cast<ToolBase>().Any(t => t.SharedProps.Visible);
             if (view != null)
                 TakeToolsEnabled(view, true);
             (view as IMenuProc)?.UpdateMenu();

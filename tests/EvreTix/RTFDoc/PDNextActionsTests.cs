@@ -112,7 +112,8 @@ namespace Tests.EvreTix.RTFDoc
 
         /// <summary>After a panel action the register shows Додати первинний документ in place of add (RefreshRowOpMenuItems);
         /// its Додати первинний документ, the tool the user then has, makes a document of the template chosen and opens it
-        /// (the main window found no addpr of the register's and did nothing).</summary>
+        /// (the main window found no addpr of the register's and did nothing); when the register's tab comes back, add stays
+        /// greyed as the register left it and the drop-down is offered again (the main window hid it: no handler of its key).</summary>
         [Fact]
         public void AfterAPanelActionTheRegistersShownAddMakesADocument()
         {
@@ -126,7 +127,14 @@ namespace Tests.EvreTix.RTFDoc
                 Assert.False(main.GetMenuItemByName("add").SharedProps.Visible);
                 PDAddTests.Click(main, "addpr", f => f.DialogResult = DialogResult.OK);
                 Assert.Equal(2L, System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Firm)));
-                Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last()).Dispose();
+                var doc = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                main.ActivateControl(main.TabUserControls.First());
+                Assert.False(main.GetMenuItemByName("add").SharedProps.Enabled);
+                Assert.True(main.GetMenuItemByName("addprimarydoc").SharedProps.Visible);
+                PDAddTests.Click(main, "addpr", f => f.DialogResult = DialogResult.OK);
+                Assert.Equal(3L, System.Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Firm)));
+                doc.Dispose();
+                main.TabUserControls.Last().Dispose();
             });
         }
     }
