@@ -422,7 +422,8 @@ namespace ezvit
             foreach (ToolBase tool in GetPopupMenuToolByName("mnuActions").Tools.OfType<PopupMenuTool>().SelectMany(p => p.Tools.Cast<ToolBase>()))
                 tool.SharedProps.Visible = view != null && (ToolHandler(view, tool.Key) != null || ToolHandler(doc, tool.Key) != null
                     || Descendants(view).Any(c => c.Visible && ToolHandler(c, tool.Key) != null));
-            // and the drop-down is offered with them: the register disabled its add for it, and its tab comes back with both
+            // and a drop-down is offered while one of its tools is, as the registers' UpdateMenuStatusEnabled keeps a parent menu
+            // (the primary documents' register, whose tab comes back with its add greyed, adds through Додати первинний документ)
             foreach (PopupMenuTool popup in GetPopupMenuToolByName("mnuActions").Tools.OfType<PopupMenuTool>())
                 popup.SharedProps.Visible |= popup.Tools.Cast<ToolBase>().Any(t => t.SharedProps.Visible);
             if (view != null)
