@@ -762,7 +762,7 @@ namespace EvreTix.Nakl
         }
         #endregion
 
-        private void ExportSAP_Execute(ToolBase tool)
+        private void exportSAP_Execute(ToolBase tool)
         {
             _DocNaklRst.ExportSAP(CurCardCode);
         }
