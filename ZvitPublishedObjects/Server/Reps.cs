@@ -1498,9 +1498,17 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The certification centres (KNEDP) that the add of certificates from a secret key offers: the combo's Id and
+		/// Name, and CENTERNAME, which the form's own first row sets and its choice is looked up by (Name follows it).
+		/// </summary>
 		public System.Data.DataTable GetKnedpNames()
 		{
-			throw new NotImplementedException();
+			DataTable table = new DataTable("KNEDP");
+			DB.FillTableNC(table, "SELECT ID, CENTERNAME FROM KNEDP ORDER BY ID");
+			DB.TabColsToUpper(table);
+			table.Columns.Add("NAME", typeof(string), "CENTERNAME");
+			return table;
 		}
 
 		public bool GetLastDocReceiver(long cardCode, ZvitInterface.DocSendStt sIGN, out int sender, out string rcvAddresses, out string rcvAddressWithCorrections)
@@ -2961,9 +2969,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The certification centres' CMP servers (KNEDP), in the order the add from a secret key tries them.</summary>
 		public System.Data.DataTable GetCmpServersAddresses()
 		{
-			throw new NotImplementedException();
+			DataTable table = new DataTable("KNEDP");
+			DB.FillTableNC(table, "SELECT CENTERNAME, CMP_ADDR, PORT FROM KNEDP ORDER BY ID");
+			DB.TabColsToUpper(table);
+			return table;
 		}
 
 		/// <summary>The organisation's own forms in parts and groups (FORMPRTUSR), as SaveFormPRTUser keeps them.</summary>

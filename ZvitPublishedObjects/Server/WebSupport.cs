@@ -102,8 +102,14 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>No proxy: this server reaches the web directly.</summary>
 		public System.Net.IWebProxy GetWebProxy(string p1, object userID, out object p3) { p3 = null; return null; }
-		/// <summary>No tokens are offered: nothing can be ordered.</summary>
-		public ZvitInterface.Model.TokensModel getTokenInfo(string edrpou, long userID) { return new ZvitInterface.Model.TokensModel(); }
+		/// <summary>The models the order form shows (338M, 337K, 338S), none to be had: nothing can be ordered.</summary>
+		public ZvitInterface.Model.TokensModel getTokenInfo(string edrpou, long userID)
+		{
+			var tokens = new ZvitInterface.Model.TokensModel();
+			foreach (string model in new[] { "338M", "337K", "338S" })
+				tokens.Prices[model] = new ZvitInterface.Model.TokensModel.TokenPrice();
+			return tokens;
+		}
 		/// <summary>No invoice of the licence comes from here (the caller falls back to its own offer).</summary>
 		public string GetSpecifiedLicInvoiceInfo(object currentFirmEDRPOU, object userID, int p3) { return null; }
 		/// <summary>The integration request does not reach the vendor.</summary>

@@ -632,6 +632,14 @@ CREATE TABLE CERTROOT (
   DTEND TIMESTAMP,
   DTADD TIMESTAMP
 );
+/* The certification centres and their CMP servers, which the add of certificates from a secret key lists and asks
+   (IReps.GetKnedpNames, GetCmpServersAddresses). */
+CREATE TABLE KNEDP (
+  ID INTEGER NOT NULL PRIMARY KEY,
+  CENTERNAME VARCHAR(250),
+  CMP_ADDR VARCHAR(250),
+  PORT INTEGER
+);
 /* Postings of state bodies received by mail: the file of each, its kind and the part of the reports it
    belongs to. */
 CREATE TABLE PART (

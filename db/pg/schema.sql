@@ -882,6 +882,15 @@ CREATE TABLE CERTROOT (
   DTADD timestamp
 );
 
+-- The certification centres and their CMP servers, which the add of certificates from a secret key lists and asks
+-- (IReps.GetKnedpNames, GetCmpServersAddresses).
+CREATE TABLE KNEDP (
+  ID integer PRIMARY KEY,
+  CENTERNAME varchar,
+  CMP_ADDR varchar,
+  PORT integer
+);
+
 -- Postings of state bodies received by mail: the file of each (FILENAME, its bytes in DATA), its kind
 -- (HBGOVPOSTINGTYPE) and the part of the reports it belongs to (PART).
 CREATE TABLE PART (

@@ -186,5 +186,100 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
             }
         }
+
+        /// <summary>
+        /// Дії of the certificates' list: Додати сертифікат → Із секретного ключа opens its dialog with the centres the
+        /// server lists (IReps.GetKnedpNames, KNEDP); the order of a key carrier, the JKS conversion, the import of all
+        /// documents, the items of Носій ключа and SmartID and the key's password and search reach their forms or messages;
+        /// the certificates' blocking and revoking are offered.
+        /// </summary>
+        [Fact]
+        public void TheListsKeyAndCarrierToolsReachTheirForms()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '19191919', 'ТОВ Сертифікати')", "code", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '19191919'");
+            ZvData.DB.ExecuteNC("INSERT INTO CERTIF (DRFO, ISNAME, EDRPOU, SERIAL, FORSIGN, FORCRYPT, CERTTYPE, DTFROM, DTEND, CERTDATA) VALUES ('1111111111', 'Директор', '19191919', 'A1', 1, 0, 1, '2025-01-01', '2030-01-01', @data)",
+                "data", CertRootAddTests.MakeCert("UA-43220851"));
+            ZvData.DB.ExecuteNC("DELETE FROM KNEDP WHERE ID = 1919");
+            ZvData.DB.ExecuteNC("INSERT INTO KNEDP (ID, CENTERNAME, CMP_ADDR, PORT) VALUES (1919, 'Тестовий КНЕДП', 'cmp.test', 80)");
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            var asked = new System.Collections.Generic.List<string>();
+            try
+            {
+                using (var services = new FakeServices())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    var cert = new ZvitPublishedObjects.Server.Cert();
+                    var org = new ZvitPublishedObjects.Server.Org();
+                    var roles = new ZvitPublishedObjects.Server.ManageRolesData();
+                    var reps = new ZvitPublishedObjects.Server.Reps();
+                    var web = new ZvitPublishedObjects.Server.WebSupport();
+                    services.Add<ICert>((m, a) => Served(cert, m, a));
+                    services.Add<IOrg>((m, a) => Served(org, m, a));
+                    services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
+                    services.Add<IReps>((m, a) => Served(reps, m, a));
+                    services.Add<IWebSupport>((m, a) => Served(web, m, a));
+                    services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
+                    using (var main = new FormMain())
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Globals.CurrentFirm = Firm;
+                        Globals.CurrentFirmEDRPOU = "19191919";
+                        main.Show();
+                        UCCertReest.Run(main);
+                        System.Windows.Forms.Application.DoEvents();
+                        var register = (UCCertReest)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCCertReest>());
+                        var certs = (UCAsignCert)typeof(UCCertReest).GetField("_UCAsignCert", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        UltraGrid grid = (UltraGrid)certs.Controls.Find("ultraGridCert", true).Single();
+                        grid.Selected.Rows.Add(grid.Rows[0]);
+                        // each window the tools open, read and closed: a message by its text, the dialog of the secret key by its centres
+                        timer.Tick += delegate
+                        {
+                            System.Windows.Forms.Form dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal && f.Visible);
+                            if (dialog == null) return;
+                            var combo = dialog.Controls.Find("uceKnedpFile", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().FirstOrDefault();
+                            asked.Add(dialog.GetType().Name + ": " + ((string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text)
+                                + (combo == null ? "" : " [" + string.Join(", ", combo.Items.Cast<Infragistics.Win.ValueListItem>().Select(v => v.DisplayText)) + "]"));
+                            dialog.Close();
+                        };
+                        timer.Start();
+                        var actions = main.GetPopupMenuToolByName("mnuActions").Tools;
+                        Assert.All(new[] { "block_cert", "revoke_cert" }, key => Assert.True(actions[key].VisibleResolved && actions[key].EnabledResolved));
+                        ((Infragistics.Win.UltraWinToolbars.PopupMenuTool)actions["add_cert"]).Tools["add_cert_sk"].PerformClick();
+                        foreach (string key in new[] { "buy_token", "convert_JKS", "importAll", "change_skpwd", "find_sk" })
+                            actions[key].PerformClick();
+                        foreach (string menu in new[] { "token_menu", "smartid_menu" })
+                            foreach (Infragistics.Win.UltraWinToolbars.ToolBase item in ((Infragistics.Win.UltraWinToolbars.PopupMenuTool)actions[menu]).Tools)
+                                item.PerformClick();
+                        timer.Stop();
+                    }
+                }
+                Assert.Equal(new[]
+                {
+                    "FormAddCertBySK: Завантаження сертифікатів [Визначити автоматично, Тестовий КНЕДП]", "FormBuyToken: Замовити захищений апаратний носій",
+                    "FormSelectJKSConvert: Конвертація ключа JKS", "DialogForm: Open",
+                    "MessageBoxForm: Для сертифікатів данного КНЕДП зміна пароля секретного ключа неможлива.", "DialogForm: Browse For Folder",
+                    // Носій ключа: Зміна пароля, Очистити токен (its choice of the carrier), Пошук захищеного носія, Захищені носії ключів
+                    "FormTokenEnterNewPswd: Зміна пароля", "FormSelectToken: Захищені носії ключів", "MessageBoxForm: Увага! Особистих ключів не знайдено",
+                    "FormSelectToken: Захищені носії ключів",
+                    // SmartID: Зміна пароля
+                    "FormSmartIdEnterNewPswd: Зміна пароля"
+                }, asked);
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmEDRPOU = edrpou;
+                ZvData.DB.ExecuteNC("DELETE FROM KNEDP WHERE ID = 1919");
+                ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '19191919'");
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            }
+        }
     }
 }

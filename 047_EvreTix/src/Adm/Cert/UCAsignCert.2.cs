@@ -233,6 +233,31 @@ namespace EvreTix.Adm.Cert
         }
 
         /// <summary>
+        /// Придбати носій ключа
+        /// </summary>
+        private void buy_token_Execute(ToolBase tool)
+        {
+            FormBuyToken.Run();
+        }
+
+        /// <summary>
+        /// Конвертувати ключ JKS
+        /// </summary>
+        private void convert_JKS_Execute(ToolBase tool)
+        {
+            using (FormSelectJKSConvert frm = new FormSelectJKSConvert())
+                frm.ShowDialog();
+        }
+
+        /// <summary>
+        /// Імпорт усіх документів
+        /// </summary>
+        private void importAll_Execute(ToolBase tool)
+        {
+            EvreTix.Doc.DocManager.ImportDocumentList(EvreTix.Doc.ImportKind.All);
+        }
+
+        /// <summary>
         /// Получить письма
         /// </summary>
         private void receive_all_Execute(ToolBase tb)

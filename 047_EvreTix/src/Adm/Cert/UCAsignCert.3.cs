@@ -618,6 +618,13 @@ namespace EvreTix.Adm.Cert
                 {
                     tmp_menu_item.SharedProps.Visible = tmp_menu_item.SharedProps.Enabled = true;
                 }
+                // the list's own key and certificate actions (their handlers ask for the rights they need)
+                foreach (string key in new[] { "change_skpwd", "find_sk", "revoke_cert", "block_cert" })
+                {
+                    tmp_menu_item = Globals.MainWindow.GetMenuItemByName(key);
+                    if (tmp_menu_item != null)
+                        tmp_menu_item.SharedProps.Visible = tmp_menu_item.SharedProps.Enabled = true;
+                }
                 tmp_menu_item = Globals.MainWindow.GetMenuItemByName("exportRst");
                 if (tmp_menu_item != null)
                 {
