@@ -504,14 +504,22 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
 		/// <summary>
 		/// Links the second card to the first one's linked documents, as GetLinkedDocsRst reads them: its CARD.IDPARENT becomes
-		/// their main document (the first card's IDPARENT, or the first card itself where it has none).
+		/// their main document (the first card's IDPARENT, or the first card itself where it has none); both take the first
+		/// card's group (CARD.GRPID, a new one where it has none), by which the registers show linked documents as one group.
 		/// </summary>
 		public void AddRdcardLink(object cardCode, object fCardCode)
 		{
 			DB.ExecuteNC("UPDATE CARD SET IDPARENT = (SELECT COALESCE(NULLIF(S.IDPARENT, 0), S.CODE) FROM CARD S WHERE S.CODE = @main) WHERE CODE = @code",
 				"main", Convert.ToInt64(cardCode), "code", Convert.ToInt64(fCardCode));
+			string group = DB.ExecuteScalarNC("SELECT GRPID FROM CARD WHERE CODE = @main", "main", Convert.ToInt64(cardCode)) as string;
+			DB.ExecuteNC("UPDATE CARD SET GRPID = @grp WHERE CODE IN (@main, @code)", "grp", string.IsNullOrEmpty(group) ? Guid.NewGuid().ToString().ToUpper() : group,
+				"main", Convert.ToInt64(cardCode), "code", Convert.ToInt64(fCardCode));
 		}
-		public void BreakRdcardLink(object cardCode) { throw new NotImplementedException(); }
+		/// <summary>Takes the card out of its group of linked documents (its CARD.GRPID); its callers clear its IDPARENT themselves.</summary>
+		public void BreakRdcardLink(object cardCode)
+		{
+			DB.ExecuteNC("UPDATE CARD SET GRPID = NULL WHERE CODE = @code", "code", Convert.ToInt64(cardCode));
+		}
 		/// <summary>
 		/// Whether the document may be moved to the archive (its actions offer it on Firebird): a primary document's card
 		/// not deleted, out of processing and not archived yet, as IArchive.GetDocsRstToArchive chooses the documents to archive.
@@ -611,7 +619,16 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("DELETE FROM TMPLSIGNMPL WHERE GUID = @guid", "guid", Convert.ToString(gUID));
 		}
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
+		/// <summary>The cards of the card's group of linked documents (its CARD.GRPID, as AddRdcardLink gives it), the card among them; none where it has no group.</summary>
+		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT C.CODE FROM CARD C JOIN CARD S ON S.GRPID = C.GRPID WHERE S.CODE = @card ORDER BY C.CODE", "card", Convert.ToInt64(cardCode));
+			var codes = new List<long>();
+			foreach (DataRow row in rows.Rows)
+				codes.Add(Convert.ToInt64(row[0]));
+			return codes;
+		}
 		/// <summary>The document's partner check against the central register: nothing here checks one or keeps a result, so none was made.</summary>
 		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { return ZvitInterface.PartnerCheckDocResult.NoCheck; }
 		/// <summary>
