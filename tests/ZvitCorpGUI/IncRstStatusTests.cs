@@ -127,5 +127,48 @@ namespace Tests.ZvitCorpGUI
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
             }
         }
+
+        /// <summary>
+        /// Дії → Розділ (show_parts, a state button) of the register shows the parts' list, which narrows the register, and a
+        /// second click hides it: MAINMENU.XML had no tool of that key, so Дії never offered the register's handler.
+        /// </summary>
+        [Fact]
+        public void ActionsPartsShowsThePartsList()
+        {
+            Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@org, '31400154', 'ТОВ Філія', 'Філія')", "org", Branch);
+                    using (var main = new FormMain())
+                    {
+                        Assert.True(main.SelectOrg(Branch));
+                        Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Branch };
+                        UCIncRst.Run(main);
+                        main.Show();
+                        Application.DoEvents();
+                        var parts = (Panel)typeof(UCIncRst).GetField("panel4", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.TabUserControls.Single());
+                        var tool = Assert.IsType<Infragistics.Win.UltraWinToolbars.StateButtonTool>(main.GetMenuItemByName("show_parts"));
+                        Assert.True(tool.SharedProps.Visible);
+                        Assert.False(parts.Visible);
+
+                        tool.PerformClick();
+                        Assert.True(parts.Visible);
+                        tool.PerformClick();
+                        Assert.False(parts.Visible);
+                        main.Hide();
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Branch);
+            }
+        }
     }
 }
