@@ -129,7 +129,7 @@ namespace Tests.ZvitCorpGUI
         }
 
         /// <summary>
-        /// Дії → Розділ (show_parts, a state button) of the register shows the parts' list, which narrows the register, and a
+        /// Дії → Одержувач (show_parts, a state button) of the register shows the parts' list (Одержувач), which narrows it, and a
         /// second click hides it: MAINMENU.XML had no tool of that key, so Дії never offered the register's handler.
         /// </summary>
         [Fact]
