@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ezvit;
+using EvreTix.Issuers;
+using Tests.EvreTix;
+using Xunit;
+using ZvitClientInterface.Client;
+using ZvitPlusGUI;
+using ZvitShared.Helpers;
+
+namespace Tests.ZvitPlusGUI
+{
+    /// <summary>
+    /// Дії → Експорт звітності емітентів of the five-period view opens the issuers' export with the firm's forms of the period:
+    /// the form reads them through IIssuers, which the server did not publish, so its Load failed on a null object.
+    /// </summary>
+    public class GalsaRixByPer5IssuersTests
+    {
+        private const long Org = 900015500;
+
+        [Fact]
+        public void ActionsIssuersExportOpensItsForm()
+        {
+            var shown = new List<string>();
+            Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@org, '31500155', 'ТОВ Емітент', 'Емітент')", "org", Org);
+                    using (var main = new FormMain())
+                    using (var timer = new Timer { Interval = 300 })
+                    {
+                        Assert.True(main.SelectOrg(Org));
+                        Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = Org };
+                        UCGalsaRixByPer5.Run(main);
+                        timer.Tick += delegate
+                        {
+                            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is FormExpDBFIssuers || f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                shown.Add(form.GetType().Name);
+                                form.Close();
+                            }
+                        };
+                        timer.Start();
+                        main.GetMenuItemByName("exportEmit").PerformClick();
+                        timer.Stop();
+
+                        Assert.Equal(new[] { nameof(FormExpDBFIssuers) }, shown);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            }
+        }
+    }
+}
