@@ -72,5 +72,58 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
             }
         }
+
+        /// <summary>
+        /// Звітність → a form chosen → Дії → Налаштування консолідації opens the form's consolidation settings (its designer
+        /// read a resource from EvreTix.Blnk.FormBlankConsProperty.resources, which the assembly did not hold: an error box).
+        /// </summary>
+        [Fact]
+        public void ActionsConsolidationSettingsOpenForTheChosenForm()
+        {
+            const long firm = 900000147;
+            var shown = new List<string>();
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '31400147', 'ТОВ Консолідація', 'Консолідація')", "code", firm);
+                    // the organisation's form: the shipped monthly personification's packet (its template gives the fields)
+                    ZvData.DB.ExecuteNC("INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) SELECT FORM, @org, PART, GRP FROM FORMPRT WHERE FORM = 5858", "org", firm);
+                    using (var main = new FormMain())
+                    using (var timer = new Timer { Interval = 300 })
+                    {
+                        Assert.True(main.SelectOrg(firm));
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = firm };
+                        main.Show();
+                        UCSelectReport.Run(main);
+                        Application.DoEvents();
+                        var register = main.TabUserControls.OfType<UCSelectReport>().Single();
+                        register.ugRep3.ActiveRow = register.ugRep3.Rows.Single(r => (string)r.Cells["CHARCODE"].Value == "P0400B01");
+                        timer.Tick += delegate
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f is FormBlankConsProperty || f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                shown.Add(box is FormBlankConsProperty ? box.GetType().Name : string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                                box.Close();
+                            }
+                        };
+                        timer.Start();
+                        main.GetMenuItemByName("consrules").PerformClick();
+                        timer.Stop();
+
+                        Assert.Equal(new[] { nameof(FormBlankConsProperty) }, shown);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM FORMPRTUSR WHERE IDORG = @code", "code", firm);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+            }
+        }
     }
 }
