@@ -347,6 +347,12 @@ namespace EvreTix.Adm.Cert
 				tbi.SharedProps.Visible = true;
 			}
 
+			tbi = Client.Globals.MainWindow.GetMenuItemByName("import_kvt");
+			if (tbi != null)
+			{
+				tbi.SharedProps.Visible = true;
+			}
+
 			this.UpdateButtons();
 		}
 

@@ -431,6 +431,11 @@ namespace EvreTix.Adm.Cert
             {
                 tool.SharedProps.Visible = true;
             }
+            tool = Client.Globals.MainWindow.GetMenuItemByName("import_kvt");
+            if (tool != null)
+            {
+                tool.SharedProps.Visible = true;
+            }
             UpdateButtons();
         }
 

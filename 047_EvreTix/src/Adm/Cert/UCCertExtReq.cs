@@ -194,6 +194,9 @@ namespace EvreTix.Adm.Cert
 			item = Globals.MainWindow.GetMenuItemByName("exportRst");
 			if (item != null)
 				item.SharedProps.Visible = item.SharedProps.Enabled = true;
+			item = Globals.MainWindow.GetMenuItemByName("admreg_org_payments");
+			if (item != null)
+				item.SharedProps.Visible = item.SharedProps.Enabled = true;
 			item = Globals.MainWindow.GetMenuItemByName("importAll");
 			if (item != null)
 				item.SharedProps.Visible = false;
