@@ -62,6 +62,49 @@ namespace Tests.ZvitDocFlowGUI
             Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise, 12, (rst, grid) => Assert.NotNull(grid));
         }
 
+        /// <summary>
+        /// Дії's Створити пов'язані документи holds the register's create-on-document commands: on the firm's own excise
+        /// invoice (ENZ4, the firm's route) it offers Створити уточнення до акцизної накладної, which runs the register's
+        /// command (its choice of the excise form comes up); without its tool the main window offered it nowhere.
+        /// </summary>
+        [Fact]
+        public void TheFuelRegistersLinkedDocumentsOfferTheCorrection()
+        {
+            const long card = 920000071;
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = 13");
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card, 13, 0, 0, 'Акцизна накладна')", "card", card);
+                db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, NUM, DOCDATE, CHARCODE) VALUES (@card, 13, @route, @kind, 'АН-6', @date, 'J1203201')",
+                    "card", card, "route", (int)RTFDocRoute.ZvitFirm, "kind", (int)SDoc.ENZ4, "date", DateTime.Today);
+            }
+            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise, 13, (rst, grid) =>
+            {
+                var main = (FormMain)Globals.MainWindow;
+                grid.ActiveRow = grid.Rows[0];
+                rst.UpdateMenu();
+                Assert.True(main.GetMenuItemByName("createlinkeddocs").SharedProps.Visible);
+                var tool = main.GetMenuItemByName("addExciseEUonEI");
+                Assert.True(tool.SharedProps.Visible && tool.SharedProps.Enabled);
+                var shown = new List<string>();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += delegate
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal && f.Visible);
+                        if (dialog == null) return;
+                        shown.Add(dialog.GetType().Name);
+                        dialog.Close();
+                    };
+                    timer.Start();
+                    tool.PerformClick();
+                }
+                Assert.Equal(new[] { "FormSelectReportExcise" }, shown);
+            });
+        }
+
         [Fact]
         public void TheAlcoholRegisterListsTheServersExciseDocuments()
         {
