@@ -287,7 +287,55 @@ namespace ZvitPublishedObjects.Server
 		public byte[] DocNNExpISPROP(object cARDCODE) { throw new NotImplementedException(); }
 		public void DocNNImpISPROP(byte[] arrData, System.DateTime fPerDate, ZvitInterface.EPeriodType fPerType, object currentFirm, object currentFirmEDRPOU, long p6, object isCurrFirmJur, object userID, ZvitInterface.RNNPortionVal curPortion) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData ExpRozshKorigSum(long cardCode, bool use14, bool use155, int form_code, System.DateTime fPerDate, System.DateTime dateBeg, ZvitInterface.EPeriodType fPerType, long iDOrg, string edrpou, object userID, int p11, long docCardCode, object attrbs, bool isCorp, bool isJur, bool isCorpMainOnly, long iDParent, bool utoch, System.DateTime perDate, ZvitInterface.EPeriodType periodType) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<System.Guid> ExportERANData(object expFields, object currentFirm, System.DateTime? p3, System.DateTime? p4, bool useFoxFormat, ZvitInterface.RstCommon.GalsaRixTypes galsaRixType) { throw new NotImplementedException(); }
+		/// <summary>Експортувати в DBF дані про реєстрацію в ЄРАН (FormExportERAN): the organisation's documents (CARD with RDCARD)
+		/// of the period by their date, the issued (Видані, any route but In) and the received (Отримані, route In) each in a DBF
+		/// file of the fields chosen for them under the user's names, as temporary files of the server (IProgress); the numbers
+		/// and dates of registration, which no table holds, come empty.</summary>
+		public System.Collections.Generic.List<System.Guid> ExportERANData(object expFields, object currentFirm, System.DateTime? p3, System.DateTime? p4, bool useFoxFormat, ZvitInterface.RstCommon.GalsaRixTypes galsaRixType)
+		{
+			var docs = new System.Data.DataTable();
+			DB.FillTableNC(docs, "SELECT RC.ROUTE, RC.NUM, RC.DOCDATE, RC.PEDRPOU, RC.PDEPT, RC.CHARCODE, O.EDRPOU FROM CARD C JOIN RDCARD RC ON RC.CARDCODE = C.CODE " +
+				"JOIN ORG O ON O.CODE = C.IDORG WHERE C.IDORG = @org AND RC.DOCDATE >= @from AND RC.DOCDATE < @to ORDER BY RC.DOCDATE",
+				"org", currentFirm, "from", p3 ?? DateTime.MinValue.AddYears(1900), "to", (p4 ?? DateTime.MaxValue.AddYears(-1)).Date.AddDays(1));
+			var files = new System.Collections.Generic.List<System.Guid>();
+			foreach (NaklMoveType move in new[] { NaklMoveType.Outgoing, NaklMoveType.Incoming })
+			{
+				var fields = ((System.Collections.Generic.List<NaklExpField>)expFields).FindAll(f => f.MoveType == move);
+				if (fields.Count == 0)
+					continue;
+				var table = new System.Data.DataTable(move == NaklMoveType.Outgoing ? "ERAN_OUT" : "ERAN_IN");
+				foreach (NaklExpField field in fields)
+					table.Columns.Add(field.UsersName, field.Name == "DATEDOC" || field.Name == "DATA_REG" ? typeof(DateTime) : typeof(string));
+				foreach (System.Data.DataRow doc in docs.Rows)
+				{
+					bool received = !doc.IsNull("ROUTE") && Convert.ToInt32(doc["ROUTE"]) == (int)ZvitInterface.RTFDoc.RTFDocRoute.In;
+					if (received != (move == NaklMoveType.Incoming))
+						continue;
+					var values = new System.Collections.Generic.Dictionary<string, object> { { "DOCNUM", doc["NUM"] }, { "DATEDOC", doc["DOCDATE"] }, { "DOCTYPE", doc["CHARCODE"] },
+						{ "EDR_PROD", received ? doc["PEDRPOU"] : doc["EDRPOU"] }, { "EDR_POK", received ? doc["EDRPOU"] : doc["PEDRPOU"] }, { "DEPT_PROD", received ? doc["PDEPT"] : DBNull.Value } };
+					System.Data.DataRow row = table.NewRow();
+					foreach (NaklExpField field in fields)
+						row[field.UsersName] = values.ContainsKey(field.Name) ? values[field.Name] : DBNull.Value;
+					table.Rows.Add(row);
+				}
+				var result = new ZSprExportResult();
+				new Dbf().Add(table, result, useFoxFormat);
+				Guid id = Guid.NewGuid();
+				System.IO.File.WriteAllBytes(System.IO.Path.Combine(System.IO.Path.GetTempPath(), id.ToString()), result.ExportItems[0].FileBody);
+				Progress.Names[id] = result.ExportItems[0].FileName;
+				files.Add(id);
+			}
+			return files;
+		}
+
+		/// <summary>The project's DBF writer, a table a file of the result.</summary>
+		private sealed class Dbf : ZvitInterface.DBF.DBFExportBase
+		{
+			public void Add(System.Data.DataTable table, ZSprExportResult result, bool useFoxFormat)
+			{
+				ExportTable(null, table.TableName, result, table, null, true, useFoxFormat);
+			}
+		}
 		public void ExportIssuerXML(object currentFirm, System.DateTime perDate, System.Collections.Generic.Dictionary<long, string> codesTbl, ZvitInterface.EmitExpType emitExpType, System.Collections.Generic.Dictionary<string, int> dictVals, out byte[] issXml) { throw new NotImplementedException(); }
 		public void FillDECLINE_DPA_DATEInNakl(string charCode, long cardCode, System.DateTime value) { throw new NotImplementedException(); }
 		/// <summary>Заповнити дату: the register card's incoming lines with no date of receipt (A2) take their invoice's date

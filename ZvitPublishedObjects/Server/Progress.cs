@@ -15,6 +15,12 @@ namespace ZvitPublishedObjects.Server
 	{
 		private static readonly ConcurrentDictionary<Guid, ProgressParam> Params = new ConcurrentDictionary<Guid, ProgressParam>();
 
+		/// <summary>The names of the temporary files that the server's exports give (INakl.ExportERANData), by their ids.</summary>
+		internal static readonly ConcurrentDictionary<Guid, string> Names = new ConcurrentDictionary<Guid, string>();
+
+		/// <summary>How far the client has read each file in parts (ReadTempFileStream with a buffer).</summary>
+		private static readonly ConcurrentDictionary<Guid, long> Read = new ConcurrentDictionary<Guid, long>();
+
 		private static string TempFile(Guid id)
 		{
 			return Path.Combine(Path.GetTempPath(), id.ToString());
@@ -46,6 +52,10 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteTempFile(Guid fileStreamGuid)
 		{
 			File.Delete(TempFile(fileStreamGuid));
+			string name;
+			long read;
+			Names.TryRemove(fileStreamGuid, out name);
+			Read.TryRemove(fileStreamGuid, out read);
 		}
 
 		public Guid CreateEmptyServerFileStream()
@@ -64,9 +74,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The name the export gave its temporary file.</summary>
 		public string GetTempFileName(Guid resId)
 		{
-			throw new NotImplementedException();
+			return Names[resId];
 		}
 
 		/// <summary>A new, empty temporary file of the server, by its id.</summary>
@@ -82,14 +93,23 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The file's next bytes, at most length, into the buffer, from where the last read of it stopped; 0 at its end.</summary>
 		public int ReadTempFileStream(Guid userFileId, ref byte[] buffer, int length)
 		{
-			throw new NotImplementedException();
+			using (var file = new FileStream(TempFile(userFileId), FileMode.Open, FileAccess.Read))
+			{
+				file.Position = Read.GetOrAdd(userFileId, 0);
+				int count = file.Read(buffer, 0, length);
+				Read[userFileId] = file.Position;
+				return count;
+			}
 		}
 
-		// Each read opens the file anew, at its beginning: no position is kept to move.
+		// Each whole read opens the file anew, at its beginning; a read in parts starts again from the beginning.
 		public void SeekToBegin(Guid fileId)
 		{
+			long read;
+			Read.TryRemove(fileId, out read);
 		}
 
 		/// <summary>Appends the buffer's first bytesRead bytes (the whole buffer where none are counted) to the file.</summary>

@@ -105,6 +105,64 @@ namespace Tests.ZvitDocFlowGUI
             });
         }
 
+        /// <summary>
+        /// Дії's Експортувати в DBF дані про реєстрацію в ЄРАН writes the firm's issued documents of the period into the
+        /// folder chosen (the server's export threw NotImplementedException, which ended the station).
+        /// </summary>
+        [Fact]
+        public void TheFuelRegisterExportsTheERANData()
+        {
+            const long card = 920000072;
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = 14");
+                db.Execute(con, "DELETE FROM ORG WHERE CODE = 14");
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (14, '14141414', 'ТОВ Пальне')");
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card, 14, 0, 0, 'Акцизна накладна')", "card", card);
+                db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, NUM, DOCDATE, CHARCODE, PEDRPOU) VALUES (@card, 14, @route, 10120, 'АН-7', @date, 'J1203201', '22223333')",
+                    "card", card, "route", (int)RTFDocRoute.ZvitFirm, "date", DateTime.Today);
+            }
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eran" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise, 14, (rst, grid) =>
+            {
+                var shown = new List<string>();
+                int waited = 0;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += delegate
+                    {
+                        // the export's message comes up over its dialog, which closes after it (a dialog left open is closed)
+                        var forms = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.Visible).ToList();
+                        var dialog = forms.LastOrDefault(f => !(f is global::EvreTix.Nakl.FormExportERAN)) ?? (shown.Count == 0 || ++waited > 10 ? forms.LastOrDefault() : null);
+                        if (dialog == null) return;
+                        shown.Add(dialog.GetType().Name);
+                        if (dialog is global::EvreTix.Nakl.FormExportERAN && shown.Count == 1)
+                        {
+                            dialog.Controls.Find("uteSavePath", true).Single().Text = dir;
+                            // its OK exports in the closing, whose message is answered by a later tick
+                            dialog.BeginInvoke((System.Windows.Forms.MethodInvoker)(() => dialog.DialogResult = System.Windows.Forms.DialogResult.OK));
+                        }
+                        else if (waited > 20)
+                            dialog.Dispose();
+                        else
+                            dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    };
+                    timer.Start();
+                    ((FormMain)Globals.MainWindow).GetMenuItemByName("exportERANData").PerformClick();
+                }
+                Assert.Equal("FormExportERAN", shown.First());
+            });
+            string date = DateTime.Today.ToString("ddMMyyyy");
+            Assert.Equal(new[] { "ERAN_IN" + date + ".DBF", "ERAN_OUT" + date + ".DBF" }, System.IO.Directory.GetFiles(dir).Select(System.IO.Path.GetFileName).OrderBy(n => n).ToArray());
+            string issued = System.Text.Encoding.GetEncoding(1251).GetString(System.IO.File.ReadAllBytes(System.IO.Path.Combine(dir, "ERAN_OUT" + date + ".DBF")));
+            Assert.Contains("АН-7", issued);
+            Assert.Contains("14141414", issued);
+            Assert.Contains("22223333", issued);
+        }
+
         [Fact]
         public void TheAlcoholRegisterListsTheServersExciseDocuments()
         {
@@ -140,6 +198,11 @@ namespace Tests.ZvitDocFlowGUI
                     var tmpl = new global::ZvitPublishedObjects.Server.RTFTmpl();
                     services.Add<IRTFTmpl>((method, args) => typeof(IRTFTmpl).GetMethod(method).Invoke(tmpl, args));
                     // the server's documents, as its TCP channel hands them over (the binary formatter)
+                    // the ERAN data's export and the server's temporary files it hands over
+                    var nakl = new global::ZvitPublishedObjects.Server.Nakl();
+                    services.Add<INakl>((method, args) => typeof(INakl).GetMethod(method).Invoke(nakl, args));
+                    var progress = new global::ZvitPublishedObjects.Server.Progress();
+                    services.Add<IProgress>((method, args) => typeof(IProgress).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(progress, args));
                     var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
                     services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
                     var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
