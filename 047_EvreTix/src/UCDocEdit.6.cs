@@ -529,6 +529,12 @@ namespace EvreTix
 			toolStripBtDocState_Click(btCheck, null);
 		}
 
+		// Дії's Редагувати: the editor's own strip button Редагувати
+		private void btEdit_Execute(ToolBase tool)
+		{
+			toolStripBtDocState_Click(btEdit, null);
+		}
+
 		/// <summary>
 		/// Обробка кнопок на панелі загальних кнопок
 		/// </summary>

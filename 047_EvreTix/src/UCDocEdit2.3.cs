@@ -598,6 +598,11 @@ namespace EvreTix
       {
           BtnSave_Click(this, EventArgs.Empty);
       }
+      // the main menu's Експорт у DBF, which UpdateMenu offers for a template with its file extension
+      private void exportDBF_Execute(ToolBase tool)
+      {
+          ExportToDBF();
+      }
       private void check_doc_Execute(ButtonTool b)
       {
           object control = (object)null;

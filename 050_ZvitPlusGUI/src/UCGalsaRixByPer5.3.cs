@@ -526,6 +526,12 @@ namespace ZvitPlusGUI
 			Import(ImportKind.FININFOKind);
 		}
 
+		// Дії's Імпорт пакетів (PCK, ZVB)
+		public void importPCKZVB_Execute(ToolBase tool)
+		{
+			Import(ImportKind.PckZvb);
+		}
+
 		private void Import(ImportKind kind)
 		{
 			if (!IsAccEditDocumentShowMsg)

@@ -456,6 +456,33 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Дії → Редагувати (MAINMENU.XML btEdit) on a report the older editor shows read-only (one the server opened sealed,
+        /// as Reps.OpenDocument outside the data-set mode) does what the editor's strip button Редагувати does
+        /// (UCDocEdit.toolStripBtDocState_Click): the report is editable.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsEditMakesTheReportEditable()
+        {
+            const long org = 900000617;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new List<string>() };
+            WithEditorWindow(org, window, reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "31400617", FormCode = 7224, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                using (var main = new ezvit.FormMain())
+                {
+                    var doc = reps.OpenDocument(card, false);
+                    doc.FDocState = DocState.Sealed;
+                    var editor = (global::EvreTix.UCDocEdit)global::EvreTix.Doc.DocManager.OpenDocView(doc, SubSystems.DOCS);
+                    Application.DoEvents();
+                    Assert.True(editor.ReadOnly);
+                    var tools = ((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(ezvit.FormMain).GetField("_Toolbars", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main)).Tools;
+                    tools["btEdit"].PerformClick();
+                    Assert.False(editor.ReadOnly);
+                }
+            });
+        }
+
+        /// <summary>
         /// Реєстр бланків → a form's Показати бланк (UCSelectReport's double click): its blank opens in a tab; the server
         /// keeps no parameters file of the form (IReps.GetZTPDocument), which the view reads as none.
         /// </summary>

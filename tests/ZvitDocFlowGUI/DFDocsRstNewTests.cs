@@ -116,5 +116,79 @@ namespace Tests.ZvitDocFlowGUI
                 boxes.Dispose();
             }
         }
+
+        /// <summary>
+        /// Дії → Створити пов'язані документи (MAINMENU.XML createlinkeddocs, a drop-down of the register's own creations) offers
+        /// for a chosen primary document (DoklPr) Створити акт, which runs the register's addactatinvoice: it asks for the act's template.
+        /// </summary>
+        [Fact]
+        public void CreateLinkedDocumentsOffersTheRowsActWhichAsksForItsTemplate()
+        {
+            const long org = 920000375, card = 920000376;
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345675', 'Друга', 'ТОВ Друга')", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, 'Рахунок')",
+                "card", card, "org", org, "date", DateTime.Today);
+            global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, CHARCODE) VALUES (@card, @org, 2, @type, @date, 'РАХ-1', 'RAH')",
+                "card", card, "org", org, "type", (int)SDoc.DoklPr, "date", DateTime.Today);
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = org };
+            // the dialogs shown, each closed
+            var shown = new List<string>();
+            var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                {
+                    shown.Add(form.Text);
+                    form.Close();
+                }
+            };
+            boxes.Start();
+            try
+            {
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
+                {
+                    services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
+                    services.Add<IDFDocsV2>((method, args) =>
+                    {
+                        try { return typeof(IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
+                    });
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        Globals.LoadOrgParams(org);
+                        UCDFDocsRstNew.Run();
+                        var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRstNew>());
+                        try
+                        {
+                            UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single(g => !(g.Parent is global::EvreTix.RTFDoc.UCLinkedDocs));
+                            grid.ActiveRow = grid.Rows.Single();
+                            grid.Rows[0].Selected = true;
+                            System.Windows.Forms.Application.DoEvents();
+                            var linked = (Infragistics.Win.UltraWinToolbars.PopupMenuTool)main.GetPopupMenuToolByName("mnuActions").Tools["createlinkeddocs"];
+                            Assert.True(linked.SharedProps.Visible && linked.SharedProps.Enabled);
+                            shown.Clear();
+                            linked.Tools["addactatinvoice"].PerformClick();
+                            Assert.Contains("Оберіть шаблон", shown);
+                        }
+                        finally
+                        {
+                            ExciseLicenseRstTests.StopDelayTimer(rst);
+                            rst.Dispose();
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                boxes.Dispose();
+            }
+        }
     }
 }

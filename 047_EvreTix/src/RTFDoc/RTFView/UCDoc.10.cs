@@ -341,6 +341,12 @@ namespace EvreTix.RTFDoc.RTFView
             RtfOp_2_Execute(null);
         }
 
+        // Дії's Редагувати: the document's strip button Редагувати
+        private void btEdit_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
+        {
+            RtfOp_2_Execute(null);
+        }
+
         private void toolStripBtDocState_Click(object sender, EventArgs e)
         {
             if (sender == btEdit)
