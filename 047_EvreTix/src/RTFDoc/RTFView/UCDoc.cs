@@ -593,11 +593,8 @@ namespace EvreTix.RTFDoc.RTFView
                 }
                 // The "createlinkeddocs" parent menu is shown only when at least one of its child
                 // items is enabled.
-                if(visibleAct == true)
-                {
-                    ToolBase mnTaxInvoiceOther = ClGlob.MainWindow.GetMenuItemByName("createlinkeddocs");
-                    if (mnTaxInvoiceOther != null) mnTaxInvoiceOther.SharedProps.Enabled = mnTaxInvoiceOther.SharedProps.Visible = true;
-                }
+                ToolBase mnTaxInvoiceOther = ClGlob.MainWindow.GetMenuItemByName("createlinkeddocs");
+                if (mnTaxInvoiceOther != null) mnTaxInvoiceOther.SharedProps.Enabled = mnTaxInvoiceOther.SharedProps.Visible = visibleAct;
                
             }
             else
