@@ -32,6 +32,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.CellFormatting += OnViewExpansionFormatting;
             View.CellMouseClick += OnViewCellMouseClick;
             View.CellClick += OnViewCellClick;
+            View.MouseUp += OnViewRowHeaderMouseUp;
             View.CellContentClick += OnViewCellContentClick;
             View.ColumnHeaderMouseClick += OnViewColumnHeaderMouseClick;
             View.CurrentCellChanged += OnViewCurrentCellChanged;
@@ -294,6 +295,17 @@ namespace Infragistics.Win.UltraWinGrid
             if (ViewRow(e.RowIndex) != lastActiveRow) OnViewCurrentCellChanged(sender, e);
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+        }
+
+        /// <summary>A click on a row selector (also with Ctrl or Shift) activates its row and keeps the rows it selected: the view's own keeps its current cell.</summary>
+        private void OnViewRowHeaderMouseUp(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = View.HitTest(e.X, e.Y);
+            UltraGridRow row = hit.Type == DataGridViewHitTestType.RowHeader ? ViewRow(hit.RowIndex) : null;
+            if (e.Button != MouseButtons.Left || row == null || row == ActiveRow) return;
+            List<UltraGridRow> selected = new List<UltraGridRow>(Selected.Rows);
+            ActiveRow = row;
+            foreach (UltraGridRow chosen in selected) chosen.Selected = true;
         }
 
         private void OnViewCellContentClick(object sender, DataGridViewCellEventArgs e)
