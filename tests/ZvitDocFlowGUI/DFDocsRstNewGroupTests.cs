@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ezvit;
 using Infragistics.Win.UltraWinGrid;
@@ -14,7 +15,7 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// Реєстр документів документообігу's Дії → Групувати документи, as the user runs it on two documents chosen in the
-    /// register opened in the main window: the two cards become one group (CARD.GRPID), which the register's rows show
+    /// register opened in the main window by clicks on their row selectors (which activated no row, so Дії stayed the one-row menu): the two cards become one group (CARD.GRPID), which the register's rows show
     /// after the register reads them again; Розгрупувати undoes it (the main window had no tools groupdocs and degroupdocs).
     /// </summary>
     public class DFDocsRstNewGroupTests
@@ -62,9 +63,7 @@ namespace Tests.ZvitDocFlowGUI
                         {
                             UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single(g => !(g.Parent is global::EvreTix.RTFDoc.UCLinkedDocs));
                             Assert.Equal(2, grid.Rows.Count);
-                            foreach (UltraGridRow row in grid.Rows)
-                                row.Selected = true;
-                            rst.UpdateMenu();
+                            ChooseBoth(grid);
                             var tool = main.GetMenuItemByName("groupdocs");
                             Assert.True(tool.SharedProps.Visible && tool.SharedProps.Enabled);
                             tool.PerformClick();
@@ -75,9 +74,7 @@ namespace Tests.ZvitDocFlowGUI
                             Assert.False(string.IsNullOrEmpty(groups[0]));
                             Assert.Equal(groups[0], groups[1]);
                             // and Розгрупувати on them takes them out of it (IRTFs.BreakRdcardLink threw)
-                            foreach (UltraGridRow row in grid.Rows)
-                                row.Selected = true;
-                            rst.UpdateMenu();
+                            ChooseBoth(grid);
                             main.GetMenuItemByName("degroupdocs").PerformClick();
                             Assert.Equal(0L, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND (GRPID IS NOT NULL OR IDPARENT IS NOT NULL)", "org", Org)));
                             Assert.All(grid.Rows, r => Assert.Equal(DBNull.Value, r.Cells["GRPID"].Value));
@@ -95,6 +92,27 @@ namespace Tests.ZvitDocFlowGUI
                 Globals.Ctx = ctx;
                 boxes.Dispose();
             }
+        }
+
+        /// <summary>A click on the first row's selector, a Ctrl+click on the second's (Ctrl held in Mono's X11 keyboard state); the register then updates Дії itself.</summary>
+        private static void ChooseBoth(UltraGrid grid)
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static;
+            var view = (DataGridView)typeof(UltraGridBase).GetField("View", flags).GetValue(grid);
+            object driver = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", flags).GetValue(null);
+            object keyboard = driver.GetType().GetField("Keyboard", flags).GetValue(driver);
+            var keys = (byte[])keyboard.GetType().GetField("key_state_table", flags).GetValue(keyboard);
+            Action pump = () => { for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(10)) Application.DoEvents(); };
+            pump();
+            for (int i = 0; i < 2; i++)
+            {
+                keys[(int)Keys.ControlKey] = (byte)(i == 0 ? 0 : 0x80);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, view.RowHeadersWidth / 2, view.GetRowDisplayRectangle(i, true).Y + 5, 0);
+                foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(name, flags).Invoke(view, new object[] { click });
+            }
+            keys[(int)Keys.ControlKey] = 0;
+            pump();
         }
     }
 }
