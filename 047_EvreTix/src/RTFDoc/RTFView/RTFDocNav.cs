@@ -367,9 +367,14 @@ namespace EvreTix.RTFDoc.RTFView {
                 PossibleActionsPreparer.SetSpecialActionIfNeeded(NavDocData, eDocSendStt, eDocStatus, docOperFilter,
                     ref actComment, ref actName);
             }
-            // the panel's actions are Дії's too: the operations that PossibleActionsPreparer enabled stay offered there
             if (propsTabViewer != null) {
                 propsTabViewer.SetActionContent(actName, actComment);
+                    if (Client.Globals.InteropMode != PrgInteropMode.Arbitrage)
+                    {
+                        Client.Globals.Ctx.SetMenuItemsVisible(
+                            new string[] { "RtfOp_1", "RtfOp_2", "RtfOp_3", "RtfOp_4", "RtfOp_5", "RtfOp_6", "RtfOp_7" },
+                            false);
+                    }
             }
 
             Client.Globals.Ctx.SetMenuItemsEnabled(new string[] { "add", "save", "saveall" }, !isReadOnly);
