@@ -347,12 +347,6 @@ namespace EvreTix.Adm.Cert
 				tbi.SharedProps.Visible = true;
 			}
 
-			tbi = Client.Globals.MainWindow.GetMenuItemByName("import_kvt");
-			if (tbi != null)
-			{
-				tbi.SharedProps.Visible = true;
-			}
-
 			this.UpdateButtons();
 		}
 
@@ -2255,6 +2249,9 @@ namespace EvreTix.Adm.Cert
 		    {
 		        exportMenuTool.SharedProps.Enabled = exportMenuTool.SharedProps.Visible = true;
 		    }
+			exportMenuTool = ZvitClientInterface.Client.Globals.MainWindow.GetMenuItemByName("import_kvt");
+			if (exportMenuTool != null)
+				exportMenuTool.SharedProps.Enabled = exportMenuTool.SharedProps.Visible = true;
 
 			Infragistics.Win.UltraWinToolbars.ButtonTool bt;
 

@@ -431,11 +431,6 @@ namespace EvreTix.Adm.Cert
             {
                 tool.SharedProps.Visible = true;
             }
-            tool = Client.Globals.MainWindow.GetMenuItemByName("import_kvt");
-            if (tool != null)
-            {
-                tool.SharedProps.Visible = true;
-            }
             UpdateButtons();
         }
 
@@ -2315,6 +2310,9 @@ namespace EvreTix.Adm.Cert
         {
             ToolBase tool;
             tool = Client.Globals.MainWindow.GetMenuItemByName("exportRst");
+            if (tool != null)
+                tool.SharedProps.Enabled = tool.SharedProps.Visible = true;
+            tool = Client.Globals.MainWindow.GetMenuItemByName("import_kvt");
             if (tool != null)
                 tool.SharedProps.Enabled = tool.SharedProps.Visible = true;
 

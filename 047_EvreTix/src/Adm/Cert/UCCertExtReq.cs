@@ -194,9 +194,6 @@ namespace EvreTix.Adm.Cert
 			item = Globals.MainWindow.GetMenuItemByName("exportRst");
 			if (item != null)
 				item.SharedProps.Visible = item.SharedProps.Enabled = true;
-			item = Globals.MainWindow.GetMenuItemByName("admreg_org_payments");
-			if (item != null)
-				item.SharedProps.Visible = item.SharedProps.Enabled = true;
 			item = Globals.MainWindow.GetMenuItemByName("importAll");
 			if (item != null)
 				item.SharedProps.Visible = false;
@@ -257,6 +254,9 @@ namespace EvreTix.Adm.Cert
 				if (item != null)
 					item.SharedProps.Visible = false;
 			}
+			item = mw.GetButtonToolByName("admreg_org_payments");
+			if (item != null)
+				item.SharedProps.Visible = item.SharedProps.Enabled = true;
 
 			item = Globals.MainWindow.GetButtonToolByName("groupby_action");
 			item.SharedProps.Enabled = true;
