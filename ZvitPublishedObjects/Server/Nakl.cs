@@ -319,23 +319,15 @@ namespace ZvitPublishedObjects.Server
 					table.Rows.Add(row);
 				}
 				var result = new ZSprExportResult();
-				new Dbf().Add(table, result, useFoxFormat);
+				new Partner.Dbf().Add(table, result, null, useFoxFormat);
 				Guid id = Guid.NewGuid();
-				System.IO.File.WriteAllBytes(System.IO.Path.Combine(System.IO.Path.GetTempPath(), id.ToString()), result.ExportItems[0].FileBody);
+				System.IO.File.WriteAllBytes(Progress.TempFile(id), result.ExportItems[0].FileBody);
 				Progress.Names[id] = result.ExportItems[0].FileName;
 				files.Add(id);
 			}
 			return files;
 		}
 
-		/// <summary>The project's DBF writer, a table a file of the result.</summary>
-		private sealed class Dbf : ZvitInterface.DBF.DBFExportBase
-		{
-			public void Add(System.Data.DataTable table, ZSprExportResult result, bool useFoxFormat)
-			{
-				ExportTable(null, table.TableName, result, table, null, true, useFoxFormat);
-			}
-		}
 		public void ExportIssuerXML(object currentFirm, System.DateTime perDate, System.Collections.Generic.Dictionary<long, string> codesTbl, ZvitInterface.EmitExpType emitExpType, System.Collections.Generic.Dictionary<string, int> dictVals, out byte[] issXml) { throw new NotImplementedException(); }
 		public void FillDECLINE_DPA_DATEInNakl(string charCode, long cardCode, System.DateTime value) { throw new NotImplementedException(); }
 		/// <summary>Заповнити дату: the register card's incoming lines with no date of receipt (A2) take their invoice's date

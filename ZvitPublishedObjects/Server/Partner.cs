@@ -463,8 +463,8 @@ namespace ZvitPublishedObjects.Server
 			return result;
 		}
 
-		/// <summary>The project's DBF writer, a table a file of the result.</summary>
-		private sealed class Dbf : ZvitInterface.DBF.DBFExportBase
+		/// <summary>The project's DBF writer, a table a file of the result (also the ERAN export's, Nakl).</summary>
+		internal sealed class Dbf : ZvitInterface.DBF.DBFExportBase
 		{
 			public void Add(DataTable table, ZSprExportResult result, System.Text.StringBuilder msg, bool useFoxFormat)
 			{

@@ -21,7 +21,7 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>How far the client has read each file in parts (ReadTempFileStream with a buffer).</summary>
 		private static readonly ConcurrentDictionary<Guid, long> Read = new ConcurrentDictionary<Guid, long>();
 
-		private static string TempFile(Guid id)
+		internal static string TempFile(Guid id)
 		{
 			return Path.Combine(Path.GetTempPath(), id.ToString());
 		}
