@@ -220,7 +220,15 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document) { throw new NotImplementedException(); }
 		public string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO) { throw new NotImplementedException(); }
 		public void GetCertsSumReissue(object userID, out double cost, out double vAT) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetDTEndCertInfo(object currentFirmEDRPOU, System.DateTime iSmartIdEndCert, bool p3) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The organisation's certificates (CERTIF, by its EDRPOU) that end by that date, with their owners (DRFO) and ends
+		/// (DTEND), as the request pages ask before a new request; what the last flag (the РРО page's true) narrows is not known.
+		/// </summary>
+		public System.Data.DataTable GetDTEndCertInfo(object currentFirmEDRPOU, System.DateTime iSmartIdEndCert, bool p3)
+		{
+			return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = @edrpou AND DTEND <= @end ORDER BY DTEND, CODE",
+				"edrpou", Convert.ToString(currentFirmEDRPOU), "end", iSmartIdEndCert);
+		}
 		public void GetDealerInfo(object userID, long fCardCode, string addr_rcv) { throw new NotImplementedException(); }
 		public long GetFirstOrgCertCode(object eDRPOU) { throw new NotImplementedException(); }
 		public object[] GetInfoBySerial(object keyId) { throw new NotImplementedException(); }
