@@ -234,7 +234,11 @@ namespace ZvitPublishedObjects.Server
 		public object[] GetInfoBySerial(object keyId) { throw new NotImplementedException(); }
 		public ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default) { throw new NotImplementedException(); }
 		public string GetLastProxyError() { throw new NotImplementedException(); }
-		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
+		/// <summary>When the password of the certificate's secret key was last changed (CERTIF.PASSDATE); null when never.</summary>
+		public System.DateTime? GetPassDateChange(long certCode)
+		{
+			return DB.ExecuteScalarNC("SELECT PASSDATE FROM CERTIF WHERE CODE = @code", "code", certCode) as DateTime?;
+		}
 		/// <summary>
 		/// The certificates of the EDRPOU (a person's DRFO) that the certification centre's certificate server publishes: the
 		/// server of global.xml's CMPHost and CMPPort, asked over HTTP (?edrpou=), answering with the certificates in PEM.
@@ -258,7 +262,11 @@ namespace ZvitPublishedObjects.Server
 				certList.Add(Convert.FromBase64String(cert.Groups[1].Value));
 			return certList.Count == 0 ? LoadCertResult.NotFoundInACSK : LoadCertResult.Success;
 		}
-		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
+		/// <summary>The password of the certificate's secret key changed now (CERTIF.PASSDATE), as the change of it in the register saves.</summary>
+		public void RefreshPassDateChange(object cODE)
+		{
+			DB.ExecuteNC("UPDATE CERTIF SET PASSDATE = @date WHERE CODE = @code", "date", DateTime.Now, "code", Convert.ToInt64(cODE));
+		}
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
 		/// <summary>
 		/// Loads the certification centres' lists of revoked certificates into the signing engine, in a thread of its own,

@@ -3663,6 +3663,8 @@ reads them for its list and a certificate's details). */
 ALTER TABLE CERTIF ADD CERTTYPE INTEGER;
 ALTER TABLE CERTIF ADD ISSMARTID SMALLINT;
 ALTER TABLE CERTIF ADD CERTDATA BLOB;
+/* When the password of the certificate's secret key was last changed (ICert.GetPassDateChange/RefreshPassDateChange). */
+ALTER TABLE CERTIF ADD PASSDATE TIMESTAMP;
 COMMIT;
 
 /* Issue 19's books, as db/pg/schema.sql keeps them: the founders (HBSHARERS) and other physical persons (HBOTHERPHYS),

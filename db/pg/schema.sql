@@ -3329,6 +3329,8 @@ CREATE TABLE USERPHYSPERSON (
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTTYPE integer;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS ISSMARTID smallint;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;
+-- When the password of the certificate's secret key was last changed (ICert.GetPassDateChange/RefreshPassDateChange).
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS PASSDATE timestamp;
 
 -- The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
 -- (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:

@@ -22,7 +22,7 @@ namespace Tests.EvreTix
         private const long Firm = 900000195;
 
         // The server's object answering the client's call of that name and number of arguments.
-        private static object Served(object server, string method, object[] args)
+        internal static object Served(object server, string method, object[] args)
         {
             try
             {
