@@ -141,11 +141,12 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The register's certificates of the mode with no appointment named (the wizard's, the address book's, the
-		/// signing's look-ups), as the certificate manager lists them; an appointment or the last flag has no query yet.
+		/// signing's look-ups) or with all of them (All, the request pages' certificates to renew), as the certificate manager
+		/// lists them; another appointment or the last flag has no query yet.
 		/// </summary>
 		public CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, CertAppointment signing = default, bool p4 = default)
 		{
-			if (signing != CertAppointment.None || p4)
+			if ((signing != CertAppointment.None && signing != CertAppointment.All) || p4)
 				throw new NotImplementedException();
 			return GetSertReestr(edrpou, currentFirmEDRPOU, (CertFilterationParams)null);
 		}
@@ -201,16 +202,17 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The register's certificates, with their bytes, of the organisation of that EDRPOU held by the owner of the first code
 		/// (DRFO; an organisation's own keeps its EDRPOU there; empty: any owner), for encryption (FORCRYPT) as the address
-		/// book's card looks up a partner's after its download, or with no appointment named, as the signing of a template to
-		/// publish lists the organisation's keys; the newest alone (by its start) when onlyLast. The other forms have no query yet.
+		/// book's card looks up a partner's after its download, for signing (FORSIGN) as the request pages read the types of the
+		/// organisation's keys, or with no appointment named, as the signing of a template to publish lists the organisation's
+		/// keys; the newest alone (by its start) when onlyLast. The other forms have no query yet.
 		/// </summary>
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default)
 		{
-			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.None) || p6 != null || p7 || rcvDEPT != null)
+			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.Sign && certsign != CertAppointment.None) || p6 != null || p7 || rcvDEPT != null)
 				throw new NotImplementedException();
 			bool anyOwner = string.IsNullOrEmpty(empty);
 			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM") + " WHERE EDRPOU = @edrpou"
-				+ (anyOwner ? "" : " AND DRFO = @owner") + (certsign == CertAppointment.Crypt ? " AND FORCRYPT = 1" : "") + " ORDER BY DTFROM DESC, CODE DESC",
+				+ (anyOwner ? "" : " AND DRFO = @owner") + (certsign == CertAppointment.Crypt ? " AND FORCRYPT = 1" : certsign == CertAppointment.Sign ? " AND FORSIGN = 1" : "") + " ORDER BY DTFROM DESC, CODE DESC",
 				anyOwner ? new object[] { "edrpou", currentFirmEDRPOU } : new object[] { "edrpou", currentFirmEDRPOU, "owner", empty });
 			while (onlyLast && certs.Count > 1)
 				certs.RemoveCERTIFRow(certs[1]);
@@ -218,8 +220,10 @@ namespace ZvitPublishedObjects.Server
 		}
 		public ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document) { throw new NotImplementedException(); }
-		public string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO) { throw new NotImplementedException(); }
-		public void GetCertsSumReissue(object userID, out double cost, out double vAT) { throw new NotImplementedException(); }
+		/// <summary>The certificates' price from the certification centre's billing: none (the service cannot be reached from here).</summary>
+		public string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO) { return null; }
+		/// <summary>The reissue's price from the certification centre's billing: none (the service cannot be reached from here).</summary>
+		public void GetCertsSumReissue(object userID, out double cost, out double vAT) { cost = 0; vAT = 0; }
 		/// <summary>
 		/// The organisation's certificates (CERTIF, by its EDRPOU) that end by that date, with their owners (DRFO) and ends
 		/// (DTEND), as the request pages ask before a new request; what the last flag (the РРО page's true) narrows is not known.
@@ -271,7 +275,8 @@ namespace ZvitPublishedObjects.Server
 				ZvitInterface.UniCrypt.UniCryptWrapper.GetCryptErrorString(ZvitInterface.UniCrypt.UniCryptWrapper.ErrLibraryNotLoaded))) { IsBackground = true }.Start();
 		}
 		public void UpdateIsGenCertReq(long fCardCode) { throw new NotImplementedException(); }
-		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
+		/// <summary>The organisation's certificates sent to the certification centre's service before a reissue: nothing is sent (the service cannot be reached from here).</summary>
+		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { }
 		/// <summary>
 		/// Downloads the partner's certificates from the certification centre (LoadCertFromInternet) into the register, as the
 		/// partner's card saves one (those whose key identifier it lacks; an owner with no DRFO keeps the EDRPOU there; for

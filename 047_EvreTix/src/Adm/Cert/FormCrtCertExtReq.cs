@@ -147,9 +147,11 @@ namespace EvreTix.Adm.Cert
                 
             }
 
-            // Compares the physical screen width with WPF's logical width to get the Windows scale
-            // in percent, for example 1920 / 1280 gives 150.
-            double scale = 100 * Screen.PrimaryScreen.Bounds.Width / System.Windows.SystemParameters.PrimaryScreenWidth; //Смещение в зависимости от скейла винды
+            // The Windows scale in percent: the screen's DPI to 96 (as the physical width is to WPF's logical one), for
+            // example 144 dpi (1920 / 1280) gives 150; WPF's SystemParameters are not there under Mono.
+            double scale; //Смещение в зависимости от скейла винды
+            using (Graphics g = CreateGraphics())
+                scale = 100 * g.DpiX / 96;
             if (scale == 150)
             {
                 llTerm.Location = new Point(245, 0);

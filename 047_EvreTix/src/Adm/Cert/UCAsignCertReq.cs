@@ -2374,7 +2374,7 @@ namespace EvreTix.Adm.Cert
 		    bt = ZvitClientInterface.Client.Globals.MainWindow.GetButtonToolByName("add_rec");
 		    if (bt != null)
 		    {
-		        bt.SharedProps.Enabled = true;
+		        bt.SharedProps.Enabled = bt.SharedProps.Visible = true;
 		    }
 
 		    bt = ZvitClientInterface.Client.Globals.MainWindow.GetButtonToolByName("del");
