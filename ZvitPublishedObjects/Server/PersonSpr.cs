@@ -14,8 +14,7 @@ namespace ZvitPublishedObjects.Server
 	/// The book of physical persons (the firm's staff, PHYSPERSONS), published for IPersonSpr: the firm's persons and
 	/// their changes written back in plain SQL as Reps reads CARD, a person by tax number, the check of a repeated
 	/// number and the persons with no sick-leave mark through the data layer's IPersonSprData of the database that
-	/// global.xml names (ZvitServerData.DataFactory). The members for which no caller shows a query throw
-	/// NotImplementedException.
+	/// global.xml names (ZvitServerData.DataFactory), and the owners of the firm's certificates added to its persons.
 	/// </summary>
 	public class PersonSpr : MarshalByRefObject, IPersonSpr
 	{
@@ -307,7 +306,38 @@ namespace ZvitPublishedObjects.Server
 		{
 			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM HBSHARERS WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm))) > 0;
 		}
-		public void CheckPersonByOrgCertif(object currentFirm) { throw new NotImplementedException(); }
+
+		/// <summary>
+		/// The owners of the firm's certificates (CERTIF of its EDRPOU, a stamp's aside: its owner is the firm) that
+		/// stand not among its persons by their tax number (NUM = DRFO) added to them, as the organisation's wizard adds
+		/// its head and chief accountant: the name and tax number, in use.
+		/// </summary>
+		public void CheckPersonByOrgCertif(object currentFirm)
+		{
+			long firm = Convert.ToInt64(currentFirm);
+			var owners = new DataTable();
+			DB.FillTableNC(owners, "SELECT C.DRFO, MAX(C.ISNAME) AS ISNAME FROM CERTIF C INNER JOIN ORG O ON O.EDRPOU = C.EDRPOU WHERE O.CODE = @org"
+				+ " AND C.SIGNLEVEL <> @stamp AND C.DRFO <> '' AND NOT EXISTS (SELECT 1 FROM PHYSPERSONS P WHERE P.IDORG = O.CODE AND P.NUM = C.DRFO) GROUP BY C.DRFO",
+				"org", firm, "stamp", (int)DocSignState.Stamp);
+			var persons = new PersonDS.PHYSPERSONSDataTable();
+			foreach (DataRow owner in owners.Rows)
+			{
+				PersonDS.PHYSPERSONSRow person = persons.NewPHYSPERSONSRow();
+				person.IDORG = firm;
+				person.NOTUSED = 0;
+				person.SPD = 0;
+				person.SPFU = 0;
+				person.WORKBOOK = 0;
+				person.WOFEE = 0;
+				person.UKR_GROMAD = 1;
+				person.NAME = Convert.ToString(owner[1]);
+				person.NUM = Convert.ToString(owner[0]);
+				person.DATEADD = DateTime.Today;
+				persons.AddPHYSPERSONSRow(person);
+			}
+			WritePersons(persons);
+		}
+
 		/// <summary>Whether a person's minimum wages name the entry of the book ZRPMINSLRUSER.</summary>
 		public bool ExistsPersonsMin(int p1)
 		{
