@@ -141,11 +141,12 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The register's certificates of the mode with no appointment named (the wizard's, the address book's, the
-		/// signing's look-ups), as the certificate manager lists them; an appointment or the last flag has no query yet.
+		/// signing's look-ups) or with all of them (All, as the renewal's and reissue's dialog lists the certificates to
+		/// renew), as the certificate manager lists them; another appointment or the last flag has no query yet.
 		/// </summary>
 		public CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, CertAppointment signing = default, bool p4 = default)
 		{
-			if (signing != CertAppointment.None || p4)
+			if ((signing != CertAppointment.None && signing != CertAppointment.All) || p4)
 				throw new NotImplementedException();
 			return GetSertReestr(edrpou, currentFirmEDRPOU, (CertFilterationParams)null);
 		}
@@ -202,11 +203,12 @@ namespace ZvitPublishedObjects.Server
 		/// The register's certificates, with their bytes, of the organisation of that EDRPOU held by the owner of the first code
 		/// (DRFO; an organisation's own keeps its EDRPOU there; empty: any owner), for encryption (FORCRYPT) as the address
 		/// book's card looks up a partner's after its download, or with no appointment named, as the signing of a template to
-		/// publish lists the organisation's keys; the newest alone (by its start) when onlyLast. The other forms have no query yet.
+		/// publish lists the organisation's keys, or with any (Any), as the request pages look for the types of those that end
+		/// soonest; the newest alone (by its start) when onlyLast. The other forms have no query yet.
 		/// </summary>
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default)
 		{
-			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.None) || p6 != null || p7 || rcvDEPT != null)
+			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.None && certsign != CertAppointment.Any) || p6 != null || p7 || rcvDEPT != null)
 				throw new NotImplementedException();
 			bool anyOwner = string.IsNullOrEmpty(empty);
 			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM") + " WHERE EDRPOU = @edrpou"
@@ -271,7 +273,8 @@ namespace ZvitPublishedObjects.Server
 				ZvitInterface.UniCrypt.UniCryptWrapper.GetCryptErrorString(ZvitInterface.UniCrypt.UniCryptWrapper.ErrLibraryNotLoaded))) { IsBackground = true }.Start();
 		}
 		public void UpdateIsGenCertReq(long fCardCode) { throw new NotImplementedException(); }
-		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
+		/// <summary>The organisation's certificates sent to the certificates' extension service before a reissue's payment check: none (the service cannot be reached from here).</summary>
+		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { }
 		/// <summary>
 		/// Downloads the partner's certificates from the certification centre (LoadCertFromInternet) into the register, as the
 		/// partner's card saves one (those whose key identifier it lacks; an owner with no DRFO keeps the EDRPOU there; for
