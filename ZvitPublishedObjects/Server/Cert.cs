@@ -203,12 +203,13 @@ namespace ZvitPublishedObjects.Server
 		/// The register's certificates, with their bytes, of the organisation of that EDRPOU held by the owner of the first code
 		/// (DRFO; an organisation's own keeps its EDRPOU there; empty: any owner), for encryption (FORCRYPT) as the address
 		/// book's card looks up a partner's after its download, for signing (FORSIGN) as the request pages read the types of the
-		/// organisation's keys, or with no appointment named, as the signing of a template to publish lists the organisation's
-		/// keys; the newest alone (by its start) when onlyLast. The other forms have no query yet.
+		/// organisation's keys, or with no appointment named or any (Any), as the signing of a template to publish lists the
+		/// organisation's keys and the РРО request page the types of those that end soonest; the newest alone (by its start) when
+		/// onlyLast. The other forms have no query yet.
 		/// </summary>
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default)
 		{
-			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.Sign && certsign != CertAppointment.None) || p6 != null || p7 || rcvDEPT != null)
+			if (raiseLevel != null || (certsign != CertAppointment.Crypt && certsign != CertAppointment.Sign && certsign != CertAppointment.None && certsign != CertAppointment.Any) || p6 != null || p7 || rcvDEPT != null)
 				throw new NotImplementedException();
 			bool anyOwner = string.IsNullOrEmpty(empty);
 			CertDS.CERTIFDataTable certs = TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts.Replace(" FROM", ", CERTDATA FROM") + " WHERE EDRPOU = @edrpou"

@@ -2437,7 +2437,7 @@ namespace EvreTix.Adm.Cert
 
             btnTool = Client.Globals.MainWindow.GetButtonToolByName("add_rec");
             if (btnTool != null)
-                btnTool.SharedProps.Enabled = true;
+                btnTool.SharedProps.Enabled = btnTool.SharedProps.Visible = true;
 
             btnTool = Client.Globals.MainWindow.GetButtonToolByName("del");
             if (btnTool != null)
