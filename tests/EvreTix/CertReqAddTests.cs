@@ -21,7 +21,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class CertReqAddTests
     {
-        private const long Firm = 900000196;
+        private const long Firm = 900000199;
 
         private static object Served(object server, string method, object[] args)
         {
@@ -43,10 +43,10 @@ namespace Tests.EvreTix
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             System.Transactions.Transaction.Current = null;
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
-            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '29292929', 'ТОВ Заявки')", "code", Firm);
-            ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '29292929'");
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '39393939', 'ТОВ Заявки')", "code", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '39393939'");
             foreach (string drfo in new[] { "1111111111", "2222222222" })
-                ZvData.DB.ExecuteNC("INSERT INTO CERTIF (DRFO, ISNAME, EDRPOU, SERIAL, SIGNLEVEL, FORSIGN, FORCRYPT, CERTTYPE, DTFROM, DTEND) VALUES (@drfo, 'Директор', '29292929', @drfo, 0, 1, 0, 0, '2025-01-01', '2030-01-01')", "drfo", drfo);
+                ZvData.DB.ExecuteNC("INSERT INTO CERTIF (DRFO, ISNAME, EDRPOU, SERIAL, SIGNLEVEL, FORSIGN, FORCRYPT, CERTTYPE, DTFROM, DTEND) VALUES (@drfo, 'Директор', '39393939', @drfo, 0, 1, 0, 0, '2025-01-01', '2030-01-01')", "drfo", drfo);
             global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
             long firm = Globals.CurrentFirm;
             string edrpou = Globals.CurrentFirmEDRPOU;
@@ -71,7 +71,7 @@ namespace Tests.EvreTix
                     {
                         Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
                         Globals.CurrentFirm = Firm;
-                        Globals.CurrentFirmEDRPOU = "29292929";
+                        Globals.CurrentFirmEDRPOU = "39393939";
                         main.Show();
                         UCCertReest.Run(main);
                         Application.DoEvents();
@@ -105,7 +105,7 @@ namespace Tests.EvreTix
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = firm;
                 Globals.CurrentFirmEDRPOU = edrpou;
-                ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '29292929'");
+                ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '39393939'");
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
             }
         }

@@ -19,7 +19,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class CertReqPRROAddTests
     {
-        private const long Firm = 900000196;
+        private const long Firm = 900000197;
 
         [Fact]
         public void AddingARequestAsksItsKind()

@@ -19,7 +19,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class CertSkPasswordTests
     {
-        private const long Firm = 900000196;
+        private const long Firm = 900000198;
 
         [Fact]
         public void TheKeysSearchAsksForThePasswordAfterTheFolder()
