@@ -31,18 +31,6 @@ namespace Tests.EvreTix
     {
         private const long Firm = 900000196;
 
-        private static object Served(object server, string method, object[] args)
-        {
-            try
-            {
-                return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
         private static X509Name Name(params string[] parts)
         {
             var oids = new[] { X509Name.CN, X509Name.SerialNumber, new DerObjectIdentifier("2.5.4.97") };
@@ -91,11 +79,11 @@ namespace Tests.EvreTix
                 {
                     var cert = new ZvitPublishedObjects.Server.Cert();
                     var persons = new ZvitPublishedObjects.Server.PersonSpr();
-                    services.Add<ICert>((m, a) => Served(cert, m, a));
-                    services.Add<IPersonSpr>((m, a) => Served(persons, m, a));
-                    services.Add<IOrg>((m, a) => Served(new ZvitPublishedObjects.Server.Org(), m, a));
-                    services.Add<IManageRolesData>((m, a) => Served(new ZvitPublishedObjects.Server.ManageRolesData(), m, a));
-                    services.Add<IReps>((m, a) => Served(new ZvitPublishedObjects.Server.Reps(), m, a));
+                    services.Add<ICert>((m, a) => CertReestTests.Served(cert, m, a));
+                    services.Add<IPersonSpr>((m, a) => CertReestTests.Served(persons, m, a));
+                    services.Add<IOrg>((m, a) => CertReestTests.Served(new ZvitPublishedObjects.Server.Org(), m, a));
+                    services.Add<IManageRolesData>((m, a) => CertReestTests.Served(new ZvitPublishedObjects.Server.ManageRolesData(), m, a));
+                    services.Add<IReps>((m, a) => CertReestTests.Served(new ZvitPublishedObjects.Server.Reps(), m, a));
                     services.Add<IJournalEvents>((m, a) => null);
                     services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new List<int>() : false);
                     using (var main = new FormMain())

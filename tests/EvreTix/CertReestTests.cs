@@ -21,12 +21,14 @@ namespace Tests.EvreTix
     {
         private const long Firm = 900000195;
 
-        // The server's object answering the client's call of that name and number of arguments.
+        // The server's object answering the client's call of that name, by the overload that takes its arguments
+        // (ICert.ExtGetAdmRegId has two of six).
         internal static object Served(object server, string method, object[] args)
         {
             try
             {
-                return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args);
+                return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length
+                    && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsByRef || p.ParameterType.IsInstanceOfType(a)).All(ok => ok)).Invoke(server, args);
             }
             catch (TargetInvocationException e)
             {

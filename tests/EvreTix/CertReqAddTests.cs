@@ -23,20 +23,6 @@ namespace Tests.EvreTix
     {
         private const long Firm = 900000199;
 
-        private static object Served(object server, string method, object[] args)
-        {
-            try
-            {
-                // the overload that takes these arguments (ICert.ExtGetAdmRegId has two of six)
-                return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length
-                    && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsByRef || p.ParameterType.IsInstanceOfType(a)).All(ok => ok)).Invoke(server, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
         [Fact]
         public void AddAsksTheKindThenListsTheCertificatesToReissue()
         {
@@ -61,11 +47,11 @@ namespace Tests.EvreTix
                     var roles = new ZvitPublishedObjects.Server.ManageRolesData();
                     var reps = new ZvitPublishedObjects.Server.Reps();
                     var signers = new ZvitPublishedObjects.Server.SignSettings();
-                    services.Add<ICert>((m, a) => Served(cert, m, a));
-                    services.Add<IOrg>((m, a) => Served(org, m, a));
-                    services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
-                    services.Add<IReps>((m, a) => Served(reps, m, a));
-                    services.Add<ISignSettings>((m, a) => Served(signers, m, a));
+                    services.Add<ICert>((m, a) => CertReestTests.Served(cert, m, a));
+                    services.Add<IOrg>((m, a) => CertReestTests.Served(org, m, a));
+                    services.Add<IManageRolesData>((m, a) => CertReestTests.Served(roles, m, a));
+                    services.Add<IReps>((m, a) => CertReestTests.Served(reps, m, a));
+                    services.Add<ISignSettings>((m, a) => CertReestTests.Served(signers, m, a));
                     services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
                     using (var main = new FormMain())
                     {

@@ -44,10 +44,10 @@ namespace Tests.EvreTix
                     var org = new ZvitPublishedObjects.Server.Org();
                     var roles = new ZvitPublishedObjects.Server.ManageRolesData();
                     var reps = new ZvitPublishedObjects.Server.Reps();
-                    services.Add<ICert>((m, a) => Served(cert, m, a));
-                    services.Add<IOrg>((m, a) => Served(org, m, a));
-                    services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
-                    services.Add<IReps>((m, a) => Served(reps, m, a));
+                    services.Add<ICert>((m, a) => CertReestTests.Served(cert, m, a));
+                    services.Add<IOrg>((m, a) => CertReestTests.Served(org, m, a));
+                    services.Add<IManageRolesData>((m, a) => CertReestTests.Served(roles, m, a));
+                    services.Add<IReps>((m, a) => CertReestTests.Served(reps, m, a));
                     services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
                     using (var main = new FormMain())
                     {
@@ -84,20 +84,6 @@ namespace Tests.EvreTix
                 Globals.CurrentFirmEDRPOU = edrpou;
                 ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '18181818'");
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
-            }
-        }
-
-        private static object Served(object server, string method, object[] args)
-        {
-            try
-            {
-                // the overload whose parameters take the arguments (ExtGetAdmRegId has two of six)
-                return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length
-                    && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok)).Invoke(server, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
             }
         }
     }
