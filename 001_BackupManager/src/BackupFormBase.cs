@@ -113,9 +113,10 @@ namespace BackupManager
                         case WinApi.WM_NCMBUTTONDBLCLK:
                             base.WndProc(ref m);
                             DrawNC(m.HWnd);
-                            // Any non-client click other than a left press also opens the system
-                            // menu at the screen point packed into LParam.
-                            ShowSysMenu(new Point(m.LParam.ToInt32()));
+                            // A right button release on the non-client area also opens the
+                            // system menu at the screen point packed into LParam.
+                            if ((uint)m.Msg == WinApi.WM_NCRBUTTONUP)
+                                ShowSysMenu(new Point(m.LParam.ToInt32()));
                             return;
 
                         case WinApi.WM_SIZE:
@@ -133,15 +134,15 @@ namespace BackupManager
                             // LParam carries screen coordinates, low word X and high word Y.
                             // Subtracting Left and Top makes them window-relative: a click at
                             // screen (310,120) on a form at (300,100) tests point (10,20). The
-                            // masks drop the sign, so points on monitors at negative coordinates
-                            // do not map correctly.
-                            m.Result = new IntPtr(NCHintTestForMsg(m.HWnd, new Point((m.LParam.ToInt32() & 0xffff) - Left, ((m.LParam.ToInt32() >> 16) & 0xffff) - Top)));
+                            // words are read as signed, so monitors at negative coordinates map
+                            // correctly.
+                            m.Result = new IntPtr(NCHintTestForMsg(m.HWnd, new Point((short)m.LParam.ToInt32() - Left, (short)(m.LParam.ToInt32() >> 16) - Top)));
                             return;
                         case WinApi.WM_NCLBUTTONDOWN:
                             // When NCClick handles a caption button it returns true, and the
                             // message is dropped so that the default handler does not also act on
                             // the press.
-                            if (NCClick(m.HWnd, new Point((m.LParam.ToInt32() & 0xffff) - Left, ((m.LParam.ToInt32() >> 16) & 0xffff) - Top)))
+                            if (NCClick(m.HWnd, new Point((short)m.LParam.ToInt32() - Left, (short)(m.LParam.ToInt32() >> 16) - Top)))
                                 return;
 
                             base.WndProc(ref m);
@@ -553,21 +554,24 @@ namespace BackupManager
 
 
                                 // Draw icon
-                                gr.DrawImage(this.Icon.ToBitmap(), GetSysIconRect());
+                                using (Bitmap iconBmp = this.Icon.ToBitmap())
+                                    gr.DrawImage(iconBmp, GetSysIconRect());
 
 
                                 //Рисуем текст заголовка.
-                                StringFormat format = new StringFormat();
-                                format.Trimming = StringTrimming.EllipsisCharacter;
-                                format.Alignment = StringAlignment.Near;
-                                format.LineAlignment = StringAlignment.Center;
-                                format.FormatFlags |= StringFormatFlags.NoWrap;
-                                using (Font f = new Font("Verdana", 9.0f))
+                                using (StringFormat format = new StringFormat())
                                 {
-                                    gr.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-                                    // The title is drawn on one line and cut with an ellipsis to
-                                    // fit between the icon and the minimize button.
-                                    gr.DrawString(this.Text ?? string.Empty, f, Brushes.Black, GetTextRect(hWnd), format);
+                                    format.Trimming = StringTrimming.EllipsisCharacter;
+                                    format.Alignment = StringAlignment.Near;
+                                    format.LineAlignment = StringAlignment.Center;
+                                    format.FormatFlags |= StringFormatFlags.NoWrap;
+                                    using (Font f = new Font("Verdana", 9.0f))
+                                    {
+                                        gr.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
+                                        // The title is drawn on one line and cut with an ellipsis to
+                                        // fit between the icon and the minimize button.
+                                        gr.DrawString(this.Text ?? string.Empty, f, Brushes.Black, GetTextRect(hWnd), format);
+                                    }
                                 }
 
                                 gr.Flush();
