@@ -9,6 +9,7 @@ namespace BackupManager
     static class Logger
     {
         private static readonly string LogFilePath;
+        private static readonly object LogSync = new object();
 
         static Logger()
         {
@@ -34,9 +35,12 @@ namespace BackupManager
             strBuider.Append(method + " " + message);
             // Opens in append mode and closes after every entry, so each line is flushed
             // immediately.
-            using (var output = new StreamWriter(path, true, Encoding.GetEncoding(1251)))
+            lock (LogSync)
             {
-                output.WriteLine(strBuider);
+                using (var output = new StreamWriter(path, true, Encoding.GetEncoding(1251)))
+                {
+                    output.WriteLine(strBuider);
+                }
             }
         }
     }
