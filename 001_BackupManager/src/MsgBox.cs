@@ -262,8 +262,8 @@ namespace BackupManager
 
             // The button row is centred on the form's actual client width, read back after the
             // assignment above. At 96 DPI with three buttons in a 257-pixel client area, the row
-            // is 3 * 83 - 8 = 241 wide, and the first button starts at (257 + 8 - 241) / 2 = 12.
-            width = ClientSize.Width + STEP_RESCALED;
+            // is 3 * 83 - 8 = 241 wide, and the first button starts at (257 - 241) / 2 = 8.
+            width = ClientSize.Width;
             width = width - (((BUTTON_WIDTH_RESCALED + STEP_RESCALED) * buttonTexts.Length) - STEP_RESCALED);
             width = (int)(width / 2);
 
