@@ -217,6 +217,10 @@ namespace BackupManager
                     catch
                     {
                     }
+                    finally
+                    {
+                        fs.Dispose();
+                    }
                 }
             }
         }
