@@ -192,6 +192,7 @@ namespace ConnectionSetup
       XmlNode nd_MonitServ = _DocAPServiceConfig.SelectSingleNode("/configuration/ServiceConfigSection");
       XmlNode nd_MonitCfg = _DocAPMonitorConfig.SelectSingleNode("/configuration/MonitorConfiguration");
 
+      if (nd_MonitPort == null) nd_MonitPort = nd_MonitServ.Attributes.Append(_DocAPServiceConfig.CreateAttribute("port"));
       nd_MonitPort.Value = _AutoProcServPort.ToString();
 
       //Ключі шифрування
