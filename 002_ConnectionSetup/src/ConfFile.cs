@@ -20,13 +20,16 @@ namespace ConnectionSetup
             bool isComment = matches.Count > 1; //при нескольких совпадениях пропускаем закомментированные строки
             foreach (var match in matches)
             {
-                // All spaces are removed, so "max_connections = 100 # note" yields "100#note".
+                // All spaces are removed; a trailing # comment and surrounding tabs are cut from the value below.
                 string currentItem = match.ToString().Replace(" ", string.Empty).TrimEnd('\r', '\n');
                 if (isComment && currentItem.StartsWith("#"))
                     continue;
                 if (currentItem.IndexOf("=") > 0)
                 {
                     res = currentItem.Substring(currentItem.IndexOf("=") + 1, (currentItem.Length - currentItem.IndexOf("=") - 1));
+                    if (res.IndexOf('#') >= 0)
+                        res = res.Substring(0, res.IndexOf('#'));
+                    res = res.Trim();
                 }
             }
             return res;

@@ -35,5 +35,20 @@ namespace Tests.ConnectionSetup
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void AValueIsReadWithoutTheCommentAfterIt()
+        {
+            string conf = Path.GetTempFileName();
+            File.WriteAllText(conf, "DefaultDbCachePages = 2048\t# pages\n");
+            try
+            {
+                Assert.Equal("2048", ConfFile.GetValue(conf, "DefaultDbCachePages"));
+            }
+            finally
+            {
+                File.Delete(conf);
+            }
+        }
     }
 }
