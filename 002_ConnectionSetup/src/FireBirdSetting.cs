@@ -25,15 +25,16 @@ namespace ConnectionSetup
 
     public FireBirdSetting(string connectionString)
     {
-      // All spaces are removed before splitting, so values containing spaces, such as paths or
-      // passwords, lose them too.
-      string[] pairs = connectionString.Replace(" ", "").Split(new char[] { ';' });
+      // Spaces are removed from parameter names only; values are trimmed at their ends, so inner
+      // spaces in paths or passwords are kept.
+      string[] pairs = connectionString.Split(new char[] { ';' });
       foreach (var i in pairs)
       {
         // A value containing "=" is cut at the first one; a trailing ";" gives an empty pair that
         // matches no case.
         string[] param = i.Split(new char[] { '=' });
-        string name = param[0].ToUpper();
+        if (param.Length > 1) param[1] = param[1].Trim();
+        string name = param[0].Replace(" ", string.Empty).ToUpper();
         // Once spaces are stripped, "Max Pool Size" arrives as "MAXPOOLSIZE" and is mapped back to
         // the constant so the switch can match it.
         if (name == MaxPoolSizePrm.Replace(" ", string.Empty)) name = MaxPoolSizePrm;
