@@ -159,8 +159,8 @@ namespace ConnectionSetup
             try
             {
                 connectionString += LicKey;
-                var conn = new OracleConnection(connectionString);
-                conn.Open();
+                using (var conn = new OracleConnection(connectionString))
+                    conn.Open();
             }
             catch (Exception ex)
             {
