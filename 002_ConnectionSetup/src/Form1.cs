@@ -580,7 +580,15 @@ namespace ConnectionSetup
             }
           }
         }
-        catch { }
+        catch (Exception ex)
+        {
+          if (is1C)
+            System.Windows.Forms.MessageBox.Show(ex.Message, "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          else
+            ZvitClientInterface.MsgBox.Show(ex.Message, "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          e.Cancel = true;
+          this.DialogResult = DialogResult.None;
+        }
       }
     }
 
@@ -733,6 +741,7 @@ namespace ConnectionSetup
             // Loading the certificate with the given password checks both the file format and the
             // password. The instance itself is discarded.
             X509Certificate2 cert = new X509Certificate2(utSslCert.Text, utSslPwd.Text);
+            cert.Reset();
           }
           catch
           {
@@ -922,15 +931,19 @@ namespace ConnectionSetup
     {
       // This returns true only when at least two business-doc entries name this Firebird service.
       // The subkey prefix is compared in upper case.
-      RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, false);
       int nFndMinePass = 0;
-      foreach (string currKey in rSubKeyl.GetSubKeyNames())
+      using (RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, false))
       {
-        if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
+        foreach (string currKey in rSubKeyl.GetSubKeyNames())
         {
-          string keyVal = rSubKeyl.OpenSubKey(currKey, false).GetValue("fbSName", "") as string;
-          if (!string.IsNullOrEmpty(keyVal) && keyVal == fbSrvName)
-            nFndMinePass++;
+          if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
+          {
+            string keyVal;
+            using (RegistryKey rkey = rSubKeyl.OpenSubKey(currKey, false))
+              keyVal = rkey.GetValue("fbSName", "") as string;
+            if (!string.IsNullOrEmpty(keyVal) && keyVal == fbSrvName)
+              nFndMinePass++;
+          }
         }
       }
       return nFndMinePass > 1;
@@ -941,16 +954,20 @@ namespace ConnectionSetup
     {
       // This returns true on the first business-doc entry that has a service name other than "-1"
       // but no fbSName value.
-      RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, false);
-      RegistryKey rkey = null;
-      foreach (string currKey in rSubKeyl.GetSubKeyNames())
+      using (RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, false))
       {
-        if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
+        RegistryKey rkey = null;
+        foreach (string currKey in rSubKeyl.GetSubKeyNames())
         {
-          rkey = rSubKeyl.OpenSubKey(currKey, false);
-          string s = rkey.GetValue("ServiceName", "") as string;
-          if (!string.IsNullOrEmpty(s) && s != "-1" && rkey.GetValue("fbSName", null) == null)
-            return true;
+          if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
+          {
+            using (rkey = rSubKeyl.OpenSubKey(currKey, false))
+            {
+              string s = rkey.GetValue("ServiceName", "") as string;
+              if (!string.IsNullOrEmpty(s) && s != "-1" && rkey.GetValue("fbSName", null) == null)
+                return true;
+            }
+          }
         }
       }
       return false;
@@ -975,31 +992,35 @@ namespace ConnectionSetup
         if (thisDir[thisDir.Length - 1] == '\\')
           thisDir = thisDir.Substring(0, thisDir.Length - 1);  // Обрізати
 
-        RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, false);
-        RegistryKey rkey = null;
-        if (string.IsNullOrEmpty(regName))
+        using (RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, false))
         {
-          foreach (string currKey in rSubKeyl.GetSubKeyNames())
+          RegistryKey rkey = null;
+          if (string.IsNullOrEmpty(regName))
           {
-            if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
+            foreach (string currKey in rSubKeyl.GetSubKeyNames())
             {
-              rkey = rSubKeyl.OpenSubKey(currKey, false);
-              string keyVal = rkey.GetValue("PATH", "") as string;
-              if (keyVal[keyVal.Length - 1] == '\\')
-                keyVal = keyVal.Substring(0, keyVal.Length - 1);  // Обрізати
-              if (string.Compare(thisDir, keyVal, true) == 0)
+              if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
               {
-                regName = currKey;
-                val = rkey.GetValue(keyName, "") as string;
-                break;
+                using (rkey = rSubKeyl.OpenSubKey(currKey, false))
+                {
+                  string keyVal = rkey.GetValue("PATH", "") as string;
+                  if (!string.IsNullOrEmpty(keyVal) && keyVal[keyVal.Length - 1] == '\\')
+                    keyVal = keyVal.Substring(0, keyVal.Length - 1);  // Обрізати
+                  if (string.Compare(thisDir, keyVal, true) == 0)
+                  {
+                    regName = currKey;
+                    val = rkey.GetValue(keyName, "") as string;
+                    break;
+                  }
+                }
               }
             }
           }
-        }
-        else
-        {
-          rkey = rSubKeyl.OpenSubKey(regName, false);
-          val = rkey.GetValue(keyName, "") as string;
+          else
+          {
+            using (rkey = rSubKeyl.OpenSubKey(regName, false))
+              val = rkey.GetValue(keyName, "") as string;
+          }
         }
       }
       catch { }
@@ -1018,31 +1039,35 @@ namespace ConnectionSetup
         if (thisDir[thisDir.Length - 1] == '\\')
           thisDir = thisDir.Substring(0, thisDir.Length - 1);  // Обрізати
 
-        RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, true);
-        RegistryKey rkey = null;
-        if (string.IsNullOrEmpty(regName))
+        using (RegistryKey rSubKeyl = Registry.LocalMachine.OpenSubKey(REG_INTELLECT, true))
         {
-          foreach (string currKey in rSubKeyl.GetSubKeyNames())
+          RegistryKey rkey = null;
+          if (string.IsNullOrEmpty(regName))
           {
-            if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
+            foreach (string currKey in rSubKeyl.GetSubKeyNames())
             {
-              rkey = rSubKeyl.OpenSubKey(currKey, true);
-              string keyVal = rkey.GetValue("PATH", "") as string;
-              if (keyVal[keyVal.Length - 1] == '\\')
-                keyVal = keyVal.Substring(0, keyVal.Length - 1);  // Обрізати
-              if (string.Compare(thisDir, keyVal, true) == 0)
+              if (currKey.ToUpper().StartsWith(REG_BUSINESSDOC))
               {
-                regName = currKey;
-                rkey.SetValue(keyName, value);
-                break;
+                using (rkey = rSubKeyl.OpenSubKey(currKey, true))
+                {
+                  string keyVal = rkey.GetValue("PATH", "") as string;
+                  if (!string.IsNullOrEmpty(keyVal) && keyVal[keyVal.Length - 1] == '\\')
+                    keyVal = keyVal.Substring(0, keyVal.Length - 1);  // Обрізати
+                  if (string.Compare(thisDir, keyVal, true) == 0)
+                  {
+                    regName = currKey;
+                    rkey.SetValue(keyName, value);
+                    break;
+                  }
+                }
               }
             }
           }
-        }
-        else
-        {
-          rkey = rSubKeyl.OpenSubKey(regName, true);
-          rkey.SetValue(keyName, value);
+          else
+          {
+            using (rkey = rSubKeyl.OpenSubKey(regName, true))
+              rkey.SetValue(keyName, value);
+          }
         }
       }
       catch { }
@@ -1145,13 +1170,16 @@ namespace ConnectionSetup
         {
           if (currKey.Contains("OraClient"))
           {
-            rkey = rSubKeyl.OpenSubKey(currKey);
-            // Client names and home paths are added in the same order, so an index in the combo
-            // matches an index in oraClientsPath.
-            this.ucbOraClient.Items.Add(rkey.GetValue("ORACLE_HOME_NAME").ToString());
-            this.oraClientsPath.Add(rkey.GetValue("ORACLE_HOME").ToString());
+            using (rkey = rSubKeyl.OpenSubKey(currKey))
+            {
+              // Client names and home paths are added in the same order, so an index in the combo
+              // matches an index in oraClientsPath.
+              this.ucbOraClient.Items.Add(rkey.GetValue("ORACLE_HOME_NAME").ToString());
+              this.oraClientsPath.Add(rkey.GetValue("ORACLE_HOME").ToString());
+            }
           }
         }
+        rSubKeyl.Close();
       }
     }
 
@@ -1293,6 +1321,7 @@ namespace ConnectionSetup
         return string.Empty;
       }
       path = rSubKeyl.GetValue("ORACLE_HOME").ToString();
+      rSubKeyl.Close();
       path2Ini = Path.Combine(path, "network\\admin\\tnsnames.ora");
       if (!File.Exists(path2Ini))
       {
