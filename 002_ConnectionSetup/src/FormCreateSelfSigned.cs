@@ -92,7 +92,7 @@ namespace ConnectionSetup
                     string ipStr = ip.ToString();
                     if (!ipStr.Equals("localhost") && !ipStr.Equals("127.0.0.1") && !ipStr.Equals(_bindTo))
                     {
-                        sanBuilder.AddDnsName(ipStr);
+                        sanBuilder.AddIpAddress(ip);
                     }
                 }
             }
@@ -100,12 +100,17 @@ namespace ConnectionSetup
             {
             }
             // Увеличен пул возможных адресов, по которым может быть вызван сервер
-            if (!string.IsNullOrEmpty(_bindTo))
+            IPAddress bindIp;
+            if (IPAddress.TryParse(_bindTo, out bindIp))
+            {
+                sanBuilder.AddIpAddress(bindIp);
+            }
+            else if (!string.IsNullOrEmpty(_bindTo))
             {
                 sanBuilder.AddDnsName(_bindTo);
             }
             sanBuilder.AddDnsName("localhost"); // Добавляем localhost
-            sanBuilder.AddDnsName("127.0.0.1"); // Добавляем IP адреса в сертификат
+            sanBuilder.AddIpAddress(IPAddress.Loopback); // Добавляем IP адреса в сертификат
             // Создаем запрос сертификата
             CertificateRequest request = new CertificateRequest(
                 subjectName,
@@ -188,6 +193,7 @@ namespace ConnectionSetup
             using (FormCreateSelfSigned frm = new FormCreateSelfSigned())
             {
                 frm.uteServerName.Text = Environment.MachineName;
+                frm._bindTo = bindto;
                 if (frm.ShowDialog(parent) == DialogResult.OK)
                 {
                     fileName = frm._fileName;

@@ -15,6 +15,11 @@ namespace System.Security.Cryptography.X509Certificates
             _Names.Add(new GeneralName(GeneralName.DnsName, dnsName));
         }
 
+        public void AddIpAddress(System.Net.IPAddress ipAddress)
+        {
+            _Names.Add(new GeneralName(GeneralName.IPAddress, new Org.BouncyCastle.Asn1.DerOctetString(ipAddress.GetAddressBytes())));
+        }
+
         /// <summary>The subjectAltName extension (2.5.29.17) of the names added.</summary>
         public X509Extension Build(bool critical = false)
         {
