@@ -164,7 +164,7 @@ namespace ConnectionSetup
       // ultraLabel6
       // 
       this.ultraLabel6.AutoSize = true;
-      this.ultraLabel6.Location = new System.Drawing.Point(12, 211);
+      this.ultraLabel6.Location = new System.Drawing.Point(12, 186);
       this.ultraLabel6.Name = "ultraLabel6";
       this.ultraLabel6.Size = new System.Drawing.Size(203, 14);
       this.ultraLabel6.TabIndex = 7;
@@ -173,7 +173,7 @@ namespace ConnectionSetup
       // ultraLabel7
       // 
       this.ultraLabel7.AutoSize = true;
-      this.ultraLabel7.Location = new System.Drawing.Point(12, 186);
+      this.ultraLabel7.Location = new System.Drawing.Point(12, 211);
       this.ultraLabel7.Name = "ultraLabel7";
       this.ultraLabel7.Size = new System.Drawing.Size(161, 14);
       this.ultraLabel7.TabIndex = 8;
