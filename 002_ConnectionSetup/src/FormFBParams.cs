@@ -143,6 +143,7 @@ namespace ConnectionSetup
         uteFBConf.Text = dialog.SelectedPath;
         _FBConfigPath = Path.Combine(uteFBConf.Text, FB_CFGNAME);
         LoadConfig();
+        FillFormValues();
       }
     } //uteFBConf_EditorButtonClick
 
