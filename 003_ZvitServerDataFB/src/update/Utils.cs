@@ -519,6 +519,7 @@ namespace update
               RegistryKey bdDoc = bdRoot.OpenSubKey(bDoc, false);
               if (bdDoc != null)
               {
+                serviceName = string.Empty;
                 foreach (string paramName in bdDoc.GetValueNames())
                 {
                   if (paramName.ToUpper().Trim() == "PATH")
@@ -539,6 +540,7 @@ namespace update
                     serviceName = bdDoc.GetValue(paramName).ToString();
                   }
                 }
+                bdDoc.Close();
               }
               if (finded)
                 break;
@@ -547,6 +549,11 @@ namespace update
           if (finded)
             break;
         }
+      }
+      foreach (RegistryKey bdRoot in bdRoots)
+      {
+        if (bdRoot != null)
+          bdRoot.Close();
       }
       if (!finded)
         return false;
@@ -589,7 +596,7 @@ namespace update
         }
         string Version;
         if (GetPatchTagValue(dir, out Version, PATCH_DST_VER_TAG))
-          cmt.AddText("\r\n ", RtfConvert.position.begin, new System.Drawing.Font("", 10, System.Drawing.FontStyle.Bold), System.Drawing.Color.Green);
+          cmt.AddText(Version + "\r\n ", RtfConvert.position.begin, new System.Drawing.Font("", 10, System.Drawing.FontStyle.Bold), System.Drawing.Color.Green);
       }
       comment = cmt.Rtf;
     }
