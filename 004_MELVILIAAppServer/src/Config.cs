@@ -45,8 +45,9 @@ namespace MELVILIA.AppServer
                                 _LogLevel = (LogLevel)(int.Parse(paramnode.FirstChild.FirstChild.Value));
                                 break;
                             case "LOGIMMEDIATELY":
-                                if (paramnode.FirstChild != null && paramnode.FirstChild.FirstChild != null)
-                                    _LogImmediatley = true;
+                                bool logImmediately;
+                                if (paramnode.FirstChild != null && paramnode.FirstChild.FirstChild != null && bool.TryParse(paramnode.FirstChild.FirstChild.Value.Trim(), out logImmediately))
+                                    _LogImmediatley = logImmediately;
                                 break;
 
                         }  //switch
