@@ -71,9 +71,9 @@ namespace MELVILIA.AppServer
         
     public void Clear()
     {
-      // Sets the list to null, and any Add or WriteCfg after that throws; the timer uses
+      // Starts a new empty list; the timer uses
       // Messages.Clear() instead.
-      _Messages = null;
+      _Messages = new List<MessageBase>();
     }
         
     public MessageNotification AddNotification(NotificationType type)
