@@ -212,6 +212,7 @@ namespace MELVILIA.AppServer
                 catch (Exception ex)
                 {
                     Logger.LogTrace("ConfigServer.RegisterChannel", ex.Message ?? "");
+                    throw;
                 }
             }
             else
@@ -251,7 +252,7 @@ namespace MELVILIA.AppServer
                 var cmdString = Environment.CommandLine;
                 if (cmdString.Contains("-mainserv:") && string.IsNullOrEmpty(MELVILIAEnvironment.CurrEnvironment.Provider.MainServiceAddr))
                 {
-                    var cmdRes = System.Text.RegularExpressions.Regex.Replace(cmdString, @".+-mainserv:""([^""]+)"".*", "$1");
+                    var cmdRes = System.Text.RegularExpressions.Regex.Match(cmdString, @".+-mainserv:""([^""]+)"".*").Groups[1].Value;
                     if (!string.IsNullOrEmpty(cmdRes))
                     {
                         Logger.LogTrace("ConfigServer.RegisterMainService", "MainService = " + cmdRes);
@@ -542,9 +543,10 @@ namespace MELVILIA.AppServer
             string wcfProxySslCertFindType,
             string wcfProxySslCertFindValue)
         {
+            System.Security.Cryptography.X509Certificates.X509Store store = null;
             try
             {
-                System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(
+                store = new System.Security.Cryptography.X509Certificates.X509Store(
                     wcfProxySslCertStoreName,
                     System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
                 store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.OpenExistingOnly);
@@ -572,6 +574,10 @@ namespace MELVILIA.AppServer
             {
                 Logger.LogException("Wcf: ssl find certificate failed", ex);
             }
+            finally
+            {
+                if (store != null) store.Close();
+            }
             return null;
         }
 
@@ -583,7 +589,7 @@ namespace MELVILIA.AppServer
             {
                 System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(
                     System.Security.Cryptography.X509Certificates.StoreName.My,
-                    System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
+                    System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
                 System.Security.Cryptography.X509Certificates.X509Certificate2 certFromFile = new System.Security.Cryptography.X509Certificates.X509Certificate2(
                             wcfProxySslCertFile,
                             wcfProxySslCertPassword,
