@@ -242,15 +242,19 @@ namespace MELVILIA.AppServer
 								{
 									foreach (Process p in oProcesses)
 									{
-										string strFldrP = GetCryptFolderFromPath(p.MainModule.FileName);
-										// Only processes whose path carries the same folder token
-										// as this server's executable are killed. Same-named
-										// processes from other folders are left running.
-										if (strFldr == strFldrP)
+										try
 										{
-											p.Kill();
-											p.Dispose();
+											string strFldrP = GetCryptFolderFromPath(p.MainModule.FileName);
+											// Only processes whose path carries the same folder token
+											// as this server's executable are killed. Same-named
+											// processes from other folders are left running.
+											if (strFldr == strFldrP)
+											{
+												p.Kill();
+												p.Dispose();
+											}
 										}
+										catch { }
 									}
 								}
 							}
@@ -435,7 +439,7 @@ namespace MELVILIA.AppServer
 
 			MELVILIAServerEventListener.BeforeServerStop();
 
-			for (int i = 0; i < ChannelServices.RegisteredChannels.Length; i++)
+			for (int i = ChannelServices.RegisteredChannels.Length - 1; i >= 0; i--)
 			{
 				// Mono's TcpChannel starts its connection pool's collector thread here (the pool's first use) and aborts it at once:
 				// started without this thread's culture, the abort cannot fall into the culture's change notification (a FailFast).
