@@ -79,6 +79,8 @@ namespace MELVILIA.AppServer
     /// </summary>
     int                 _NotRespondingTicks = 0;
 
+    readonly object     _FactoryLock = new object();
+
     public ServiceMonitoring(MonitoringParams param)
     {
       _MonitoringParams    = param;
@@ -128,18 +130,21 @@ namespace MELVILIA.AppServer
         // first time
         MessageNotification notCanSaveCfg = _Factory.AddNotification(NotificationType.CanSaveCfg);
 
-        // notification failed ?
-        try
+        // Each pass launches one child and blocks until it exits or monitoring is told to stop.
+        while (_IsRunning)
         {
-          // Each pass launches one child and blocks until it exits or monitoring is told to stop.
-          while (_IsRunning)
+          // notification failed ?
+          try
           {
             _NotRespondingTicks = 0;
 
-            // prepare notification
-            _Factory.AddSyncParams(_ParentEventName, _ChildEventName);
-            // instance parameters
-            _Factory.WriteCfg();
+            lock (_FactoryLock)
+            {
+              // prepare notification
+              _Factory.AddSyncParams(_ParentEventName, _ChildEventName);
+              // instance parameters
+              _Factory.WriteCfg();
+            }
                                     
             // Sync params are rewritten before each launch so the child can find the events for
             // this parent.
@@ -148,13 +153,20 @@ namespace MELVILIA.AppServer
             // Children launched after the first one get "-instantiate:0", so a configuration that
             // broke the service is not initialised again.
             Program.CannotInstantiateChild = true;
-            _Factory.Messages.Remove(notCanSaveCfg);
-            _Factory.AddNotification(NotificationType.RestorePrevCfg);
-            // recovering previous configuration
-            _Factory.WriteCfg();
+            lock (_FactoryLock)
+            {
+              _Factory.Messages.Remove(notCanSaveCfg);
+              _Factory.AddNotification(NotificationType.RestorePrevCfg);
+              // recovering previous configuration
+              _Factory.WriteCfg();
+            }
+          }
+          catch (Exception E)
+          {
+            Logger.LogException("ServiceMonitoring.ThMonitoring", E);
+            Thread.Sleep(1000);
           }
         }
-        catch { }
       }
       finally
       {
@@ -244,12 +256,13 @@ namespace MELVILIA.AppServer
           var currentProcess = Process.GetCurrentProcess();
           // WMI is used because Process does not expose other processes' command lines; the
           // command lines are only used to order the kills.
-          var searcher = new ManagementObjectSearcher(string.Format("select CommandLine, ProcessId from Win32_Process where (Name='{0}' OR Name = '{1}' OR Name = '{2}')",
+          using (var searcher = new ManagementObjectSearcher(string.Format("select CommandLine, ProcessId from Win32_Process where (Name='{0}' OR Name = '{1}' OR Name = '{2}')",
               CURRENT_EXE_MODULE_NAME,
               APSERVICE_EXE_MODULE_NAME,
-              ZSERVICEHOST_EXE_MODULE_NAME));
+              ZSERVICEHOST_EXE_MODULE_NAME)))
           
-          var objectCollection = searcher.Get();
+          using (var objectCollection = searcher.Get())
+          {
           commandLines = new Dictionary<int, string>();
           foreach (ManagementObject mo in objectCollection)
           {
@@ -264,6 +277,11 @@ namespace MELVILIA.AppServer
             {
               Logger.LogException("ServiceMonitoring.TerminateZombieProcesses", E, "Adding command paramaters");
             }
+            finally
+            {
+              mo.Dispose();
+            }
+          }
           }
 
           //Special collection for processes to kill
@@ -424,6 +442,8 @@ namespace MELVILIA.AppServer
         Thread.Sleep(1000);
       }
       
+      p.Dispose();
+
       // True means the child died on its own and the loop should launch it again.
       return ! _IsStopping;
     }
@@ -431,6 +451,7 @@ namespace MELVILIA.AppServer
  
     // delegate of unhandled exceptions in non-CLR appdomain (C++ or other loaded modules)
     public delegate IntPtr UnhandledExceptionDelegate(IntPtr errorInfo);
+    UnhandledExceptionDelegate _UnhandledExceptionDelegate;
     /// <summary>
     /// Native unhandled-exception filter in the child: it signals the parent and blocks until the
     /// parent answers, so the parent can react before the process is torn down.
@@ -439,6 +460,7 @@ namespace MELVILIA.AppServer
     {
       if (_EventChild != null)
       {
+        _EventParent.Reset();
         _EventChild.Set();     // child process is dead
         // wait for the parent to finish handling
         _EventParent.WaitOne();
@@ -603,9 +625,10 @@ namespace MELVILIA.AppServer
     public void PrepareForParentNotification()
     {      
       // (1) monitor unhandled exceptions (the filter is Windows's; under Mono the run goes on without it)
+      _UnhandledExceptionDelegate = new ServiceMonitoring.UnhandledExceptionDelegate(UnhandledExceptionHandler);
       if (Environment.OSVersion.Platform == PlatformID.Win32NT)
       WinApi.SetUnhandledExceptionFilter( 
-        Marshal.GetFunctionPointerForDelegate(new ServiceMonitoring.UnhandledExceptionDelegate(UnhandledExceptionHandler))
+        Marshal.GetFunctionPointerForDelegate(_UnhandledExceptionDelegate)
         );
 
       String[] args = _MonitoringParams.Arguments;
@@ -771,7 +794,10 @@ namespace MELVILIA.AppServer
 
           if (_EventChild.WaitOne(1, false))
           {
-            _Factory.ReadCfg();
+            lock (_FactoryLock)
+              _Factory.ReadCfg();
+            // let a child waiting in its exception filter go on
+            _EventParent.Set();
 
             _NotRespondingTicks = 0;
           }
