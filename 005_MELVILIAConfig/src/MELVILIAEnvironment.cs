@@ -210,7 +210,7 @@ namespace MELVILIA.Config
 
     public bool IsEmpty()
     {
-      return string.IsNullOrEmpty(this.Host) && PortCV > 0;
+      return string.IsNullOrEmpty(this.Host) && PortCV <= 0;
     }
   }
 
