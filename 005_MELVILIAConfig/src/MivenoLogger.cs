@@ -34,6 +34,7 @@ namespace MELVILIA.Config
     private string _LogPrefix = string.Empty;
     private bool _Stop;
     private bool _WriteImmediatly;
+    private volatile bool _NoFile;
     StreamWriter _Writer = null;
 
 
@@ -143,15 +144,17 @@ namespace MELVILIA.Config
     {
       lock (_Messages)
       {
+        _NoFile = false;
         if (_LogEvent != null)
           _LogEvent.Set();
       }
 
-      // Spins under the lock until the worker has taken every queued line; taken does not mean
+      // Spins under the lock until the worker has taken every queued line, is not running, or
+      // could not open a file; taken does not mean
       // written, since a line may still be between removal and WriteLine.
       while (true)
         lock (_Messages)
-          if (_Messages.Count == 0)
+          if (_Messages.Count == 0 || !_Worker.IsAlive || _NoFile)
             break;
     }
 
@@ -274,6 +277,7 @@ namespace MELVILIA.Config
         // collapse into one pass.
         _LogEvent.WaitOne();
         CheckWriter();
+        _NoFile = _Writer == null;
 
         // While no file can be opened the queue is left intact and keeps growing until a later
         // wake-up opens one.

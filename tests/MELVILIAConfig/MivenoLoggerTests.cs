@@ -66,5 +66,22 @@ namespace Tests.MELVILIAConfig
             Assert.Contains("EXCEPTION Method after restart", File.ReadAllText(file, Encoding.GetEncoding(1251)));
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// A log folder taken away while the program runs: no file can be opened, and Flush returns all the same.
+        /// </summary>
+        [Fact]
+        public void FlushReturnsWhenNoFileCanBeOpened()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "zvitlog" + Guid.NewGuid().ToString("N"));
+            var logger = new MivenoLogger { LogDir = dir, LogPrefix = "test", LogLevel = LogLevel.Warn };
+            logger.Start();
+            Directory.Delete(dir, true);
+            logger.LogError("Method", "lost");
+            var flush = new System.Threading.Thread(logger.Flush) { IsBackground = true };
+            flush.Start();
+            Assert.True(flush.Join(10000));
+            logger.Stop();
+        }
     }
 }
