@@ -108,7 +108,7 @@ namespace MELVILIA.Report.Control
         private unsafe Bitmap ToGrayScale()
         {
             Bitmap result = new Bitmap(_SrcImage.Width, _SrcImage.Height,
-                            _SrcImage.PixelFormat);
+                            PixelFormat.Format32bppArgb);
 
             // захват изменяемой карты
             BitmapData bitmapData =
@@ -158,7 +158,7 @@ namespace MELVILIA.Report.Control
 
         private void OtsuTreshold()
         {
-            int[] imageHist = ImageHistogram(_SrcImage);
+            int[] imageHist = ImageHistogram(GrayScale);
             int totalPixels = _SrcImage.Height * _SrcImage.Width;
 
             float sum = 0, sumBack, varMax;
