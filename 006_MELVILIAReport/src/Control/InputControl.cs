@@ -226,6 +226,7 @@ namespace MELVILIA.Report.Control
                         edit.TextChanged += edit_TextChanged;
                         break;
                     case "string":
+                    case "text":
                         PrevValue = value;
                         if (this.Info.IsDecimalAsText)
                             _EditValue = string.IsNullOrEmpty(value) ? value : ReportView.TrimDecimalAsTextValue(value, ',', this.Info.Digits);
@@ -593,6 +594,7 @@ namespace MELVILIA.Report.Control
                     edit.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     break;
                 case "string":
+                case "text":
                     edit.Visible = true;
                     edit.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     if (this.Info.IsDecimalAsText)
@@ -863,7 +865,10 @@ namespace MELVILIA.Report.Control
                 // is in the partially editable list.
                 if (RView._ViewMode)
                     if (!RView.PartialEditMode || !RView.PartialEditedFieldsList.Contains(this.Info.FieldName))
+                    {
+                        IDict.ShowDictionaryEvent -= PView.BeforeSpr;
                         return;
+                    }
 
                 // Detached so the writes below do not set off the memo rebuild in
                 // edit_TextChanged.
