@@ -1362,7 +1362,7 @@ namespace MELVILIA.Report.Control
 							// Numbers are zero-padded to the cell count when PadLeftZeroChar is
 							// set, so "42" over 5 cells becomes "00042" and every cell gets a
 							// digit.
-							if (dbCell.PadLeftZeroChar && (valueTmp.Length < allCount) && !String.IsNullOrEmpty(valueTmp) && (isDecimalFormat || isIntType))
+							if (dbCell.PadLeftZeroChar && !String.IsNullOrEmpty(valueTmp) && (valueTmp.Length < allCount) && (isDecimalFormat || isIntType))
 								valueTmp = valueTmp.PadLeft(allCount, '0');
 
 							int curCharIndex = dbCell.SplitToCells - 1;
@@ -1582,7 +1582,7 @@ namespace MELVILIA.Report.Control
 
                     if (str.Contains("(") && str.Contains(")"))
                     {
-                        str.Replace("(", "-").Replace(")", "");
+                        str = str.Replace("(", "-").Replace(")", "");
                     }
 
                     if (fInfo != null && 
@@ -2079,7 +2079,7 @@ namespace MELVILIA.Report.Control
 
                     if (str.Contains("(") && str.Contains(")"))
                     {
-                        str.Replace("(", "-").Replace(")", "");
+                        str = str.Replace("(", "-").Replace(")", "");
                     }
 
                     if (fInfo != null &&
@@ -2160,7 +2160,7 @@ namespace MELVILIA.Report.Control
 		public void UnFocus()
 		{
 			_ActiveCtrl.Visible = false;
-			if (_ActiveCtrl.Left > 0) _ActiveCtrl.Left = _ActiveCtrl.Width + 10;
+			if (_ActiveCtrl.Left > 0) _ActiveCtrl.Left = -(_ActiveCtrl.Width + 10);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -2653,7 +2653,7 @@ namespace MELVILIA.Report.Control
                 _ActiveCtrl.ReadOnly = true;
             }
 
-			Color BackColor = ((SolidBrush)(_ReportView.ViewMode || FieldNotEditable(cell) ? DBCellReadOnlyBrush : new SolidBrush(Color.Honeydew))).Color;
+			Color BackColor = _ReportView.ViewMode || FieldNotEditable(cell) ? ((SolidBrush)DBCellReadOnlyBrush).Color : Color.Honeydew;
 			_ActiveCtrl.BackColor = BackColor;
    
             _ActiveCtrl.Font = cell.Font;
