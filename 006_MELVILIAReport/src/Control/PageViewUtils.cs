@@ -53,7 +53,7 @@ namespace MELVILIA.Report.Control
 
             //сначала выводится вторая сторона
             int firstTableRowIndexOnCurPage = GetFirstTableRowIndexOnCurPage(report, page);
-            if (firstTableRowIndexOnCurPage == -1)
+            if (firstTableRowIndexOnCurPage == -1 || report.Shema.PageRowsCount <= 0)
                 return page;
             else
                 return firstTableRowIndexOnCurPage / report.Shema.PageRowsCount + 1;
