@@ -2233,7 +2233,7 @@ namespace MELVILIA.Report.Control
             foreach (int key in this._PageTopLocList.Keys)
             {
                 // Only keys that map to an existing page are laid out.
-                if (key < 0 || key > page_cnt)
+                if (key < 0 || key >= page_cnt)
                 {
                     continue;
                 }
