@@ -80,9 +80,9 @@ namespace MELVILIA.Report.Control
                                 // 4.
                                 newDBCell.OffsetX += newDBCell.Width;
                                 newDBCell.SplitToCells++;
-                                // This is set before Add, so Count - 1 here is the index of the
-                                // last cell currently in the row.
-                                newDBCell.CellIndex = findedRow.Cells.Count - 1;
+                                // This is set before Add, so Count here is the index the new
+                                // cell takes once it is appended to the row.
+                                newDBCell.CellIndex = findedRow.Cells.Count;
                                 findedRow.Cells.Add(newDBCell);
                                 // The count is only updated for fields already in the dictionary;
                                 // no new key is added.
