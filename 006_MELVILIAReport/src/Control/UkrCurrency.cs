@@ -32,7 +32,7 @@ namespace MELVILIA.Report.Control
             rank = new Dictionary<string, string[]>()
             {
                 { "ua", new string[]{"тисяча","тисячі", "тисяч","мільйон","мільйона","мільйонів","мільярд","мільярда", "мільярдів","трильйон","трильйона", "трильйонів","трилиард","трилиарда", "трилиардів","мінус "}},
-                { "ru", new string[]{"тысяча","тисячи", "тысяч","миллион","миллиона","миллионов","миллиард","миллиарда" , "миллиардов","триллион","триллиона" , "триллионов","триллиард ","триллиарда",  "триллиардов","минус "}}
+                { "ru", new string[]{"тысяча","тысячи", "тысяч","миллион","миллиона","миллионов","миллиард","миллиарда" , "миллиардов","триллион","триллиона" , "триллионов","триллиард ","триллиарда",  "триллиардов","минус "}}
             };
 
             Register("UKR", false, "гривня", "гривні", "гривень", "копійка", "копійки", "копійок", "нуль" );
@@ -119,11 +119,11 @@ namespace MELVILIA.Report.Control
 
         public static string Str(double val, bool has_currency, int digit, CurrencyInfo currInfo, string lang)
         {
-            // This overwrites the shared "UKR" entry. Later calls that use "UKR" get the last
-            // currency info set here, including the short forms.
-            if (currInfo != null && currencies.Contains("UKR"))
+            // Uses the given currency info directly. Without one, the registered "UKR" entry
+            // is used.
+            if (currInfo != null)
             {
-                currencies["UKR"] = currInfo;
+                return Str(val, currInfo.male, currInfo.seniorOne, currInfo.seniorTwo, currInfo.seniorFive, currInfo.juniorOne, currInfo.juniorTwo, currInfo.juniorFive, currInfo.zero, has_currency, digit, lang);
             }
             return Str(val, "UKR", has_currency, digit, lang);
         }
