@@ -69,7 +69,7 @@ namespace MELVILIA.Report.Control
             while (Block >= 0)
             {
                 // Groups of all zeros are skipped, and so are groups from Block 5 upward.
-                if ((sVal[DigitsRest] == '0') && (sVal[DigitsRest+1] == '0') && (sVal[DigitsRest + 2] == '0') || Block >= 5)
+                if ((DigitsRest < 0 || sVal[DigitsRest] == '0') && (DigitsRest + 1 < 0 || sVal[DigitsRest+1] == '0') && (sVal[DigitsRest + 2] == '0') || Block >= 5)
                 {
                     DigitsRest += 3;
                     Block--;
@@ -83,10 +83,10 @@ namespace MELVILIA.Report.Control
                 else
                     ind = Block == 1 ? FEM : MAL;
 
-                if (DigitsRest < sVal.Length)
+                if (DigitsRest < 0)
                     ThreeDigit1 = 0;
                 else
-                    ThreeDigit1 = DigitsRest - 1;
+                    ThreeDigit1 = sVal[DigitsRest] - '0';
 
                 DigitsRest++;
 
@@ -98,14 +98,14 @@ namespace MELVILIA.Report.Control
                     triple = 1;
                 }
 
-                if (DigitsRest < sVal.Length)
+                if (DigitsRest < 0)
                     ThreeDigit1 = 0;
                 else
-                    ThreeDigit1 = DigitsRest - '0';
+                    ThreeDigit1 = sVal[DigitsRest] - '0';
 
                 DigitsRest++;
 
-                ThreeDigit2 = DigitsRest - '0';
+                ThreeDigit2 = sVal[DigitsRest] - '0';
                 DigitsRest++;
 
                 if (ThreeDigit1 == 1)
@@ -128,7 +128,7 @@ namespace MELVILIA.Report.Control
                     if (ThreeDigit2 > 0)
                     {
                         if (triple > 0)
-                            sPow += " ";
+                            Str += " ";
 
                         if (ThreeDigit2 == 1)
                         {
