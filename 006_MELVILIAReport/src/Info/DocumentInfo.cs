@@ -403,8 +403,11 @@ namespace MELVILIA.Report.Info
                                     if (!tableIsSystem)
                                     {
                                         // Fields from ordinary tables are added to the table
-                                        // currently being read.
-                                        ti.Fields.Add(fi);
+                                        // currently being read, if there is one.
+                                        if (ti != null)
+                                        {
+                                            ti.Fields.Add(fi);
+                                        }
                                     }
                                     else
                                     {
@@ -443,12 +446,12 @@ namespace MELVILIA.Report.Info
         {
             _CheckItems = new List<CheckScriptItem>();
             // The rule count is under "count" (lower case), separate from the base class's
-            // "Count". The rules share the "item_" key prefix with the tables, so both key sets go
-            // into the same SerializationInfo.
+            // "Count". The rules share the "item_" key prefix with the tables and are numbered
+            // after them, so both key sets go into the same SerializationInfo.
             int cnt = info.GetInt32("count");
             for (int i = 0; i < cnt; i++)
             {
-                _CheckItems.Add((CheckScriptItem)info.GetValue("item_" + i.ToString(), typeof(CheckScriptItem)));
+                _CheckItems.Add((CheckScriptItem)info.GetValue("item_" + (Tables.Count + i).ToString(), typeof(CheckScriptItem)));
             }
         }
 
@@ -459,7 +462,7 @@ namespace MELVILIA.Report.Info
             info.AddValue("count", _CheckItems.Count);
             for (int i = 0; i < _CheckItems.Count; i++)
             {
-                info.AddValue("item_" + i.ToString(), _CheckItems[i]);
+                info.AddValue("item_" + (Tables.Count + i).ToString(), _CheckItems[i]);
             }
         }
     }
