@@ -93,7 +93,7 @@ namespace MELVILIA.Report.Info {
 
             info.AddValue("isMultiply", IsMultiply);
             info.AddValue("checkSprVal", NeedCheckSprVal);
-            info.AddValue("xcht", (int)mCheckType.Value);
+            info.AddValue("xcht", (int)(mCheckType ?? EFieldChkType.undefined));
             info.AddValue("xchval", mCheckVal);
             info.AddValue("xchkprint", mChkPrint);
             info.AddValue("xchkbxt", mIsCheckBoxType);
