@@ -112,8 +112,14 @@ namespace MELVILIA.Report.Info
 			// Specification files are decoded as Windows-1251. Files in another encoding produce
 			// garbled Cyrillic text.
 			StreamReader rd = new StreamReader(filename, System.Text.Encoding.GetEncoding("windows-1251"));
-			lst=LoadFromReader(rd);
-			rd.Close();
+			try
+			{
+				lst=LoadFromReader(rd);
+			}
+			finally
+			{
+				rd.Close();
+			}
 			return lst;
 		}
 		/// <summary>
