@@ -42,9 +42,11 @@ namespace MELVILIA.Report
 				// converts between report units and pixels with it.
 				if (!prDpi.HasValue)
 				{
-					Graphics pointF = Graphics.FromImage(new Bitmap(1, 1));
+					Bitmap bmp = new Bitmap(1, 1);
+					Graphics pointF = Graphics.FromImage(bmp);
 					prDpi = (int)pointF.DpiX;
 					pointF.Dispose();
+					bmp.Dispose();
 				}
 				return prDpi.Value;
 			}
@@ -456,7 +458,10 @@ namespace MELVILIA.Report
 										// Each pass cuts the size by 1 %. For example, 10 pt
 										// becomes 9.9 pt, then 9.801 pt.
 										Single fl = font.Size - (font.Size / 100);
-										font = new Font(font.FontFamily, fl, font.Style, font.Unit);
+										Font shrunk = new Font(font.FontFamily, fl, font.Style, font.Unit);
+										if (changed)
+											font.Dispose();
+										font = shrunk;
 										changed = true;
 									}
 									else
@@ -468,6 +473,7 @@ namespace MELVILIA.Report
 								if (changed)
 								{
 									repCell.SetFontData(font.FontFamily.Name, font.Size, font.Style, font.Unit);
+									font.Dispose();
 								}
 							}
 						}
@@ -631,7 +637,7 @@ namespace MELVILIA.Report
 										if (dbCell.IsNumStr)
 										{
 											string num_str = FieldValue;
-											if (num_str.Contains(FloatSep))
+											if (FloatSep.Length > 0 && num_str.Contains(FloatSep))
 												num_str = num_str.Replace(FloatSep, "");
 											if (num_str.Contains("(") && num_str.Contains(")"))
 												num_str = num_str.Replace("(", "-").Replace(")", "");
@@ -1354,6 +1360,8 @@ namespace MELVILIA.Report
 					listInsertPages.Insert(0, dataRowN1);
 					index++;
 				}
+				for (int k = 0; k < listInsertPages.Count; k++)
+					listInsertPages[k].PageRow = k;
 
 				// Frame the flag block: a top border on the first inserted row and a bottom border
 				// on the last.
@@ -1369,7 +1377,7 @@ namespace MELVILIA.Report
 				}
 				// The flag page is only as tall as its rows plus a twentieth of the bottom margin,
 				// and it goes first in the page-size list to match page 1.
-				this.Shema.PageSize.Insert(0, new SizeF(this.Shema.DefPageSize.Width, this.Shema.Margin.Bottom / 20 + rowBottom + lastDr.Height));
+				this.Shema.PageSize.Insert(0, new SizeF(this.Shema.DefPageSize.Width, this.Shema.Margin.Bottom / 20 + rowBottom + (exist_n3 ? lastDr.Height : 0)));
 
 				this.PagesFirstRow.Clear();
 				int currFooterPageIndex = 0;
@@ -1524,7 +1532,7 @@ namespace MELVILIA.Report
 					{
 						startTableIndex = j;
 					}
-					if (j < prShema.Rows.Count - 1 && prShema.Rows[j + 1].Table != dataRow.RowTemplate.Table)
+					if (j == prShema.Rows.Count - 1 || prShema.Rows[j + 1].Table != dataRow.RowTemplate.Table)
 					{
 						endTableIndex = j;
 					}
@@ -1677,7 +1685,7 @@ namespace MELVILIA.Report
 					FileName = "QR_SIGNERINFO.PNG",
 					isFixed = true,
 
-					Width = this.prShema.QrSignerInfoImage.Height / dpi,
+					Width = this.prShema.QrSignerInfoImage.Width / dpi,
 					Height = this.prShema.QrSignerInfoImage.Height / dpi,
 					isPrinted = true
 				};
@@ -1701,9 +1709,9 @@ namespace MELVILIA.Report
 				if (last.Y + last.Height + repRow.Height + this.prShema.Margin.Bottom > pageHeight)
 				{
 					this.prShema.PageSize.Add(new SizeF(pageWitdh, pageHeight));
-					// The spacer is added just after this, at index Count, so Count - 1 here
-					// points at the current last row.
-					this.PagesFirstRowList.Add(this.prListDataRow.Count - 1);
+					// The spacer is added just after this, at index Count, so Count here
+					// points at the first row of the new page.
+					this.PagesFirstRowList.Add(this.prListDataRow.Count);
 
 					repRow.Page = last.Page + 1;
 					repRow.Y = pageHeight - repRow.Height - this.prShema.Margin.Bottom;
@@ -2045,9 +2053,9 @@ namespace MELVILIA.Report
 							}
 
 							ReportDBCell cell = row.RowTemplate.Cells[z] as ReportDBCell;
-							if (cell == null
-								|| ReportView.FieldNotEditable(cell, this.Document)
-								|| !this.Document.GetTableFieldEditable(cell.Table, this.DataRow[i].TableRowIndex, cell.FieldName))
+							if (cell != null
+								&& !ReportView.FieldNotEditable(cell, this.Document)
+								&& this.Document.GetTableFieldEditable(cell.Table, this.DataRow[i].TableRowIndex, cell.FieldName))
 							{
 								countEditableCell++;
 							}
@@ -2176,7 +2184,7 @@ namespace MELVILIA.Report
 					{
 						double f_val;
 						string num_str = FieldValue;
-						if (num_str.Contains(FloatSep))
+						if (FloatSep.Length > 0 && num_str.Contains(FloatSep))
 							num_str = num_str.Replace(FloatSep, "");
 						if (num_str.Contains("(") && num_str.Contains(")"))
 							num_str = num_str.Replace("(", "-").Replace(")", "");

@@ -2,6 +2,8 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using MELVILIA.Document;
+using MELVILIA.Document.MetaInfo;
+using MELVILIA.Document.Setter;
 using MELVILIA.Report;
 using Tests.MELVILIADocument;
 using Xunit;
@@ -57,6 +59,43 @@ namespace Tests.MELVILIAReport
             Assert.Contains("/Count 1", text);
             // The page draws the cells' text (a font in its resources) and their borders.
             Assert.Contains("/Font <<", text);
+        }
+
+        /// <summary>A description with one table, TAB1, as the designer makes it, stored and loaded again.</summary>
+        private static RTFDocument TableDocument()
+        {
+            var design = new RTFDocument(true);
+            SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+            SetterVisualDocument.SetParam(design, "rtfreport", null);
+            var table = new PropertyXInfo { Description = "TAB1" };
+            SetterPropertyInfo.SetParam(table, "name", "TAB1");
+            SetterPropertyInfo.SetParam(table, "type", TypeProperty.typeTable);
+            var product = new PropertyXInfo { Description = "PRODUCT" };
+            SetterPropertyInfo.SetParam(product, "name", "PRODUCT");
+            SetterPropertyInfo.SetParam(product, "type", TypeProperty.typeText);
+            SetterPropertyInfo.AddPropertyInfo(table, product);
+            SetterClassInfo.AddPropertyInfo(design.Class, table);
+            design.InitNewDoc();
+            return RTFDocument.FromBinaryRTFString(design.ToBinaryString());
+        }
+
+        [Fact]
+        public void EveryRowOfATableThatEndsTheLayoutIsLaidOut()
+        {
+            var shema = new ReportShema(new SizeF(5.83f, 8.27f));
+            var row = new ReportRow { Table = "TAB1", Height = 0.5f };
+            var product = new ReportDBCell { Table = "TAB1", FieldName = "PRODUCT", Width = 2f, Height = 0.5f, Digits = -1, isPrinted = true };
+            product.SetFontData("Arial", 0.2f, FontStyle.Regular, GraphicsUnit.Inch);
+            row.Add(product);
+            shema.Add(row);
+            RTFDocument doc = TableDocument();
+            SetterVisualDocument.SetParam(doc, "report", shema);
+            doc.SetTableField("TAB1", 0, "PRODUCT", "Milk");
+            doc.AddTableRow("TAB1", 0);
+            doc.SetTableField("TAB1", 1, "PRODUCT", "Bread");
+            var report = new Report(doc.Report) { Document = doc };
+
+            Assert.Contains(report.DataRow, r => r.RowTemplate.Table == "TAB1" && r.TableRowIndex == 1);
         }
     }
 }
