@@ -77,8 +77,8 @@ namespace MELVILIA.Report
                 }
             }
 
-            int num_pages = num_rows / num_table_rows;
-            int num_last_page_row = num_rows % num_table_rows;
+            int num_pages = ( num_table_rows > 0 ) ? ( num_rows / num_table_rows ) : 1;
+            int num_last_page_row = ( num_table_rows > 0 ) ? ( num_rows % num_table_rows ) : 0;
 
             if( num_last_page_row > 0 )
             {
@@ -119,7 +119,7 @@ namespace MELVILIA.Report
                         i_table_start = i;
                     }
 
-                    if( i < ( prShema.Rows.Count - 1 ) && ( prShema.Rows[ i + 1 ].Table != prShema.Rows[ i ].Table ) )
+                    if( i == ( prShema.Rows.Count - 1 ) || ( prShema.Rows[ i + 1 ].Table != prShema.Rows[ i ].Table ) )
                     {
                         i_table_end = i;
                     }
@@ -212,7 +212,7 @@ namespace MELVILIA.Report
                     i_group_table_start = i;
                 }
 
-                if( i < ( prShema.Rows.Count - 1 ) && ( prShema.Rows[ i + 1 ].Table != ReportDataRow.RowTemplate.Table ) )
+                if( i == ( prShema.Rows.Count - 1 ) || ( prShema.Rows[ i + 1 ].Table != ReportDataRow.RowTemplate.Table ) )
                 {
                     i_group_table_end = i;
                 }
