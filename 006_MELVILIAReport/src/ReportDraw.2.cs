@@ -463,6 +463,7 @@ namespace MELVILIA.Report
                             y1: bottom * 72,
                             skPen);
                     }
+                    skPen.Dispose();
 
                     // Only cells with no Y offset add to the row's running X offset. Offset cells
                     // get a throwaway zero accumulator, so they do not shift the cells after them.
@@ -959,21 +960,30 @@ namespace MELVILIA.Report
                     };
                     if (rc1.IntersectsWith(rc2))
                     {
-                        // When one rectangle holds the other, the inner image is painted into the
-                        // outer image's own bitmap. That changes the caller's image object in
-                        // place and adds no new bitmap to dispose.
+                        // When one rectangle holds the other, the inner image is painted into a
+                        // copy of the outer image's bitmap. The copy is handed back through
+                        // createdImages so the caller can dispose it after drawing.
                         if (rc1.Contains(rc2))
                         {
+                            curr = new StampImage
+                            {
+                                Img = CopyImage(curr.Img, createdImages),
+                                X = curr.X,
+                                Y = curr.Y,
+                                Width = curr.Width,
+                                Height = curr.Height
+                            };
                             DrawImageInto(curr.Img, item,
                                 item.X - curr.X, item.Y - curr.Y, item.Width, item.Height);
                         }
                         else if (rc2.Contains(rc1))
                         {
-                            DrawImageInto(item.Img, curr,
+                            var outerImg = CopyImage(item.Img, createdImages);
+                            DrawImageInto(outerImg, curr,
                                 curr.X - item.X, curr.Y - item.Y, curr.Width, curr.Height);
                             curr = new StampImage
                             {
-                                Img = item.Img,
+                                Img = outerImg,
                                 X = item.X,
                                 Y = item.Y,
                                 Width = item.Width,
@@ -1019,6 +1029,16 @@ namespace MELVILIA.Report
             while (images.Count > 0);
 
             return result;
+        }
+
+        private static Bitmap CopyImage(System.Drawing.Image source, List<IDisposable> createdImages)
+        {
+            var copy = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
+            copy.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            using (Graphics graph = Graphics.FromImage(copy))
+                graph.DrawImage(source, new Rectangle(0, 0, source.Width, source.Height));
+            createdImages.Add(copy);
+            return copy;
         }
 
         static void CombineImagesInto(System.Drawing.Image canvas, StampImage img1, float x1, float y1, float width1, float height1, StampImage img2, float x2, float y2, float width2, float height2)
@@ -1372,6 +1392,7 @@ namespace MELVILIA.Report
             DrawAuxiliaryButtons(extObjs, g, dpi);
     
             g.Flush();
+            g.Dispose();
         }
 
         /// <summary>
@@ -1390,7 +1411,7 @@ namespace MELVILIA.Report
                 {
                     if (extObj.Type == ExtentionObjectType.InsertTableRow || extObj.Type == ExtentionObjectType.RemoveTableRow)
                     {
-                        g.FillRectangle(new Pen(SystemColors.Control).Brush,
+                        g.FillRectangle(SystemBrushes.Control,
                             extObj.Left,
                             extObj.Top,
                             extObj.Width,
@@ -1418,10 +1439,11 @@ namespace MELVILIA.Report
                             extObj.Top + extObj.Width,
                             extObj.Left + extObj.Width,
                             extObj.Top + extObj.Width);
+                        pen.Dispose();
 
                         g.DrawString(extObj.Text,
                             GetExtentionFont(true),
-                            new Pen(SystemColors.ControlText).Brush,
+                            SystemBrushes.ControlText,
                             (float)extObj.Left + (extObj.Width - 0.130f) / 2,
                             (float)extObj.Top + 0.5f / dpi);
                     }
@@ -1449,7 +1471,8 @@ namespace MELVILIA.Report
                     {
                         float coef = 1f / dpi;
 
-                        g.FillRectangle(new Pen(col).Brush,
+                        using (var brush = new SolidBrush(col))
+                        g.FillRectangle(brush,
                                         extObj.Left - coef,
                                         extObj.Top - coef,
                                         extObj.Width + 2 * coef,
@@ -1567,12 +1590,13 @@ namespace MELVILIA.Report
                 var doneWordDrawings = new List<RectangleF>();
                 Dictionary<StampKind, List<System.Drawing.Image>> imagesToPrint = null;
 
-                // This copies the dictionary, but the lists inside are shared. Adding cell images
-                // to a list that already exists appends them into report.SignerImages itself.
+                // This copies the dictionary, but the lists inside are shared. A list that receives
+                // cell images is copied first, so report.SignerImages itself is not changed.
                 if (report.SignerImages != null) 
                     imagesToPrint = new Dictionary<StampKind, List<System.Drawing.Image>>(report.SignerImages);
                 else
                     imagesToPrint = new Dictionary<StampKind, List<System.Drawing.Image>>();
+                var decodedImages = new List<System.Drawing.Image>();
 
                 if (!forPrint || report.PrintSignImages)
                 {
@@ -1600,6 +1624,7 @@ namespace MELVILIA.Report
                             }
 
                             System.Drawing.Image image = System.Drawing.Image.FromStream(new MemoryStream(imageInfo._ImageCell.FileBuff));
+                            decodedImages.Add(image);
 
                             if (image is Bitmap)
                                 ((Bitmap)image)?.MakeTransparent();
@@ -1608,10 +1633,10 @@ namespace MELVILIA.Report
                             if (imagesToPrint.TryGetValue(stampKind, out images))
                             {
                                 if (images == null)
-                                {
                                     images = new List<System.Drawing.Image>();
-                                    imagesToPrint[stampKind] = images;
-                                }
+                                else
+                                    images = new List<System.Drawing.Image>(images);
+                                imagesToPrint[stampKind] = images;
                                 images.Add(image);
                             }
                             else
@@ -1750,6 +1775,8 @@ namespace MELVILIA.Report
                         }
                     }
                 }
+                foreach (var decodedImage in decodedImages)
+                    decodedImage.Dispose();
             
                 //вывод графических изображений ячеек
                 if (cell_painter.ImageToDraw != null)
@@ -1773,6 +1800,7 @@ namespace MELVILIA.Report
                                 r = new RectangleF(imageInfo._LeftC, imageInfo._TopC, imageInfo._WidthC, (float)(imageInfo._WidthC / width * height));
 
                             g.DrawImage(image, r, rImg, GraphicsUnit.Pixel);
+                            image.Dispose();
                         }
 
                     }
@@ -1867,7 +1895,7 @@ namespace MELVILIA.Report
         /// <param name="margin"></param>
         public static byte[] ExtendDocumentWithSection(string filename, ReportAddInfo addInfo, System.Drawing.SizeF lastPageSize, IReportMargin margin)
         {
-            using (var fileStream = new System.IO.FileStream(filename, FileMode.Open))
+            using (var fileStream = new System.IO.FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 using (var ins = new MemoryStream())
                 {
@@ -1895,10 +1923,12 @@ namespace MELVILIA.Report
                 {
                     // The section page is written to its own PDF and then appended after the base
                     // document's bytes. Combine runs in finally, so it runs even if drawing fails.
-                    // pdfDoc is never closed here, so the second stream may be incomplete when it
+                    // pdfDoc is closed after drawing, so the second stream is complete when it
                     // is read.
                     var pdfDoc = SKDocument.CreatePdf(outputPdfStream, new SKDocumentPdfMetadata { PdfA = true });
                     PdfMakeAddSection(pdfDoc, addInfo);
+                    pdfDoc.Close();
+                    pdfDoc.Dispose();
                 }
                 finally
                 {                 
