@@ -85,6 +85,7 @@ namespace MELVILIA.Report
         private DelegateReportDrawCell _DrawCellHandler;
         private System.Drawing.Graphics _Canvas;
         private System.Drawing.Graphics _CvnForCalc; //for methods around MeasureString
+        private System.Drawing.Bitmap _CvnForCalcBitmap;
         private bool? _PrintDocRek;
         private bool _ForPrint;
         private bool _ViewAsBlank;
@@ -212,6 +213,7 @@ namespace MELVILIA.Report
             // A 1x1 bitmap gives a Graphics used only for measuring text, separate from the target
             // canvas. It is disposed in Dispose.
             System.Drawing.Bitmap b = new System.Drawing.Bitmap(1, 1);
+            this._CvnForCalcBitmap = b;
             this._CvnForCalc = System.Drawing.Graphics.FromImage(b);
 
             this._IsNNForm = IsNNCharCode();
@@ -298,7 +300,7 @@ namespace MELVILIA.Report
                         (((ReportDBCell)cell).FieldName == "REP_KS" ||
                          ((ReportDBCell)cell).FieldName == "FIRM_EDRPOU"))
                     {
-                        brush = new SolidBrush(Color.Black);
+                        brush = Brushes.Black;
                     }
                 }
                 else
@@ -463,6 +465,7 @@ namespace MELVILIA.Report
                     while (w > rect.Width)
                     {
                         curSize -= 0.01f;
+                        if (font != textCell.Font) font.Dispose();
                         font = new Font(textCell.Font.FontFamily, curSize, textCell.Font.Style,
                             textCell.Font.Unit, textCell.Font.GdiCharSet, textCell.Font.GdiVerticalFont);
                         ss = _CvnForCalc.MeasureString(text,font);
@@ -471,6 +474,7 @@ namespace MELVILIA.Report
                 }
 
                 DrawString(context, text, font, brush, rect, format, _SrcDpi, textCell.VerticalDirection);
+                if (font != textCell.Font) font.Dispose();
             }
         }
 
@@ -555,6 +559,8 @@ namespace MELVILIA.Report
             this._Canvas = null;
             this._CvnForCalc.Dispose();
             this._CvnForCalc = null;
+            if (this._CvnForCalcBitmap != null) this._CvnForCalcBitmap.Dispose();
+            this._CvnForCalcBitmap = null;
         }
 
         public static void DrawString(IntPtr context, string s, System.Drawing.Font font, System.Drawing.Brush brush, System.Drawing.RectangleF rect, System.Drawing.StringFormat format, int srcDpi, bool vertDirection)
