@@ -302,7 +302,7 @@ namespace MELVILIA.Report
             float lastCellEnd = cell.OffsetX + cell.Width;
             foreach (var currCell in Cells)
             {
-                if (currCell.OffsetX > lastCellEnd)
+                if (currCell.OffsetX >= lastCellEnd)
                 {
                     if(insertIndex == -1)
                     {
