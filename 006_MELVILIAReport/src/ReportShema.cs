@@ -163,7 +163,7 @@ namespace MELVILIA.Report
                     Rows.Capacity = listLen;
                     for (int i = 0; i < listLen; i++)
                     {
-                        Rows.Add(sc.ReadObject<ReportRow>(info, context));
+                        Add(sc.ReadObject<ReportRow>(info, context));
                     }
                     // Код ЕГРПОУ организации
                     OrgEDRPOU = sc.ReadString();
@@ -228,22 +228,26 @@ namespace MELVILIA.Report
         {
             SoapFormatter formatter = new SoapFormatter();
 
-            var stream = new FileStream(path, FileMode.Create);
-            formatter.Serialize(stream, this);
-            stream.Flush();
-            stream.Close();
+            using (var stream = new FileStream(path, FileMode.Create))
+            {
+                formatter.Serialize(stream, this);
+                stream.Flush();
+                stream.Close();
+            }
         }
 
         public static ReportShema LoadFromFile(String path)
         {
             SoapFormatter formatter = new SoapFormatter();
 
-            var stream = new FileStream(path, FileMode.Open);
+            ReportShema shema;
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                shema = (ReportShema)formatter.Deserialize(stream);
 
-            var shema = (ReportShema)formatter.Deserialize(stream);
-
-            stream.Flush();
-            stream.Close();
+                stream.Flush();
+                stream.Close();
+            }
 
             return shema;
         }
