@@ -59,7 +59,7 @@ namespace MELVILIA.Report
             // Only the colour of a SolidBrush is stored. For any other brush type the as-cast
             // yields null.
             SolidBrush sBrush = value as SolidBrush;
-            AddColor(info, name, sBrush.Color);
+            AddColor(info, name, sBrush != null ? sBrush.Color : Color.Empty);
         }
 
         /// <summary>
