@@ -142,7 +142,7 @@ namespace MELVILIA.Report
                             else if (!text_cell.Font.Italic && text_cell.Font.Bold)
                                 fontName = fontName + " Bold";
                             //имя шрифта в ресурсах без пробелов
-                            string fntResName = GetFontResName(fontName);
+                            string fntResName = GetFontResName(Regex.Replace(Regex.Replace(fontName, "cyr", "", RegexOptions.IgnoreCase), @"\s+", " ").Trim());
 
                             //фактический текст ячейки
                             string txt = text_cell.GetText();
@@ -195,7 +195,7 @@ namespace MELVILIA.Report
                             else if (!text_cell.Font.Italic && text_cell.Font.Bold)
                                 fontName = fontName + " Bold";
                             //имя шрифта в ресурсах без пробелов
-                            string fntResName = SkiaSharpFonts.GetFontResName(fontName);
+                            string fntResName = SkiaSharpFonts.GetFontResName(Regex.Replace(Regex.Replace(fontName, "cyr", "", RegexOptions.IgnoreCase), @"\s+", " ").Trim());
 
                             //фактический текст ячейки
                             string txt = text_cell.GetText();
