@@ -41,10 +41,10 @@ namespace MELVILIA.Report
                 case SkiaSharp.SKTextAlign.Center:
                     // The x position follows the paint's TextAlign, because DrawText anchors at
                     // the left edge, centre or right edge accordingly.
-                    px = rect.Left + rect.Width / 2;
+                    px = rect.Left + (!isCellTextDirectionVertical ? rect.Width : rect.Height) / 2;
                     break;
                 case SkiaSharp.SKTextAlign.Right:
-                    px = rect.Right;
+                    px = rect.Left + (!isCellTextDirectionVertical ? rect.Width : rect.Height);
                     break;
                 default:
                     px = rect.Left;
@@ -61,12 +61,12 @@ namespace MELVILIA.Report
                     // Centres the block: the middle of the rectangle, minus half the block height,
                     // plus TextSize for the first baseline. For example, with Top 0, Height 100,
                     // three lines of spacing 20 and TextSize 16, py = 50 - 30 + 16 = 36.
-                    py = rect.Top + rect.Height / 2 - textH / 2 + xfont.TextSize;
+                    py = rect.Top + (!isCellTextDirectionVertical ? rect.Height : rect.Width) / 2 - textH / 2 + xfont.TextSize;
                     break;
                 case StringAlignment.Far:
                     // Puts the last baseline 2 units above the bottom. py is the first baseline,
                     // so the earlier lines, (count - 1) × FontSpacing, are subtracted.
-                    py = rect.Bottom - hIndent - (textH - xfont.FontSpacing);
+                    py = rect.Top + (!isCellTextDirectionVertical ? rect.Height : rect.Width) - hIndent - (textH - xfont.FontSpacing);
                     break;
             }
 
@@ -81,9 +81,8 @@ namespace MELVILIA.Report
             foreach (var item in wTxt)
             {
                 canvas.DrawText(item, px, py, xfont);
-                // Lines are advanced by TextSize here, while the block height above used
-                // FontSpacing.
-                py += xfont.TextSize;
+                // Lines are advanced by FontSpacing here, matching the block height above.
+                py += xfont.FontSpacing;
             }
 
             if (isCellTextDirectionVertical)
@@ -135,6 +134,7 @@ namespace MELVILIA.Report
 
             foreach (var line in splLines)
             {
+                wordX = xPos;
                 SkiaSharp.SKRect lineBounds = new SkiaSharp.SKRect();
                 xfont.MeasureText(line, ref lineBounds);
 
