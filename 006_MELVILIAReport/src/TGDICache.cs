@@ -78,7 +78,7 @@ namespace MELVILIA.Report
 
         public Boolean Equals(TPenKey other)
         {
-            return other != null && GetHashCode() == other.GetHashCode();
+            return other != null && _ARGB == other._ARGB && _Width == other._Width;
         }
 
         public override Boolean Equals(Object obj)
@@ -244,8 +244,11 @@ namespace MELVILIA.Report
                 }
                 _RwLock.UpgradeToWriterLock(-1);
                 writerLock = true;
-                result = new SolidBrush(color);
-                _Brushes.Add(color, result);
+                if (!_Brushes.TryGetValue(color, out result))
+                {
+                    result = new SolidBrush(color);
+                    _Brushes.Add(color, result);
+                }
             }
             finally
             {
@@ -281,8 +284,11 @@ namespace MELVILIA.Report
                 }
                 _RwLock.UpgradeToWriterLock(-1);
                 writerLock = true;
-                result = new Pen(color, width);
-                _Pens.Add(key, result);
+                if (!_Pens.TryGetValue(key, out result))
+                {
+                    result = new Pen(color, width);
+                    _Pens.Add(key, result);
+                }
             }
             finally
             {
