@@ -239,7 +239,7 @@ namespace MELVILIA.Sink.Server
                 result = this.NextChannelSink.ProcessMessage(sinkStack, requestMsg, requestHeaders, requestStream, out responseMsg, out responseHeaders, out responseStream);
             }
             // ===== запаковка ответа
-            if (responseStream.Length > ServerZipSink.zip_limit_size)
+            if (responseStream != null && responseStream.Length > ServerZipSink.zip_limit_size)
             {
                 responseHeaders["use_zip"] = "true";
 
