@@ -12,6 +12,7 @@ namespace MELVILIA.Transport.Channels.FleckChannel
     {
         private WebSocketServer _webSocketServer;
         private IRemotingServer _server;
+        private bool _isListening;
 
         public void Init(IRemotingServer server)
         {
@@ -57,6 +58,7 @@ namespace MELVILIA.Transport.Channels.FleckChannel
                     socket.OnPing = x => behaviorInstance.SendPong(x);
                 }
             );
+            _isListening = true;
         }
 
         public void StopListening()
@@ -64,13 +66,16 @@ namespace MELVILIA.Transport.Channels.FleckChannel
             if (_webSocketServer == null)
                 throw new InvalidOperationException("Channel is not initialized.");
 
-            if (_webSocketServer.ListenerSocket.Connected)
+            if (_isListening)
+            {
                 _webSocketServer.Dispose();
+                _isListening = false;
+            }
         }
 
         public bool IsListening
         {
-            get { return _webSocketServer != null && _webSocketServer.ListenerSocket.Connected; }
+            get { return _webSocketServer != null && _isListening; }
         }
 
         public void Dispose()
