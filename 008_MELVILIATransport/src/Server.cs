@@ -39,7 +39,9 @@ namespace MELVILIA.Transport
                 NetworkPort = MELVILIAEnvironment.ServicePort,
                 MessageEncryption = MELVILIAEnvironment.UseCoreEncryption,
                 Serializer = new BinarySerializerAdapter(null),
-                Channel = GetServerChannel(environment["Protocol"]?.ToString() ?? "1")
+                Channel = GetServerChannel(environment.ContainsKey("Protocol")
+                    ? environment["Protocol"]?.ToString() ?? "1"
+                    : "1")
             };
 
             server = new RemotingServer(config);
@@ -75,7 +77,10 @@ namespace MELVILIA.Transport
                             new object[] { ServiceLifetime.SingleCall, "", false }
                         );
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        Logger.LogInfo("Server CoreRemoting", ex.ToString());
+                    }
                 }
             }
 
