@@ -142,7 +142,7 @@ namespace EDITransform.ECOM
         protected static void WriteFields(EDITransformDoc trnSet, IDocumentRow doc, XmlWriter wr,
             params String[] names)
         {
-            if(names == null || names.Length == 0) return;
+            if(names == null || names.Length == 0 || trnSet.Fields == null) return;
 
             foreach(var fldName in names)
                 foreach (var trnFld in trnSet.Fields)
