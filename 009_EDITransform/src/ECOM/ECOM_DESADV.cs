@@ -23,11 +23,11 @@ namespace EDITransform.ECOM
 
             using (XmlWriter wr = BeginWriteToXml(doc, xml, "DESADV", out trnSet))
             {
-                // TRANSPORTERNAME is listed twice, so it is written twice when mapped.
+                // TRANSPORTERNAME is listed once, so it is written once when mapped.
                 WriteFields(trnSet, doc, wr, "NUMBER", "DATE", "DELIVERYDATE", "DELIVERYTIME",
                     "ORDERNUMBER", "ORDERDATE", "DELIVERYNOTENUMBER", "DELIVERYNOTEDATE",
                     "SUPPLIERORDENUMBER", "SUPPLIERORDERDATE", "TOTALPACKAGES", "INFO", "CAMPAIGNNUMBER",
-                    "TRANSPORTQUANTITY", "TRANSPORTMARK", "TRANSPORTID", "TRANSPORTERNAME", "TRANSPORTERNAME",
+                    "TRANSPORTQUANTITY", "TRANSPORTMARK", "TRANSPORTID", "TRANSPORTERNAME",
                     "PACKAGEWIGHT");
 
 
