@@ -54,11 +54,11 @@ namespace EDITransform.ECOM
                     {
                         wr.WriteStartElement("POSITION");
                         
-                        // ORDRSPUNIT is listed twice, so a mapped unit appears twice in each
+                        // ORDRSPUNIT is listed once, so a mapped unit appears once in each
                         // position.
                         WriteFields(trnSet, ptRow, wr, "HEAD.POSITION.POSITIONNUMBER",
                             "HEAD.POSITION.PRODUCT", "HEAD.POSITION.PRODUCTIDBUYER", "HEAD.POSITION.PRODUCTIDSUPPLIER",
-                            "HEAD.POSITION.ORDRSPUNIT", "HEAD.POSITION.ORDRSPUNIT", "HEAD.POSITION.DESCRIPTION",
+                            "HEAD.POSITION.ORDRSPUNIT", "HEAD.POSITION.DESCRIPTION",
                             "HEAD.POSITION.PRICE", "HEAD.POSITION.PRICEWITHVAT", "HEAD.POSITION.VAT",
                             "HEAD.POSITION.PRODUCTTYPE", "HEAD.POSITION.ORDEREDQUANTITY", "HEAD.POSITION.ACCEPTEDQUANTITY",
                             "HEAD.POSITION.INFO", "HEAD.POSITION.CONDITIONSTATUS", "HEAD.POSITION.PACKAGEID");
