@@ -157,9 +157,11 @@ namespace MELVILIA.Document
 				case use.TypeProperty.typeFloat:
 					return ((double)val).ToString(CultureInfo.InvariantCulture);
 				case use.TypeProperty.typeDecimalAsText:
-					// Decimal text is written with the current thread culture, unlike the
-					// invariant formats around it.
-					return val.ToString();
+					// Decimal text is read in the current thread culture and written with the
+					// invariant format like the values around it.
+					decimal decVal;
+					return decimal.TryParse(val.ToString(), NumberStyles.Number, CultureInfo.CurrentCulture, out decVal)
+						? decVal.ToString(CultureInfo.InvariantCulture) : val.ToString();
 				case use.TypeProperty.typeGuid:
 					return ((Guid)val).ToString();
 				case use.TypeProperty.typeLong:
@@ -378,7 +380,7 @@ namespace MELVILIA.Document
 						return dtTime;
 					}
 					else
-						return (DateTime)val;
+						return Convert.ToDateTime(val,culture);
 				default:
 					return val;
 			}

@@ -64,5 +64,29 @@ namespace Tests.MELVILIADocument
             doc.Check();
             Assert.Empty(doc.ErrorInfoList);
         }
+
+        /// <summary>A decimal typed where the comma separates decimals keeps its value when the document is stored and loaded.</summary>
+        [Fact]
+        public void DecimalTextKeepsItsValueThroughStore()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("uk-UA");
+            try
+            {
+                var design = new RTFDocument(true);
+                SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+                SetterVisualDocument.SetParam(design, "rtfreport", null);
+                SetterClassInfo.AddPropertyInfo(design.Class, Field("PRICE", TypeProperty.typeDecimalAsText));
+                design.InitNewDoc();
+                design.SetValue("PRICE", "1,5");
+
+                RTFDocument doc = RTFDocument.FromBinaryRTFString(design.ToBinaryString());
+                Assert.Equal(1.5m, System.Convert.ToDecimal(doc.GetValue("PRICE")));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
