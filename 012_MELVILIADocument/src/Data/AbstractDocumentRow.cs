@@ -205,7 +205,7 @@ namespace MELVILIA.Document.Data
     {
       // With no flag array every field counts as editable. Index 10 reads byte 1 with mask 1 << 2
       // = 4, and the field is editable while that bit is 0.
-      if (prRowDataEditable != null)
+      if (prRowDataEditable != null && (pInfo.Index >> 3) < prRowDataEditable.Length)
       {
         int lIndex = pInfo.Index >> 3;
         int lMask = 1 << (pInfo.Index & 7);
