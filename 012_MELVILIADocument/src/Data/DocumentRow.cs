@@ -97,6 +97,8 @@ namespace MELVILIA.Document.Data
                         StreamingContext innerCtx = new StreamingContext(context.State, piNum);
                         dt.GetObjectData(info, innerCtx);
                     }
+                    else
+                        info.AddValue(nodeType, "null");
                 }
                 else
                 {
