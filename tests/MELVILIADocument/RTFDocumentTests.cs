@@ -1,3 +1,4 @@
+using System.Linq;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
@@ -87,6 +88,25 @@ namespace Tests.MELVILIADocument
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        /// <summary>Rows removed and inserted in the middle come back in their order when the sort is taken off.</summary>
+        [Fact]
+        public void RemovedSortRestoresTheRowOrder()
+        {
+            var table = (MELVILIA.Document.Data.DocumentTable)LoadedDocument().GetTable("POSITIONS");
+            while (table.GetRowCount() > 0)
+                table.RemoveRow(0);
+            foreach (string product in new[] { "A", "X", "C", "E" })
+                table.GetRow(table.NewRow()).SetValue("PRODUCT", product);
+            table.RemoveRow(1);
+            table.GetRow(table.InsertRow(2)).SetValue("PRODUCT", "D");
+
+            table.Sort("PRODUCT", MELVILIA.Report.Control.SortType.DESC);
+            table.RemoveSort();
+
+            Assert.Equal(new[] { "A", "C", "D", "E" },
+                Enumerable.Range(0, 4).Select(i => (string)table.GetRow(i).GetValue("PRODUCT")));
         }
     }
 }

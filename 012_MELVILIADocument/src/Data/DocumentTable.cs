@@ -80,17 +80,14 @@ namespace MELVILIA.Document.Data
                 {
                     (prRows[i] as DocumentRow).prRowIndex = i;
                 }
-                // Under a sort, insertion-order indexes at or above the new one move up by one.
+                // Insertion-order indexes at or above the new one move up by one.
                 // Example: inserting at 2 turns default indexes 2,3 into 3,4. The new row itself
-                // also gets bumped.
-                if (HasSort)
+                // keeps its index.
+                for (int i = 0; i < rowCount; i++)
                 {
-                    for (int i = 0; i < rowCount; i++)
-                    {
-                        int iInd = (prRows[i] as DocumentRow).prDefaultRowIndex;
-                        if (iInd >= newRowIndex)
-                            (prRows[i] as DocumentRow).prDefaultRowIndex = iInd + 1;
-                    }
+                    int iInd = (prRows[i] as DocumentRow).prDefaultRowIndex;
+                    if (prRows[i] != row && iInd >= newRowIndex)
+                        (prRows[i] as DocumentRow).prDefaultRowIndex = iInd + 1;
                 }
             }
             if (EnableNativeAutoinc)
@@ -152,22 +149,20 @@ namespace MELVILIA.Document.Data
         /// </summary>
         public void RemoveRow(int row_index)
         {
+            int removedDefaultIndex = (prRows[row_index] as DocumentRow).prDefaultRowIndex;
             prRows.RemoveAt(row_index);
             int rowCount = this.GetRowCount();
             for (int i = 0; i < rowCount; i++)
             {
                 (prRows[i] as DocumentRow).prRowIndex = i;
             }
-            if (HasSort)
+            for (int i = 0; i < rowCount; i++)
             {
-                for (int i = 0; i < rowCount; i++)
-                {
-                    int iInd = (prRows[i] as DocumentRow).prDefaultRowIndex;
-                    // Mirrors the shift in Add: default indexes at or above the removed one move
-                    // down by one.
-                    if (iInd >= row_index)
-                        (prRows[i] as DocumentRow).prDefaultRowIndex = iInd - 1;
-                }
+                int iInd = (prRows[i] as DocumentRow).prDefaultRowIndex;
+                // Mirrors the shift in Add: default indexes at or above the removed one move
+                // down by one.
+                if (iInd >= removedDefaultIndex)
+                    (prRows[i] as DocumentRow).prDefaultRowIndex = iInd - 1;
             }
             // The document is told about the removal before autoinc values are renumbered.
             CallDocumentChangedValue(prPropertyInfo.Name, "", row_index);
@@ -592,6 +587,8 @@ namespace MELVILIA.Document.Data
 
         public object AddNew()
         {
+            if (prLimitRowCount > 0 && prRows.Count >= prLimitRowCount)
+                return null;
             int rowIndex = NewRow();
             if (this.ListChanged != null)
             {
