@@ -424,8 +424,14 @@ namespace MELVILIA.Document {
                         if (prScript.isScriptAllow)
                         {
                             this.skip_event = true;
-                            prScript.AfterPropertyChange(tableName, field, row);
-                            this.skip_event = false;
+                            try
+                            {
+                                prScript.AfterPropertyChange(tableName, field, row);
+                            }
+                            finally
+                            {
+                                this.skip_event = false;
+                            }
                         }
                     }
                 }
