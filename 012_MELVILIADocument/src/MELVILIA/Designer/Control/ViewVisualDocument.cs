@@ -21,6 +21,8 @@ namespace MELVILIA.Designer.Control
             {
                 if (prDocument == value)
                     return;
+                if (prDocument != null && Report != null)
+                    prDocument.PageDataChanged -= new PageDataChangedEventHandler(Report.AddChangedDataPage);
                 prDocument = value;
                 if (Report != null)
                     Report.Dispose();
