@@ -1130,6 +1130,7 @@ namespace MELVILIA.Document.MetaInfo
             {
                 // Only removing the highest-numbered item lets its number be reused.
                 if (item.prIndex == _MaxIndex) _MaxIndex--;
+                return true;
             }
             return false;
         }
