@@ -368,7 +368,7 @@ namespace MELVILIA.Document
 					}
 				case ZPeriodType.dpt9Mnth:
 					{
-						return new DateTime(perDate.Year, 12, 31);
+						return new DateTime(perDate.Year, 9, 30);
 					}
 				case ZPeriodType.dptYear:
 					{
@@ -715,8 +715,8 @@ namespace MELVILIA.Document
 				case "sign-queue-receiver": { SignQueueListReciever = value as Queue<int>; break; }
 				case "doc-route-sides-edrpou": { ExchangeSidesEDRPOU = value as List<string>; break; }
 				case "doc-route-sides-dept": { ExchangeSidesDEPT = value as List<string>; break; }
-				case "mshema": { _RtfMShema = value is XmlDocument ? ((XmlDocument)value).ToString() : value as string ?? String.Empty; break; }
-				case "opshema": { _RtfOpShema = value is XmlDocument ? ((XmlDocument)value).ToString() : value as string ?? String.Empty; break; }
+				case "mshema": { _RtfMShema = value is XmlDocument ? ((XmlDocument)value).OuterXml : value as string ?? String.Empty; break; }
+				case "opshema": { _RtfOpShema = value is XmlDocument ? ((XmlDocument)value).OuterXml : value as string ?? String.Empty; break; }
 				case "clauseshema":
 					{
 						if (value is Dictionary<string, string>)
