@@ -186,16 +186,15 @@ namespace MELVILIA.Document.Script
 					break;
                 
                 case FieldOperation.checkField:
-                    // Reads _FieldPropInfo directly, so it relies on FieldPropInfo having been
-                    // resolved by an earlier call.
-                    foreach (CheckScriptItem cki in _FieldPropInfo.CheckItems)
+                    // Reads FieldPropInfo, which resolves the property on first use.
+                    foreach (CheckScriptItem cki in FieldPropInfo.CheckItems)
                     {
                         if (cki.Active && string.IsNullOrEmpty(cki.Expr) == false)
                         {
                             // Each active check becomes an If block calling ErrorMessage when
                             // ChkType is 0, otherwise WarnMessage; table fields are tagged
                             // "Field|row" with a one-based row, so row 0 gives "Field|1".
-                            code += string.Format("If {0} Then \r\n Call {1}(\"{2}\",\"{3}\") \r\n End If", cki.Expr, cki.ChkType == 0 ? "ErrorMessage" : "WarnMessage", cki.Msg, _TableName == "MAIN" ? _FieldName : _FieldName + "|" + (_RowNum + 1));
+                            code += string.Format("If {0} Then \r\n Call {1}(\"{2}\",\"{3}\") \r\n End If", cki.Expr, cki.ChkType == 0 ? "ErrorMessage" : "WarnMessage", (cki.Msg ?? string.Empty).Replace("\"", "\"\""), _TableName == "MAIN" ? _FieldName : _FieldName + "|" + (_RowNum + 1));
                             code += "\r\n";
 						}
                     }
