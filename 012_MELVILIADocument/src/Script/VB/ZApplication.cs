@@ -708,7 +708,7 @@ namespace MELVILIA.Document.Script.VB
                 zvitDir = Path.Combine(zvitDir, "ZvitClient1C.dll");
 
                 AppDomain currentDomain = AppDomain.CurrentDomain;
-                Assembly Asm = currentDomain.Load(zvitDir);
+                Assembly Asm = Assembly.LoadFrom(zvitDir);
                 object callback = Asm.CreateInstance("ZvitClient1C.Zvit1CCallback");
                 res = Convert.ToInt32(callback.GetType().GetMethod("SendNNRequestByCardCode").Invoke(callback, new object[] { cardCode }));
             }
