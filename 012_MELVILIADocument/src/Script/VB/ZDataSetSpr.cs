@@ -358,7 +358,12 @@ namespace MELVILIA.Document.Script.VB
 
         public ZDataSetSpr Clone()
         {
-            return new ZDataSetSpr();
+            ZDataSetSpr clone = new ZDataSetSpr();
+            if (!string.IsNullOrEmpty(this.prValueText))
+            {
+                clone.XMLValueDictionary = this.prValueText;
+            }
+            return clone;
         }
 
         public bool Locate(string FldName, string FldValue)
