@@ -1266,7 +1266,15 @@ namespace MELVILIA.Document.Script.VB
             if (string.IsNullOrEmpty(Field) || Table == null) {
                 return;
             }
-            Table.RemoveRow(prPos);
+            if (IsFiltered) {
+                IDocumentRow delRow = GetRow(prPos);
+                if (delRow != null) {
+                    Table.RemoveRow(((List<IDocumentRow>)Table).IndexOf(delRow));
+                }
+            }
+            else {
+                Table.RemoveRow(prPos);
+            }
             // Steps back onto the previous row; after deleting row 0 the clamp keeps the cursor at
             // 0 with BOF set.
             prPos--;
@@ -1313,9 +1321,9 @@ namespace MELVILIA.Document.Script.VB
             if (string.IsNullOrEmpty(Field) || Table == null) {
                 return;
             }
-            // Removes by stored index, in the order added; removing one row shifts later indexes,
-            // so several appended rows may not all come out.
-            foreach (var rowIdx in appRows) {
+            // Removes by stored index, highest first, so removing one row does not shift the
+            // indexes still to be removed.
+            foreach (var rowIdx in appRows.OrderByDescending(i => i)) {
                 if (GetRow(rowIdx) != null) {
                     Table.RemoveRow(rowIdx);
                 }
@@ -1464,7 +1472,7 @@ namespace MELVILIA.Document.Script.VB
 
 
             if (prFilter != p) {
-                prFilter = p;
+                prFilter = p ?? "";
                 if (filterConditionList == null) {
                     filterConditionList = new List<string>();
                 }
@@ -1668,7 +1676,7 @@ namespace MELVILIA.Document.Script.VB
                 }
             }
 
-            res.isDSDataMode = true;
+            res.isDSDataMode = res.iDataSet != null;
             res.sortedList = new Dictionary<int, int>();
             res.appRows = new List<int>();
             res.prPos = 0;
