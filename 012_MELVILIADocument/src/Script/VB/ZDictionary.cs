@@ -53,7 +53,7 @@ namespace MELVILIA.Document.Script.VB
             saved = _DicImpl.Save(data);
 
             // A saved partner dictionary refreshes dependent documents in the GUI.
-            if (saved && _dicName.Contains("HBPARTNER"))
+            if (saved && _dicName.ToUpper().Contains("HBPARTNER"))
             {
                 ZApplication.InvokeMethod("EvreTix.dll", "EvreTix.Spr.UCPartnerRst", "RefreshRstDoc", BindingFlags.InvokeMethod, new object[0]);
             }
