@@ -62,6 +62,9 @@ namespace MELVILIA.Document.Script.VB
 					ExDocID == other.ExDocID &&
 					DocID == other.DocID &&
 					CardCode == other.CardCode &&
+					Email == other.Email &&
+					Phone == other.Phone &&
+					OnlyRef == other.OnlyRef &&
 					(
 						(DocRplInfo == null && other.DocRplInfo == null) ||
 						(DocRplInfo != null && other.DocRplInfo != null && DocRplInfo.Accept == other.DocRplInfo.Accept && DocRplInfo.RejectText == other.DocRplInfo.RejectText)
