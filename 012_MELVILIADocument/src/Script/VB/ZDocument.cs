@@ -1205,6 +1205,8 @@ namespace MELVILIA.Document.Script.VB
         return false;
       foreach (string propertyName in strArray)
       {
+        if (string.IsNullOrEmpty(propertyName))
+          continue;
         if (Str.ToLower().Trim() == this.Doc.GetValue(propertyName).ToString().ToLower().Trim())
           return true;
       }
@@ -2169,7 +2171,10 @@ namespace MELVILIA.Document.Script.VB
       if (System.Text.RegularExpressions.Regex.IsMatch(strValue, "^(:?[-]?[\\d,]+\\.)*\\d+$"))
         provider = new CultureInfo("en-US");
       else if (System.Text.RegularExpressions.Regex.IsMatch(strValue, "^(:?[-]?[\\d.]+,)*\\d+$"))
-        provider = new CultureInfo("uk-UA");
+      {
+        provider = (CultureInfo) new CultureInfo("uk-UA").Clone();
+        provider.NumberFormat.NumberGroupSeparator = ".";
+      }
       decimal result;
       if (!decimal.TryParse(strValue, NumberStyles.Number, (IFormatProvider) provider, out result))
         return Decimal.Zero;
