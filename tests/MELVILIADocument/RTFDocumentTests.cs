@@ -108,5 +108,25 @@ namespace Tests.MELVILIADocument
             Assert.Equal(new[] { "A", "C", "D", "E" },
                 Enumerable.Range(0, 4).Select(i => (string)table.GetRow(i).GetValue("PRODUCT")));
         }
+
+        /// <summary>A row appended to a sorted data set becomes current, and the rows already there keep their values.</summary>
+        [Fact]
+        public void AppendToASortedDataSetWritesTheNewRow()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("CODE", typeof(int));
+            table.Columns.Add("NAME", typeof(string));
+            table.Rows.Add(1, "first");
+            table.Rows.Add(2, "second");
+            var data = new MELVILIA.Document.Script.VB.ZPDataSet(table);
+            data.put_Sort("CODE");
+
+            data.Append();
+            data.put_FldVal("NAME", "new");
+
+            Assert.Equal("first", table.Rows[0]["NAME"]);
+            Assert.Equal("second", table.Rows[1]["NAME"]);
+            Assert.Equal("new", table.Rows[2]["NAME"]);
+        }
     }
 }

@@ -72,6 +72,11 @@ namespace MELVILIA.Document.Script.VB
 			}
 		}
 		private bool BOF = true;
+		/// <summary>
+		/// The row added by Append or Insert and not yet posted; Cancel takes out only this row.
+		/// </summary>
+		[NonSerialized]
+		private DataRow appRow;
 		
 		public ZPDataSet(DataSet z_ds)
 		{
@@ -135,8 +140,29 @@ namespace MELVILIA.Document.Script.VB
 		{
 			DataRow row = zDSTable.Table.NewRow();
 			zDSTable.Table.Rows.Add(row);
-			pos = zDSTable.Count - 1;
+			appRow = row;
+			SetPosToRow(row);
+		}
+
+		private void SetPosToRow(DataRow row)
+		{
+			pos = -1;
+			for (int i = 0; i < zDSTable.Count; i++)
+			{
+				if (zDSTable[i].Row == row)
+				{
+					pos = i;
+					break;
+				}
+			}
+			bool hidden = pos < 0;
 			ReSetBOFAndEOF();
+			if (hidden)
+			{
+				// The row lies outside the filter, so no visible row is current.
+				BOF = true;
+				EOF = true;
+			}
 		}
 		
 		public void Insert()
@@ -163,20 +189,34 @@ namespace MELVILIA.Document.Script.VB
 			}
 			
 			DataRow row = zDSTable.Table.NewRow();
-			// The index is applied to the table's rows, which match view positions only while no
-			// sort or filter is set.
-			zDSTable.Table.Rows.InsertAt(row, pos);
-			ReSetBOFAndEOF();
+			// The row goes into the table just before the row shown at pos in the view.
+			zDSTable.Table.Rows.InsertAt(row, zDSTable.Table.Rows.IndexOf(zDSTable[pos].Row));
+			appRow = row;
+			SetPosToRow(row);
 		}
 
 		public void Cancel()
 		{
-			Delete();
+			if (appRow != null && appRow.RowState != DataRowState.Detached)
+			{
+				zDSTable.Table.Rows.Remove(appRow);
+				appRow = null;
+				pos--;
+				ReSetBOFAndEOF();
+			}
+			else if (pos < zDSTable.Count && zDSTable[pos].Row.RowState == DataRowState.Modified)
+			{
+				// Only a row read in unchanged has original values to go back to.
+				zDSTable[pos].Row.RejectChanges();
+				ReSetBOFAndEOF();
+			}
 		}
 
 		public void Clear()
 		{
 			zDSTable.Table.Clear();
+			pos = 0;
+			ReSetBOFAndEOF();
 		}
 
 		public void Delete()
@@ -217,6 +257,7 @@ namespace MELVILIA.Document.Script.VB
 
 		public void Post()
 		{
+			appRow = null;
 		}
 
 		public void Prior()
@@ -454,6 +495,7 @@ namespace MELVILIA.Document.Script.VB
 			catch (Exception)
 			{
 				//ошибка в установке фильтра
+				throw;
 			}
 		}
 
@@ -490,7 +532,7 @@ namespace MELVILIA.Document.Script.VB
 
 		public void Remove()
 		{
-			zDSTable.Table.Rows[pos].Delete();
+			zDSTable[pos].Row.Delete();
 		}
 		#endregion
 		/// <summary>
