@@ -401,12 +401,15 @@ namespace MELVILIA.Document.Script.VB
 			try
 			{
 				// The file is read whole into memory before it is handed over.
-				System.IO.FileStream fs = new System.IO.FileStream(fullFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				byte[] buffer = new byte[fs.Length];
-				// A single Read call is assumed to fill the whole buffer.
-				fs.Read(buffer, 0, buffer.Length);
-				fs.Close();
-				fs.Dispose();
+				byte[] buffer;
+				using (System.IO.FileStream fs = new System.IO.FileStream(fullFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+				{
+					buffer = new byte[fs.Length];
+					// A single Read call is assumed to fill the whole buffer.
+					fs.Read(buffer, 0, buffer.Length);
+					fs.Close();
+					fs.Dispose();
+				}
 				return _PDocImpl.AddAppendix(fullFileName, buffer, ExDocID, cardCode);
 			}
 			catch
