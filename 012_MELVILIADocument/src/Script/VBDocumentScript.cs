@@ -227,10 +227,9 @@ namespace MELVILIA.Document.Script
                             // comment mark. For "SUB CHECK() ' validate" the name is "CHECK" and
                             // the description is "validate".
                             int comment_pos = curr_string.LastIndexOf("'");
-                            // This is the last "SUB" in the line, so a comment or name that
-                            // contains "sub" moves the start point; for example "SUB CALC '
-                            // subtotal" gives a wrong name.
-                            int sub_pos = curr_string.LastIndexOf("SUB", StringComparison.CurrentCultureIgnoreCase);
+                            // This is the last "SUB" before any comment mark, so a name that
+                            // contains "sub" moves the start point.
+                            int sub_pos = (comment_pos != -1 ? curr_string.Remove(comment_pos) : curr_string).LastIndexOf("SUB", StringComparison.CurrentCultureIgnoreCase);
                             int not_arguments_pos = curr_string.LastIndexOf("()");
                             string comments = string.Empty;
                             string script_function_name = string.Empty;
