@@ -34,9 +34,8 @@ namespace MELVILIA.Document
                     object val = info.GetValue(infoEnum.Current.Name, typeof(Queue<int>));
                     if (val == null )
                     {
-                        // A null queue stops the scan, so a later key is not read and its field
-                        // stays null.
-                        break;
+                        // A null queue leaves its field null and the scan goes on to the next key.
+                        continue;
                     }
                     if (infoEnum.Current.Name == "sign-queue")
                     {
