@@ -719,7 +719,7 @@ namespace MELVILIA.Document
 
                     try
                     {
-                        var startFrom = row == 0 ? 0 : row - 1;
+                        var startFrom = row <= 0 ? 0 : row - 1;
                         for (var i = startFrom; i < dt.GetRowCount(); i++)
                         {
                             dt.GetRow(i).SetValue(pi, i + pi.AutoIncStart);
@@ -752,8 +752,11 @@ namespace MELVILIA.Document
             bool saveScriptAllow = false;
             try
             {
-                saveScriptAllow = this.Script.isScriptAllow;
-                this.Script.isScriptAllow = false;
+                if (this.Script != null)
+                {
+                    saveScriptAllow = this.Script.isScriptAllow;
+                    this.Script.isScriptAllow = false;
+                }
 
                 //Копируем всю строку - кроме пустых значений
                 for (int i = 0; i < dt.Properties.Length; i++)
@@ -769,7 +772,7 @@ namespace MELVILIA.Document
             }
             finally
             {
-                this.Script.isScriptAllow = saveScriptAllow;
+                if (this.Script != null) this.Script.isScriptAllow = saveScriptAllow;
             }
 
             VBDocumentScript script = prScript as VBDocumentScript;
@@ -829,8 +832,11 @@ namespace MELVILIA.Document
             bool saveScriptAllow = false;
             try
             {
-                saveScriptAllow = this.Script.isScriptAllow;
-                this.Script.isScriptAllow = false;
+                if (this.Script != null)
+                {
+                    saveScriptAllow = this.Script.isScriptAllow;
+                    this.Script.isScriptAllow = false;
+                }
 
                 foreach (var pi in dt.Properties)
                 {
@@ -845,7 +851,7 @@ namespace MELVILIA.Document
             }
             finally
             {
-                this.Script.isScriptAllow = saveScriptAllow;
+                if (this.Script != null) this.Script.isScriptAllow = saveScriptAllow;
             }
         }
 
@@ -1144,7 +1150,7 @@ namespace MELVILIA.Document
                             }
 
                             double min_value = Convert.ToDouble(obj_val);
-                            if (min_value < result)
+                            if (rowCount++ == 0 || min_value < result)
                                 result = min_value;
                             break;
                         }
@@ -1162,7 +1168,7 @@ namespace MELVILIA.Document
                                 if (!whereCondition.IsMatchCondition(objValues)) continue;
                             }
                             double max_value = Convert.ToDouble(obj_val);
-                            if (max_value > result)
+                            if (rowCount++ == 0 || max_value > result)
                                 result = max_value;
                             break;
                         }

@@ -109,6 +109,21 @@ namespace Tests.MELVILIADocument
                 Enumerable.Range(0, 4).Select(i => (string)table.GetRow(i).GetValue("PRODUCT")));
         }
 
+        /// <summary>The smallest quantity of the table's rows.</summary>
+        [Fact]
+        public void MinValueIsTheSmallestOfTheRows()
+        {
+            RTFDocument doc = LoadedDocument();
+            var positions = doc.GetTable("POSITIONS");
+            while (positions.GetRowCount() < 3)
+                positions.NewRow();
+            string[] quantities = { "5", "3", "7" };
+            for (int i = 0; i < 3; i++)
+                doc.SetTableField("POSITIONS", i, "QUANTITY", quantities[i]);
+
+            Assert.Equal(3d, doc.GetMinValue("POSITIONS", "QUANTITY", 0, 2));
+        }
+
         /// <summary>A row appended to a sorted data set becomes current, and the rows already there keep their values.</summary>
         [Fact]
         public void AppendToASortedDataSetWritesTheNewRow()
