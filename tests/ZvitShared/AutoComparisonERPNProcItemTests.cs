@@ -190,5 +190,29 @@ namespace Tests.ZvitShared
                 RepSender.SendDocumentsToPdrHandler = oldSender;
             }
         }
+
+        /// <summary>A process stopped before its run builds no query: no day's counters are read.</summary>
+        [Fact]
+        public void StoppedProcessComparesNoDay()
+        {
+            var server = new ServerObjects();
+            var comparison = new ServerCalls(typeof(IComparison), (name, args) => null);
+            server.Objects[typeof(IComparison)] = comparison;
+            var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            try
+            {
+                MELVILIAEnvironment.CurrEnvironment.Provider = server;
+                var item = new AutoComparisonERPNProcItem();
+                item.InitAfterCreate(null, new AutoComparisonERPN { SendReqForDate = true, CntSendForDate = 2, GovAddrBookId = 9 },
+                    new AutoProcCtx { FirmCode = 3, IdUser = 4, IsFirmJur = true });
+                item.Run(p => true, null);
+
+                Assert.Empty(comparison.Calls);
+            }
+            finally
+            {
+                MELVILIAEnvironment.CurrEnvironment.Provider = oldProvider;
+            }
+        }
     }
 }

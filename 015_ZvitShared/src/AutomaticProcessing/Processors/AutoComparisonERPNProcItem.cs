@@ -80,6 +80,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                 }
                 foreach (var date in dates)
                 {
+                    if (stopImmediately != null && stopImmediately(this)) return;
                     CompareForDate(date);
                     // Progress advances once per day even when the day had no rows or every row
                     // was skipped.
@@ -96,12 +97,14 @@ namespace ZvitShared.AutomaticProcessing.Processors
                 }
                 foreach (var date in dates)
                 {
+                    if (stopImmediately != null && stopImmediately(this)) return;
                     CompareForList(date);
                     AddToProcessedCnt(1);
                 }
             }
             if(_Sett.SendReqByAnsw)
             {
+                if (stopImmediately != null && stopImmediately(this)) return;
                 CompareByRiskAnsw();
                 AddToProcessedCnt(1);
             }
@@ -161,7 +164,10 @@ namespace ZvitShared.AutomaticProcessing.Processors
                 {
                     (crdCode, errText) = ObjHelper.GetReps.GetRequestByDate(date, _Ctx.FirmCode, _Ctx.IdUser, _Ctx.IsFirmJur, out errText,
                         false, isFill == RTFDocRoute.None || isFill == RTFDocRoute.All, isFill == RTFDocRoute.None || isFill == RTFDocRoute.Protocol);
-                    OnSaveLogEvent(this, new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, crdCode, $"Створено запит на дату {date.ToShortDateString()}"));
+                    if (crdCode != 0)
+                        OnSaveLogEvent(this, new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, crdCode, $"Створено запит на дату {date.ToShortDateString()}"));
+                    else
+                        OnSaveLogEvent(this, new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, "Сталася помилка: " + errText));
                 }
                 else
                 {
