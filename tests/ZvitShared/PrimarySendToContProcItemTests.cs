@@ -90,6 +90,21 @@ namespace Tests.ZvitShared
             }
         }
 
+        private class MethodsItem : PrimarySendToContProcItem
+        {
+            public int MethodCount { get { return SendMethods.Count; } }
+        }
+
+        /// <summary>Two tax-invoice types: the invoices' send and the answers' send, no primary documents' send.</summary>
+        [Fact]
+        public void TaxInvoiceTypesAddNoPrimarySend()
+        {
+            var item = new MethodsItem();
+            item.InitAfterCreate(null, new AutoSendToContSett { DocTypes = (int)SDoc.NAKLREG + "," + (int)SDoc.NAKLRET }, new KeyedCtx { FirmCode = 31, IdUser = 41 });
+
+            Assert.Equal(2, item.MethodCount);
+        }
+
         /// <summary>A sent invoice's partner: one of a tax number only resolves to its EDRPOU, which the firm's book lacks.</summary>
         [Fact]
         public void SentInvoicesPartnerIsResolvedFromTheBook()

@@ -251,8 +251,8 @@ namespace ZvitShared.AutomaticProcessing.Processors
                 {
                     foreach (var doc in docs)
                     {
-                        // Tax-invoice types route to the tax-invoice method. The continue happens
-                        // only when that method is added for the first time.
+                        // Tax-invoice types route to the tax-invoice method, which is added only
+                        // once.
                         if (doc == SDoc.NAKLRET || doc == SDoc.NAKLREG || doc == SDoc.D2 || doc == SDoc.D2ZM ||
                             doc == SDoc.NAKLEXCISE || doc == SDoc.NAKLEXCISEREG || doc == SDoc.NAKLCORREXCISE || doc == SDoc.NAKLCORREXCISEREG ||
                             doc == SDoc.NAKLCORRECT || doc == SDoc.NAKLCORRECTRET)
@@ -260,8 +260,8 @@ namespace ZvitShared.AutomaticProcessing.Processors
                             if (!array.Contains(psendnakl))
                             {
                                 array.Add(psendnakl);
-                                continue;
                             }
+                            continue;
                         }
                         if (!array.Contains(psendprimary))
                             array.Add(psendprimary);
@@ -338,7 +338,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
             var tlist = new List<SDoc>();
             // Add2 and Add2KVED are accepted here as well, so the Metro Add2 selection below can
             // work with them.
-            foreach (var doc in _Sett.DocTypesList)
+            foreach (var doc in _Sett.DocTypesList.Count > 0 ? _Sett.DocTypesList : DefaultDocTypes)
             {
                 if (doc == SDoc.NAKLRET || doc == SDoc.NAKLREG || doc == SDoc.D2 || doc == SDoc.D2ZM ||
                     doc == SDoc.NAKLEXCISE || doc == SDoc.NAKLEXCISEREG || doc == SDoc.NAKLCORREXCISE || doc == SDoc.NAKLCORREXCISEREG ||
@@ -591,7 +591,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
             Logger.LogTrace(NAKL_LOG_NAME + ": ProcessSendNaklToContractorThr", $"Початок відправки, до обробки {tparam.Docs?.Count} документів");
             RTFDoc.IRTFs irtfs = MELVILIAEnvironment.GetObject<RTFDoc.IRTFs>();
             int ndocs = 0;
-            Dictionary<string, string> contagents = null;
+            Dictionary<string, string> contagents = _Sett.ContagentsSet;
 
             // Набір документів, потрібний для відправки
             RTFDoc.PairList<RTFDoc.PrimaryDocInfo, List<NaklMainTableItem>> tdocs = new RTFDoc.PairList<RTFDoc.PrimaryDocInfo, List<NaklMainTableItem>>();
@@ -706,13 +706,13 @@ namespace ZvitShared.AutomaticProcessing.Processors
                         {
                             if (!String.IsNullOrEmpty(actCards[0].PartnerEdrpou))
                             {
-                                if (!contagents.ContainsValue(actCards[0].PartnerEdrpou))
+                                if (contagents.ContainsValue(actCards[0].PartnerEdrpou) == _Sett.SelContInv)
                                 {
                                     Logger.LogTrace(NAKL_LOG_NAME + ": ProcessSendNaklToContractorThr", "Скасовано згідно переліку ЄДРПОУ контрагента");
                                     tmp_flag2 = true;
                                 }
                             }
-                            else if (!contagents.ContainsKey("[IPN]" + actCards[0].PartnerIpn))
+                            else if (contagents.ContainsKey("[IPN]" + actCards[0].PartnerIpn) == _Sett.SelContInv)
                             {
                                 Logger.LogTrace(NAKL_LOG_NAME + ": ProcessSendNaklToContractorThr", "Скасовано згідно переліку ІПН контрагента");
                                 tmp_flag2 = true;
@@ -908,7 +908,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                         }
                         else if (protoList.Count > 0)
                         {
-                            Logger.LogTrace(NAKL_LOG_NAME + ": ProcessSendNaklToContractorThr", "Помилка: " + sendErrText);
+                            Logger.LogTrace(NAKL_LOG_NAME + ": ProcessSendNaklToContractorThr", "Помилка: " + protoList[0].Message);
                             // When the partner was not found or could not be merged, the resolved
                             // EDRPOU is stored with the rejection.
                             if (fItem.ResolvedPartnerEdrpou != null && (fItem.Error == RefBookUpdateError.PartnerNotFound || fItem.Error == RefBookUpdateError.PartnerUpdateMergeFailed))
@@ -1040,7 +1040,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
 
             // A separate query runs for each non-tax-invoice type, and the results are
             // concatenated in the order of the types.
-            foreach (var st in _Sett.DocTypesList)
+            foreach (var st in _Sett.DocTypesList.Count > 0 ? _Sett.DocTypesList : DefaultDocTypes)
             {
                 if (!(st == SDoc.NAKLRET || st == SDoc.NAKLREG || st == SDoc.D2 || st == SDoc.D2ZM ||
                     st == SDoc.NAKLEXCISE || st == SDoc.NAKLEXCISEREG || st == SDoc.NAKLCORREXCISE || st == SDoc.NAKLCORREXCISEREG ||
@@ -1483,6 +1483,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
             catch (Exception ex)
             {
                 MELVILIA.Config.Logger.LogException(ex);
+                ((ProcSendContractorThrParam)param).BeginSendWaitHandle.Set();
             }
         }
 
