@@ -65,10 +65,12 @@ namespace ZvitShared.Helpers
 					fileName = string.Format("{0}({1}){2}", fileNameWithoutExtension, i, Path.GetExtension(data.FileName));
 				}
 				path = Path.Combine(SavePath, fileName);
-				FileStream stream = File.Create(path, @byte.Length);
-				stream.Write(@byte, 0, @byte.Length);
-				stream.Flush();
-				stream.Dispose();
+				using (FileStream stream = File.Create(path, @byte.Length))
+				{
+					stream.Write(@byte, 0, @byte.Length);
+					stream.Flush();
+					stream.Dispose();
+				}
 				if (data.Sign != null)
 				{
 					// The signature file is written beside the attachment under the plain file
@@ -110,7 +112,7 @@ namespace ZvitShared.Helpers
 			{
 				// When Data is null the appendix is loaded by its code; for archived documents
 				// only the supplied collection is searched.
-				source = data.Data ?? MELVILIAEnvironment.GetObject<IAppendixRD>().GetAppendixForCode(data.Code).Data;
+				source = data.Data ?? MELVILIAEnvironment.GetObject<IAppendixRD>().GetAppendixForCode(data.Code)?.Data;
 			}
 			else
 			{
@@ -131,16 +133,19 @@ namespace ZvitShared.Helpers
 				{
 					File.Delete(path);
 				}
-				FileStream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-				stream.Write(@byte, 0, @byte.Length);
-				stream.Flush();
-				stream.Close();
+				using (FileStream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+				{
+					stream.Write(@byte, 0, @byte.Length);
+					stream.Flush();
+					stream.Close();
+				}
 				using (System.Diagnostics.Process.Start(path))
 				{
 				}
 			}
 			catch
 			{
+				return false;
 			}
 			return true;
 		}
@@ -487,12 +492,14 @@ namespace ZvitShared.Helpers
 						{
 							try
 							{
-								FileStream file2 = new FileStream(file, FileMode.Open, FileAccess.Read);
-								byte[] array2 = new byte[file2.Length];
-								file2.Read(array2, 0, array2.Length);
-								file2.Close();
-								file2.Dispose();
-								AppFile.Data = array2;
+								using (FileStream file2 = new FileStream(file, FileMode.Open, FileAccess.Read))
+								{
+									byte[] array2 = new byte[file2.Length];
+									file2.Read(array2, 0, array2.Length);
+									file2.Close();
+									file2.Dispose();
+									AppFile.Data = array2;
+								}
 							}
 							catch (IOException ex2)
 							{
