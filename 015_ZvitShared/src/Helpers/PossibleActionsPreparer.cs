@@ -211,9 +211,12 @@ namespace ZvitShared.Helpers
                         ObjHelper.GetReps.GetDocSendSttAndSignNum(propDocData.FCardCode, out stt, out otherStt);
                         DocSignState doState = DocSignState.Accountant;
                         // When every signer in the queue has signed, the last signer's role is
-                        // used; the default role applies only when the index is -1.
-                        if (otherStt == signQueue.Count)
-                            doState = signQueue[signQueue.Count - 1].SignState;
+                        // used; the default role applies when the index is -1 or the queue is empty.
+                        if (otherStt >= signQueue.Count)
+                        {
+                            if (signQueue.Count > 0)
+                                doState = signQueue[signQueue.Count - 1].SignState;
+                        }
                         else
                         {
                             if (otherStt != -1)
@@ -493,7 +496,7 @@ namespace ZvitShared.Helpers
 
                         // In one-database mode, char code 16 cannot be signed, sent or edited from
                         // here.
-                        if (ObjHelper.GetGlobalConfig.InteropMode == PrgInteropMode.OneDatabase && template.Charcode == "16")
+                        if (ObjHelper.GetGlobalConfig.InteropMode == PrgInteropMode.OneDatabase && template != null && template.Charcode == "16")
                         {
                             RTFDocMenusShared.DisableMenu(context, "btSign", "btSend", "btEdit");
                         }
@@ -968,7 +971,7 @@ namespace ZvitShared.Helpers
                     {
                         // For RTF documents, a not-signed status with every signature already made
                         // is shown as not sent instead.
-                        if (signNum == infoSignList.Length && signNum != 0)
+                        if (infoSignList != null && signNum == infoSignList.Length && signNum != 0)
                             riStatus = RIStatus.NotSend;
                     }
                 }
