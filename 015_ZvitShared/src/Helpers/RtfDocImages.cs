@@ -97,8 +97,8 @@ namespace ZvitShared.Helpers
 
         /// <summary>
         /// Archived documents read their images from the archive store and never create or save
-        /// rows. Live documents go through RefreshLiveImages. The archive branch does not clear
-        /// _UnboundImages, so calling it again appends duplicates.
+        /// rows. Live documents go through RefreshLiveImages. The archive branch clears
+        /// _UnboundImages before it adds the archived rows.
         /// </summary>
         public void RefreshImages()
         {
@@ -121,6 +121,7 @@ namespace ZvitShared.Helpers
             // Assumes the template is a ZRTFTemplateImplData with at least one RDCARD row and a
             // non-null ROUTE. Otherwise the cast or the index throws here.
             RTFDocRoute archRoute = (RTFDocRoute)((ZRTFTemplateImplData)_DocData.FTmpl).TmplDS.RDCARD[0].ROUTE;
+            _UnboundImages.Clear();
             foreach (ZvitData.RTFTmplDS.RDIMAGERow img in archImages)
             {
                 try
@@ -255,10 +256,10 @@ namespace ZvitShared.Helpers
                             signerRoute = isHandled ? (signerRoute == (int)RTFDocRoute.Outgoing ? (int)RTFDocRoute.Incoming : (int)RTFDocRoute.Outgoing) : (int)RTFDocRoute.Outgoing;
                     }
 
-                    // Passing the empty images array only matters to CreateImageRowForSigner's
+                    // The first row not yet handled is reused. Passing the images array only matters to CreateImageRowForSigner's
                     // signature. A created row is added to imagesTable, so later lookups in this
                     // loop can find it.
-                    ZvitData.RTFTmplDS.RDIMAGERow imgRow = images.Length > 0 ? images[0] : CreateImageRowForSigner(images, imagesTable, signer, signerRoute, reps, org, routePosition);
+                    ZvitData.RTFTmplDS.RDIMAGERow imgRow = images.FirstOrDefault(r => !handledCodes.Contains(r.CODE)) ?? CreateImageRowForSigner(images, imagesTable, signer, signerRoute, reps, org, routePosition);
                     handledCodes.Add(imgRow.CODE);
                     srvRows.Add(imgRow);
                 }
