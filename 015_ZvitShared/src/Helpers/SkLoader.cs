@@ -595,13 +595,25 @@ namespace ZvitShared.Helpers
                     }
                     if (!string.IsNullOrEmpty(metainf) && ZipPacker.UnpackXmlLZMA(File.ReadAllBytes(metainf), out prevmetainf))
                     {
-                        MetaInfo storedMetaInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<MetaInfo>(Encoding.UTF8.GetString(prevmetainf));
+                        MetaInfo storedMetaInfo;
+                        try
+                        {
+                            storedMetaInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<MetaInfo>(Encoding.UTF8.GetString(prevmetainf));
+                        }
+                        catch
+                        {
+                            ReadAndRewriteOldMetainfo(pw.Key);
+                            ZipPacker.UnpackXmlLZMA(File.ReadAllBytes(Path.Combine(pw.Key, NewMetaInfo)), out prevmetainf);
+                            storedMetaInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<MetaInfo>(Encoding.UTF8.GetString(prevmetainf));
+                        }
                         foreach (Key kv in storedMetaInfo.keys)
                             keys.Add(kv);
                     }
                     foreach (Key k in pw.Value)
-                        if (keys.Find(x => k.keyIdentifier == x.keyIdentifier) == null)
-                            keys.Add(k);
+                    {
+                        keys.RemoveAll(x => k.keyIdentifier == x.keyIdentifier);
+                        keys.Add(k);
+                    }
                     string strnew = Newtonsoft.Json.JsonConvert.SerializeObject(new MetaInfo() { keys = keys });
                     prevmetainf = Encoding.UTF8.GetBytes(strnew);
                     ZipPacker.PackXmlLZMA(prevmetainf, out prevmetainf);
