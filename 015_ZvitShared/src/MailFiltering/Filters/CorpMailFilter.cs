@@ -545,8 +545,8 @@ namespace ZvitShared.MailFiltering.Filters
                         resendKvt = false;
                     }
 
-                    // On failure impItem may be null here, and the receipt and export code below
-                    // still reads impItem.pImpFilesCardCode.
+                    // On failure impItem may be null here; then only the header-based failure
+                    // receipt is sent and the export below is skipped.
                     if (impItem == null || impItem.pImpFilesFormCharCode != "DPI03001")
                     {
                         if (!resendKvt)
@@ -572,17 +572,19 @@ namespace ZvitShared.MailFiltering.Filters
                                 else
                                     reps.SaveDocSTT(impItem.pImpFilesCardCode, (int)DocSendStt.WaitKvtAfterCheck);
                             }
+                            else if (impItem == null)
+                                SendFailKvt(header, resErrInfo, mailAnswTransport);
                             else
                                 SendFailKvt(impItem.pImpFilesCardCode, header, impItem, resErrInfo, mailAnswTransport, isCorp && subSys != ZFormPartSubSys.MainOper || subSys == ZFormPartSubSys.Active);
                         }
 
                         try
                         {
-                            long cardCode = impItem.pImpFilesCardCode;
+                            long cardCode = impItem != null ? impItem.pImpFilesCardCode : 0;
                             // PDF export runs for standalone documents, or for packet children
                             // that already have a parent.
-                            if (!reps.CheckIsPacketDocChild(cardCode)
-                            || reps.GetIDParentByCardCode(cardCode) > 0L)
+                            if (impItem != null && (!reps.CheckIsPacketDocChild(cardCode)
+                            || reps.GetIDParentByCardCode(cardCode) > 0L))
                             {
                                 var part = PdfExportPart.CorpIncMail;
                                 PdfExportChkResult PDFExpChkResult = PdfExportChkResult.NoExportEnabled;
@@ -1064,8 +1066,9 @@ namespace ZvitShared.MailFiltering.Filters
                 Mechanics.Mailer mailer = new Mechanics.Mailer(_Ctx);
 
 
-                mailer.ReSendAllKvt(impItem.pImpFilesCardCode, mailAnswTransport.OrgEncipherCertSk.Cert,
-                    mailAnswTransport.OrgEncipherCertSk.Sk, mailAnswTransport.OrgEncipherCertSk.Pwd, mailAnswTransport.EncipherCert);
+                if (mailAnswTransport.OrgEncipherCertSk != null)
+                    mailer.ReSendAllKvt(impItem.pImpFilesCardCode, mailAnswTransport.OrgEncipherCertSk.Cert,
+                        mailAnswTransport.OrgEncipherCertSk.Sk, mailAnswTransport.OrgEncipherCertSk.Pwd, mailAnswTransport.EncipherCert);
 
                 resendKvt = true;
             }
@@ -1114,57 +1117,62 @@ namespace ZvitShared.MailFiltering.Filters
             if (doc == null)
                 throw new ImportException("Внутрішня помилка");
 
-            XmlNode ndoc = cardNode.SelectSingleNode("DOCUMENT");
-            // The document XML is wrapped with the file's XML declaration so it loads with the
-            // original encoding.
-            doc = reps.LoadNativeXml(doc, xmlDecl + ndoc.OuterXml);
-            if (doc == null)
-                throw new ImportException("Внутрішня помилка");
-
-            MELVILIA.Document.VisualDocument dvdoc = doc.GetDocumentInstance();
-
-            doc.FStatus = DocStatus.JournalDoc;
-            doc.FDocSendStt = DocSendStt.STTWasNo;
-            doc.FCtrlSum = ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(dvdoc);
-            doc.FCardData.CRTDATE = DateTime.Now;
-            doc.FCardData.MODDATE = DateTime.Now;
-            doc.FCardData.MODUSER = (int)_Ctx.IdUser;
-            
-            if (impItem.pNaklImpInfo != null)
+            try
             {
-                int iTmpFlags = Convert.ToInt32(((MELVILIA.Document.Document)dvdoc).GetAttribute("doc_flags"));
-                // Bit 0x01 of doc_flags is set for invoice imports.
-                iTmpFlags |= 0x01;
-                ((MELVILIA.Document.Document)dvdoc).SetAttribute("doc_flags", iTmpFlags.ToString());
-            }
-            doc.SaveDocument(reps);
+                XmlNode ndoc = cardNode.SelectSingleNode("DOCUMENT");
+                // The document XML is wrapped with the file's XML declaration so it loads with the
+                // original encoding.
+                doc = reps.LoadNativeXml(doc, xmlDecl + ndoc.OuterXml);
+                if (doc == null)
+                    throw new ImportException("Внутрішня помилка");
 
-            // Checking is done only in corporate mode for non-main subsystems, and only when a
-            // check receipt is due now or the form is Active.
-            if (isCorp && subSys != ZFormPartSubSys.MainOper)
-            {
-                if (subSys == ZFormPartSubSys.Active || _CorpParams.SendKvt2 == CorpSendKvt2.SendAfterCheck)
+                MELVILIA.Document.VisualDocument dvdoc = doc.GetDocumentInstance();
+
+                doc.FStatus = DocStatus.JournalDoc;
+                doc.FDocSendStt = DocSendStt.STTWasNo;
+                doc.FCtrlSum = ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(dvdoc);
+                doc.FCardData.CRTDATE = DateTime.Now;
+                doc.FCardData.MODDATE = DateTime.Now;
+                doc.FCardData.MODUSER = (int)_Ctx.IdUser;
+                
+                if (impItem.pNaklImpInfo != null)
                 {
-                    VisualDocument vdoc = doc.GetDocumentInstance();
-                    ((MELVILIA.Document.Document)vdoc).Check();
-                    hasCheckErrors = vdoc.ErrorInfoList.Count != 0;
-                    StringBuilder sbErrInfo = new StringBuilder();
-                    foreach (MELVILIA.Report.Document.ErorrInfo erri in vdoc.ErrorInfoList)
-                    {
-                        sbErrInfo.Append(erri.ToString());
-                        sbErrInfo.Append("\r\n");
-                    }
-                    checkDocErrors = sbErrInfo.ToString();
-
-                    reps.SaveDocSTT(doc.FCardCode, hasCheckErrors ? (long)DocSendStt.CorpError : (long)DocSendStt.CorpPass);
-                    // Status 3 is stored when the check found errors, 2 when it passed.
-                    reps.SaveDocStatus(doc.FCardCode, hasCheckErrors ? 3 : 2);
+                    int iTmpFlags = Convert.ToInt32(((MELVILIA.Document.Document)dvdoc).GetAttribute("doc_flags"));
+                    // Bit 0x01 of doc_flags is set for invoice imports.
+                    iTmpFlags |= 0x01;
+                    ((MELVILIA.Document.Document)dvdoc).SetAttribute("doc_flags", iTmpFlags.ToString());
                 }
+                doc.SaveDocument(reps);
+
+                // Checking is done only in corporate mode for non-main subsystems, and only when a
+                // check receipt is due now or the form is Active.
+                if (isCorp && subSys != ZFormPartSubSys.MainOper)
+                {
+                    if (subSys == ZFormPartSubSys.Active || _CorpParams.SendKvt2 == CorpSendKvt2.SendAfterCheck)
+                    {
+                        VisualDocument vdoc = doc.GetDocumentInstance();
+                        ((MELVILIA.Document.Document)vdoc).Check();
+                        hasCheckErrors = vdoc.ErrorInfoList.Count != 0;
+                        StringBuilder sbErrInfo = new StringBuilder();
+                        foreach (MELVILIA.Report.Document.ErorrInfo erri in vdoc.ErrorInfoList)
+                        {
+                            sbErrInfo.Append(erri.ToString());
+                            sbErrInfo.Append("\r\n");
+                        }
+                        checkDocErrors = sbErrInfo.ToString();
+
+                        reps.SaveDocSTT(doc.FCardCode, hasCheckErrors ? (long)DocSendStt.CorpError : (long)DocSendStt.CorpPass);
+                        // Status 3 is stored when the check found errors, 2 when it passed.
+                        reps.SaveDocStatus(doc.FCardCode, hasCheckErrors ? 3 : 2);
+                    }
+                }
+
+                impItem.pImpFilesDocName = doc.FDocumentName;
             }
-
-            impItem.pImpFilesDocName = doc.FDocumentName;
-
-            reps.CloseDocument(doc.FCardCode);
+            finally
+            {
+                reps.CloseDocument(impItem.pImpFilesCardCode);
+            }
 
             //провяем, созданный ли это документ
             if (impItem.pNaklImpInfo != null)
