@@ -336,7 +336,7 @@ namespace ZvitShared.MailFiltering.Filters
                                 if (doc.pImpFilesCardCode > 0 && (int)doc.pImpFilesCancelled == 0)
                                 {
                                     long newOperNumber = _RepsIntf.AddCardJournalOperWithSendStt(doc.pImpFilesCardCode, doc.pImpFilesFileName, OperFileType.Sent
-                                        , DocSendStt.Accepted, "", item.Body, null, 2, header.GetValue(MailHeader.HeaderKeys.HDR_MivenoStructTINSRC), null, _Ctx.UserLogin, msgWay);
+                                        , DocSendStt.Accepted, "", itemNakl.Body, null, 2, header.GetValue(MailHeader.HeaderKeys.HDR_MivenoStructTINSRC), null, _Ctx.UserLogin, msgWay);
                                     ObjHelper.DocCryptCert.SaveDocCryptCert(doc.pImpFilesCardCode, answTransport.EncipherCert);
                                     rcvPrt.AddOperation(newOperNumber);
                                 }
