@@ -458,7 +458,8 @@ namespace ZvitShared.MailFiltering.Filters
                                     }
 
                                     opctx.FileName = header.GetValue(Mail.MailHeader.HeaderKeys.HdrFName).ToUpper();
-                                    opctx.Comment = "";
+                                    if (opctx.SendStt != DocSendStt.dsttDELAY)
+                                        opctx.Comment = "";
                                     opctx.AutoKvt = header.HdrKvtDocType == Mail.MailHeader.KvtDocType.htFMSG_DPA;
 
                                     // Unless the date type is "WIN", a header block holding only
@@ -1428,6 +1429,7 @@ namespace ZvitShared.MailFiltering.Filters
                                                 FinKvtParseHelper.ParseFinKvt(opBlock, packetData, protData, exKvtDateType);
                                         }
                                     }
+                                    packetData.KvtData.Add(protData);
                                 }
                             }
 
@@ -1586,8 +1588,9 @@ namespace ZvitShared.MailFiltering.Filters
                         }
                     }
                 }
-                catch
+                catch (Exception e)
                 {
+                    Logger.LogException(className + "ProcessMessageInternal", e, "Error occured in trying to import SDO document: " + header.GetValue(Mail.MailHeader.HeaderKeys.HdrFName) + ", type: " + header.HdrKvtDocType);
                 }
             }
 
