@@ -52,8 +52,7 @@ namespace ZvitShared.MailFiltering.Filters
             // document has no KVT value. -1 when the root is not a declaration, the body is
             // missing, both posting attributes are present, the import returns nothing, access is
             // denied, or a DPA-query document is refused by the archive. A caught exception is
-            // logged, and the method returns whatever result held at that moment, which may
-            // already be a journal operation code.
+            // logged, and the method returns -1.
             Byte[] testblock = null;
             UACertInfo uaCertInfo = new UACertInfo();
             UAExtCertInfo uaSignOwnerInfo = new UAExtCertInfo();
@@ -545,8 +544,7 @@ namespace ZvitShared.MailFiltering.Filters
                             }
 
                             // A non-numeric SdoDocVer makes Convert.ToInt64 throw. The outer catch
-                            // then logs it, and the method returns the journal code already in
-                            // result.
+                            // then logs it, and the method returns -1.
                             var docVerStr = header.GetValue(MailHeader.HeaderKeys.SdoDocVer);
                             if (!string.IsNullOrEmpty(docVerStr))
                             {
@@ -1069,6 +1067,7 @@ namespace ZvitShared.MailFiltering.Filters
             catch (Exception ex)
             {
                 Logger.LogException(className + "ImportNalNakl", ex);
+                result = -1;
             }
 
             return result;
