@@ -182,7 +182,7 @@ namespace ZvitShared.MailFiltering.Filters
             mh.Add(MailHeader.HeaderKeys.ReceiverNativeFirmName, _Ctx.FirmName); // код фирмы нашей фирмы
             mh.Add(MailHeader.HeaderKeys.MailBoxAbbrev, header.GetValue(MailHeader.HeaderKeys.Response_MailBoxAbbrev)); // ящик фирмы парного
             mh.Add(MailHeader.HeaderKeys.MessageEDRPOU, header.GetValue(MailHeader.HeaderKeys.MessageEDRPOU)); // для файлов от ДПС
-            mh.Add(MailHeader.HeaderKeys.Response_EDRPOU, header.GetValue(MailHeader.HeaderKeys.ReceiverNativeFirmName)); //для обработки MailToFileTransport.SendAnswMsg
+            mh.Add(MailHeader.HeaderKeys.Response_EDRPOU, header.GetValue(MailHeader.HeaderKeys.ReceiverEDRPOU)); //для обработки MailToFileTransport.SendAnswMsg
             mh.Add(MailHeader.HeaderKeys.Response_MailBoxAbbrev, header.GetValue(MailHeader.HeaderKeys.MailBoxAbbrev));// для обработки MailToFileTransport.SendAnswMsg
             mh.Add(MailHeader.HeaderKeys.FileSendTime, System.DateTime.Now.ToShortDateString());
             mh.Add(MailHeader.HeaderKeys.MessageType, "1");            
