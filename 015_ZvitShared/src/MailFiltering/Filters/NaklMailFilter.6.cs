@@ -108,7 +108,8 @@ public partial class NaklMailFilter : IMailProcessor
             }
 
             // A card without the matching incoming journal row is skipped unless it is archived.
-            // Archived cards continue, and rows[0] is read further down whatever the row count.
+            // Archived cards continue; without a row they get no department, and no reply unless
+            // the reply's file name is given.
             if (rows.Length == 0 && !archivedDoc)
             {
                 continue;
@@ -198,7 +199,7 @@ public partial class NaklMailFilter : IMailProcessor
                     taxTnftPi.Dept = rows.Length != 0 ? rows[0]["PDEPT"].ToString() : null;
                     taxTnftPi.CardCode = r;
 
-                    taxTnftPi.FileName = rows[0]["FILENAME"].ToString();
+                    taxTnftPi.FileName = rows.Length != 0 ? rows[0]["FILENAME"].ToString() : string.Empty;
 
                     // If another card in the batch has an equal partner, that object's check
                     // result is reused and the reference book is not queried again.
@@ -284,6 +285,11 @@ public partial class NaklMailFilter : IMailProcessor
                 // "ABC.P7S" becomes "ABC.XML".
                 if (currFileName == null)
                 {
+                    if (rows.Length == 0)
+                    {
+                        continue;
+                    }
+
                     fileName = rows[0]["FILENAME"].ToString();
                     fileName = Path.GetFileNameWithoutExtension(fileName) + ".XML";
                 }
