@@ -490,7 +490,7 @@ namespace ZvitShared.MailFiltering.Filters {
                             { // Проверим, что такой ответ передан на основной сервер. Дополним его информацией.
                                 // Each queued block is looked up by document id. A missing block
                                 // throws and ends in the catch block with false.
-                                ReadyForCryptDoc rfcd = ctx.ReadyForCryptDocs.FindByFileName(postamtDocId, MailAddrType.Post2Proc);
+                                ReadyForCryptDoc rfcd = ctx.ReadyForCryptDocs.FindByFileName(postamtDocId, MailAddrType.PortalPost2Proc);
                                 if (rfcd == null)
                                     throw new Exception("Cannot find ready for crypt bock");
                                 rfcd.CardCode = item.CardCode;
