@@ -162,8 +162,9 @@ namespace ZvitShared.MailFiltering.Filters
                     !String.IsNullOrEmpty(kd.TrHeadFields["SND_DATE"]))
                   {
                     DateTime d = DateTime.Now;
-                    DateTime.TryParseExact(kd.TrHeadFields["SND_DATE"], "yyyyMMddHHmmss",
-                      CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
+                    if (!DateTime.TryParseExact(kd.TrHeadFields["SND_DATE"], "yyyyMMddHHmmss",
+                      CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+                      d = DateTime.Now;
                     kd.ReceptDate = d;
                   }
                   if (kd.TrHeadFields != null && kd.TrHeadFields.ContainsKey("DOCRNN") &&
@@ -200,9 +201,9 @@ namespace ZvitShared.MailFiltering.Filters
                   kd.OperType == DocSendStt.ditOrderFineApply) &&
                   kd.TrHeadFields.TryGetValue("SND_DATE", out string sndDate))
                 {
-                  DateTime.TryParseExact(sndDate, "yyyyMMddHHmmss",
-                    CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime newUnBlockDate);
-                  _NaklIntf.UpdateUnblockingDate(kd.CardCode, kd.CharCode, newUnBlockDate);
+                  if (DateTime.TryParseExact(sndDate, "yyyyMMddHHmmss",
+                    CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime newUnBlockDate))
+                    _NaklIntf.UpdateUnblockingDate(kd.CardCode, kd.CharCode, newUnBlockDate);
                 }
               }
               else
