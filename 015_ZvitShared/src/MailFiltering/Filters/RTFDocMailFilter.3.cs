@@ -203,8 +203,8 @@ namespace ZvitShared.MailFiltering.Filters
                         else
                         {
                             // Without a timestamp, the signatures of type 1000 are merged with the
-                            // body. On success only the first signature is stored and mergedSign
-                            // is left unused; on failure the attachment stays unsigned, and no
+                            // body. On success the merged signature is stored as the attachment
+                            // data; on failure the attachment stays unsigned, and no
                             // error is raised.
                             var toMergeSigns = new List<byte[]>();
                             foreach (var item in signedContent)
@@ -218,7 +218,7 @@ namespace ZvitShared.MailFiltering.Filters
                             {
                                 if (UniCryptWrapper.MergeSignedData(mItem.Body, toMergeSigns, false, ref mergedSign) == 0)
                                 {
-                                    att.Data = signedContent[0];
+                                    att.Data = mergedSign;
                                     att.CadesUsed = true;
                                 }
                             }
