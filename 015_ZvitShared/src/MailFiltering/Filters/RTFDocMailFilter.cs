@@ -310,7 +310,7 @@ namespace ZvitShared.MailFiltering.Filters
                                         bool isOpened;
                                         if (ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization)
                                         {
-                                            blockedId = ZvitInterface.ObjHelper.GetBlockedResource.GetDocResourceID(cardCode);
+                                            blockedId = ZvitInterface.ObjHelper.GetBlockedResource.GetDocResourceID(prevCardCode);
                                             isOpened = blockedId != Guid.Empty;
                                         }
                                         else
@@ -356,7 +356,14 @@ namespace ZvitShared.MailFiltering.Filters
                                             }
                                             reps.DeleteDocument(prevCardCode);
                                         }
-                                        catch { }
+                                        catch (Exception ex)
+                                        {
+                                            MELVILIA.Config.Logger.LogError(className + "ImportFromEDIContainer", "Replacing previous document version failed: " + ex.Message);
+                                            if (errMessage == null)
+                                                errMessage = new StringBuilder();
+                                            errMessage.AppendLine("Помилка заміни попередньої версії документа: " + ex.Message);
+                                            showMessage = true;
+                                        }
                                     }
                                 }
                             }
@@ -570,16 +577,18 @@ namespace ZvitShared.MailFiltering.Filters
                                     var curHeader = new ZvitInterface.Mail.MailHeader();
                                     DateTime replyDateTime = Convert.ToDateTime(revWaitingTable.Rows[0]["RCVTIME"]);
                                     byte[] kvtBody = (byte[])revWaitingTable.Rows[0]["RPLBODY"];
+                                    string revRes = null;
                                     if (curHeader.ParseBlock(kvtBody, out var curKvtBody))
                                     {
                                         var curMessage = new EDIMessage(curKvtBody);
                                         long resCardCode;
                                         ZvitInterface.DocImpCancelled resCancelReason;
-                                        var res = ImportFromEDIContainer(curMessage, curHeader, curKvtBody, curKvtBody, mailProto, encipherCert, exchangeMsgWay,
+                                        revRes = ImportFromEDIContainer(curMessage, curHeader, curKvtBody, curKvtBody, mailProto, encipherCert, exchangeMsgWay,
                                             out resCardCode, answKvt, mailAnswTransport, out resCancelReason);
                                     }
 
-                                    reps.DropRevocation(_Ctx.FirmCode, header.GetValue(HeaderKeys.OrigFileName));
+                                    if (revRes == null)
+                                        reps.DropRevocation(_Ctx.FirmCode, header.GetValue(HeaderKeys.OrigFileName));
                                 }
                                 if (ImpItems[0].pDocMoveType == ZvitInterface.DocMoveType.Outgoing)
                                 {
@@ -692,7 +701,7 @@ namespace ZvitShared.MailFiltering.Filters
                             if (newSttMark != ZvitInterface.DocSendStt.Revocation)
                             {
                                 cardCode = reps.GetRTFCardCodeByFileName(docOriginalName, _Ctx.FirmCode);
-                                if (cardCode > 0 && docToXML.Status == "SignHref")
+                                if (cardCode > 0 && newSttMark == ZvitInterface.DocSendStt.SignAnswer)
                                 {
                                     reps.DeleteRDIMAGEByCardCode(cardCode);
                                 }
@@ -700,9 +709,12 @@ namespace ZvitShared.MailFiltering.Filters
                             else
                             {
                                 cardCode = reps.GetCardCodeFromJournalWithOper(docToXML.FileName, (int)ZvitInterface.DocSendStt.Received, _Ctx.FirmCode);
-                                reps.AddWaitingRevocation(_Ctx.FirmCode, docToXML.FileName, kvt_date,
-                                    ZvitInterface.ZDocImpItem.ConcatenateBlocks(new byte[][] { header.GetBlock(), docBody }));
-                                reps.SaveDocSTT(cardCode, (int)ZvitInterface.DocSendStt.Revocation);
+                                if (cardCode > 0)
+                                {
+                                    reps.AddWaitingRevocation(_Ctx.FirmCode, docToXML.FileName, kvt_date,
+                                        ZvitInterface.ZDocImpItem.ConcatenateBlocks(new byte[][] { header.GetBlock(), docBody }));
+                                    reps.SaveDocSTT(cardCode, (int)ZvitInterface.DocSendStt.Revocation);
+                                }
                             }
                             if (_NewSdoXchg && cardCode <= 0)
                             {
