@@ -857,7 +857,7 @@ namespace ZvitShared.Mechanics
             if (string.IsNullOrEmpty(sndEdrpou)) sndEdrpou = doc.Edrpou;
             doc.CanAcceptDoc = true;
             foreach (OpSigner si in parseResult.Signers)
-                if (String.Compare(string.IsNullOrEmpty(si.EDRPOU) ? si.DRFO : si.EDRPOU, doc.Edrpou, true) != 0)
+                if (String.Compare(string.IsNullOrEmpty(si.EDRPOU) ? si.DRFO : si.EDRPOU, sndEdrpou, true) != 0)
                 {
                     doc.CanAcceptDoc = false;
                     break;
