@@ -147,6 +147,7 @@ namespace ZvitShared.Mechanics
 				//Высота маленьк. квадрата = высота текста
 				map = new Bitmap((int)DEF_SIGNIMG_WIDTH, (int)(Math.Ceiling(sizeF.Height)), PixelFormat.Format32bppArgb);
 			}
+			mapTemp.Dispose();
 
 			using (Graphics graph = Graphics.FromImage(map))
 			{
@@ -158,6 +159,7 @@ namespace ZvitShared.Mechanics
 					new RectangleF(0, 0, DEF_SIGNIMG_WIDTH, map.Height));
 
 			}
+			font.Dispose();
 			return map;
 		}
 
@@ -289,11 +291,9 @@ namespace ZvitShared.Mechanics
 					var last = signers.Where(s => s.CertInfo != null &&
 						(s.CertInfo.Value.EDRPOU == next.Drfo ||
 						s.CertInfo.Value.DRFO == next.Drfo)).FirstOrDefault();
-					if (first == null || last == null)
-						return 0;
-					var firstIdx = signers.IndexOf(first);
-					var lastIdx = signers.IndexOf(last);
-					return firstIdx - lastIdx;
+					var firstIdx = first == null ? int.MaxValue : signers.IndexOf(first);
+					var lastIdx = last == null ? int.MaxValue : signers.IndexOf(last);
+					return firstIdx.CompareTo(lastIdx);
 				});
 				// Duplicates by state, DRFO and side are dropped, keeping the first in sorted
 				// order. Hashing calls Drfo.GetHashCode, so a null Drfo throws here.
