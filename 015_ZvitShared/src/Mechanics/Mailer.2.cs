@@ -237,20 +237,21 @@ namespace ZvitShared.Mechanics
         string lastDept = string.Empty;
         bool? lastIsPostamt = new bool?();
         long lastAddrRow = 0;
+        bool cryptMail = this._SendContext.CryptMail;
         foreach (Mailer.SendBlockRecipient sendBlockRecipient in par.SendBlockRecipients)
         {
           IReps obj2 = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
           IZMail obj3 = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IZMail)) as IZMail;
           string str1;
           ZvitInterface.ExchangeMsgWay responceMsgWay;
-          bool cryptMail = this._SendContext.CryptMail;
+          this._SendContext.CryptMail = cryptMail;
           if (!sendBlockRecipient.CryptEMail)
             this._SendContext.CryptMail = false;
           SpecOpUse specOpUse = this._SendContext.SpecOpUse;
           this.PushRTFTemplateToServer(sendBlockRecipient, sendBlockRecipient.CardCode, this._SendContext);
           if (!sendBlockRecipient.AddrBookId.HasValue)
             lastAddrRow = 0L;
-          if (par.AddrType == MailAddrType.eaMail || par.AddrType == MailAddrType.eaDocFlow || par.AddrType == MailAddrType.eaEMail)
+          if (par.AddrType == MailAddrType.eaMail || par.AddrType == MailAddrType.eaDocFlow || par.AddrType == MailAddrType.eaSODocFlow || par.AddrType == MailAddrType.eaEMail)
           {
             // The address row is reused while the recipient key is unchanged; the list is sorted
             // first so recipients with the same EDRPOU, department, postamt flag and address book
@@ -378,9 +379,8 @@ namespace ZvitShared.Mechanics
             if (specOpUse != this._SendContext.SpecOpUse)
               this._SendContext.SpecOpUse = specOpUse;
             // CryptMail may have been switched off above for a recipient that does not take
-            // encrypted mail. It is restored here, but only on this path; a recipient skipped
-            // through continue or through the missing certificate branch leaves it switched off
-            // for the next one.
+            // encrypted mail. It is restored here, at the start of each recipient and after the
+            // loop, so a skipped recipient does not leave it switched off for the next one.
             this._SendContext.CryptMail = cryptMail;
             sendBlockRecipient.MsgWay = responceMsgWay;
             if (!flag2)
@@ -415,6 +415,7 @@ namespace ZvitShared.Mechanics
               break;
           }
         }
+        this._SendContext.CryptMail = cryptMail;
         if (par.SendBlockMultisided != null && par.SendBlockMultisided.Count > 0)
         {
           foreach (KeyValuePair<string, Mailer.SendResult> keyValuePair in this.SendRTFDocumentsMultisided(par))
