@@ -943,6 +943,7 @@ namespace ZvitShared.Mechanics
                             System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         // An access error aborts the whole export and returns null instead of a
                         // partial list.
+                        signImage?.Dispose();
                         return null;
                     }
                 }
@@ -1042,6 +1043,7 @@ namespace ZvitShared.Mechanics
                 }
                 transferFile.FileName += ".pdf";
             }
+            signImage?.Dispose();
             return transferPDFFiles;
         }
 
@@ -1080,13 +1082,20 @@ namespace ZvitShared.Mechanics
                 // Blank lines are collapsed before the text is rendered as its own PDF.
                 textDoc.Text = signInfo.Replace("\n\n", "\n");
                 string tempName = System.IO.Path.GetTempFileName();
-                using (System.IO.FileStream fs = new System.IO.FileStream(tempName, System.IO.FileMode.Create))
+                try
                 {
-                    textDoc.ExportToPdf(fs, opts);
+                    using (System.IO.FileStream fs = new System.IO.FileStream(tempName, System.IO.FileMode.Create))
+                    {
+                        textDoc.ExportToPdf(fs, opts);
+                    }
+                    // The signer text is appended as extra pages at the end of the document, not drawn
+                    // onto an existing page.
+                    processor.AppendDocument(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(tempName)));
                 }
-                // The signer text is appended as extra pages at the end of the document, not drawn
-                // onto an existing page.
-                processor.AppendDocument(tempName);
+                finally
+                {
+                    System.IO.File.Delete(tempName);
+                }
             }
         }
 
@@ -1543,6 +1552,7 @@ namespace ZvitShared.Mechanics
                         graph.DrawImage(imgResampled, cumulativeWidth, newImg.Height - imgResampled.Height, imgResampled.Width, imgResampled.Height);
                         cumulativeWidth += imgResampled.Width;
                         imgResampled.Dispose();
+                        img.Dispose();
                     }
                 }
                 signImage = newImg;
