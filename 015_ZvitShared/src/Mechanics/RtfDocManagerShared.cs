@@ -234,11 +234,11 @@ namespace ZvitShared.Mechanics
                         }
                         else
                         {
-                            // The list holds each card's ErrorText, which is null for every card
-                            // that got this far, since cards with an error were removed above.
+                            // The list holds each card's char code, so the form names the
+                            // documents that cannot be sent.
                             var charsCodes = invalidDocInfos.ConvertAll((primaryDocInfo) =>
                             {
-                                return primaryDocInfo.ErrorText;
+                                return primaryDocInfo.CharCode;
                             });
 
                             _Ctx.ShowFormAbsentIPN(charsCodes, text);
@@ -534,15 +534,15 @@ namespace ZvitShared.Mechanics
                 }
             }
 
-            if (r_list.Count == 0)
+            if (r_list.Count == 0 || brslt == null)
                 return proto;
 
             List<SendMessageResult> sendResList = new List<SendMessageResult>();
             foreach (DOCSIGNRow row in docSignTable)
             {
                 PrimaryDocInfo primaryDocInfo;
-                // brslt is not null here: r_list being non-empty means at least one SendBlock ran.
-                // That call's result could still be null, though.
+                // brslt is not null here: the method returns above when no SendBlock call gave a
+                // result.
                 if (row.IsHREFWASSENDNull() && brslt.TryGetValue(row.FILENAME, out Mailer.SendResult recipientSendResult))
                 {
                     
