@@ -193,13 +193,13 @@ namespace ZvitShared.Mechanics
             IReps reps = MELVILIAEnvironment.GetObject<IReps>();
             IGlobalConfig globalConfig = ObjHelper.GetGlobalConfig;
             List<UncompletedReply> uSendL = new List<UncompletedReply>();
-            // docSignDate is declared outside the loop and is not reset. A document whose request
-            // has no parsable CRTDATE therefore inherits the previous document's date, or MinValue
-            // for the first one.
+            // docSignDate is reset for every document. A document whose request has no parsable
+            // CRTDATE therefore gets MinValue.
             DateTime docSignDate = DateTime.MinValue;
             isEdiDoc = false;
             foreach (Int64 uId in documents)
             {
+                docSignDate = DateTime.MinValue;
                 List<DocRouteSide> routeSides = null;
                 Boolean multisided = false;
                 PartnerInfo pInfo;
@@ -331,9 +331,9 @@ namespace ZvitShared.Mechanics
                         refUpdater.PartnersInfo = pInfoLUpdate;
                         refUpdater.DocFlowChecksEnabled = false;
                         refUpdater.Update();
-                        // In collect mode the updater's protocol is copied into proto. proto must
-                        // not be null here.
-                        if (_Ctx.CollectReadyForCryptBlocks)
+                        // In collect mode the updater's protocol is copied into proto, when proto
+                        // is given.
+                        if (_Ctx.CollectReadyForCryptBlocks && (Object)proto != null)
                         {
                             foreach (RTFDoc.SendMessageProtoItem proto2 in refUpdater.Proto)
                                 proto.Add(proto2);
@@ -650,7 +650,8 @@ namespace ZvitShared.Mechanics
                 // Signed_ReadyForPassingForward status.
                 recipient = new Mailer.SendBlockRecipient(ur.FileName, ur.Multisided ? null : userDocumentData, ur.Multisided ? null : ur.Sides[0].SideEDRPOU, Guid.NewGuid().ToString("N").ToUpper() + ".XML", 2);
                 recipient.CardCode = ur.CardCode;
-                recipient.CryptEMail = !isEdiDoc;
+                DataRow[] request = reps.GetMinCardJournal(ur.CardCode).Select($"OPERTYPE = {14}");
+                recipient.CryptEMail = !(request.Length > 0 && !request[0].IsNull("FILETYPE") && Convert.ToInt32(request[0]["FILETYPE"]) == 8);
                 recipient.PortalCode = portalCode;
                 recipient.SendStt = sendStt;
                 recipient.Dept = ur.Multisided ? null : ur.Sides[0].SideDept;
