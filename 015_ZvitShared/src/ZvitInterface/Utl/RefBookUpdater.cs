@@ -750,6 +750,10 @@ namespace ZvitInterface.Utl
 						// to the table, and the partner keeps no real id.
 						if (findAdded != null)
 						{
+							if (certifParser != null)
+							{
+								certifParser.Dispose();
+							}
 							continue;
 						}
 
@@ -838,6 +842,10 @@ namespace ZvitInterface.Utl
 							certifParser.AddrRow.CODE = codeDec++;
 							partnerDS.HBPARTNERADR.ImportRow(certifParser.AddrRow);
 							partnerDS.HBPARTNERADR[partnerDS.HBPARTNERADR.Count - 1].IDPARTNER = one.CODE;
+							certifParser.Dispose();
+						}
+						else if (certifParser != null)
+						{
 							certifParser.Dispose();
 						}
 
