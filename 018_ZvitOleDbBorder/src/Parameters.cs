@@ -226,8 +226,7 @@ namespace ZvitOleDbBorder
 		#region CopyTo(Array,int)
 		public override void CopyTo(Array array, int index)
 		{
-			var prms = array as Param[];
-			_ParamsIndexed.CopyTo(prms, index);
+			((ICollection)_ParamsIndexed).CopyTo(array, index);
 		}
 		#endregion
 		#region Count
@@ -315,7 +314,7 @@ namespace ZvitOleDbBorder
 			foreach (var prm in _ParamsIndexed)
 			{
 				if (prm.Direction != ParameterDirection.Input)
-					prm.Value = _Cmd.Parameters[prm.ParameterName];
+					prm.Value = ((IDataParameter)_Cmd.Parameters[prm.ParameterName]).Value;
 			}
 		}
 
