@@ -96,7 +96,7 @@ namespace APMonitor
 
         // Setting DialogResult in the constructor makes the dialog close as soon as it is shown;
         // the labels below are still filled from the default info.
-        DialogResult = DialogResult.OK;//*закриваємо діалог
+        DialogResult = DialogResult.Cancel;//*закриваємо діалог
       }
 
       ultraLabelEDRPOU.Text = info.EDRPOU;
