@@ -128,7 +128,7 @@ namespace MELVILIA.Tgr
         {
             get
             {
-                int hn = header_begin < 0 ? 0 : ((header_end < 0 ? Stripes.Count - 1 : header_end) - header_begin);
+                int hn = header_begin < 0 ? 0 : ((header_end < 0 ? Stripes.Count : header_end) - header_begin);
                 IgrStripe[] HeaderStripes = new IgrStripe[hn];
                 if (hn > 0)
                     Stripes.CopyTo(header_begin, HeaderStripes, 0, hn);
