@@ -213,6 +213,12 @@ namespace MELVILIA.Tgr
 
         protected virtual void ReadText()
         {
+            if (xData == null || xData.Length == 0)
+            {
+                Text = String.Empty;
+                return;
+            }
+
             BinaryReader br = new BinaryReader(new MemoryStream(xData), Encoding.GetEncoding(1251));
 
             Text = new String(br.ReadChars(xData.Length - 1));
@@ -418,7 +424,8 @@ namespace MELVILIA.Tgr
         {
             version = ReadVersion(br);
             Name = new String(br.ReadChars(80));
-            Name = Name.Substring(0, Name.IndexOf("\0"));
+            if (Name.IndexOf('\0') != -1)
+                Name = Name.Substring(0, Name.IndexOf('\0'));
             DocType = br.ReadByte();
             Flags = br.ReadByte();
             ExtendedFlags = br.ReadByte();
