@@ -17,7 +17,7 @@ namespace Utils
             {
                 byte[] buffer = new byte[1024];
                 Deflater compressed = new Deflater(Deflater.BEST_COMPRESSION, true);
-                compressed.SetInput(SrcBuf);
+                compressed.SetInput(SrcBuf, 0, SrcSize);
                 compressed.Finish();
 
                 int n;
@@ -52,14 +52,14 @@ namespace Utils
 
             if(BitConverter.ToInt16(SrcBuf, 0) == 0)
             {
-                int count = Math.Min((int)SrcBuf.Length - 2, limit);
+                int count = Math.Min(SrcSize - 2, limit);
                 Buffer.BlockCopy(SrcBuf, 2, DstBuf, 0, count);
                 res = (uint)count;
             }
             else
             {
                 Inflater uncompressed = new Inflater(true);
-                uncompressed.SetInput(SrcBuf, 2, (int)SrcBuf.Length - 2);
+                uncompressed.SetInput(SrcBuf, 2, SrcSize - 2);
                 int rs;
                 int total = 0;
 
