@@ -95,5 +95,35 @@ namespace Tests.ZvitShared
             Assert.True(text.IndexOf("Product", StringComparison.Ordinal) < text.IndexOf("Milk", StringComparison.Ordinal), text);
             Assert.True(text.IndexOf("Milk", StringComparison.Ordinal) < text.IndexOf("Bread", StringComparison.Ordinal), text);
         }
+
+        private static string ExportedText(string rtf)
+        {
+            var design = new RTFDocument(true);
+            SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+            SetterVisualDocument.SetParam(design, "rtfreport", new RTFReportShema(
+                @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\paperw11906\paperh16838\margl1134\margr567\margt1134\margb1134 \f0\fs20 " + rtf + "}"));
+            design.InitNewDoc();
+            return PdfText(new DocHrefPdfCnv().ExportToPdf("ACT", RTFDocument.FromBinaryRTFString(design.ToBinaryString()), DocSendStt.None, "12345678", null, null, false));
+        }
+
+        [Fact]
+        public void ATableWhoseRowsHaveNoLastRowMarkIsExportedBeforeTheTextAfterIt()
+        {
+            // Editors such as WordPad end a table without \lastrow: the next plain paragraph ends it.
+            string text = ExportedText(@"Act\par\trowd\trgaph108\cellx4000\cellx8000\pard\intbl Product\cell\pard\intbl Qty\cell\row" +
+                @"\trowd\trgaph108\cellx4000\cellx8000\pard\intbl Milk\cell\pard\intbl 2\cell\row\pard Total\par");
+
+            Assert.True(text.IndexOf("Milk", StringComparison.Ordinal) >= 0, text);
+            Assert.True(text.IndexOf("Milk", StringComparison.Ordinal) < text.IndexOf("Total", StringComparison.Ordinal), text);
+        }
+
+        [Fact]
+        public void UnicodeLettersWithTheirFallbackBytesAreExportedOnce()
+        {
+            // Word writes each Cyrillic letter as \uN followed by a one-byte fallback that a reader skips.
+            string text = ExportedText(@"\uc1\u1040\'3f\u1082\'3f\u1090\'3f No 5\par");
+
+            Assert.Contains("\u0410\u043a\u0442No5", text.Replace("\n", "").Replace(" ", ""));
+        }
     }
 }

@@ -314,7 +314,8 @@ namespace BRATAVEX.RtfToHtml
                             result = ControlStarProc(node); 
                             break;
                         case '\'':
-                            result = ControlSQuoteProc(node);
+                            if (skipNext) skipNext = false;
+                            else result = ControlSQuoteProc(node);
                             break;
                         case '\\':
                             PushText("\\");
@@ -712,6 +713,7 @@ namespace BRATAVEX.RtfToHtml
                 return;
             }
 
+            WriteItemsBlocks(tItemStack);
             WritePara(tItemStack, para, false);
         }
 
@@ -2532,6 +2534,8 @@ namespace BRATAVEX.RtfToHtml
                             while (tr.Read(Chars, 0, 2) != 0)
                             {
                                 byte res;
+                                Chars[0] = char.ToLowerInvariant(Chars[0]);
+                                Chars[1] = char.ToLowerInvariant(Chars[1]);
                                 if (Chars[1] >= 'a') res = (byte)(10 + Chars[1] - 'a');
                                 else res = (byte)(Chars[1] - '0');
 
@@ -2554,6 +2558,7 @@ namespace BRATAVEX.RtfToHtml
                             {
                                 System.Drawing.Image objImage = System.Drawing.Image.FromStream(new MemoryStream(val));
                                 img.Bitmap = objImage is Metafile ? MetafileToBitmap(objImage as Metafile) : objImage as Bitmap;
+                                if (objImage is Metafile) objImage.Dispose();
                             }
 
 
@@ -2593,6 +2598,7 @@ namespace BRATAVEX.RtfToHtml
             RtfTreeNode parent = node.ParentNode;
 
             RtfCnvImage img = new RtfCnvImage();
+            ZImageFormat ift = ZImageFormat.Other;
             if (parent == null) return false;
             foreach (RtfTreeNode child in parent.ChildNodes)
             {
@@ -2614,6 +2620,9 @@ namespace BRATAVEX.RtfToHtml
                         case RtfKeyword.picscalex:
                             img.ScaleWidth = child.Parameter;
                             break;
+                        case RtfKeyword.dibitmap:
+                            ift = ZImageFormat.DIB;
+                            break;
                     }
                 }
                 else if (child.NodeType == RtfNodeType.Text)
@@ -2626,6 +2635,8 @@ namespace BRATAVEX.RtfToHtml
                         while (tr.Read(Chars, 0, 2) != 0)
                         {
                             byte res;
+                            Chars[0] = char.ToLowerInvariant(Chars[0]);
+                            Chars[1] = char.ToLowerInvariant(Chars[1]);
                             if (Chars[1] >= 'a') res = (byte)(10 + Chars[1] - 'a');
                             else res = (byte)(Chars[1] - '0');
 
@@ -2636,8 +2647,23 @@ namespace BRATAVEX.RtfToHtml
                             j++;
                         }
                     }
-                    System.Drawing.Image objImage = System.Drawing.Image.FromStream(new MemoryStream(val));
-                    img.Bitmap = objImage is Metafile ? MetafileToBitmap(objImage as Metafile) : objImage as Bitmap;
+                    try
+                    {
+                        if (ift == ZImageFormat.DIB)
+                        {
+                            img.Bitmap = ImageProcessing.DIBToBitmap(val);
+                        }
+                        else
+                        {
+                            System.Drawing.Image objImage = System.Drawing.Image.FromStream(new MemoryStream(val));
+                            img.Bitmap = objImage is Metafile ? MetafileToBitmap(objImage as Metafile) : objImage as Bitmap;
+                            if (objImage is Metafile) objImage.Dispose();
+                        }
+                    }
+                    catch (ArgumentException)
+                    {
+                        continue;
+                    }
                     img.Image = val;
                     _Items.Add(img);
                 }
