@@ -16,7 +16,7 @@ namespace MELVILIA.DocEngine
 		public bool this[BorderSide side]
 		{
 			// The array is allocated lazily, so a border that was never set reads as off. The enum
-			// value is 1-based, hence side - 1.
+			// value is 1-based (0 means all four sides), hence side - 1.
 			get
             {
                 if (_Borders == null)
@@ -25,6 +25,10 @@ namespace MELVILIA.DocEngine
                 }
                 else
                 {
+                    if ((int)side == 0)
+                    {
+                        return _Borders[0] && _Borders[1] && _Borders[2] && _Borders[3];
+                    }
                     return _Borders[(int)side - 1];
                 }
             }
@@ -36,7 +40,14 @@ namespace MELVILIA.DocEngine
                 {
                     _Borders = new bool[4];
                 }
-                _Borders[(int)side - 1] = value;
+                if ((int)side == 0)
+                {
+                    _Borders[0] = _Borders[1] = _Borders[2] = _Borders[3] = value;
+                }
+                else
+                {
+                    _Borders[(int)side - 1] = value;
+                }
                 _Any = _Borders[0] || _Borders[1] || _Borders[2] || _Borders[3];
             }
 		}
