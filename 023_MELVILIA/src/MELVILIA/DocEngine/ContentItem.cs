@@ -95,6 +95,8 @@ namespace MELVILIA.DocEngine
         /// <param name="src">исходный объект</param>
         public ContentItem(ContentItem src)
         {
+            // Subclasses fix their own type and throw on assignment.
+            if (GetType() == typeof(ContentItem)) this.Type = src.Type;
             this.Positioning = src.Positioning;
             if (src.ChildItems == null)
             {
