@@ -52,9 +52,9 @@ namespace MELVILIA.DocEngine
                                 case '0':
                                     ret.FontBold = false; break;
                                 case 'c':
-                                    // The background hex is used as a raw ARGB value with no
-                                    // forced alpha, so a six-digit value gives alpha 0.
-                                    ret.BackColor = Color.FromArgb(int.Parse(item.Substring(2), NumberStyles.HexNumber));
+                                    // The alpha is forced to 255, so a six-digit value gives an
+                                    // opaque color.
+                                    ret.BackColor = Color.FromArgb(255, Color.FromArgb(int.Parse(item.Substring(2), NumberStyles.HexNumber)));
                                     break;
                                 case 'l':
                                     // "bl" turns the left border on and "bl0" turns it off; any
