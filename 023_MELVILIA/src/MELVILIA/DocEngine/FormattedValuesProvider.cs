@@ -253,12 +253,14 @@ namespace MELVILIA.DocEngine
                     if(signerImage.IsOutgoing)
                     {
                         // Skips numbers the form does not declare. If the walk runs past 9 the
-                        // counter stays at 9 and the check below still lets it be written, even
-                        // when the form has no such slot.
+                        // counter moves beyond it, so the check below drops the signer.
                         while (!_TempValueStorage.ContainsKey(POSNAME + nextForwardNum) && !_TempValueStorage.ContainsKey(IMAGEFIELD + nextForwardNum))
                         {
                             if (!NextForwardNum(ref nextForwardNum))
+                            {
+                                nextForwardNum = MAX_FORWARD_NUM + 1;
                                 break;
+                            }
                         }
                         if (nextForwardNum <= MAX_FORWARD_NUM)
                         {
@@ -274,7 +276,8 @@ namespace MELVILIA.DocEngine
                             }
                             // Advances past the slot just used so the next outgoing signer takes
                             // the following one.
-                            NextForwardNum(ref nextForwardNum);
+                            if (!NextForwardNum(ref nextForwardNum))
+                                nextForwardNum = MAX_FORWARD_NUM + 1;
                         }
                     }
                     else
@@ -282,7 +285,10 @@ namespace MELVILIA.DocEngine
                         while (!_TempValueStorage.ContainsKey(POSNAME + nextBackwardNum) && !_TempValueStorage.ContainsKey(IMAGEFIELD + nextBackwardNum))
                         {
                             if (!NextBackwardNum(ref nextBackwardNum))
+                            {
+                                nextBackwardNum = MAX_BACKWARD_NUM + 1;
                                 break;
+                            }
                         }
                         if (nextBackwardNum <= MAX_BACKWARD_NUM)
                         {
@@ -294,7 +300,8 @@ namespace MELVILIA.DocEngine
                                 _TempValueStorage[POSTNAME + nextBackwardNum] = signerImage.PosName;
                                 properties.Add(POSTNAME + nextBackwardNum);
                             }
-                            NextBackwardNum(ref nextBackwardNum);
+                            if (!NextBackwardNum(ref nextBackwardNum))
+                                nextBackwardNum = MAX_BACKWARD_NUM + 1;
                         }
                     }
                 }
