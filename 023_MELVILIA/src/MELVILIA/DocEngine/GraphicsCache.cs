@@ -246,11 +246,11 @@ namespace MELVILIA.DocEngine
         /// </summary>
         public static XPen GetXPen(XColor c, float width)
         {
-            ObjectKey k = new ObjectKey(c.R, c.G, c.B, (int)c.A, width);
+            ObjectKey k = new ObjectKey(c.R, c.G, c.B, (int)Math.Round(c.A * 255), width);
             XPen pen;
             if (!Instance._XPenCache.TryGetValue(k, out pen))
             {
-                pen = new XPen(c);
+                pen = new XPen(c, width);
                 Instance._XPenCache.Add(k, pen);
             }
             return pen;
@@ -258,7 +258,7 @@ namespace MELVILIA.DocEngine
 
         public static XBrush GetXBrush(XColor c)
         {
-            ObjectKey k = new ObjectKey(c.R, c.G, c.B, (int)c.A, 1);
+            ObjectKey k = new ObjectKey(c.R, c.G, c.B, (int)Math.Round(c.A * 255), 1);
             XBrush brush;
             if (!Instance._XBrushCache.TryGetValue(k, out brush))
             {
