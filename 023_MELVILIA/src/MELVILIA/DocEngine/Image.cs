@@ -55,6 +55,7 @@ namespace MELVILIA.DocEngine
             BelowTheText = src.BelowTheText;
             Wrap = src.Wrap;
             PropSource = src.PropSource;
+            FromTemplate = src.FromTemplate;
             NonTrasparentBitmapIndex = src.NonTrasparentBitmapIndex;
         }
 
