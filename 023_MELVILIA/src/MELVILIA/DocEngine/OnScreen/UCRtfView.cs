@@ -390,10 +390,10 @@ namespace MELVILIA.DocEngine.OnScreen
                 _LockInvalidatePages = true;
                 string zoomStr;
                 float zoom = 1f;
-                if (cfg.TryGetValue(SETK_RTF_ZOOM_VAL, out zoomStr) &&
-                    float.TryParse(zoomStr, NumberStyles.Float, CultureInfo.InvariantCulture, out zoom))
+                if (cfg.TryGetValue(SETK_RTF_ZOOM_VAL, out zoomStr))
                 {
-                    if (zoom < 0.4f || zoom > 1.5f)
+                    if (!float.TryParse(zoomStr, NumberStyles.Float, CultureInfo.InvariantCulture, out zoom) ||
+                        zoom < 0.4f || zoom > 1.5f)
                     {
                         zoom = 1f;
                     }
@@ -818,6 +818,10 @@ namespace MELVILIA.DocEngine.OnScreen
         /// </summary>
         public void Load(FormattedValuesProviderBase dataProvider, string schema)
         {
+            if (this._DataProvider != null)
+            {
+                this._Render.Dispose();
+            }
             this._Render = new Renderer();
             this._DataProvider = dataProvider;
             // Each field change reported by the provider is queued for the next reflow.
@@ -1134,7 +1138,7 @@ namespace MELVILIA.DocEngine.OnScreen
                         pageControl.PageBox.Focus();
                     }
 
-                    pageVertPos += pageControl.Pg.PageSize.PaperHeight * _Zoom + splitterHeight;
+                    pageVertPos += (pageControl.Pg.PageSize.PaperHeight + splitterHeight) * _Zoom;
                 }
                 if (firstInvPage > -1)
                 {
@@ -1564,7 +1568,7 @@ namespace MELVILIA.DocEngine.OnScreen
                     {
                         // A single-line field takes its text extent, grown by extra on each side.
                         loc = new PointF(parent.AbsPosX + formatItem.FirstLinePosX - extra,
-                                            parent.AbsPosY + formatItem.FirstLinePosY - pageControl.Pg.StartPosition + extra);
+                                            parent.AbsPosY + formatItem.FirstLinePosY - pageControl.Pg.StartPosition - extra);
                         size = new SizeF(formatItem.LastLinePosX - formatItem.FirstLinePosX + 2f * extra,
                                         formatItem.LastLinePosY + formatItem.LastLineHeight - formatItem.FirstLinePosY + 2f * extra);
                     }
@@ -2013,14 +2017,14 @@ namespace MELVILIA.DocEngine.OnScreen
                 _TextEditor.Parent = null;
                 _DateTimeEditor.Parent = null;
                 _CurrentField = null;
-                _EditingPage = null;
-
-                _BtAddRow.Parent = null;
-                _BtRemRow.Parent = null;
                 if (_EditingPage != null)
                 {
                     _EditingPage.PageBox.Focus();
                 }
+                _EditingPage = null;
+
+                _BtAddRow.Parent = null;
+                _BtRemRow.Parent = null;
             }
         }
 
