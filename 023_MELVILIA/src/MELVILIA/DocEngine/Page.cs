@@ -152,9 +152,8 @@ namespace MELVILIA.DocEngine
                             {
                                 return resultItem;
                             }
-                            // The right-hand side adds the item's own AbsPosY, not the parent's as
-                            // the line below does.
-                            if ((item.TextItem.FirstLinePosY + item.TextItem.Parent.AbsPosY) < (this[j].TextItem.FirstLinePosY + this[j].TextItem.AbsPosY))
+                            // Both sides add the parent's AbsPosY, as the line below does.
+                            if ((item.TextItem.FirstLinePosY + item.TextItem.Parent.AbsPosY) < (this[j].TextItem.FirstLinePosY + this[j].TextItem.Parent.AbsPosY))
                             {
                                 bottomElementPosY = this[j].TextItem.FirstLinePosY + this[j].TextItem.Parent.AbsPosY;
                                 int dist = (int)System.Math.Abs((item.TextItem.FirstLinePosX + (int)item.TextItem.Parent.AbsPosX) - this[j].TextItem.FirstLinePosX - (int)this[j].TextItem.Parent.AbsPosX);
