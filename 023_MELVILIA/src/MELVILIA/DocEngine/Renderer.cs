@@ -20,6 +20,7 @@ namespace MELVILIA.DocEngine
         private RenderedItem RenderedRoot;
         private Style DefaultStyle;
         private System.Drawing.Graphics _Gfx;
+        private Bitmap _GfxBitmap;
         private System.Drawing.Color _ColorWhite = Color.White;
         /// <summary>Graphics for a current page</summary>
         private System.Drawing.Graphics _PageGraphics;
@@ -475,7 +476,7 @@ namespace MELVILIA.DocEngine
             {
                 // Trailing sign QR children are skipped. The scan stops at the last real content
                 // item.
-                if (RenderedRoot.ChildItems[i].BackgroundBitmap == null || !_DataProvider.SignQRImageList.Contains(RenderedRoot.ChildItems[i].BackgroundBitmap))
+                if (RenderedRoot.ChildItems[i].BackgroundBitmap == null || _DataProvider.SignQRImageList?.Contains(RenderedRoot.ChildItems[i].BackgroundBitmap) != true)
                 {
                     GetLastRenderedPageNum(RenderedRoot.ChildItems[i], ref pageNum);
                     break;
@@ -487,7 +488,7 @@ namespace MELVILIA.DocEngine
             List<int> itemsToBeMoved = new List<int>();
             for (i++; i < RenderedRoot.ChildItems.Count; i++)
             {
-                if (RenderedRoot.ChildItems[i].BackgroundBitmap != null && _DataProvider.SignQRImageList.Contains(RenderedRoot.ChildItems[i].BackgroundBitmap))
+                if (RenderedRoot.ChildItems[i].BackgroundBitmap != null && _DataProvider.SignQRImageList?.Contains(RenderedRoot.ChildItems[i].BackgroundBitmap) == true)
                 {
                     if (RenderedRoot.ChildItems[i].Page == pageNum)
                     {
@@ -1087,10 +1088,12 @@ namespace MELVILIA.DocEngine
                                     i++;
                                     if (!reflow)
                                         r.ChildItems.Add(fi);
-                                } while (source.ChildItems.Count > i && source.ChildItems[i].Type == ContentItemType.Text);
+                                } while (reflow ? r.ChildItems.Count > i && r.ChildItems[i].Source.Type == ContentItemType.Text : source.ChildItems.Count > i && source.ChildItems[i].Type == ContentItemType.Text);
                                 // This undoes the extra increment from the do-while, because the
                                 // enclosing for loop increments again.
                                 i--;
+                                if (_Formatter.Items.Count == 0)
+                                    break;
                                 // Layout runs again when data changed or when the block's top
                                 // moved since the last pass. Otherwise the stored word positions
                                 // are reused.
@@ -1835,7 +1838,7 @@ namespace MELVILIA.DocEngine
             if (GoalIsPDF)
                 resolution = 72;
 
-            Bitmap bmpForGraph = new Bitmap(1, 1);
+            Bitmap bmpForGraph = this._GfxBitmap = new Bitmap(1, 1);
 
             if (resolution > 0)
             {
@@ -1865,8 +1868,8 @@ namespace MELVILIA.DocEngine
         /// </summary>
         public void Draw(int fromPage = 0, int? pages = null)
         {
-            // fromPage may equal the page count. It must not be larger.
-            if (fromPage > this._Pages.Count)
+            // fromPage must be less than the page count.
+            if (fromPage >= this._Pages.Count)
                 throw new ArgumentException("Argument fromPage is g.t.e then the count of pages");
 
             this._FromPage = fromPage;
@@ -1987,7 +1990,7 @@ namespace MELVILIA.DocEngine
             foreach (var img in this._FixedPageImages)
             {
                 if (!this.GoalIsPDF)
-                    _PageGraphics.DrawImage((System.Drawing.Image)img.Img, new System.Drawing.PointF(img.PosX, img.PosY));
+                    _PageGraphics.DrawImage((System.Drawing.Image)img.Img, new System.Drawing.RectangleF(img.PosX, img.PosY, img.Width, img.Height));
             }
             // The status stamp goes on the first page only.
             if (_DrawingPage?.Num == 0)
@@ -2782,6 +2785,7 @@ namespace MELVILIA.DocEngine
         public void Dispose()
         {
             this._Gfx.Dispose();
+            this._GfxBitmap?.Dispose();
 
             MELVILIA.Report.ReportDraw.DisposePdfDoc(ref this._SKDocument, ref this._CurrentPageCanvas);
             if (_PDFStream != null)
@@ -2810,33 +2814,35 @@ namespace MELVILIA.DocEngine
             using (SKManagedStream skstream = new SKManagedStream(stream))
             using (SKData data = SKData.Create(skstream))
             {
-                SKImage skimage = SKImage.FromEncodedData(data);
-                _CurrentPageCanvas.DrawImage(skimage, new SKRect { Left = x, Top = y, Right = x + width, Bottom = y + height });
+                using (SKImage skimage = SKImage.FromEncodedData(data))
+                    _CurrentPageCanvas.DrawImage(skimage, new SKRect { Left = x, Top = y, Right = x + width, Bottom = y + height });
             }
         }
 
         private void DrawPdfLine(float x1, float y1, float x2, float y2, Color? color, float width)
         {
-            _CurrentPageCanvas.DrawLine(
-                new SKPoint { X = x1, Y = y1 },
-                new SKPoint { X = x2, Y = y2 },
-                new SKPaint
+            using (var paint = new SKPaint
                 {
                     Color = new SKColor(
-                        (color ?? Color.White).R, (color ?? Color.White).G, (color ?? Color.White).B, (color ?? Color.White).A),
+                        (color ?? Color.Black).R, (color ?? Color.Black).G, (color ?? Color.Black).B, (color ?? Color.Black).A),
                     StrokeWidth = width / 72
-                });
+                })
+                _CurrentPageCanvas.DrawLine(
+                    new SKPoint { X = x1, Y = y1 },
+                    new SKPoint { X = x2, Y = y2 },
+                    paint);
         }
 
         private void DrawPdfRect(float x, float y, float width, float height, Color color)
         {
 
-            _CurrentPageCanvas.DrawRect(
-                x, y, width, height,
-                new SKPaint
+            using (var paint = new SKPaint
                 {
                     Color = new SKColor(color.R, color.G, color.B, color.A)
-                });
+                })
+                _CurrentPageCanvas.DrawRect(
+                    x, y, width, height,
+                    paint);
         }
     }
 }
