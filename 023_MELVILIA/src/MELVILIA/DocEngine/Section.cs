@@ -80,8 +80,7 @@ namespace MELVILIA.DocEngine
         public Section(Section src) : base(src)
         {
             FirstSection = src.FirstSection;
-            // The paper settings are cloned here, but the assignment further down replaces this
-            // with the source's own instance, so both sections end up sharing one PaperSize.
+            // The paper settings are cloned here, so each section owns its own PaperSize.
             _PaperSize = src._PaperSize == null ? null : (PaperSize)src._PaperSize.Clone();
             // Parent and Columns are copied by reference, not cloned.
             Parent = src.Parent;
@@ -108,7 +107,7 @@ namespace MELVILIA.DocEngine
 
             Columns = src.Columns == null ? null : src.Columns;
             DistanceBetweenColumns = src.DistanceBetweenColumns;
-            _PaperSize = src.PaperSize == null ? null : src.PaperSize;
+            _PaperSize = src.PaperSize == null ? null : (PaperSize)src.PaperSize.Clone();
             HeaderDistance = src.HeaderDistance;
             FooterDistance = src.FooterDistance;
         }
