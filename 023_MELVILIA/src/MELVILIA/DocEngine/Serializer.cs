@@ -192,6 +192,8 @@ namespace MELVILIA.DocEngine
         public SerializedObject Serialize(Object obj)
         {
             _SO = new SerializedObject();
+            _SerializingObjects.Clear();
+            _NextUniqueObjectIndex = 0;
 
             // The writer is disposed before ToArray. Disposing flushes any buffered bytes, and
             // MemoryStream.ToArray still works after the stream is closed.
@@ -434,6 +436,7 @@ namespace MELVILIA.DocEngine
         public Object Deserialize(SerializedObject so)
         {
             _SO = so;
+            _DeserializingObjects.Clear();
 
             using (var ms = _MS = new MemoryStream(_SO.Data))
             {
@@ -535,15 +538,15 @@ namespace MELVILIA.DocEngine
                                     fi.FieldType.GetGenericArguments()[0]);
                                 Int32 count = ReadLength();
                                 // The list is created from the declared field type, so that type
-                                // must be concrete and constructible. Null items are skipped, so
-                                // the read list can be shorter than the written count.
+                                // must be concrete and constructible. Null items are kept as null,
+                                // so the read list has the written count.
                                 IList arr = Activator.CreateInstance(fi.FieldType) as IList;
 
                                 if (tc == TypeCode.Object)
                                     for (Int32 i = 0; i < count; ++i)
                                     {
                                         bool nl = _RDR.ReadBoolean();
-                                        if (nl) continue;
+                                        if (nl) { arr.Add(null); continue; }
 
                                         Object obj = DeserializeR();
 
@@ -553,7 +556,7 @@ namespace MELVILIA.DocEngine
                                     for (Int32 i = 0; i < count; ++i)
                                     {
                                         bool nl = _RDR.ReadBoolean();
-                                        if (nl) continue;
+                                        if (nl) { arr.Add(null); continue; }
 
                                         arr.Add(ReadPrimitiveType(tc));
                                     }
