@@ -62,6 +62,8 @@ namespace MELVILIA.DocEngine
             TabNum = src.TabNum;
             FirstDynRow = src.FirstDynRow;
             DynRowsCnt = src.DynRowsCnt;
+            RowCount = src.RowCount;
+            ColCount = src.ColCount;
             if (src.DataBindings == null)
             {
                 DataBindings = null;
