@@ -83,6 +83,10 @@ namespace MELVILIA.DocEngine
                     row.PositionInParentCollection = newRenderedIndex;
                     newRenderedIndex++;
                 }
+                for (int j = newRenderedIndex; j < RenderedTable.ChildItems.Count; j++)
+                {
+                    RenderedTable.ChildItems[j].PositionInParentCollection = j;
+                }
                 RowInstances.Insert(newInstIndex, inst);
             }
             return inst;
