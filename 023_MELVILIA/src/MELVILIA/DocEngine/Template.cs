@@ -378,6 +378,7 @@ public class Template : IDisposable
         int bytesPerPixel = 4;
         switch (originalImage.PixelFormat)
         {
+            case PixelFormat.Format32bppRgb:
             default:
                 // Formats other than 32bpp are redrawn into a new ARGB bitmap so LockBits can give
                 // 4 bytes per pixel.
@@ -388,7 +389,6 @@ public class Template : IDisposable
                     graphics.DrawImage(originalImage, 0, 0);
                 }
                 break;
-            case PixelFormat.Format32bppRgb:
             case PixelFormat.Format32bppPArgb:
             case PixelFormat.Format32bppArgb:
                 bitmap = (Bitmap)originalImage.Clone();
@@ -493,11 +493,11 @@ public class Template : IDisposable
                             });
                         }
 
-                        int fieldEnd = 0;
+                        int fieldEnd = -1;
                         while (pipePos >= 0)
                         {
                             TextItem item;
-                            if (fieldEnd < pipePos)
+                            if (fieldEnd + 1 < pipePos)
                             {
                                 item = new TextItem(ci)
                                 {
@@ -505,7 +505,7 @@ public class Template : IDisposable
                                     {
                                         new Word
                                         {
-                                            String = word.String.Substring(fieldEnd, pipePos - fieldEnd)
+                                            String = word.String.Substring(fieldEnd + 1, pipePos - fieldEnd - 1)
                                         }
                                     },
                                     Style = textItem.Style
@@ -581,6 +581,7 @@ public class Template : IDisposable
                     // stays the same.
                     ci.ChildItems.RemoveAt(textIndex);
                     ci.ChildItems.InsertRange(textIndex, newItems);
+                    i = textIndex + newItems.Count - 1;
                 }
 
                 continue;
