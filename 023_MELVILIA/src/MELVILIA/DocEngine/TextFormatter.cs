@@ -207,6 +207,7 @@ namespace MELVILIA.DocEngine
 								SpaceCnt = spaceCount
 							});
 							lineBreak = false;
+							spaceCount = 0;
 						}
 					} while (char.IsWhiteSpace(c));
 
@@ -317,7 +318,7 @@ namespace MELVILIA.DocEngine
 							}
 						}
 
-						splitPos--;
+						splitPos = Math.Max(1, splitPos - 1);
 						width = zFont.MeasureWord(word.String.Substring(0, splitPos));
 						Word remainder = new Word
 						{
