@@ -110,6 +110,11 @@ namespace update
             if (_Launcher == null && args != null && args.Length > 1)
             {
                 TryCopyAndResolveDll(args[1]);
+                if (_Launcher != null)
+                {
+                    _Launcher.InvokeMember("SetUkUaCulture",
+                        BindingFlags.InvokeMethod, null, null, null);
+                }
             }
 
             // Делегируем всю UI-логику в updategui.dll
