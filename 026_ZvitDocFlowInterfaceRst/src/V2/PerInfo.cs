@@ -15,8 +15,8 @@ namespace ZvitDocFlowInterface.Rst.V2
 
         public override bool Equals(object obj)
         {
-            var temp = (PerInfo)obj;
-            return PerType == temp.PerType && PerDate == temp.PerDate;
+            var temp = obj as PerInfo;
+            return temp != null && PerType == temp.PerType && PerDate == temp.PerDate;
         }
     }
 }
