@@ -49,6 +49,7 @@ namespace ZvitDocFlowServer.Rst
                 "DOCNUM1",       "LPAD(FJ.N1_11, 7, '0')",  			
                 "DOCSUM",        @"( coalesce(FJ.A1_9,0)
 	            + coalesce(FJ.A1_10,0)
+	            + coalesce(FJ.A1_101,0)
 	            + coalesce(FJ.A1_11,0)
 	            + coalesce(FJ.a2_9,
 						             (coalesce(FJ.a1_12,0)
@@ -75,7 +76,7 @@ namespace ZvitDocFlowServer.Rst
                 "INTR",          " COALESCE(C.INTRASH, 0) ",
                 "OSSKL",         "FJ.N10",
                 "SUMPDV",        "(coalesce(FJ.a2_9, (coalesce(FJ.a1_12,0) +coalesce(FJ.a1_14,0))) + coalesce( FJ.A2_91, 0 ))",
-                "SUMWITHOUTPDV", "(coalesce(FJ.A1_9,0) + coalesce(FJ.A1_10,0) + coalesce(FJ.A1_11,0)+ coalesce( FJ.A1_91, 0 ))",   
+                "SUMWITHOUTPDV", "(coalesce(FJ.A1_9,0) + coalesce(FJ.A1_10,0) + coalesce(FJ.A1_11,0)+ coalesce( FJ.A1_91, 0 ) + coalesce( FJ.A1_101, 0 ))",   
                 "DPARNN",        "FJ.SEND_DPA_RN",
                 "DPADATE",       "FJ.SEND_DPA_DATE",
                 "UNAME",         "COALESCE(C.MODUSER,-15)"
@@ -238,22 +239,22 @@ namespace ZvitDocFlowServer.Rst
                                                 AND N.PERDATE = RC.DOCDATE {1} ) END ) END ) as PDVSTT ";
 
         /// <summary>
-        /// A NULL NAKL_TYPE matches neither WHEN, and the inner CASE then takes FJ.N4, so such rows
-        /// are looked up by N4. The lookup is tied to the invoice date N11.
+        /// A NULL NAKL_TYPE is taken as 0, so such rows are looked up by FIRM_INN. The lookup is
+        /// tied to the invoice date N11.
         /// </summary>
-        private const string NDSPLTNAKL                     = @",( CASE WHEN FJ.NAKL_TYPE = 0 AND FJ.FIRM_INN = '100000000000' THEN 2
+        private const string NDSPLTNAKL                     = @",( CASE WHEN COALESCE( FJ.NAKL_TYPE, 0 ) = 0 AND FJ.FIRM_INN = '100000000000' THEN 2
                                                  WHEN NAKL_TYPE = 1 AND FJ.N4 = '100000000000' THEN 2
                                                 ELSE ( SELECT {0} ( CASE WHEN STT = 3 THEN NULL WHEN STT <> 1 THEN 2 ELSE STT END ) FROM NDSPLTSTT N WHERE N.PERDATE = FJ.N11 AND N.PDVNUM = 
-                                                LPAD( ( CASE FJ.NAKL_TYPE WHEN 0 THEN FJ.FIRM_INN ELSE FJ.N4 END ), 12, '0') {1} ) END ) as PDVSTT ";
+                                                LPAD( ( CASE COALESCE( FJ.NAKL_TYPE, 0 ) WHEN 0 THEN FJ.FIRM_INN ELSE FJ.N4 END ), 12, '0') {1} ) END ) as PDVSTT ";
 
         /// <summary>
         /// Same as NDSPLTNAKL, except the status is taken for the appendix date: N15 when set, else
         /// N12.
         /// </summary>
-        private const string NDSPLTADD2                     = @",( CASE WHEN FJ.NAKL_TYPE = 0 AND FJ.FIRM_INN = '100000000000' THEN 2
+        private const string NDSPLTADD2                     = @",( CASE WHEN COALESCE( FJ.NAKL_TYPE, 0 ) = 0 AND FJ.FIRM_INN = '100000000000' THEN 2
                                                  WHEN NAKL_TYPE = 1 AND FJ.N4 = '100000000000' THEN 2
                                                 ELSE ( SELECT {0} ( CASE WHEN STT = 3 THEN NULL WHEN STT <> 1 THEN 2 ELSE STT END ) FROM NDSPLTSTT N WHERE N.PERDATE = COALESCE( FJ.N15, FJ.N12 ) AND N.PDVNUM = 
-                                                LPAD( ( CASE FJ.NAKL_TYPE WHEN 0 THEN FJ.FIRM_INN ELSE FJ.N4 END ), 12, '0') {1} ) END ) as PDVSTT ";
+                                                LPAD( ( CASE COALESCE( FJ.NAKL_TYPE, 0 ) WHEN 0 THEN FJ.FIRM_INN ELSE FJ.N4 END ), 12, '0') {1} ) END ) as PDVSTT ";
         // тип документу
         private const string TYPENAME_PLACE = @"/*TYPE-PLACE*/";   
         /// <summary>
@@ -680,7 +681,7 @@ namespace ZvitDocFlowServer.Rst
                                                                0 as ROUTEEND,
                                                                0 as CHECKRVS,
                                                                NULL as KVTSTT,
-                                                               NULL as REASONTP,
+                                                               RC.REASONTP,
                                                                NULL as NEXTSTT,
                                                                RC.IDORG,
                                                                O.EDRPOU,
