@@ -92,6 +92,7 @@ namespace ZvitDocFlowServer.Rst
                     // TIMESTAMP) holding now minus 24 hours.
                     if (newSdt != curSdt && newSdt == sDocType.Value)
                     {
+                        curSdt = newSdt;
                         // Each call uses DateTime.Now, so cutoffs from separate calls can differ
                         // by the time between them.
                         DateTime dtm = DateTime.Now.AddHours(-timeLim);
