@@ -68,10 +68,10 @@ namespace ZvitDocFlowServer.Rst
 
 
                         comm.CommandText = sbIns.ToString();
-                        // An insert failure is swallowed and the query still runs. With the
-                        // partner join in place, only partners whose rows actually reached
-                        // TMP_PARTNER can match.
-                        try { comm.ExecuteNonQuery(); } catch( Exception ) {}
+                        // An insert failure rolls back the transaction and is passed to the
+                        // caller. With the partner join in place, only partners whose rows
+                        // actually reached TMP_PARTNER can match.
+                        try { comm.ExecuteNonQuery(); } catch( Exception ) { tr.Rollback(); throw; }
                     }
                 }
 
@@ -524,7 +524,7 @@ namespace ZvitDocFlowServer.Rst
                     if ( DB.DbKind == ZvitServerData.RDBMS.DB2 )
                         proc_interval = " datediff( hour from i.pointentered to :cur_time )";
                     else
-                        proc_interval = " trunc( ( cast( i.pointentered as date ) - cast( :cur_time as date ) ) * 24 ) ";
+                        proc_interval = " trunc( ( cast( :cur_time as date ) - cast( i.pointentered as date ) ) * 24 ) ";
 
                     // STATE 10 marks a card with no open RDINPROC row. Route 2 cards with SENDSTT
                     // 14 are reported as route 1, and a null route defaults to 1.
@@ -543,7 +543,7 @@ namespace ZvitDocFlowServer.Rst
                                 else case
                                         when not exists(select * from rdinproc ri where ri.cardcode = c.code and coalesce(ri.routeend, 0)=0) then 10
                                         when ( c.sendstt >= 0 and c.sendstt <= 3 ) 
-                                                or c.sendstt = 12 or c.sendstt = 20 or 
+                                                or c.sendstt = 12 or c.sendstt = 24 or 
                                                 ( c.sendstt >= 38 and c.sendstt <= 42 ) then 7
                                         when c.sendstt = 20 then 2
                                         when c.sendstt = 10 or c.sendstt = 16 then 3
