@@ -550,6 +550,11 @@ namespace ZvitDocFlowServer.Rst
                                     }
                                     else
                                     {
+                                        if (valStr[tmpIdx2] == ',')
+                                        {
+                                            break;
+                                        }
+
                                         tmpIdx2--;
                                     }
                                 }
@@ -564,10 +569,10 @@ namespace ZvitDocFlowServer.Rst
                                     {
                                         if (valStr[tmpIdx2] == ',')
                                         {
-                                            // An odd quote count means the comma is still inside a
-                                            // quoted name that contains doubled quotes, so
-                                            // scanning continues past it.
-                                            if ((offset % 2) != 0)
+                                            // An even quote count since the opening quote's pair
+                                            // means the comma is still inside a quoted name that
+                                            // contains doubled quotes, so scanning continues past it.
+                                            if ((offset % 2) == 0)
                                             {
                                                 // строки в кавычках нужно экранировать, например, Требунский завод "Дорожник" - строка в кавычках будет содержать сама себя "Требунский завод ""Дорожник""",
 
@@ -595,7 +600,7 @@ namespace ZvitDocFlowServer.Rst
                                         spRemNames.Add(valStr.Substring(tmpIdx + 1, endIdx - tmpIdx - 1));
                                     }
                                 }
-                            } while (tmpIdx > 0 && endIdx > 0);
+                            } while (tmpIdx >= 0 && endIdx > 0);
 
                             // The text after the last closing quote is also split on commas. If no
                             // quoted part was found, the whole value is split.
