@@ -113,6 +113,11 @@ namespace ZvitDocFlowServer.Rst
                             }
                             sbDocTypeStt.Append(")");
 
+                            if (sbIndex.Length > 0)
+                            {
+                                sbIndex.Append( "ELSE 0 END" );
+                                sbIndex.Append( ") = 1 AND " );
+                            }
                             sbIndex.AppendFormat("( CASE WHEN {0} THEN 1 ELSE 0 END ", sbDocTypeStt);
                             sbIndex.Append(" ) = 1 \n");
                         }
@@ -161,11 +166,14 @@ namespace ZvitDocFlowServer.Rst
                     }
                 }                
 
-                // No " AND " is added before STATUS, so if the doc-type part already wrote text,
-                // the two conditions run together with no operator between them.
+                // " AND " is added before STATUS when the doc-type part already wrote text.
                 if( stg.Statuses != null && stg.Statuses.Count > 0 )
                 // in the zdoc
                 {
+                    if( sbIndex.Length > 0 )
+                    {
+                        sbIndex.Append( " AND " );
+                    }
                     sbIndex.AppendLine( " C.STATUS IN ( " );
 
                     for( int i = 0; i < stg.Statuses.Count; i++ )
@@ -291,9 +299,13 @@ namespace ZvitDocFlowServer.Rst
 
                 if ( !isForPrimary && stg.XCode != null )
                 {
-                    // Begins with " AND ", so this assumes some earlier condition has already been
+                    // Begins with " AND " only when some earlier condition has already been
                     // written for the group.
-                    sbIndex.Append( " AND EXISTS ( SELECT null FROM RDINPROC RI WHERE RI.CARDCODE = C.CODE AND " );
+                    if( sbIndex.Length > 0 )
+                    {
+                        sbIndex.Append( " AND " );
+                    }
+                    sbIndex.Append( " EXISTS ( SELECT null FROM RDINPROC RI WHERE RI.CARDCODE = C.CODE AND " );
 
                     // For any other XCode value, no test follows the AND, leaving "... AND )".
                     if ( stg.XCode.Value == DFXchgCode.ExchangeSended )
