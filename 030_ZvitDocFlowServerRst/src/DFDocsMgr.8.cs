@@ -167,6 +167,7 @@ namespace ZvitDocFlowServer.Rst
             }
 
             String maybeReadonlyExpression = READONLY_EXPRESSION_MOCK;
+            Boolean readerHandedOver = false;
 
             DbConnection cn = ZvData.DB.NewConnect();
             try
@@ -783,12 +784,6 @@ namespace ZvitDocFlowServer.Rst
 
                         str.AppendLine(GetStatusesFilter(rstParams, false));
 
-                        if ((ZvData.DB.DbKind == RDBMS.Oracle)
-                                && (topCount > -1))
-                        {
-                            str.AppendFormat(" and ROWNUM < {0} ", topCount);
-                        }
-
                         if (rstParams.RstStt != DFStatusRst.None)
                         {
                             str.AppendLine(" and ( case when \r\n" +
@@ -997,13 +992,6 @@ namespace ZvitDocFlowServer.Rst
 
                     Boolean append = true;
 
-                    if (ZvData.DB.DbKind == RDBMS.Oracle
-                        && topCount > -1)
-                    {
-                        str.AppendFormat(" WHERE ROWNUM < {0} ", topCount);
-                        append = false;
-                    }
-
                     // фильтр по названию контрагента и другім полям
                     if (!String.IsNullOrEmpty(clientFilter))
                     {
@@ -1038,11 +1026,6 @@ namespace ZvitDocFlowServer.Rst
                     }
                     #endregion
 
-                    if (ZvData.DB.DbKind == RDBMS.Postgre && topCount > 0)
-                    {
-                        str.Append(string.Format(" LIMIT {0} ", topCount));
-                    }
-
                     #region Предпросмотр документов-корректировок
 
                     str.Replace(NAKL_CHARCODE, NAKL_CHARCODE_CORR);
@@ -1050,7 +1033,7 @@ namespace ZvitDocFlowServer.Rst
                     #endregion
 
                     #region Секция ORDER BY
-                    if ((rstParams.ColumnsSorting != null) && (rstParams.ColumnsSorting.Count > 0))
+                    if (summaries == null && (rstParams.ColumnsSorting != null) && (rstParams.ColumnsSorting.Count > 0))
                     {
                         StringBuilder orderBy = new StringBuilder();
 
@@ -1077,6 +1060,18 @@ namespace ZvitDocFlowServer.Rst
                         str.Append(orderBy);
                     }
                     #endregion
+
+                    if (ZvData.DB.DbKind == RDBMS.Oracle
+                        && topCount > -1)
+                    {
+                        str.Insert(0, " SELECT * FROM ( ");
+                        str.AppendFormat(" ) WHERE ROWNUM < {0} ", topCount);
+                    }
+
+                    if (ZvData.DB.DbKind == RDBMS.Postgre && topCount > 0)
+                    {
+                        str.Append(string.Format(" LIMIT {0} ", topCount));
+                    }
 
                     cmd.CommandText = str.ToString();
 
@@ -1254,6 +1249,7 @@ namespace ZvitDocFlowServer.Rst
                         {
                             rstParams.DataReader = rd;
                             rstParams.DbCommand = cmd;
+                            readerHandedOver = true;
                         }
 
                         statusNav = new Dictionary<Int64, ZvitInterface.RTFDoc.RDStatusGroup>();
@@ -1306,7 +1302,7 @@ namespace ZvitDocFlowServer.Rst
                 }
                 finally
                 {
-                    if (!rstParams.ReturnReader)
+                    if (!readerHandedOver)
                     {
                         if (cmd != null)
                         {
@@ -1318,7 +1314,7 @@ namespace ZvitDocFlowServer.Rst
             }
             finally
             {
-                if (!rstParams.ReturnReader)
+                if (!readerHandedOver)
                 {
                     if (cn != null)
                     {

@@ -106,6 +106,35 @@ namespace Tests.ZvitDocFlowServer
             }
         }
 
+        /// <summary>
+        /// The register sorted by a column, and its totals with that sorting in place: the sorting follows the row
+        /// cap, and the totals' query takes no ORDER BY.
+        /// </summary>
+        [Fact]
+        public void TheRegisterSortedByAColumnListsItsDocumentsInThatOrderAndTotalsThem()
+        {
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRTFs>("get_StatusNames", args => new Dictionary<int, RDStatusDescr>()))
+            {
+                IDFDocs docs = MELVILIAEnvironment.GetObject<IDFDocs>();
+                var seek = new DFDocSeekRstParams
+                {
+                    IdOrg = Org,
+                    DateFrom = new DateTime(2026, 3, 1),
+                    DateTo = new DateTime(2026, 3, 31),
+                    SDocTypes = new List<int> { 20 },
+                    IncludePhysicalArchives = false,
+                    ColumnsSorting = new Dictionary<string, SortOrder> { { "DOCNUM", SortOrder.Desc } },
+                };
+                DFRstSummaries summaries = null;
+                var rst = docs.GetGalsaRix(seek, ref summaries, out Dictionary<long, RDStatusGroup> statusNav).Item1;
+                Assert.Equal(new[] { "4", "3", "2", "1" }, rst.Select(r => r.DOCNUM).ToArray());
+
+                summaries = new DFRstSummaries();
+                docs.GetGalsaRix(seek, ref summaries, out statusNav);
+                Assert.Equal((4, 400.0), (summaries.Count, summaries.DocSum));
+            }
+        }
+
         [Fact]
         public void ThePeriodReportCountsEachTypesDocumentsByRouteAndState()
         {
