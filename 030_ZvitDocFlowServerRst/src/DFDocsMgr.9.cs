@@ -471,7 +471,8 @@ namespace ZvitDocFlowServer.Rst
             {
                 DocSubscrInfo docSubscrInfo = new DocSubscrInfo();
                 docSubscrInfo.Route = (RTFDocRoute)row.ROUTE;
-                docSubscrInfo.XCode = row.XCHGCODE;
+                if (!row.IsXCHGCODENull())
+                    docSubscrInfo.XCode = row.XCHGCODE;
 
                 string message = ((DataRow)row)["DOCNAME"].ToString();
                 if (!row.IsDOCNUMNull()) message += string.Format(" №{0} ", row.DOCNUM);
@@ -633,6 +634,8 @@ namespace ZvitDocFlowServer.Rst
             {
                 if (cmd_insert_inproc != null)
                     cmd_insert_inproc.Dispose();
+                if (cmd_is_card != null)
+                    cmd_is_card.Dispose();
                 if (connection != null)
                     connection.Dispose();
             }
@@ -646,8 +649,8 @@ namespace ZvitDocFlowServer.Rst
             if (docCodes == null || docCodes.Length == 0 || (
                 docTypes == null || docTypes.Length == 0) || docCodes.Length != docTypes.Length)
                 return;
-            // These statuses are declared outside the loop and are not reset for each document. A
-            // later check can therefore see a value left over from an earlier document.
+            // These statuses are declared outside the loop and are reset at the start of each
+            // document.
             int status_eto = 0;
             int status_nakl = 0;
             int status_vipn = 0;
@@ -674,6 +677,9 @@ namespace ZvitDocFlowServer.Rst
                         DB.AddParamValue(cmd_insert_inproc, "pi", DateTime.Now);
                         for (int i = 0; i < docCodes.Length; i++)
                         {
+                            status_eto = 0;
+                            status_nakl = 0;
+                            status_vipn = 0;
                             // A document already in active processing is skipped. Skipped entries
                             // are zeroed in the caller's array, so the caller can tell which codes
                             // were taken back.
@@ -712,6 +718,7 @@ namespace ZvitDocFlowServer.Rst
                                 if (status_nakl == (int)Csdocprocstm.DocSendProc && status_vipn == (int)Cretprocstm.RetGetSender)
                                 {
                                     // с накл в режиме обработки
+                                    status_eto = reps.GetDocSendStt(docCodes[i]);
                                     if (status_eto >= (int) DocSendStt.OverTaxi
                                         && status_eto != (int) DocSendStt.AccepteOffice
                                         && status_eto != (int) DocSendStt.AccepteDec
@@ -762,6 +769,9 @@ namespace ZvitDocFlowServer.Rst
                                 }
 
                             }
+                            // Report documents were handled by the DFAdd... calls above only.
+                            if (isReps)
+                                continue;
                             // RDINPROC rows are inserted directly here, depending on the invoice
                             // status pair, in addition to any DFAddToInProc call above. The same
                             // document may therefore be handled by both paths.
