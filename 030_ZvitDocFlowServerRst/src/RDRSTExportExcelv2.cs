@@ -125,9 +125,10 @@ namespace ZvitDocFlowServer.Rst
             {
                 string fileName = System.IO.Path.GetTempFileName();
                 // GetTempFileName returns a ".tmp" name, so ".xlsx" is appended even for an .xls
-                // workbook; the empty temp file it created stays behind under its original name.
+                // workbook; the empty temp file it created is removed first.
                 if (System.IO.Path.GetExtension(fileName) != ".xls")
                 {
+                    File.Delete(fileName);
                     fileName += ".xlsx";
                 }
                 //Delete file if exist
@@ -244,9 +245,9 @@ namespace ZvitDocFlowServer.Rst
             // total column count.
             st = _WorkBookXL.CreateCellStyle();
             var font = _WorkBookXL.CreateFont();
-            font.Boldweight = 3;
+            font.Boldweight = (short)NPOI.SS.UserModel.FontBoldWeight.Bold;
             st.SetFont(font);
-            SetRangeStyle(0, 0, 1, colStartIndex - 1, st);
+            SetRangeStyle(0, 0, colStartIndex, 2, st);
 
         }
 
