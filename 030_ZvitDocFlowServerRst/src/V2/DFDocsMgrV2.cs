@@ -575,6 +575,8 @@ namespace ZvitDocFlowServer.Rst.V2
                             options["ORA"] = true;
                             if (!selectNakl && !selectAdd2 && !selectKvt && !asPrimary)
                             {
+                                if (!(ds is DFDocsDS))
+                                    return (ret, rstParams);
                                 rstParams.PrimaryGalsaRixDS = new LightweightSerializableDS<DFDocsDS>((DFDocsDS)ds);
                                 return (null, rstParams);
                             }
@@ -607,6 +609,7 @@ namespace ZvitDocFlowServer.Rst.V2
                             DB.AddParamValue(cmdsa, "idorg", rstParams.IdOrg);
                             DB.AddParamValue(cmdsa, "iduser", rstParams.IdUser);
                             var isStorageAcc = cmdsa.ExecuteScalar();
+                            cmdsa.Dispose();
                             if (isStorageAcc == null || isStorageAcc == DBNull.Value)
                                 cfg.Conditions.Remove("STORAGEACCESS");
                         }
@@ -753,6 +756,7 @@ namespace ZvitDocFlowServer.Rst.V2
                     catch (Exception)
                     {
                         /* если возникли ошибки при формировании таблицы */
+                        throw;
                     }
                 }
             }
@@ -799,6 +803,7 @@ namespace ZvitDocFlowServer.Rst.V2
 
             DbConnection conn = DB.NewConnect();
             Dictionary<string, object> options = new Dictionary<string, object>();
+            bool readerHandedOver = false;
             try
             {
                 DbCommand cmd = conn.CreateCommand();
@@ -920,6 +925,8 @@ namespace ZvitDocFlowServer.Rst.V2
                             if (!rstParams.StatusNav.ContainsKey(idOrg))
                                 rstParams.StatusNav.Add(idOrg, RDStatusGroup.GetInstance(idOrg, StatusNames));
                         }
+                        if (!rstParams.StatusNav.ContainsKey(rstParams.IdOrg))
+                            rstParams.StatusNav.Add(rstParams.IdOrg, RDStatusGroup.GetInstance(rstParams.IdOrg, StatusNames));
                     }
 
                     if (selectedStatuses != null)
@@ -1081,6 +1088,8 @@ namespace ZvitDocFlowServer.Rst.V2
                         options["ORA"] = true;
                         if (!selectNakl && !selectAdd2 && !selectKvt && !asPrimary)
                         {
+                            if (!(ds is DFDocsDS))
+                                return (new LightweightSerializableDS<DataSet>(ds), rstParams);
                             rstParams.PrimaryGalsaRixDS = new LightweightSerializableDS<DFDocsDS>((DFDocsDS)ds);
                             return (null, rstParams);
                         }
@@ -1113,6 +1122,7 @@ namespace ZvitDocFlowServer.Rst.V2
                         DB.AddParamValue(cmdsa, "idorg", rstParams.IdOrg);
                         DB.AddParamValue(cmdsa, "iduser", rstParams.IdUser);
                         var isStorageAcc = cmdsa.ExecuteScalar();
+                        cmdsa.Dispose();
                         if (isStorageAcc == null || isStorageAcc == DBNull.Value)
                             cfg.Conditions.Remove("STORAGEACCESS");
                     }
@@ -1263,12 +1273,13 @@ namespace ZvitDocFlowServer.Rst.V2
                             DataReader = docRdr,
                             DbCommand = cmd
                         };
+                        readerHandedOver = true;
                     }
 
                 }
                 finally
                 {
-                    if (!rstParams.ReturnReader && cmd != null)
+                    if (!readerHandedOver && cmd != null)
                     {
                         cmd.Dispose();
                         cmd = null;
@@ -1277,7 +1288,7 @@ namespace ZvitDocFlowServer.Rst.V2
             }
             finally
             {
-                if (!rstParams.ReturnReader && conn != null)
+                if (!readerHandedOver && conn != null)
                 {
                     conn.Dispose();
                     conn = null;
@@ -1634,7 +1645,7 @@ namespace ZvitDocFlowServer.Rst.V2
                 {
                     options["rights"] = false;
                     string filtrCondName = gnaSearch ? "IDPARENT" : "CODE";
-                    for (int i = 0, max = addCards.Count / 100 + 1; i < max; i++)
+                    for (int i = 0, max = (addCards.Count + 99) / 100; i < max; i++)
                     {
                         rstParams.Conditions.Clear();
                         rstParams.Conditions.Add(cfg.Conditions["IDORG"]);
@@ -1977,7 +1988,7 @@ namespace ZvitDocFlowServer.Rst.V2
                 if (rstType == GalsaRixTypes.Jobs)
                     RDStatusGroup.FillTableSevOvvRst(new Dictionary<long, RDStatusGroup>
                     {
-                        {idOrg, RDStatusGroup.GetInstance(idOrg, _StatusNames)}
+                        {idOrg, RDStatusGroup.GetInstance(idOrg, StatusNames)}
                     }, ret.DS.Tables[GALSARIX], conds);
             }
             else
@@ -1989,7 +2000,7 @@ namespace ZvitDocFlowServer.Rst.V2
 
                 RDStatusGroup.FillTable(new Dictionary<long, RDStatusGroup>
                 {
-                    {idOrg, RDStatusGroup.GetInstance(idOrg, _StatusNames)}
+                    {idOrg, RDStatusGroup.GetInstance(idOrg, StatusNames)}
                 }, ret.DS.Tables[GALSARIX], rstType);
             }
 
@@ -2158,6 +2169,7 @@ namespace ZvitDocFlowServer.Rst.V2
                     {
                         Logger.LogException(ex);
                         ZvData.DB.RollbackTrans(tran);
+                        throw;
                     }
                 }
             }
