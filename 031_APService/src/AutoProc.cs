@@ -124,10 +124,15 @@ namespace APService
                     Service.StartOpers();
                     if (notAsSignsServer)
                     {
+                        string line;
                         do
                         {
                             Console.Write(":>");
-                        } while (Console.ReadLine() != "exit");
+                            line = Console.ReadLine();
+                            // A closed input (a start without a console) keeps the service running, without spinning.
+                            if (line == null)
+                                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+                        } while (line != "exit");
                     }
                     else
                     {
