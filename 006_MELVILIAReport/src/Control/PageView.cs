@@ -1575,7 +1575,7 @@ namespace MELVILIA.Report.Control
                 {
                     string str = args.Value;
 
-                    if (str.Contains(Report.FloatSep))
+                    if (Report.FloatSep.Length > 0 && str.Contains(Report.FloatSep))
                     {
                         str = str.Replace(Report.FloatSep, "");
                     }
@@ -2072,7 +2072,7 @@ namespace MELVILIA.Report.Control
                 {
                     string str = Value;
 
-                    if (str.Contains(report.FloatSep))
+                    if (report.FloatSep.Length > 0 && str.Contains(report.FloatSep))
                     {
                         str = str.Replace(report.FloatSep, "");
                     }
