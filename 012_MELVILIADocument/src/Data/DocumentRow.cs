@@ -66,7 +66,7 @@ namespace MELVILIA.Document.Data
                 {
                     string fname = info.GetString("drrdname" + piNum);
                     string fval = info.GetString("drrdvalue" + piNum);
-                    SetValue(fname, fval);
+                    SetValue(fname, fval, CultureInfo.InvariantCulture);
                 }
             }
         }
