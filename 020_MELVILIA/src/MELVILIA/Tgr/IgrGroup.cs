@@ -19,14 +19,14 @@ namespace MELVILIA.Tgr
         {
             level = br.ReadInt32();
             Name = new String(br.ReadChars(248));
-            if (Name.IndexOf("\0") != -1)
-                Name = Name.Substring(0, Name.IndexOf("\0"));
+            if (Name.IndexOf('\0') != -1)
+                Name = Name.Substring(0, Name.IndexOf('\0'));
             parentId = br.ReadInt32();
             res1 = br.ReadInt16();
             res2 = br.ReadInt16();
             tablename = new String(br.ReadChars(248));
-            if (tablename.IndexOf("\0") != -1)
-                tablename = tablename.Substring(0, tablename.IndexOf("\0"));
+            if (tablename.IndexOf('\0') != -1)
+                tablename = tablename.Substring(0, tablename.IndexOf('\0'));
             HFoot = br.ReadInt16();
             res3 = br.ReadInt16();
             RepCounter = br.ReadInt16();
