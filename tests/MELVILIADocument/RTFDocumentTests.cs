@@ -124,6 +124,18 @@ namespace Tests.MELVILIADocument
             Assert.Equal(3d, doc.GetMinValue("POSITIONS", "QUANTITY", 0, 2));
         }
 
+        /// <summary>A text field written with dots between thousands and a decimal comma is summed at its value.</summary>
+        [Fact]
+        public void SumReadsAFieldWithDotsBetweenThousands()
+        {
+            RTFDocument doc = LoadedDocument();
+            doc.SetTableField("MAIN", 0, "NUMBER", "1.234,56");
+
+            string sum = doc.Script.ZDocumentObj.StrSumByList("NUMBER");
+
+            Assert.Equal(1234.56m, decimal.Parse(sum));
+        }
+
         /// <summary>A row appended to a sorted data set becomes current, and the rows already there keep their values.</summary>
         [Fact]
         public void AppendToASortedDataSetWritesTheNewRow()

@@ -97,5 +97,20 @@ namespace Tests.MELVILIAReport
 
             Assert.Contains(report.DataRow, r => r.RowTemplate.Table == "TAB1" && r.TableRowIndex == 1);
         }
+
+        [Fact]
+        public void AmountInWordsKeepsTheFullCurrencyNameAfterAShortOne()
+        {
+            MELVILIA.Report.Control.UkrCurrency.Str(5, true, 2, true, "ua");
+            Assert.Contains("гривень", MELVILIA.Report.Control.UkrCurrency.Str(5));
+        }
+
+        [Fact]
+        public void AnIndexedImageIsBinarized()
+        {
+            using (var bmp = new Bitmap(4, 4, System.Drawing.Imaging.PixelFormat.Format8bppIndexed))
+            using (var util = new MELVILIA.Report.Control.ImageBinarizeUtil(bmp))
+                Assert.Equal(4, util.GetBinarized().Width);
+        }
     }
 }
