@@ -219,6 +219,7 @@ namespace PayGUI.PayBoard
              string name = dr["NAME"] == DBNull.Value ? string.Empty : dr["NAME"].ToString();
 
              List<BoardItem> lstBrd = new List<BoardItem>();
+             LicSchetRow = null;
              // For the current calculation period the account is looked up directly. For other
              // months the first account found for that period is used.
              if (period == PayGUI.PayTools.Params.Params.Param.CalcPeriod)
@@ -1091,6 +1092,11 @@ namespace PayGUI.PayBoard
                 return;
             }
             DateTime period =umvsBoard.CalendarInfo.ActiveDay.Date;
+            if (calendar == null || !calendar.ArrDays.ContainsKey(period))
+            {
+                ValueChanged();
+                return;
+            }
             PayInterface.Envr.DateItem diday=calendar.ArrDays[period];
             if (_Norm == NORM_HOUR.HOLIDAY || _Norm == NORM_HOUR.HANDHOLIDAY)
             {
@@ -1160,7 +1166,7 @@ namespace PayGUI.PayBoard
             if (_Norm == NORM_HOUR.HOLIDAY || _Norm == NORM_HOUR.HANDHOLIDAY)
             {
                 _Board.SetNormHour(umvsBoard.CalendarInfo.ActiveDay.Date, 0, _Norm, uceHW.Checked? Convert.ToDouble(uneMainWrkAll.Value) : 0, uceHW.Checked);
-                if (neh == 0) uceHW.Enabled = false; else uceHW.Enabled = true;
+                if (Convert.ToDouble(uneMainWrkAll.Value) == 0) uceHW.Enabled = false; else uceHW.Enabled = true;
             }
         }
 
@@ -1247,7 +1253,9 @@ namespace PayGUI.PayBoard
                 // checkbox is reverted and nothing is stored.
                 if(norm==0 || day_item.Type == PayInterface.Period.DAY_TYPE.HOLIDAY || day_item.Type == PayInterface.Period.DAY_TYPE.OFFICIALHOLIDAY)
                 {
+                    isEditing = false;
                     absent.Checked = !absent.Checked;
+                    isEditing = true;
                     return;
                 }
             }
@@ -1306,14 +1314,16 @@ namespace PayGUI.PayBoard
             {
                 neh = Convert.ToDouble(uneMainWrkAll.Value);
                 PayInterface.Envr.DateItem item_day = calendar.ArrDays[umvsBoard.CalendarInfo.ActiveDay.Date];
-                _Board.ClearNormHour((Int16)umvsBoard.CalendarInfo.ActiveDay.Date.Day);
                 // Only a non-working day with hours can be marked. Working days and official
                 // holidays revert the checkbox.
                 if (neh == 0 || item_day.Type==PayInterface.Period.DAY_TYPE.WORK || item_day.Type==PayInterface.Period.DAY_TYPE.OFFICIALHOLIDAY || item_day.Type==PayInterface.Period.DAY_TYPE.OFFICIALHOLIDAY2)
                 {
+                    isEditing = false;
                     ed.Checked = !ed.Checked;
+                    isEditing = true;
                     return;
                 }
+                _Board.ClearNormHour((Int16)umvsBoard.CalendarInfo.ActiveDay.Date.Day);
 
             }
             else
@@ -1435,6 +1445,7 @@ namespace PayGUI.PayBoard
                 return;
             tabBoard = tab;
             lstBoard.Clear();
+            _Caption = "Табель";
             DetermLoadType(tabBoard, _Status, _Period, lstBoard);
             SetViewPack();
             SetRowBoard();
