@@ -154,7 +154,7 @@ namespace PayGUI.PayBoard
                 if (row.Table.Columns.Contains(dow))
                     row[dow] = board.get_hour(i);
                 dow = Env.Instance().Unit.GetNameByDay(i, BOARD_FLD.SYMBOL);
-                if (row.Table.Columns.Contains(dow))
+                if (row.Table.Columns.Contains(dow) && i <= DateTime.DaysInMonth(board.Dt_rp.Year, board.Dt_rp.Month))
                 {
                     // The symbol is chosen by the first matching rule: day off, half shift,
                     // presence, unjustified absence, then sickness.
