@@ -372,7 +372,7 @@ namespace PayGUI.PayBoard
 
             if (_ReestrEnv.Unit.ZrpBoard == null || _ReestrEnv.Unit.ZrpBoard.Rows.Count == 0) return;
 
-            row = (_ReestrEnv.Unit.BindSrcBoard.Current as DataRowView).Row;
+            row = (_ReestrEnv.Unit.BindSrcBoard.Current is DataRowView) ? (_ReestrEnv.Unit.BindSrcBoard.Current as DataRowView).Row : null;
             if (row != null)
             {
                 FACTDAYS = int.Parse(row["CODE"].ToString());
@@ -490,7 +490,10 @@ namespace PayGUI.PayBoard
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -566,6 +569,7 @@ namespace PayGUI.PayBoard
                                 type = _Vir.ArrDays[date].Type;
                                 cdvo = _Vir.ArrDays[date].CdVo;
                                 hourgr = _Vir.ArrDays[date].Hour;
+                                normHour = NORM_HOUR.VALUE_1;
                                 // WEEKEND sets its own NORM_HOUR, but in the branches below it is
                                 // handled like a working day.
                                 if (type == DAY_TYPE.PNIGHT)
@@ -657,6 +661,8 @@ namespace PayGUI.PayBoard
 
                 Progress2 pf = new Progress2();
                 pf.ShowProgress(2);
+                try
+                {
 
                 int cnt = 0;
 
@@ -681,10 +687,17 @@ namespace PayGUI.PayBoard
 
                     PayGUI.PayEnv.Env.Instance().Unit.RefreshReestr(_MainWindow, _ShowPeriod);
                 }
-                pf.CloseProgress();
+                }
+                finally
+                {
+                    pf.CloseProgress();
+                }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -717,9 +730,18 @@ namespace PayGUI.PayBoard
                 row[stab] = hours;
             }
             PayGUI.PayTools.HandBook.HandBookModif hbm = new PayGUI.PayTools.HandBook.HandBookModif(full);
-            hbm.LoadForm(row);
-            hbm.ShowDialog();
-            if (hbm.DialogResult == System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.DialogResult res;
+            try
+            {
+                hbm.LoadForm(row);
+                hbm.ShowDialog();
+                res = hbm.DialogResult;
+            }
+            finally
+            {
+                hbm.Dispose();
+            }
+            if (res == System.Windows.Forms.DialogResult.OK)
             {
                 double hh = row[stab] == DBNull.Value ? -1 : Convert.ToDouble(row[stab].ToString());
                 if (hh < 0)
@@ -793,11 +815,13 @@ namespace PayGUI.PayBoard
                                 {
                                     _bi = new BoardItem();
                                     PayData.LicSchet.LICSCHETRow person = null;
-                                    // If GetLicSchets returns several rows, the last one is used.
+                                    // If GetLicSchets returns several rows, the last one is used; a row with
+                                    // none is skipped.
                                     foreach (DataRow rw in PayGUI.PayEnv.Env.Instance().Unit.GetLicSchets(0, IdPers, _ShowPeriod).Rows)
                                     {
                                         person = rw as PayData.LicSchet.LICSCHETRow;
                                     }
+                                    if (person == null) continue;
                                     _bi = PayGUI.PayEnv.Env.Instance().Unit.GetBoard(person, _ShowPeriod, cdVO, gr, typerecalc);
                                     // When the board keeps the account's CDVO, the account's
                                     // current GRAPHIC replaces the board's.
@@ -855,6 +879,7 @@ namespace PayGUI.PayBoard
                         {
                             person = r as PayData.LicSchet.LICSCHETRow;
                         }
+                        if (person == null) return;
 
                         _bi = PayGUI.PayEnv.Env.Instance().Unit.GetBoard(person, _ShowPeriod, cdVO, gr, typerecalc);
                         if (person.CDVO == _bi.CdVo && person.GRAPHIC != _bi.Graphic)
@@ -1650,9 +1675,9 @@ namespace PayGUI.PayBoard
                     if (ugBoardMain.ActiveCell.Text != "")
                         factHours = System.Convert.ToDouble(ugBoardMain.ActiveCell.Text);
                     else
-                        factHours = factNewDays;
+                        factHours = factNewHours;
 
-                    if (factHours == factNewDays) return;
+                    if (factHours == factNewHours) return;
 
                     DataRow row = (_ReestrEnv.Unit.BindSrcBoard.Current as DataRowView).Row;
                     if (row == null) return;
