@@ -636,6 +636,8 @@ namespace PayGUI.PayCalcPaper
 
             }
 
+            _ModifForm.Dispose();
+
             return val;
         }
 
