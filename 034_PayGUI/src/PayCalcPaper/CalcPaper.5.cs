@@ -26,8 +26,8 @@ namespace PayGUI.PayCalcPaper
         {
             // Applies a new fact-days entry for the current period. After confirmation the board
             // is normalised and saved, days are removed or added to match the entry, then pay is
-            // recalculated and views refreshed. Any exception ends the handler silently, keeping
-            // saves already made.
+            // recalculated and views refreshed. Any exception ends the handler with a message,
+            // keeping saves already made.
             int oldValue = 0, newVal = 0;
             string CODEVYP = "";
             short DAYS = 0;
@@ -225,8 +225,10 @@ namespace PayGUI.PayCalcPaper
                     uteFactDays.Value = oldValue.ToString();
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// Handles changing of value of FACTHOURS ultraTextEditor through user interface.
@@ -237,7 +239,7 @@ namespace PayGUI.PayCalcPaper
         {
             // Spreads a new fact-hours total evenly over the worked days of the code, sets the
             // overtime and fact norms, saves, recalculates and refreshes. Any exception is
-            // swallowed.
+            // reported and the editor is undone.
             int fd = 0;
             double oldValue = 0, newVal = 0;
             string CODEVYP = "";
@@ -332,8 +334,11 @@ namespace PayGUI.PayCalcPaper
                 }
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                uteFactHours.Undo();
+                MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// Asks whether a reversal record of type IS_Vyp_Dni exists for the code.
