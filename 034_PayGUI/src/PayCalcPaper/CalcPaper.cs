@@ -385,8 +385,8 @@ namespace PayGUI.PayCalcPaper
             }
             else
             {
-                uteFactDays.ReadOnly = false;
-                uteFactHours.ReadOnly = false;
+                uteFactDays.ReadOnly = true;
+                uteFactHours.ReadOnly = true;
             }
 
         }
