@@ -186,7 +186,7 @@ namespace PayGUI.PayCalcPaper
             {
                 // An open tab is reused when its account code equals the selected IDPERS. With no
                 // current row, curr_code stays 0.
-                if (ctrl is CalcPaperMng && (ctrl as CalcPaperMng)._RowLS.CODE == curr_code)
+                if (ctrl is CalcPaperMng && (ctrl as CalcPaperMng)._RowLS != null && (ctrl as CalcPaperMng)._RowLS.CODE == curr_code)
                 {
                     open_ctrl = ctrl; break;
                 }
