@@ -278,6 +278,7 @@ namespace PayGUI.PayCalcPaper
             // Called directly so the RSUM/RSUMEXT choice is applied again after the rebind resets
             // band 1. The sender must be the check editor, because the handler reads it.
             uceExtSum_CheckedChanged(uceExtSum, null);
+            SetGrid();
         }
 
         /// <summary>
