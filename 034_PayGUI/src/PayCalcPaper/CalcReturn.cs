@@ -265,6 +265,10 @@ namespace PayGUI.PayCalcPaper
             {
                 loadCharge(tabCharge, tabData, true);
 
+                dcExec.Clear();
+                tabPayCalc.Rows.Clear();
+                dExecSum = 0;
+
                 if (nudSum.Tag != null)
                 {
                     nudSum.Value = Convert.ToDouble(nudSum.Tag.ToString());
@@ -396,6 +400,7 @@ namespace PayGUI.PayCalcPaper
                 // edit.
                 if (grid.ActiveCell.Editor == null)
                 {
+                    grid.ActiveCell.EditorResolved.KeyPress -= new KeyPressEventHandler(Editor_KeyPress);
                     grid.ActiveCell.EditorResolved.KeyPress += new KeyPressEventHandler(Editor_KeyPress);
                 }
             }
@@ -730,14 +735,15 @@ namespace PayGUI.PayCalcPaper
             rsum = row["RSUM"] == DBNull.Value ? 0 : double.Parse(row["RSUM"].ToString());
             rpercent = row["RPERCENT"] == DBNull.Value ? 0 : double.Parse(row["RPERCENT"].ToString());
 
-            // Before a row is removed, its sum and percent are added to the first row so the total
+            // Before a row is removed, its sum and percent are added to the first other row so the total
             // split stays the same. This only happens when both values are non-zero.
             if (rsum != 0 && rpercent != 0 && (dtbindCharge.DataSource as DataTable).Rows.Count > 0)
             {
                 double sum1;
                 double perc1;
 
-                DataRow rowfirst = (dtbindCharge.DataSource as DataTable).Rows[0];
+                DataTable tabfirst = dtbindCharge.DataSource as DataTable;
+                DataRow rowfirst = (tabfirst.Rows[0] == row && tabfirst.Rows.Count > 1) ? tabfirst.Rows[1] : tabfirst.Rows[0];
 
                 sum1 = rowfirst["RSUM"] == DBNull.Value ? 0 : double.Parse(rowfirst["RSUM"].ToString());
                 perc1 = rowfirst["RPERCENT"] == DBNull.Value ? 0 : double.Parse(rowfirst["RPERCENT"].ToString());
@@ -840,7 +846,7 @@ namespace PayGUI.PayCalcPaper
             Env.Instance().Unit.AddColumn(tabPayCurr, "CDVO", typeof(int), "Код", 0, true, true, false, false);
             Env.Instance().Unit.AddColumn(tabPayCurr, "NUM", typeof(string), "Код", string.Empty, true, false, false, false);
             Env.Instance().Unit.AddColumn(tabPayCurr, "NAME", typeof(string), "Найменування", string.Empty, true, false, false, false);
-            Env.Instance().Unit.AddColumn(tabPayCurr, "RSUM", typeof(Int32), "Сума", 0, false, false, true, true, Infragistics.Win.HAlign.Right);
+            Env.Instance().Unit.AddColumn(tabPayCurr, "RSUM", typeof(Double), "Сума", 0, false, false, true, true, Infragistics.Win.HAlign.Right);
 
             tabPayCalc = new DataTable();
 
@@ -848,7 +854,7 @@ namespace PayGUI.PayCalcPaper
             Env.Instance().Unit.AddColumn(tabPayCalc, "CDVO", typeof(int), "Код", 0, true, true, false, false);
             Env.Instance().Unit.AddColumn(tabPayCalc, "NUM", typeof(string), "Код", string.Empty, true, false, false, false);
             Env.Instance().Unit.AddColumn(tabPayCalc, "NAME", typeof(string), "Найменування", string.Empty, true, false, false, false);
-            Env.Instance().Unit.AddColumn(tabPayCalc, "RSUM", typeof(Int32), "Сума", 0, false, false, true, true, Infragistics.Win.HAlign.Right);
+            Env.Instance().Unit.AddColumn(tabPayCalc, "RSUM", typeof(Double), "Сума", 0, false, false, true, true, Infragistics.Win.HAlign.Right);
 
             IPayUni puni = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayUni)) as IPayUni;
 
@@ -1836,6 +1842,8 @@ namespace PayGUI.PayCalcPaper
                 mult = dexec / rbase;
             }
 
+            dsum_pay = rbase * mult;
+
             double dsum1;
 
             foreach (DataRow dr in tabCharge.Rows)
@@ -2216,7 +2224,7 @@ namespace PayGUI.PayCalcPaper
                     }
                 }
             }
-            catch { }
+            catch { dclist = null; }
 
             // Results are kept only when the loop was not cancelled and did not use all 100 steps.
             // On a timeout the previous dcExec and calculated payment are cleared earlier, and
