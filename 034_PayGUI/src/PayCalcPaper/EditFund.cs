@@ -41,6 +41,12 @@ namespace PayGUI.PayCalcPaper
             // false.
             if (e.DialogResult == DialogResult.OK)
             {
+                Funds.CALCFUNDDataTable dt = row.Table as Funds.CALCFUNDDataTable;
+                e.SetValue(dt.RPERCENTColumn.ColumnName, e.umePercent.Value);
+                if (e.IsExtSum)
+                    e.SetValue(dt.EXTSUMColumn.ColumnName, e.umeRSum.Value);
+                else
+                    e.SetValue(dt.RSUMColumn.ColumnName, e.umeRSum.Value);
                 c = true;
             }
             // Disposed only after DialogResult has been read.
@@ -117,6 +123,19 @@ namespace PayGUI.PayCalcPaper
                 }
             }
             return c;
+        }
+
+        /// <summary>
+        /// Записати значення у поле по його назві.
+        /// </summary>
+        private void SetValue(string colname, object value)
+        {
+            if (!rowFund.Table.Columns.Contains(colname))
+                return;
+            if (value == null || value == DBNull.Value || value.ToString().Trim().Length == 0)
+                rowFund[colname] = DBNull.Value;
+            else
+                rowFund[colname] = Convert.ChangeType(value.ToString(), rowFund.Table.Columns[colname].DataType);
         }
 
     }
