@@ -274,7 +274,7 @@ namespace PayGUI.PayCalcPaper
 
             dttemp = validDate(_e);
             if (_e != dttemp && dttemp != DateTime.MinValue)
-                umedEnd.Text = _e.ToShortDateString();
+                umedEnd.Text = (_e = dttemp).ToShortDateString();
 
             // With no end date, the end is built from the day count. A count of zero or less
             // becomes 1, so the end equals the start. Example: start on the 3rd with 5 days gives
@@ -321,8 +321,8 @@ namespace PayGUI.PayCalcPaper
                 VOSDataTable dtVo = vRow.Table as VOSDataTable;
                 int val = vRow[dtVo.CODEColumn.ColumnName] == System.DBNull.Value ? 0 : vRow.CODE;
                 int iDelHol = 0;
-                // When parameter 103 applies, the holidays in the range are counted, but the day
-                // field is left unchanged. Only the branch without parameter 101 rewrites the day
+                // When parameter 103 applies, the holidays in the range are counted and taken off
+                // the day count. Otherwise only the branch without parameter 101 rewrites the day
                 // count, and there the holiday count is still zero.
                 if (GetParamAsBool(val, 103, _b))
                 {
@@ -333,6 +333,8 @@ namespace PayGUI.PayCalcPaper
                         if (IsHolidayDate(dt1, dt))
                             iDelHol++;
                     }
+                    iDays = (_e - _b).Days + 1 - iDelHol;
+                    und.Value = iDays;
                 }
                 else if (!ParamVo.GetParamAsBool(val, 101))
                 {
@@ -343,6 +345,8 @@ namespace PayGUI.PayCalcPaper
             }
 
             VOSRow _vRow = getActiveVo();
+            if (_vRow == null)
+                return;
             VOSDataTable _dtVo = _vRow.Table as VOSDataTable;
             // This runs for every tab that reaches this point, and it relies on getActiveVo
             // returning a row. The percent is only written to the field on tab 4.
@@ -397,7 +401,7 @@ namespace PayGUI.PayCalcPaper
 
             dttemp = validDate(_b);
             if (_b != dttemp && dttemp != DateTime.MinValue)
-                umedBeg.Text = _b.ToShortDateString();
+                umedBeg.Text = (_b = dttemp).ToShortDateString();
             
             // This mirrors the start-date handler: the start is found by counting back from the
             // end. Example: end on the 10th with 3 days gives a start on the 8th.
@@ -419,9 +423,8 @@ namespace PayGUI.PayCalcPaper
             else if (_b > _e)
             {
                 iDays = Convert.ToInt32(und.Value);
-                // Only a zero count is reset here, while the missing-start branch above also
-                // resets negative counts. A negative value therefore moves the start forward.
-                if (iDays == 0)
+                // As in the missing-start branch above, a count of zero or less is reset to 1.
+                if (iDays <= 0)
                 {
                     iDays = 1;
                     und.Value = iDays;
