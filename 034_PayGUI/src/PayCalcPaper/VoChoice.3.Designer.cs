@@ -100,7 +100,7 @@ namespace PayGUI.PayCalcPaper
             nudPilgaSum.TabIndex = 4;
 
 
-            nudPerc13.ButtonsRight.Add(editorButton1);
+            nudPerc13.ButtonsRight.Add(new Infragistics.Win.UltraWinEditors.EditorButton("del") { Text = "X" });
 
             nudPerc13.Location = new System.Drawing.Point(175, 46);
             nudPerc13.MaxValue = 1000;
