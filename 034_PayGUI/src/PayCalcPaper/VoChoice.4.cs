@@ -89,9 +89,9 @@ namespace PayGUI.PayCalcPaper
                     MsgBox.Show("Не вказано графік роботи працівника.", MessageBoxIcon.Warning);
                     return null;
                 }
-                // This board is always built for _Period (the dialog's period), even though the
-                // chosen period differed.
-                item = Env.Instance().Unit.GetBoard(licRow, _Period, cdvo, graphic, RB_TYPE.ACTUAL);
+                // This board is built for the chosen period, which differs from the dialog's
+                // period.
+                item = Env.Instance().Unit.GetBoard(licRow, period, cdvo, graphic, RB_TYPE.ACTUAL);
             }
             return item;
         }
@@ -180,8 +180,11 @@ namespace PayGUI.PayCalcPaper
             if (!is_board && index != 4 && index != 7)
             {
                 BoardItem item = GetBoardOnPeriod(this.GetSelPeriod());
-                days = item.FactTime.Days;
-                hours = item.FactTime.Hours;
+                if (item != null)
+                {
+                    days = item.FactTime.Days;
+                    hours = item.FactTime.Hours;
+                }
             }
 
             SetViewPay(cdvo);
@@ -738,7 +741,10 @@ namespace PayGUI.PayCalcPaper
                         item.Rsum = Convert.ToDouble(this.nudSum8.Value);
                         item.IsHandSum = true;
                         // пересчет на 1 день
-                        item.Startsum = Convert.ToDouble(this.nudSum8.Value) / Convert.ToInt16(this.nudDays8.Value);
+                        if (Convert.ToInt16(this.nudDays8.Value) != 0)
+                        {
+                            item.Startsum = Convert.ToDouble(this.nudSum8.Value) / Convert.ToInt16(this.nudDays8.Value);
+                        }
                     }
                     if (this.getHandMidSum(this.nudAvg8))
                     {
