@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinEditors;
@@ -805,13 +804,15 @@ namespace PayGUI.PayCalcPaper
 
 			this.DialogResult = DialogResult.OK;
 			this.Close();
-			// The protocol is shown after this dialog closes, on a separate task, so closing does
+			// The protocol is shown after this dialog closes, on a separate STA thread, so closing does
 			// not wait for it.
 			if (!string.IsNullOrEmpty(resVoProtocol))
 			{
-				Task.Run(() =>
+				System.Threading.Thread protocolThread = new System.Threading.Thread(() =>
 					new FormTextPrm(resVoProtocol, "Протокол розрахунку:").ShowDialog()
 				);
+				protocolThread.SetApartmentState(System.Threading.ApartmentState.STA);
+				protocolThread.Start();
 			}
 		}
 		#endregion
