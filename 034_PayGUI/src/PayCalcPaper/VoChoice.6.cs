@@ -62,14 +62,16 @@ namespace PayGUI.PayCalcPaper
 					if (!this.ultraBtPrevious.Visible)
 						this.ultraBtPrevious.Visible = true;
 
-					// ActiveTab.Index is zero-based, so it never equals Tabs.Count and the step
-					// always advances; on the last tab this indexes past the end.
-					if (utcWizard.ActiveTab.Index != utcWizard.Tabs.Count)
+					// ActiveTab.Index is zero-based, so the last tab has index Tabs.Count - 1;
+					// there the wizard executes instead of advancing.
+					if (utcWizard.ActiveTab.Index != utcWizard.Tabs.Count - 1)
 					{
 						// The caption turns into the finish text when moving onto the last tab.
-						spb.Text = ((utcWizard.ActiveTab.Index == utcWizard.Tabs.Count - 1) ? WizardRes.ButtonEnd : WizardRes.ButtonNext);
+						spb.Text = ((utcWizard.ActiveTab.Index + 1 == utcWizard.Tabs.Count - 1) ? WizardRes.ButtonEnd : WizardRes.ButtonNext);
 						utcWizard.SelectedTab = utcWizard.Tabs[utcWizard.ActiveTab.Index + 1];
 					}
+					else
+						DoExecute();
 				}
 			}
 		}
