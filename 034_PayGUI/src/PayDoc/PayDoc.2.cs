@@ -41,9 +41,9 @@ namespace PayGUI.PayDoc
                 return;           
             // Changing the next-period start date reloads the percent that applies on that date
             // before the rest of the update runs.
-            if (e.Cell.Column.Key == "DT_BEGNEXT" && e.Cell.Row.Cells.Exists("RPERCENT"))
+            if (e.Cell.Column.Key == "DT_BEGNEXT" && e.Cell.Row.Cells.Exists("RPERCENT") && !IsCellNull(e.Cell) && getValueL(e.Cell.Row, "IDPERS") != 0)
             {
-                LicSchet.LICSCHETRow rowls = Env.Instance().Unit.FindLicSchet(long.Parse(e.Cell.Row.Cells["IDPERS"].Value.ToString()));
+                LicSchet.LICSCHETRow rowls = Env.Instance().Unit.FindLicSchet(getValueL(e.Cell.Row, "IDPERS"));
                 DateTime _Dt = (DateTime)e.Cell.Row.Cells["DT_BEGNEXT"].Value;
                 double rpercent = GetPercent(rowls,_Dt);
                 e.Cell.Row.Cells["RPERCENT"].Value = rpercent;
@@ -228,8 +228,9 @@ namespace PayGUI.PayDoc
                     
             }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                MsgBox.Show("Помилка формування даних для розрахунку:\n" + exc.Message,MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
            
         }
