@@ -201,10 +201,9 @@ namespace PayGUI.PayDoc
 					}
 					else if (lvi.Days != 0)
 					{
-						// Unlike the grid-cell check, the end date here is start plus Days, not
-						// Days - 1. With start 1 March and Days 5 this gives 6 March, one day
-						// later than ValidForCalcRow would set.
-						lvi.Dt_end = lvi.Dt_beg.AddDays(lvi.Days);
+						// As in the grid-cell check, Days counts both ends, so start 1 March
+						// with Days 5 sets the end to 5 March.
+						lvi.Dt_end = lvi.Dt_beg.AddDays(lvi.Days - 1);
 					}
 					else
 						return false;
@@ -224,10 +223,9 @@ namespace PayGUI.PayDoc
 					}
 					else if (lvi.Days != 0)
 					{
-						// The start here is end minus Days, not Days - 1. With end 10 March and
-						// Days 5 this gives 5 March, one day earlier than the inclusive span the
-						// grid-cell check uses.
-						lvi.Dt_beg = lvi.Dt_end.AddDays(-1 * lvi.Days);
+						// As in the grid-cell check, Days counts both ends, so end 10 March
+						// with Days 5 sets the start to 6 March.
+						lvi.Dt_beg = lvi.Dt_end.AddDays(-1 * (lvi.Days - 1));
 					}
 					else
 						return false;
@@ -248,7 +246,7 @@ namespace PayGUI.PayDoc
 						if (lvi.Dt_end == DateTime.MinValue)
 							return false;
 						else
-							lvi.Dt_beg = lvi.Dt_end.AddDays(-1 * lvi.Days);
+							lvi.Dt_beg = lvi.Dt_end.AddDays(-1 * (lvi.Days - 1));
 					}
 					else
 						lvi.Dt_end = lvi.Dt_beg.AddDays(lvi.Days - 1);
@@ -412,9 +410,17 @@ namespace PayGUI.PayDoc
 				foreach (UltraGridColumn col in ugDocEnter.DisplayLayout.Bands[0].Columns)
 				{
 					if (col.Key.IndexOf("_PP") != -1)
+					{
+						if (!ugDocEnter.DisplayLayout.Bands[0].Groups.Exists("LIC_PP"))
+							ugDocEnter.DisplayLayout.Bands[0].Groups.Add("LIC_PP", Properties.Resources.CaptLicPP);
 						ugDocEnter.DisplayLayout.Bands[0].Groups["LIC_PP"].Columns.Add(col);
+					}
 					else if (col.Key.IndexOf("_SS") != -1)
+					{
+						if (!ugDocEnter.DisplayLayout.Bands[0].Groups.Exists("LIC_SS"))
+							ugDocEnter.DisplayLayout.Bands[0].Groups.Add("LIC_SS", Properties.Resources.CaptLicSS);
 						ugDocEnter.DisplayLayout.Bands[0].Groups["LIC_SS"].Columns.Add(col);
+					}
 					else
 						ugDocEnter.DisplayLayout.Bands[0].Groups["LIC"].Columns.Add(col);
 				}
@@ -475,9 +481,9 @@ namespace PayGUI.PayDoc
 			if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("RSUM"))
 			{
 				PayInterface.Envr.VoItem voRsum = payEnvr.GetEnvr(Globals.CurrentFirm)._Vo.GetVo(_ScView.cdvo);
-				// Groups 4 and 5 keep RSUM read-only whatever the period. An unknown type leaves
-				// it editable.
-				if (voRsum?.Cd_group == 4 || voRsum?.Cd_group == 5)
+				// Groups 4 and 5 keep RSUM read-only whatever the period. Otherwise it is
+				// editable only in the current calculation period.
+				if (voRsum?.Cd_group == 4 || voRsum?.Cd_group == 5 || PayTools.Params.Params.Param.CalcPeriod != period)
 					ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM"].CellActivation = Activation.NoEdit;
 				else
 					ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM"].CellActivation = Activation.AllowEdit;
