@@ -218,10 +218,13 @@ namespace PayGUI.PayDoc
                                         FillRow(dr, item, 0);
                                     }
                                 }
-                                // The row is attached to its table only here, after every
-                                // calculation step has filled it, and AcceptChanges then marks it
+                                // A row that is not yet in its table is attached only here, after
+                                // every calculation step has filled it, and AcceptChanges then marks it
                                 // as unchanged so that it does not count as a pending edit.
-                                dr.Table.Rows.Add(dr);
+                                if (dr.RowState == DataRowState.Detached)
+                                {
+                                    dr.Table.Rows.Add(dr);
+                                }
                                 dr.Table.AcceptChanges();
                                 // DoEvents lets the progress window repaint and the grid show each
                                 // added person while the loop is still running; it also lets other
@@ -231,8 +234,9 @@ namespace PayGUI.PayDoc
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MsgBox.Show(ex.Message);
                     return;
                 }
                 finally
@@ -844,7 +848,8 @@ namespace PayGUI.PayDoc
                             {
                                 // When no payment operation is configured, the whole cancel stops
                                 // here. Rows still waiting in the loop stay as they are, and the
-                                // progress window is not closed.
+                                // progress window is closed.
+                                fm.CloseProgress();
                                 return;
                             }
 
@@ -856,18 +861,20 @@ namespace PayGUI.PayDoc
                                 // The group mark is cleared on the account's records once the
                                 // payouts are deleted, so the charge counts as unpaid again.
                                 _docEdit.UpdGroupPay(lc, groupPay, 0);
+                                if (tab.Columns.Contains("GROUPPAY"))
+                                {
+                                    dr["GROUPPAY"] = DBNull.Value;
+                                }
 
                                 // лицевой
                                 LICSCHETRow row = Env.Instance().Unit.FindLicSchet(lc);
 
-                                if (row == null)
+                                if (row != null)
                                 {
-                                    return;
+                                    Env.Instance().EnvCalc.CalculateUnit(row, _ShowPeriod);
+                                    Env.Instance().Unit.RefreshCP(_MainWindow, row, _ShowPeriod);
+                                    Env.Instance().Unit.RefreshReestr(_MainWindow, row, _ShowPeriod);
                                 }
-
-                                Env.Instance().EnvCalc.CalculateUnit(row, _ShowPeriod);
-                                Env.Instance().Unit.RefreshCP(_MainWindow, row, _ShowPeriod);
-                                Env.Instance().Unit.RefreshReestr(_MainWindow, row, _ShowPeriod);
                             }
                         }
 
