@@ -602,9 +602,11 @@ namespace PayGUI.PayDoc
         /// </summary>
         public static void Run()
         {
-            PayDocRep tasks = new PayDocRep();
-            tasks.AttachControl();
-            tasks.ShowDialog();
+            using (PayDocRep tasks = new PayDocRep())
+            {
+                tasks.AttachControl();
+                tasks.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -613,9 +615,11 @@ namespace PayGUI.PayDoc
         /// <param name="subsystem">Список подсистем</param>
         public static void Run(PayGUI.PayTools.ReportSet.RepSubSystem subsystem)
         {
-            PayDocRep tasks = new PayDocRep();
-            tasks.AttachControl(subsystem);
-            tasks.ShowDialog();
+            using (PayDocRep tasks = new PayDocRep())
+            {
+                tasks.AttachControl(subsystem);
+                tasks.ShowDialog();
+            }
         }
 
         /// <summary>
