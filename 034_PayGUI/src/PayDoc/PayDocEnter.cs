@@ -338,6 +338,8 @@ namespace PayGUI.PayDoc
             Progress2 wprog = new Progress2();
 
             wprog.ShowProgress();
+            try
+            {
 
             // Continuation is checked only for a person with a stored CODE.
             if (person["CODE"] != DBNull.Value)
@@ -392,7 +394,8 @@ namespace PayGUI.PayDoc
                 }
             }
 
-            wprog.CloseProgress();
+            }
+            finally { wprog.CloseProgress(); }
         }
 
         private PayInterface.Units.LicVoItem BuildItem(bool ispay, DataRow row, double startsum)
