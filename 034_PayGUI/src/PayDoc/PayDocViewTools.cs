@@ -62,6 +62,7 @@ namespace PayGUI.PayDoc
             // ShowDialog blocks the caller until the dialog closes, so the close handler's save
             // has run before Run returns.
             self.ShowDialog();
+            self.Dispose();
         }
 
         /// <summary>
