@@ -2047,8 +2047,9 @@ namespace PayGUI.PayDoc
                 else
                     if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                     {
-                        // MAIN has no row here, but FillDoc1PV_MAIN writes into row 0, so MAIN
-                        // must contain a row.
+                        // MAIN has no row here, so one is added for FillDoc1PV_MAIN to write
+                        // into.
+                        dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                         FillDoc1PV_MAIN(docData.FCardCode, dtFromFunc, dsDoc.Tables["MAIN"]);
                         // Для переформирования данных:
                         new VisualDocDSConverter(docData.GetDocumentInstance()).SetDS(dsDoc);
@@ -2086,6 +2087,7 @@ namespace PayGUI.PayDoc
                     if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                     {
                         // The no-prompt path. FillDoc1PVkv_MAIN still writes into row 0.
+                        dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                         res = 1;
                     }
                 // When the query returned nothing, no change is made.
@@ -2127,6 +2129,7 @@ namespace PayGUI.PayDoc
                     if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                     {
                         // The no-prompt path.
+                        dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                         res = 1;
                     }
                 // No change when the query is empty.
@@ -2169,6 +2172,7 @@ namespace PayGUI.PayDoc
                     if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                     {
                         // The no-prompt path. MAIN must still have row 0.
+                        dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                         res = 1;
                     }
                 // No change when the query is empty.
@@ -2591,6 +2595,7 @@ namespace PayGUI.PayDoc
                         if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                         {
                             // An empty MAIN is still written through row 0, so it must have a row.
+                            dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                             res = 1;
                         }
                     // No change when the query is empty.
@@ -2676,6 +2681,7 @@ namespace PayGUI.PayDoc
                         if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                         {
                             // The no-prompt path. MAIN still needs row 0.
+                            dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                             res = 1;
                         }
                     // No change when the query is empty.
@@ -2755,6 +2761,7 @@ namespace PayGUI.PayDoc
                         if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                         {
                             // The no-prompt path.
+                            dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                             res = 1;
                         }
                     // No change when the query is empty.
@@ -2834,6 +2841,7 @@ namespace PayGUI.PayDoc
                         if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                         {
                             // The no-prompt path.
+                            dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                             res = 1;
                         }
                     // No change when the query is empty.
@@ -2912,6 +2920,7 @@ namespace PayGUI.PayDoc
                         if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                         {
                             // The no-prompt path.
+                            dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                             res = 1;
                         }
                     // No change when the query is empty.
@@ -3153,6 +3162,7 @@ namespace PayGUI.PayDoc
                         if (dsDoc.Tables["MAIN"].Rows.Count == 0 && dtFromFunc.Rows.Count > 0)
                         {
                             // The no-prompt path.
+                            dsDoc.Tables["MAIN"].Rows.Add(dsDoc.Tables["MAIN"].NewRow());
                             res = 1;
                         }
                     // No change when the query is empty.
