@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using ezvit;
@@ -13,6 +15,7 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
+using ZvitServerData;
 using ZvitShared.Helpers;
 
 namespace Tests.PayGUI
@@ -112,6 +115,46 @@ namespace Tests.PayGUI
             long org = 0;
             PayRegistersMenuTests.Opened<PayLicSchets>(920000479, PayLicSchets.Run, firm => Head(org = firm), register => register.copy_Execute(null));
             Assert.Contains(MELVILIAEnvironment.GetObject<global::PayInterface.IPayLicSchets>().GetLicSchets(org, 0, 0), p => p["TN"] is int tn && tn == 1);
+        }
+
+        /// <summary>
+        /// A person's leaves (the card's Відпустки): two leaves of the month that no group joins (ASSOCIATED not set) are
+        /// two rows, each with its own days and sum.
+        /// </summary>
+        [Fact]
+        public void TwoLeavesThatNoGroupJoinsAreListedApart()
+        {
+            long person = 0;
+            PayRegistersMenuTests.Opened<PayLicSchets>(920044310, PayLicSchets.Run, firm =>
+            {
+                person = MELVILIAEnvironment.GetObject<IPayLicSchets>().AddLicSchet(new global::PayInterface.Units.LicSchetItem
+                {
+                    IdOrg = firm, Tn = 7, Num = "3456789012", LastName = "Мельник", FirstName = "Олена", MiddleName = "Іванівна",
+                    Name = "Мельник Олена Іванівна", Salary = 9000, DateAdd = new DateTime(2020, 1, 10)
+                });
+                using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "DELETE FROM ZRPCALCMETHOD WHERE FIRM = " + firm + " AND NUM = " + (int)global::PayInterface.Envr.VO_NUM.PAPERLEAVES
+                        + "; INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS) VALUES (" + firm + ", "
+                        + (int)global::PayInterface.Envr.VO_NUM.PAPERLEAVES + ", 'Відпустки', 51, 0) RETURNING CODE";
+                    int method = Convert.ToInt32(cmd.ExecuteScalar());
+                    cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2,"
+                        + " PARAM3, PARAM4, MAKEFUTURE, TYPEPOSTING, USECLASS8, EXPLAIN) VALUES (" + firm + ", 902, 'ВЩ', 'Відпустка щорічна', "
+                        + method + ", 0, " + (int)global::PayInterface.Envr.VO_TYPE.CHARGE + ", 0, 902, 0, 0, 0, 0, 0, 0, 0, '') RETURNING CODE";
+                    int vo = Convert.ToInt32(cmd.ExecuteScalar());
+                    cmd.CommandText = "INSERT INTO ZRPCALCVO (IDPERS, VO_TYPE, DT_RP, DT_UP, CDVO, DT_BEG, DT_END, DAYS, RSUM, HAND) VALUES ("
+                        + person + ", " + (int)global::PayInterface.Envr.VO_TYPE.CHARGE + ", '2026-11-01', '2026-11-01', " + vo
+                        + ", '2026-11-03', '2026-11-07', 5, 1000, 1), (" + person + ", " + (int)global::PayInterface.Envr.VO_TYPE.CHARGE
+                        + ", '2026-11-01', '2026-11-01', " + vo + ", '2026-11-17', '2026-11-23', 7, 1400, 1)";
+                    Assert.Equal(2, cmd.ExecuteNonQuery());
+                }
+            }, register =>
+            {
+                DataTable leaves = global::PayGUI.PayEnv.Env.Instance().Unit.GetCalcLeaves(person, new DateTime(2026, 11, 1));
+                Assert.Equal(new[] { (5, 1000.0), (7, 1400.0) },
+                    leaves.Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["DAYS"]), Convert.ToDouble(r["RSUM"]))).OrderBy(r => r.Item1));
+            });
         }
 
         internal static void Head(long firm)

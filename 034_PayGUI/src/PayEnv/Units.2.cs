@@ -69,14 +69,14 @@ namespace PayGUI.PayEnv
                             // group.
                             if (_dr["DT_RP"] != DBNull.Value)
                             {
-                                // A missing ASSOCIATED counts as 0, so all ungrouped rows fold
-                                // into one row instead of being listed apart.
+                                // A missing ASSOCIATED counts as 0, and ungrouped rows are
+                                // listed apart instead of being folded into one row.
                                 int _iassoc = (_dr["ASSOCIATED"] == DBNull.Value ? 0 : Convert.ToInt32(_dr["ASSOCIATED"]));
 
                                 // A lookup by value in Select keeps exactly one output row per
                                 // group, whatever order the source rows come in.
                                 DataRow[] rows = _tbl.Select("ASSOCIATED=" + _iassoc.ToString());
-                                if (rows == null || rows.Length == 0)
+                                if (_iassoc == 0 || rows == null || rows.Length == 0)
                                 {
                                     _rowparent = _tbl.NewRow();
                                     // The period, name, order number and kind of a merged row come
