@@ -43,8 +43,9 @@ namespace PayGUI.PayEnv
                 {
                     // The filter number is stored with 1000 added, so subtracting 1000 gives the
                     // pay item number. For example, 1005 gives item 5.
-                    cv = vos.GetVoByNum(col_num - 1000).Code;
-                    col = GetColName(cv);
+                    PayInterface.Envr.VoItem vo_num = vos.GetVoByNum(col_num - 1000);
+                    cv = (vo_num == null) ? 0 : vo_num.Code;
+                    col = (vo_num == null) ? string.Empty : GetColName(cv);
                     if(row_add.Table.Columns.Contains(col))
                     {
                         ign = true;
@@ -99,7 +100,7 @@ namespace PayGUI.PayEnv
                             // For dated tests, only the day is taken from VAL. It is placed in the
                             // month and year of dt_rp. For example, VAL "2000-01-15" with dt_rp in
                             // March 2024 gives 15 March 2024.
-                            val_filter = (row[filter._TabFld.VALColumn.ColumnName] == DBNull.Value) ? row[filter._TabFld.VALColumn.ColumnName] : new DateTime(dt_rp.Year, dt_rp.Month, DateTime.Parse(row.VAL).Day);
+                            val_filter = (row[filter._TabFld.VALColumn.ColumnName] == DBNull.Value) ? row[filter._TabFld.VALColumn.ColumnName] : new DateTime(dt_rp.Year, dt_rp.Month, Math.Min(DateTime.Parse(row.VAL).Day, DateTime.DaysInMonth(dt_rp.Year, dt_rp.Month)));
                         }
                         else
                         {
@@ -181,8 +182,9 @@ namespace PayGUI.PayEnv
             // = T.
             if (col_idx > 0)
             {
+                int filled = col_idx;
                 col_idx = 0;
-                for (; col_idx < cc; col_idx++)
+                for (; col_idx < filled; col_idx++)
                 {
                     if (col_idx == 0)
                         parent = res[0, col_idx];
@@ -288,7 +290,7 @@ namespace PayGUI.PayEnv
                     {
                         if (vo == null)
                         {
-                            int ord4 = (row["CDVO"] == DBNull.Value) ? 0 : int.Parse(row["CDVO"].ToString());
+                            int ord4 = (row_in["CDVO"] == DBNull.Value) ? 0 : int.Parse(row_in["CDVO"].ToString());
                             vo = vos.GetVo(ord4);
                         }
                         if (vo == null)
@@ -339,7 +341,7 @@ namespace PayGUI.PayEnv
                         val_row = row_in[col];
                     if (type == 4 && (op == 76 || op == 77))
                     {
-                        val_filter = (row[filter._TabFld.VALColumn.ColumnName] == DBNull.Value) ? row[filter._TabFld.VALColumn.ColumnName] : new DateTime(period.Year, period.Month, DateTime.Parse(row.VAL).Day);
+                        val_filter = (row[filter._TabFld.VALColumn.ColumnName] == DBNull.Value) ? row[filter._TabFld.VALColumn.ColumnName] : new DateTime(period.Year, period.Month, Math.Min(DateTime.Parse(row.VAL).Day, DateTime.DaysInMonth(period.Year, period.Month)));
                     }
                     else
                     {
@@ -402,8 +404,9 @@ namespace PayGUI.PayEnv
             bool parent = true;
             if (col_num1 > 0)
             {
+                int filled = col_num1;
                 col_num1 = 0;
-                for (; col_num1 < col_count; col_num1++)
+                for (; col_num1 < filled; col_num1++)
                 {
                     if (col_num1 == 0)
                         parent = res[0, col_num1];
@@ -720,7 +723,7 @@ namespace PayGUI.PayEnv
 							PayInterface.IPayReestr unit_srv = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(PayInterface.IPayReestr)) as PayInterface.IPayReestr;
                             PayData.Calculate.RESTDataTable tab_calc = unit_srv.GetCalculation(ZvitClientInterface.Client.Globals.CurrentFirm, 0, LsCurr.CODE, dt_rp);
 							PayData.LicSchet.LICSCHETDataTable licSchetDataTable = ((DataRow)LsCurr).Table as PayData.LicSchet.LICSCHETDataTable;
-							dep = (row[licSchetDataTable.GRAPHICColumn.ColumnName] == DBNull.Value) ? 0 : LsCurr.GRAPHIC;
+							dep = (LsCurr[licSchetDataTable.GRAPHICColumn.ColumnName] == DBNull.Value) ? 0 : LsCurr.GRAPHIC;
 							PayInterface.Envr.FactItem fact_tm = unit_srv.GetFactTime(new PayInterface.Units.LicSchetItem(LsCurr), 0, dep, dt_rp, ZvitClientInterface.Client.Globals.CurrentFirm, Env.Instance().EnvUAcc._UserID);
 							// Every $CALC column is reset to 0 before summing, so totals from an
 							// earlier pass do not add up again.
@@ -914,14 +917,15 @@ namespace PayGUI.PayEnv
 				long inIdpers = 0;
 
 				long rsIdpers;
-				DataRow dr_pers = (BindSrcRS.Current as DataRowView).Row;
+				DataRowView drv_pers = BindSrcRS.Current as DataRowView;
+				DataRow dr_pers = (drv_pers == null) ? null : drv_pers.Row;
 				if(dr_pers != null)
 					if(dr_pers.Table.Columns.Contains("IDPERS"))
 						inIdpers = long.Parse(dr_pers["IDPERS"].ToString());
 
 				if(dataSource.Columns.Contains("CHECK"))
 				{
-					foreach(DataRow row in (_bindSrcRs.DataSource as DataTable).Rows)
+					foreach(DataRow row in dataSource.Rows)
 					{
 						rsIdpers = long.Parse(row["IDPERS"].ToString());
 
