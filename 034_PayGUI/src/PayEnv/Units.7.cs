@@ -409,6 +409,7 @@ namespace PayGUI.PayEnv
 
                                     if (bRest)
                                     {
+                                        dr = null;
                                         foreach (RESTRow dr_rg in dt_rest.Rows)
                                         {
                                             // The balance table is indexed by dt_calc's column
@@ -622,7 +623,7 @@ namespace PayGUI.PayEnv
         /// <returns>Таблиця з важеливими датами</returns>
         public DataTable GetHoliday()
         {
-            // Unlike the other overload, this one also loads DT_END, which IsHolidayDate reads.
+            // This one also loads DT_END, which IsHolidayDate reads.
             List<string> cols = new List<string>() { "CODE", "DT_BEG", "DT_END", "NAME", "HOLIDAYCONST" };
             return (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZrpInit)) as IZrpInit).GetHB("ZRPHBHOLIDAY", cols, new Dictionary<string, string>());
         }
@@ -669,7 +670,7 @@ namespace PayGUI.PayEnv
         {
             // This overload reads the holiday table again on every call. It applies the same rules
             // as the overload above.
-            List<string> cols = new List<string>() { "CODE", "DT_BEG", "NAME", "HOLIDAYCONST" };
+            List<string> cols = new List<string>() { "CODE", "DT_BEG", "DT_END", "NAME", "HOLIDAYCONST" };
             DataTable dt_holiday = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZrpInit)) as IZrpInit).GetHB("ZRPHBHOLIDAY", cols, new Dictionary<string, string>());
 
             foreach (DataRow dr in dt_holiday.Rows)
