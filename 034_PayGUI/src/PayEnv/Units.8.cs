@@ -116,7 +116,10 @@ namespace PayGUI.PayEnv
                                 }
 
                                 // стовпець "ручне перерахування"
-                                AddColumn(tab, GetColNameHand(vo.Code), Type.GetType("System.Boolean"), String.Empty, false, true, true, false, false);
+                                if (!tab.Columns.Contains(GetColNameHand(vo.Code)))
+                                {
+                                    AddColumn(tab, GetColNameHand(vo.Code), Type.GetType("System.Boolean"), String.Empty, false, true, true, false, false);
+                                }
                                 break;
 
                             case PayInterface.Envr.SchemeParts.FOND:
@@ -146,7 +149,7 @@ namespace PayGUI.PayEnv
                                 }
 
                                 // стовпець "ручне перерахування"
-                                if (tab.Columns.Contains(GetColNameHand(vo.Code)))
+                                if (!tab.Columns.Contains(GetColNameHand(vo.Code)))
                                 {
                                     AddColumn(tab, GetColNameHand(vo.Code), Type.GetType("System.Boolean"), String.Empty, false, false, false, false, false);
                                 }
