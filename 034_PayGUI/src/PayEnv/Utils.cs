@@ -228,11 +228,11 @@ namespace PayGUI.PayEnv
         {
             double result = 0;
             double delta = 0.01;
-            string pattern = "{0:0.00}";
+            string pattern = "{0:0}";
             string sFrq;
             try
             {
-                // When digit is 0 or less, the pattern stays at two places with delta 0.01.
+                // When digit is 0 or less, the value is rounded to a whole number with delta 0.01.
                 if (digit > 0)
                 {
                     pattern = string.Empty;
@@ -299,7 +299,7 @@ namespace PayGUI.PayEnv
         {
             string result = string.Empty;
             double delta = 0.01;
-            string pattern = "{0:0.00}";
+            string pattern = "{0:0}";
             try
             {
                 if (digit > 0)
@@ -712,7 +712,7 @@ namespace PayGUI.PayEnv
                           docCrtPar.CanDuplicate =CanDuplicate;
                             docCrtPar.Comment = comment;
                             res_p.Add(reps.CreateDocument(docCrtPar));
-                            id_p = res_p[0];
+                            id_p = res_p[res_p.Count - 1];
                         }
                         else
                             // если отчет ЕСТЬ - ищем неотправленный, если его нет - создаем заново
@@ -791,7 +791,8 @@ namespace PayGUI.PayEnv
                 docCrtPar.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
                 docCrtPar.CrtUserId = ZvitClientInterface.Client.Globals.UserID;
                 docCrtPar.Comment = comment;
-                res.Add(reps.CreateDocument(docCrtPar));
+                docCrtPar.CanDuplicate = CanDuplicate;
+                res.Insert(0, reps.CreateDocument(docCrtPar));
                 ZvitInterface.ZDocumentImplData zdocImplData = reps.OpenDocument(res[0], false);
                 // For these codes and forms, the caller's original date string is written as the
                 // document number.
