@@ -28,6 +28,30 @@ namespace Tests.PayGUI
     {
         private const long Firm = 920000476;
 
+        /// <summary>
+        /// A bank account's editor (Особові рахунки → Додати рахунок): an amount typed, then the percent option chosen with
+        /// its percentage left at 0, and Зберегти refused with the message that a percentage or amount is needed.
+        /// </summary>
+        [Fact]
+        public void AnAccountWhosePercentOptionIsLeftAtZeroIsRefused()
+        {
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000489, PayLicSchets.Run, Head, register =>
+            {
+                using (var account = new LicAccount(new global::PayData.LicSchet.ACCOUNTDataTable()))
+                {
+                    account.Show();
+                    T Field<T>(string name) => (T)typeof(LicAccount).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(account);
+                    Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>("uteBank").Text = "АТ КБ ПриватБанк";
+                    Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>("uteAccount").Text = "UA213223130000026007233566001";
+                    Field<RadioButton>("rbSum").Checked = true;
+                    Field<NumericUpDown>("nudSum").Value = 1000;
+                    Field<RadioButton>("rbPerc").Checked = true;
+                    typeof(LicAccount).GetMethod("btOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(account, new object[] { null, EventArgs.Empty });
+                    Assert.NotEqual(DialogResult.OK, account.DialogResult);
+                }
+            }, expected: "Поле \"Відсоток\" або \"Сума\" повинно бути заповнене");
+        }
+
         /// <summary>The wizard closed unfinished: no tab opens and the firm stays without payroll parameters.</summary>
         [Fact]
         public void AFirmWhoseSetUpWizardIsClosedUnfinishedOpensNoRegister()

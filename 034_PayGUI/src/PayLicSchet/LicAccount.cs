@@ -188,7 +188,7 @@ namespace PayGUI.PayLicSchet
                 MsgBox.Show("Поле \"Розрахунковий рахунок\" повинно бути заповнене", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 rez = false;
             }
-            else if ((double)this.nudSum.Value == 0 && (double)this.nudPerc.Value == 0)
+            else if ((this.rbSum.Checked ? (double)this.nudSum.Value : (double)this.nudPerc.Value) == 0)
             {
                 MsgBox.Show("Поле \"Відсоток\" або \"Сума\" повинно бути заповнене", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 rez = false;
