@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 using Infragistics.Win;
@@ -124,16 +125,16 @@ namespace PayGUI.PayLicSchet
         }
 
         /// <summary>
-        /// Writes position-history rows to the service according to their DataRowState, and only
-        /// then accepts the changes. An exception is shown and then rethrown, so the rows keep
-        /// their pending state and can be saved again.
+        /// Writes position-history rows to the service according to their DataRowState, and
+        /// accepts each row's changes once its call succeeds. An exception is shown and then
+        /// rethrown, so the rows not yet sent keep their pending state and can be saved again.
         /// </summary>
         private void SaveLicPost()
         {
             try
             {
                 IPayLicSchets naldProvider =  MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayLicSchets)) as IPayLicSchets;
-                foreach (ZRPLICPOSTRow rowSen in (bindingSourceLicPost.DataSource as ZRPLICPOSTDataTable).Rows)
+                foreach (ZRPLICPOSTRow rowSen in (bindingSourceLicPost.DataSource as ZRPLICPOSTDataTable).Rows.Cast<ZRPLICPOSTRow>().ToList())
                 {
                     switch (rowSen.RowState)
                     {
@@ -163,6 +164,7 @@ namespace PayGUI.PayLicSchet
                         default:
                             break;
                     }
+                    rowSen.AcceptChanges();
                 }
                 (bindingSourceLicPost.DataSource as ZRPLICPOSTDataTable).AcceptChanges();
             }
@@ -315,9 +317,17 @@ namespace PayGUI.PayLicSchet
                         return;
                     }
 
-                    // For a non-zero years/months/days edit, only the change flag is set here.
+                    // For a non-zero years/months/days edit, the start date is recomputed from the
+                    // hire date and the new span, and the change flag is set here.
                     // YEARS, MONTHS and DAYS themselves are written by the grid's normal cell
                     // update after this handler returns.
+                    dtBeg = LSEdit.GetSeniority(rowLS.DATEADD, years, months, days);
+                    if (dtBeg == DateTime.MinValue)
+                    {
+                        grid.ActiveCell.CancelUpdate();
+                        return;
+                    }
+                    rowSen.DT_BEG = dtBeg;
                     if (rowSen.ISCHANGE == 0)
                         rowSen.ISCHANGE = 2;
                     rowSen.Table.AcceptChanges();
@@ -347,9 +357,9 @@ namespace PayGUI.PayLicSchet
 
             Dictionary<string, object> rowNew = new Dictionary<string, object>();
             Dictionary<string, Dictionary<string, PayTools.HandBook.FLT_LIT>> filter = new Dictionary<string, Dictionary<string, PayTools.HandBook.FLT_LIT>>();
-            // The exclusion filter is built only when ZrpTabPilgi has rows. In that case it lists
+            // The exclusion filter is built only when ZrpTabSeniority has rows. In that case it lists
             // every kind not marked as deleted, with a not-equal condition.
-            if (LSEdit.ZrpTabPilgi.Rows.Count > 0)
+            if (LSEdit.ZrpTabSeniority.Rows.Count > 0)
             {
                 Dictionary<string, PayTools.HandBook.FLT_LIT> fltVal = new Dictionary<string, PayTools.HandBook.FLT_LIT>();
                 foreach (LICSENIORITYRow row in LSEdit.ZrpTabSeniority.Rows)
