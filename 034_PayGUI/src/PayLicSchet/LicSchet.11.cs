@@ -29,7 +29,7 @@ namespace PayGUI.PayLicSchet {
                 DataTable dt = dtbindLeavesCoeff.DataSource as DataTable;
                 if (dt == null) return false;
 
-                foreach (DataRow dr in dt.Rows)
+                foreach (DataRow dr in dt.Rows.Cast<DataRow>().ToList())
                 {
                     switch (dr.RowState)
                     {
