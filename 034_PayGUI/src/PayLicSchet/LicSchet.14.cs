@@ -310,7 +310,12 @@ namespace PayGUI.PayLicSchet
             {
                 // The picture is loaded from a file but not yet stored. SetChange 11 marks the
                 // photo as changed, so it is written by SavePhoto.
-                pbPhoto.Image = Image.FromFile(dlg.FileName);
+                Image oldImage = pbPhoto.Image;
+                pbPhoto.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(dlg.FileName)));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
                 pbPhoto.Focus();
                 tsbClear.Visible = true;
                 tsbSaveOnDisk.Visible = true;
@@ -355,7 +360,12 @@ namespace PayGUI.PayLicSchet
             }
             try
             {
+                Image oldImage = pbPhoto.Image;
                 pbPhoto.Image = null;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
                 pbPhoto.Focus();
                 tsbClear.Visible = false;
                 tsbSaveOnDisk.Visible = false;
