@@ -156,7 +156,7 @@ namespace PayGUI.PayLicSchet
 
                 // A new row is added only when no vacation deduction exists and addall is set. It
                 // uses the first vacation code.
-                if (!ok & addall)
+                if (!ok & addall && volist.Count > 0)
                 {
                     VoItem vo = iEnv.GetEnvr(Globals.CurrentFirm)._Vo.GetVo(volist[0]);
                     if (vo != null)
