@@ -52,6 +52,21 @@ namespace Tests.PayGUI
             }, expected: "Поле \"Відсоток\" або \"Сума\" повинно бути заповнене");
         }
 
+        /// <summary>The person's card: leaving Дата прийняття with a date that does not exist adds nothing and raises no error.</summary>
+        [Fact]
+        public void LeavingTheHireDateWithADateThatDoesNotExistIsNoError()
+        {
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000488, PayLicSchets.Run, Head, register =>
+            {
+                register.edit_rec_Execute(null);
+                LicSchet card = Globals.MainWindow.TabUserControls.OfType<LicSchet>().Single();
+                const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var hired = (Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)typeof(LicSchet).GetField("DT_BEG", Private).GetValue(card);
+                hired.Text = "31.02.2014";
+                typeof(LicSchet).GetMethod("DT_BEG_Leave", Private).Invoke(card, new object[] { hired, EventArgs.Empty });
+            });
+        }
+
         /// <summary>The wizard closed unfinished: no tab opens and the firm stays without payroll parameters.</summary>
         [Fact]
         public void AFirmWhoseSetUpWizardIsClosedUnfinishedOpensNoRegister()

@@ -95,9 +95,9 @@ namespace PayGUI.PayLicSchet
 			_Parent = parent;
 			_Period = period;
 
-			// Called before isEditPack is assigned below, so at this point it still holds its
-			// field default rather than the real multi-row state.
-			SetCaption(tab.Rows[0] as LICSCHETRow, !isEditPack);
+			// Called before isEditPack is assigned below, so the multi-row state is taken from
+			// the row count directly.
+			SetCaption(tab.Rows[0] as LICSCHETRow, tab.Rows.Count <= 1);
 
 			if (_Status == DOC_STATUS.VIEW)
 			{
@@ -414,9 +414,10 @@ namespace PayGUI.PayLicSchet
 		{
             // The text ".." is an empty mask with only the separators left, and it is treated as
             // no date. DateTime.MinValue then falls outside the range, so nothing is added. Text
-            // that does not parse will make Convert.ToDateTime throw, and this handler has no
-            // catch.
-            DateTime date = (sender as UltraMaskedEdit).Text != ".." ? Convert.ToDateTime((sender as UltraMaskedEdit).Text) : DateTime.MinValue;
+            // that does not parse is treated the same way.
+            DateTime date;
+            if ((sender as UltraMaskedEdit).Text == ".." || !DateTime.TryParse((sender as UltraMaskedEdit).Text, out date))
+                date = DateTime.MinValue;
 
 			if(date >= new DateTime(2012, 6, 21) && date <= new DateTime(2015, 11, 30) && !ExistIndexing(date.AddMonths(-1)))
 			{
