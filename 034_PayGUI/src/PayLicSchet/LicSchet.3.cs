@@ -39,8 +39,8 @@ namespace PayGUI.PayLicSchet
 
             // The range starts at the beginning of the calculation year, or at DATEADD when that
             // is later, so months before DATEADD are never compared.
-            DateTime beginDate = rowLS[tabLS.DATEADDColumn.ColumnName] == DBNull.Value ? new DateTime(Params.Param.CalcPeriod.Year, 1, 1) : rowLS.DATEADD;
-            if (rowLS.DATEADD > beginDate)
+            DateTime beginDate = new DateTime(Params.Param.CalcPeriod.Year, 1, 1);
+            if (rowLS[tabLS.DATEADDColumn.ColumnName] != DBNull.Value && rowLS.DATEADD > beginDate)
                 beginDate = rowLS.DATEADD;
             //цикл по месяцам с начала года по текущий
 
