@@ -488,7 +488,9 @@ namespace PayGUI.PayLicSchet {
                     _ReestrEnv.Unit.RefreshLS(_MainWindow, rowLS, Params.Param.CalcPeriod);
                     _ReestrEnv.Unit.SetCalcPapers(_MainWindow, rowLS, Params.Param.CalcPeriod);
                     _ReestrEnv.Unit.RefreshCP(_MainWindow, rowLS, Params.Param.CalcPeriod);
-                    Env.Instance().Unit.GetBoard(rowLS, Params.Param.CalcPeriod, rowLS.CDVO, rowLS.GRAPHIC, RB_TYPE.CALC);
+                    Env.Instance().Unit.GetBoard(rowLS, Params.Param.CalcPeriod,
+                        rowLS[tabLS.CDVOColumn.ColumnName] == DBNull.Value ? (short)0 : rowLS.CDVO,
+                        rowLS[tabLS.GRAPHICColumn.ColumnName] == DBNull.Value ? 0 : rowLS.GRAPHIC, RB_TYPE.CALC);
                     _ReestrEnv.Unit.RefreshBoardAll(_MainWindow, Params.Param.CalcPeriod);
                 }
                 else {
@@ -529,7 +531,7 @@ namespace PayGUI.PayLicSchet {
 
         /// <summary>
         /// Discards unsaved changes by reloading the changed unit tables from storage with the
-        /// card's current CDVO (0 when null). LSPerson, Address and Photo are only unflagged, with
+        /// card's current CDVO (0 when null). LSPerson, PassportData, Address, Photo and Leaves are only unflagged, with
         /// no reload. Changes to the card row itself are not rolled back here; only the post table
         /// gets RejectChanges.
         /// </summary>
@@ -583,6 +585,14 @@ namespace PayGUI.PayLicSchet {
                             break;
 
                         case (int)MenuIndex.Photo:
+                            menuItem.SetChange(false);
+                            break;
+
+                        case (int)MenuIndex.PassportData:
+                            menuItem.SetChange(false);
+                            break;
+
+                        case (int)MenuIndex.Leaves:
                             menuItem.SetChange(false);
                             break;
                     }
