@@ -276,10 +276,10 @@ namespace PayGUI.PayLicSchet
                 for (int i = 1; i <= 9; i++)
                     uteInvalid.Items.Add(i, i.ToString());
                 idCat = (rowLS[tabLS.INVALIDColumn.ColumnName] == DBNull.Value) ? 0 : rowLS.INVALID;
-                // The list holds indices 0..9, one "немає" item plus groups 1..9, but the guard
-                // admits up to 10. Only values in that range select an item. A negative or larger
+                // The list holds indices 0..9, one "немає" item plus groups 1..9, and the guard
+                // admits only those. Only values in that range select an item. A negative or larger
                 // value leaves the previous selection in place.
-                if (idCat >= 0 && idCat <= 10)
+                if (idCat >= 0 && idCat < uteInvalid.Items.Count)
                     uteInvalid.SelectedIndex = idCat;
 
                 // The dictionary is cleared so the tax office check below never sees the category
