@@ -29,6 +29,10 @@ namespace PayGUI.PayLicSchet
 {
     public partial class LicSchet : UserControl, ITabUserControl2, ITabUserControl
     {
+        // Card and number of days by which its seniority was last reduced from the end date.
+        private PayData.LicSchet.LICSCHETRow seniorityCutRow;
+        private int seniorityCutDays;
+
         private bool SaveLS1()
         {
             // Runs before validation and only warns. It never stops the save.
@@ -224,20 +228,24 @@ namespace PayGUI.PayLicSchet
                     isRecalcBoard = true;
                     isRecalcBoardByDay = true;
                     //сокращается стаж, если период заполнения не совпадает с периодом расчета
-                    if (rowLS != null && rowLS["DATEEND"] != DBNull.Value && rowLS["DATEEND"] != null && !isEditPack)
+                    if (rowLS != null && !isEditPack)
                     {
-                        int mnt = rowLS.DATEEND.Month;
-                        if (mnt == PayTools.Params.Params.Param.CalcPeriod.Month)
+                        int mnth = 0;
+                        if (rowLS["DATEEND"] != DBNull.Value && rowLS["DATEEND"] != null && rowLS.DATEEND.Month == PayTools.Params.Params.Param.CalcPeriod.Month)
                         {
                             // Days left in the calculation month after the end date. Example: with
                             // the period in April, the month's last day is 30, so an end date of
                             // 12 April gives 30 - 12 = 18 days.
-                            int mnth = PayTools.Params.Params.Param.CalcPeriod.AddMonths(1).AddDays(-1).Day - rowLS.DATEEND.Day;
-                            // Seniority is reduced by the days after the end date. This runs only
-                            // for a single card whose end date falls in the calculation month.
-                            // Each change of DT_END subtracts again.
-                            PayPublishedObjects.Envr.EnvrLicSchet.AddSeniorityDays(rowLS, -mnth);
+                            mnth = PayTools.Params.Params.Param.CalcPeriod.AddMonths(1).AddDays(-1).Day - rowLS.DATEEND.Day;
                         }
+                        // Seniority is reduced by the days after the end date. This runs only
+                        // for a single card whose end date falls in the calculation month.
+                        // A later change of DT_END applies only the difference from the last reduction,
+                        // and an end date cleared or moved out of the month gives the reduction back.
+                        if (!ReferenceEquals(seniorityCutRow, rowLS)) { seniorityCutRow = rowLS; seniorityCutDays = 0; }
+                        if (mnth != 0 || seniorityCutDays != 0)
+                            PayPublishedObjects.Envr.EnvrLicSchet.AddSeniorityDays(rowLS, seniorityCutDays - mnth);
+                        seniorityCutDays = mnth;
                     }
                 }
             }
