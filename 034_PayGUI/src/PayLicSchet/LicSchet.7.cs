@@ -386,14 +386,22 @@ namespace PayGUI.PayLicSchet {
             double salaryPrev = 0;
             double midCoeff = 0;
 
-            if (!string.IsNullOrEmpty((sender as UltraTextEditor).Text))
-                salary = Convert.ToDouble(_ReestrEnv.Utils.FrmSumStr((sender as UltraTextEditor).Text, 2));
+            try {
+                if (!string.IsNullOrEmpty((sender as UltraTextEditor).Text))
+                    salary = Convert.ToDouble(_ReestrEnv.Utils.FrmSumStr((sender as UltraTextEditor).Text, 2));
+            } catch {
+                if (!e.IsForcingExit) {
+                    MsgBox.Show(Resources.ErrorFormatNumber, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    e.Cancel = true;
+                    return;
+                }
+            }
 
             // In pack edit only the salary column is set, and coefficients are rebuilt for every
-            // account in the pack. The single-account history logic and the validation below are
+            // account in the pack; a forced exit sets nothing. The single-account history logic and the validation below are
             // not used.
             if (isEditPack) {
-                if (salary != 0)
+                if (salary != 0 && !e.IsForcingExit)
                 {
                     rowLS["SALARY"] = salary;
                     CalculateMidCoeff(salary, tabLS);
@@ -464,10 +472,11 @@ namespace PayGUI.PayLicSchet {
                 }
             }
 
-            // A forced exit restores the saved salary text but still applies the coefficient logic
+            // A forced exit restores the saved salary text and skips the coefficient logic
             // below.
             if (e.IsForcingExit) {
                 (sender as UltraTextEditor).Text = oldValue;
+                return;
             } else if ((sender as UltraTextEditor).Text != oldValue) {
                 try {
                     double salaryNew = 0;
