@@ -376,7 +376,7 @@ namespace PayGUI.PayLicSchet
       }
       // A ten-digit number is checked against its weighted control digit, the birth date it
       // encodes and the sex digit; the other accepted formats get only the pattern check above.
-      if (text.Trim().Length == 10)
+      if (text.Trim().Length == 10 && System.Text.RegularExpressions.Regex.IsMatch(text, "^[0-9]{10}$"))
       {
         for (int index = 0; index < text.Length - 1; ++index)
         {
