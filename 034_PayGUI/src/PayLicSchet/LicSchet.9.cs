@@ -350,13 +350,14 @@ namespace PayGUI.PayLicSchet
                 frmAcc.BankNum = retRef["NUM"].ToString();
                 frmAcc.BankName = retRef["NAME"].ToString();
             }
-            // After the dialog, only the bank code is written back; BANKNUM and BANKNAME on the
-            // row are left as they were.
+            // After the dialog, the bank code, number and name are all written back to the row.
             retRef = null;
             if (frmAcc.ShowDialog() == DialogResult.OK)
             {
                 row[LSEdit.ZrpAccount.ACCOUNTColumn.ColumnName] = frmAcc.Schet;
                 row.BANK = frmAcc.BankCode;
+                row.BANKNUM = frmAcc.BankNum;
+                row.BANKNAME = frmAcc.BankName;
                 row.RSUM = frmAcc.RSum;
                 row.RPERCENT = frmAcc.RPercent;
                 // Only an unchanged row (0) becomes 2; a new row keeps 1, so editing it before
