@@ -271,9 +271,12 @@ namespace PayGUI.PayLicSchet
 
         private void tsbDeducateDel_Click(object sender, EventArgs e)
         {
-            // If nothing is current, the cast to DataRowView yields null and the Row access throws
-            // before the null check is reached.
-            LICDEDUCATERow drow = (dtbindSrcDeducate.Current as DataRowView).Row as LICDEDUCATERow;
+            // If nothing is current, the cast to DataRowView yields null and the handler returns
+            // without acting.
+            DataRowView rowview = dtbindSrcDeducate.Current as DataRowView;
+            if (rowview == null)
+                return;
+            LICDEDUCATERow drow = rowview.Row as LICDEDUCATERow;
             if (drow == null)
                 return;
             if (MsgBox.Show(ResourceLS.AskDelDeducate, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
