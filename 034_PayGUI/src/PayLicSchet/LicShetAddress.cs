@@ -38,11 +38,17 @@ namespace PayGUI.PayLicSchet
             {
                 try
                 {
-                    // Any exception from committing the edit is swallowed, so the method still
-                    // returns true when EndEdit fails.
+                    // If committing the edit fails, the error is shown, the edit is rolled back
+                    // and the method returns false.
                     frm.dtbindingSource.EndEdit();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    ZvitClientInterface.MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    frm.dtbindingSource.CancelEdit();
+                    frm.Dispose();
+                    return false;
+                }
                 frm.Dispose();
                 return true;
             }
