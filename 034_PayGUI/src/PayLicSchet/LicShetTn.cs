@@ -237,11 +237,11 @@ namespace PayGUI.PayLicSchet
                     this.ulvTn.Items.Add(this.tnPos.ToString(), this.tnPos);
                     num++;
                 }
-                // Compares the count of added items, not tnPos, against tnMax, so the loop ends
-                // only when the page is full.
-                if (num <= this.tnMax)
+                // Compares tnPos against tnMax, so the loop ends when the page is full or the
+                // upper bound has been checked.
+                this.tnPos++;
+                if (this.tnPos <= this.tnMax)
                 {
-                    this.tnPos++;
                     continue;
                 }
                 break;
