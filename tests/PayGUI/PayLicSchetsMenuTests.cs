@@ -67,6 +67,37 @@ namespace Tests.PayGUI
             });
         }
 
+        /// <summary>
+        /// The period list: an archive month chosen shows its history (none yet) with Додати запис and Змінити запис greyed,
+        /// and the calculation month chosen again offers Додати запис once more.
+        /// </summary>
+        [Fact]
+        public void AnArchiveMonthGreysTheToolsAndTheCalculationMonthOffersAddAgain()
+        {
+            PayRegistersMenuTests.Opened<PayLicSchets>(920000487, PayLicSchets.Run, firm =>
+            {
+                Head(firm);
+                // The calculation month the set-up wizard gives: the current one.
+                var env = MELVILIAEnvironment.GetObject<IPayEnvr>();
+                OrgParams set = env.GetParams(firm, true, true);
+                set.StartExp = set.CalcPeriod = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+                env.SetParams(firm, set);
+            }, register =>
+            {
+                var tools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(PayLicSchets)
+                    .GetField("utbmLSMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(register);
+                var period = (Infragistics.Win.UltraWinToolbars.ComboBoxTool)tools.Tools["cbPeriod"];
+                int calc = period.SelectedIndex;
+                // The month before the calculation one, as the list offers it once the payroll was calculated then.
+                var archive = period.ValueList.ValueListItems.Add(((DateTime)period.Value).AddMonths(-1), "archive");
+                period.SelectedIndex = archive.Index;
+                Assert.False(Globals.MainWindow.GetButtonToolByName("add_rec").SharedProps.Enabled);
+                Assert.False(Globals.MainWindow.GetButtonToolByName("edit_rec").SharedProps.Enabled);
+                period.SelectedIndex = calc;
+                Assert.True(Globals.MainWindow.GetButtonToolByName("add_rec").SharedProps.Enabled);
+            });
+        }
+
         /// <summary>The wizard closed unfinished: no tab opens and the firm stays without payroll parameters.</summary>
         [Fact]
         public void AFirmWhoseSetUpWizardIsClosedUnfinishedOpensNoRegister()

@@ -130,6 +130,8 @@ namespace PayGUI.PayLicSchet
       {
         isVsToolEdit = isVsToolDel = isVsToolCopy = true;
       }
+      if (_ReestrEnv.Unit.GetTypePeriod(utbmLSMain.Toolbars[0].Tools["cbPeriod"] as ComboBoxTool) == DOC_STATUS.VIEW)
+        isVsToolDel = isVsToolCopy = false;
       ButtonTool btn_add = Globals.MainWindow.GetButtonToolByName("add_rec");
       if (btn_add != null)
       {
@@ -268,8 +270,8 @@ namespace PayGUI.PayLicSchet
     {
       if (e.Tool.Key == "cbPeriod")
       {
-        SetMainMenuBtn();
         SetPeriod(true);
+        SetMainMenuBtn();
       }
     }
 
@@ -378,7 +380,9 @@ namespace PayGUI.PayLicSchet
             lstCols.Add("NAME");
             form.LoadForm(dt, lstCols);
             form.ShowDialog();
-            if (form.DialogResult == DialogResult.OK)
+            bool confirmed = form.DialogResult == DialogResult.OK;
+            form.Dispose();
+            if (confirmed)
             {
               List<long> listErrorCode = new List<long>();
               IPayLicSchets prov = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayLicSchets)) as IPayLicSchets;
@@ -418,6 +422,7 @@ namespace PayGUI.PayLicSchet
                 lstCols_hist.Add("NAME");
                 form_hist.LoadForm(lst_hist, lstCols_hist);
                 form_hist.ShowDialog();
+                form_hist.Dispose();
               }
               
               // Brings this tab back to the front after the dialogs, before the menu and the other
@@ -469,6 +474,7 @@ namespace PayGUI.PayLicSchet
         isVsToolEdit = isVsToolDel = isVsToolCopy = false;
       else
         isVsToolEdit = isVsToolDel = isVsToolCopy = true;
+      isVsToolAdd = true;
       if (_ReestrEnv.Unit.GetTypePeriod(utbmLSMain.Toolbars[0].Tools["cbPeriod"] as ComboBoxTool) == DOC_STATUS.VIEW)
         isVsToolAdd = isVsToolDel = isVsToolCopy = false;
 
