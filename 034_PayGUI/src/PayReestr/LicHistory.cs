@@ -271,7 +271,7 @@ namespace PayGUI.PayReestr
                         LICSCHETRow row_find = dt_lh.Rows.Find(zrp.CODE) as LICSCHETRow;
                         if (row_find == null)
                         {
-                            licHistory.AddLicHistory(new LicSchetItem(zrp), dt_rp, zrp.PRIVDOX);
+                            licHistory.AddLicHistory(new LicSchetItem(zrp), dt_rp, zrp.IsPRIVDOXNull() ? (short)0 : zrp.PRIVDOX);
                         }
                         else
                         {
@@ -293,11 +293,12 @@ namespace PayGUI.PayReestr
                                     {
                                         try
                                         {
-                                            // Every recorded difference of this account is copied
-                                            // from the current row into the history row. The
-                                            // per-field CHECK column is not read here.
+                                            // Every recorded difference of this account whose
+                                            // CHECK is set is copied from the current row into
+                                            // the history row.
                                             if (Int32.Parse(itemChange["IDPERS"].ToString()) != zrp.CODE) { continue; }
                                             if (itemChange["COLUMN"] == DBNull.Value) { continue; }
+                                            if (!Boolean.Parse(itemChange["CHECK"].ToString())) { continue; }
 
                                             string col = itemChange["COLUMN"].ToString();
 
@@ -315,7 +316,7 @@ namespace PayGUI.PayReestr
                                     if (!change) { break; }
 
                                     // Оновлюємо замінені значення
-                                    licHistory.UpdLicHistory(new LicSchetItem(row_find), dt_rp.AddMonths(1), row_find.PRIVDOX);
+                                    licHistory.UpdLicHistory(new LicSchetItem(row_find), dt_rp, row_find.PRIVDOX);
                                     break;
                                 }
 
@@ -353,7 +354,7 @@ namespace PayGUI.PayReestr
                         // from the opening period's history are added.
                         if (row_find != null) { continue; }
 
-                        licHistory.AddLicHistory(new LicSchetItem(zrp), dt_rp, zrp.PRIVDOX);
+                        licHistory.AddLicHistory(new LicSchetItem(zrp), dt_rp, zrp.IsPRIVDOXNull() ? (short)0 : zrp.PRIVDOX);
                     }
                     catch
                     {
@@ -507,6 +508,7 @@ namespace PayGUI.PayReestr
 
             // Беремо дані з таблиці що закривається  
             dt_ls = envLic.GetLicHistory(Client.Globals.CurrentFirm, dt_last, 0, 0L);
+            dt_ls.PrimaryKey = new DataColumn[] { dt_ls.Columns[dt_ls.CODEColumn.ColumnName] };
 
             foreach (LICSCHETRow item in ((DataTable)Env.Instance().Unit.ZrpLicSchet).Rows)
             {
