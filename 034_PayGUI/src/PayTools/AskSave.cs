@@ -42,12 +42,14 @@ namespace PayGUI.PayTools
             calcDT = false;
             calcBoard = false;
 
-            AskSave ask = new AskSave(changeAll, changeDT);
-            if (ask.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (AskSave ask = new AskSave(changeAll, changeDT))
             {
-                calcSlr = ask.CalcSlr;
-                calcDT = ask.CalcDT;
-                calcBoard = ask.CalcBoard;
+                if (ask.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    calcSlr = ask.CalcSlr;
+                    calcDT = ask.CalcDT;
+                    calcBoard = ask.CalcBoard;
+                }
             }
         }
         /// <summary>
