@@ -1625,8 +1625,6 @@ namespace PayGUI.PayTools.Export
                             // Tag, for example "866" for DOS-866.
                             DBF._Codepage = uceCodePage.SelectedItem.Tag.ToString();
                         }
-                        if (!DBF.Open())
-                            return;
 
                         Dictionary<long, Dictionary<int, FldExpItem>> dicFld = new Dictionary<long, Dictionary<int, FldExpItem>>();
                         foreach (UserControl control in pFields.Controls)
@@ -1718,6 +1716,10 @@ namespace PayGUI.PayTools.Export
                             }
                             return;
                         }
+                        // The DBF is opened only once the field list passed the checks above, so
+                        // those returns leave nothing open.
+                        if (!DBF.Open())
+                            return;
                         try
                         {
                             DBF.InitTable(file, dicFld[code]);
@@ -1966,11 +1968,20 @@ namespace PayGUI.PayTools.Export
                                             // depends on the group, chosen further down.
                                             fund = fund_items.GetFund((int)cdvo);
                                             long depid = row_lic[tab_lic.DEPIDColumn.ColumnName] == System.DBNull.Value ? 0 : row_lic.DEPID;
+                                            if (rbOnlyActive.Checked)
+                                            {
+                                                object dtend = row_lic["DATEEND"];
+                                                DateTime date;
+                                                if (dtend != System.DBNull.Value && dtend != null && DateTime.TryParse(dtend.ToString(), out date))
+                                                {
+                                                    continue;
+                                                }
+                                            }
 
                                             // The staff and department filters work as in the
                                             // payment branch: depList holds personal-account codes
                                             // or department codes.
-                                            if (!rbSelected.Checked || depList.Contains(idpers))
+                                            if ((!rbSelected.Checked && !rbOnlyActive.Checked) || depList.Contains(idpers))
                                             {
                                                 if (!rbDepart.Checked || depList.Contains(depid))
                                                 {
