@@ -390,6 +390,7 @@ namespace PayGUI.PayTools.Export
             row.EXP_TYPE = fld.Exp_type; //Тип поля экспорта (0-Алфавитный,1-Целый,2-Вещественный) xlsx,doc,xml,html(Алфавитный,Целый,Вещественный),dbf(С,N,I,D,М,L)
             row.EXP_LEN = fld.Exp_len; //Длина поля
             row.EXP_DEC = fld.Exp_dec; //Кол-во цифр после десятичной запятой для типа 2
+            row.VAL = fld.Fix_val; //Постоянное значение поля
             row.ISCHANGE = fld.Ischange;
             if (pos == -1)
             {
@@ -1112,7 +1113,7 @@ namespace PayGUI.PayTools.Export
                     // A field that was never saved is dropped from the table and the cache at
                     // once. A stored field is only marked 3, which hides its row through the
                     // filter and leaves the actual deletion to SaveFields.
-                    if (row.ISCHANGE == 1)
+                    if (row.ISCHANGE == 1 && (getField(scheme, num) == null || getField(scheme, num).Ischange == 1))
                     {
                         // Rows were accepted when they were inserted, so Delete only marks this
                         // one and the foreach over tab.Rows is not disturbed. AcceptChanges below
@@ -1149,13 +1150,13 @@ namespace PayGUI.PayTools.Export
         public void MoveUpSchemeItem()
         {
             if (bindFld == null || bindFld.DataSource == null) return;
-            // Position indexes tab.Rows directly. The first row cannot move up.
-            if ((bindFld.DataSource as DataTable).Rows.Count == 0 || bindFld.Position == 0) return;
+            // Position indexes the filtered view, not tab.Rows. The first row cannot move up.
+            if (bindFld.Count == 0 || bindFld.Position == 0) return;
 
             SCHEMEEXPFLDDataTable tab = bindFld.DataSource as SCHEMEEXPFLDDataTable;
-            SCHEMEEXPFLDRow rowSelect = (tab.Rows[bindFld.Position] as SCHEMEEXPFLDRow);
+            SCHEMEEXPFLDRow rowSelect = ((bindFld[bindFld.Position] as DataRowView).Row as SCHEMEEXPFLDRow);
             if (rowSelect == null) return;
-            SCHEMEEXPFLDRow rowFirst = (tab.Rows[bindFld.Position - 1] as SCHEMEEXPFLDRow);
+            SCHEMEEXPFLDRow rowFirst = ((bindFld[bindFld.Position - 1] as DataRowView).Row as SCHEMEEXPFLDRow);
             if (rowFirst == null) return;
 
             // The neighbour's values are kept as an item, with Ischange copied by hand because
@@ -1188,12 +1189,12 @@ namespace PayGUI.PayTools.Export
         {
             if (bindFld == null || bindFld.DataSource == null) return;
             // The last row cannot move down.
-            if ((bindFld.DataSource as DataTable).Rows.Count == 0 || bindFld.Position == (bindFld.DataSource as DataTable).Rows.Count - 1) return;
+            if (bindFld.Count == 0 || bindFld.Position == bindFld.Count - 1) return;
 
             SCHEMEEXPFLDDataTable tab = bindFld.DataSource as SCHEMEEXPFLDDataTable;
-            SCHEMEEXPFLDRow rowSelect = (tab.Rows[bindFld.Position] as SCHEMEEXPFLDRow);
+            SCHEMEEXPFLDRow rowSelect = ((bindFld[bindFld.Position] as DataRowView).Row as SCHEMEEXPFLDRow);
             if (rowSelect == null) return;
-            SCHEMEEXPFLDRow rowNext = (tab.Rows[bindFld.Position + 1] as SCHEMEEXPFLDRow);
+            SCHEMEEXPFLDRow rowNext = ((bindFld[bindFld.Position + 1] as DataRowView).Row as SCHEMEEXPFLDRow);
             if (rowNext == null) return;
 
             // This is the same swap as in MoveUpSchemeItem, done with the next row.
