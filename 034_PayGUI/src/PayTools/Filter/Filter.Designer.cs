@@ -271,6 +271,7 @@ namespace PayGUI.PayTools.Filter
 
                 setToolButton();
             }
+            f.Dispose();
         }
 
         /// <summary>
@@ -317,6 +318,7 @@ namespace PayGUI.PayTools.Filter
                 uni.UpdFilter(si._Code, si._Name);
                 saveFilterFld(si);
             }
+            f.Dispose();
         }
 
         /// <summary>
