@@ -130,10 +130,8 @@ namespace PayGUI.PayTools.Finder
                 // choosing; the dialog still closes with OK and the position stays unchanged.
                 if (FindedPerson.Count > 0 && FindedPerson.TryGetValue("CODE",out nRes))
                 {
-                    // The chosen CODE is parsed as int before widening to long, so a code above
-                    // Int32.MaxValue throws here even though the single-match branch parses it as
-                    // long.
-                    long nCode = int.Parse(nRes.ToString());
+                    // The chosen CODE is parsed as long, as in the single-match branch.
+                    long nCode = long.Parse(nRes.ToString());
                     int nPos = _DdBind.Find(_Key, nCode);
                     if (nPos > -1)
                     {
