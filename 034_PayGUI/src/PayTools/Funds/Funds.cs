@@ -568,6 +568,7 @@ namespace PayGUI.PayTools.Funds
             }
             
             isChangeGrid = isChange = true;
+            UpdateMenu();
             // Focus goes to the generated char code so the user can replace it. The check runs
             // when focus leaves the detail panel.
             uteCharCode.Focus();
@@ -620,6 +621,7 @@ namespace PayGUI.PayTools.Funds
             }
             
             isChangeGrid = isChange = true;
+            UpdateMenu();
             uteCharCode.Focus();
         }
 
@@ -682,7 +684,8 @@ namespace PayGUI.PayTools.Funds
 
                 // The back end returns the saved table, which replaces ZrpFunds. The postings
                 // table is sent only when IsChangeFundPosting is set; otherwise null is passed.
-                this.fund_edit.ZrpFunds = iPayEnvr.SetFunds(Globals.CurrentFirm, this.fund_edit.ZrpFunds, posting.IsChangeFundPosting ? posting.TabVoPostings : null);
+                this.fund_edit.ZrpFunds = iPayEnvr.SetFunds(Globals.CurrentFirm, this.fund_edit.ZrpFunds, posting.IsChangeFundPosting ? posting.TabFundPostings : null);
+                dtbindingSource.DataSource = this.fund_edit.ZrpFunds;
 
                 SetDetail();
                 SetProfil();
@@ -897,6 +900,7 @@ namespace PayGUI.PayTools.Funds
         {
             // Each item shows the method's name, and its Tag holds the method code that is written
             // to METHOD.
+            uceMethod.Items.Clear();
             foreach (var item in method.ZrpMethods)
             {
                 uceMethod.Items.Add(item.Value.Name).Tag = item.Value.Code;
