@@ -386,8 +386,8 @@ public partial class Graphics : UserControl, ITabUserControl2, ITabUserControl
 		}
 		double maxHours = 24.0;
 		decimal totalHours = 0m;
-		// Shows the stored CNT_HOURS first; the text is rewritten below once the hours have been
-		// summed from the four parts.
+		// Shows the stored CNT_HOURS first; when the hours column is editable the text is
+		// rewritten below once the hours have been summed from the four parts.
 		double hours = ((cycleRow[graphic.TabCycle.CNT_HOURSColumn.ColumnName] == DBNull.Value) ? 0 : cycleRow.CNT_HOURS);
 		tbNormAll.Text = $"{hours:0.00}";
 		// Bounds are set before the values are assigned, so each part must lie between 0 and 24
@@ -410,11 +410,14 @@ public partial class Graphics : UserControl, ITabUserControl2, ITabUserControl
 		totalHours += ((cycleRow[graphic.TabCycle.NIGHTENDColumn.ColumnName] == DBNull.Value) ? decimal.Zero : (decimal)cycleRow.NIGHTEND);
 		// The cycle row's CNT_HOURS is overwritten with the sum of DAYLEN, NIGHTBEG, EVENING and
 		// NIGHTEND, with nulls counted as zero. For example 8 + 0 + 2 + 0 gives 10.00. The stored
-		// value is replaced even when it differed from the sum.
-		cycleRow[graphic.TabCycle.CNT_HOURSColumn.ColumnName] = (double)totalHours;
-		hours = cycleRow.CNT_HOURS;
-		tbNormAll.Text = $"{hours:0.00}";
-		graphic.UpdCycleRec(graphic.TabCycle, cycleRow);
+		// value is replaced even when it differed from the sum, unless the hours column is read-only.
+		if (ugCycle.DisplayLayout.Bands[0].Columns[graphic.TabCycle.CNT_HOURSColumn.ColumnName].CellActivation != Activation.NoEdit)
+		{
+			cycleRow[graphic.TabCycle.CNT_HOURSColumn.ColumnName] = (double)totalHours;
+			hours = cycleRow.CNT_HOURS;
+			tbNormAll.Text = $"{hours:0.00}";
+			graphic.UpdCycleRec(graphic.TabCycle, cycleRow);
+		}
 		dtbindingSourceCycle.DataSource = graphic.TabCycle;
 	}
 
