@@ -642,7 +642,9 @@ namespace PayGUI.PayTools.Graphics
             HandBookModif form_modif = new HandBookModif(isCreate);
             form_modif.LoadForm(dr);
             form_modif.ShowDialog();
-            if (form_modif.DialogResult == DialogResult.OK)
+            DialogResult modif_result = form_modif.DialogResult;
+            form_modif.Dispose();
+            if (modif_result == DialogResult.OK)
             {
                 string new_value = dr[fldName].ToString();
                 if (string.IsNullOrEmpty(new_value))
