@@ -287,7 +287,7 @@ namespace PayGUI.PayTools.Graphics
         {                               
             // Rows with zero total hours are shown in red. The colour is set before the isEditing
             // check, so it also applies while loading.
-            if((double)e.Cell.Value == 0d) 
+            if(e.Cell.Row.Cells[graphic.TabCycle.CNT_HOURSColumn.ColumnName].Value is double hours && hours == 0d) 
             {
                 e.Cell.Row.Appearance.ForeColor = Color.Red;
             }
