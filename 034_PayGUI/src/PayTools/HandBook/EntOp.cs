@@ -47,17 +47,19 @@ namespace PayGUI.PayTools.HandBook
             // current reaches the control before the dialog is shown.
             uce._Current = current;
 
-            EntOp eo = new EntOp();
-            eo.AttachControl(uce);
+            using (EntOp eo = new EntOp())
+            {
+                eo.AttachControl(uce);
 
-            // btOk carries DialogResult.OK and is the AcceptButton, so Enter also accepts.
-            if (eo.ShowDialog() == DialogResult.OK)
-            {
-                return uce.GetTabEntOp();
-            }
-            else
-            {
-                return _curent;
+                // btOk carries DialogResult.OK and is the AcceptButton, so Enter also accepts.
+                if (eo.ShowDialog() == DialogResult.OK)
+                {
+                    return uce.GetTabEntOp();
+                }
+                else
+                {
+                    return _curent;
+                }
             }
         }
 
