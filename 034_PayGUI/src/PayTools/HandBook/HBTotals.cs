@@ -307,6 +307,12 @@ namespace PayGUI.PayTools.HandBook
                 dt.DefaultView.Sort = $"{"NUM"}";
             }
 
+            if (dt == null)
+            {
+                MsgBox.Show(message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
+
             //десериализация свойств столбцов
             var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             foreach (DataColumn dc in dt.Columns)
@@ -529,9 +535,12 @@ namespace PayGUI.PayTools.HandBook
                         }
                     }
                     s += "\" з таким значенням вже існує";
+                    if (!(exc is ConstraintException))
+                        s = exc.Message;
 
                     MsgBox.Show(s, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    (this.dtbindingSource.Current as DataRowView).Delete();
+                    if (dr.RowState != DataRowState.Unchanged)
+                        (this.dtbindingSource.Current as DataRowView).Delete();
 
                     MELVILIA.Config.Logger.LogException("InsertRow", exc);
                 }
