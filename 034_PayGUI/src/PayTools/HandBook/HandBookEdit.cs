@@ -150,7 +150,7 @@ namespace PayGUI.PayTools.HandBook
             }
 
             frm.dt = dt;
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.SelectedRow;
         }
 
@@ -237,18 +237,21 @@ namespace PayGUI.PayTools.HandBook
         public static DataRow GetRecordRow(int dictID, object value)
         {
             HandBookEdit frm = new HandBookEdit();
-            // Unlike the table overload, this one has no null check, so a null value throws
-            // NullReferenceException. A value that is not a string must be a boxed long.
-            if (value.GetType() == typeof(string))
+            // As in the table overload, a null or DBNull value leaves both lists empty, so the
+            // saved position is used. A value that is not a string must be a boxed long.
+            if (value != null && value != DBNull.Value)
             {
-                frm.num.Add((string)value);
-            }
-            else
-            {
-                frm.code.Add((long)value);
+                if (value.GetType() == typeof(string))
+                {
+                    frm.num.Add((string)value);
+                }
+                else
+                {
+                    frm.code.Add((long)value);
+                }
             }
             frm.dictID = dictID;
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.SelectedRow;
         }
 
@@ -274,7 +277,7 @@ namespace PayGUI.PayTools.HandBook
             frm.dictID = dictID;            
             frm.dateBegin = dateBegin;
             frm.dateEnd = DateEnd;
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.SelectedRow;
         }
 
@@ -297,7 +300,7 @@ namespace PayGUI.PayTools.HandBook
             }
             frm.dictID = dictID;
             frm.filter = filter;
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.SelectedRow;
         }
 
@@ -320,7 +323,7 @@ namespace PayGUI.PayTools.HandBook
                 dateEnd = DateEnd,
                 filter = filterID
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             // Single-record overloads return only the first record, or an empty dictionary on
             // cancel or no choice, so callers check Count rather than null.
             if (frm.dictionary.Count > 0)
@@ -346,7 +349,7 @@ namespace PayGUI.PayTools.HandBook
             List<string> numberList = new List<string>();
             numberList.Add(num);
             HandBookEdit frm = new HandBookEdit(numberList) { dt = dt, lblDictName = lblDictName };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -369,7 +372,7 @@ namespace PayGUI.PayTools.HandBook
             List<long> codeList = new List<long>();
             codeList.Add(code);
             HandBookEdit frm = new HandBookEdit(codeList) { dt = dt, lblDictName = lblDictName, shortDictName = shtDictName, ToolBarVisible = toolBarVisible };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -380,7 +383,7 @@ namespace PayGUI.PayTools.HandBook
         public static Dictionary<string, object> GetRecord(string dictName)
         {
             HandBookEdit frm = new HandBookEdit() { dictName = dictName };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -402,7 +405,7 @@ namespace PayGUI.PayTools.HandBook
                 dateEnd = DateEnd,
                 filter = filterID
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -416,7 +419,7 @@ namespace PayGUI.PayTools.HandBook
         public static Dictionary<string, object> GetRecord(string dictName, long code)
         {
             HandBookEdit frm = new HandBookEdit(new List<long> { code }) { dictName = dictName };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -439,7 +442,7 @@ namespace PayGUI.PayTools.HandBook
                 dateEnd = DateEnd,
                 filter = filterID
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -469,7 +472,7 @@ namespace PayGUI.PayTools.HandBook
                 dictName = dictName, colNumName = colNumName,
                 isMultiSelect = true
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.dictionary;
         }
 
@@ -485,7 +488,7 @@ namespace PayGUI.PayTools.HandBook
                 dictName = dictName,
                 isMultiSelect = true
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.dictionary;
         }
 
@@ -496,7 +499,7 @@ namespace PayGUI.PayTools.HandBook
                 dictID = dictID,
                 isMultiSelect = true
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.dictionary;
         }
 
@@ -506,7 +509,7 @@ namespace PayGUI.PayTools.HandBook
                 dictID = dictID,
                 isMultiSelect = true
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             return frm.dictionary;
         }
         public static List<Dictionary<string, object>> GetRecords(int dictID, List<string> num)
@@ -519,7 +522,7 @@ namespace PayGUI.PayTools.HandBook
             List<string> number = new List<string>();
             number.Add(num);
             HandBookEdit frm = new HandBookEdit(number) { dictName = dictName, colNumName = colNumName};
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -553,7 +556,7 @@ namespace PayGUI.PayTools.HandBook
                 dateEnd = DateEnd,
                 filter = filterID
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -572,7 +575,7 @@ namespace PayGUI.PayTools.HandBook
         public static Dictionary<string, object> GetRecord(int dictID)
         {
             HandBookEdit frm = new HandBookEdit() { dictID = dictID};
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -594,7 +597,7 @@ namespace PayGUI.PayTools.HandBook
                 dateEnd = DateEnd,
                 filter = filterID
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -608,7 +611,7 @@ namespace PayGUI.PayTools.HandBook
         public static Dictionary<string, object> GetRecord(int dictID, long code)
         {
             HandBookEdit frm = new HandBookEdit(new List<long> { code }) { dictID = dictID };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -649,7 +652,7 @@ namespace PayGUI.PayTools.HandBook
                 ZrpRowExcl = pZrpRowExcl,
                 AllSprButton = allSprButton
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -674,7 +677,7 @@ namespace PayGUI.PayTools.HandBook
                 dateEnd = DateEnd,
                 filter = filterID
             };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
@@ -696,7 +699,7 @@ namespace PayGUI.PayTools.HandBook
             List<string> number = new List<string>();
             number.Add(num);
             HandBookEdit frm = new HandBookEdit(number) { dictID = dictID, colNumName = colNumName };
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             if (frm.dictionary.Count > 0)
             {
                 return frm.dictionary[0];
