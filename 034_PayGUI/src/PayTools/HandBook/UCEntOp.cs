@@ -406,6 +406,10 @@ namespace PayGUI.PayTools.HandBook
                         else
                         {
                             nActive = utOper.ActiveNode.Parent;
+                            if (nActive == null)
+                            {
+                                parent = 0;
+                            }
                         }
                         // An untagged active node reports -1 from getParent, and that is sent as
                         // 0, the top level.
@@ -476,7 +480,7 @@ namespace PayGUI.PayTools.HandBook
                     sName = recAblo[EntOp.NAMEColumn.ColumnName] == DBNull.Value ? string.Empty : recAblo[EntOp.NAMEColumn.ColumnName].ToString();
                     // Groups carry no price, time, grade or tariff, so zeros go with the group
                     // flag 1. The tree cells change only after the server update succeeds.
-                    target.UpdHBEntOper(code, parent, sCode, sName, 0, 0, 0, 0, (short)1);
+                    target.UpdHBEntOper(code, parent == code ? 0 : parent, sCode, sName, 0, 0, 0, 0, (short)1);
                     nOper.Cells[_TabEntOp.CD_OPColumn.ColumnName].Value = sCode;
                     nOper.Cells[_TabEntOp.NAMEColumn.ColumnName].Value = sName;
                 }
@@ -602,10 +606,9 @@ namespace PayGUI.PayTools.HandBook
             if (this.utOper.ActiveNode == null) return;
             long code = getCode(utOper.ActiveNode);
             long parent = getParent(utOper.ActiveNode);
-            // Only an item recorded under a different item reaches the dialog. No code, a parent
-            // of zero or less, or a parent equal to its own code all return at once, so a
-            // top-level item added in this tab returns here.
-            if (code == 0 || parent <= 0 || parent > 0 && parent == code) {
+            // A node without a code returns at once. A top-level item, whose parent is zero or
+            // its own code, is sent to the server with parent 0.
+            if (code == 0) {
                 return;
             }
             UltraTreeNode nOper = utOper.ActiveNode;
@@ -643,7 +646,7 @@ namespace PayGUI.PayTools.HandBook
                     sttime = recAblo[EntOp.STTIMEColumn.ColumnName] == DBNull.Value ? 0 : double.Parse(recAblo[EntOp.STTIMEColumn.ColumnName].ToString());
                     category = recAblo[EntOp.CATEGORYColumn.ColumnName] == DBNull.Value ? 0 : int.Parse(recAblo[EntOp.CATEGORYColumn.ColumnName].ToString());
                     rate = recAblo[EntOp.RATEColumn.ColumnName] == DBNull.Value ? 0 : double.Parse(recAblo[EntOp.RATEColumn.ColumnName].ToString());
-                    target.UpdHBEntOper(code, parent, cdop, name, price, sttime, category, rate, (short)0);
+                    target.UpdHBEntOper(code, parent == code ? 0 : parent, cdop, name, price, sttime, category, rate, (short)0);
                     nOper.Cells[_TabEntOp.CD_OPColumn.ColumnName].Value = cdop;
                     nOper.Cells[_TabEntOp.NAMEColumn.ColumnName].Value = name;
                     nOper.Cells[_TabEntOp.PRICEColumn.ColumnName].Value = price;
