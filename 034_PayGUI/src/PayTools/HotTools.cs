@@ -16,8 +16,8 @@ namespace PayGUI.PayTools
         /// </summary>
         public static void Run()
         {
-            HotTools ht = new HotTools();
-            ht.ShowDialog();
+            using (HotTools ht = new HotTools())
+                ht.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
