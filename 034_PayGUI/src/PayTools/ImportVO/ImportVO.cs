@@ -67,14 +67,18 @@ namespace PayGUI.PayTools.ImportVO
             // pages read its parameters.
             if (!PayEnv.EnvIni.Init(w)) return;
             // Without a value, cdvo is 0.
-            ImportVO form = new ImportVO(w, 0);
-            form.ShowDialog();
+            using (ImportVO form = new ImportVO(w, 0))
+            {
+                form.ShowDialog();
+            }
         }
 
         public static void Run(IMainWindow w, int CdVo)
         {
-            ImportVO form = new ImportVO(w, CdVo);
-            form.ShowDialog();
+            using (ImportVO form = new ImportVO(w, CdVo))
+            {
+                form.ShowDialog();
+            }
         }
 
         /// <summary>
