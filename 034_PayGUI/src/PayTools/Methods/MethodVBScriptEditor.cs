@@ -304,7 +304,7 @@ namespace PayGUI.PayTools.Methods
         /// <param name="group">Группа.</param>
         private void ActivateGroup(UltraExplorerBarGroup group)
         {
-            ScriptEditMode mode = (ScriptEditMode)group.Tag;
+            ScriptEditMode mode = group.Tag is ScriptEditMode ? (ScriptEditMode)group.Tag : _EditMode;
         }
 
         #endregion
@@ -340,6 +340,11 @@ namespace PayGUI.PayTools.Methods
             //Clear highlighted text and bookmarks.
             VBScriptEditor.FindReplace.ClearAllHighlights();
             VBScriptEditor.Markers.DeleteAll();
+
+            if (findRange == null)
+            {
+                return;
+            }
 
             Range[] rangArr = new Range[] { findRange };
             VBScriptEditor.FindReplace.HighlightAll(rangArr);
