@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using PayGUI.PayTools.Methods;
 using PayInterface;
 using PayInterface.Envr;
 using Tests.ZvitCorpGUI;
+using System.Windows.Forms;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -25,6 +28,46 @@ namespace Tests.PayGUI
                 Type returns = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
                 object value = returns.IsValueType && returns != typeof(void) ? Activator.CreateInstance(returns) : null;
                 return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        // The main window as the method editors open in it: its tabs, to which LinkControl adds.
+        private sealed class TabsMainWindow : RealProxy
+        {
+            public readonly List<UserControl> Tabs = new List<UserControl>();
+
+            public TabsMainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object value = null;
+                if (call.MethodName == "get_TabUserControls")
+                    value = Tabs.ToArray();
+                else if (call.MethodName == "LinkControl")
+                    Tabs.Add((UserControl)call.Args[0]);
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void TheScriptRunAfterTheCalculationOpensInItsOwnTabBesideTheMainScript()
+        {
+            var window = new TabsMainWindow();
+            var method = new MethodItem(5, 3, "Оклад", 1, 1, "Result = 1", "", "Post = 1", 0);
+            try
+            {
+                UCMethodEditor.Run((IMainWindow)window.GetTransparentProxy(), method, 0, false);
+                UCMethodEditor.Run((IMainWindow)window.GetTransparentProxy(), method, 1, false);
+                UCMethodEditor.Run((IMainWindow)window.GetTransparentProxy(), method, 0, false); // the main script's tab again
+
+                FieldInfo editor = typeof(UCMethodEditor).GetField("VBScriptEditor", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(new[] { "Result = 1", "Post = 1" }, window.Tabs.Select(t => ((ScintillaNet.Scintilla)editor.GetValue(t)).Text));
+            }
+            finally
+            {
+                foreach (UserControl tab in window.Tabs)
+                    tab.Dispose();
             }
         }
 

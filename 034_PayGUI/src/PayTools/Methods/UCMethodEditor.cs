@@ -49,10 +49,9 @@ namespace PayGUI.PayTools.Methods
 
             foreach (UCMethodEditor fwin in list)
             {
-                // A tab is matched by method code alone, so a reused tab keeps the script part it
-                // was opened with; only the read-only flag is updated, and RefreshView passes it
-                // to the editor.
-                if (fwin.MethodCode == methodItem.Code)
+                // A tab is matched by method code and script part; only the read-only flag is
+                // updated, and RefreshView passes it to the editor.
+                if (fwin.MethodCode == methodItem.Code && (fwin.type == 0) == (type == 0))
                 {
                     fwin.IsReadOnly = IsReadOnly;
                     uc = fwin;
