@@ -241,6 +241,8 @@ public class Params : System.Windows.Forms.UserControl, EvreTix.ITabUserControl2
         // Subscribed only after the initial selection is set, so loading the page never triggers
         // Pt.ChangeProfil.
         cbProfil.SelectedIndexChanged += cbProfil_SelectedIndexChanged;
+        _isChange = false;
+        _isChangeGrid = false;
         UpdateMenu();
     }
 
