@@ -425,7 +425,10 @@ namespace PayGUI.PayTools.ReportSet
             // Group codes not defined in SchemeGroups return 0 or an empty string instead of being
             // cast.
             if (System.Enum.IsDefined(typeof(SchemeGroups), group))
-                return Env.Instance().EnvIni.GetActiveScheme((SchemeGroups)group).scheme;
+            {
+                ScViewItem item = Env.Instance().EnvIni.GetActiveScheme((SchemeGroups)group);
+                return item != null ? item.scheme : 0;
+            }
             else
                 return 0;
         }
@@ -433,7 +436,10 @@ namespace PayGUI.PayTools.ReportSet
         public static string GetSchemeName(int group)
         {
             if (System.Enum.IsDefined(typeof(SchemeGroups), group))
-                return Env.Instance().EnvIni.GetActiveScheme((SchemeGroups)group).name;
+            {
+                ScViewItem item = Env.Instance().EnvIni.GetActiveScheme((SchemeGroups)group);
+                return item != null ? item.name : string.Empty;
+            }
             else return string.Empty;
         }
 
