@@ -548,6 +548,10 @@ namespace PayGUI.PayTools.ReportSet
             // the removed tabs.
             activeTree = null;
             activeGrid = null;
+            if (tabControl.ActiveTab == null)
+            {
+                return;
+            }
             ProcessControls(tabControl.ActiveTab.TabPage);
             if (activeTree != null && activeTree.Nodes.Count > 0)
             {
@@ -587,6 +591,10 @@ namespace PayGUI.PayTools.ReportSet
 
         private void lstCharCodes_ItemSelectionChanged(object sender, ItemSelectionChangedEventArgs e)
         {
+            if (e.SelectedItems.First == null)
+            {
+                return;
+            }
             OpenFormConfig(e.SelectedItems.First.Key);
         }
         /// <summary>
