@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using ezvit;
+using PayGUI.PayTools.ReportSet;
 using PayInterface;
 using Tests.Station;
+using Tests.ZvitCorpGUI;
 using Xunit;
 using ZvitData;
 using ZvitInterface;
@@ -43,6 +46,30 @@ namespace Tests.PayGUI
                     Assert.Single(asked);
                 }
             }
+        }
+
+        /// <summary>Налаштування → Звіти, Зберегти: a new report with no template is added, no template is sent for it,
+        /// and its row takes the server's code (which a later delete uses).</summary>
+        [Fact]
+        public void ANewReportWithNoTemplateIsSavedAndTakesTheServersCode()
+        {
+            var templates = new List<int>();
+            var edit = new ReportEdit();
+            PayData.Reports.ZRPZVITRow row = edit.tabZvit.NewZRPZVITRow();
+            row.CODE = 0; row.CHARCODE = "USER1"; row.NAME = "Звіт 1"; row.PARAM1 = true; row.PARAM2 = 0; row.ZVITZRP = 0;
+            row.ZRPNOTDELETED = 0; row.NEEDCALCULATIONS = false; row.NEEDFONDS = false; row.NEEDPOSTINGS = false;
+            row.ISCHANGE = 1; // added in this session, with no template
+            edit.tabZvit.AddZRPZVITRow(row);
+            using (new ServedObjects()
+                .Serve<IPayReports>("GetReportCD", a => 0L)
+                .Serve<IPayReports>("AddReport", a => 77)
+                .Serve<IPayReports>("UpdReport", a => { templates.Add((int)a[0]); return null; }))
+            {
+                edit.SaveReports();
+            }
+
+            Assert.Equal(77, row.CODE);
+            Assert.Empty(templates);
         }
 
         private static ZDocumentImplData Report(string charCode)

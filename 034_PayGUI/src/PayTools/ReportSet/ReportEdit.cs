@@ -92,7 +92,7 @@ namespace PayGUI.PayTools.ReportSet
                     {
                         // The subsystem label is written on every accepted row, groups included,
                         // before the group/item split.
-                        row.ZVITZRP_STR = GetNameSubSystem(subsystem);
+                        row.ZVITZRP_STR = GetNameSubSystem((RepSubSystem)row.ZVITZRP);
 
                         if (string.IsNullOrEmpty(part) || part == "0")
                         {
@@ -289,7 +289,11 @@ namespace PayGUI.PayTools.ReportSet
                                 row.PARAM2, row.ZVITZRP, row.ZRPNOTDELETED, (short)(row.NEEDCALCULATIONS == true ? 1 : 0),
                                 (short)(row.NEEDFONDS == true ? 1 : 0), (short)(row.NEEDPOSTINGS == true ? 1 : 0),
                                 part, expand);
-                            if (rcode != 0) ireport.UpdReport((int)rcode, row.TMPL);
+                            if (rcode != 0)
+                            {
+                                row.CODE = (int)rcode;
+                                if (row[tabZvit.TMPLColumn.ColumnName] != DBNull.Value) ireport.UpdReport((int)rcode, row.TMPL);
+                            }
                         }
                         else
                         {
