@@ -484,10 +484,19 @@ namespace PayGUI.PayTools.ReportSet
                     (res as DialogPage).Visible = false; 
             }
 
-            FR1.Prepare();
-            PDFExport pdfExport = new PDFExport();
             MemoryStream ms = new MemoryStream();
-            FR1.Export(pdfExport, ms);
+            try
+            {
+                FR1.Prepare();
+                using (PDFExport pdfExport = new PDFExport())
+                {
+                    FR1.Export(pdfExport, ms);
+                }
+            }
+            finally
+            {
+                FR1.Dispose();
+            }
 
             // The stream is returned with its position at the end of the written PDF, so callers
             // must rewind it before reading.
