@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ezvit;
+using Infragistics.Win.UltraWinGrid;
 using PayGUI.PayTools.ReportSet;
 using PayInterface;
 using Tests.Station;
@@ -70,6 +75,77 @@ namespace Tests.PayGUI
 
             Assert.Equal(77, row.CODE);
             Assert.Empty(templates);
+        }
+
+        // The main window as the report set asks it: its colours and tools, each answered with the type's default.
+        private sealed class QuietMainWindow : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public QuietMainWindow() : base(typeof(global::ZvitClientInterface.IMainWindow)) { }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                Type returns = ((MethodInfo)call.MethodBase).ReturnType;
+                object value = returns.IsValueType && returns != typeof(void) ? Activator.CreateInstance(returns) : null;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>Налаштування → Звіти: a report copied twice gives two copies, and a click on the visibility (PARAM1) of
+        /// the second copy flips that copy alone.</summary>
+        [Fact]
+        public void AReportCopiedTwiceGivesTwoCopiesWhoseVisibilityFlipsApart()
+        {
+            var source = new PayData.Reports.ZRPZVITDataTable();
+            foreach (string[] report in new[] { new[] { "1", "G1", "" }, new[] { "2", "R1", "G1" } })
+            {
+                PayData.Reports.ZRPZVITRow row = source.NewZRPZVITRow();
+                row.CODE = int.Parse(report[0]); row.CHARCODE = report[1]; row.NAME = report[1]; row.PART = report[2]; row.TMPL = "";
+                row.PARAM1 = true; row.PARAM2 = 0; row.REPTYPE = 0; row.ZVITZRP = 0; row.ZRPNOTDELETED = 0; row.EXPANDED = 0;
+                row.NEEDCALCULATIONS = false; row.NEEDFONDS = false; row.NEEDPOSTINGS = false; row.ISCHANGE = 0;
+                source.AddZRPZVITRow(row);
+            }
+            const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+            var mainWindow = global::ZvitClientInterface.Client.Globals.MainWindow;
+            global::ZvitClientInterface.Client.Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)new QuietMainWindow().GetTransparentProxy();
+            // The payroll's units only colour the user's reports here; one loaded for no firm stands in for them.
+            var env = global::PayGUI.PayEnv.Env.Instance();
+            FieldInfo unitField = typeof(global::PayGUI.PayEnv.Env).GetField("unit", own);
+            object unit = unitField.GetValue(env);
+            unitField.SetValue(env, unit ?? System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::PayGUI.PayEnv.Units)));
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IPayReports>("GetReports", a => source)
+                    .Serve<IPayReports>("GetReportCD", a => 2L)
+                    .Serve<IPayReports>("GetTmpl", a => ""))
+                using (var set = new ReportSet())
+                {
+                    var edit = (ReportEdit)typeof(ReportSet).GetField("RepEdit", own).GetValue(set);
+                    var grid = (UltraGrid)typeof(ReportSet).GetField("ugReports", own).GetValue(set);
+                    var bind = (BindingSource)typeof(ReportSet).GetField("dtbindRep", own).GetValue(set);
+                    bind.DataSource = edit.GetReports(RepSubSystem.ALL, true, true, true, true);
+                    grid.DataSource = bind;
+                    string param1 = edit.tabZvit.PARAM1Column.ColumnName;
+
+                    for (int copy = 0; copy < 2; copy++)
+                    {
+                        grid.ActiveCell = grid.Rows[0].ChildBands[0].Rows[0].Cells[param1];
+                        typeof(ReportSet).GetMethod("copyReport", own).Invoke(set, null);
+                    }
+                    grid.DataSource = null; // the grid stand-in lists new child rows only when bound again
+                    grid.DataSource = bind;
+                    UltraGridRow second = grid.Rows[0].ChildBands[0].Rows[2];
+                    typeof(ReportSet).GetMethod("ugReports_ClickCell", own).Invoke(set, new object[] { grid, new ClickCellEventArgs(second.Cells[param1]) });
+
+                    Assert.Equal(new[] { true, true, false }, edit.tabZvit.Select(r => r.PARAM1));
+                }
+            }
+            finally
+            {
+                unitField.SetValue(env, unit);
+                global::ZvitClientInterface.Client.Globals.MainWindow = mainWindow;
+            }
         }
 
         private static ZDocumentImplData Report(string charCode)

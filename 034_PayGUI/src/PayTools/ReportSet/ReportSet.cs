@@ -782,9 +782,10 @@ using static PayData.Reports;
 
          // Создаем новый отчет
          ZRPZVITRow newRow = RepEdit.tabZvit.NewRow() as ZRPZVITRow;
-         // The copy gets CODE 0, a new charcode and name, and ZRPNOTDELETED 0, so copying a system
-         // report yields an editable, deletable user report.
-         newRow.CODE = 0;
+         // The copy keeps the temporary CODE that NewRow hands out (-1, -2, ...), so each unsaved
+         // report has a code of its own until SaveReports writes the server's. It gets a new charcode
+         // and name, and ZRPNOTDELETED 0, so copying a system report yields an editable, deletable
+         // user report.
          newRow.CHARCODE = RepEdit.GetNewCharcode();
          newRow.NAME = RepEdit.GetNewNameCp(name);
          newRow.PARAM1 = (bool)ugReports.ActiveCell.Row.Cells[RepEdit.tabZvit.PARAM1Column.ColumnName].Value;
