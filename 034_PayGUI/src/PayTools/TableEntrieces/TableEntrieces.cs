@@ -347,7 +347,7 @@ namespace PayGUI.PayTools.TableEntrieces
         /// </summary>
         public void AddSubpart()
         {
-            UltraTreeNode un = (UltraTreeNode)utPart.SelectedNodes[0];
+            UltraTreeNode un = utPart.SelectedNodes.Count > 0 ? (UltraTreeNode)utPart.SelectedNodes[0] : null;
             if (un == null) { return; }
             TabEntrFrm entr = (TabEntrFrm)un.Tag;
             // Subsections can only be added to the user section.
@@ -362,8 +362,9 @@ namespace PayGUI.PayTools.TableEntrieces
             DataRow dr = (bs.AddNew() as DataRowView).Row;
             PayGUI.PayTools.HandBook.HandBookModif dlg = new PayGUI.PayTools.HandBook.HandBookModif(true);
             dlg.LoadForm(dr);
-            dlg.ShowDialog();
-            if (dlg.DialogResult == DialogResult.OK)
+            DialogResult res = dlg.ShowDialog();
+            dlg.Dispose();
+            if (res == DialogResult.OK)
             {
                 string name = dr[snamecol].ToString();
                 if (!string.IsNullOrEmpty(name))
@@ -414,7 +415,7 @@ namespace PayGUI.PayTools.TableEntrieces
         /// </summary>
         public void EditSubpart()
         {
-            UltraTreeNode un = (UltraTreeNode)utPart.SelectedNodes[0];
+            UltraTreeNode un = utPart.SelectedNodes.Count > 0 ? (UltraTreeNode)utPart.SelectedNodes[0] : null;
             if (un == null) { return; }
             TabEntrFrm entr = (TabEntrFrm)un.Tag;
             if (entr.Part != USERNODE) { return; }
@@ -431,8 +432,9 @@ namespace PayGUI.PayTools.TableEntrieces
             dr[snamecol] = name;
             PayGUI.PayTools.HandBook.HandBookModif dlg = new PayGUI.PayTools.HandBook.HandBookModif(false); 
             dlg.LoadForm(dr);
-            dlg.ShowDialog();
-            if (dlg.DialogResult == DialogResult.OK)
+            DialogResult res = dlg.ShowDialog();
+            dlg.Dispose();
+            if (res == DialogResult.OK)
             {
                 string namenew = dr[snamecol].ToString();
                 // An empty or unchanged name changes nothing.
@@ -453,7 +455,7 @@ namespace PayGUI.PayTools.TableEntrieces
             // The question is asked before the selection is checked, so the user may confirm and
             // then nothing is deleted.
             if (MsgBox.Show("Підрозділ таблиці входжень буде видалено. Продовжити?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) { return; }
-            UltraTreeNode un = (UltraTreeNode)utPart.SelectedNodes[0];
+            UltraTreeNode un = utPart.SelectedNodes.Count > 0 ? (UltraTreeNode)utPart.SelectedNodes[0] : null;
             if (un == null) { return; }
             TabEntrFrm entr = (TabEntrFrm)un.Tag;
             if (entr.Part != USERNODE) { return; }
