@@ -63,6 +63,7 @@ namespace PayGUI.PayTools.View
             // 
             this.ultraPanelOper.ClientArea.Controls.Add(this.btCancel);
             this.ultraPanelOper.ClientArea.Controls.Add(this.btOk);
+            this.ultraPanelOper.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.ultraPanelOper.Location = new System.Drawing.Point(0, 132);
             this.ultraPanelOper.Name = "ultraPanelOper";
             this.ultraPanelOper.Size = new System.Drawing.Size(432, 34);
