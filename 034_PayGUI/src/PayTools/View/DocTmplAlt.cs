@@ -62,12 +62,14 @@ namespace PayGUI.PayTools.View
         	// A null row returns false without showing the dialog.
         	if(scheme==null) return res;
         	
-        	DocTmplAlt d = new DocTmplAlt(scheme);
+        	using (DocTmplAlt d = new DocTmplAlt(scheme))
+        	{
         	// The row is written only on OK. A cancelled dialog leaves the row untouched.
         	if(d.ShowDialog() == DialogResult.OK)
         	{
         		d.SaveForm();
         		res = true;
+        	}
         	}
         	
         	return res;
@@ -103,7 +105,8 @@ namespace PayGUI.PayTools.View
 		                {
 		                    licded.Cdvo = voCode;
 		                }
-		                VoChoice voForm = new VoChoice();
+		                using (VoChoice voForm = new VoChoice())
+		                {
 		           	 	voForm.Init(null, Params.Params.Param.CalcPeriod,
 		           		            licch,licded,
 		                            VO_TYPE.CHARGE,VoChoice.ChoiceItem.ALL,false);
@@ -114,6 +117,7 @@ namespace PayGUI.PayTools.View
 		                VoList vo = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)) 
 		                	                        as IPayEnvr).GetEnvr(Globals.CurrentFirm)._Vo;
 		                SetVo(vo.GetVo(voForm._CdVo));
+		                }
 		                }
 		                break;
 		            }
