@@ -178,7 +178,7 @@ namespace PayGUI.PayTools.View
 
             upMenu.Width = 275;
 
-            if (_usesubcolor) {
+            if (_usesubcolor && w != null) {
                 w.ApplySubSysSubColor(ZvitInterface.SubSystems.SS_PAY, ugBoardTools);
                 w.ApplySubSysSubColor(ZvitInterface.SubSystems.SS_PAY, ugFldView);
             }
@@ -1518,7 +1518,9 @@ namespace PayGUI.PayTools.View
                 }
             }
 
-            foreach (SCHEMEFLDRow row in dtbl.Rows) {
+            DataRow[] rowsCopy = new DataRow[dtbl.Rows.Count];
+            dtbl.Rows.CopyTo (rowsCopy, 0);
+            foreach (SCHEMEFLDRow row in rowsCopy) {
                 int num = (row[dtbl.NUMColumn.ColumnName] == DBNull.Value) ? 0 : row.NUM;
 
                 if (codes.Contains (num)) {
