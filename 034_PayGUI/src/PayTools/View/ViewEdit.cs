@@ -299,12 +299,14 @@ namespace PayGUI.PayTools.View
         {
             if (bind == null) return;
             SCHEMEFLDDataTable tab = bind.DataSource as SCHEMEFLDDataTable;
+            bool found = false;
             foreach (SCHEMEFLDRow row in tab.Rows)
             {
                 // Matched by field number alone, without the layout code, because the bound table
-                // holds one layout's fields. pos is not used.
+                // holds one layout's fields. pos is used only when no row matches.
                 if (fld.Num == row.NUM)
                 {
+                    found = true;
                     row.CODE = fld.Code;
                     row.SCHEME = fld.Scheme;
                     row.PART_SORT = fld.Part_sort;
@@ -324,6 +326,7 @@ namespace PayGUI.PayTools.View
                     row.Table.AcceptChanges();
                 }
             }
+            if (!found) InsRow(bind, fld, pos);
         }
 
         //==================================================================================//
@@ -535,8 +538,8 @@ namespace PayGUI.PayTools.View
                 if (dcFields[scheme].ContainsKey(fld.Num))
                 {
                     // A field marked for deletion is revived in place. Only its display attributes
-                    // are overwritten, and it becomes an update so its existing server code is
-                    // reused rather than a new record being inserted.
+                    // are overwritten. It becomes an update when it has a server code, so that code
+                    // is reused; a field that was never saved is inserted again.
                     if (dcFields[scheme][fld.Num].Ischange == (short)SCHEME_FLD_ACT.SC_FLD_ACT__DEL)
                     {
                         dcFields[scheme][fld.Num].ShortName = field.ShortName;
@@ -547,7 +550,7 @@ namespace PayGUI.PayTools.View
                         dcFields[scheme][fld.Num].Col_sort = field.Col_sort;
                         dcFields[scheme][fld.Num].Col_width = field.Col_width;
                         dcFields[scheme][fld.Num].Col_allign = field.Col_allign;
-                        dcFields[scheme][fld.Num].Ischange = (short)SCHEME_FLD_ACT.SC_FLD_ACT__UPD;
+                        dcFields[scheme][fld.Num].Ischange = dcFields[scheme][fld.Num].Code == 0 ? (short)SCHEME_FLD_ACT.SC_FLD_ACT__INS : (short)SCHEME_FLD_ACT.SC_FLD_ACT__UPD;
                     }
                     else
                     {
@@ -822,7 +825,7 @@ namespace PayGUI.PayTools.View
             else if (((FieldItem)get_field(scheme, num, true)).Ischange == (short)SCHEME_FLD_ACT.SC_FLD_ACT__DEL)
             {
                 // The revived entry is passed to add_field as both the stored entry and the new
-                // value, so its attributes stay as they are and only its flag turns to UPD.
+                // value, so its attributes stay as they are and only its flag changes.
                 FieldItem field = get_field(scheme, num, true);
                 add_field(scheme, field);
                 UpdRow(bind, field, pos);
@@ -1227,6 +1230,7 @@ namespace PayGUI.PayTools.View
             DateTime dt_beg, dt_end, dt_rp;
             double rpercent, rsum;
             List<SchemeGroups> grps = new List<SchemeGroups>();
+            List<SCHEMERow> dels = new List<SCHEMERow>();
             IPayUni unit = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayUni)) as IPayUni;
             foreach (SCHEMERow row in TabSchemes.Rows)
             {
@@ -1281,11 +1285,18 @@ namespace PayGUI.PayTools.View
                             // SetActiveScheme is then called for it after the loop, so the
                             // environment does not keep pointing at a removed layout.
                             if (row.CODE == PayGUI.PayEnv.Env.Instance().EnvIni.GetActiveSchemeCD((SchemeGroups)row.SC_TYPE) && !grps.Contains((SchemeGroups)row.SC_TYPE)) grps.Add((SchemeGroups)row.SC_TYPE);
+                            dels.Add(row);
                             break;
                     }
                 }
                 #endregion
             }
+
+            foreach (SCHEMERow r in dels)
+            {
+                r.Delete();
+            }
+            TabSchemes.AcceptChanges();
 
             foreach (SchemeGroups pr in grps)
             {
@@ -1595,10 +1606,12 @@ namespace PayGUI.PayTools.View
                 // than trusted from the row's CODE. A 0 result means nothing is stored yet, so the
                 // row is inserted.
                 code = unit.GetBoardTool(Globals.CurrentFirm, scheme, cdvo);
-                // A symbol and colour equal to the defaults for this code need no stored override.
+                // A row flagged for deletion, or a symbol and colour equal to the defaults for this
+                // code, need no stored override.
                 // The local row is dropped, and any stored record is deleted on the server.
-                if (symbol == PayGUI.PayEnv.Env.Instance().Unit.GetBrdSymbolAlt(cdvo) &&
-                    color == PayGUI.PayEnv.Env.Instance().Unit.GetBrdColorAlt(cdvo))
+                if (row.ISCHANGE == (int)PayInterface.Const.CS_ACT__DEL ||
+                    (symbol == PayGUI.PayEnv.Env.Instance().Unit.GetBrdSymbolAlt(cdvo) &&
+                    color == PayGUI.PayEnv.Env.Instance().Unit.GetBrdColorAlt(cdvo)))
                 {
                     row.Delete();
                     if (code != 0)
