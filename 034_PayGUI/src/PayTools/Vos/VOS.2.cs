@@ -241,7 +241,7 @@ namespace PayGUI.PayTools.Vos
       if (tab == null) return;
 
       // The maximum code is read from ZRPVO on every copy, so a code already saved by another
-      // session is not reused. An empty table returns no value, and parsing that would throw.
+      // session is not reused. An empty table gives 0, which the service returns for no value.
       long maxCode = long.Parse((MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayService)) as IPayService).ExecNonQueryRetVal("SELECT MAX(CODE) FROM ZRPVO").ToString());
 
       // Example: with a database maximum of 120, maxCode becomes 121. If the table holds an
@@ -331,6 +331,7 @@ namespace PayGUI.PayTools.Vos
 
       // Параметри
       vo_edit.DelParam(drvo.CODE);
+      isChPrmGlb = true;
 
       // Віевий вигляд
       if (drvo.ISCHANGE == 1)
