@@ -1122,10 +1122,9 @@ namespace PayGUI.PayTools.Vos
 
         /// <summary>
         /// Maps a new pay type code to its old code through the sync table. First pass: exact
-        /// NEW_CODE match returns LAST_CODE. If none matches, the second pass takes the first row
-        /// whose LAST_METHOD equals the NEW_METHOD read last in the first loop, which is the method
-        /// of the matched row or, with no match, of the final row. Returns 0 when neither pass
-        /// finds a row or the sync table is empty.
+        /// NEW_CODE match returns LAST_CODE. If the matched row has no LAST_CODE, the second pass
+        /// takes the first row whose LAST_METHOD equals the NEW_METHOD of the matched row. Returns
+        /// 0 when no row matches NEW_CODE or the second pass finds no row.
         /// </summary>
         private int GetCdVo(DataTable tab_sync, int cdvo)
         {
@@ -1134,23 +1133,24 @@ namespace PayGUI.PayTools.Vos
             int result = 0;
             int last_method;
             int method = 0;
+            bool found = false;
             foreach (DataRow r in tab_sync.Rows)
             {
                 new_code = r["NEW_CODE"] == DBNull.Value ? 0 : int.Parse(r["NEW_CODE"].ToString());
                 last_code = r["LAST_CODE"] == DBNull.Value ? 0 : int.Parse(r["LAST_CODE"].ToString());
-                // This is assigned on every row, not just the match, so after the loop it holds
-                // the method of the matched row or, if none matched, of the last row.
-                method = r["NEW_METHOD"] == DBNull.Value ? 0 : int.Parse(r["NEW_METHOD"].ToString());
+                // Only the matched row's method is kept for the fallback below.
                 if (cdvo == new_code)
                 {
+                    method = r["NEW_METHOD"] == DBNull.Value ? 0 : int.Parse(r["NEW_METHOD"].ToString());
+                    found = true;
                     result = last_code;
                     break;
                 }
             }
-            if (result != 0)
+            if (result != 0 || !found)
                 return result;
-            // Fallback: any old code that shares the method. With an empty sync table method stays
-            // 0, and rows with a null LAST_METHOD (read as 0) would match.
+            // Fallback: any old code that shares the method. Rows with a null LAST_METHOD (read as
+            // 0) match a method of 0.
             foreach (DataRow r in tab_sync.Rows)
             {
                 last_code = r["LAST_CODE"] == DBNull.Value ? 0 : int.Parse(r["LAST_CODE"].ToString());
