@@ -302,7 +302,19 @@ namespace PayGUI.PayTools.Vos
                 }
                 // This rejects part nodes (subpart 0) and any key that could not be parsed.
                 if (part == 0 || subpart == 0)
+                {
+                    // A part node passes its state to its subparts: SetCheckNode marks the ones it
+                    // changes, and SaveTETree records them, as the subpart branch below does.
+                    if (part != 0 && e.TreeNode.Parent == null)
+                    {
+                        e.TreeNode.Tag = 1;
+                        SetCheckNode(e.TreeNode);
+                        SaveTETree(_CdVo);
+                        tabentr.IsChangeVoTE = true;
+                        ValueChanged();
+                    }
                     return;
+                }
                 //выбрана подчасть
                 PayInterface.Envr.TabEntrVo tev1 = tabentr.GetVoInTE(part, subpart,_CdVo);
                 //удалить 
