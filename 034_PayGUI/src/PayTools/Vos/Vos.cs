@@ -557,6 +557,8 @@ namespace PayGUI.PayTools.Vos
 				_CdVo = 0;
 				uteCharCode.Text = "";
 				uteName.Text = "";
+				umeDTBegin.Text = "";
+				umeDTEnd.Text = "";
 				cbNotUsed.Checked = false;
 				cbCalcAll.Checked = false;
 				ufteDetail.Text = "";
@@ -568,6 +570,9 @@ namespace PayGUI.PayTools.Vos
 				utscPosting.SelectedTab = utscPosting.Tabs[0];
 				FillTETree(_CdVo);
 				BuildParams(_CdVo);
+				isVisibleToolDel = false;
+				UpdateMenu();
+				isSetDetail = false;
 				return;
 			}
 			VOSRow vOSRow = dataRowView.Row as VOSRow;
