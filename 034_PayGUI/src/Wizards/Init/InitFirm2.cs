@@ -268,24 +268,25 @@ namespace PayGUI.Wizards.Init
                                         {
                                             // If no plan row matches, the template number is kept
                                             // as is. An empty number or a missing plan gives "0".
+                                            string code_schet = num_schet;
                                             if (!string.IsNullOrEmpty(num_schet) && sprPlan != null)
                                             {
                                                 foreach (DataRow rpl in sprPlan.Rows)
                                                 {
                                                     if (rpl["FIRM"].ToString() == ZvitClientInterface.Client.Globals.CurrentFirm.ToString() && rpl["NUM"].ToString() == num_schet)
                                                     {
-                                                        num_schet = rpl["CODE"].ToString();
+                                                        code_schet = rpl["CODE"].ToString();
                                                         break;
                                                     }
                                                 }
                                             }
-                                            else num_schet = "0";
+                                            else code_schet = "0";
 
                                             where.Clear();
                                             where.Add("IDORG", ZvitClientInterface.Client.Globals.CurrentFirm.ToString());
                                             where.Add("NUM", "'" + num.Replace('\'','`') + "'");
                                             where.Add("NAME", "'" + name.Replace('\'','`') + "'");
-                                            where.Add("SCHET", num_schet);
+                                            where.Add("SCHET", code_schet);
                                             zrp.InsertHB(tab_branch, where);
                                         }
                                     }
