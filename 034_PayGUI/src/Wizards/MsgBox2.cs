@@ -127,9 +127,14 @@ namespace payGUI.Wizards
                         // Example: two plain lines move num 3 -> 33 -> 63. A link after them sits
                         // at y 73, and num becomes 73.
                         num += 10;
+                        int urlStart = msg.IndexOf("http:", StringComparison.Ordinal);
+                        int urlStartS = msg.IndexOf("https:", StringComparison.Ordinal);
+                        if (urlStart < 0 || (urlStartS >= 0 && urlStartS < urlStart)) urlStart = urlStartS;
+                        int urlEnd = msg.IndexOfAny(new[] { ' ', '\t', '\r', '\n' }, urlStart);
+                        string url = urlEnd < 0 ? msg.Substring(urlStart) : msg.Substring(urlStart, urlEnd - urlStart);
                         linkLabel.Click += delegate
                         {
-                            Process.Start(msg);
+                            Process.Start(url);
                         };
                         Controls.Add(linkLabel);
                     }
