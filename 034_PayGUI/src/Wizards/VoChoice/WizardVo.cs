@@ -791,8 +791,8 @@ namespace PayGUI.Wizards.VoChoice
                     // The day field shows whole days of the stored hours, for example 36 hours
                     // gives day 1. The exact hours go into nudAvnHours.
                     nudCalDays.Value = (int)(hours/24);
-                    nudAvnHours.Value = (decimal)hours;
                     rbOnCalHours.Checked = true;
+                    nudAvnHours.Value = (decimal)hours;
                 }
                 else
                     rbOnCalDays.Checked = true;
@@ -1326,7 +1326,7 @@ namespace PayGUI.Wizards.VoChoice
                 // The child benefit page has no checks. A zero sum here means the benefit is
                 // calculated automatically, as the page's labels say.
                 case 5:
-                    unch = Convert.ToInt32(nudPilgChild.Value);
+                    tpzm = unch = Convert.ToInt32(nudPilgChild.Value);
                     sum = Convert.ToDouble(nudPilgSum.Value);
                     break;
                 case 6:
@@ -1505,7 +1505,7 @@ namespace PayGUI.Wizards.VoChoice
 
         private void ultraBtPrevious_Click(object sender, EventArgs e)
         {
-            if(utcWizard.ActiveTab.Index == utcWizard.Tabs.Count)
+            if(utcWizard.ActiveTab.Index == utcWizard.Tabs.Count - 1)
             {
                 ultraBtNext.Text = WizardRes.ButtonNext;
             }
@@ -1549,9 +1549,9 @@ namespace PayGUI.Wizards.VoChoice
             }
             if (!ultraBtPrevious.Visible)
                 ultraBtPrevious.Visible = true;
-            if (utcWizard.ActiveTab.Index != utcWizard.Tabs.Count)
+            if (utcWizard.ActiveTab.Index != utcWizard.Tabs.Count - 1)
             {
-                if (utcWizard.ActiveTab.Index == utcWizard.Tabs.Count - 1)
+                if (utcWizard.ActiveTab.Index == utcWizard.Tabs.Count - 2)
                 {
                     obj.Text = WizardRes.ButtonEnd;
                 }
@@ -1559,6 +1559,8 @@ namespace PayGUI.Wizards.VoChoice
                     obj.Text = WizardRes.ButtonNext; 
                 utcWizard.SelectedTab = utcWizard.Tabs[utcWizard.ActiveTab.Index + 1];
             }
+            else
+                DoExecute();
             
         }
 
