@@ -235,9 +235,8 @@ namespace PayGUI.Wizards
 		{
 			try
 			{
-				// DialogResult is set before the step actions run, so a failure part way still
-				// leaves OK, and FormClosing then reports success.
-				DialogResult = DialogResult.OK;
+				// DialogResult is set only after every step action has run, so FormClosing
+				// reports success only for a complete run.
 				
 				this.Cursor = Cursors.WaitCursor;
 				
@@ -264,6 +263,7 @@ namespace PayGUI.Wizards
 				}
 				// Close is reached only when every step succeeded; on an exception the dialog
 				// stays open at the last page.
+				DialogResult = DialogResult.OK;
 				Close();
 			}
 			catch(Exception ex)
@@ -327,6 +327,7 @@ namespace PayGUI.Wizards
 			// on the first click.
 			if( SheetIndex == this.wizardItem.ListItem.Count )
 			{
+				SaveParams();
 				DoExecute();
 				return;
 			}
