@@ -39,5 +39,16 @@ namespace Tests.PayGUI
                     File.Delete(file);
             }
         }
+
+        [Fact]
+        public void AStoredWizardValueThatDoesNotReadAsItsTypeIsMissing()
+        {
+            var wizardParams = new WizardParams();
+            wizardParams.SetParam(2, "branch", 2, "Trade");
+
+            // InitFirm2.Execute skips a missing value, but casts any other to int after clearing handbooks.
+            Assert.Null(wizardParams.GetParam("branch"));
+            Assert.Null(wizardParams.GetParam(2));
+        }
     }
 }

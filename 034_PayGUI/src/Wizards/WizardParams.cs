@@ -126,9 +126,8 @@ namespace PayGUI.Wizards
         /// <returns>Параметр с типом соотвествия</returns>
 		private object getParamByType(PayData.Params.INITPARAMSRow row)
         {
-            // If parsing throws, this placeholder object is returned instead of null, so callers
-            // get a non-null value of none of the declared types.
-            object val = new object();
+            // If parsing throws, null is returned, the same as for an unknown type code.
+            object val = null;
 
             try
             {
@@ -148,6 +147,7 @@ namespace PayGUI.Wizards
             }
             catch
             {
+                val = null;
             }
 
             return val;
