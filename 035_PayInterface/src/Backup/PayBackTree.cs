@@ -47,6 +47,11 @@ namespace PayInterface.Backup
         /// </summary>
         [NonSerialized()]
         Dictionary<string, Table> _TablesDic = new Dictionary<string,Table>();
+        /// <summary>
+        /// Names of tables whose references FindNode has already started to place.
+        /// </summary>
+        [NonSerialized()]
+        HashSet<string> _Visiting = new HashSet<string>();
 
         /// <summary>
         /// Builds the whole tree eagerly; any malformed table entry throws from here and no
@@ -68,7 +73,7 @@ namespace PayInterface.Backup
             // The resource name is the type's namespace plus the file name, so moving the class to
             // another namespace requires moving the embedded resource with it. Returns null when
             // the resource is absent.
-            System.IO.Stream strm = ttype.Assembly.GetManifestResourceStream(ttype.Namespace + ".PayBackup.xml");
+            using (System.IO.Stream strm = ttype.Assembly.GetManifestResourceStream(ttype.Namespace + ".PayBackup.xml"))
             if (strm != null)
             {
                 data = new byte[strm.Length];
@@ -382,6 +387,10 @@ namespace PayInterface.Backup
             // Also stops recursion for tables already placed, which keeps repeated references from
             // adding duplicates.
             if (Nodes.Exists(T => T.BackTable.Name == name))
+            {
+                return;
+            }
+            if (!_Visiting.Add(name))
             {
                 return;
             }
