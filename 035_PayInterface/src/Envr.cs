@@ -387,8 +387,8 @@ namespace PayInterface
             set
             {
                 // Same rule as CalcMonth: the period is rebuilt on the first of the month from the
-                // stored month. Setting the year while the month is still 0 makes the DateTime
-                // constructor throw.
+                // stored month. While the month is still 0 only the year is stored and the period
+                // is left as it was.
                 SetCalcYear(value);
             }
         }        
@@ -473,12 +473,13 @@ namespace PayInterface
         /// <param name="year"></param>
         public void SetCalcYear(int year)
         {
-            // This accepts 0..3000, but DateTime needs a year of at least 1, so year 0 passes this
-            // check and then throws on the next line.
-            if ((year<0)||(year>3000))
+            // This accepts 1..3000, the lower bound matching what DateTime needs. The period is
+            // rebuilt only once a valid month is stored.
+            if ((year<1)||(year>3000))
                 return;
             _calcYear = year;
-            _calcPeriod = new DateTime(_calcYear, _calcMonth, 1);
+            if (Period.IsValidMonth(_calcMonth))
+                _calcPeriod = new DateTime(_calcYear, _calcMonth, 1);
         }
         /// <summary>
         /// метод, заполняющий параметры предприятия
