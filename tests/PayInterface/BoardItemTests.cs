@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using PayData;
 using PayInterface.Envr;
 using Xunit;
@@ -23,6 +24,38 @@ namespace Tests.PayInterface
             Assert.Equal(8, board.GetNormHour((short)7, NORM_HOUR.H_WEEKEND, true));
             Assert.Equal(0, board.GetNormHour((short)7, NORM_HOUR.H_WEEKEND, false));
             Assert.False(board.IsNormHour((short)9));
+        }
+
+        [Fact]
+        public void ATimeSheetBuiltFromItsDaysCountsTheWorkedDaysAndHours()
+        {
+            var codes = new int[31];
+            var hours = new double[31];
+            codes[1] = codes[2] = 1;
+            hours[1] = 8;
+            hours[2] = 7.5;
+
+            var board = new BoardItem(1, 5, new DateTime(2026, 3, 1), 0, 1, 0, false, codes, hours, DateTime.MinValue, 0,
+                new Boards.BOARDBYDAYDataTable());
+
+            Assert.Equal(2, board.FactTime.Days);
+            Assert.Equal(15.5, board.FactTime.Hours);
+        }
+
+        [Fact]
+        public void TheExtraHoursOfSeveralDaysAreWrittenOutOnTheirOwnDays()
+        {
+            var byDay = new Boards.BOARDBYDAYDataTable();
+            byDay.AddBOARDBYDAYRow(11, 2.5, new DateTime(2026, 3, 3), (short)NORM_HOUR.H_NIGHT_BEG, false, 1);
+            byDay.AddBOARDBYDAYRow(12, 4, new DateTime(2026, 3, 9), (short)NORM_HOUR.H_NIGHT_BEG, false, 1);
+            var board = new BoardItem(1, 5, new DateTime(2026, 3, 1), 0, 1, 0, false, DateTime.MinValue, 0);
+            board.SetExtendBrd(byDay);
+
+            var written = new Boards.BOARDBYDAYDataTable();
+            board.ToAddRowByDay(written);
+
+            Assert.Equal(new[] { "2026-03-03 2.5", "2026-03-09 4" }, written.Rows.Cast<Boards.BOARDBYDAYRow>()
+                .Select(r => r.DT_RP.ToString("yyyy-MM-dd") + " " + r.DHOUR.ToString(System.Globalization.CultureInfo.InvariantCulture)).OrderBy(r => r));
         }
     }
 }

@@ -129,12 +129,12 @@ namespace PayInterface.Envr
 
             ischange = 0;
             clear_days();
+            FactTime = new FactItem(0, 0, false, false); 
             // Must follow clear_days. set_days returns early on short arrays, and clearing first
-            // guarantees zeros in that case. FactTime is still null at this point, so set_days
-            // must not reach its hand-flag check before FactTime is assigned below.
+            // guarantees zeros in that case. FactTime is assigned above, so set_days can read its
+            // hand flags.
             set_days(cdvos, hour);
             SetExtendBrd(tabbyday);
-            FactTime = new FactItem(0, 0, false, false); 
         }
 
         public BoardItem(DateTime dt_rp, DataRow row, Boards.BOARDBYDAYDataTable tabbyday)
@@ -816,11 +816,11 @@ namespace PayInterface.Envr
                     Boards.BOARDBYDAYRow row = tab.NewRow() as Boards.BOARDBYDAYRow;
 
                     row.CODE = pairnorm.Value.Code;
-                    // IDBOARD takes the sheet's code. The day number is not written, since DT_RP
-                    // gets the sheet's month date, so reading back through SetExtendBrd maps every
-                    // row to dt_rp's day. Handvo is not written either.
+                    // IDBOARD takes the sheet's code. DT_RP carries the entry's day within the
+                    // sheet's month, so reading back through SetExtendBrd maps each row to its
+                    // day. Handvo is not written.
                     row.IDBOARD = code;
-                    row.DT_RP = dt_rp;
+                    row.DT_RP = dt_rp.AddDays(pairday.Key - dt_rp.Day);
                     row.DTYPE = DayType(pairnorm.Key);
                     row.DHOUR = pairnorm.Value.Dhour;
 
