@@ -27,15 +27,16 @@ namespace PayInterface.Envr {
             double[] hour, DateTime dt_edit, int graphic, BOARDBYDAYDataTable tabbyday) {
             BoardItem item = null;
 
-            // Any failure is swallowed. If the constructor throws, the method returns null. If the
-            // person already has a timesheet, Add throws after the item is built: the old entry
-            // stays and the returned item is not stored in the list.
+            // Any failure is passed on to the caller. If the constructor throws, or the person
+            // already has a timesheet, the exception propagates: the old entry stays and nothing
+            // new is stored in the list.
             try {
                 item = new BoardItem(pcode, pidpers, pdt_rp, pissum, pcdvo, pgraphic, pisrecalcmn, cdvos,
                     hour, dt_edit, graphic, tabbyday);
                 tabBoards.Add(pidpers, item);
             }
             catch {
+                throw;
             }
 
             return item;
@@ -53,6 +54,7 @@ namespace PayInterface.Envr {
                 tabBoards.Add(row.IDPERS, item);
             }
             catch {
+                throw;
             }
 
             return item;
