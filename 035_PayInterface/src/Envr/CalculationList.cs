@@ -119,8 +119,8 @@ namespace PayInterface.Envr
             Dictionary<long, CalculateItem> result = new Dictionary<long, CalculateItem>();
             // на предыдущие периоды в bv2390 разрешено
             Dictionary<long, Dictionary<long, CalculateItem>> tab = GetTab(type);
-            // Records from every cdvo are merged into one dictionary keyed by record code, so the
-            // same record code under two cdvo values makes Add throw.
+            // Records from every cdvo are merged into one dictionary keyed by record code, so when
+            // the same record code occurs under two cdvo values, the one enumerated last is kept.
             foreach (var item in tab)
             {
                 foreach (KeyValuePair<long, CalculateItem> pair in item.Value)
@@ -131,13 +131,13 @@ namespace PayInterface.Envr
                         // The cdvo is written onto the clone so that the flattened result still
                         // shows which accrual each record came from.
                         calc.CdVo = item.Key;
-                        result.Add(pair.Key, calc);
+                        result[pair.Key] = calc;
                     }
                     else if (dt_up == pair.Value.Dt_up)
                     {
                         CalculateItem calc = pair.Value.Clone();
                         calc.CdVo = item.Key;
-                        result.Add(pair.Key, calc);
+                        result[pair.Key] = calc;
                     }
                 }
             }
