@@ -100,9 +100,16 @@ namespace PayInterface.Envr
         {
             System.Data.DataTable table = new System.Data.DataTable();
 
-            using(System.Data.Common.DbDataReader rdr = GetRdr())
+            try
             {
-                table.Load(rdr);
+                using(System.Data.Common.DbDataReader rdr = GetRdr())
+                {
+                    table.Load(rdr);
+                }
+            }
+            finally
+            {
+                connection.Close();
             }
 
             return table;
@@ -114,6 +121,8 @@ namespace PayInterface.Envr
         /// </summary>
         public void Close()
         {
+            try
+            {
             execute();
 
             System.Text.StringBuilder sql = new System.Text.StringBuilder();
@@ -130,7 +139,9 @@ namespace PayInterface.Envr
             sql.Append("CLOSE TABLES ALL");
 
             execute(sql.ToString());
-
+            }
+            finally
+            {
             foreach (var item in _Commands)
             {
                 try
@@ -141,6 +152,7 @@ namespace PayInterface.Envr
             }
 
             connection.Dispose();
+            }
 
             String tmpDbName = Path.Combine(_Folder, _DbName);
 
@@ -150,8 +162,8 @@ namespace PayInterface.Envr
                 {
                     String destFileName = Path.Combine(_Folder, _File) + "." + _Ext;
 
-                    // Overwrites the target file; any IO failure here is swallowed and the
-                    // temporary file may remain.
+                    // Overwrites the target file; any IO failure here is passed on to the
+                    // caller and the temporary file may remain.
                     System.IO.File.Copy(tmpDbName, destFileName, true);
 
                     if (System.IO.File.Exists(tmpDbName))
@@ -159,7 +171,7 @@ namespace PayInterface.Envr
                         System.IO.File.Delete(tmpDbName);
                     }
                }
-                catch { }
+                catch { throw; }
             }
         }
 
@@ -231,7 +243,7 @@ namespace PayInterface.Envr
                         for (int i = 0; i < rdr.FieldCount; i++)
                         {
                             // A column type missing from TYPE_MAP makes the cast fail; the catch
-                            // then leaves a partial parameter and placeholder list.
+                            // then disposes the partial command and passes the error on.
                             cmd.AddParameter(rdr.GetName(i).ToUpper(), (System.Data.DbType)TYPE_MAP[rdr.GetFieldType(i)]).IsNullable = true;
                             
                             if (i > 0)
@@ -242,7 +254,7 @@ namespace PayInterface.Envr
                         }
                     }
                 }
-                catch { }
+                catch { cmd.Dispose(); throw; }
                 sql.Append(")");
                 cmd.CommandText = sql.ToString();
 
