@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 using MELVILIA.Config;
@@ -236,9 +237,9 @@ namespace PayInterface.Envr
             _item = e["rate"];
             if (_item != null)
             {
-                // Swaps '.' for ',' before parsing in the current culture, so the value parses
-                // only where ',' is the decimal separator; otherwise the rate stays 0.
-                Double.TryParse(_item.InnerText.Replace('.', ','), out _rate);
+                // Swaps ',' for '.' and parses with the invariant culture, so the value parses
+                // the same on every machine; an unparsable rate stays 0.
+                Double.TryParse(_item.InnerText.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out _rate);
             }
             else
             {
