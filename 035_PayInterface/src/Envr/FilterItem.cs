@@ -195,7 +195,7 @@ namespace PayInterface.Envr
                                 }
                                 else
                                 {
-                                    result = result + " " + _cond + " " + _col_src + " is not null";
+                                    result = "(" + result + ") " + _cond + " " + _col_src + " is not null";
                                 }
                             }
                             else if (_oper == 77)
@@ -206,7 +206,7 @@ namespace PayInterface.Envr
                                 }
                                 else
                                 {
-                                    result = result + " " + _cond + " " + _col_src + " is null";
+                                    result = "(" + result + ") " + _cond + " " + _col_src + " is null";
                                 }
                             }
                             else
@@ -219,7 +219,7 @@ namespace PayInterface.Envr
                                     }
                                     else
                                     {
-                                        result = result + " " + _cond + " " + _col_src + " " + _op + " " + _val;
+                                        result = "(" + result + ") " + _cond + " " + _col_src + " " + _op + " " + _val;
                                     }
                                 }
                         }
