@@ -43,15 +43,15 @@ namespace PayInterface.Envr
         /// <returns>Элемент списка фондов как экземпляр класса "FundItem"</returns>
         public FundItem AddItem(int code, short num, string charcode, string name, int method, int cm_sys, short param1, short param2, short typeposting, short useclass8, DateTime dt_beg, DateTime dt_end)
         {
-            // A duplicate code makes Add throw. The empty catch then returns the new item even
-            // though it was not stored, so the table keeps the first fund for that code.
+            // A duplicate code makes Add throw. The exception is passed on to the caller, and the
+            // table keeps the first fund for that code.
             FundItem item = null;
             try
             {
                 item = CreateItem(code, num, charcode, name, method, cm_sys, param1, param2, typeposting, useclass8, dt_beg, dt_end);
                 tabFunds.Add(code, item);
             }
-            catch { }
+            catch { throw; }
 
             return item;
         }
@@ -80,7 +80,7 @@ namespace PayInterface.Envr
                 item = CreateItem(pitem.Code, pitem.Num, pitem.Charcode, pitem.Name, pitem.Method, pitem.Cm_sys, pitem.Param1, pitem.Param2, pitem.Typepost, pitem.Useclass8, pitem.Datebeg, pitem.Dateend);
                 tabFunds.Add(pitem.Code, item);
             }
-            catch { }
+            catch { throw; }
 
             return item;
         }
