@@ -232,8 +232,8 @@ namespace PayInterface.Envr
                 }
                 foreach (KeyValuePair<int, MethodItem> k in zrpMethods)
                 {
-                    // With no primary found, prim stays 0, so methods with Cm_sys 0 are collected.
-                    if (k.Value.Cm_sys == (short)prim)
+                    // With no primary found, no dependent methods are collected.
+                    if (methods.Count > 0 && k.Value.Cm_sys == (short)prim)
                     {
                         methods.Add(k.Value.Code);
                     }
@@ -245,9 +245,9 @@ namespace PayInterface.Envr
         public List<int> GetVOMethods(VO_NUM num, bool isCm_sys)
         {
             List<int> methods = new List<int>();
-            // This shares the cache with the other overload, so whichever call comes first fixes
-            // the list for both values of isCm_sys.
-            if (rest.ContainsKey(num))
+            // This shares the cache with the other overload; only lists with dependent methods
+            // are cached, so isCm_sys false is computed on each call.
+            if (isCm_sys && rest.ContainsKey(num))
             {
                 methods = rest[num];
             }
@@ -267,13 +267,13 @@ namespace PayInterface.Envr
                 {
                     foreach (KeyValuePair<int, MethodItem> k in zrpMethods)
                     {
-                        if (k.Value.Cm_sys == (short)prim)
+                        if (methods.Count > 0 && k.Value.Cm_sys == (short)prim)
                         {
                             methods.Add(k.Value.Code);
                         }
                     }
+                    rest.Add(num, methods);
                 }
-                rest.Add(num, methods);
             }
             return methods;
         }
