@@ -64,7 +64,7 @@ namespace PayInterface.Envr {
 
             // Values of different runtime types are never equal, even when numerically the same:
             // an Int32 5 and an Int64 5 give false.
-            if (obj1.GetType() != obj2.GetType())
+            if ((obj2 == null) || (obj1.GetType() != obj2.GetType()))
                 return result;
 
             // Types other than the six listed below leave the result false.
@@ -107,6 +107,9 @@ namespace PayInterface.Envr {
 
             // Different runtime types give false here as well, so not_equal is not simply the
             // negation of equal.
+            if (obj2 == null)
+                return true;
+
             if (obj1.GetType() != obj2.GetType())
                 return result;
 
@@ -149,7 +152,7 @@ namespace PayInterface.Envr {
             }
 
             // Different runtime types give false here as well.
-            if (obj1.GetType() != obj2.GetType())
+            if ((obj2 == null) || (obj1.GetType() != obj2.GetType()))
                 return result;
 
             Type typ = obj1.GetType();
@@ -190,7 +193,7 @@ namespace PayInterface.Envr {
                     return true;
             }
 
-            if (obj1.GetType() != obj2.GetType())
+            if ((obj2 == null) || (obj1.GetType() != obj2.GetType()))
                 return result;
 
             Type typ = obj1.GetType();
@@ -231,7 +234,7 @@ namespace PayInterface.Envr {
                     return true;
             }
 
-            if (obj1.GetType() != obj2.GetType())
+            if ((obj2 == null) || (obj1.GetType() != obj2.GetType()))
                 return result;
 
             Type typ = obj1.GetType();
@@ -271,7 +274,7 @@ namespace PayInterface.Envr {
                     return true;
             }
 
-            if (obj1.GetType() != obj2.GetType())
+            if ((obj2 == null) || (obj1.GetType() != obj2.GetType()))
                 return result;
 
             Type typ = obj1.GetType();
