@@ -338,7 +338,8 @@ namespace PayInterface.Units
         /// <summary>Очищает все объекта Начисления, присваивет состояние объекта по умолчанию</summary>
         public void Clear()
         {
-            // isuncheck is not reset here, so it keeps its last value after Clear.
+            // isuncheck is reset here too, so no value is kept after Clear.
+            this.isuncheck = 0;
             this.code = 0;
             this.coderec = 0;
             this.vo_const = false;
