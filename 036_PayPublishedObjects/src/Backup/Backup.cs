@@ -287,6 +287,7 @@ namespace PayPublishedObjects.Backup
             }
             catch (Exception e)
             {
+                throw;
             }
 
             dataTable.Rows.Add(dr);
@@ -365,6 +366,7 @@ namespace PayPublishedObjects.Backup
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -385,8 +387,12 @@ namespace PayPublishedObjects.Backup
 
                 // The header is read only to check the file; GetBakInfo disposes its own stream,
                 // and the reader then opens the file again by name.
-                long pos = Backup.GetBakInfo(fileName, out hdr, out firmsList);
-                inFS.Position = pos;
+                long pos;
+                using (inFS)
+                {
+                    pos = Backup.GetBakInfo(fileName, out hdr, out firmsList);
+                    inFS.Position = pos;
+                }
 
                 ZipReader reader = null;
 
@@ -398,6 +404,7 @@ namespace PayPublishedObjects.Backup
                     reader = new ZipWrapper.ZipReader(fileName);
                     //  Tables
                     ze = reader.GetNextEntry();
+                    isTreeAccess = ze != null && ze.Name == "tree_zrp";
 
                     // Entries are skipped until tree_zrp is found, the entry size is unknown, or
                     // the archive ends.
@@ -484,7 +491,7 @@ namespace PayPublishedObjects.Backup
                 }
                 catch (Exception e)
                 {
-                    return;
+                    throw;
                 }
                 finally
                 {
@@ -758,7 +765,6 @@ namespace PayPublishedObjects.Backup
                                 var tup = BObj.UploadManyRecords(uploadSession, dtmpTabl, Tabl.Key, Tabl.Gen, Tabl.OnlyNew, Tabl.OnlyNewKeys, ref dictTabKeys, progress);
                                 tables[sTabName] = tup.Item1;
                                 dictTabKeys = tup.Item2;
-                                sTabName = string.Empty;
                                 dtmpTabl.Rows.Clear();
                             }
 
@@ -894,6 +900,13 @@ namespace PayPublishedObjects.Backup
                     }
                 }
 
+                if (dtmpTabl.Rows.Count > 0 && string.IsNullOrEmpty(sTabName) == false)
+                {
+                    var tup = BObj.UploadManyRecords(uploadSession, dtmpTabl, Tabl.Key, Tabl.Gen, Tabl.OnlyNew, Tabl.OnlyNewKeys, ref dictTabKeys, progress);
+                    tables[sTabName] = tup.Item1;
+                    dictTabKeys = tup.Item2;
+                }
+
                 if (progress == null)
                     return;
 
@@ -907,6 +920,7 @@ namespace PayPublishedObjects.Backup
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
@@ -918,6 +932,8 @@ namespace PayPublishedObjects.Backup
                 tables.Add(tbl.Name, tbl);
             }
             ((List<TreeNode>)root.Nodes).Reverse();
+            try
+            {
 
             /// Отключаем Trigger ведения настроек сотрудников при сносе данных при загрузке из Бэкапа.
             bakIntf.ChangeTrigger("PHYSPERSONS_BD0", false);
@@ -960,11 +976,15 @@ namespace PayPublishedObjects.Backup
 
                 sTables += " = " + (DateTime.Now - dtEvalTime).TotalSeconds.ToString() + " | ";
             }
+            }
+            finally
+            {
             /// Включаем Trigger ведения настроек сотрудников после сноса данных при загрузке из Бэкапа.
 
             bakIntf.ChangeTrigger("PHYSPERSONS_BD0", true);
 
             ((List<TreeNode>)root.Nodes).Reverse();
+            }
         }
 
         /// <summary>
