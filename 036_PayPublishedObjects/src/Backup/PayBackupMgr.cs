@@ -874,7 +874,10 @@ namespace PayPublishedObjects.Backup
                 {
                     str = str + " \n INNER JOIN " + tblRef.DstTable + " ON " + Nd.Name + "." + tblRef.SrcField + " = " + tblRef.DstTable + "." + tblRef.DstField;
                     lastTable = Nd;
-                    FindNode(tb, dsTable, ref str, ref lastTable);
+                    if (tb != null)
+                    {
+                        FindNode(tb, dsTable, ref str, ref lastTable);
+                    }
                     break;
                 }
                 lastTable = Nd;
@@ -1030,6 +1033,8 @@ namespace PayPublishedObjects.Backup
         public System.IO.Stream GetTableStream(string tableName)
         {
             var fs = GetTmpFileStream();
+            try
+            {
             using (var dbConnection = ZvData.DB.NewConnect())
             {
                 using (var cmd = ZvData.DB.Instance.GetCommand(dbConnection))
@@ -1117,6 +1122,12 @@ namespace PayPublishedObjects.Backup
                         }
                     }
                 }
+            }
+            }
+            catch
+            {
+                DelTmpFileStream(fs);
+                throw;
             }
             fs.Seek(0, SeekOrigin.Begin);
             return fs;
@@ -1750,6 +1761,7 @@ namespace PayPublishedObjects.Backup
                                     {
                                         throw new Exception("End of the stream " + column.DataType.Name);
                                     }
+                                    stream.ReadByte();
                                     insertCmd.Parameters[paramName].Value = (byte)intByte;
                                     break;
                                 case TypeCode.Int16:
@@ -1764,6 +1776,8 @@ namespace PayPublishedObjects.Backup
                                     stream.Read(int64Buf, 0, 8);
                                     insertCmd.Parameters[paramName].Value = BitConverter.ToInt64(int64Buf, 0);
                                     break;
+                                case TypeCode.Single:
+                                case TypeCode.Decimal:
                                 case TypeCode.Double:
                                     stream.Read(int64Buf, 0, 8);
                                     insertCmd.Parameters[paramName].Value = BitConverter.ToDouble(int64Buf, 0);
@@ -1834,9 +1848,9 @@ namespace PayPublishedObjects.Backup
                             int max = System.Convert.ToInt32(obj);
                             if (ZvData.DB.DbKind == RDBMS.FireBird || ZvData.DB.DbKind == RDBMS.PostgreSQL)
                             {
-                                if (ZvData.DB.DbKind == RDBMS.PostgreSQL && max < 1)
+                                if (ZvData.DB.DbKind == RDBMS.PostgreSQL)
                                 {
-                                    max = 1;
+                                    max = max < 1 ? 1 : max + 1;
                                 }
                                 cmd.CommandText = string.Format("ALTER SEQUENCE {0} RESTART WITH {1}", genName, max.ToString());
                                 cmd.ExecuteNonQuery();
@@ -2123,6 +2137,8 @@ namespace PayPublishedObjects.Backup
                     {
                         throw new Exception("База Оракл повернула помилку: не може розширити сегмент або не вистачає місця на диску");
                     }
+                    tr.Dispose();
+                    throw;
                 }
                 if (oprs > 1000)
                 {
@@ -2313,6 +2329,8 @@ namespace PayPublishedObjects.Backup
                     {
                         throw new Exception("База Оракл повернула помилку: не може розширити сегмент або не вистачає місця на диску");
                     }
+                    tr.Dispose();
+                    throw;
                 }
                 if (oprs > 1000)
                 {
