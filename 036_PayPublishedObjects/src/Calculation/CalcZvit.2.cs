@@ -24,7 +24,7 @@ namespace PayPublishedObjects.Calculation
             _Envr = EnvrManager.Instance().GetEnvr(firm);
 
             // The unit filter is rebuilt from flag only outside the local version. Flag 1 keeps
-            // only the listed codes and flag 2 excludes them.
+            // the first listed code as the branch and flag 2 keeps only the listed persons.
             if (Check == null && !MELVILIAEnvironment.CheckIsLocalVersion() && flag == 0)
             {
                 _Envr._Units.TabDeps.Clear();
@@ -237,7 +237,8 @@ namespace PayPublishedObjects.Calculation
             {
                 try
                 {
-                    // The "without" list drops any person whose CODE is in it.
+                    // The "without" list (the persons ticked in the grid, see PayZvitReportLoader.Check_Lan)
+                    // keeps only the persons whose CODE is in it.
                     if (_Envr._Units.TabDeps.ContainsKey(false))
                     {
                         if(!_Envr._Units.TabDeps[false].Contains(Convert.ToInt32(DRUnit["CODE"].ToString())))
@@ -246,6 +247,7 @@ namespace PayPublishedObjects.Calculation
                         }
                     }
 
+                    sUnitData = new TRepUnitData();
                     sUnitData.iTn = Convert.ToInt32(DRUnit["TN"]);
                     sUnitData.sName = Convert.ToString(DRUnit["NAME"]);
                     if ((DRUnit["NUM"] != null) && (DRUnit["NUM"] != DBNull.Value))
@@ -736,7 +738,7 @@ namespace PayPublishedObjects.Calculation
                             SRow[0] = Convert.ToDateTime(DR["ACC"]).Month;
                             SRow[1] = Convert.ToDateTime(DR["ACC"]).Year;
                             SRow[2] = Convert.ToDateTime(DR["CALC"]).Month;
-                            SRow[3] = Convert.ToDateTime(DR["ACC"]).Year;
+                            SRow[3] = Convert.ToDateTime(DR["CALC"]).Year;
                             SRow[4] = DR["DOX"];
                             // Rows whose calc month is before the quarter's first month are
                             // earlier in the year, since DsOstMatHelp starts on 1 January. They
@@ -824,7 +826,7 @@ namespace PayPublishedObjects.Calculation
                             SRow[0] = Convert.ToDateTime(DR["ACC"]).Month;
                             SRow[1] = Convert.ToDateTime(DR["ACC"]).Year;
                             SRow[2] = Convert.ToDateTime(DR["CALC"]).Month;
-                            SRow[3] = Convert.ToDateTime(DR["ACC"]).Year;
+                            SRow[3] = Convert.ToDateTime(DR["CALC"]).Year;
                             SRow[4] = DR["DOX"];
                             DataRow[] rr = DsTemp.Select(" TN=" + sUnitData.iTn.ToString() + " AND ACCMONTH=" + SRow[0] + " AND ACCYEAR=" + SRow[1] + " AND CALCMONTH=" + SRow[2] + " AND CALCYEAR=" + SRow[3] + " AND DOX=" + SRow[4]);
                             DataRow odRow = null;
