@@ -47,6 +47,7 @@ namespace Tests.PayPublishedObjects
             DbCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM ZRPCALCVO WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG IN (" + Firm + ", " + OtherFirm + "));"
                 + " DELETE FROM ZRPHBPOSTDT WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + Firm + "); DELETE FROM ZRPHBPOST WHERE FIRM = " + Firm + ";"
+                + " DELETE FROM PHYSPERSONSEXP WHERE PERSCODE IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + Firm + ");"
                 + " DELETE FROM PHYSPERSONS WHERE IDORG IN (" + Firm + ", " + OtherFirm + "); DELETE FROM ZRPHBSPSOST WHERE FIRM IN (" + Firm + ", " + OtherFirm + ");"
                 + " DELETE FROM ZRPREPCFG WHERE FIRM = " + Firm + "; DELETE FROM ZRPHBREPCFG WHERE FORM = 'S0301012'";
             cmd.ExecuteNonQuery();
@@ -90,6 +91,26 @@ namespace Tests.PayPublishedObjects
 
             Assert.Equal(("1234567890", new DateTime(2026, 3, 10), 1, "Бухгалтер", "2411.2", 0),
                 ((string)row["INN"], (DateTime)row["START_DT"], Convert.ToInt32(row["UKR_GROMAD"]), (string)row["POS"], (string)row["PNR"], (int)row["DOG_CPH"]));
+        }
+
+        /// <summary>ESV table 8: privilege periods that cover the whole month, one of them open-ended, give the month's first and last day.</summary>
+        [Fact]
+        public void Table8GivesAWholeMonthForPrivilegePeriodsCoveringItOpenEndedOrNot()
+        {
+            DateTime march = new DateTime(2026, 3, 1);
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = Clean(con))
+            {
+                Person(cmd, Firm);
+                cmd.CommandText = "UPDATE PHYSPERSONS SET DATEADD = '2020-01-01' WHERE IDORG = " + Firm + ";"
+                    + " INSERT INTO PHYSPERSONSEXP (PERSCODE, DATEBEG, DATEEND) SELECT CODE, '2026-02-10', NULL FROM PHYSPERSONS WHERE IDORG = " + Firm + ";"
+                    + " INSERT INTO PHYSPERSONSEXP (PERSCODE, DATEBEG, DATEEND) SELECT CODE, '2026-01-01', '2026-04-30' FROM PHYSPERSONS WHERE IDORG = " + Firm;
+                cmd.ExecuteNonQuery();
+            }
+
+            DataTable table = MELVILIAEnvironment.GetObject<IPayCalcZvit>().GetDSTableBody8(Firm, march);
+
+            Assert.Equal(new[] { (1, 31, 30), (1, 31, 30) }, table.Rows.Cast<DataRow>().Select(r => ((int)r["START_DT"], (int)r["STOP_DT"], (int)r["DAYS"])));
         }
 
         [Fact]

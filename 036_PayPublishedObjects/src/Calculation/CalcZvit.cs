@@ -182,11 +182,12 @@ namespace PayPublishedObjects.Calculation
         row2["TN"] = row1["TN"];
         row2["INN"] = row1["NUM"];
         DateTime dateTime1 = Convert.ToDateTime(row1["START_DT"]);
-        DateTime dateTime2 = Convert.ToDateTime(row1["STOP_DT"]);
+        DateTime dateTime2 = row1["STOP_DT"] == DBNull.Value ? DateTime.MaxValue : Convert.ToDateTime(row1["STOP_DT"]);
         int num1 = 0;
         int num2 = 0;
         // These branches cover only periods that start in or before the month and stop within or
-        // after it. Unlike the table above, START_DT and STOP_DT are read without null checks.
+        // after it. Unlike the table above, START_DT is read without a null check; a missing
+        // STOP_DT means the period is open-ended.
         if (dateTime1 >= period && dateTime2 > Period.GetLastDay(period))
         {
           num1 = dateTime1.Day;
@@ -201,6 +202,11 @@ namespace PayPublishedObjects.Calculation
         {
           num1 = dateTime1.Day;
           num2 = dateTime2.Day;
+        }
+        else if (dateTime1 < period && dateTime2 > Period.GetLastDay(period))
+        {
+          num1 = period.Day;
+          num2 = Period.GetLastDay(period).Day;
         }
         row2["START_DT"] = (object) num1;
         row2["STOP_DT"] = (object) num2;
