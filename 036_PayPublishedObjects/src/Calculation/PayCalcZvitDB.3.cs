@@ -18,9 +18,18 @@ namespace PayPublishedObjects.Calculation
         private static string SanitizeInList(string list)
         {
             // Strips every character except word characters, whitespace, commas and single quotes,
-            // so the list can be pasted into IN (...) as text. A null or fully stripped list
+            // then keeps only items that are plain numbers or single-quoted literals, so the list
+            // can be pasted into IN (...) as text. A null or fully stripped list
             // yields "IN ()", which the database rejects, so callers must pass at least one code.
-            return Regex.Replace(list ?? string.Empty, @"[^\w\s,']", string.Empty);
+            var items = Regex.Replace(list ?? string.Empty, @"[^\w\s,']", string.Empty).Split(',');
+            var kept = new System.Collections.Generic.List<string>();
+            foreach (var item in items)
+            {
+                var t = item.Trim();
+                if (Regex.IsMatch(t, @"^([0-9]+|'[\w\s]*')$"))
+                    kept.Add(t);
+            }
+            return string.Join(",", kept);
         }
 
         /// <summary>
