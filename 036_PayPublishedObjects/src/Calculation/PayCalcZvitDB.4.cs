@@ -474,8 +474,8 @@ namespace PayPublishedObjects.Calculation
             {
                 using (DbCommand cmd = DB.Instance.GetCommand(cnInfo))
                 {
-                    // The join takes every rate row that started on or before the posting date,
-                    // and MAX picks the highest of them rather than the latest. Grouping by z.code
+                    // The join takes the rate row with the latest start on or before the posting
+                    // date, which is the rate in force. Grouping by z.code
                     // gives one product per accrual row, so the rate join does not multiply the
                     // sum.
                     sql = @"Select SUM(RSUM) AS RSUM from (SELECT z.code ,max(HB.RSUM)* max(Z.RSUM)*0.01 as RSUM
@@ -487,7 +487,7 @@ namespace PayPublishedObjects.Calculation
                                    P.name
                            FROM  PHYSPERSONS P
                            WHERE P.IDORG = :IDORG and (p.notused is null or p.notused = 0)) T 
-                           JOIN ZRPCALCVO Z  ON T.CODE = Z.IDPERS   join ZRPHBINCTAXRATE HB on z.dt_up >= hb.dt_beg
+                           JOIN ZRPCALCVO Z  ON T.CODE = Z.IDPERS   join ZRPHBINCTAXRATE HB on hb.dt_beg = (SELECT MAX(HB2.DT_BEG) FROM ZRPHBINCTAXRATE HB2 WHERE HB2.DT_BEG <= z.dt_up)
                          WHERE
                                 (
                                 (Z.DT_UP <=:DT_BEG AND Z.DT_RP =:DT_BEG)
