@@ -439,8 +439,8 @@ G.d21h + G.d22h + G.d23h + G.d24h + G.d25h + G.d26h + G.d27h + G.d28h + G.d29h +
             var strIn = string.Empty;
             foreach (int intEl in cdsCodes)
             {
-                // If no node hangs under num, strIn stays empty and the second query gets an empty
-                // IN list.
+                // If no node hangs under num, strIn stays empty here and is set to NULL below, so
+                // the second query returns no rows.
                 if (string.IsNullOrEmpty(strIn))
                     strIn = intEl.ToString();
                 else
@@ -448,6 +448,8 @@ G.d21h + G.d22h + G.d23h + G.d24h + G.d25h + G.d26h + G.d27h + G.d28h + G.d29h +
                     strIn = strIn + "," + intEl;
                 }
             }
+            if (string.IsNullOrEmpty(strIn))
+                strIn = "NULL";
             var dsTmp = new DataTable();
             sbBlock = new StringBuilder();
             using (DbConnection con = DB.NewConnect())
@@ -714,7 +716,8 @@ G.d21h + G.d22h + G.d23h + G.d24h + G.d25h + G.d26h + G.d27h + G.d28h + G.d29h +
                                G.HOURS AS PLANHOURS
                         FROM  PHYSPERSONS P join ZRPBOARD B ON P.CODE = B.IDPERS 
                                             LEFT OUTER JOIN ZRPHBGRAPHICPLAN G ON (G.FIRM = P.IDORG AND
-                                                                                   G.GRAPHIC = P.GRAPHIC)
+                                                                                   G.GRAPHIC = P.GRAPHIC AND
+                                                                                   G.DT_RP = B.DT_RP)
                         WHERE P.IDORG = :IDORG
                           AND (P.notused is null or P.notused = 0)";
                     // Month arithmetic differs per database, so the hiring-date test is written in
@@ -730,7 +733,6 @@ G.d21h + G.d22h + G.d23h + G.d24h + G.d25h + G.d26h + G.d27h + G.d28h + G.d29h +
                     // A person with no end date, or one ending on or after the board month, stays
                     // in the result.
                     sql = sql + @"AND ((P.DATEEND IS NULL) OR (P.DATEEND >= B.DT_RP))
-                          AND B.DT_RP = G.DT_RP
                           AND B.DT_RP >= :BEG_DT
                           AND B.DT_RP <= :END_DT";
 
