@@ -684,10 +684,9 @@ namespace PayPublishedObjects.Calculation
               DB.AddParam(comm, "DT_BEG", DbType.DateTime).Value = periodBeg;
               DB.AddParam(comm, "DT_END", DbType.DateTime).Value = periodEnd;
               // The settlement date is the first day of month MonthSP in the year of periodBeg,
-              // built as a day.month.year string and parsed with the current culture. MonthSP 3
-              // with periodBeg in 2020 gives "1.3.2020". MonthSP outside 1..12 makes
-              // Convert.ToDateTime throw.
-              DB.AddParam(comm, "DT_SP", DbType.DateTime).Value = Convert.ToDateTime("1." + MonthSP.ToString() + "." + periodBeg.Year.ToString());
+              // built directly from year, month and day. MonthSP 3 with periodBeg in 2020 gives
+              // 1 March 2020. MonthSP outside 1..12 makes the DateTime constructor throw.
+              DB.AddParam(comm, "DT_SP", DbType.DateTime).Value = new DateTime(periodBeg.Year, MonthSP, 1);
               DB.AddParam(comm, "CDVO", DbType.Int64).Value = CdVo;
 
               comm.CommandText = sb.ToString();
