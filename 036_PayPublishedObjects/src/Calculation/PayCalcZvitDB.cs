@@ -54,7 +54,7 @@ namespace PayPublishedObjects.Calculation
             {
                 // The part 3 list holds both groups of codes: the cdvos38 codes first, then those
                 // from cdvos43.
-                cdvosVO38PluscdvosVO43 = cdvosVO38PluscdvosVO43 + "," + cdvosStr;
+                cdvosVO38PluscdvosVO43 = string.IsNullOrEmpty(cdvosVO38PluscdvosVO43) ? cdvosStr : cdvosVO38PluscdvosVO43 + "," + cdvosStr;
             }
 
             // если напр., для расчета 104 еще пустое, то запрос не выполняеться и ошибка
