@@ -69,5 +69,15 @@ namespace Tests.PayPublishedObjects
             calc.DelIndFix(0, march);
             Assert.False(calc.IsIndFix(920000044, march) || calc.IsIndFix(920000045, march));
         }
+
+        /// <summary>A firm with no entries yet starts its links, groups and payment groups at 1, as 0 marks an entry without one.</summary>
+        [Fact]
+        public void AFirmWithNoEntriesGetsOneAsItsFirstLinkGroupAndPaymentGroup()
+        {
+            System.Transactions.Transaction.Current = null;
+            IPayCalculate calc = MELVILIAEnvironment.GetObject<IPayCalculate>();
+
+            Assert.Equal((1L, 1L, 1L), (calc.GetAssociatedNext(920000296), calc.GetGroupCDNext(920000296), calc.GetGroupPayNext(920000296)));
+        }
     }
 }

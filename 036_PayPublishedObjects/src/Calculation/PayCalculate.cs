@@ -230,9 +230,10 @@ namespace PayPublishedObjects.Calculation
                 }
                 catch
                 {
-                    // Both deletes are undone together. The exception is not passed on, so the
-                    // caller cannot tell a rollback from success.
+                    // Both deletes are undone together. The exception is passed on, so the
+                    // caller can tell a rollback from success.
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -260,6 +261,7 @@ namespace PayPublishedObjects.Calculation
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -287,6 +289,7 @@ namespace PayPublishedObjects.Calculation
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -314,6 +317,7 @@ namespace PayPublishedObjects.Calculation
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -1013,6 +1017,8 @@ namespace PayPublishedObjects.Calculation
                     object ret = cmd.ExecuteScalar();
                     if (ret != null && ret != DBNull.Value)
                         res = Convert.ToInt64(ret) + 1;
+                    else
+                        res = 1;
                 }
             }
 
@@ -1279,12 +1285,14 @@ namespace PayPublishedObjects.Calculation
                     }
 
                     // Both branches begin trans before reaching this commit. A failure before
-                    // BeginTrans leaves trans null when rollback runs.
+                    // BeginTrans leaves trans null, and then no rollback runs.
                     DB.CommitTrans(trans);
                 }
                 catch
                 {
-                    DB.RollbackTrans(trans);
+                    if (trans != null)
+                        DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -1418,6 +1426,8 @@ namespace PayPublishedObjects.Calculation
                     object ret = cmd.ExecuteScalar();
                     if (ret != null && ret != DBNull.Value)
                         res = Convert.ToInt64(ret) + 1;
+                    else
+                        res = 1;
                 }
             }
 
@@ -1614,6 +1624,8 @@ namespace PayPublishedObjects.Calculation
                     object ret = cmd.ExecuteScalar();
                     if (ret != null && ret != DBNull.Value)
                         res = Convert.ToInt64(ret) + 1;
+                    else
+                        res = 1;
                 }
             }
 
@@ -1729,6 +1741,7 @@ namespace PayPublishedObjects.Calculation
                     catch
                     {
                         DB.RollbackTrans(trans);
+                        throw;
                     }
                 }
 
@@ -2212,6 +2225,7 @@ namespace PayPublishedObjects.Calculation
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
