@@ -406,6 +406,7 @@ namespace PayPublishedObjects.Calculation
 						catch (Exception ex)
 						{
                             Logger.LogException("InsertVo", ex);
+							throw;
 						}
 						value = cmd.Parameters["CODE"].Value;
 						if (value != null && value != DBNull.Value)
@@ -517,7 +518,7 @@ namespace PayPublishedObjects.Calculation
 						(object)dt_end : null;
 					DB.AddParam(cmd, "DT_BEGNEXT", DbType.DateTime).Value = (dt_begnext.Ticks > 599264352000000000L) ?
 						(object)dt_begnext : null;
-					DB.AddParam(cmd, "DT_ENDNEXT", DbType.DateTime).Value = (dt_endnext.Ticks < 3155378965999990000L) ?
+					DB.AddParam(cmd, "DT_ENDNEXT", DbType.DateTime).Value = (dt_endnext.Ticks > 599264352000000000L && dt_endnext.Ticks < 3155378965999990000L) ?
 						(object)dt_endnext : null;
 					object value;
 					if (ZvData.DB.Instance.DbKind != RDBMS.Oracle)
@@ -536,6 +537,7 @@ namespace PayPublishedObjects.Calculation
 						catch(Exception ex)
 						{
                             Logger.LogException("InsertVo", ex);
+							throw;
 						}
 						value = cmd.Parameters["CODE"].Value;
 						if (value != null && value != DBNull.Value)
@@ -1132,6 +1134,7 @@ from (
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			return retVal;
@@ -1229,7 +1232,7 @@ from (
 					DB.AddParam(cmd, "HAND", DbType.Int16).Value = hand ? 1 : 0;
 					if (rpercent >= 0)
 						DB.AddParam(cmd, "RPERCENT", DbType.Double).Value = rpercent;
-					if (privilage != 0)
+					if (privilage > 0)
 						DB.AddParam(cmd, "PRIVILAGE", DbType.Int16).Value = privilage;
 					cmd.ExecuteNonQuery();
 				}
@@ -2120,6 +2123,7 @@ from (
 					}
 					catch
 					{
+						throw;
 					}
 				}
 			}
@@ -2414,6 +2418,7 @@ from (
 			}
 			catch
 			{
+				throw;
 				
 			}
 			return tbl;
@@ -2602,6 +2607,7 @@ from (
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			return retVal;
 		}
@@ -3195,7 +3201,7 @@ from (
 			System.Data.DataTable tbl = new System.Data.DataTable();
 			string strCdvo = string.Empty;
 			StringBuilder sb = new StringBuilder();
-			foreach (int id in lstVo)
+			foreach (int id in lstVo ?? new List<int>())
 			{
 				if (strCdvo == string.Empty)
 				{
