@@ -226,9 +226,9 @@ namespace PayPublishedObjects.Calculation
             }
             else
             {
-                // This overload passes graphic, not sysgraphic, to the int overload, so board
-                // entries get the graphic being tested.
-                dt = this.GetPersonCharge(envr, idpers, graphic);
+                // This overload passes sysgraphic to the int overload, so board entries get the
+                // system graphic.
+                dt = this.GetPersonCharge(envr, idpers, sysgraphic);
             }
             foreach (var item in dt)
             {
