@@ -967,7 +967,11 @@ namespace PayPublishedObjects.Calculation
                     iRetCode = 0;
                 }
             }
-            catch { }
+            catch (Exception exp)
+            {
+                VbExecute._IsError = true;
+                Logger.LogError(methodName, "---------- СТАЖ: помилка отримання стажу " + num.ToString() + " -\n   ----------<" + exp.Message + ">\n");
+            }
 
             return iRetCode;
         }
