@@ -65,14 +65,13 @@ namespace PayPublishedObjects.Calculation
 
                         int mohtsAll = YEARS * 12 + MOHTS; //месяацы +
 
-                        // Seniority bands in months: under 60 gives 60%, 60 to 95 gives 80%, over
-                        // 96 gives 100%. Exactly 96 months matches no band and keeps the earlier
-                        // value of dbProcent.
+                        // Seniority bands in months: under 60 gives 60%, 60 to 95 gives 80%, 96
+                        // and over gives 100%.
                         if (mohtsAll < 60)//до 5 лет
                             dbProcent = 60;
                         if (mohtsAll >= 60 && mohtsAll < 96) //от 5 до 8 лет
                             dbProcent = 80;
-                        if (mohtsAll > 96)//более 8 лет
+                        if (mohtsAll >= 96)//более 8 лет
                             dbProcent = 100;
                         strhelp = "Загальний стаж на " + dtEnd.ToShortDateString() + " складає: " + YEARS.ToString() + " років "
                               + MOHTS.ToString() + " місяців " + DAYS.ToString() + " днів";
@@ -705,10 +704,9 @@ namespace PayPublishedObjects.Calculation
                 // is added through rsum_in instead.
                 if ((row[tab.CODEColumn.ColumnName] == DBNull.Value ? 0 : row.CODE) == code_in) continue;     // исключить возможность суммирования текущего ВО                
                 Int32 cdvoT = row[tab.CDVOColumn.ColumnName] == DBNull.Value ? 0 : row.CDVO;
-                // The test uses cdvo_in, not the row's cdvoT, so every other row of the table is
-                // summed whenever the current payment qualifies. sumFot is passed by ref and added
-                // to, so the caller's starting value carries over.
-                if (IsVoInEntry(cdvo_in, min, max) | b2)
+                // Only rows whose own item cdvoT is in the entry range are summed. sumFot is
+                // passed by ref and added to, so the caller's starting value carries over.
+                if (IsVoInEntry(cdvoT, min, max))
                     sumFot += row[tab.RSUMColumn.ColumnName] == DBNull.Value ? 0 : row.RSUM;                          //приср сумму
             }
             if (IsVoInEntry(cdvo_in, min, max) | b2)
