@@ -571,13 +571,13 @@ namespace PayPublishedObjects.Calculation
                     exchangeList._ExchangeList.Remove(item);
                 }
 
-                // In this branch valuteCharCode is never set, so the explanation text shows an
-                // empty currency code.
+                // In this branch valuteCharCode is taken from the freshly fetched entry.
                 if (!findDate)
                 {
                     PayInterface.Envr.Exchange needCurrencyData = EnvrManager.Instance()._EnvrService.GetExchange(period);
                     exchangeList._ExchangeList.Add(needCurrencyData);
                     rate = needCurrencyData.GetRate(valuteCode);
+                    valuteCharCode = needCurrencyData.GetValuteCharcode(valuteCode);
                     error = needCurrencyData.LasError;
                 }
             }
@@ -639,9 +639,8 @@ namespace PayPublishedObjects.Calculation
                             PayInterface.Envr.Exchange needCurrencyData = EnvrManager.Instance()._EnvrService.GetExchange(period);
                             exchangeList._ExchangeList.Add(needCurrencyData);
                             rate = needCurrencyData.GetRate(valuteCharcode);
-                            // Here the name comes from the failed cached item rather than from the
-                            // freshly fetched entry.
-                            valuteName = item.GetValuteName(valuteCharcode);
+                            // Here the name comes from the freshly fetched entry.
+                            valuteName = needCurrencyData.GetValuteName(valuteCharcode);
                             error = needCurrencyData.LasError;
 
                             break;
