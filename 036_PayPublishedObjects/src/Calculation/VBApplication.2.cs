@@ -378,8 +378,8 @@ namespace PayPublishedObjects.Calculation
         {
             var dt = GetLastDay(period);
             // A set end date inside the period replaces the last day of the period. An end falling
-            // exactly on the period's first day is not taken.
-            if (ParamsVo.dtEndVo != DateTime.MinValue && ParamsVo.dtEndVo > period
+            // exactly on the period's first day is taken as well.
+            if (ParamsVo.dtEndVo != DateTime.MinValue && ParamsVo.dtEndVo >= period
                 && ParamsVo.dtEndVo <= GetLastDay(period))
             {
                 dt = ParamsVo.dtEndVo;
@@ -477,9 +477,8 @@ namespace PayPublishedObjects.Calculation
                         foreach (var it in item.Value)
                         {
                             allSum += it.Value.RSum;
-                            // Assignment, not append: _sTmpExplan keeps only the last item's
-                            // explanation.
-                            _sTmpExplan = it.Value.Explain + Environment.NewLine + Environment.NewLine;
+                            // Append: _sTmpExplan collects every item's explanation.
+                            _sTmpExplan += it.Value.Explain + Environment.NewLine + Environment.NewLine;
                         }
                         return allSum;
                     }
