@@ -740,12 +740,12 @@ namespace PayPublishedObjects.Calculation
                             {
                                 if (Params.iTypeCalcGraphic == 1)
                                 {
-                                    // The count of days or hours worked is taken over the whole
-                                    // dt_beg..dt_end range, not just this month, and it replaces
-                                    // the count computed above.
+                                    // The count of days worked is taken over this month's part of
+                                    // the dt_beg..dt_end range, and it replaces the count computed
+                                    // above.
                                     iWorkDaysEx =
-                                        Convert.ToInt32(GetCountDaysEx(Params.iPerson, iGroup, dt_beg,
-                                                                       dt_end, 1, true));
+                                        Convert.ToInt32(GetCountDaysEx(Params.iPerson, iGroup, dtMBeg,
+                                                                       dtMEnd, 1, true));
 
                                     //фактично відпрацьовані дні
                                     double month_work_days_fact = GetCountDaysEx(Params.iPerson, iGroup, dtCalcDt,
@@ -779,8 +779,8 @@ namespace PayPublishedObjects.Calculation
                                 {
                                     // The hourly version follows the same rule as the daily one,
                                     // using hours instead of days.
-                                    iWorkHoursEx = Convert.ToInt32(GetCountHoursEx(Params.iPerson, iGroup, dt_beg,
-                                                                                 dt_end, 1, true));
+                                    iWorkHoursEx = Convert.ToInt32(GetCountHoursEx(Params.iPerson, iGroup, dtMBeg,
+                                                                                 dtMEnd, 1, true));
 
                                     //фактично відпрацьовані
                                     double month_work_hour_fact = GetCountHoursEx(Params.iPerson, iGroup, dtCalcDt,
@@ -849,16 +849,16 @@ namespace PayPublishedObjects.Calculation
                             if (Params.iTypeCalcGraphic == 1)
                             {
                                 iWorkDaysEx =
-                                    Convert.ToInt32(GetCountDaysEx(Params.iPerson, iGroup, dt_beg,
-                                                                   dt_end, 1, true));
+                                    Convert.ToInt32(GetCountDaysEx(Params.iPerson, iGroup, dtMBeg,
+                                                                   dtMEnd, 1, true));
                                 Rsum = CalcService.FrmSum(debildStavka * iWorkDaysEx, 2);
                                 s1 = CalcService.FrmSum(debildStavka, 2).ToString() + " * " + iWorkDaysEx.ToString();
                                 s4 = "днів для розрахунку: " + iWorkDaysEx.ToString();
                             }
                             else
                             {
-                                iWorkHoursEx = Convert.ToInt32(GetCountHoursEx(Params.iPerson, iGroup, dt_beg,
-                                                                             dt_end, 1, true));
+                                iWorkHoursEx = Convert.ToInt32(GetCountHoursEx(Params.iPerson, iGroup, dtMBeg,
+                                                                             dtMEnd, 1, true));
                                 Rsum = CalcService.FrmSum(debildStavka * iWorkHoursEx, 2);
                                 s1 = CalcService.FrmSum(debildStavka, 2).ToString() + " * " +
                                      iWorkHoursEx.ToString();
