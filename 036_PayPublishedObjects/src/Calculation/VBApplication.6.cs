@@ -181,6 +181,7 @@ namespace PayPublishedObjects.Calculation
             catch
             {
                 Table = new DataTable();
+                throw;
             }
             return Table;
         }
