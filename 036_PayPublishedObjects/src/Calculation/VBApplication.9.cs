@@ -460,7 +460,7 @@ namespace PayPublishedObjects.Calculation {
                         dTmp.Add(iCdVO, new Dictionary<string, double>());
                         dTmp[iCdVO].Add(strVoName, rsum);
                     } else {
-                        dTmp[iCdVO].TryGetValue(strVoName, out localsum);
+                        localsum = dTmp[iCdVO].Values.Sum();
                         rsum += localsum;
                         dTmp[iCdVO].Clear();
                         dTmp[iCdVO].Add(strVoName, rsum);
