@@ -539,7 +539,8 @@ namespace PayGUI.PayCalcPaper
             }
             // The board is rebuilt for the period now selected before its days and hours are read,
             // so defaults follow the month and year controls.
-            _BoardOnPeriod = GetBoardOnPeriod(GetSelPeriod());
+            // Without a work schedule no board is built, and an empty one gives zero days and hours.
+            _BoardOnPeriod = GetBoardOnPeriod(GetSelPeriod()) ?? new BoardItem();
             // When parameter 208 or 209 is set, days or hours start at 0 instead of the board's
             // actual time.
             days = (ParamVo.GetParamAsBool(cdvo, 208) ? 0 : _BoardOnPeriod.FactTime.Days);
