@@ -329,13 +329,13 @@ namespace PayPublishedObjects.Calculation
           row["TAB1_A51"] = (object) ("0" + ARepRecord.iDox.ToString());
         else
           row["TAB1_A51"] = (object) ARepRecord.iDox.ToString();
-        // The dates are built as "1.M.yyyy" strings, so parsing depends on a day-first culture.
-        // Employment is stored only if it falls between the first day of the start month and the
+        // The dates are built from year and month, whatever the culture. Employment is stored
+        // only if it falls between the first day of the start month and the
         // last day of the end month.
-        if (ARepRecord.dtEmployment >= Convert.ToDateTime("1." + ARepRecord.iBegMonth.ToString() + "." + ARepRecord.iBegYear.ToString()) && ARepRecord.dtEmployment <= Period.GetLastDay(Convert.ToDateTime("1." + ARepRecord.iEndMonth.ToString() + "." + ARepRecord.iEndYear.ToString())))
+        if (ARepRecord.dtEmployment >= new DateTime(ARepRecord.iBegYear, ARepRecord.iBegMonth, 1) && ARepRecord.dtEmployment <= Period.GetLastDay(new DateTime(ARepRecord.iEndYear, ARepRecord.iEndMonth, 1)))
           row["TAB1_A6"] = (object) ARepRecord.dtEmployment;
         // Dismissal uses the same report-range test as employment.
-        if (ARepRecord.dtDismiss >= Convert.ToDateTime("1." + ARepRecord.iBegMonth.ToString() + "." + ARepRecord.iBegYear.ToString()) && ARepRecord.dtDismiss <= Period.GetLastDay(Convert.ToDateTime("1." + ARepRecord.iEndMonth.ToString() + "." + ARepRecord.iEndYear.ToString())))
+        if (ARepRecord.dtDismiss >= new DateTime(ARepRecord.iBegYear, ARepRecord.iBegMonth, 1) && ARepRecord.dtDismiss <= Period.GetLastDay(new DateTime(ARepRecord.iEndYear, ARepRecord.iEndMonth, 1)))
           row["TAB1_A7"] = (object) ARepRecord.dtDismiss;
         num = ARepRecord.iPrivilage;
         row["TAB1_A8"] = (object) num;
