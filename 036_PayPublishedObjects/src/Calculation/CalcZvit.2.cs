@@ -527,10 +527,9 @@ namespace PayPublishedObjects.Calculation
                                 MonthEnd = Convert.ToDateTime(DR["CALC"]).Month;
                                 //Рік кінця
                                 YearEnd = Convert.ToDateTime(DR["CALC"]).Year;
-                                // The date is built as text "1.M.Y" and parsed with the current
-                                // culture, so day-first parsing is assumed.
-                                datetimeBegin = Convert.ToDateTime("1." + MonthBegin.ToString() + "." + TypYearBegin.ToString());
-                                datetimeEnd = Convert.ToDateTime("1." + MonthEnd.ToString() + "." + YearEnd.ToString());
+                                // The date is built from year and month, whatever the culture.
+                                datetimeBegin = new DateTime(TypYearBegin, MonthBegin, 1);
+                                datetimeEnd = new DateTime(YearEnd, MonthEnd, 1);
 
                                 TIndex.iPrivilage = DR["PRIVILAGE"] == DBNull.Value ? 0 : Convert.ToInt32(DR["PRIVILAGE"]);
                                 TIndex.dSum =
