@@ -364,9 +364,7 @@ namespace PayPublishedObjects.Calculation
                 DateTime checkDate = this.GetDateParam2015("checkDateBeginVo");
                 if (checkDate == new DateTime())
                     checkDate = ParamsVo.dtBegVo;
-                // DateTime.Parse uses the current culture, so "04.07.2015" is read by the
-                // machine's date format.
-                if (checkDate >= DateTime.Parse("04.07.2015"))
+                if (checkDate >= new DateTime(2015, 7, 4))
                 {
                     if (cdparam == 103) return true;
                     if (cdparam == 109) return true;
