@@ -534,7 +534,7 @@ namespace PayPublishedObjects.Calculation
 					}
 					// From 04.07.2015 the cap divisor is the fixed 30.44 days and 243.52 hours
 					// instead of the plan time of the month before.
-					if (dtCheck >= DateTime.Parse("04.07.2015"))
+					if (dtCheck >= new DateTime(2015, 7, 4))
 					{
 						totalDays = 30.44;
 						totalHours = totalDays * 8;
@@ -579,7 +579,7 @@ namespace PayPublishedObjects.Calculation
 						out workDaysTemp, out workHoursTemp);
 					double workDay = workDaysTemp;
 					totalHours = workHoursTemp;
-					if (dtCheck >= DateTime.Parse("04.07.2015"))
+					if (dtCheck >= new DateTime(2015, 7, 4))
 					{
 						workDay = 30.44;
 					}
@@ -590,7 +590,7 @@ namespace PayPublishedObjects.Calculation
 					// minimum-salary comparisons that follow apply.
 					if (workSeniority >= 6)
 					{
-						if (dtCheck >= DateTime.Parse("04.07.2015"))
+						if (dtCheck >= new DateTime(2015, 7, 4))
 						{
 							if (vo.Charcode == "ЛКБ")
 							{
@@ -917,7 +917,7 @@ namespace PayPublishedObjects.Calculation
 					var calc_days = CALC_DAYS.WRKPLAN;
 					// From 04.07.2015 the business trip average is always per day and uses
 					// calendar days, whatever the caller passed in isMidDays.
-					if (dtCheck >= DateTime.Parse("04.07.2015"))
+					if (dtCheck >= new DateTime(2015, 7, 4))
 					{
 						isMidDays = true;
 						calc_days = CALC_DAYS.CALENDAR;
@@ -975,7 +975,7 @@ namespace PayPublishedObjects.Calculation
 							var rsum = row["RSUM"] == DBNull.Value ? 0 : double.Parse(row["RSUM"].ToString());
 							var rsumDop = row["RSUM_DOP"] == DBNull.Value ? 0 : double.Parse(row["RSUM_DOP"].ToString());
 							_origin.getCountTimeTE((long)person, period, part, subpart, out daysTemp, out hoursTemp, firm, useMaxPremium);
-							if (dtCheck >= DateTime.Parse("04.07.2015"))
+							if (dtCheck >= new DateTime(2015, 7, 4))
 							{
 								GetUnitTimes((long)person, period, period.AddMonths(1).AddDays(-1), part, subpart, 0, out daysTemp, out hoursTemp, codeNoInclSickList, decreaseDaysForTravelCodeVoList);
 							}
@@ -1173,7 +1173,7 @@ namespace PayPublishedObjects.Calculation
 						// From 04.07.2015 the plan sum is divided by the fixed average of 30.44
 						// calendar days per month and 8 hours per day. Example: 9132 / 30.44 =
 						// 300.00 per day.
-						if (dtCheck >= DateTime.Parse("04.07.2015"))
+						if (dtCheck >= new DateTime(2015, 7, 4))
 						{
 							outDays = 30.44;
 							outHours = outDays * 8;
@@ -1204,7 +1204,7 @@ namespace PayPublishedObjects.Calculation
 						var dtCheck2 = GetDateParam2015("checkDateBeginVo");
 						if (dtCheck2 == new DateTime()) { dtCheck2 = dtBegVo; }
 						var calc_days = CALC_DAYS.WRKPLAN;
-						if (dtCheck2 >= DateTime.Parse("04.07.2015"))
+						if (dtCheck2 >= new DateTime(2015, 7, 4))
 						{
 							calc_days = CALC_DAYS.CALENDAR;
 						}
@@ -1355,7 +1355,7 @@ namespace PayPublishedObjects.Calculation
 							newRow["FHOURS"] = 0;
 							newRow["EXPLAN"] = addinfo;
 							tableVo.Rows.Add(newRow);
-							if (dtCheck2 >= DateTime.Parse("04.07.2015"))
+							if (dtCheck2 >= new DateTime(2015, 7, 4))
 							{
 								GetUnitTimes((long)person, endMonthBegVo, dtBegVo.AddDays(-1), part, subpart, 0, out workDays, out workHours, codeNoInclSickList);
 								// From 04.07.2015 this replaces outDays with the days of the start
@@ -1405,7 +1405,7 @@ namespace PayPublishedObjects.Calculation
 							// The minimum salary floor for the plan sum applies only up to and
 							// including 04.07.2015; the fixed 30.44 divisor below applies on every
 							// date.
-							if (dtCheck2 <= DateTime.Parse("04.07.2015"))
+							if (dtCheck2 <= new DateTime(2015, 7, 4))
 							{
 								var minZp = _origin.GetSumMinZp(new DateTime(dtBegVo.Year, dtBegVo.Month, 1));
 								if (rSum < minZp) { rSum = minZp; }
