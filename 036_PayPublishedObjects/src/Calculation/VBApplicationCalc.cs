@@ -485,7 +485,7 @@ namespace PayPublishedObjects.Calculation
             var EmploySSDate = GetDateParam2015("checkDateBeginVo");
             if (EmploySSDate == default(DateTime))
                 EmploySSDate = ParamsVo.dtBegVo;
-            if(EmploySSDate>=DateTime.Parse("04.07.2015"))
+            if(EmploySSDate>=new DateTime(2015, 7, 4))
                 SSDay = CALC_DAYS.CALENDAR;
 
             // If the whole leave ends within the employer days, everything goes to days_pr and the
@@ -552,7 +552,7 @@ namespace PayPublishedObjects.Calculation
             var EmploySSDate = GetDateParam2015("checkDateBeginVo");
             if (EmploySSDate == default(DateTime))
                 EmploySSDate = ParamsVo.dtBegVo;
-            if (EmploySSDate >= DateTime.Parse("04.07.2015"))
+            if (EmploySSDate >= new DateTime(2015, 7, 4))
                 SSDay = CALC_DAYS.CALENDAR;
             
             // The loop walks every day from the leave start, including days outside period, so
