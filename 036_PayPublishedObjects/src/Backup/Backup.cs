@@ -241,7 +241,7 @@ namespace PayPublishedObjects.Backup
                         {
                             case TypeCode.Byte:
                                 dr[col] = buf[i];
-                                i += 1;
+                                i += 2;
                                 break;
                             case TypeCode.Int16:
                                 dr[col] = BitConverter.ToInt16(buf, i);
