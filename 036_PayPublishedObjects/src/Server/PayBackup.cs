@@ -62,6 +62,7 @@ namespace PayPublishedObjects.Server
 
                     bk.Disconnect();
                     bk.Dispose();
+                    throw;
                 }
                 finally
                 {
@@ -89,6 +90,7 @@ namespace PayPublishedObjects.Server
 
                     bk.Disconnect();
                     bk.Dispose();
+                    throw;
                 }
                 finally
                 {
