@@ -844,7 +844,9 @@ namespace PayGUI.PayTools.Export
                         dt.Columns["NAME"].Caption = "Назва";
                         mbl.LoadForm(dt, allowedColumns);
                         mbl.ShowDialog();
-                        if (mbl.DialogResult == DialogResult.OK)
+                        DialogResult mbl_result = mbl.DialogResult;
+                        mbl.Dispose();
+                        if (mbl_result == DialogResult.OK)
                         {
                             #region імпорт шаблонів
                             bool imp_res = false;
