@@ -59,6 +59,9 @@ namespace PayGUI.PayLicSchet {
                             UpdateMidleCoeff(Convert.ToString(dr["CODE"]), Convert.ToDouble(dr["RSUM"]), Convert.ToDateTime(dr["DT_BEG"]), Convert.ToInt32(dr["HAND"]));
                             break;
                     }
+                    // Each row is accepted once its call succeeds, so a failure midway leaves only
+                    // the rows not yet sent pending.
+                    dr.AcceptChanges();
                 }
 
                 // Accept all changes before reloading so the rows just saved are not sent again if
