@@ -371,7 +371,7 @@ namespace PayGUI.PayTools.HandBook
             PayGUI.PayEnv.Env.Instance().Unit.AddColumn(dtTarget, EntOp.CD_OPColumn.ColumnName, EntOp.CD_OPColumn.DataType, "Код", "", EntOp.CD_OPColumn.MaxLength);
             PayGUI.PayEnv.Env.Instance().Unit.AddColumn(dtTarget, EntOp.NAMEColumn.ColumnName, EntOp.NAMEColumn.DataType, "Найменування", "", EntOp.NAMEColumn.MaxLength);
             DataRow recAblo = dtTarget.NewRow();
-            HandBookModif ftPT = new HandBookModif(false);
+            using HandBookModif ftPT = new HandBookModif(false);
             ftPT.LoadForm(recAblo);
             ftPT.ShowDialog();
             if (ftPT.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -467,7 +467,7 @@ namespace PayGUI.PayTools.HandBook
             // group node.
             recAblo[EntOp.CD_OPColumn.ColumnName] = nOper.Cells[_TabEntOp.CD_OPColumn.ColumnName].Value.ToString();
             recAblo[EntOp.NAMEColumn.ColumnName] = nOper.Cells[_TabEntOp.NAMEColumn.ColumnName].Value.ToString();
-            HandBookModif ftPT = new HandBookModif(false);
+            using HandBookModif ftPT = new HandBookModif(false);
             ftPT.LoadForm(recAblo);
             ftPT.ShowDialog();
             if (ftPT.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -518,7 +518,7 @@ namespace PayGUI.PayTools.HandBook
             PayGUI.PayEnv.Env.Instance().Unit.AddColumn(dtTarget, EntOp.CATEGORYColumn.ColumnName, EntOp.CATEGORYColumn.DataType, "Розряд", 0, 0);
             PayGUI.PayEnv.Env.Instance().Unit.AddColumn(dtTarget, EntOp.RATEColumn.ColumnName, System.Type.GetType("System.Decimal"), "Тарифна ставка", 0, 0);
             DataRow recAblo = dtTarget.NewRow();
-            HandBookModif ftPT = new HandBookModif(false);
+            using HandBookModif ftPT = new HandBookModif(false);
             ftPT.LoadForm(recAblo);
             ftPT.ShowDialog();
             if (ftPT.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -629,7 +629,7 @@ namespace PayGUI.PayTools.HandBook
             recAblo[EntOp.STTIMEColumn.ColumnName] = double.Parse(nOper.Cells[_TabEntOp.STTIMEColumn.ColumnName].Value.ToString());
             recAblo[EntOp.CATEGORYColumn.ColumnName] = int.Parse(nOper.Cells[_TabEntOp.CATEGORYColumn.ColumnName].Value.ToString());
             recAblo[EntOp.RATEColumn.ColumnName] = double.Parse(nOper.Cells[_TabEntOp.RATEColumn.ColumnName].Value.ToString());
-            HandBookModif ftPT = new HandBookModif(false);
+            using HandBookModif ftPT = new HandBookModif(false);
             ftPT.LoadForm(recAblo);
             ftPT.ShowDialog();
             if (ftPT.DialogResult == System.Windows.Forms.DialogResult.OK)
