@@ -473,7 +473,7 @@ namespace PayGUI.PayTools.HandBook
 
             dr = (this.dtbindingSource.AddNew() as DataRowView).Row;
 
-            var hbmod = new HandBookModif(true);
+            using var hbmod = new HandBookModif(true);
             hbmod.LoadForm(dr);
             hbmod.ShowDialog();
 
@@ -564,7 +564,7 @@ namespace PayGUI.PayTools.HandBook
                 return;
 
             string key = dr["CODE"].ToString();
-            var hbmod = new HandBookModif(false);
+            using var hbmod = new HandBookModif(false);
             hbmod.LoadForm(dr);
             hbmod.ShowDialog();
             if (hbmod.DialogResult == DialogResult.OK)
