@@ -714,10 +714,9 @@ using static PayData.Reports;
 
          if (f.ShowDialog() == DialogResult.OK)
          {
-            // CODE comes from GetMax over the CODE column. ISCHANGE 1 marks the row as added, and
-            // ZRPNOTDELETED 0 makes it a user report.
+            // CODE is the temporary one NewRow hands out, as for a copy. ISCHANGE 1 marks the row as
+            // added, and ZRPNOTDELETED 0 makes it a user report.
             ZRPZVITRow newRow = RepEdit.tabZvit.NewRow() as ZRPZVITRow;
-            newRow.CODE = (int)Env.Instance().Utils.GetMax(RepEdit.tabZvit, "CODE");
             newRow.CHARCODE = f.Charcode;
             newRow.NAME = f.RepName;
             newRow.PARAM1 = true;
