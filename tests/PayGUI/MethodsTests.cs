@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -18,7 +17,7 @@ namespace Tests.PayGUI
     public class MethodsTests
     {
         // The main window as the hand book asks it: its colours and tools, each answered with the type's default.
-        private sealed class QuietMainWindow : RealProxy
+        internal sealed class QuietMainWindow : RealProxy
         {
             public QuietMainWindow() : base(typeof(IMainWindow)) { }
 
@@ -31,29 +30,10 @@ namespace Tests.PayGUI
             }
         }
 
-        // The main window as the method editors open in it: its tabs, to which LinkControl adds.
-        private sealed class TabsMainWindow : RealProxy
-        {
-            public readonly List<UserControl> Tabs = new List<UserControl>();
-
-            public TabsMainWindow() : base(typeof(IMainWindow)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object value = null;
-                if (call.MethodName == "get_TabUserControls")
-                    value = Tabs.ToArray();
-                else if (call.MethodName == "LinkControl")
-                    Tabs.Add((UserControl)call.Args[0]);
-                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         [Fact]
         public void TheScriptRunAfterTheCalculationOpensInItsOwnTabBesideTheMainScript()
         {
-            var window = new TabsMainWindow();
+            var window = new Tests.EvreTix.ReportEditorOpenTests.MainWindow();
             var method = new MethodItem(5, 3, "Оклад", 1, 1, "Result = 1", "", "Post = 1", 0);
             try
             {

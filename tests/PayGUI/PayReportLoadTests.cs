@@ -77,20 +77,6 @@ namespace Tests.PayGUI
             Assert.Empty(templates);
         }
 
-        // The main window as the report set asks it: its colours and tools, each answered with the type's default.
-        private sealed class QuietMainWindow : System.Runtime.Remoting.Proxies.RealProxy
-        {
-            public QuietMainWindow() : base(typeof(global::ZvitClientInterface.IMainWindow)) { }
-
-            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
-            {
-                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-                Type returns = ((MethodInfo)call.MethodBase).ReturnType;
-                object value = returns.IsValueType && returns != typeof(void) ? Activator.CreateInstance(returns) : null;
-                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>Налаштування → Звіти: a report copied twice gives two copies, and a click on the visibility (PARAM1) of
         /// the second copy flips that copy alone.</summary>
         [Fact]
@@ -107,7 +93,7 @@ namespace Tests.PayGUI
             }
             const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
             var mainWindow = global::ZvitClientInterface.Client.Globals.MainWindow;
-            global::ZvitClientInterface.Client.Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)new QuietMainWindow().GetTransparentProxy();
+            global::ZvitClientInterface.Client.Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)new MethodsTests.QuietMainWindow().GetTransparentProxy();
             // The payroll's units only colour the user's reports here; one loaded for no firm stands in for them.
             var env = global::PayGUI.PayEnv.Env.Instance();
             FieldInfo unitField = typeof(global::PayGUI.PayEnv.Env).GetField("unit", own);
