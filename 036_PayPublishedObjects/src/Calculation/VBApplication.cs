@@ -301,7 +301,7 @@ namespace PayPublishedObjects.Calculation
                                                     "- Запис сторновано, розраховано автоматично\n" +
                                                     " \n" +
                                                     "ВХIДНI ДАНI\n" +
-                                                    "- Сторнуючий запис : " + GetCodeVoEx((int)ev_cd) + " " + GetNameVoEx((int)cdvo) + "\n" +
+                                                    "- Сторнуючий запис : " + GetCodeVoEx((int)ev_cdvo) + " " + GetNameVoEx((int)ev_cdvo) + "\n" +
                                                     "- Сторнуємий запис : " + GetCodeVoEx((int)cdvo) + " " + GetNameVoEx((int)cdvo) + "\n" +
                                                     "  - Створений у " + GetNameMonthM(crt.Month) + "`" + crt.Year.ToString() + "\n" +
                                                     "  - Днів : " + countdays.ToString() + "\n" +
@@ -337,9 +337,8 @@ namespace PayPublishedObjects.Calculation
                             dt = dt.AddMonths(1);
                         }
 
-                        // Only the last processed row's outcome is returned, so an earlier success
-                        // followed by a row with no reversal yields false.
-                        resultbreak = res;
+                        // The result stays true once any processed row has produced a reversal.
+                        resultbreak = resultbreak || res;
 
                         // The continuation step needs contin set, a reversal made for this row,
                         // and flag 311 on the method. It moves the displaced days to the period
@@ -428,9 +427,8 @@ namespace PayPublishedObjects.Calculation
                                     count_hourss = drNext["HOURS"] == DBNull.Value ? 0 : double.Parse(drNext["HOURS"].ToString());
                                     sums = drNext["RSUM"] == DBNull.Value ? 0 : double.Parse(drNext["RSUM"].ToString());
 
-                                    started_cd = 0;
-                                    // The association is first looked up for code 0, before the
-                                    // row's own code is known.
+                                    started_cd = drNext["CODE"] == DBNull.Value ? 0 : long.Parse(drNext["CODE"].ToString());
+                                    // The association is first looked up for the row's own code.
                                     asso_ = cc.GetAssociatedCD(started_cd);
 
                                     // Only records that start exactly at the new start or end
