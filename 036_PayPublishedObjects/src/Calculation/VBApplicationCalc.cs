@@ -369,6 +369,7 @@ namespace PayPublishedObjects.Calculation
                         // Board. Other months are rebuilt from stored free-time boards.
                         if (idpers == Params.iPerson && db == Params.dtCalcPeriod)
                         {
+                            bool vacationAdded = false;
                             foreach (var brd in Board)
                             {
                                 // IsParam108 = true takes every board; otherwise only boards whose
@@ -384,8 +385,9 @@ namespace PayPublishedObjects.Calculation
                                         factItem.Hours = factItem.Hours;
                                     }
                                     // Особый случай: если на данную дату существует приказ на отпуск
-                                    if (GetComand(idpers, lt, dtEnd, "43", false, out cmdDays, out cmdHours, out cmdHoursEx) == true)
+                                    if (!vacationAdded && GetComand(idpers, lt, dtEnd, "43", false, out cmdDays, out cmdHours, out cmdHoursEx) == true)
                                     {
+                                        vacationAdded = true;
                                         factItem.Days = factItem.Days + cmdDays;
                                         factItem.Hours = factItem.Hours + cmdHours;
                                     }
@@ -405,10 +407,25 @@ namespace PayPublishedObjects.Calculation
                             var ipayment = GetSysPaymentEx(idpers, db);
                             var igraphic = GetSysGraphicEx(idpers, db);
                             var envrBoard = EnvrManager.Instance()._EnvrBoard;
+                            Int32 tnPers = Params.iTn;
+                            DateTime dtAddPers = Params.dtEmploy;
+                            DateTime dtDisPers = Params.dtDismiss;
+                            if (idpers != Params.iPerson)
+                            {
+                                var _IPayLicSchets = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayLicSchets)) as IPayLicSchets;
+                                var licschets = _IPayLicSchets.GetLicSchets(Envr.IDOrg, 0, idpers);
+                                foreach (LicSchet.LICSCHETRow row in licschets.Rows)
+                                {
+                                    tnPers = row[licschets.TNColumn.ColumnName] == DBNull.Value ? 0 : row.TN;
+                                    dtAddPers = row[licschets.DATEADDColumn.ColumnName] == DBNull.Value ? DateTime.MinValue : row.DATEADD;
+                                    dtDisPers = row[licschets.DATEENDColumn.ColumnName] == DBNull.Value ? DateTime.MaxValue : row.DATEEND;
+                                }
+                            }
                             var items = envrBoard.GetPersonBoards(Envr.IDOrg, idpers,
-                                Params.iTn, ipayment, igraphic,
-                                Params.dtEmploy, Params.dtDismiss, db, RB_TYPE.FREE_TIME, false, Params._UserID);
+                                tnPers, ipayment, igraphic,
+                                dtAddPers, dtDisPers, db, RB_TYPE.FREE_TIME, false, Params._UserID);
 
+                            bool vacationAdded = false;
                             foreach (var item in items)
                             {
                                 if (item.Code != 0) // не считаем переплату противоположными цифрами
@@ -422,8 +439,9 @@ namespace PayPublishedObjects.Calculation
                                         factItem.Hours = factItem.Hours;
                                     }
                                     // Особый случай: если на данную дату существует приказ на отпуск
-                                    if (GetComand(idpers, lt, dtEnd, "43", false, out cmdDays, out cmdHours, out cmdHoursEx) == true)
+                                    if (!vacationAdded && GetComand(idpers, lt, dtEnd, "43", false, out cmdDays, out cmdHours, out cmdHoursEx) == true)
                                     {
+                                        vacationAdded = true;
                                         factItem.Days = factItem.Days + cmdDays;
                                         factItem.Hours = factItem.Hours + cmdHours;
                                     }
@@ -777,9 +795,9 @@ namespace PayPublishedObjects.Calculation
                 int s_days = 0;
                 double s_hours = 0;
 
-                // The in-memory Board serves only the calculated month. Other months rebuild unit
-                // boards using the payment code and graphic from that month's history.
-                if (sdt == Params.dtCalcPeriod)
+                // The in-memory Board serves only the current person's calculated month. Other cases
+                // rebuild unit boards using the payment code and graphic from that month's history.
+                if (sdt == Params.dtCalcPeriod && idperc == Params.iPerson)
                 {
                     list_brd = Board;
                 }
@@ -802,8 +820,8 @@ namespace PayPublishedObjects.Calculation
 
                 foreach (var item in list_brd)
                 {
-                    DateTime dtFirst = sdt;
-                    DateTime dtLast = GetLastDay(sdt);
+                    DateTime dtFirst = sdt < dt_beg ? dt_beg : sdt;
+                    DateTime dtLast = GetLastDay(sdt) > dt_end ? dt_end : GetLastDay(sdt);
 
                     if (list_brd.Count > 1 && IsFirstBoard.Contains(item.Code))
                     {
@@ -814,6 +832,7 @@ namespace PayPublishedObjects.Calculation
                     // code has parameter 108 set are taken.
                     if (IsParam108 == true || Envr._Vo.GetParamAsBool(item.CdVo, 108) == true)
                     {
+                        IsFirstBoard.Add(item.Code);
                         // The plan board is used only by mode 1, to require planned hours on the
                         // day.
                         var TheBoard = EnvrManager.Instance()._EnvrBoard.GetPlanBoard(Params.iFirm, idperc, dtAdd, dtEnd, sdt, cdvo, gf,
