@@ -62,12 +62,13 @@ namespace PayPublishedObjects.Calculation
             {
                 if ((calcPaperExtRow[tab.CODEColumn.ColumnName] == DBNull.Value ? 0 : calcPaperExtRow.CODE) != code_in)
                 {
+                    int cdvo = 0;
                     if (calcPaperExtRow[tab.CDVOColumn.ColumnName] != DBNull.Value)
                     {
-                        int cdvo = calcPaperExtRow.CDVO;
+                        cdvo = calcPaperExtRow.CDVO;
                     }
 
-                    if (IsVoInEntry(cdvo_in, code_vo_del, code_vo_del_parent))
+                    if (IsVoInEntry(cdvo, code_vo_del, code_vo_del_parent))
                     {
                         rsumHelp50 += calcPaperExtRow[tab.RSUMColumn.ColumnName] == DBNull.Value ? 0 : calcPaperExtRow.RSUM;
                     }
@@ -382,11 +383,11 @@ namespace PayPublishedObjects.Calculation
             {
                 if (cdvo == 0 || graphic == 0)
                 {
-                    rezult = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetPersonBoards(Params.iFirm, Params.iPerson, Params.iTn, Params.iSysPayment, Params.iGraphic, Params.dtEmploy, Params.dtDismiss, dt_rp, RB_TYPE.NORMAL, false, Params._UserID);
+                    rezult = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetPersonBoards(Params.iFirm, person, Params.iTn, Params.iSysPayment, Params.iGraphic, Params.dtEmploy, Params.dtDismiss, dt_rp, RB_TYPE.NORMAL, false, Params._UserID);
                 }
                 else
                 {
-                    BoardItem brd = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetBoard(Params.iFirm, Params.iPerson, Params.dtEmploy, Params.dtDismiss, dt_rp, cdvo, graphic, RB_TYPE.NORMAL, false, Params._UserID, Params.iTn);
+                    BoardItem brd = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetBoard(Params.iFirm, person, Params.dtEmploy, Params.dtDismiss, dt_rp, cdvo, graphic, RB_TYPE.NORMAL, false, Params._UserID, Params.iTn);
                     if (brd != null)
                     {
                         rezult.Add(brd);
