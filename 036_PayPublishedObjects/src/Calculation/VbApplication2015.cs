@@ -159,7 +159,7 @@ namespace PayPublishedObjects.Calculation
 							var dtEnd = zo["DT_END"] == DBNull.Value ? DateTime.MaxValue : DateTime.Parse(zo["DT_END"].ToString());
 							var chevItem = (ChevItem)null;
 							var num = 0;
-							var days = int.Parse(br["DAYS"].ToString());
+							var days = br["DAYS"] != DBNull.Value ? int.Parse(br["DAYS"].ToString()) : 0;
 							var newRow = tableZo.NewRow();
 							if ((dtBeg <= dtVoNext || dtBeg == DateTime.MinValue)
 							  && (dtEnd >= dtVoNext || dtEnd == DateTime.MaxValue))
@@ -183,9 +183,11 @@ namespace PayPublishedObjects.Calculation
 								// 5 of 20 gives 0.25. A total of zero makes Kof infinite or NaN.
 								newRow["Kof"] = days / (double)countWorkDays;
 								tableZo.Rows.Add(newRow);
+								break;
 							}
 							else
 							{
+								if (!ReferenceEquals(zo, zos.Rows[zos.Rows.Count - 1])) continue;
 								newRow["Num"] = num;
 								newRow["Days"] = days;
 								if ((br["DT_BEG"] == DBNull.Value
@@ -379,7 +381,7 @@ namespace PayPublishedObjects.Calculation
 							}
 							else
 							{
-								if (skipZo.Contains(chevItem.Num) == false)
+								if (chevItem != null && skipZo.Contains(chevItem.Num) == false)
 								{
 									percent = 22;
 								}
@@ -1357,11 +1359,12 @@ namespace PayPublishedObjects.Calculation
 							tableVo.Rows.Add(newRow);
 							if (dtCheck2 >= new DateTime(2015, 7, 4))
 							{
+								outDays = outDays - workDays;
 								GetUnitTimes((long)person, endMonthBegVo, dtBegVo.AddDays(-1), part, subpart, 0, out workDays, out workHours, codeNoInclSickList);
-								// From 04.07.2015 this replaces outDays with the days of the start
-								// month alone instead of adding to it, so the days of the hire
-								// month collected above are dropped from the divisor.
-								outDays = workDays;
+								// From 04.07.2015 the days of the start month are recounted here
+								// and replace those added above, while the days of the hire month
+								// collected above stay in the divisor.
+								outDays = outDays + workDays;
 								outHours = outHours + workHours;
 							}
 
@@ -1428,10 +1431,11 @@ namespace PayPublishedObjects.Calculation
 						if (!fullMidSalary)
 						{
 							begMonthTemp--;
-							// Unlike the branches for types 0 and 2, begMonthTemp is not reset to
-							// 0 before this loop, so when no month matches it keeps countMonth - 1
-							// instead of falling to 0.
-							for (int i = begMonthTemp; i >= 0; i--)
+							var startMonth = begMonthTemp;
+							begMonthTemp = 0;
+							// As in the branches for types 0 and 2, begMonthTemp is reset to 0
+							// before this loop, so when no month matches it falls to 0.
+							for (int i = startMonth; i >= 0; i--)
 							{
 								if (dtEmployee <= beginDateTemp.AddMonths(-i))
 								{
@@ -1647,7 +1651,7 @@ namespace PayPublishedObjects.Calculation
 			reader = reports.GetData(query, arrParams);
 			if ((reader != null) && (reader.Rows.Count > 0))
 			{
-				if (Convert.ToInt16(reader.Rows[0]["iscancelsocpriv"]) > 0) { nCanselSocPriv = 1; }
+				if (reader.Rows[0]["iscancelsocpriv"] != DBNull.Value && Convert.ToInt16(reader.Rows[0]["iscancelsocpriv"]) > 0) { nCanselSocPriv = 1; }
 			}
 			return nCanselSocPriv;
 		}
