@@ -121,7 +121,7 @@ namespace PayPublishedObjects.Envr
                     // The payment's own date range is looked up only when the caller passed none
                     // (both MinValue). GetPersonBoards passes its clipped range directly.
                     if (dt_beg_vo == DateTime.MinValue && dt_end_vo == DateTime.MinValue)
-                        envr.IsCalcBoardVO(firm, idpers, syscdvo, graphic, period, cdvo, graphic, out dt_beg_vo, out dt_end_vo);
+                        envr.IsCalcBoardVO(firm, idpers, syscdvo, sysgraphic, period, cdvo, graphic, out dt_beg_vo, out dt_end_vo);
                     //при выдаче больничного - 1го табель первый день текущего месяца для запуска расценки (если не переехали)
                     if (dt_beg_vo != DateTime.MinValue && dt_beg_vo > dt) dt = dt_beg_vo;
                     if (dt_end_vo != DateTime.MinValue && dt_end_vo < dtend) dtend = dt_end_vo;
@@ -231,10 +231,9 @@ namespace PayPublishedObjects.Envr
                                     {
                                         facttime = retVal.FactTime.Hours;
                                         int countdaysplan = 0; double norm_days_plan = 0;
-                                        // This norm runs from dt to the end of dt's month and
-                                        // ignores dtend. After a dismissal the fact range is
-                                        // shorter than the plan range.
-                                        EnvrManager.Instance()._EnvrGraphic.GetCountDaysPeriod(firm, graphic, dt, Period.GetLastDay(dt), CALC_DAYS.WRKNORM, out countdaysplan, out norm_days_plan);
+                                        // This norm runs over the same dt..dtend range as the
+                                        // fact hours.
+                                        EnvrManager.Instance()._EnvrGraphic.GetCountDaysPeriod(firm, graphic, dt, dtend, CALC_DAYS.WRKNORM, out countdaysplan, out norm_days_plan);
                                         factgraphplan = norm_days_plan;
                                     }
                                     // The overtime split runs only when worked hours exceed the
@@ -482,7 +481,7 @@ namespace PayPublishedObjects.Envr
                                     {
                                         facttime = retVal.FactTime.Hours;
                                         int countdaysplan = 0; double norm_days_plan = 0;
-                                        EnvrManager.Instance()._EnvrGraphic.GetCountDaysPeriod(firm, graphic, dt, Period.GetLastDay(dt), CALC_DAYS.WRKNORM, out countdaysplan, out norm_days_plan);
+                                        EnvrManager.Instance()._EnvrGraphic.GetCountDaysPeriod(firm, graphic, dt, dtend, CALC_DAYS.WRKNORM, out countdaysplan, out norm_days_plan);
                                         factgraphplan = norm_days_plan;
                                     }
                                     if (facttime > factgraphplan)
@@ -1142,8 +1141,9 @@ namespace PayPublishedObjects.Envr
                 // replaces it.
                 payGraphs.DelPlan(codegraphic, year, 0);
                 double normaclear = 0; Int16 normadays = 0;
-                // Totals go to the month when the month number changes. The last month is never
-                // written because no later day triggers a change. Months before the graph's start
+                // Totals go to the month when the month number changes. The calendar runs to
+                // 10 January of the next year, so December is written when that January
+                // begins and the next year's days are not stored. Months before the graph's start
                 // month are not stored.
                 int mthprev = 1;
                 foreach(KeyValuePair<DateTime, DateItem> d in calendar.ArrDays)
