@@ -288,7 +288,7 @@ namespace PayPublishedObjects.Envr
                             }
                             CalendarItem cl = arr_calendar[dt.Year];
                             if (cl.ArrDays.ContainsKey(dt) && !IsIntersectVo(dt_cvo2, cdvos, dt) &&
-                                cl.ArrDays[dt].Type != Period.DAY_TYPE.HOLIDAY)
+                                cl.ArrDays[dt].Type == Period.DAY_TYPE.WORKDAY)
                             {
                                 days += 1;
                                 hours += (cl.ArrDays[dt].Hour == 0 ? longday : cl.ArrDays[dt].Hour);
@@ -840,10 +840,8 @@ namespace PayPublishedObjects.Envr
                     if (dr_graphic.SHORTENDAY > 0)
                     {
                         bool is_holiday1 = false;
-                        // This budget is set once before the loop and is never refilled, so after
-                        // the first shortened day has used it up, later pre-holiday days still
-                        // lose HOURS and NORMHOURS but keep their DAYLEN, EVENING, NIGHTBEG and
-                        // NIGHTEND parts.
+                        // This budget is refilled for each shortened pre-holiday day before its
+                        // DAYLEN, EVENING, NIGHTBEG and NIGHTEND parts are cut.
                         double hours = dr_graphic.SHORTENLONGDAY;
                         //перейти в кінець календаря
                         bscalend.MoveLast();
@@ -866,6 +864,7 @@ namespace PayPublishedObjects.Envr
                             {
                                 row_c.HOURS -= dr_graphic.SHORTENLONGDAY;
                                 row_c.NORMHOURS -= dr_graphic.SHORTENLONGDAY;
+                                hours = dr_graphic.SHORTENLONGDAY;
                                 // The day part absorbs the cut first. Example: DAYLEN 6 with a
                                 // budget of 1 leaves DAYLEN 5 and the budget at 0. With DAYLEN
                                 // 0.5, DAYLEN becomes 0 and 0.5 remains for nothing, because the
@@ -895,13 +894,13 @@ namespace PayPublishedObjects.Envr
                                                 row_c.EVENING -= hours;
                                                 hours = 0;
                                             }
+                                            else
+                                            {
+                                                hours -= row_c.EVENING;
+                                                row_c.EVENING = 0;
+                                            }
+                                            isnoSendMsg = false;
                                         }
-                                        else
-                                        {
-                                            hours -= row_c.EVENING;
-                                            row_c.EVENING = 0;
-                                        }
-                                        isnoSendMsg = false;
                                     }
 
                                     if (hours > 0)
@@ -913,13 +912,13 @@ namespace PayPublishedObjects.Envr
                                                 row_c.NIGHTBEG -= hours;
                                                 hours = 0;
                                             }
+                                            else
+                                            {
+                                                hours -= row_c.NIGHTBEG;
+                                                row_c.NIGHTBEG = 0;
+                                            }
+                                            isnoSendMsg = false;
                                         }
-                                        else
-                                        {
-                                            hours -= row_c.NIGHTBEG;
-                                            row_c.NIGHTBEG = 0;
-                                        }
-                                        isnoSendMsg = false;
                                     }
                                     
                                     if (hours > 0)
@@ -931,13 +930,13 @@ namespace PayPublishedObjects.Envr
                                                 row_c.NIGHTEND -= hours;
                                                 hours = 0;
                                             }
+                                            else
+                                            {
+                                                hours -= row_c.NIGHTEND;
+                                                row_c.NIGHTEND = 0;
+                                            }
+                                            isnoSendMsg = false;
                                         }
-                                        else
-                                        {
-                                            hours -= row_c.NIGHTEND;
-                                            row_c.NIGHTEND = 0;
-                                        }
-                                        isnoSendMsg = false;
                                     }
 
                                     if (isnoSendMsg && hours > 0)
@@ -1084,6 +1083,7 @@ namespace PayPublishedObjects.Envr
                     PayPublishedObjects.Properties.ResourcesPablObj.ErrorBuildCalendar + 
                     " за " + year.ToString() + " " + PayPublishedObjects.Properties.ResourcesPablObj.PeriodNameY + ":\n" + ex.Message;
                 EnvrManager.Instance().GetEnvr(firm)._UserAccount.SendMsg(_UserID, msg, 0);
+                throw;
             }
             return calendar;
         }
