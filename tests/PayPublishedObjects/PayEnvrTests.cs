@@ -54,6 +54,44 @@ namespace Tests.PayPublishedObjects
             Assert.False(envr.IsMedVo(Firm, salary));
         }
 
+        [Fact]
+        public void ElevenMonthsOfSeniorityBecomeAYearWhenThePeriodMovesOn()
+        {
+            const long firm = 920000064;
+            System.Transactions.Transaction.Current = null;
+            int person, code;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPLICSENIORITY WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + firm
+                    + "); DELETE FROM PHYSPERSONS WHERE IDORG = " + firm + "; DELETE FROM ZRPHBSENIORITY WHERE FIRM = " + firm
+                    + "; INSERT INTO PHYSPERSONS (IDORG, NOTUSED) VALUES (" + firm + ", 0) RETURNING CODE";
+                person = System.Convert.ToInt32(cmd.ExecuteScalar());
+                cmd.CommandText = "INSERT INTO ZRPHBSENIORITY (NUM, NAME, FIRM) VALUES (1, 'Загальний', " + firm + ") RETURNING CODE";
+                int kind = System.Convert.ToInt32(cmd.ExecuteScalar());
+                cmd.CommandText = "INSERT INTO ZRPLICSENIORITY (IDPERS, CD_SENIORITY, DT_BEG, YEARS, MONTHS, DAYS) VALUES (" + person + ", " + kind
+                    + ", '2023-04-20', 0, 11, 10) RETURNING CODE";
+                code = System.Convert.ToInt32(cmd.ExecuteScalar());
+            }
+            MELVILIAEnvironment.GetObject<IPayEnvr>().ReInitEnvr(firm);
+            var row = new global::PayData.LicSchet().LICSCHET.NewLICSCHETRow();
+            row.CODE = person;
+            row.IDORG = firm;
+
+            global::PayPublishedObjects.Envr.EnvrLicSchet.AddSeniorityDays(row, new System.DateTime(2024, 3, 1), new System.DateTime(2024, 4, 1));
+
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT YEARS, MONTHS, DAYS FROM ZRPLICSENIORITY WHERE CODE = " + code;
+                using (DbDataReader r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal((1, 0, 10), (System.Convert.ToInt32(r[0]), System.Convert.ToInt32(r[1]), System.Convert.ToInt32(r[2])));
+                }
+            }
+        }
+
         private static int AddVo(DbCommand cmd, int num, string name, int method)
         {
             cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"

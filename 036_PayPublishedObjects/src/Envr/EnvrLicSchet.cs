@@ -64,8 +64,8 @@ namespace PayPublishedObjects.Envr
             {
                 if (Dt_new > Dt_Rp)
                 {
-                    // Months counts up to 12 before rolling over into one more year.
-                    if (item.Value.Months < 12)
+                    // Months counts up to 11 before rolling over into one more year.
+                    if (item.Value.Months < 11)
                         item.Value.Months++;
                     else
                     {
@@ -75,12 +75,12 @@ namespace PayPublishedObjects.Envr
                 }
                 else
                 {
-                    // Going back from 0 months yields 12 months and one year fewer.
+                    // Going back from 0 months yields 11 months and one year fewer.
                     if (item.Value.Months > 0)
                         item.Value.Months--;
                     else
                     {
-                        item.Value.Months = 12;
+                        item.Value.Months = 11;
                         item.Value.Years--;
                     }
                 }                
@@ -104,11 +104,11 @@ namespace PayPublishedObjects.Envr
                 old_date = old_date.AddMonths(item.Value.Months);
                 old_date = old_date.AddDays(item.Value.Days);
 
-                // The year, month and day of `seniority` are added as counts. Month and Day are
-                // never below 1, so at least one month and one day are always added.
-                DateTime new_date = old_date.AddYears(seniority.Year);
-                new_date = new_date.AddMonths(seniority.Month);
-                new_date = new_date.AddDays(seniority.Day);
+                // `seniority` uses the same offset layout, so its year, month and day are added
+                // less one each.
+                DateTime new_date = old_date.AddYears(seniority.Year - 1);
+                new_date = new_date.AddMonths(seniority.Month - 1);
+                new_date = new_date.AddDays(seniority.Day - 1);
 
                 // Reading the offset back normalises the result. Continuing the example above,
                 // adding 10 days gives 1 y 0 m 4 d.
