@@ -18,6 +18,7 @@ namespace PayPublishedObjects.Envr
     private static EnvrManager reestrEnvr;
     private Dictionary<long, EnvrObjItem> envrList;
     private EnvrObjItem envrCurr;
+    private readonly object envrLock = new object();
 
     private EnvrService _envrService;
     private EnvrGraphic _envrGraphic;
@@ -112,15 +113,20 @@ namespace PayPublishedObjects.Envr
     /// </summary>
     public EnvrObjItem GetEnvr(long firm)
     {
-      if (envrList.ContainsKey(firm))
+      lock (envrLock)
       {
-        envrCurr = envrList[firm];
+        EnvrObjItem item;
+        if (envrList.TryGetValue(firm, out item))
+        {
+          envrCurr = item;
+        }
+        else
+        {
+          item = this.CreateEnvrItem(firm);
+          SetEnvr(item);
+        }
+        return item;
       }
-      else
-      {
-        SetEnvr(this.CreateEnvrItem(firm));
-      }
-      return envrCurr;
     }
 
     /// <summary>
@@ -129,15 +135,21 @@ namespace PayPublishedObjects.Envr
     /// </summary>
     public void SetEnvr(EnvrObjItem item)
     {
-      if (envrList.ContainsKey(item.IDOrg))
+      lock (envrLock)
       {
-        envrList[item.IDOrg] = item;
+        if (item != null)
+        {
+          if (envrList.ContainsKey(item.IDOrg))
+          {
+            envrList[item.IDOrg] = item;
+          }
+          else
+          {
+            envrList.Add(item.IDOrg, item);
+          }
+        }
+        envrCurr = item;
       }
-      else
-      {
-        envrList.Add(item.IDOrg, item);
-      }
-      envrCurr = item;
     }
 
     /// <summary>
@@ -147,17 +159,21 @@ namespace PayPublishedObjects.Envr
     /// </summary>
     public EnvrObjItem ReInitEnvr(long firm)
     {
-      if (envrList.ContainsKey(firm))
+      lock (envrLock)
       {
-        // The lookup and null assignment have no effect on the result, since EnvrCurr is
-        // overwritten by the fresh item below.
-        envrCurr = envrList[firm];
-        envrCurr = null;
-        envrList.Remove(firm);
+        if (envrList.ContainsKey(firm))
+        {
+          // The lookup and null assignment have no effect on the result, since EnvrCurr is
+          // overwritten by the fresh item below.
+          envrCurr = envrList[firm];
+          envrCurr = null;
+          envrList.Remove(firm);
+        }
+        EnvrObjItem item = CreateEnvrItem(firm);
+        envrCurr = item;
+        SetEnvr(item);
+        return item;
       }
-      envrCurr = CreateEnvrItem(firm);
-      SetEnvr(envrCurr);
-      return envrCurr;
     }
 
     #region ЗАГРУЗИТЬ СРЕДУ ИЗ БАЗЫ
