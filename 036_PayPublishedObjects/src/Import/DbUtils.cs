@@ -81,9 +81,7 @@ namespace PayPublishedObjects.Import
                     command.CommandText = queryStr;
                     command.CommandType = CommandType.Text;
                     object temp = command.ExecuteScalar();
-                    // The scalar is cast straight to Int32, so the query must return an Int32
-                    // count; another numeric type throws InvalidCastException.
-                    if (!(temp == null || temp == DBNull.Value) && (Int32)temp > 0)
+                    if (!(temp == null || temp == DBNull.Value) && Convert.ToInt64(temp) > 0)
                     {
                         isCheck = true;
                     }
@@ -104,7 +102,7 @@ namespace PayPublishedObjects.Import
                 command.CommandText = queryStr;
                 command.CommandType = CommandType.Text;
                 object temp = command.ExecuteScalar();
-                if (!(temp == null || temp == DBNull.Value) && (Int32)temp > 0)
+                if (!(temp == null || temp == DBNull.Value) && Convert.ToInt64(temp) > 0)
                 {
                     isCheck = true;
                 }
@@ -130,7 +128,7 @@ namespace PayPublishedObjects.Import
                     command.CommandText = "Select COUNT(\"" + field + "\") From " + tablename + " Where " + field + "=:Value ";
                     command.CommandType = CommandType.Text;
                     object temp = command.ExecuteScalar();
-                    if (!(temp == null || temp == DBNull.Value) && (Int32)temp > 0)
+                    if (!(temp == null || temp == DBNull.Value) && Convert.ToInt64(temp) > 0)
                     {
                         isCheck = true;
                     }
@@ -152,7 +150,7 @@ namespace PayPublishedObjects.Import
                 command.CommandText = "Select COUNT(\"" + field + "\") From " + tablename + " Where " + field + "=:Value ";
                 command.CommandType = CommandType.Text;
                 object temp = command.ExecuteScalar();
-                if (!(temp == null || temp == DBNull.Value) && (Int32)temp > 0)
+                if (!(temp == null || temp == DBNull.Value) && Convert.ToInt64(temp) > 0)
                 {
                     isCheck = true;
                 }
