@@ -205,7 +205,7 @@ namespace PayPublishedObjects.Import
                                     string linkField = xTable.GetFieldBy("link_fld_out",
                                         "fld_out", outputFieldName);
 
-                                    string s = table.Rows[itemRow.Table.Rows.IndexOf(itemRow)][xTable.GetFieldBy("fld_in", "modif_out", "st_name")].ToString();
+                                    string s = table.Rows[itemRow.Table.Rows.IndexOf(itemRow)][xTable.GetFieldBy("fld_in", "modif_out", "st_name").Replace("1", numType.ToString())].ToString();
 
                                     string number = s.ToString().Substring(0, s.IndexOf('.') + 1);
 
@@ -266,7 +266,7 @@ namespace PayPublishedObjects.Import
                             // b_ltr rereads the b_num source column and keeps what remains after
                             // removing those digits; for example "12а" gives "а", and a purely
                             // numeric house number gives null.
-                            string number = table.Rows[itemRow.Table.Rows.IndexOf(itemRow)][xTable.GetFieldBy("fld_in", "modif_out", "b_num")].ToString();
+                            string number = table.Rows[itemRow.Table.Rows.IndexOf(itemRow)][xTable.GetFieldBy("fld_in", "modif_out", "b_num").Replace("1", numType.ToString())].ToString();
                             if (string.IsNullOrEmpty(number))
                             {
                                 list.Add(NewCommandParameter(outputFieldName, null));
@@ -421,7 +421,7 @@ namespace PayPublishedObjects.Import
                             }
                             list.Add(NewCommandParameter(strNewName, newTabNum));
                         }
-                        else if ((oldPilgy2003 != DBNull.Value) && (xTable.GetFieldBy("modif_out", "fld_out", strNewName) == "oldPilgi2003"))
+                        else if (xTable.GetFieldBy("modif_out", "fld_out", strNewName) == "oldPilgi2003")
                         {
                             // A benefit starting on 1.1.2001 is written as starting on 1.1.2004.
                             // Both dates are parsed with the current culture, so the check depends
@@ -763,8 +763,8 @@ namespace PayPublishedObjects.Import
 
             TableHeaderInfo(xTable.nameOut, xTable.name);
 
-            // Declared outside the row loop, so a row with no dictPers match reuses the previous
-            // row's person for the dependent fields.
+            // Reset at the start of each row, so a row with no dictPers match finds no person
+            // for the dependent fields.
             long tabNum = 0;
 
             #region Создаем массив имен для полей-заглушек.
@@ -780,6 +780,7 @@ namespace PayPublishedObjects.Import
             foreach (DataRow itemRow in table.Rows)
             {
                 int nill = -1;
+                tabNum = 0;
 
                 foreach (DataColumn c in table.Columns)
                 {
@@ -1118,7 +1119,7 @@ namespace PayPublishedObjects.Import
 
                 if (SelectToTable(strQuery, table, inConn) <= 0)
                 {
-                    return;
+                    break;
                 }
 
                 foreach (DataRow row in table.Rows)
@@ -1206,7 +1207,7 @@ namespace PayPublishedObjects.Import
                 // Stops after the page that reaches the counted total; for example, with 12000
                 // rows the pages end at 5000, 10000 and 15000, and the loop breaks after the
                 // third. When count is an exact multiple of pageSize, one more select runs and
-                // returns nothing, which exits through the early return.
+                // returns nothing, which ends the loop.
                 if (count < pTo)
                     break;
 
