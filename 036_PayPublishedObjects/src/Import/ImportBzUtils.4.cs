@@ -49,10 +49,10 @@ namespace PayPublishedObjects.Import
                 // заменен формат rows по тезисам фаерберда
                 sqlText += " rows " + Fstart.ToString() + " to " + Flast.ToString();
 
-                // An empty page ends the import at once; TableBottomInfo is then skipped and dtTmp
-                // is left undisposed on this path.
+                // An empty page ends the paging loop; the summary below is still written and dtTmp
+                // is disposed.
                 if (SelectToTable(sqlText, dtTmp, inConn) <= 0)
-                    return;
+                    break;
 
                 foreach (DataRow drTmp in dtTmp.Rows)
                 {
@@ -280,9 +280,9 @@ namespace PayPublishedObjects.Import
                     int days = daterow["DAYS"] == DBNull.Value ? 0 : Convert.ToInt32(daterow["DAYS"].ToString());
                     // HOURS and HANDHOURS are converted with Convert.ToInt32, so fractional hours
                     // are rounded to whole numbers before they are stored as double.
-                    double hours = daterow["HOURS"] == DBNull.Value ? 0 : Convert.ToInt32(daterow["HOURS"].ToString());
+                    double hours = daterow["HOURS"] == DBNull.Value ? 0 : Convert.ToInt32(Convert.ToDouble(daterow["HOURS"]));
                     int handdays = daterow["HANDDAYS"] == DBNull.Value ? 0 : Convert.ToInt32(daterow["HANDDAYS"].ToString());
-                    double handhours = daterow["HANDHOURS"] == DBNull.Value ? 0 : Convert.ToInt32(daterow["HANDHOURS"].ToString());
+                    double handhours = daterow["HANDHOURS"] == DBNull.Value ? 0 : Convert.ToInt32(Convert.ToDouble(daterow["HANDHOURS"]));
 
                     // Ищем работника
                     int keyPers = 0;
@@ -501,7 +501,7 @@ namespace PayPublishedObjects.Import
                 sqlText += " rows " + Fstart.ToString() + " to " + Flast.ToString();
 
                 if (SelectToTable(sqlText, dtTmp, inConn) <= 0)// если данных нет, то выходим
-                    return;
+                    break;
 
 
                 // Переменная xmlColName = fld_out,  atrCaption = fld_in
@@ -757,7 +757,7 @@ namespace PayPublishedObjects.Import
                 sqlText += " rows " + Fstart.ToString() + " to " + Flast.ToString();
 
                 if (SelectToTable(sqlText, dtTmp, inConn) <= 0)
-                    return;
+                    break;
 
                 foreach (DataRow drTmp in dtTmp.Rows)
                 {
@@ -954,7 +954,7 @@ namespace PayPublishedObjects.Import
             dtTmp.Dispose();
 
             // Taxes are imported only after all payment records, because they rely on
-            // dictZrpCalcVO. The early return on an empty page skips this call.
+            // dictZrpCalcVO. An empty page ends paging and still reaches this call.
             ImportCalcTax("361", oldEdrpou, newEdrpou);
           
         }
