@@ -283,8 +283,8 @@ namespace PayPublishedObjects.Import
                                 object oSelectCode = GetFieldValue(sqlSelectCode, inConn);
                                 // Null, DBNull or 0 means there is no counterpart. The parameters
                                 // collected so far are then dropped and the remaining columns are
-                                // skipped. The row still reaches InsertRowCommand with an empty
-                                // list and is counted in rowsInsert.
+                                // skipped. The row is then neither inserted nor counted in
+                                // rowsInsert.
                                 if (oSelectCode != null && oSelectCode != DBNull.Value &&
                                     Convert.ToInt32(oSelectCode) != 0)
                                 {
@@ -312,8 +312,11 @@ namespace PayPublishedObjects.Import
                             lstCmdPrmtr.Add(NewCommandParameter(xmlColName, row[col]));
                     }
                 }
-                InsertRowCommand(xTable.nameOut, lstCmdPrmtr);
-                rowsInsert += 1;
+                if (lstCmdPrmtr.Count != 0)
+                {
+                    InsertRowCommand(xTable.nameOut, lstCmdPrmtr);
+                    rowsInsert += 1;
+                }
                 // Parameters are rebuilt from scratch for each row.
                 lstCmdPrmtr.Clear();
                 protocol.PerfomStep();
