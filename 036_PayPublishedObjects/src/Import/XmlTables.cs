@@ -134,12 +134,16 @@ namespace PayPublishedObjects.Import
                                     break;
                                 }
                             }
-                            // Leaving the field loop here stops the scan within this group only.
+                            // Leaving the field loop here stops the scan within this group; the group loop stops below.
                             if (!String.IsNullOrEmpty(strResults)) // если значение поля для искомого атрибута найдено
                             {
                                 break;
                             }
                         }
+                    }
+                    if (!String.IsNullOrEmpty(strResults))
+                    {
+                        break;
                     }
                 }
                 return strResults;
@@ -153,8 +157,7 @@ namespace PayPublishedObjects.Import
         /// <summary>
         /// This builds a select list of double-quoted column names. The $$BZ_NILL marker becomes a
         /// literal null column, so "A" and the marker give "A",'null' AS "$$BZ_NILL". A field
-        /// element without this attribute throws, and the exception text is returned in place of
-        /// the list.
+        /// element without this attribute is skipped.
         /// </summary>
         public string GetFieldsBy(string field)
         {
@@ -168,6 +171,10 @@ namespace PayPublishedObjects.Import
                     {
                         for (int j = 0; j < xNode.ChildNodes.Count; j++)
                         {
+                            if (xNode.ChildNodes[j].Attributes[field] == null)
+                            {
+                                continue;
+                            }
                             if (!String.IsNullOrEmpty(xNode.ChildNodes[j].Attributes[field].Value))
                             {
                                 if (xNode.ChildNodes[j].Attributes[field].Value != XmlTable.FNill)
@@ -183,9 +190,11 @@ namespace PayPublishedObjects.Import
                     }
                 }
 
-                // If nothing was appended, LastIndexOf gives -1 and Remove throws. The caller then
-                // receives the exception message, not an empty list.
-                str = str.Remove(str.LastIndexOf(","), 1);
+                // If nothing was appended there is no comma and the string stays "".
+                if (str.LastIndexOf(",") != -1)
+                {
+                    str = str.Remove(str.LastIndexOf(","), 1);
+                }
 
                 return str;
             }
@@ -241,9 +250,11 @@ namespace PayPublishedObjects.Import
                         }
                     }
                 }
-                // The same applies as above: no match makes Remove throw, and the message is
-                // returned as the result.
-                str = str.Remove(str.LastIndexOf(","), 1);
+                // The same applies as above: no match leaves the string "".
+                if (str.LastIndexOf(",") != -1)
+                {
+                    str = str.Remove(str.LastIndexOf(","), 1);
+                }
 
                 return str;
             }
