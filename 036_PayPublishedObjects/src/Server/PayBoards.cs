@@ -463,8 +463,8 @@ namespace PayPublishedObjects.Server
                         DB.AddParam(oCmd, s + "H", DbType.Double).Value = hour[i];
                     }
 
-                    // A failed update is logged under "UpdBoard" and not rethrown, so the caller
-                    // gets no exception.
+                    // A failed update is logged under "UpdBoard" and rethrown, so the caller
+                    // gets the exception.
                     try
                     {
                         oCmd.ExecuteNonQuery();
@@ -472,6 +472,7 @@ namespace PayPublishedObjects.Server
                     catch (Exception error)
                     {
                         Logger.LogException("UpdBoard", error);
+                        throw;
                     }
                 }
             }
