@@ -147,6 +147,7 @@ namespace PayPublishedObjects.Server
                 catch (Exception)
                 {
                     DB.RollbackTrans(tr);
+                    throw;
                 }
             }
         }
@@ -170,6 +171,7 @@ namespace PayPublishedObjects.Server
                 catch (Exception)
                 {
                     DB.RollbackTrans(tr);
+                    throw;
                 }
             }
         }
