@@ -303,7 +303,7 @@ namespace PayPublishedObjects.Server
 
         /// <summary>
         /// Overwrites every setting of the schedule with the given key. Errors are rolled back and
-        /// not rethrown, so the caller cannot tell whether the row changed.
+        /// rethrown, so the caller can tell that the row did not change.
         /// </summary>
         public void UpdGraphic(Int32 code, Int32 num, string name, Int32 sortcode, Int16 shortenday, double longday,
             double shortenlongday, Int16 holisworkday, Int16 daycalculation, Int16 transweekend, Int16 notusedplan,
@@ -348,6 +348,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(tr);
+                    throw;
                 }
             }
         }
