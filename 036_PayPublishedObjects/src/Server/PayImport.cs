@@ -47,6 +47,7 @@ namespace PayPublishedObjects.Server
 					string s = exp.Message;
 					impGlob.Disconnect();
 					impGlob.Dispose();
+					throw;
 				}
 				finally 
 				{

@@ -31,6 +31,7 @@ namespace PayGUI.PayTools.Import
         private Thread importThread;
         private DataTable orgTable;
         private string lastProtocol = "";
+        private string importError;
 
         public uclBestZarplata()
         {
@@ -132,8 +133,10 @@ namespace PayGUI.PayTools.Import
 
             rtbProtocol.Clear();
             lastProtocol = "";
+            importError = null;
             btnImport.Enabled = btnOpen.Enabled = false;
-            importThread = new Thread(() => Importer.ImportBZ(file, table, graphic, voPosting)) { IsBackground = true };
+            // A failed import is kept for the protocol: an exception left on this thread would end the program.
+            importThread = new Thread(() => { try { Importer.ImportBZ(file, table, graphic, voPosting); } catch (Exception ex) { importError = ex.Message; } }) { IsBackground = true };
             importThread.Start();
             tmrProtocol.Start();
         }
@@ -156,7 +159,7 @@ namespace PayGUI.PayTools.Import
             {
                 tmrProtocol.Stop();
                 btnImport.Enabled = btnOpen.Enabled = true;
-                rtbProtocol.AppendText("Імпорт завершено.\n");
+                rtbProtocol.AppendText(importError == null ? "Імпорт завершено.\n" : "Помилка імпорту: " + importError + "\n");
             }
         }
 
