@@ -56,6 +56,45 @@ namespace Tests.PayPublishedObjects
             Assert.Equal((short)3, lic.GetCatCh(Firm, person).Single().CATEGORY);
         }
 
+        /// <summary>As the person's card (LicSchetEdit.SaveCatCh) saves an edited change of category: of a person with two
+        /// changes, only the edited one is rewritten.</summary>
+        [Fact]
+        public void AnEditedCategoryChangeRewritesThatChangeOnly()
+        {
+            const long firm = 920000066;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            long person;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPLICCATCH WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = @f)", "f", firm);
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @f", "f", firm);
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "INSERT INTO PHYSPERSONS (IDORG) VALUES (" + firm + ") RETURNING CODE";
+                    person = Convert.ToInt64(cmd.ExecuteScalar());
+                }
+            }
+            IPayLicSchets lic = MELVILIAEnvironment.GetObject<IPayLicSchets>();
+            int march = lic.AddCatCh(person, 2, "АБ", "123456", "РВ", new DateTime(2026, 3, 1));
+            int june = lic.AddCatCh(person, 4, "АБ", "123456", "РВ", new DateTime(2026, 6, 1));
+
+            var changes = lic.GetCatCh(firm, person);
+            foreach (var change in changes)
+            {
+                change.ISCHANGE = 0;
+                if (change.CODE == june)
+                {
+                    change.CATEGORY = 3;
+                    change.ISCHANGE = 2;
+                }
+            }
+            new global::PayGUI.PayLicSchet.LicSchetEdit().SaveCatCh(changes, person);
+
+            Assert.Equal(new[] { (march, (short)2), (june, (short)3) },
+                lic.GetCatCh(firm, person).OrderBy(r => r.DT_BEG).Select(r => (r.CODE, r.CATEGORY)));
+        }
+
         [Fact]
         public void APersonalAccountIsAddedListedWithItsBooksNamesAndEdited()
         {
@@ -96,6 +135,29 @@ namespace Tests.PayPublishedObjects
             person.NotUsed = 1;
             lic.UpdLicSchet(person);
             Assert.Empty(lic.GetLicSchets(firm, 0, 0));
+        }
+
+        /// <summary>A new person's mark of a new workplace (NEWRM) is kept by the add, as the edit keeps it.</summary>
+        [Fact]
+        public void ANewPersonsNewWorkplaceMarkIsKept()
+        {
+            const long firm = 920000067;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPLICHISTORY WHERE IDORG = @f", "f", firm);
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @f", "f", firm);
+            }
+            IPayLicSchets lic = MELVILIAEnvironment.GetObject<IPayLicSchets>();
+
+            int code = lic.AddLicSchet(new global::PayInterface.Units.LicSchetItem
+            {
+                IdOrg = firm, Tn = 8, Num = "2345678901", LastName = "Коваль", FirstName = "Ірина", MiddleName = "Петрівна",
+                Name = "Коваль Ірина Петрівна", Salary = 10000, DateAdd = new DateTime(2026, 2, 2), NEWRM = 1
+            });
+
+            Assert.Equal(1, lic.GetLicSchets(firm, 0, code).Single().NEWRM);
         }
 
         /// <summary>As the account's posts tab (LicSchet) adds a person's post by dates and lists it with the post's name.</summary>

@@ -2114,6 +2114,7 @@ namespace PayGUI.PayLicSchet
                             tab_new.Clear();
                             DataRow newRow = tab_new.NewRow();
 
+                            newRow["CODE"] = row["CODE"];
                             newRow["IDPERS"] = row["IDPERS"];
                             newRow["CATEGORY"] = row["CATEGORY"];
                             newRow["SERDOC"] = row["SERDOC"];

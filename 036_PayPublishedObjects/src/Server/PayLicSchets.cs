@@ -94,9 +94,8 @@ namespace PayPublishedObjects.Server
 
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
-                    // A failure while loading is logged under "GetLicSchets" and the table is
-                    // returned as filled so far. A caller cannot tell a failed load from a short
-                    // result.
+                    // A failure while loading is logged under "GetLicSchets" and passed on to the
+                    // caller.
                     try
                     {
                         dataTable.Load(reader);
@@ -104,6 +103,7 @@ namespace PayPublishedObjects.Server
                     catch (Exception ex)
                     {
                         Logger.LogException("GetLicSchets", ex);
+                        throw;
                     }
                 }
             }
@@ -349,8 +349,7 @@ namespace PayPublishedObjects.Server
 
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
-                    // A failure while loading is caught and dropped here, and the caller receives
-                    // whatever rows were loaded before it.
+                    // A failure while loading is passed on to the caller.
                     try
                     {
                         dataTable.Load(reader);
@@ -358,6 +357,7 @@ namespace PayPublishedObjects.Server
                     catch (Exception ex)
                     {
                         string s= ex.Message;
+                        throw;
                     }
                 }
             }
@@ -654,12 +654,13 @@ namespace PayPublishedObjects.Server
 
                     using (DbCommand cmd = DB.Instance.GetCommand(trans))
                     {
-                        // As in the other overload, every category row of the person is
-                        // overwritten, not only the row that was passed in.
+                        // Only the category row that was passed in is updated, selected by its
+                        // own CODE.
                         cmd.CommandText = @"UPDATE ZRPLICCATCH SET CATEGORY = :CATEGORY,
                             SERDOC = :SERDOC, NUMDOC = :NUMDOC, VYDDOC = :VYDDOC, 
                             DT_BEG = :DT_BEG
-                          WHERE idpers = :IDPERS";
+                          WHERE CODE = :CODE AND idpers = :IDPERS";
+                        ZvData.DB.AddParam(cmd, "CODE", DbType.Int64).Value = row.CODE;
                         ZvData.DB.AddParam(cmd, "IDPERS", DbType.Int64).Value = row.IDPERS;
                         ZvData.DB.AddParam(cmd, "CATEGORY", DbType.Int16).Value = row.CATEGORY;
                         Service.AddStringParam(cmd, "SERDOC", row.IsSERDOCNull() ? string.Empty : row.SERDOC) ;
@@ -737,14 +738,14 @@ namespace PayPublishedObjects.Server
                     // column names.
                     cmd.CommandText = string.Format(@"INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, SEX, DOCCODE, SERDOC,
                     NUMDOC, VYDDOC, DATEDOC, NUMTEL, ADDR, BIRTHDATE, ""{0}"", WOFEE,
-                    TAXINSPNUM, WORKBOOK, ""{1}"", DATEEND, NOTUSED, SPFU, SPD, NRC, DRFO,
+                    TAXINSPNUM, WORKBOOK, ""{1}"", DATEEND, NOTUSED, SPFU, SPD, NRC, NEWRM, DRFO,
                     EMAIL, MOBTEL, USEMOB, EDRPOU, DEPID, LASTNAME, FIRSTNAME, MIDDLENAME,
                     UKR_GROMAD, TN, NAMER, NAMED, SALARY, SPSOST, POST, GRAPHIC, NPENS,
                     DT_PENS, STSTRAX, INVALID, ACCEXPENSES, RISEMINZP, CATPENS, RANK, TITLE,
                     QUALIF, DIFF, PROFY, PAYNPP, DT_RECALC, NOTINDEXING, PRIVCHRN, PRIVDOX, RNSTRAX, CDVO, DT_EDIT, PROFNAME, PROFZKPP, PROFKP,
                     NAKAZPR, DATEPR, NAKAZZV, DATEZV, REASONSZV, UNIQEDR) VALUES (:IDORG, :NUM, :NAME, :SEX, :DOCCODE, :SERDOC,
                     :NUMDOC, :VYDDOC, :DATEDOC, :NUMTEL, :ADDR, :BIRTHDATE, :PSHARED, :WOFEE,
-                    :TAXINSPNUM, :WORKBOOK, :PDATEADD, :DATEEND, :NOTUSED, :SPFU, :SPD, :NRC, :DRFO,
+                    :TAXINSPNUM, :WORKBOOK, :PDATEADD, :DATEEND, :NOTUSED, :SPFU, :SPD, :NRC, :NEWRM, :DRFO,
                     :EMAIL, :MOBTEL, :USEMOB, :EDRPOU, :DEPID, :LASTNAME, :FIRSTNAME, :MIDDLENAME,
                     :UKR_GROMAD, :TN, :NAMER, :NAMED, :SALARY, :SPSOST, :POST, :GRAPHIC, :NPENS,
                     :DT_PENS, :STSTRAX, :INVALID, :ACCEXPENSES, :RISEMINZP, :CATPENS, :RANK, :TITLE, :QUALIF, :DIFF, :PROFY,
@@ -1022,8 +1023,9 @@ WHERE pers.code = pers1.code)";
                 }
                 catch
                 {
-                    // A failed update is rolled back silently. The caller receives no signal.
+                    // A failed update is rolled back and the exception is passed on to the caller.
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
