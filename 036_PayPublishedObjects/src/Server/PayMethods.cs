@@ -144,9 +144,9 @@ namespace PayPublishedObjects.Server
                   // generated value back to the caller.
                   cmd.CommandText = @"INSERT INTO ZRPCALCMETHOD (FIRM, NAME, CM_SYS, CM_TYPE, PRG, EXPLAN, POSTPRG)
                               VALUES (:FIRM, :NAME, :CM_SYS, :CM_TYPE, :PRG, :EXPLAN, :POSTPRG) returning CODE";
-                  // For MSSQL the clause is completed as "returning CODE into :CODE", and the
+                  // For Oracle the clause is completed as "returning CODE into :CODE", and the
                   // value arrives through an output parameter.
-                  if (DB.Instance.DbKind == RDBMS.MSSQL)
+                  if (DB.Instance.DbKind == RDBMS.ORACLE)
                   {
                      cmd.CommandText += " into :CODE";
                   }
@@ -157,10 +157,10 @@ namespace PayPublishedObjects.Server
                   DB.AddParam(cmd, "PRG", DbType.String).Value = prg;
                   DB.AddParam(cmd, "EXPLAN", DbType.String).Value = explan;
                   DB.AddParam(cmd, "POSTPRG", DbType.String).Value = postprg;
-                  // Outside MSSQL the returned CODE is read as a scalar. Under MSSQL the output
+                  // Outside Oracle the returned CODE is read as a scalar. Under Oracle the output
                   // parameter must be added before the command runs, because its value is read
                   // from the parameter afterwards.
-                  if (DB.Instance.DbKind != RDBMS.MSSQL)
+                  if (DB.Instance.DbKind != RDBMS.ORACLE)
                   {
                      object repexc = cmd.ExecuteScalar();
                      if ((repexc != null) && repexc != DBNull.Value)
@@ -194,7 +194,7 @@ namespace PayPublishedObjects.Server
 
       /// <summary>
       /// Overwrites every editable column of the method with the given CODE. An unknown code
-      /// changes no rows, and errors are rolled back silently.
+      /// changes no rows, and errors are rolled back and passed on to the caller.
       /// </summary>
       public void UpdMethod(int code, string name, int cm_sys, int cm_type, string prg, string explan, string postprg)
       {
@@ -223,14 +223,14 @@ namespace PayPublishedObjects.Server
             catch
             {
                DB.RollbackTrans(trans);
-               return;
+               throw;
             }
          }
       }
 
       /// <summary>
       /// Deletes the method by CODE. Any exception, including one raised because the method is
-      /// still referenced, is swallowed and the caller is not told.
+      /// still referenced, is passed on to the caller.
       /// </summary>
       public void DelMethod(int code)
       {
@@ -240,6 +240,7 @@ namespace PayPublishedObjects.Server
          }
          catch (Exception)
          {
+            throw;
          }
       }
 
