@@ -70,5 +70,15 @@ namespace Tests.PayPublishedObjects
             Assert.Equal(new[] { child, grandchild }, reports.FillCodesListFromCfgTree(920000035, "T35", 1));
             Assert.Equal(new[] { other }, reports.FillCodesListFromCfgTree(920000035, "T35", 4));
         }
+
+        /// <summary>A node of the reports' configuration tree without nodes below it gives no rows of its subtree's kinds of pay.</summary>
+        [Fact]
+        public void ANodeWithoutNodesBelowGivesNoRowsOfItsSubtree()
+        {
+            System.Transactions.Transaction.Current = null;
+            IPayReports reports = MELVILIAEnvironment.GetObject<IPayReports>();
+
+            Assert.Empty(reports.FillDsFromCfgTree(920000035, "T35-LEAF", 1).Rows);
+        }
     }
 }

@@ -235,6 +235,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -264,6 +265,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -351,6 +353,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -370,7 +373,7 @@ namespace PayPublishedObjects.Server
             }
             catch
             {
-                return status;
+                throw;
             }
 
             return status;
@@ -670,6 +673,11 @@ namespace PayPublishedObjects.Server
                 {
                     CodList = CodList + "," + cod.ToString();
                 }
+            }
+
+            if (string.IsNullOrEmpty(CodList))
+            {
+                CodList = "NULL";
             }
 
             DataTable tbl = new DataTable();
@@ -1036,6 +1044,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
@@ -1074,6 +1083,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             } 
         }
@@ -1148,6 +1158,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(trans);
+                    throw;
                 }
             }
         }
