@@ -25,7 +25,7 @@ namespace PayPublishedObjects.Server
             {
                 foreach (KeyValuePair<string, object> de in param)
                 {
-                    if (iCmd.Parameters.Contains(de.Key))
+                    if (!iCmd.Parameters.Contains(de.Key))
                     {
                         DB.AddParamValue(iCmd, de.Key, de.Value);
                       }
@@ -55,7 +55,7 @@ namespace PayPublishedObjects.Server
               {
                 foreach (KeyValuePair<string, object> de in param)
                 {
-                    if (iCmd.Parameters.Contains(de.Key))
+                    if (!iCmd.Parameters.Contains(de.Key))
                     {
                         DB.AddParamValue(iCmd, de.Key, de.Value);
                     }
