@@ -164,6 +164,7 @@ namespace PayPublishedObjects.Server
         catch
         {
           DB.RollbackTrans(DBTransaction);
+          throw;
         }
       }
     }
@@ -192,6 +193,7 @@ namespace PayPublishedObjects.Server
         catch
         {
           DB.RollbackTrans(DBTransaction);
+          throw;
         }
       }
     }
@@ -220,6 +222,7 @@ namespace PayPublishedObjects.Server
         catch
         {
           DB.RollbackTrans(DBTransaction);
+          throw;
         }
       }
     }
@@ -248,6 +251,7 @@ namespace PayPublishedObjects.Server
         catch
         {
           DB.RollbackTrans(DBTransaction);
+          throw;
         }
       }
     }
@@ -275,6 +279,7 @@ namespace PayPublishedObjects.Server
         catch
         {
           DB.RollbackTrans(DBTransaction);
+          throw;
         }
       }
     }
@@ -344,6 +349,7 @@ namespace PayPublishedObjects.Server
         catch
         {
           DB.RollbackTrans(DBTransaction);
+          throw;
         }
       }
     }
