@@ -998,9 +998,8 @@ WHERE not exists( SELECT 1 FROM ZV2
                                                     row[table.CODEColumn] = cmd.Parameters[table.CODEColumn.ColumnName].Value;
                                                 }
                                                 // ISCHANGE is cleared as each statement succeeds.
-                                                // After a failure, rows handled before the failing
-                                                // one already read 0, even though the rollback undid
-                                                // their statements.
+                                                // After a failure the rollback undoes them all and
+                                                // the error is passed on, so this table is not returned.
                                                 row.ISCHANGE = 0;
                                                 break;
                                             case 2:
@@ -1028,7 +1027,7 @@ WHERE not exists( SELECT 1 FROM ZV2
                 catch
                 {
                     DB.RollbackTrans(tr);
-                    return table;
+                    throw;
                 }
             }
             // AcceptChanges runs only after a commit, so the client's table matches the database
