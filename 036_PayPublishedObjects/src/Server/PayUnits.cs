@@ -564,9 +564,11 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("UpdCharge", _e);
           DB.RollbackTrans(trans);
+          throw;
         }
       }
     }
@@ -678,9 +680,11 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("UpdDeducate", _e);
           DB.RollbackTrans(trans);
+          throw;
         }
       }
     }
@@ -714,9 +718,11 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("UpdDeducate", _e);
           DB.RollbackTrans(trans);
+          throw;
         }
       }
     }
@@ -767,8 +773,9 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("AddFund", _e);
           DB.RollbackTrans(trans);
         }
       }
@@ -864,9 +871,11 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("UpdSeniority", _e);
           DB.RollbackTrans(trans);
+          throw;
         }
       }
     }
@@ -917,8 +926,9 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("AddIndPrices", _e);
           DB.RollbackTrans(trans);
         }
       }
@@ -947,9 +957,11 @@ namespace PayPublishedObjects.Server
 
           DB.CommitTrans(trans);
         }
-        catch
+        catch (Exception _e)
         {
+          MELVILIA.Config.Logger.LogException("UpdIndPrices", _e);
           DB.RollbackTrans(trans);
+          throw;
         }
       }
     }
