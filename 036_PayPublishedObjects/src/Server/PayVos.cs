@@ -188,9 +188,9 @@ namespace PayPublishedObjects.Server
                     }
                     catch (Exception ex)
                     {
-                        // Errors are logged and not rethrown, so the caller cannot tell whether
-                        // the rows were deleted.
+                        // Errors are logged and then passed on to the caller.
                         MELVILIA.Config.Logger.LogException("DeleteVosMultyParam", ex);
+                        throw;
                     }
                 }
             }
@@ -295,7 +295,7 @@ namespace PayPublishedObjects.Server
 
                         // All rows are inserted with the same command and without a transaction.
                         // If one insert fails, the rows already inserted stay, the rest are not
-                        // attempted, and the error is only logged.
+                        // attempted, and the error is logged and passed on to the caller.
                         foreach (string val in vals)
                         {
                             if (int.TryParse(val, out n))
@@ -312,6 +312,7 @@ namespace PayPublishedObjects.Server
                     catch (Exception ex)
                     {
                         MELVILIA.Config.Logger.LogException("SaveVosMultyParam", ex);
+                        throw;
                     }
                 }
             }
@@ -543,6 +544,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(tr);
+                    throw;
                 }
             }
         }
@@ -573,6 +575,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(tr);
+                    throw;
                 }
             }
         }
@@ -612,13 +615,12 @@ namespace PayPublishedObjects.Server
         {
             try
             {
-                // Failures, such as a duplicate key, are swallowed, and the caller gets no
-                // indication of them.
+                // Failures, such as a duplicate key, are passed on to the caller.
                 DB.ExecuteNC(@"INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) 
                     VALUES (:FIRM, :CDVO, :CD_PARAM, :VAL_PARAM)",
                     "FIRM", firm, "CDVO", code, "CD_PARAM", cd_param, "VAL_PARAM", val);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         /// <summary>
@@ -634,7 +636,7 @@ namespace PayPublishedObjects.Server
                             WHERE FIRM = :FIRM AND CDVO = :CDVO AND CD_PARAM = :CD_PARAM",
                     "FIRM", firm, "CDVO", code, "CD_PARAM", cd_param, "VAL_PARAM", val);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         /// <summary>
@@ -665,6 +667,7 @@ namespace PayPublishedObjects.Server
                 catch
                 {
                     DB.RollbackTrans(tr);
+                    throw;
                 }
             }
         }
@@ -792,7 +795,7 @@ where
                             WHERE CDVO = :CDVO  AND DT_RP = :DT_RP",
                     "CDVO", code, "DT_RP", period, "VAL_PARAM", rsum20);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
     }
