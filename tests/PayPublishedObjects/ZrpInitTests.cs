@@ -108,5 +108,41 @@ namespace Tests.PayPublishedObjects
             Assert.True(Convert.ToInt64(row["CODE"]) > 0);
             Assert.Equal("7", row["NUM"]);
         }
+
+        /// <summary>As the account's editor saves an edited row of the person's coefficients (LicSchetEdit.UpdIndPrices: the
+        /// column DT_BEG, the row named by its CODE): only that row changes.</summary>
+        [Fact]
+        public void AnEditedRowIsWrittenOnlyToTheRowOfItsCode()
+        {
+            const long person = 920000063;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            long edited, other;
+            using (DbConnection con = db.NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPLICINDPRICES WHERE IDPERS = " + person;
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "INSERT INTO ZRPLICINDPRICES (IDPERS, DT_BEG) VALUES (" + person + ", '2026-01-01') RETURNING CODE";
+                edited = Convert.ToInt64(cmd.ExecuteScalar());
+                other = Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            var table = new DataTable("ZRPLICINDPRICES");
+            table.Columns.Add("CODE", typeof(long));
+            table.Columns.Add("IDPERS", typeof(long));
+            table.Columns.Add("DT_BEG", typeof(DateTime));
+            DataRow row = table.Rows.Add(edited, person, new DateTime(2026, 3, 3));
+
+            MELVILIAEnvironment.GetObject<IZrpInit>().UpdRec(row, new List<string> { "DT_BEG" }, new Dictionary<string, string> { { "CODE", edited.ToString() } });
+
+            using (DbConnection con = db.NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT DT_BEG FROM ZRPLICINDPRICES WHERE CODE = " + edited;
+                Assert.Equal(new DateTime(2026, 3, 3), Convert.ToDateTime(cmd.ExecuteScalar()));
+                cmd.CommandText = "SELECT DT_BEG FROM ZRPLICINDPRICES WHERE CODE = " + other;
+                Assert.Equal(new DateTime(2026, 1, 1), Convert.ToDateTime(cmd.ExecuteScalar()));
+            }
+        }
     }
 }

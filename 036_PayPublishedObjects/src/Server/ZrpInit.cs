@@ -3,6 +3,8 @@ using System.Text;
 using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 
 using static PayData.Params;
 using PayInterface;
@@ -500,7 +502,7 @@ namespace PayPublishedObjects.Server
 
 					if ( row[col.ColumnName] != System.DBNull.Value )
 					{
-						val = row[col.ColumnName].ToString();
+						val = Convert.ToString(row[col.ColumnName], CultureInfo.InvariantCulture);
 					}
 				}
 
@@ -590,7 +592,7 @@ namespace PayPublishedObjects.Server
 					}
 				}
 
-				if (isCopy)
+				if (isCopy || (condition != null && condition.Keys.Any(k => k.ToUpper() == col.ColumnName)))
 				{
 					// по умолчанию вставляем NULL
 					string val = "NULL";
@@ -614,21 +616,21 @@ namespace PayPublishedObjects.Server
 						if ( row[col.ColumnName] != System.DBNull.Value )
 						{
 							val = "'" + row[col.ColumnName].ToString().Replace("'", "''") + "'";
-
-							if ( !String.IsNullOrEmpty(cols) ) cols = "'" + cols.Replace("'", "''") + "'";
 						}
+
+						if ( !String.IsNullOrEmpty(cols) ) cols = "'" + cols.Replace("'", "''") + "'";
 					}
 					else  // если цифровое, то оставить без маркеров
 					{
 						if ( row[col.ColumnName] != System.DBNull.Value )
 						{
-							val = row[col.ColumnName].ToString();
+							val = Convert.ToString(row[col.ColumnName], CultureInfo.InvariantCulture);
 						}
 					}
 
-					if ( !String.IsNullOrEmpty(vals) ) vals += ", ";
+					if ( isCopy && !String.IsNullOrEmpty(vals) ) vals += ", ";
 				
-					vals += col.ColumnName + "=" + val;
+					if ( isCopy ) vals += col.ColumnName + "=" + val;
 
 					if (!String.IsNullOrEmpty(cols))
 					{
@@ -706,7 +708,9 @@ namespace PayPublishedObjects.Server
 								}
 								else  // если цифровое, то оставить без маркеров
 								{
-									value = pair.Value;
+									decimal num;
+									if ( !decimal.TryParse( pair.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out num ) ) return;
+									value = num.ToString( CultureInfo.InvariantCulture );
 								}
 
 								if ( string.IsNullOrEmpty( value ) ) break;
