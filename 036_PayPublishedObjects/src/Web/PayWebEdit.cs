@@ -121,7 +121,7 @@ namespace PayPublishedObjects.Web
 
                                     foreach (System.Data.DataColumn col_ls in tabLicSchet.Columns)
                                     {
-                                        if (Tab.Columns.Contains(col_ls.ColumnName) && 
+                                        if ((Tab.Columns.Contains(col_ls.ColumnName) || (col_ls.ColumnName == "CODE")) && 
                                             (col_ls.ColumnName != tabLicSchet.ISCHANGEColumn.ColumnName))
                                         {
                                             if (col_ls.ColumnName == "CODE")
