@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace station 
 {
@@ -16,7 +17,7 @@ namespace station
 
             for (long i = 0; i < pSize; i++)
             {
-                pStartCRC = gsCRC32_Table[(pStartCRC ^ pAddr) & 0xFF] ^ pStartCRC >> 8;
+                pStartCRC = gsCRC32_Table[(pStartCRC ^ Marshal.ReadByte(new IntPtr(pAddr + i))) & 0xFF] ^ pStartCRC >> 8;
             }
             return pStartCRC;
         }
