@@ -40,12 +40,18 @@ namespace station
 			// Any day outside it, earlier or later, gets SplashScreen2026.
 			if (cur >= new DateTime(2026, 1, 1) && cur <= new DateTime(2026, 2, 28))
 			{
-				bmp = new Bitmap(global::station.Properties.Resources.SplashScreen2026_Winter, global::station.Properties.Resources.SplashScreen2026_Winter.Width, global::station.Properties.Resources.SplashScreen2026_Winter.Height);
+				using (Bitmap src = global::station.Properties.Resources.SplashScreen2026_Winter)
+				{
+					bmp = new Bitmap(src, src.Width, src.Height);
+				}
 			}
 
 			if (bmp == null || cur >= new DateTime(2026, 3, 1))
 			{
-				bmp = new Bitmap(global::station.Properties.Resources.SplashScreen2026, global::station.Properties.Resources.SplashScreen2026.Width, global::station.Properties.Resources.SplashScreen2026.Height);
+				using (Bitmap src = global::station.Properties.Resources.SplashScreen2026)
+				{
+					bmp = new Bitmap(src, src.Width, src.Height);
+				}
 			}
 
 			// The form takes the image's size.
@@ -59,7 +65,7 @@ namespace station
 
 			// Every tick allocates a new bitmap, so the previous one is disposed to keep GDI
 			// memory from growing.
-			if (BlendedBackground != global::station.Properties.Resources.SplashScreen)
+			if (BlendedBackground != null)
 				BlendedBackground.Dispose();
 			BlendedBackground = bmp;
 
