@@ -19,9 +19,10 @@ namespace station
                 string regPath64 = @"software\RenroDor";
                 string regPath32 = @"software\Wow6432Node\RenroDor";
 
-                RegistryKey r32 = Registry.LocalMachine.OpenSubKey(regPath32, false);
                 RegistryKey r64 = Registry.LocalMachine.OpenSubKey(regPath64, false);
+                if (r64 != null) r64.Close();
 
+                using (RegistryKey r32 = Registry.LocalMachine.OpenSubKey(regPath32, false))
                 if (r32 != null)
                 {
                     string stationDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -33,7 +34,7 @@ namespace station
                     // Создаем 64 битный ключ папки,
                     // если его нет
                     if (r64 == null)
-                        Registry.LocalMachine.CreateSubKey(regPath64);
+                        using (Registry.LocalMachine.CreateSubKey(regPath64)) { }
 
                     // Reopened after the possible CreateSubKey above, because r64 was null in that
                     // case.
@@ -49,7 +50,7 @@ namespace station
                             // software\RenroDor\A\B.
                             string target64 = r64.Name.Replace(@"HKEY_LOCAL_MACHINE\", "") +
                                 key32path.Replace(r32.Name, "");
-                            Registry.LocalMachine.CreateSubKey(target64);
+                            using (Registry.LocalMachine.CreateSubKey(target64)) { }
 
 
                             using (RegistryKey key32 = Registry.LocalMachine.OpenSubKey(key32path.Replace(@"HKEY_LOCAL_MACHINE\", ""), false))
@@ -108,7 +109,7 @@ namespace station
         {
             foreach (string valueName in src.GetValueNames())
             {
-                dst.SetValue(valueName, src.GetValue(valueName), src.GetValueKind(valueName));
+                dst.SetValue(valueName, src.GetValue(valueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames), src.GetValueKind(valueName));
             }
 
             foreach (string key in src.GetSubKeyNames())
