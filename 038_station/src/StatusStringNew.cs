@@ -154,8 +154,14 @@ namespace station
 						leftPos = -1;
 					}
 				}
-				LeftPos = leftPos;
-				TextPos = textPos;
+				lock (this)
+				{
+					if (ReferenceEquals(_Text, text))
+					{
+						_LeftPos = leftPos;
+						_TextPos = textPos;
+					}
+				}
 			}
 		}
 	}
