@@ -36,8 +36,8 @@ namespace MELVILIA.Common
         {
             for (int i = 0; i < s.Length; i++)
             {
-                // Convert.ToInt16 throws OverflowException for chars above 0x7FFF.
-                short val = System.Convert.ToInt16(s[i]);
+                // Each char is taken as its raw 16-bit value.
+                ushort val = s[i];
                 byte index = (byte)((crc ^ val) & 0xFF);
                 crc = (uint)((crc >> 8) ^ table[index]);
                 index = (byte)((crc ^ (val >> 8)) & 0xFF);
