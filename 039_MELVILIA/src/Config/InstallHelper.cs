@@ -78,9 +78,12 @@ namespace MELVILIA.Config
                                 ?? Registry.LocalMachine.OpenSubKey("SOFTWARE\\WOW6432Node\\Microsoft\\VisualStudio\\14.0\\VC\\Runtimes\\arm64", false);
                             if (key == null)
                                 return false;
-                            string major = key.GetValue("Major").ToString();
-                            string minor = key.GetValue("Minor").ToString();
-                            return IsVersionSupported(major, minor);
+                            using (key)
+                            {
+                                string major = key.GetValue("Major").ToString();
+                                string minor = key.GetValue("Minor").ToString();
+                                return IsVersionSupported(major, minor);
+                            }
                         default:
                             return false;
                     }
@@ -208,6 +211,8 @@ namespace MELVILIA.Config
                                 if (downloadProgressDelegate != null)
                                     downloadProgressDelegate(bytesDownloaded, total);
                             }
+                            if (total >= 0 && bytesDownloaded < total)
+                                throw new IOException("Download incomplete.");
                         }
                     }
                     if (File.Exists(filePath))
@@ -478,7 +483,8 @@ namespace MELVILIA.Config
                     using (Process proc = Process.Start(si))
                     {
                         proc.WaitForExit();
-                        exitCode = proc.ExitCode;
+                        if (!forCurArch || exitCode == 0)
+                            exitCode = proc.ExitCode;
                     }
                 }
                 return exitCode;
