@@ -420,10 +420,11 @@ namespace ZvData {
                         sizeColumn = "COLUMN_SIZE";
                         break;
                     case RDBMS.MS_SQLServer:
-                        dtShema = con.GetSchema("Columns", new string[] { null, tableName });
-                        nameColumn = "Name";
-                        checkColumn = (r) => r["DataType"].ToString().ToUpperInvariant().Contains("CHAR");
-                        sizeColumn = "Length";
+                        dtShema = con.GetSchema("Columns", new string[] { null, null, tableName });
+                        nameColumn = "COLUMN_NAME";
+                        checkColumn = (r) => r["DATA_TYPE"].ToString().ToUpperInvariant().Contains("CHAR")
+                            && Convert.ToInt32(r["CHARACTER_MAXIMUM_LENGTH"]) > 0;
+                        sizeColumn = "CHARACTER_MAXIMUM_LENGTH";
                         break;
                 }
             } catch {
