@@ -256,10 +256,10 @@ namespace BrineLorDoc.AccOpenClose
 
     private void ugYear_InitializeLayout(object sender, InitializeLayoutEventArgs e)
     {
-      // Merging is on for every column except MONNAME, whose merging is decided by its own
+      // Merging is off for every column except MONNAME, whose merging is decided by its own
       // evaluator and which is centred vertically.
-      e.Layout.Override.MergedCellStyle = MergedCellStyle.Always;
-      e.Layout.Bands[0].Columns["MONNAME"].MergedCellStyle = MergedCellStyle.Never;
+      e.Layout.Override.MergedCellStyle = MergedCellStyle.Never;
+      e.Layout.Bands[0].Columns["MONNAME"].MergedCellStyle = MergedCellStyle.Always;
       e.Layout.Bands[0].Columns["MONNAME"].MergedCellAppearance.TextVAlign = VAlign.Middle;
       e.Layout.Bands[0].Columns["MONNAME"].MergedCellEvaluator = (IMergedCellEvaluator) new YearGridMergeCalc();
     }
