@@ -768,9 +768,8 @@ namespace BrineLorDoc.AccOpenClose {
                         }
                     }
                     // When the previously active status is no longer listed, the first item is
-                    // selected instead. With an empty list, Items[0] is evaluated here while the
-                    // list is empty.
-                    if(itemToSelect == null) {
+                    // selected instead. With an empty list nothing is selected.
+                    if(itemToSelect == null && this.lvNav.Items.Count > 0) {
                         itemToSelect = this.lvNav.Items[0];
                     }
                     // The Contains check keeps selection from being applied to an item that is not
