@@ -51,8 +51,8 @@ namespace ZvitClient1C
             Dictionary<Guid, string> res = new Dictionary<Guid, string>();
             foreach (IntPtr addin in GetAll1CAddins())
             {
-                // Dictionary.Add throws if two add-in windows report the same GUID.
-                res.Add(Get1CDBGUID(addin), Get1CDataBase(addin));
+                // If two add-in windows report the same GUID, the later one overwrites the entry.
+                res[Get1CDBGUID(addin)] = Get1CDataBase(addin);
             }
             return res;
         }
