@@ -78,15 +78,17 @@ namespace ZvitClient1C
 
         internal static Guid SelectObjFactory(Interop1CParams.FactoryInfo[] infoList)
         {
-            FormSelectObjFactory frm = new FormSelectObjFactory(infoList);
-            // Owned by the main window when it exists, otherwise shown without an owner.
-            if (frm.ShowDialog((ZvitClientInterface.Client.Globals.MainWindow != null) ? ZvitClientInterface.Client.Globals.MainWindow.Win32Window : null) ==
-                DialogResult.OK)
+            using (FormSelectObjFactory frm = new FormSelectObjFactory(infoList))
             {
-                Infragistics.Win.UltraWinListView.UltraListViewItem item = ZvitClientInterface.Utils.GetListActiveItem(frm.lwDB);
-                // Parses the key back; an ID whose string form is not a GUID makes this throw.
-                if (item != null)
-                    return new Guid(item.Key);
+                // Owned by the main window when it exists, otherwise shown without an owner.
+                if (frm.ShowDialog((ZvitClientInterface.Client.Globals.MainWindow != null) ? ZvitClientInterface.Client.Globals.MainWindow.Win32Window : null) ==
+                    DialogResult.OK)
+                {
+                    Infragistics.Win.UltraWinListView.UltraListViewItem item = ZvitClientInterface.Utils.GetListActiveItem(frm.lwDB);
+                    // Parses the key back; an ID whose string form is not a GUID makes this throw.
+                    if (item != null)
+                        return new Guid(item.Key);
+                }
             }
             // Guid.Empty covers cancel, an empty list and no active item.
             return Guid.Empty;
@@ -94,25 +96,29 @@ namespace ZvitClient1C
 
         internal static Guid SelectObjFactory(Dictionary<Guid, string> dataBases1C)
         {
-            FormSelectObjFactory frm = new FormSelectObjFactory(dataBases1C);
-            if (frm.ShowDialog((ZvitClientInterface.Client.Globals.MainWindow != null) ? ZvitClientInterface.Client.Globals.MainWindow.Win32Window : null) ==
-                DialogResult.OK)
+            using (FormSelectObjFactory frm = new FormSelectObjFactory(dataBases1C))
             {
-                Infragistics.Win.UltraWinListView.UltraListViewItem item = ZvitClientInterface.Utils.GetListActiveItem(frm.lwDB);
-                if (item != null)
-                    return new Guid(item.Key);
+                if (frm.ShowDialog((ZvitClientInterface.Client.Globals.MainWindow != null) ? ZvitClientInterface.Client.Globals.MainWindow.Win32Window : null) ==
+                    DialogResult.OK)
+                {
+                    Infragistics.Win.UltraWinListView.UltraListViewItem item = ZvitClientInterface.Utils.GetListActiveItem(frm.lwDB);
+                    if (item != null)
+                        return new Guid(item.Key);
+                }
             }
             return Guid.Empty;
         }
         internal static string Select1CDb(List<string> dataBases)
         {
-            FormSelectObjFactory frm = new FormSelectObjFactory(dataBases);
-            if (frm.ShowDialog((ZvitClientInterface.Client.Globals.MainWindow != null) ? ZvitClientInterface.Client.Globals.MainWindow.Win32Window : null) ==
-                DialogResult.OK)
+            using (FormSelectObjFactory frm = new FormSelectObjFactory(dataBases))
             {
-                Infragistics.Win.UltraWinListView.UltraListViewItem item = ZvitClientInterface.Utils.GetListActiveItem(frm.lwDB);
-                // Null when no item is active.
-                return item?.Text;
+                if (frm.ShowDialog((ZvitClientInterface.Client.Globals.MainWindow != null) ? ZvitClientInterface.Client.Globals.MainWindow.Win32Window : null) ==
+                    DialogResult.OK)
+                {
+                    Infragistics.Win.UltraWinListView.UltraListViewItem item = ZvitClientInterface.Utils.GetListActiveItem(frm.lwDB);
+                    // Null when no item is active.
+                    return item?.Text;
+                }
             }
             return null;
         }
