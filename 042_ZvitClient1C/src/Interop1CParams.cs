@@ -137,8 +137,14 @@ namespace ZvitClient1C
                         Object addIn = Get1CAddinObject();
                         if (addIn != null)
                         {
-                            result = Convert.ToBoolean(addIn.GetType().InvokeMember("IsIsProInterop", BindingFlags.InvokeMethod, null, addIn, null));
-                            Marshal.ReleaseComObject(addIn);
+                            try
+                            {
+                                result = Convert.ToBoolean(addIn.GetType().InvokeMember("IsIsProInterop", BindingFlags.InvokeMethod, null, addIn, null));
+                            }
+                            finally
+                            {
+                                Marshal.ReleaseComObject(addIn);
+                            }
                         }
                     }
                     catch { }
@@ -156,8 +162,14 @@ namespace ZvitClient1C
                     Object addIn = Get1CAddinObject();
                     if (addIn != null)
                     {
-                        result = Convert.ToBoolean(addIn.GetType().InvokeMember("IsIsProInterop", BindingFlags.InvokeMethod, null, addIn, null));
-                        Marshal.ReleaseComObject(addIn);
+                        try
+                        {
+                            result = Convert.ToBoolean(addIn.GetType().InvokeMember("IsIsProInterop", BindingFlags.InvokeMethod, null, addIn, null));
+                        }
+                        finally
+                        {
+                            Marshal.ReleaseComObject(addIn);
+                        }
                     }
                 }
                 catch
