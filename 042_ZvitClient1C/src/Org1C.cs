@@ -387,7 +387,8 @@ namespace ZvitClient1C
 
             // This forces the ORG row to be written by UpdateOrg even when no column value
             // actually changed.
-            dstDS.ORG[0].SetModified();
+            if (dstDS.ORG[0].RowState == DataRowState.Unchanged)
+                dstDS.ORG[0].SetModified();
 
             // Clear child tables updated in 1c
             for (int i = 2; i < 6; i++)
