@@ -1501,12 +1501,17 @@ namespace ZvitClient1C
                         _Zvit1CCallback.ReportData = null;
                         _Zvit1CCallback.ReportReady = false;
                         _Zvit1CCallback.ReportCanceled = false;
+                        _Zvit1CCallback.ClearReportCancelMsg();
                         _Zvit1CCallback.DocCardCode = docData.FCardCode;
                         o.GetType().InvokeMember("SendReport", BindingFlags.InvokeMethod, null, o, new object[] { repSchema, rep1C });
                         while (!_Zvit1CCallback.ReportReady)
                         {
                             Application.DoEvents();
                             Thread.Sleep(10);
+                        }
+                        if (_Zvit1CCallback.ReportCanceled && String.IsNullOrEmpty(_Zvit1CCallback.ReportCancelMsg))
+                        {
+                            break;
                         }
                         if (_Zvit1CCallback.ReportCanceled && !String.IsNullOrEmpty(_Zvit1CCallback.ReportCancelMsg))
                         {

@@ -157,6 +157,15 @@ namespace ZvitClient1C
             get { return _ReportCancelMsg; }
         }
 
+        /// <summary>
+        /// Clears the previous report's cancel message before the next report is requested, so a
+        /// cancel without a message is not read as an error with the old one.
+        /// </summary>
+        internal void ClearReportCancelMsg()
+        {
+            _ReportCancelMsg = string.Empty;
+        }
+
         public long SaveCreatedReport(double cardCode, int ctrStatus, byte[] arr)
         {
             return SaveCreatedReport2(cardCode, ctrStatus, 1, arr);
