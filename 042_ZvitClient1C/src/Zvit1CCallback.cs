@@ -187,12 +187,12 @@ namespace ZvitClient1C
 
             // The document is taken out of the signing register before its content is replaced, so
             // an older signed version is not kept alongside the new data.
-            reps.DeleteFromDocSigningReestr((long)cardCode);
             ZDocumentImplData doc = reps.OpenDocument((long)cardCode, true);
             if (doc == null)
             {
-                return (long)cardCode;
+                return 0;
             }
+            reps.DeleteFromDocSigningReestr((long)cardCode);
 
             bool isPN = ZvitInterface.NaklFunction.IsPNForm(doc.FormCode);
             // For PN forms the registration send status is read before the import and written back
@@ -504,10 +504,9 @@ namespace ZvitClient1C
                     return rd;
                 }
 
-                // This throws a NullReferenceException when edrpou is null but the other criteria
-                // are set, because the all-empty check above needs every criterion to be empty
-                // before it returns.
-                if (edrpou.Trim() != Globals.CurrentFirmEDRPOU)
+                // A null edrpou with the other criteria set is treated as a mismatch, because the
+                // all-empty check above needs every criterion to be empty before it returns.
+                if (edrpou == null || edrpou.Trim() != Globals.CurrentFirmEDRPOU)
                 {
                     rd.CreateStatus = -3; // Код цієї фірми у вашому кваліфікованому наборі ключів відрізняється від коду фірми, у якій відкритий документ
                     return rd;
@@ -705,7 +704,7 @@ namespace ZvitClient1C
                     return rd;
                 }
 
-                if (edrpou.Trim() != Globals.CurrentFirmEDRPOU)
+                if (edrpou == null || edrpou.Trim() != Globals.CurrentFirmEDRPOU)
                 {
                     rd.CreateStatus = -3; // Код цієї фірми у вашому кваліфікованому наборі ключів відрізняється від коду фірми, у якій відкритий документ
                     return rd;
@@ -1067,6 +1066,7 @@ namespace ZvitClient1C
 
             if (doc.FCardData.IDORG != Globals.CurrentFirm)
             {
+                reps.CloseDocument((long)cardCode);
                 Globals.MainWindow.RefreshView(true);
                 return 2; // документ относится к другой фирме
             }
@@ -1131,13 +1131,13 @@ namespace ZvitClient1C
 
             if (doc == null)
             {
-                // Unlike SendNNRequest, a document that is not found returns 0 here, the same
-                // value as a successful send.
-                return 0;
+                // As in SendNNRequest, a document that is not found returns 1.
+                return 1;
             }
 
             if (doc.FCardData.IDORG != Globals.CurrentFirm)
             {
+                reps.CloseDocument(cardCode);
                 return 2; // документ относится к другой фирме
             }
 
