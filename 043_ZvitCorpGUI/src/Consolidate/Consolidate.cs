@@ -192,8 +192,8 @@ namespace ZvitCorpGUI.Consolidate
 
         /// <summary>
         /// Collects forms related to the chosen ones that are not chosen themselves. Example: forms
-        /// 10 and 20 chosen, form 10 relates to 20 and 30: only 30 is added. Codes are checked only
-        /// against the chosen forms, so a code related to two chosen forms is added twice.
+        /// 10 and 20 chosen, form 10 relates to 20 and 30: only 30 is added. Codes are checked
+        /// against the chosen forms and those already added, so each code is added once.
         /// </summary>
         private static List<ConsolidationForms> GetFormCodesPacket(ConsolidationProperty cp)
         {
@@ -225,6 +225,7 @@ namespace ZvitCorpGUI.Consolidate
                             CharCode = (dr["CHARCODE"]) != DBNull.Value ? Convert.ToString(dr["CHARCODE"]) : string.Empty,
                             Name = (dr["NAME"]) != DBNull.Value ? Convert.ToString(dr["NAME"]) : string.Empty
                         });
+                        codes.Add(Convert.ToInt64(dr["FORMCODE"]));
                     }
                 }
             }
