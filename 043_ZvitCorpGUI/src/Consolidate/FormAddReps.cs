@@ -60,7 +60,13 @@ namespace ZvitCorpGUI.Consolidate
             {
                 frm.Init(addReps);
 
-                return frm.ShowDialog() == DialogResult.OK;
+                bool ok = frm.ShowDialog() == DialogResult.OK;
+                if (ok)
+                {
+                    frm.ugRst.PerformAction(UltraGridAction.ExitEditMode);
+                    frm.ugRst.UpdateData();
+                }
+                return ok;
             }
         }
 
