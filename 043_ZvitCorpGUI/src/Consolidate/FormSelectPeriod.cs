@@ -63,11 +63,12 @@ namespace ZvitCorpGUI.Consolidate
         {
             bool retVal = false;
 
-            FormSelectPeriod frm = new FormSelectPeriod(cp);
-
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (FormSelectPeriod frm = new FormSelectPeriod(cp))
             {
-                retVal = true;
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    retVal = true;
+                }
             }
 
             return retVal;
@@ -170,6 +171,8 @@ namespace ZvitCorpGUI.Consolidate
                     _PerComboEnd.InitCombos(_PerComboBeg.PerDate,
                         _PerComboBeg.PerType, uCEdPerEnd, uCEdPerYearEnd, new List<EPeriodType> { _PerComboBeg.PerType });
                     _PerComboEnd.ColorPerCombo(uCEdPerEnd);
+                    consProp.SrcEndPerType = _PerComboEnd.PerType;
+                    consProp.SrcEndPerDate = _PerComboEnd.PerDate;
                 }
                 uCEdPerEnd.MaxDropDownItems = uCEdPerEnd.Items.Count;
 
@@ -178,6 +181,8 @@ namespace ZvitCorpGUI.Consolidate
                     _PerCombo.InitCombos(_PerComboBeg.PerDate,
                         _PerComboBeg.PerType, uCEdPer, uCEdPerYear, new List<EPeriodType> { _PerComboBeg.PerType });
                     _PerCombo.ColorPerCombo(uCEdPer);
+                    consProp.PerType = _PerCombo.PerType;
+                    consProp.PerDate = _PerCombo.PerDate;
                 }
                 uCEdPer.MaxDropDownItems = uCEdPer.Items.Count;
             }
