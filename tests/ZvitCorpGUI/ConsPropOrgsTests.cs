@@ -185,6 +185,50 @@ namespace Tests.ZvitCorpGUI
             }
         }
 
+        /// <summary>
+        /// The properties' list of documents takes the documents and the reports under them from the server's Reps (whose
+        /// tables are named alike): the reports make the list's second band.
+        /// </summary>
+        [Fact]
+        public void TheDocumentsListHoldsTheReportsUnderTheDocuments()
+        {
+            System.Transactions.Transaction.Current = null;
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IReps>("GetPeriodList", a => Enumerable.Range(1, 12)
+                        .Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList())
+                    .Serve<IReps>("GetConsDocs", a => reps.GetConsDocs(a[0], (PacketFormType)a[1]))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                {
+                    var cp = new ConsolidationProperty { Id = Guid.NewGuid(), Name = "Зведена", PerDate = new DateTime(2024, 3, 1), PerType = EPeriodType.Month,
+                        Forms = new List<ConsolidationForms>(), Orgs = new List<ConsolidationOrgs>() };
+                    UCConsProp.Run(Globals.MainWindow, cp);
+                    var view = (UCConsProp)window.Tabs.Single();
+                    var form = new Form();
+                    form.Controls.Add(view);
+                    form.Show();
+
+                    Assert.Equal(2, ((UltraGrid)Field(view, "ugReps")).DisplayLayout.Bands.Count);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
         // The consolidation's documents, none yet: the reports and their organisations' data, as the register's query gives them.
         private static object Docs(object[] a)
         {

@@ -1639,16 +1639,20 @@ namespace ZvitCorpGUI.Consolidate {
             try {
                 DataTable dt1 = rep.GetConsDocs(consProp.Id.ToString(),
                     ZvitInterface.PacketFormType.Report);
+                // The server names both tables alike; a DataSet takes no two tables of one name.
+                dt1.TableName = "TAB_PARENT";
                 ds.Tables.Add(dt1);
 
                 DataTable dt2 = rep.GetConsDocs(consProp.Id.ToString(),
                     ZvitInterface.PacketFormType.OrgInfo);
+                dt2.TableName = "TAB_CHILD";
                 ds.Tables.Add(dt2);
 
                 ds.Relations.Add("TAB_PARENT_TAB_CHILD",
                     dt1.Columns["CODE"], dt2.Columns["IDPARENT"]);
             }
-            catch {
+            catch (Exception ex) {
+                MsgBox.Show(ex.Message, Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // After a failure above, the grid is bound to whatever tables were added, possibly
@@ -1698,7 +1702,7 @@ namespace ZvitCorpGUI.Consolidate {
                 ulgSort.DataSource = fz.Sort;
                 ulgSort.DataBind();
                 if (ultraTabPageControl3.TabControl.ActiveTab != null
-                    && ultraTabPageControl3.TabControl.ActiveTab.Index != 6)
+                    && ultraTabPageControl3.TabControl.ActiveTab.Index != 5)
                     return;
                 ToolBase it = Globals.MainWindow.GetMenuItemByName("del_rec");
                 if (it != null)
