@@ -188,7 +188,7 @@ namespace ZvitCorpGUI.Consolidate
 			this.ugRst.DataSource = tbl;
 			if (row != null)
 			{
-				foreach (UltraGridRow r in this.ugRst.Rows)
+				foreach (UltraGridRow r in this.ugRst.Rows.GetAllNonGroupByRows())
 				{
 					if (Convert.ToInt64(r.Cells["CODE"].Value) == Convert.ToInt64(row["CODE"]))
 					{
