@@ -153,15 +153,17 @@ namespace ZvitCorpGUI.GalsaRix
 			ActualizeButtons();
 		}
 
+		private Exception consolidateError;
+
 		private void ConsolidateThProc(object data)
 		{
-			// Every exception from the worker thread is swallowed here, so a failed consolidation
-			// shows up only as a missing document after the refresh.
+			// Every exception from the worker thread is kept in consolidateError, so the UI thread
+			// can report it after the thread ends.
 			try
 			{
 				ObjHelper.GetReps.CorpConsolidate(this.cp, this.addReps);
 			}
-			catch { }
+			catch (Exception ex) { consolidateError = ex; }
 		}
 
 		private void ConsolidateSelectedThProc(object data)
@@ -171,7 +173,7 @@ namespace ZvitCorpGUI.GalsaRix
 				var consolidateData = data as DataTable;
 				ObjHelper.GetReps.CorpConsolidateSelected(this.cp, consolidateData);
 			}
-			catch { }
+			catch (Exception ex) { consolidateError = ex; }
 		}
 
 		private void addcons_Execute(ToolBase tool)
@@ -268,6 +270,7 @@ namespace ZvitCorpGUI.GalsaRix
 				// The wait toast is always hidden in finally, even when starting the thread
 				// throws.
 				var toast = Client.Globals.MainWindow.ShowWait("Зачекайте...");
+				consolidateError = null;
 
 				try
 				{
@@ -286,6 +289,11 @@ namespace ZvitCorpGUI.GalsaRix
 				finally{
                     Client.Globals.MainWindow.HideWait(toast);
                 }
+				if (consolidateError != null)
+				{
+					MsgBox.Show(consolidateError.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 
                 RefreshView();
 				// The document is located by the consolidation id, and the organisation node by
@@ -306,10 +314,14 @@ namespace ZvitCorpGUI.GalsaRix
 			}
 
 			List<UltraGridRow> selRows = GetSelectedRows(ugRst);
+			if (selRows == null || selRows.Count == 0)
+			{
+				MsgBox.Show(ZvitCorpGUI.Properties.GalsaRix.SelectMoreRows);
+				return;
+			}
 			bool filterRow = true;
-			// Only the first selected row's IDPARENT is read here, so an empty selection throws
-			// before any check; the loop below keeps the narrow selection only when every row
-			// shares that one non-zero parent.
+			// Only the first selected row's IDPARENT is read here; the loop below keeps the
+			// narrow selection only when every row shares that one non-zero parent.
 			long idparent = selRows[0].Cells["IDPARENT"].Value == null || selRows[0].Cells["IDPARENT"].Value == DBNull.Value ? 0 : Convert.ToInt64(selRows[0].Cells["IDPARENT"].Value);
 			foreach (UltraGridRow ugRow in selRows)
 			{
@@ -431,6 +443,7 @@ namespace ZvitCorpGUI.GalsaRix
 			dtSelCons.AcceptChanges();
 
 			object toast = Client.Globals.MainWindow.ShowWait("Зачекайте...");
+			consolidateError = null;
 
 			try
 			{
@@ -451,6 +464,11 @@ namespace ZvitCorpGUI.GalsaRix
 			}
 			finally{
 				Client.Globals.MainWindow.HideWait(toast);
+			}
+			if (consolidateError != null)
+			{
+				MsgBox.Show(consolidateError.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
 			// RefreshView must run before SetPos so the grid already holds the new consolidated
