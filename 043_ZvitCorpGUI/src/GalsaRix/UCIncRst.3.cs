@@ -632,9 +632,9 @@ namespace ZvitCorpGUI.GalsaRix
       }
       else
       {
-        // This opens the packet list in copy mode with the outgoing move type, but a main document
-        // created here uses the incoming type.
-        if (provider.CheckIsDPAPacketForm(num2, ZvitInterface.PacketFormType.DPA) && ZvitClientInterface.FormPacketsList.CallFormPacketsList(num2, 0L, idOrg, this._PerCombo.PerDate, this._PerCombo.PerType, out long DcForm, out long PacketCode, ZvitInterface.DocMoveType.dmtOUT, DocPacketOperType.CopyPacket, (string) null, false))
+        // This opens the packet list in copy mode with the incoming move type, the same type a main
+        // document created here uses.
+        if (provider.CheckIsDPAPacketForm(num2, ZvitInterface.PacketFormType.DPA) && ZvitClientInterface.FormPacketsList.CallFormPacketsList(num2, 0L, idOrg, this._PerCombo.PerDate, this._PerCombo.PerType, out long DcForm, out long PacketCode, ZvitInterface.DocMoveType.dmtIN, DocPacketOperType.CopyPacket, (string) null, false))
         {
           if (DcForm > 0L)
           {
@@ -738,6 +738,7 @@ namespace ZvitCorpGUI.GalsaRix
                   long num5 = Convert.ToInt64(row["CODE"]);
                   cardData = provider.CopyDocument(num5, idOrg);
                   provider.SaveDocParent(cardData.FCardCode, fcardCode);
+                  cardData.Dispose();
                 }
                 catch (ZvitInterface.ZDocExpXmlNBU2GNAUException ex)
                 {
