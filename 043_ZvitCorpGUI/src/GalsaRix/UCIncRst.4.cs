@@ -347,16 +347,16 @@ namespace ZvitCorpGUI.GalsaRix
 
                                             long documentCardCode = reps.CreateDocument(crtParam);
 
-                                            // The new main document is opened and saved once, then
-                                            // closed, before the report is linked to it.
-                                            using (var fDocImpl = reps.OpenDocument(documentCardCode, false))
-                                            {
-                                                fDocImpl.SaveDocument(reps);
-                                                reps.CloseDocument(documentCardCode);
-                                            }
-
                                             if (documentCardCode > 0)
                                             {
+                                                // The new main document is opened and saved once, then
+                                                // closed, before the report is linked to it.
+                                                using (var fDocImpl = reps.OpenDocument(documentCardCode, false))
+                                                {
+                                                    fDocImpl.SaveDocument(reps);
+                                                    reps.CloseDocument(documentCardCode);
+                                                }
+
                                                 reps.SaveDocParent(fCode, documentCardCode);
                                             }
                                             
@@ -546,14 +546,16 @@ namespace ZvitCorpGUI.GalsaRix
                 {
                     if (fSaveDlg.FileName.Length > 0)
                     {
+                        RichTextBox fRTB = null;
+                        RichTextBox fRTBSave = null;
                         try
                         {
                             int fCount = 0;
 
                             IReps reps = MELVILIAEnvironment.GetObject<IReps>();
 
-                            RichTextBox fRTB = new RichTextBox();
-                            RichTextBox fRTBSave = new RichTextBox();
+                            fRTB = new RichTextBox();
+                            fRTBSave = new RichTextBox();
                             foreach (UltraGridRow fRow in SelRows)
                             {
                                 object obj = ((DataRowView)fRow.ListObject).Row["CODE"];
@@ -618,7 +620,13 @@ namespace ZvitCorpGUI.GalsaRix
                             fRTBSave = null;
                             return;
                         }
-                        catch { return; }
+                        catch (Exception ex)
+                        {
+                            if (fRTB != null) fRTB.Dispose();
+                            if (fRTBSave != null) fRTBSave.Dispose();
+                            MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return;
+                        }
                     }
                 }
             }
@@ -933,6 +941,7 @@ namespace ZvitCorpGUI.GalsaRix
                                     {
                                         // Cancelling the address choice skips only this report,
                                         // and the loop goes on with the next one.
+                                        fReps.CloseDocument(fDocImpl.FCardCode);
                                         continue;
                                     }
 
