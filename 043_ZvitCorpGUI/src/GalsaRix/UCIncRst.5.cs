@@ -300,11 +300,20 @@ namespace ZvitCorpGUI.GalsaRix
                 // and calls Application.DoEvents, so the wait window keeps painting and the UI
                 // stays responsive. Re-entrant clicks on toolbar tools can be processed during
                 // this loop.
-                Thread thr = new Thread(() => Utils.GetMailer().ReceiveNoThread());
+                Exception receiveError = null;
+                Thread thr = new Thread(() =>
+                {
+                    try { Utils.GetMailer().ReceiveNoThread(); }
+                    catch (Exception ex) { receiveError = ex; }
+                });
                 thr.Start();
                 while (!thr.Join(200))
                 {
                     Application.DoEvents();
+                }
+                if (receiveError != null)
+                {
+                    throw receiveError;
                 }
             }
             finally
