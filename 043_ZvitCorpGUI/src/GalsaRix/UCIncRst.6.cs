@@ -126,9 +126,9 @@ namespace ZvitCorpGUI.GalsaRix
             UltraTreeNode result = null;
             foreach (UltraTreeNode node in tree)
             {
-                // The cast assumes every node carries an OrgNodeData key, and folders are compared
-                // by their code as well, so a folder with the same numeric code can match.
-                if (FirstOrg == Convert.ToInt64(((OrgNodeData)node.DataKey).Code))
+                // The cast assumes every node carries an OrgNodeData key; only org nodes are
+                // compared by their code, so a folder with the same numeric code does not match.
+                if (((OrgNodeData)node.DataKey).Kind == OrgNodeKind.Org && FirstOrg == Convert.ToInt64(((OrgNodeData)node.DataKey).Code))
                 {
                     result = node;
                     FirstOrg = 0;
@@ -393,11 +393,11 @@ namespace ZvitCorpGUI.GalsaRix
                 // hidden.
                 ugRst.DisplayLayout.Bands[0].Groups["ORG"].Hidden = orgFilter != null && orgFilter.Kind == OrgNodeKind.Org;
                 ugRst.DisplayLayout.Bands[0].Groups["PART"].Hidden = ugRst.DisplayLayout.Bands[0].Columns["PARTNAME"].Hidden = !PartFilterEnable || PartFilter != -1;
-                if (ugRst.DisplayLayout.Bands[1].Columns.Contains("KINDNAME"))
+                if (ugRst.DisplayLayout.Bands.Count > 1 && ugRst.DisplayLayout.Bands[1].Columns.Contains("KINDNAME"))
                 {
                     ugRst.DisplayLayout.Bands[1].Columns["KINDNAME"].Hidden = NavFilter.Kind != CorpGalsaRixFilterKind.NavKind && NavFilter.Kind != CorpGalsaRixFilterKind.NavSearch;
                 }
-                if (ugRst.DisplayLayout.Bands[1].Columns.Contains("STANNAME"))
+                if (ugRst.DisplayLayout.Bands.Count > 1 && ugRst.DisplayLayout.Bands[1].Columns.Contains("STANNAME"))
                 {
                     ugRst.DisplayLayout.Bands[1].Columns["STANNAME"].Hidden = StatusFilter.Kind != CorpGalsaRixFilterKind.StatusStan;
                 }
