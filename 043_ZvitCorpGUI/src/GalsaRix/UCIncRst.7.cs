@@ -610,13 +610,19 @@ namespace ZvitCorpGUI.GalsaRix
                             if (CRLine > 0)
                             {
                                 RichTextBox OldText = new RichTextBox();
-                                for (int i = CRLine + 1; i < txtlines.Length; i++)
+                                try
                                 {
-                                    OldText.AppendText(txtlines[i]);
-                                    OldText.AppendText(Environment.NewLine);
+                                    for (int i = CRLine + 1; i < txtlines.Length; i++)
+                                    {
+                                        OldText.AppendText(txtlines[i]);
+                                        OldText.AppendText(Environment.NewLine);
+                                    }
+                                    OldText.SaveFile(dialog.FileName);
                                 }
-                                OldText.SaveFile(dialog.FileName);
-                                OldText.Dispose();
+                                finally
+                                {
+                                    OldText.Dispose();
+                                }
                                 OldText = null;
                             }
                         }
@@ -625,8 +631,9 @@ namespace ZvitCorpGUI.GalsaRix
                             this.rtPropsText.SaveFile(dialog.FileName);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MsgBox.Show(ex.Message, Client.Globals.PrgName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     }
                 }
             }
