@@ -40,6 +40,8 @@ namespace ZvitCorpGUI.GalsaRix
             VisualDocument doc = null;
 
             ZDocumentImplData zdoc = ObjHelper.GetReps.OpenDocument(cardcode, false);
+            try
+            {
             doc = zdoc.GetDocumentInstance();
 
             // A document with no script cannot be recalculated or checked. The caller gets null
@@ -153,7 +155,8 @@ namespace ZvitCorpGUI.GalsaRix
                         errField = splitErr[0];
                         // The schema field name is mapped to the document's property name so the
                         // error points at the right field.
-                        errField = doc.GetPropertyInfo(errField).Name;
+                        PropertyInfo errProp = doc.GetPropertyInfo(errField);
+                        if (errProp != null) errField = errProp.Name;
                         try
                         {
                             // A row index that is not a number leaves the position null instead of
@@ -169,7 +172,8 @@ namespace ZvitCorpGUI.GalsaRix
                     {
                         //для ф, которые принадлежат основному разделу
                         errField = splitErr[0];
-                        errField = doc.GetPropertyInfo(errField).Name;
+                        PropertyInfo errProp = doc.GetPropertyInfo(errField);
+                        if (errProp != null) errField = errProp.Name;
                         errDescription = splitErr[1];
                     }
                     else
@@ -252,12 +256,12 @@ namespace ZvitCorpGUI.GalsaRix
                 errorsList.Add(docError);
             }
 
-            // After the loop the stored messages always match this check's results. They are saved
-            // only when there is at least one message. When there are none, zdoc.ErrorInfo is
-            // cleared but nothing is written.
+            // After the loop the stored messages always match this check's results. When there
+            // are none, zdoc.ErrorInfo is cleared and an empty list is saved.
             if (doc.ErrorInfoList.Count == 0 && doc.WarningList.Count == 0)
             {
                 zdoc.ErrorInfo = null;
+                ObjHelper.GetReps.SaveDocErrorInfo(cardcode, new DocErrorInfoList());
             }
             else
             {
@@ -275,20 +279,23 @@ namespace ZvitCorpGUI.GalsaRix
                 ObjHelper.GetReps.SaveDocErrorInfo(cardcode, zdoc.ErrorInfo);
             }
 
-            var blockInfo = ZvitInterface.ObjHelper.GetReps.GetRstDocPropInfo(cardcode, (int)ZvitClientInterface.Client.Globals.UserID);
-            // Opening the document may have locked it. The lock is released here only when the
-            // repository reports the card as blocked.
-            if (blockInfo.IsBlocked)
-            {
-                MELVILIA.Config.MELVILIAEnvironment.GetObject<IBlockResource>().ReleaseResource(zdoc.DocResourceID);
-            }
-
             // The document's lists are emptied after the results are copied out. Errors are added
             // to ErrorInfoList, so a later check of the same instance would otherwise start with
             // stale entries.
             if (doc.ErrorInfoList != null) doc.ErrorInfoList.Clear();
             if (doc.WarningList != null) doc.WarningList.Clear();
             return errorsList;
+            }
+            finally
+            {
+                var blockInfo = ZvitInterface.ObjHelper.GetReps.GetRstDocPropInfo(cardcode, (int)ZvitClientInterface.Client.Globals.UserID);
+                // Opening the document may have locked it. The lock is released here only when the
+                // repository reports the card as blocked.
+                if (blockInfo.IsBlocked)
+                {
+                    MELVILIA.Config.MELVILIAEnvironment.GetObject<IBlockResource>().ReleaseResource(zdoc.DocResourceID);
+                }
+            }
         }
 
         /// <summary>
