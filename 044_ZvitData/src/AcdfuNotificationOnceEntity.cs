@@ -503,13 +503,13 @@ namespace ZvitData
             {
                 case AcdfuTriggerStartupTypeEnum.BeforeAction:
                     // Negated so BeforeAction moves earlier: interval 2 with Day gives
-                    // NotificationDate minus 2 days.
+                    // ActionDate minus 2 days.
                     return -1 * this.ActionRelativeInterval;
                 case AcdfuTriggerStartupTypeEnum.AfterAction:
                     return this.ActionRelativeInterval;
             }
             // With no startup type selected, the offset is 0 and ActionRelativeDate equals
-            // NotificationDate.
+            // ActionDate.
             return 0;
         }
 
@@ -519,24 +519,24 @@ namespace ZvitData
         /// <returns></returns>
         private DateTime GetRelativeActionDate(int interval)
         {
-            // The offset is applied to NotificationDate, not ActionDate. Example: notification
+            // The offset is applied to ActionDate, not NotificationDate. Example: action
             // 2024-05-10 10:00, AfterAction, 3, Hour gives 2024-05-10 13:00. AddYears and
             // AddMonths clamp the day, so Jan 31 plus 1 month gives Feb 28 or 29. Results beyond
             // the DateTime range throw ArgumentOutOfRangeException.
             switch (this.CurrentStartupInterval)
             {
                 case AcdfuTriggerStartupIntervalEnum.Year:
-                    return this.NotificationDate.AddYears(interval);
+                    return this.ActionDate.AddYears(interval);
                 case AcdfuTriggerStartupIntervalEnum.Month:
-                    return this.NotificationDate.AddMonths(interval);
+                    return this.ActionDate.AddMonths(interval);
                 case AcdfuTriggerStartupIntervalEnum.Day:
-                    return this.NotificationDate.AddDays(interval);
+                    return this.ActionDate.AddDays(interval);
                 case AcdfuTriggerStartupIntervalEnum.Hour:
-                    return this.NotificationDate.AddHours(interval);
+                    return this.ActionDate.AddHours(interval);
                 case AcdfuTriggerStartupIntervalEnum.Minute:
-                    return this.NotificationDate.AddMinutes(interval);
+                    return this.ActionDate.AddMinutes(interval);
             }
-            return this.NotificationDate;
+            return this.ActionDate;
         }
         #endregion
 

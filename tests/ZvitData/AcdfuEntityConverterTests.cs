@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Xunit;
 using ZvitData;
@@ -25,6 +26,19 @@ namespace Tests.ZvitData
             Assert.Equal(5, back.Code);
             Assert.Equal(2026, back.BeginYear);
             Assert.Equal(AcdfuTriggerStartupTypeEnum.AfterAction, back.CurrentStartupType);
+        }
+
+        [Fact]
+        public void RelativeNotificationTwoDaysAfterTheActionIsValid()
+        {
+            // relative mode: the notification date is left unset and follows from the action's date
+            var entity = new AcdfuNotificationOnceEntity { Name = "Звіт", ActionDate = new DateTime(2026, 12, 14, 10, 0, 0), IsRelativeModSet = true };
+            entity.CurrentStartupType = AcdfuTriggerStartupTypeEnum.AfterAction;
+            entity.CurrentStartupInterval = AcdfuTriggerStartupIntervalEnum.Day;
+            entity.ActionRelativeInterval = 2;
+
+            Assert.Empty(entity.Validate());
+            Assert.Equal(new DateTime(2026, 12, 16, 10, 0, 0), entity.ActionRelativeDate);
         }
     }
 }
