@@ -800,7 +800,7 @@ namespace ZvitDocFlowGUI.Comparison
                 if (row.Cells[ANSWERCODE].Value != null && row.Cells[ANSWERCODE].Value != DBNull.Value)
                     anscode = Convert.ToInt64(row.Cells[ANSWERCODE].Value);
 
-                bool iscnt = Convert.ToBoolean(row.Cells[CNTACTUAL].Value);
+                bool iscnt = row.Cells[CNTACTUAL].Value != DBNull.Value && Convert.ToBoolean(row.Cells[CNTACTUAL].Value);
 
                 // A request counts as fresh when it was sent later than the day after FORDATE. For
                 // FORDATE 10.03, a send at 11.03 09:30 is fresh, but a send at exactly 11.03 00:00
@@ -912,6 +912,7 @@ namespace ZvitDocFlowGUI.Comparison
                 #region За датою
                 foreach (var dt in byDateList)
                 {
+                    docCode = 0;
                     ZDocumentImplData Doc = GetNakl.CreateERANQuery(Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU, Client.Globals.IsCurrFirmJur, Client.Globals.UserID, false, reqanscardcodes, dt, false, false);
                     if (Doc != null)
                         docCode = Doc.FCardCode;
