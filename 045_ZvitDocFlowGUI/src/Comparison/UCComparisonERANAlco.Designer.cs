@@ -509,6 +509,7 @@ namespace ZvitDocFlowGUI.Comparison
             appearance38.BackColor = System.Drawing.SystemColors.Window;
             appearance38.ForeColor = System.Drawing.SystemColors.ControlText;
             this.gridMain.DisplayLayout.Override.ActiveCellAppearance = appearance38;
+            appearance39.BackColor = System.Drawing.SystemColors.Highlight;
             appearance39.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.gridMain.DisplayLayout.Override.ActiveRowAppearance = appearance39;
             this.gridMain.DisplayLayout.Override.AllowColMoving = Infragistics.Win.UltraWinGrid.AllowColMoving.NotAllowed;
