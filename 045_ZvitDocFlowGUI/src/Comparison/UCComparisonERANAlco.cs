@@ -656,7 +656,7 @@ namespace ZvitDocFlowGUI.Comparison
                 long anscode = 0;
                 if (row.Cells[ANSWERCODE].Value != null && row.Cells[ANSWERCODE].Value != DBNull.Value)
                     anscode = Convert.ToInt64(row.Cells[ANSWERCODE].Value);
-                bool cntactual = Convert.ToBoolean(row.Cells[CNTACTUAL].Value);
+                bool cntactual = row.Cells[CNTACTUAL].Value != DBNull.Value && Convert.ToBoolean(row.Cells[CNTACTUAL].Value);
                 // A row goes to the by-list query only if it has a request and an answer that is
                 // current (sent after the day following FORDATE, or FORDATE is today). Rows with
                 // matching counts are skipped. Every other row gets its own by-date query.
@@ -732,6 +732,7 @@ namespace ZvitDocFlowGUI.Comparison
                 int k = reqanscardcodes.Count > 0 ? 1 : 0;
                 foreach (DateTime fordate in byDateList)
                 {
+                    cardCode = 0;
                     ZDocumentImplData doc = GetNakl.CreateERANQuery(Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU, Client.Globals.IsCurrFirmJur, Client.Globals.UserID, false, reqanscardcodes, fordate, false, true);
                     if (doc != null)
                         cardCode = doc.FCardCode;
