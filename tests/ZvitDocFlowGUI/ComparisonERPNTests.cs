@@ -98,6 +98,37 @@ namespace Tests.ZvitDocFlowGUI
         }
 
         /// <summary>
+        /// Відправити запити в ЄРПН for a day whose counters have no count of the register's answer yet (CNTREQ empty):
+        /// the day is collected for a request by date and the send goes on to the firm's VAT number (none here, and the
+        /// user's answer stops it), instead of failing on the empty count.
+        /// </summary>
+        [Fact]
+        public void TheSendCollectsADayWithoutTheAnswersCount()
+        {
+            Refreshed<UCComparisonERPN>(UCComparisonERPN.Run, comparison =>
+            {
+                IZvData db = DataFactory.GetZInterface<IZvData>();
+                using (DbConnection con = db.NewConnect())
+                    db.Execute(con, "UPDATE DOCREGCOUNTER SET CNTREQ = NULL WHERE IDORG = @org", "org", Org);
+                Field<DevExpress.XtraEditors.SimpleButton>(comparison, "uBtnRefresh").PerformClick();
+                Assert.Equal(DBNull.Value, Assert.Single(Grid(comparison, "gridDetail").Rows).Cells["CNTREQ"].Value);
+                var told = new List<string>();
+                IMainWindow main = Globals.MainWindow;
+                Globals.MainWindow = (IMainWindow)new Telling(main, told).GetTransparentProxy();
+                try
+                {
+                    typeof(UCComparisonERPN).GetMethod("ProcessAction", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(comparison, new object[] { UCComparisonERPN.DocActions.Send });
+                }
+                finally
+                {
+                    Globals.MainWindow = main;
+                }
+                Assert.Equal("Не вказаний номер платника ПДВ у карточці підприємства. Продовжити?", Assert.Single(told));
+            });
+        }
+
+        /// <summary>
         /// The view's next actions (its formatted link label) are painted whole: every pixel a plain drawing of the
         /// label's text inks, the label inks too (clipped to misplaced measures, it painted only a few letters of each word).
         /// </summary>
@@ -170,6 +201,9 @@ namespace Tests.ZvitDocFlowGUI
                     {
                         if (method == "GetOrgDateBeg")
                             return new DateTime(2020, 1, 1);
+                        // the firm's card: no VAT number
+                        if (method == "GetOrgFieldsByCode")
+                            return null;
                         var orgs = new global::ZvitData.OrgDS();
                         orgs.OrgShortList.AddOrgShortListRow(0, Org, "", "12345678", "First Ltd", "First");
                         return orgs;

@@ -677,7 +677,7 @@ namespace ZvitDocFlowGUI.Comparison
                 long answcode = 0;
                 if (row.Cells[ANSWERCODE].Value != null && row.Cells[ANSWERCODE].Value != DBNull.Value)
                     answcode = Convert.ToInt64(row.Cells[ANSWERCODE].Value);
-                var cntactual = Convert.ToBoolean(row.Cells[CNTACTUAL].Value);
+                var cntactual = row.Cells[CNTACTUAL].Value != DBNull.Value && Convert.ToBoolean(row.Cells[CNTACTUAL].Value);
                 // SMKOR mode ignores REQCODE, answers and counts. A row gets a by-date request
                 // only if it was never sent, or was sent before today and still has no answer.
                 // Every other row is skipped.
@@ -736,7 +736,7 @@ namespace ZvitDocFlowGUI.Comparison
                     // references, so it only finds the entry this row just added, not an equal
                     // date and route from another row. Rows that hit a continue above never reach
                     // this check.
-                    if (Convert.ToInt64(row.Cells["CNTREAL"].Value) > Convert.ToInt64(row.Cells["CNTREQ"].Value) && !byDateList.Any(d => d == dateFill)) //розбіжності для попереднього дня
+                    if (row.Cells["CNTREAL"].Value != DBNull.Value && row.Cells["CNTREQ"].Value != DBNull.Value && Convert.ToInt64(row.Cells["CNTREAL"].Value) > Convert.ToInt64(row.Cells["CNTREQ"].Value) && !byDateList.Any(d => d == dateFill)) //розбіжності для попереднього дня
                         byDateList.Add(dateFill);
                 }
             }
