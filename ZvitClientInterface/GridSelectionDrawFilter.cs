@@ -33,10 +33,12 @@ namespace ZvitClientInterface
             // text elements with only a row context get just the after-element phase; anything
             // else is left to default drawing.
             if (drawParams.Element is TextUIElementBase)
+            {
                 if (drawParams.Element.GetContext(typeof(UltraGridCell)) != null) return DrawPhase.AfterDrawAppearance | DrawPhase.AfterDrawBorders |
                 DrawPhase.AfterDrawElement;
                     if (drawParams.Element.GetContext(typeof(UltraGridRow)) != null)
                 return DrawPhase.AfterDrawElement;
+            }
 
             return DrawPhase.None;
         }
