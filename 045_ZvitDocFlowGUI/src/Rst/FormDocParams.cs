@@ -247,7 +247,7 @@ namespace ZvitDocFlowGUI.Rst
                 string emailAddr = uteEmail.Text.Trim();
                 // An empty address passes the format check. It is rejected by the next check only
                 // when mail sending is on. Cancelling keeps the dialog open and saves nothing.
-                if (emailAddr.Length > 0 && !Regex.IsMatch(emailAddr, RegExEmail))
+                if (emailAddr.Length > 0 && !Regex.IsMatch(emailAddr, @"\A(?:" + RegExEmail + @")\z", RegexOptions.IgnoreCase))
                 {
                     MsgBox.Show("Неправильний формат E-mail", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     e.Cancel = true;
