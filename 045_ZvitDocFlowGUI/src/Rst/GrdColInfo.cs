@@ -55,9 +55,14 @@ namespace ZvitDocFlowGUI.Rst
 						band.Columns[index].Width = gci.MaxWidth;
 					}
 
-					// A maximum is applied only when it is unlimited or above the current minimum,
+					if ((gci.MaxWidth > 0) && (gci.MaxWidth < band.Columns[index].MinWidth))
+					{
+						band.Columns[index].MinWidth = gci.MinWidth;
+					}
+
+					// A maximum is applied only when it is unlimited or not below the current minimum,
 					// so max never falls below min.
-					if ((gci.MaxWidth == 0) || ((gci.MaxWidth > 0) && (gci.MaxWidth > band.Columns[index].MinWidth)))
+					if ((gci.MaxWidth == 0) || ((gci.MaxWidth > 0) && (gci.MaxWidth >= band.Columns[index].MinWidth)))
 					{
 						band.Columns[index].MaxWidth = gci.MaxWidth;
 					}
@@ -68,8 +73,8 @@ namespace ZvitDocFlowGUI.Rst
 					}
 
 					// A minimum is applied only when it is zero, the saved maximum is unlimited,
-					// or it stays below the current maximum.
-					if (gci.MinWidth == 0 || gci.MaxWidth == 0 || (gci.MinWidth > 0 && gci.MinWidth < band.Columns[index].MaxWidth))
+					// or it does not exceed the current maximum.
+					if (gci.MinWidth == 0 || gci.MaxWidth == 0 || (gci.MinWidth > 0 && gci.MinWidth <= band.Columns[index].MaxWidth))
 					{
 						band.Columns[index].MinWidth = gci.MinWidth;
 					}
