@@ -439,8 +439,8 @@ namespace ZvitDocFlowGUI.Rst
         }
 
         /// <summary>
-        /// Errors from copying are swallowed. The view is refreshed only when the copy returns a
-        /// result.
+        /// Errors from copying are shown to the user and the view is refreshed. On success the view
+        /// is refreshed only when the copy returns a result.
         /// </summary>
         public void copy_Execute(ToolBase t)
         {
@@ -455,7 +455,11 @@ namespace ZvitDocFlowGUI.Rst
 
                 this.RefreshView();
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MsgBox.Show(ex.Message, MessageBoxIcon.Hand);
+                this.RefreshView();
+            }
 
         }
 
@@ -603,9 +607,10 @@ namespace ZvitDocFlowGUI.Rst
                         // the remaining groups.
                         foreach(UltraGridRow r in li)
                         {
-							// The cast assumes GALSARIXRow rows. Cmpl grid rows are CMPLRSTRow, so
-							// in the Cmpl view this cast depends on what the row holds.
-							if (((DFDocsDS.GALSARIXRow)((System.Data.DataRowView)r.ListObject).Row).CODE == cardCode)
+							// Only GALSARIXRow rows are matched. Cmpl grid rows are CMPLRSTRow and
+							// are skipped here.
+							if (((System.Data.DataRowView)r.ListObject).Row is DFDocsDS.GALSARIXRow &&
+								((DFDocsDS.GALSARIXRow)((System.Data.DataRowView)r.ListObject).Row).CODE == cardCode)
 							{
 								grid.Selected.Rows.Clear();
 								grid.Selected.Rows.Add(r);
@@ -614,7 +619,8 @@ namespace ZvitDocFlowGUI.Rst
 							}
 						}	
                     }
-                    else if (((DFDocsDS.GALSARIXRow)((System.Data.DataRowView)row.ListObject).Row).CODE == cardCode)
+                    else if (((System.Data.DataRowView)row.ListObject).Row is DFDocsDS.GALSARIXRow &&
+                        ((DFDocsDS.GALSARIXRow)((System.Data.DataRowView)row.ListObject).Row).CODE == cardCode)
                     {
                         grid.Selected.Rows.Clear();
                         grid.Selected.Rows.Add(row);
@@ -776,6 +782,11 @@ namespace ZvitDocFlowGUI.Rst
                     case "SendAgain":
                     case "SendPtn":
                         isAccess = PDRstUtils.IsUserAccessible(SettingsType.StngsDocSend, AccessSettings, true, false);
+                        if (isAccess == false)
+                        {
+                            break;
+                        }
+
                         il = GetDocInfoList();
                         if (il.Count > 0)
                         {
@@ -788,6 +799,11 @@ namespace ZvitDocFlowGUI.Rst
                         break;
                     case "SendDPA":
                         isAccess = PDRstUtils.IsUserAccessible(SettingsType.StngsZvitSend, AccessSettings, true, false);
+                        if (isAccess == false)
+                        {
+                            break;
+                        }
+
                         il = GetDocInfoList();
                         if (il.Count > 0)
                         {
