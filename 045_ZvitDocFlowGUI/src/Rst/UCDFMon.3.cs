@@ -219,10 +219,9 @@ namespace ZvitDocFlowGUI.Rst
             object ptnEDRPOU = ugRow.Cells["PTNEDRPOU"].Value;
             if (ptnEDRPOU != DBNull.Value)
             {
-                // The lookup uses the raw cell text, while the dictionary keys are trimmed and
-                // have quotes doubled, so codes with spaces or apostrophes do not match and fall
-                // through to "Ні".
-                if (_PartnerDFStatuses.TryGetValue(ptnEDRPOU.ToString(), out PartnerCertState stt) && stt == PartnerCertState.Ok)
+                // The lookup key is trimmed and has quotes doubled, the same way as the
+                // dictionary keys, so codes with spaces or apostrophes still match.
+                if (_PartnerDFStatuses.TryGetValue(ptnEDRPOU.ToString().Trim().Replace("'", "''"), out PartnerCertState stt) && stt == PartnerCertState.Ok)
                 {
                     ugRow.Cells["PDFSTT"].Value = "Можливий";
                     return;
