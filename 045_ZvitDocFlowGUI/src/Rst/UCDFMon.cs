@@ -307,13 +307,17 @@ namespace ZvitDocFlowGUI.Rst
 
             string[] _RestRarteners = null;
 
-            // When the selected partner is not in the priority list, the request is narrowed to
-            // the current page slice plus that partner, so it stays visible. In every other case
-            // the whole priority list is passed.
+            // The request is narrowed to the current page slice. When the selected partner is not
+            // in the priority list, that partner is added to the slice, so it stays visible.
             if (selData != null && Array.IndexOf(_PartnersPriority, selData.Edrpou) < 0)
             {
                 _RestRarteners = new string[cnt + 1];
                 _RestRarteners[cnt] = selData.Edrpou;
+                System.Array.Copy(_PartnersPriority, startIdx, _RestRarteners, 0, cnt);
+            }
+            else
+            {
+                _RestRarteners = new string[cnt];
                 System.Array.Copy(_PartnersPriority, startIdx, _RestRarteners, 0, cnt);
             }
 
