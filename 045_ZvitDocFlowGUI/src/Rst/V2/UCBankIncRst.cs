@@ -132,6 +132,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         private void SaveExpandConfig()
         {
             if (IsFirstLoadExpand) return;
+            XBRL_EXPANDGRIDPRM = Client.Globals.CurrentFirm.ToString() + "_XBRL_FIRMPRM";
             Dictionary<string, string> config = UserConfig.GetConfig(GetType().Name);
 
             rowExpandDict.Clear();
@@ -159,6 +160,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         /// </summary>
         private void LoadExpandConfig()
         {
+            XBRL_EXPANDGRIDPRM = Client.Globals.CurrentFirm.ToString() + "_XBRL_FIRMPRM";
             Dictionary<string, string> config = UserConfig.GetConfig(GetType().Name);
             if (config.ContainsKey(XBRL_EXPANDGRIDPRM))
             {
@@ -1510,7 +1512,8 @@ namespace ZvitDocFlowGUI.Rst.V2
 
             if(formCode == 18968)
             {
-                var parentDoc = ObjHelper.GetReps.OpenDocument(idParent, false).GetDocumentInstance();
+                var parentData = ObjHelper.GetReps.OpenDocument(idParent, false);
+                var parentDoc = parentData.GetDocumentInstance();
                 var parentName = parentDoc.GetValue("C_DOC_FNAME")?.ToString();
                 var doc = ObjHelper.GetReps.OpenDocument(cardCode, false);
                 var document = doc.GetDocumentInstance();
@@ -1522,11 +1525,13 @@ namespace ZvitDocFlowGUI.Rst.V2
                 if(!string.IsNullOrEmpty(parentName) && parentName.Length > 4)
                     document.SetValue("C_DOC_FNAME", "@G" + parentName?.Substring(2));
                 ObjHelper.GetReps.CloseDocument(idParent);
+                parentData.Dispose();
                 DocManager.OpenDocView(doc, GetSubSystem());
             }
             else if(formCode == 18969)
             {
-                var parentDoc = ObjHelper.GetReps.OpenDocument(idParent, false).GetDocumentInstance();
+                var parentData = ObjHelper.GetReps.OpenDocument(idParent, false);
+                var parentDoc = parentData.GetDocumentInstance();
                 var parentName = parentDoc.GetValue("C_DOC_FNAME")?.ToString();
                 var doc = ObjHelper.GetReps.OpenDocument(cardCode, false);
                 var document = doc.GetDocumentInstance();
@@ -1537,6 +1542,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 if(!string.IsNullOrEmpty(parentName) && parentName.Length > 4)
                     document.SetValue("C_DOC_FNAME", "@Z" + parentName?.Substring(2));
                 ObjHelper.GetReps.CloseDocument(idParent);
+                parentData.Dispose();
                 DocManager.OpenDocView(doc, GetSubSystem());
             }
             else if (formCode == 18978)
@@ -1558,6 +1564,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 document.SetValue("N6", parentDoc?.FCardData?.CRTDATE.Date);
                 document.SetValue("N7", parentDoc?.FCardData?.CRTDATE.ToString("HH:mm:ss"));
                 ObjHelper.GetReps.CloseDocument(idParent);
+                parentDoc.Dispose();
                 DocManager.OpenDocView(doc, GetSubSystem());
             }
             else
@@ -1967,6 +1974,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             else
             {
                 ObjHelper.GetReps.CloseDocument(_CurPropsDoc.FCardCode);
+                zdoc.Dispose();
             }
         }
 
@@ -2196,6 +2204,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             {
                 foreach (UltraGridRow row in ugDocs.Rows)
                 {
+                    if (row.Cells["CODE"].Value == DBNull.Value) continue;
                     rowExpandDict[Convert.ToInt64(row.Cells["CODE"].Value)] = row.Expanded;
                 }
             }
@@ -2212,6 +2221,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             {
                 foreach (UltraGridRow row in ugDocs.Rows)
                 {
+                    if (row.Cells["CODE"].Value == DBNull.Value) continue;
                     if (rowExpandDict.TryGetValue(Convert.ToInt64(row.Cells["CODE"].Value), out bool expanded) && row.Expanded != expanded)
                         row.Expanded = expanded;
                 }
@@ -2228,7 +2238,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         {
             cntShowDocAndSaveExpand++;
             if (cntShowDocAndSaveExpand > 1) return;
-            if (ugDocs.ActiveRow != null && ugDocs.ActiveRow.IsDataRow)
+            if (ugDocs.ActiveRow != null && ugDocs.ActiveRow.IsDataRow && ugDocs.ActiveRow.Cells["CODE"].Value != DBNull.Value)
                 _PrevOpenedCardCode = Convert.ToInt64(ugDocs.ActiveRow.Cells["CODE"].Value);
             SaveDocExpands();
         }
@@ -2502,7 +2512,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                         }
                         for (int j = 0; j < row.ChildBands[0].Rows[i].Cells.Count; j++)
                         {
-                            if (row.ChildBands[0].Rows[i].Cells[j].Selected || ((row == ug.ActiveRow) || (row.ChildBands[0].Rows[i].Cells[j] == ug.ActiveCell)))
+                            if (row.ChildBands[0].Rows[i].Cells[j].Selected || ((row.ChildBands[0].Rows[i] == ug.ActiveRow) || (row.ChildBands[0].Rows[i].Cells[j] == ug.ActiveCell)))
                             {
                                 lst.Add(row.ChildBands[0].Rows[i]);
                                 break;
@@ -2798,12 +2808,13 @@ namespace ZvitDocFlowGUI.Rst.V2
             }
 
             /// <summary>
-            /// Returns the service count only for the DOCDATE column. Any other column gets null.
+            /// Returns the service count only for the CHARCODE column or the first column, where
+            /// SetSummaries attaches it. Any other column gets null.
             /// Summaries must already be set or a NullReferenceException follows.
             /// </summary>
             public object EndCustomSummary(SummarySettings summarySettings, RowsCollection rows)
             {
-                if(summarySettings.SourceColumn.Key == "DOCDATE")
+                if(summarySettings.SourceColumn.Key == "CHARCODE" || summarySettings.SourceColumn.Index == 0)
                     return Summaries.Count;
                 else
                     return null;
