@@ -298,7 +298,8 @@ namespace ZvitDocFlowGUI.Rst.V2
 
         public void auto_proc_rst_Execute(ToolBase tool)
         {
-            new FormAutoProcRst().ShowDialog();
+            using (var form = new FormAutoProcRst())
+                form.ShowDialog();
         }
 
         /// <summary>
