@@ -566,7 +566,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                         }
                         // Reads SENDSTT directly, so this must only run when SENDSTT is not null.
                         // A non-tax document in send status 4 can always be sent again.
-                        if (!isTaxInvoice && current.SENDSTT == 4)
+                        if (!isTaxInvoice && !current.IsSENDSTTNull() && current.SENDSTT == 4)
                         {
                             canSendAgain = true;
                         }
