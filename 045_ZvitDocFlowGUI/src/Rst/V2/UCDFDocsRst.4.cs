@@ -84,9 +84,9 @@ namespace ZvitDocFlowGUI.Rst.V2 {
 						}
 					}
 
-					// This is checked apart from the switch above, so an RObPDV row enables
-					// invoice-based actions even when the SDOCTYPE column is null.
-					if (row.SDOCTYPE == (int) SDoc.RObPDV) {
+					// This is checked apart from the switch above. A row whose SDOCTYPE column is
+					// null enables no invoice-based actions.
+					if (!row.IsNull(sDocTypeColumnIndex) && row.SDOCTYPE == (int) SDoc.RObPDV) {
 						UpdateMenuItemsState(isPrimaryDocsAccess, isPrimaryDocsAccess, "addvnoninvoice", "addactatinvoice");
 						UpdateMenuItemsState(canAddNakl, canAddNakl, "addnnoninvoice");
 						// Both creating the act or waybill and creating the tax invoice are
