@@ -67,7 +67,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 				string errDocName;
 				// The first call passes false as the second flag. The second call below passes
 				// true, and is made only when the lock belongs to this same session.
-				RstNaklHelper.BeginCreateMergedNakl(true, false, rtfDocList, 1, 
+				ret = RstNaklHelper.BeginCreateMergedNakl(true, false, rtfDocList, 1, 
 					ZvitClientInterface.Client.Globals.CurrFormCRUM, actualFormInfo, linkManager, isNetVersion, 
 					ZvitClientInterface.Client.Globals.UserID, null, out br, out blockedDocs, 
 					ZvitClientInterface.Client.Globals.CurrentYear, out errDocName, ZvitClientInterface.Client.Globals.CurrentFirm);
@@ -76,7 +76,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 				{
 					if(br != null && br.SessionId == ZvitClientInterface.Client.Globals.SessionId)
 					{
-						RstNaklHelper.BeginCreateMergedNakl(true, true, rtfDocList, 1, 
+						ret = RstNaklHelper.BeginCreateMergedNakl(true, true, rtfDocList, 1, 
 							ZvitClientInterface.Client.Globals.CurrFormCRUM, actualFormInfo, linkManager, isNetVersion, 
 							ZvitClientInterface.Client.Globals.UserID, null, out br, out blockedDocs, 
 							ZvitClientInterface.Client.Globals.CurrentYear, out errDocName, ZvitClientInterface.Client.Globals.CurrentFirm);
@@ -254,7 +254,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 					// another session is left for the caller to report through blockedDocs.
 					if (br != null && br.SessionId == ZvitClientInterface.Client.Globals.SessionId)
 					{
-						RstNaklHelper.CreateRnnForProcuratories(rtfDocList, ZvitClientInterface.Client.Globals.CurrFormCRUM,
+						ret = RstNaklHelper.CreateRnnForProcuratories(rtfDocList, ZvitClientInterface.Client.Globals.CurrFormCRUM,
 							ZvitClientInterface.Client.Globals.UserID, isNetVersion, out blockedDocs,
 							out br, ZvitClientInterface.Client.Globals.CurrentYear, ZvitClientInterface.Client.Globals.CurrentFirm);
 					}
@@ -793,8 +793,9 @@ namespace ZvitDocFlowGUI.Rst.V2
 							progressClient);
 									
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						exThread = ex;
 						return;
 					}
 				});
