@@ -464,8 +464,9 @@ namespace ZvitDocFlowGUI.Rst.V2
                 var ds = new DFDocsDS();
                 // The deserialized table is merged into a typed DFDocsDS so rows become GALSARIXRow;
                 // CurRow and GetDocInfo rely on that type. If GetGalsaRix returned null after an
-                // error, Merge throws and the outer catch reports it a second time.
-                ds.Tables[GALSARIX].Merge(dt);
+                // error, the table stays empty and the error is not reported a second time.
+                if (dt != null)
+                    ds.Tables[GALSARIX].Merge(dt);
                 thParams.SeekRstParams.PrimaryGalsaRixDS = new LightweightSerializableDS<DFDocsDS>(ds);
                 thParams.DFGalsaRixDS = thParams.SeekRstParams.PrimaryGalsaRixDS.DS;
                 if (_SummaryCalc != null && _SummaryCalc.Summaries != null)
