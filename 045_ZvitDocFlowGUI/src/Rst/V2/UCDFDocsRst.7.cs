@@ -175,7 +175,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                     // A column is treated as empty unless a row gives a meaningful mark: archive
                     // flag 0, no group id for the linked marker, HASGOVQRY equal to 0, negative
                     // delay or CHECKRVS below 1 all count as no value.
-                    if (col == colIsArchive && Convert.ToInt32(r.GetCellValue(colIsArchive)) == 0)
+                    if (col == colIsArchive && (r.GetCellValue(colIsArchive) == DBNull.Value || Convert.ToInt32(r.GetCellValue(colIsArchive)) == 0))
                         value = null;
                     else if (col == colIsLinked && r.GetCellValue(colGroupId) == DBNull.Value)
                         value = null;
@@ -254,8 +254,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                     
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                Logger.LogException(ex);
+            }
         }
 
         protected override void CheckShowRVS(long cardCode)
@@ -479,7 +481,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 
         /// <summary>
         /// Reloads one register row from the server with the current filter conditions. If the row
-        /// no longer matches the filter, the current binding row is deleted.
+        /// no longer matches the filter, that row is deleted.
         /// </summary>
         protected override void RefreshRecord(DataRow row)
         {
@@ -489,7 +491,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                     , Convert.ToInt64(row["IDORG"]), Globals.UserID, ZvitInterface.RstCommon.GalsaRixTypes.Main, new ZvitInterface.RstCommon.ConditionsCollection(ParamsControl.Conditions)).DS;
                 DataTable dt = ds.Tables[GALSARIX];
                 if (dt.Rows.Count == 0)
-                    ((DataRowView)bsDocs.Current).Delete();
+                    row.Delete();
                 else
                 {
                     DataRow newRow = dt.Rows[0];
