@@ -237,10 +237,15 @@ namespace ZvitDocFlowGUI.Rst.V2
             //BuildMapSumsDict
             mapSums = BuildMapSumsDict(ListOfSelectedRows);
 
-            // TooltipText is replaced only when there is at least one sum, so an empty result
-            // keeps the previous text.
+            // TooltipText is built only when there is at least one sum, so an empty result
+            // clears the text.
             if (mapSums is not null && mapSums.Count > 0)
                 TooltipText = GetTooltipText(mapSums, ListOfSelectedRows.Count);
+            else
+            {
+                TooltipText = null;
+                toolTipInfo.ToolTipText = null;
+            }
         }
 
         private string[] ColsToFormatWithSeparatedThousands => SUMS_PDV_COLS.Union(SUMS_PDV_COLS_PERCENTS).ToArray();
@@ -251,7 +256,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         /// <param name="selectedRows">Выделенные строки</param>
         private Dictionary<string, decimal> BuildMapSumsDict(List<UltraGridRow> selectedRows)
         {
-            // Fewer than two rows gives null. The caller then leaves TooltipText as it was.
+            // Fewer than two rows gives null. The caller then clears TooltipText.
             if (selectedRows is null || (selectedRows.Count < 2)) return null;
             var mapSum = new Dictionary<string, decimal>();
 
