@@ -542,11 +542,11 @@ namespace ZvitDocFlowGUI.Rst.V2
                 }
             }
 
-            // These keys are not among the ones requested from GetConditionValues above, so they
-            // are looked up under names that differ from that request.
-            values.TryGetValue("PTNEDRPOU", out oPEdrpou);
-            values.TryGetValue("PTNNAME", out oPName);
-            values.TryGetValue("PARTNERIPN", out oPartnerIPN);
+            // These keys are looked up under the same names that were requested from
+            // GetConditionValues above.
+            values.TryGetValue("PEDRPOU", out oPEdrpou);
+            values.TryGetValue("PNAME", out oPName);
+            values.TryGetValue("PINDTAXNUM", out oPartnerIPN);
             if (oPEdrpou != null || oPName != null || oPartnerIPN != null)
             {
                 if (oPEdrpou != null && oPEdrpou.ToString().Length > 0)
