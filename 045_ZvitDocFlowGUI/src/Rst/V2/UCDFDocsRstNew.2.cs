@@ -256,9 +256,9 @@ namespace ZvitDocFlowGUI.Rst.V2
             UltraGridColumn[] aGroupingSummaries = new UltraGridColumn[cfgREDGroupSummaries.Count];
             for (int iCounter = 0; iCounter < cfgREDGroupSummaries.Count; iCounter++) {
                 string sColumn = cfgREDGroupSummaries.Keys.ElementAt(iCounter);
-                aGroupingSummaries[iCounter] = band.Columns[sColumn];
-                // Hidden columns add no aggregates and do not count toward TotalAggregatedNumber.
-                if (aGroupingSummaries[iCounter] != null && aGroupingSummaries[iCounter].Hidden)
+                aGroupingSummaries[iCounter] = band.Columns.Exists(sColumn) ? band.Columns[sColumn] : null;
+                // Missing or hidden columns add no aggregates and do not count toward TotalAggregatedNumber.
+                if (aGroupingSummaries[iCounter] == null || aGroupingSummaries[iCounter].Hidden)
                     continue;
 
                 // The config value is a comma-separated list, for example "Sum,Count". Empty
