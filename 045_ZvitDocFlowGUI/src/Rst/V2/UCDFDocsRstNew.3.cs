@@ -274,8 +274,8 @@ namespace ZvitDocFlowGUI.Rst.V2
                             // when the row is in that status, and for the signed-and-sent
                             // operation in every other case, so the history check matches the
                             // stage the row is in.
-                            int sendSttXchgHistory = (docRow.SENDSTT == (int)DocSendStt.XchgConfirmReceived) ?
-                                (int)DocSendStt.XchgConfirmReceived : (docRow.SENDSTT == (int)DocSendStt.PIDSignWait ?
+                            int sendSttXchgHistory = (sst == DocSendStt.XchgConfirmReceived) ?
+                                (int)DocSendStt.XchgConfirmReceived : (sst == DocSendStt.PIDSignWait ?
                                 (int)DocSendStt.PIDSignWait : (int)DocSendStt.ExternalParticipationDocSignedAndSent);
 
                             string expr = String.Format("OPERTYPE = {0}", sendSttXchgHistory);
@@ -302,10 +302,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                                 needViewProcs = false;
                             }
                         }
-                        else if (docRow.SENDSTT != (int)DocSendStt.FIS_Close)
+                        else if (sst != DocSendStt.FIS_Close)
                         {
-                            int sendSttXchgHistory = docRow.SENDSTT == (int)DocSendStt.AnnouncementAndConfirmationReceived ?
-                                                    (int)DocSendStt.AnnouncementAndConfirmationReceived : docRow.SENDSTT;
+                            int sendSttXchgHistory = sst == DocSendStt.AnnouncementAndConfirmationReceived ?
+                                                    (int)DocSendStt.AnnouncementAndConfirmationReceived : (int)sst;
 
                             string expr = String.Format("OPERTYPE = {0}", sendSttXchgHistory);
                             bool hasXchgHistoryLines = ((DataTable)ObjHelper.GetReps.GetMinCardJournal(docRow.CODE))
