@@ -282,6 +282,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                                 case DocSendStt.ToAddCreditReturned:
                                 case DocSendStt.ReturnedTo1C:
                                 case DocSendStt.ReturningTo1C:
+                                case DocSendStt.SignedWithFile:
                                 case DocSendStt.DocSendToPg:
                                 case DocSendStt.SignedOnPrint:
                                     SignInfo nxtSign = PossibleActionsPreparer.GetNextSign((DocSendStt)selectedRow.SENDSTT, signs, signnum);
