@@ -499,12 +499,14 @@ namespace ZvitDocFlowGUI.Rst.V2
             }
             if (ret == null)
             {
-                FormSelectRTFTmpl frm = new FormSelectRTFTmpl(sDocTypeTar);
-                if (frm.ShowDialog() != DialogResult.OK)
-                    return null;
-                // The dialog result is returned as { CharCode, OwnerEDRPOU }, but callers read
-                // index 0 as the partner EDRPOU and index 1 as the char code.
-                return new string[] { frm.CharCode, frm.OwnerEDRPOU };
+                using (FormSelectRTFTmpl frm = new FormSelectRTFTmpl(sDocTypeTar))
+                {
+                    if (frm.ShowDialog() != DialogResult.OK)
+                        return null;
+                    // The dialog result is returned as { CharCode, OwnerEDRPOU }, but callers read
+                    // index 0 as the partner EDRPOU and index 1 as the char code.
+                    return new string[] { frm.CharCode, frm.OwnerEDRPOU };
+                }
             }
             else
             {
