@@ -108,8 +108,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 		/// </summary>
 		private void importXMLPCKZVBZDI_Execute(ToolBase tool)
 		{
-			// Only read after the thread ends; the worker's catch does not assign it, so import
-			// exceptions are swallowed there.
+			// Set by the worker's catch and read only after the thread ends.
 			Exception exThread = null;
 
 			ProgressParamClient ppar = new ProgressParamClient();
@@ -145,7 +144,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 						EvreTix.Doc.DocManager.ImportDocumentList(true, false, EvreTix.Doc.ImportKind.AllXmlAndZvb, DocMoveType.No, (fileName) => { somethingImported = true; },
 							false, ppar);
 					}
-					catch (Exception) { }
+					catch (Exception ex) { exThread = ex; }
 				}));
 
 				thread.Start();
@@ -327,12 +326,17 @@ namespace ZvitDocFlowGUI.Rst.V2
 				{
 					prms.StopProcess = true;
 				}));
+			Exception exArchive = null;
 			try
 			{
 				Thread thread = new Thread(new ThreadStart(
 					() =>
 					{
-						repsIface.ArchiveAllDocs(GalsaRixTypes.dfdocs, this.ParamsControl.Conditions, Client.Globals.CurrentFirm, Client.Globals.UserID, prms.Id, allDocs);
+						try
+						{
+							repsIface.ArchiveAllDocs(GalsaRixTypes.dfdocs, this.ParamsControl.Conditions, Client.Globals.CurrentFirm, Client.Globals.UserID, prms.Id, allDocs);
+						}
+						catch (Exception ex) { exArchive = ex; }
 					}));
 				thread.Start();
 				// Progress is re-read by id every second, since the server updates it and the
@@ -355,6 +359,8 @@ namespace ZvitDocFlowGUI.Rst.V2
 				if (progressDlg != null)
 					Client.Globals.MainWindow.HideProgress(progressDlg);
 			}
+			if (exArchive != null)
+				MsgBox.Show(exArchive.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			if (prms.ProgressCur > 0)
 				this.ShowDocs();
 			// Example: 40 of 50 moved when cancel is pressed part-way.
