@@ -474,7 +474,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 					}
 					// Archive flag 0 counts as empty. The linked-docs column counts as empty when
 					// the row has no GRPID, whatever its own cell holds.
-					if (col == aColumn && Convert.ToInt32(row.Cells[aColumn].Value) == 0 || (col == lnColumn && row.Cells[gpColumn].Value == DBNull.Value))
+					if (col == aColumn && cellVal != DBNull.Value && Convert.ToInt32(row.Cells[aColumn].Value) == 0 || (col == lnColumn && row.Cells[gpColumn].Value == DBNull.Value))
 					{
 						cellVal = null;
 					}
