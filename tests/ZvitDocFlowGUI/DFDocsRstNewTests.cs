@@ -190,5 +190,81 @@ namespace Tests.ZvitDocFlowGUI
                 boxes.Dispose();
             }
         }
+            /// <summary>
+        /// Дії → Видалити (del) on a grouped document cuts its group's parent links before it asks; answered other than
+        /// Так, nothing is deleted and the links stay as they were (the main document's none, the linked one's to it).
+        /// </summary>
+        [Fact]
+        public void ADeleteNotConfirmedLeavesTheGroupsLinks()
+        {
+            const long org = 920000377, card = 920000378;
+            global::ZvData.DB.ExecuteNC("DELETE FROM RDCARD WHERE IDORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345672', 'Третя', 'ТОВ Третя')", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME, GRPID) VALUES (@card, @org, 0, 0, @date, 'Акт', 'G3')",
+                "card", card, "org", org, "date", DateTime.Today);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME, GRPID, IDPARENT) VALUES (@card + 1, @org, 0, 0, @date, 'Рахунок', 'G3', @card)",
+                "card", card, "org", org, "date", DateTime.Today.AddYears(-1));
+            global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, CHARCODE) VALUES (@card, @org, 2, 10103, @date, 'АКТ-13', 'ACT')",
+                "card", card, "org", org, "date", DateTime.Today);
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = org };
+            // the boxes shown (the question asked off the window's thread), each closed on its own thread
+            var shown = new List<string>();
+            var boxes = new System.Windows.Forms.Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                {
+                    shown.Add(form.GetType().Name);
+                    form.BeginInvoke(new Action(form.Close));
+                }
+            };
+            boxes.Start();
+            try
+            {
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
+                {
+                    services.Add<IStartupConnect>((method, args) => method == "get_isGlobalFB" ? false : (object)null);
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
+                    services.Add<IDFDocsV2>((method, args) =>
+                    {
+                        try { return typeof(IDFDocsV2).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+                        catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
+                    });
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        Globals.LoadOrgParams(org);
+                        UCDFDocsRstNew.Run();
+                        var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRstNew>());
+                        try
+                        {
+                            UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single(g => !(g.Parent is global::EvreTix.RTFDoc.UCLinkedDocs));
+                            grid.ActiveRow = grid.Rows.Single();
+                            grid.Rows[0].Selected = true;
+                            System.Windows.Forms.Application.DoEvents();
+                            shown.Clear();
+                            rst.del_Execute(null);
+                            Assert.NotEmpty(shown);
+                            object mainParent = global::ZvData.DB.ExecuteScalarNC("SELECT IDPARENT FROM CARD WHERE CODE = @card", "card", card);
+                            Assert.True(mainParent == null || mainParent is DBNull, "the main document's parent: " + mainParent);
+                            Assert.Equal(card, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT IDPARENT FROM CARD WHERE CODE = @card", "card", card + 1)));
+                        }
+                        finally
+                        {
+                            ExciseLicenseRstTests.StopDelayTimer(rst);
+                            rst.Dispose();
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                boxes.Dispose();
+            }
+        }
     }
 }

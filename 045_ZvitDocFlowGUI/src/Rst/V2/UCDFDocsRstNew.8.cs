@@ -359,6 +359,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         public void del_Execute(ToolBase t)
         {
             bool res = false;
+            List<Action> restoreLinks = new List<Action>();
 
             // Before deleting, parent links are cut: for a top-level document its linked children
             // are detached, for a child its own parent link is cleared.
@@ -370,18 +371,32 @@ namespace ZvitDocFlowGUI.Rst.V2
                     codes.Add(rec.CardCode);
                     foreach (ZvitData.RTFDocDS.RDLINKSRSTRow r in ObjHelper.GetRTFs.GetLinkedDocsRst(codes, Globals.MainAndChildOrgCodes, 15000, 0, true))
                     {
+                        var childCode = r.CODE;
+                        var oldChildParent = ObjHelper.GetReps.GetIDParentByCardCode(childCode);
+                        // A child without a parent (0) gets its NULL back, not 0.
+                        restoreLinks.Add(() => ObjHelper.GetReps.SetIdParentByCardCode(childCode, oldChildParent == 0 ? (long?)null : oldChildParent));
                         ObjHelper.GetReps.SetIdParentByCardCode(r.CODE, null);
                     }
                 }
                 else
+                {
+                    var cardCode = rec.CardCode;
+                    var oldParent = ObjHelper.GetReps.GetIDParentByCardCode(cardCode);
+                    restoreLinks.Add(() => ObjHelper.GetReps.SetIdParentByCardCode(cardCode, oldParent));
                     ObjHelper.GetReps.SetIdParentByCardCode(rec.CardCode, null);
+                }
             }
 
             // The delete runs off the UI thread; the list is reloaded only when it reports
             // success.
             Utils.RunInThread(new ThreadStart(() => { res = PDRstUtils.del_Execute(GetDocInfoList(), AccessSettings); }));
             if (!res)
+            {
+                // The links cut above are put back when the documents stay.
+                foreach (Action restore in restoreLinks)
+                    restore();
                 return;
+            }
 
             ShowDocs();
             ugDocs.Rows.Refresh(RefreshRow.ReloadData, true);
