@@ -348,8 +348,8 @@ namespace ZvitDocFlowGUI.Rst.V2
             //this block is needed for
             //client side config synchonization
             TotalAggregatedNumber = 0;
-            // Only columns that are still in the dictionary are written again. When it becomes
-            // empty, only the edited column is cleared in config; other columns cleared earlier
+            // Only columns that are still in the dictionary are written again. When the edited
+            // column has no summaries left, it is cleared in config; other columns cleared earlier
             // are not rewritten here.
             if (DictColumnToSummariesCollectionNonCustom.Count > 0)
             {
@@ -365,7 +365,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                     ZvitClientInterface.UserConfig.SetConfigValue(RED_SummarySettings, key, value);
                 }
             }
-            else
+            if (!DictColumnToSummariesCollectionNonCustom.ContainsKey(column.Key))
             {
                 ZvitClientInterface.UserConfig.SetConfigValue(RED_SummarySettings, column.Key, string.Empty);
             }
@@ -553,11 +553,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                     {
                         if (_DocTypeNames.TryGetValue(dt, out di))
                         {
+                            // A comma is put before every found type except the first, so codes
+                            // that were not found do not affect the separators.
+                            if (i > 0) sb.Append(",");
                             sb.AppendFormat("«{0}»", di.Num);
-                            // The comma check uses types.Count, which includes codes that were not
-                            // found, so the text can end with a trailing comma when such codes are
-                            // present.
-                            if (i + 1 < types.Count) sb.Append(",");
                             i++;
                         }
                     }
@@ -579,11 +578,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                 }
             }
 
-            // These keys are not in the list passed to GetConditionValues above, so these lookups
-            // can only succeed if GetConditionValues returns more keys than it was asked for.
-            fos.TryGetValue("PTNEDRPOU", out ptnEDPOU);
-            fos.TryGetValue("PTNNAME", out ptnName);
-            fos.TryGetValue("PARTNERIPN", out ptnIPN);
+            // These keys are among those passed to GetConditionValues above.
+            fos.TryGetValue("PEDRPOU", out ptnEDPOU);
+            fos.TryGetValue("PNAME", out ptnName);
+            fos.TryGetValue("PINDTAXNUM", out ptnIPN);
 
             if (ptnEDPOU != null || ptnName != null || ptnIPN != null)
             {
