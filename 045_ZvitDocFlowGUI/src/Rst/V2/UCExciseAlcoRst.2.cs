@@ -133,11 +133,18 @@ namespace ZvitDocFlowGUI.Rst.V2
 
             List<PDRstUtils.ExpDocInfo> expDocInfos = new List<PDRstUtils.ExpDocInfo>();
 
-            // Only top-level rows are walked, so when the grid is grouped these are group-by rows.
+            // Group-by rows are flattened into their data rows, in grid order.
             // ListObject is then cast to DataRowView without a check.
-            for (var i = 0; i < rows.Count; i++)
+            List<UltraGridRow> dataRows = new List<UltraGridRow>();
+            foreach (UltraGridRow r in rows)
             {
-                DataRow row = ((DataRowView)rows[i].ListObject).Row;
+                if (r is UltraGridGroupByRow) FillRowsForGroup(r as UltraGridGroupByRow, ref dataRows);
+                else dataRows.Add(r);
+            }
+
+            for (var i = 0; i < dataRows.Count; i++)
+            {
+                DataRow row = ((DataRowView)dataRows[i].ListObject).Row;
                 // Rows missing the type, number or date are skipped silently. CODE is read without
                 // a null check.
                 if (!row.IsNull("SDOCTYPE_E") && !row.IsNull("DOCNUM") && !row.IsNull("DOCDATE"))
