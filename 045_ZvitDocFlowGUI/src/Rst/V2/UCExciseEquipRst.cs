@@ -1458,7 +1458,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             // row is removed from the list.
             if (dt.Rows.Count == 0)
             {
-                ((DataRowView)BSDocs.Current).Delete();
+                drv.Delete();
             }
             else
             {
@@ -1575,6 +1575,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             }
             if (selectedDocs.Count < 1) return;
             ZvitInterface.ZDocumentImplData docDataRes = null;
+            Exception copyError = null;
 
             // копирование выполняется в отдельном потоке
             ZvitClientInterface.Utils.RunInThread(delegate ()
@@ -1585,10 +1586,13 @@ namespace ZvitDocFlowGUI.Rst.V2
                     // null and nothing is opened.
                     docDataRes = EvreTix.Doc.FormSelectCopyPeriod.CopyDocument(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), ZvitInterface.EPeriodType.Month, selectedDocs, new List<ZvitInterface.EPeriodType>(new ZvitInterface.EPeriodType[] { ZvitInterface.EPeriodType.Month }), false);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    copyError = ex;
                 }
             });
+            if (copyError != null)
+                ZvitClientInterface.MsgBox.Show(copyError.GetBaseException().Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (docDataRes != null)
             {
                 long res_code = docDataRes.FCardCode;
