@@ -841,10 +841,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                 ? result.Tables["query"] : result.Tables["extraction"];
 
             // When the record no longer matches the conditions, for example because it was deleted
-            // or moved to another firm, it is removed from the binding source.
+            // or moved to another firm, the refreshed row is removed.
             if (dt.Rows.Count == 0)
             {
-                (BSDocs.Current as DataRowView).Delete();
+                drView.Delete();
             }
             else
             {
