@@ -829,7 +829,7 @@ namespace ZvitDocFlowGUI.Rst.V2
       // No row back means the document no longer matches the filter or no longer exists, so its
       // grid row is removed.
       if (tbl.Rows.Count == 0)
-        ((DataRowView)bsDocs.Current).Delete();
+        drv.Delete();
       else
       {
         FillStatuses(tbl);
@@ -1133,8 +1133,8 @@ namespace ZvitDocFlowGUI.Rst.V2
 
             long form_code = ZvitInterface.ObjHelper.GetReps.GetFormCodeByCardCode(cardCode);
             if (!ZvitInterface.ObjHelper.GetUser.CheckUserAdministrator(ZvitClientInterface.Client.Globals.UserID)
-              && form_code > 0 && !BlankAccess.CheckBlankAccess(form_code, true)
-                || ZvitInterface.ObjHelper.GetAccessToForms.CheckFormIsReadonly(Globals.UserID, Globals.CurrentFirm, form_code))
+              && (form_code > 0 && !BlankAccess.CheckBlankAccess(form_code, true)
+                || ZvitInterface.ObjHelper.GetAccessToForms.CheckFormIsReadonly(Globals.UserID, Globals.CurrentFirm, form_code)))
             {
               rowsWithNoAccess++;
               continue;
