@@ -156,8 +156,18 @@ namespace ZvitDocFlowGUI.Rst.V2
 
         public void exportERANKvt_Execute(ToolBase tb)
         {
-            var rows = ugDocs.Rows;
-            if (rows == null || rows.Count == 0)
+            if (ugDocs.Rows == null)
+                return;
+
+            var rows = new List<UltraGridRow>();
+            foreach (UltraGridRow row in ugDocs.Rows)
+            {
+                if (row is UltraGridGroupByRow)
+                    FillRowsForGroup(row as UltraGridGroupByRow, ref rows);
+                else
+                    rows.Add(row);
+            }
+            if (rows.Count == 0)
                 return;
 
             var listExpInfo = new List<PDRstUtils.ExpDocInfo>();
