@@ -606,17 +606,17 @@ namespace ZvitDocFlowGUI.Rst.V2
                         ZvitInterface.RTFDoc.SDocItem item;
                         var items = val as List<int>;
                         var count = 0;
-                        // Unknown type codes are skipped. The separator check uses the full list
-                        // count, so a trailing comma can remain when the last code is unknown.
+                        // Unknown type codes are skipped. A separator is placed only between
+                        // known names, counted as they are added.
                         foreach (var code in items)
                         {
                             if (_DocTypeNames.TryGetValue(code, out item))
                             {
-                                sb2.AppendFormat("«{0}»", item.Num);
-                                if (count + 1 < items.Count)
+                                if (count > 0)
                                 {
                                     sb2.Append(",");
                                 }
+                                sb2.AppendFormat("«{0}»", item.Num);
                                 count++;
                             }
                         }
