@@ -230,9 +230,8 @@ namespace ZvitDocFlowGUI.Rst.V2
             
             if (UGDocs.ActiveRow != null && UGDocs.ActiveRow.IsDataRow)
             {
-                // Here the parent row is taken without the IsDataRow test used by the other
-                // handlers.
-                var row = UGDocs.ActiveRow.HasParent() ? ugDocs.ActiveRow.ParentRow : ugDocs.ActiveRow;
+                // As in the other handlers, the parent row is taken only when it is a data row.
+                var row = UGDocs.ActiveRow.HasParent() && ugDocs.ActiveRow.ParentRow.IsDataRow ? ugDocs.ActiveRow.ParentRow : ugDocs.ActiveRow;
                 long CARDCODE = Convert.ToInt64(row.Cells["CODE"].Value);
                 // The information-request document can only be created from a package with
                 // charcode Q3010001.
