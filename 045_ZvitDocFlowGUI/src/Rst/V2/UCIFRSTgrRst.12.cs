@@ -137,10 +137,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                         }
                         for (int j = 0; j < row.ChildBands[0].Rows[i].Cells.Count; j++)
                         {
-                            // Compares the group row, not the child row, with ActiveRow, and
+                            // Compares the child row with ActiveRow, and
                             // hidden cells are not skipped here, unlike the other two scans.
                             if (row.ChildBands[0].Rows[i].Cells[j].Selected ||
-                                row == ug.ActiveRow ||
+                                row.ChildBands[0].Rows[i] == ug.ActiveRow ||
                                 row.ChildBands[0].Rows[i].Cells[j] == ug.ActiveCell)
                             {
                                 lst.Add(row.ChildBands[0].Rows[i]);
