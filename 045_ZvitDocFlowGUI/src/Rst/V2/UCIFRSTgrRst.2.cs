@@ -207,7 +207,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                     dialog.FilterIndex = 2;
                     dialog.RestoreDirectory = true;
                     dialog.FileName = filename;
-                    dialog.DefaultExt = filename;
+                    dialog.DefaultExt = "xml";
                     dialog.OverwritePrompt = true;
                     dialog.AddExtension = true;
                     if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
