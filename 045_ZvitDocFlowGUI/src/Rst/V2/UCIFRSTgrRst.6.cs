@@ -255,7 +255,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             if (this.IsXBRLExistPromtToDel(true) == false)
                 return;
 
-            // res starts as true and is only replaced by the result of AddXBRL.
+            // res starts as true and is replaced by the result of AddXBRL, or set to false when it throws.
             bool res = true;
 
             Utils.RunInThread(() =>
@@ -267,6 +267,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 catch (Exception ex)
                 {
                     MELVILIA.Config.Logger.LogException(ex);
+                    res = false;
                 }
             }
             );
@@ -319,6 +320,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                         return false;
                     }
                     ZDocumentImplData docData = null;
+                    bool childCopyFailed = false;
                     // The copy runs off the UI thread. docData is read right after this call, so
                     // the code below relies on the copy having finished by then.
                     Utils.RunInThread(() =>
@@ -380,12 +382,13 @@ namespace ZvitDocFlowGUI.Rst.V2
                                                             ObjHelper.GetReps.UpdateCardCRTMODUSER(newDocData.FCardCode, Client.Globals.UserID);
                                                             Client.Globals.CopyEventDoc(childCardCode);
                                                         }
-                                                        catch
+                                                        catch (Exception exChild)
                                                         {
-                                                            // A failed child copy ends the whole copy loop.
-                                                            // Children already copied stay attached to the new
-                                                            // package.
-                                                            return;
+                                                            // A failed child copy is logged and the loop goes
+                                                            // on with the next child.
+                                                            MELVILIA.Config.Logger.LogException(exChild);
+                                                            childCopyFailed = true;
+                                                            continue;
                                                         }
                                                         // Linking the child to the new package card is what
                                                         // makes it appear under the copy rather than the
@@ -408,19 +411,32 @@ namespace ZvitDocFlowGUI.Rst.V2
                             catch (Exception ex)
                             {
                                 MELVILIA.Config.Logger.LogException(ex);
+                                if (docData != null)
+                                {
+                                    docData.Dispose();
+                                    docData = null;
+                                }
                             }
                         }
                         );
+                    if (docData == null)
+                    {
+                        MsgBox.Show("Не вдалось створити копію звітності.", Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
                     // The new card code is saved before docData is disposed, because it is needed
                     // to open and reselect the copy.
                     long newCardCode = docData.FCardCode;
 
                     VisualDocument vDoc = docData.GetDocumentInstance();
                     // The document script runs on open so the copy's calculated values are in
-                    // place before it is saved as Checked.
+                    // place before it is saved, as Checked when every child was copied.
                     vDoc.Script.isScriptAllow = true;
                     vDoc.Script.OpenDocument();
-                    docData.FStatus = DocStatus.Checked;
+                    if (childCopyFailed)
+                        MsgBox.Show("Не всі документи пакету вдалось скопіювати.", Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    else
+                        docData.FStatus = DocStatus.Checked;
                     // cirSum is never changed from -1, so the copy is always saved with that check
                     // sum.
                     docData.FCtrlSum = cirSum;
@@ -543,6 +559,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                                         catch (Exception ex)
                                         {
                                             MELVILIA.Config.Logger.LogException(ex);
+                                            resAdd = false;
                                         }
                                     }
                                     );
@@ -560,8 +577,9 @@ namespace ZvitDocFlowGUI.Rst.V2
                                     return;
 
                                 byte[] cryptBuf = null;
-                                // cryptRes stays 0 if MakeSign throws, because the exception is
-                                // swallowed.
+                                // When MakeSign throws, signFailed is set and signing stops with an
+                                // error.
+                                bool signFailed = false;
                                 cryptRes = 0;
                                 Utils.RunInThread(() =>
                                     {
@@ -572,11 +590,19 @@ namespace ZvitDocFlowGUI.Rst.V2
                                             cryptRes = UniCryptWrapper.MakeSign(fileBytes, ref cryptBuf, fSelCert.SelSKeyBuffer, fSelCert.TokenId, fSelCert.SelCertBuffer, fSelCert.SelSKeyPwd,
                                                 true, Client.Globals.UserID, true, false, true, Client.Globals.InteropMode, true);
                                         }
-                                        catch
+                                        catch (Exception ex)
                                         {
+                                            MELVILIA.Config.Logger.LogException(ex);
+                                            signFailed = true;
                                         }
                                     }
                                     );
+
+                                if (signFailed)
+                                {
+                                    MsgBox.Show("Не вдалось підписати iXBRL");
+                                    return;
+                                }
 
                                 // A timestamp or OCSP connection error is only reported. The
                                 // result code is then still checked on its own.
