@@ -230,7 +230,11 @@ namespace ZvitDocFlowGUI.Rst.V2
 
                     _PropsTabViewer.SetActionContent(s2sign, s3enab);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    _PropsTabViewer.SetActionContent(string.Empty, string.Empty);
+                    MELVILIA.Config.Logger.LogException(ex);
+                }
 
                 bool BdocgetEnab = false;
                 if (_CurPropsDoc.FDocSendStt == ZvitInterface.DocSendStt.SendSigned ||
