@@ -184,10 +184,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                     case DocActions.Edit:
                     case DocActions.Delete:
                         return;
-                    // Copy sets the state to SentToReceiver, which SetDocSentCorp applies below.
+                    // Copy makes a new copy of the selected packages and opens it.
                     case DocActions.Copy:
-                        NewState = DocState.SentToReceiver;
-                        break;
+                        copy_Execute(null);
+                        return;
                     case DocActions.Print:
                     case DocActions.SendAgain:
                         return;
