@@ -717,13 +717,14 @@ namespace ZvitDocFlowGUI.Rst.V2
 					long countCorrect = 0;
 
 					ZvitInterface.ZDocumentImplData dr = ZvitInterface.ObjHelper.GetReps.OpenDocument(cardCode, false);
+					try
+					{
 					// Only editable documents not yet past NonProcessed are changed. Others are
 					// only logged and closed.
 					if (dr.ReadOnly || dr.FDocSendStt > (ZvitInterface.DocSendStt)ZvitInterface.DocSendStatus.NonProcessed)
 					{
 						sb.AppendLine(string.Format("{0} {1} {2}\n    Обробка можлива лише документів у стані готуються", 
 							dr.FCardData.MODDATE, dr.FTmpl.FTmplData.CHARCODE, dr.FDocumentName));
-						ZvitInterface.ObjHelper.GetReps.CloseDocument(cardCode);
 						continue;
 					}
 					MELVILIA.Document.VisualDocument loadedDoc = dr.GetDocumentInstance();
@@ -790,7 +791,12 @@ namespace ZvitDocFlowGUI.Rst.V2
 					}
 					sb.AppendLine(string.Format("{0} {1} {2}\n    всього полів: {3}, html-включень: {4}, непорожніх: {5}, виправлено: {6}",
 							dr.FCardData.MODDATE, dr.FTmpl.FTmplData.CHARCODE, dr.FDocumentName, countField, countTextField, countText, countCorrect));
-					ZvitInterface.ObjHelper.GetReps.CloseDocument(cardCode);
+					}
+					finally
+					{
+						ZvitInterface.ObjHelper.GetReps.CloseDocument(cardCode);
+						dr.Dispose();
+					}
 				}
 			}
 			finally
