@@ -404,7 +404,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             long idOrg;
             if (GetCurDocRecInfo(out isNakl, out cardCode, out CharCode, out route, out isArchive, out sender1, out idOrg))
             {
-                IUCDocEdit ctl = OpenDocView(cardCode, isNakl, false, CharCode, route, Client.Globals.CurrentFirmResolved);
+                IUCDocEdit ctl = OpenDocView(cardCode, isNakl, false, CharCode, route, idOrg > 0 ? idOrg : Client.Globals.CurrentFirmResolved);
                 if (e.ErrorInfo != null && ctl is UCDocEdit2 && ctl != null && isNakl)
                 {
                     var uc = ctl as UCDocEdit2;
@@ -1604,20 +1604,18 @@ namespace ZvitDocFlowGUI.Rst.V2
                     int cp = dt.Columns["CODE"].Ordinal;
                     int wc = 0;
                     // The list is repositioned onto the last opened card only when a positive code
-                    // was remembered. wc counts only rows with a non-null CODE, so rows with a
-                    // null CODE before the match move the position.
+                    // was remembered. wc counts every row, including rows with a null CODE, so it
+                    // follows the binding position.
                     if (_PrevOpenedCardCode > 0)
                     {
                         foreach (DataRow rw in dt.Rows)
                         {
-                            if (!rw.IsNull(cp))
-                                if (Convert.ToInt64(rw[cp]) == _PrevOpenedCardCode)
-                                {
-                                    BSDocs.Position = wc;
-                                    break;
-                                }
-                                else
-                                    wc++;
+                            if (!rw.IsNull(cp) && Convert.ToInt64(rw[cp]) == _PrevOpenedCardCode)
+                            {
+                                BSDocs.Position = wc;
+                                break;
+                            }
+                            wc++;
                         }
                     }
 
@@ -1918,7 +1916,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                             object[] childRows = new object[row.ChildBands[0].Rows.Count];
                             for (int i = 0; i < childRows.Length; i++)
                                 childRows[i] = row.ChildBands[0].Rows[i];
-                            result.AddRange(GetDocInfoList(childRows));
+                            result.AddRange(GetDocInfoList(childRows, witharchives));
                         }
                     }
                     else
@@ -2073,11 +2071,11 @@ namespace ZvitDocFlowGUI.Rst.V2
                         continue;
                 }
 
-                if (code != null && code != DBNull.Value)
+                if (code != null && code != DBNull.Value && !ids.Contains(Convert.ToInt64(code)))
                     ids.Add(Convert.ToInt64(code));
 
                 // A parent row pulls in all its children; a child row pulls in its parent and
-                // siblings. Duplicates are filtered, but a row's own code may be added twice.
+                // siblings. Duplicates are filtered.
                 if (row.HasChild())
                 {
                     ProcessChildren(row, ids);
