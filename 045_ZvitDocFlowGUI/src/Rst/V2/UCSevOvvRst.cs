@@ -1100,12 +1100,12 @@ namespace ZvitDocFlowGUI.Rst.V2
 			//для каждого документа создаем процедуру отправки
 			foreach (PDRstUtils.DocInfo info in docInfo)
 			{
-				// Each card is checked only when charCodes contains it, but nothing adds to that
-				// list, so a card listed twice is checked and sent twice. The first document
-				// missing a required field stops the whole batch, and later documents are not
-				// sent.
+				// Each card is checked and sent once, and a card listed twice is skipped. The
+				// first document missing a required field stops the whole batch, and later
+				// documents are not sent.
 				if (info.CardCode > 0 && !charCodes.Contains(info.CardCode))
 				{
+					charCodes.Add(info.CardCode);
 	                using (ZDocumentImplData doc = ZvitInterface.ObjHelper.GetReps.OpenDocument(info.CardCode, false))
 	                {
 	                    if (!PDRstUtils.CheckSevOvvReqFields(doc)) return;
@@ -2015,11 +2015,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                 System.Data.DataTable tGalsaRixSrc = docV.GetGalsaRixSingleDoc(Convert.ToInt64(row["CODE"]), Convert.ToInt64(row["IDORG"]), Client.Globals.UserID, RstCommon.GalsaRixTypes.SevOvv, new RstCommon.ConditionsCollection(ParamsControl.Conditions)).DS.Tables["GALSARIX"];
 
                 // If the single-document query returns no row, the document no longer matches the
-                // conditions and is removed from the view. The current row is deleted, not
-                // necessarily the row passed in.
+                // conditions and is removed from the view. The row passed in is deleted.
                 if (tGalsaRixSrc.Rows.Count == 0)
                 {
-                    (this.bsDocs.Current as DataRowView).Delete();
+                    row.Delete();
                 }
                 else
                 {
@@ -2504,7 +2503,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         private void ugDocs_KeyDown(object sender, KeyEventArgs e)
 		{
 			// With the filter row visible, Enter and Ctrl+A are left to the filter editors.
-			if (!this.ugDocs.Rows.FilterRow.Hidden) return;
+			if (this.ugDocs.Rows.FilterRow != null && !this.ugDocs.Rows.FilterRow.Hidden) return;
 
 			if (e.KeyCode == Keys.Return)
 			{
