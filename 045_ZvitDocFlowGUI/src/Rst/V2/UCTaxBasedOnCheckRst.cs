@@ -588,9 +588,9 @@ namespace ZvitDocFlowGUI.Rst.V2
 
 			#region Partner Info
 
-			conditions.TryGetValue("PTNEDRPOU", out value);
-			conditions.TryGetValue("PTNNAME", out value2);
-			conditions.TryGetValue("PARTNERIPN", out value3);
+			conditions.TryGetValue("PEDRPOU", out value);
+			conditions.TryGetValue("PNAME", out value2);
+			conditions.TryGetValue("PINDTAXNUM", out value3);
 
 			if (value != null || value2 != null || value3 != null)
 			{
@@ -1803,10 +1803,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                     new ConditionsCollection(ParamsControl.Conditions)).DS.Tables[GALSARIX];
 
                 // When the server no longer returns the document under the current filter, the
-                // current grid row is deleted. This assumes that row is the one being refreshed.
+                // refreshed row is deleted.
                 if (dt.Rows.Count == 0)
                 {
-                    ((DataRowView)bsDocs.Current).Delete();
+                    row.Delete();
                     return;
                 }
 
@@ -2134,8 +2134,9 @@ namespace ZvitDocFlowGUI.Rst.V2
 						}
 					}
 
-                    // At this point the response may be one returned by polling. A null response,
-                    // or one whose Transactions is null, is not guarded here.
+                    // At this point the response may be one returned by polling. A response whose
+                    // Transactions is null is not guarded here.
+                    if (response == null) return;
                     if (!string.IsNullOrEmpty(response.ErrorMessage))
                     {
                         MsgBox.Show(response.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -2217,6 +2218,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 							}
 						}
 						if (CancelLoad) break;
+						if (response == null) return;
 						byte[] byteReceipt = Convert.FromBase64String(response.Documents[0]);
 						// A storno receipt is not imported as a document. It only marks the
 						// receipt it cancels, and it is not counted in the per-register totals.
@@ -2289,6 +2291,8 @@ namespace ZvitDocFlowGUI.Rst.V2
 
             long id = ObjHelper.GetReps.CreateDocument(param);
             ZDocumentImplData doc = ObjHelper.GetReps.OpenDocument(id, true);
+            try
+            {
             System.Data.DataSet ds = doc.GetDocumentDS();
             // Every table except MAIN is emptied, so the receipt rows below start from an empty
             // document and are not appended to template rows.
@@ -2367,7 +2371,12 @@ namespace ZvitDocFlowGUI.Rst.V2
 				}
 			}
             
+            }
+            finally
+            {
 			ObjHelper.GetReps.CloseDocument(id);
+			doc.Dispose();
+            }
         }
 
         /// <summary>
@@ -2543,8 +2552,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         }
 		/// <summary>
 		/// This polls once for a pending server request identified by requestId. The reply is
-		/// deserialized as T, and a null reply from SendJson is passed straight to the
-		/// deserializer.
+		/// deserialized as T, and a null reply from SendJson gives the default value of T.
 		/// </summary>
 		private T GetObtainResult<T>(CertSKeyInfo orgKeyInfo, string requestId, string edrpou, string drfo)
 		{
@@ -2557,6 +2565,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 
 			string request = JsonConvert.SerializeObject(req, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
 			var responseText = SendJson(orgKeyInfo, request);
+			if (responseText == null) return default(T);
 			return JsonConvert.DeserializeObject<T>(responseText);
 		}
 		/// <summary>
