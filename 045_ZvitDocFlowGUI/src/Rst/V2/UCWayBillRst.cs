@@ -1514,7 +1514,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 // is removed from the list.
                 if (table.Rows.Count == 0)
                 {
-                    ((DataRowView)BSDocs.Current).Delete();
+                    row.Delete();
                 }
                 else
                 {
@@ -1609,6 +1609,8 @@ namespace ZvitDocFlowGUI.Rst.V2
                         case "Send":
                         case "SendPtn":
                             isAccess = PDRstUtils.IsUserAccessible(SettingsType.SendDoc, AccessSettings, true, roProp);
+                            if (!(isAccess.Value))
+                                break;
 
                             PDRstUtils.DocInfoList l = GetDocInfoList();
                             if (l.Count <= 0)
@@ -1636,6 +1638,8 @@ namespace ZvitDocFlowGUI.Rst.V2
                             }
 
                             isAccess = PDRstUtils.IsUserAccessible(SettingsType.MToLinkExportDoc, AccessSettings, true, roProp);
+                            if (!(isAccess.Value))
+                                break;
 
                             if (docInfoList.Count <= 0)
                                 break;
