@@ -5,14 +5,13 @@ namespace ZvitDocFlowGUI.Rst
 	public class ValidationHelper
 	{
 		/// <summary>
-		/// Unanchored, so a string passes when any part of it looks like an address; the domain
-		/// part allows lowercase only.
+		/// EMailCheck matches it against the whole string, ignoring case.
 		/// </summary>
 		private static readonly string patternEmail = @"[a-zA-Z0-9#$+=_.-]+@(?:[a-z0-9]+\.[a-z0-9-]+)+(?!\.)";
 
 		public static bool EMailCheck(string str)
 		{
-			return Regex.IsMatch(str, patternEmail);
+			return Regex.IsMatch(str, @"\A(?:" + patternEmail + @")\z", RegexOptions.IgnoreCase);
 		}
 		public static string PatternEmail
 		{
