@@ -49,7 +49,7 @@ namespace ZvitDocFlowGUI.SignSettings
 				{
 					HBMatrixPerson sgn = new HBMatrixPerson
 					{
-						MatrixCode = sign.MatrixCode,
+						MatrixCode = orgSignsMatrixCode,
 						Drfo = sign.Drfo,
 						Name = sign.Name
 					};
@@ -210,7 +210,7 @@ namespace ZvitDocFlowGUI.SignSettings
 			// validation.
 			if (DialogResult != System.Windows.Forms.DialogResult.OK)
 				return;
-			if (Responsibles.Any(r => string.IsNullOrEmpty(r.Drfo)))
+			if (Responsibles.Any(r => string.IsNullOrWhiteSpace(r.Drfo)))
 			{
 				MsgBox.Show(PDocSSRes.ErrNoSignersDrfo, System.Windows.Forms.MessageBoxIcon.Error);
 				e.Cancel = true;
