@@ -104,8 +104,11 @@ public partial class FormSSSigner : FormZBase
             }
         }
 
-        // Reached only on OK. The caller's rows for all matrices are replaced by the edited ones.
-        signers.Clear();
+        // Reached only on OK. The caller's rows for this matrix are replaced by the edited ones.
+        foreach (var r in signers.Where(r => r.OrgSignsMatrixCode == orgSignsMatrixCode).ToList())
+        {
+            signers.Remove(r);
+        }
 
         foreach (var r in form.Signers)
         {
@@ -352,9 +355,9 @@ public partial class FormSSSigner : FormZBase
                             MessageBoxButtons.OK);
                     }
 
-                    // If the last selected certificate is a duplicate, the current row is removed,
+                    // If the last selected certificate is a duplicate, a blank current row is removed,
                     // so no row is left waiting to be filled for it.
-                    if (curRow == frm.CurRows.Last())
+                    if (curRow == frm.CurRows.Last() && CurrentRow != null && string.IsNullOrWhiteSpace(CurrentRow.SignerDrfo))
                     {
                         bsDrfo.RemoveCurrent();
                     }
@@ -557,7 +560,7 @@ public partial class FormSSSigner : FormZBase
 
             // After the missing e-mails are supplied, the dialog stays open and the user must
             // press OK again to re-run all checks.
-            var fEmpEmailers = new FormSSSignerProto(strBuilder.ToString(), emptyEmailPersons);
+            using var fEmpEmailers = new FormSSSignerProto(strBuilder.ToString(), emptyEmailPersons);
             fEmpEmailers.ShowDialog();
             var recSigners = fEmpEmailers.Records;
             if (recSigners?.Count > 0)
