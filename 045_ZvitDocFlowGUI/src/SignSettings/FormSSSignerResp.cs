@@ -65,7 +65,7 @@ namespace ZvitDocFlowGUI.SignSettings
             // code. Example: existing codes 5, 7 and -2 give -3, then -4, -5.
             int newSignerKey;
             if (signers.Count > 0)
-                newSignerKey = signers.Min(r => r.Code) - 1;
+                newSignerKey = Math.Min(signers.Min(r => r.Code), 0) - 1;
             else
                 newSignerKey = -1;
             foreach (var item in signers)
@@ -84,9 +84,10 @@ namespace ZvitDocFlowGUI.SignSettings
             {
                 if (form.ShowDialog(parent) != DialogResult.OK)
                     return false;
-                // Clear removes signers of every matrix code from the caller's collection, not
-                // only the copies shown in the dialog.
-                signers.Clear();
+                // Only the signers of this matrix code are removed from the caller's collection;
+                // the others stay as they were.
+                foreach (var old in signers.Where(r => r.OrgSignsMatrixCode == orgSignsMatrixCode).ToList())
+                    signers.Remove(old);
                 foreach (var item in form.Signers)
                 {
                     var newSigner = new ZvitSigner();
