@@ -119,6 +119,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             {
 
                 frm.LoadBlocks(cardCode, xmlNode);
+                if (frm.blocks == null)
+                    return null;
                 frm.SetBlock();                
                 // On cancel the method returns null and dicDesc stays null. Callers have to check
                 // both.
@@ -219,9 +221,10 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             }
             catch (Exception ex)
             {
-                // Any load error is shown and then swallowed, and the dialog still opens with
-                // whatever blocks were loaded before the failure.
+                // Any load error is shown, the loaded blocks are dropped and Run returns without
+                // opening the dialog.
                 MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                blocks = null;
             }
         }
 
@@ -398,7 +401,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                 // The Next button is aligned to the table's right edge, then kept 8 px inside the
                 // form, then kept 8 px right of the combo. The last rule wins if the two limits
                 // conflict.
-                ultraBtNext.Left = panel.Left + panel.Width - ultraBtNext.Width;
+                if (panel != null)
+                    ultraBtNext.Left = panel.Left + panel.Width - ultraBtNext.Width;
                 if (ultraBtNext.Left > Width - 8 - ultraBtNext.Width)
                     ultraBtNext.Left = Width - 8 - ultraBtNext.Width;
                 if (ultraBtNext.Left < ultraComboEditor.Left + ultraComboEditor.Width + 8)
