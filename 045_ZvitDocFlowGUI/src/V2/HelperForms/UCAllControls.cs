@@ -234,11 +234,10 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             if(sdoctype.Visible)
                 {
                 var docTypes = (List<int>)sdoctype.GetSelectedValues();
-                // Indexes _EnabledEditors without a null check, so SetEnabledEditors must have run
-                // once a selection holds 10108.
+                // A null settings map shows the procuratory editor, as it does the date editor.
                 procuratory.Visible = docTypes != null &&
                                       docTypes.Contains(10108) //Проверка на тип Протест на рішення податкового органу з прокуратурою
-                                      && _EnabledEditors.ContainsKey("PROCUR") && _EnabledEditors["PROCUR"];
+                                      && (_EnabledEditors == null || (_EnabledEditors.ContainsKey("PROCUR") && _EnabledEditors["PROCUR"]));
 
                 if(procuratory.Visible)
                     {
