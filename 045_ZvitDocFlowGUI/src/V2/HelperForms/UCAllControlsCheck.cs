@@ -54,7 +54,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                     RstPerType.WithoutDate});
             // Takes the initial selection, so the first UpdateView rebinds the register list only
             // if the unit selection has since changed.
-            lstCheckGo = (List<string>)checkgo.GetSelectedValues();
+            lstCheckGo = (List<string>)checkgo.GetSelectedValues() ?? new List<string>();
         }
 
         void dtSelect_PeriodTypeChanged(object sender, EventArgs e)
@@ -216,9 +216,9 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                 System.Collections.IList selCheckGo = checkgo.GetSelectedValues();
                 // A null selection counts as zero units.
                 int selCountGO = selCheckGo == null ? 0 : selCheckGo.Count;
-                // The register list is rebound only when the number of selected units differs from
-                // the last snapshot.
-                if (lstCheckGo.Count != selCountGO)
+                // The register list is rebound only when the selected units differ from the last
+                // snapshot.
+                if (lstCheckGo.Count != selCountGO || (selCheckGo != null && !lstCheckGo.TrueForAll(selCheckGo.Contains)))
                 {
                     // Limits the register list to the selected business units, then reloads it.
                     checkrro.SetSelectedValuesBySpr("CHECKGO", selCheckGo);
