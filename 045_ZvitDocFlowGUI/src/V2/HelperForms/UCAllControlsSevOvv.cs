@@ -134,7 +134,9 @@ namespace ZvitDocFlowGUI.V2.HelperForms
         /// <returns></returns>
         public bool GetDatesRange(out DateTime? start, out DateTime? end)
         {
-            return dtSelect.GetInterval(out start, out end);
+            start = null;
+            end = null;
+            return !routes.InTrash && dtSelect.GetInterval(out start, out end);
         }
 
         /// <summary>
