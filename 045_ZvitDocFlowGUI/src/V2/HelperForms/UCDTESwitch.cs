@@ -646,7 +646,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                 // to read.
                 if(string.IsNullOrEmpty(cmbMonth.Text))
                 {
-                    cmbMonth.Value = cmbMonth.Items[0];
+                    cmbMonth.SelectedItem = cmbMonth.Items[0];
                 }
 
 				if(this.PeriodTypes.Contains(EPeriodType.Month) && this.PeriodTypes.Contains(EPeriodType.Quarter) && this.PeriodTypes.Contains(EPeriodType.HalfYear) && this.PeriodTypes.Contains(EPeriodType.Trimester))
