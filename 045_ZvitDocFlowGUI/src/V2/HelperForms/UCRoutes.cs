@@ -238,8 +238,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
 
 		public override string Caption { get { return lblCpt.Text; } set { lblCpt.Text = value; } }
 		public bool InTrash { get { return uosStates.Value != null ? Convert.ToInt32(uosStates.Value) == -1 : false; } }
-		public bool IsInprocMode { get { return uosStates.Value != null ? Convert.ToInt32(uosStates.Value) == 3 : false; } }
-		public bool IsArchiveMode { get { return uosStates.Value != null ? Convert.ToInt32(uosStates.Value) == 4 : false; } }
+		public bool IsInprocMode { get { return uosStates.Value != null ? Convert.ToInt32(uosStates.Value) == 4 : false; } }
+		public bool IsArchiveMode { get { return uosStates.Value != null ? Convert.ToInt32(uosStates.Value) == 3 : false; } }
 		public RTFDocRoute Route 
 		{
 			get 
