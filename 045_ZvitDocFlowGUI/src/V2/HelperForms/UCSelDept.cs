@@ -62,7 +62,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                         new object[] 
                         {
                             item.Key,
-                            (item.Key == Globals.CurrentFirm
+                            (item.Key == Globals.CurrentFirmResolved
                                 || item.Key == AllFirmsCode),
                             string.IsNullOrEmpty(itemName[0]) ? "Головна" : itemName[0],
                             itemName[1]
