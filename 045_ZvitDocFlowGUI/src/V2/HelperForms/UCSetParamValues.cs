@@ -34,6 +34,8 @@ public class UCSetParamValues : UCSettingsBase
 
     private RTFDocRoute _AllowedRoute;
 
+    private bool _AllowedRouteSet;
+
     private IContainer components;
 
     private SimpleButton ubAccept;
@@ -101,6 +103,10 @@ public class UCSetParamValues : UCSettingsBase
             // Falls back to the first day of the start date's month, so a start on the 17th gives
             // the 1st of that month. With no dates at all, it gives the first day of the current
             // month.
+            if (ucAllControls == null)
+            {
+                return new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            }
             DateTime? period = ucAllControls.Period;
             if (!period.HasValue)
             {
@@ -160,12 +166,13 @@ public class UCSetParamValues : UCSettingsBase
         {
             // The flag is stored before hiding or showing, and FilterHiddenChanged fires on every
             // assignment, even when the value is unchanged.
+            bool wasHidden = _IsHidden;
             _IsHidden = value;
-            if (_IsHidden)
+            if (_IsHidden && !wasHidden)
             {
                 HideFilter();
             }
-            else
+            else if (!_IsHidden && wasHidden)
             {
                 ShowFilter();
             }
@@ -213,6 +220,7 @@ public class UCSetParamValues : UCSettingsBase
         set
         {
             _AllowedRoute = value;
+            _AllowedRouteSet = true;
             // Before a view is hosted, the value is only stored.
             if (ucAllControls != null)
             {
@@ -311,6 +319,10 @@ public class UCSetParamValues : UCSettingsBase
         // used for the view.
         _Controller.ParamsAccepted += ucAllControls_ParamsAccepted;
         _Controller.RestoreConfig();
+        if (_AllowedRouteSet)
+        {
+            ucAllControls.AllowedRoute = _AllowedRoute;
+        }
         if (!SubSystemAccess.IsAccess(SubSystem, SettingsType.DocRouteToSentWork, false))
         {
             ucAllControls.AllowedRoute = RTFDocRoute.Position;
