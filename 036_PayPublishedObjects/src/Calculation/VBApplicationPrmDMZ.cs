@@ -381,13 +381,29 @@ namespace PayPublishedObjects.Calculation
             }
             else
             {
+                // Another person's boards are built with that person's tab number, payment,
+                // graphic and hire/dismissal dates.
+                int tn = Params.iTn, sysPayment = Params.iSysPayment, sysGraphic = Params.iGraphic;
+                DateTime dtAdd = Params.dtEmploy, dtDis = Params.dtDismiss;
+                if (person != Params.iPerson)
+                {
+                    sysPayment = GetSysPaymentEx(person, dt_rp);
+                    sysGraphic = GetSysGraphicEx(person, dt_rp);
+                    var licschets = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayLicSchets)) as IPayLicSchets).GetLicSchets(Params.iFirm, 0, person);
+                    foreach (LICSCHETRow row in licschets.Rows)
+                    {
+                        tn = row[licschets.TNColumn.ColumnName] == DBNull.Value ? 0 : row.TN;
+                        dtAdd = row[licschets.DATEADDColumn.ColumnName] == DBNull.Value ? DateTime.MinValue : row.DATEADD;
+                        dtDis = row[licschets.DATEENDColumn.ColumnName] == DBNull.Value ? DateTime.MaxValue : row.DATEEND;
+                    }
+                }
                 if (cdvo == 0 || graphic == 0)
                 {
-                    rezult = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetPersonBoards(Params.iFirm, person, Params.iTn, Params.iSysPayment, Params.iGraphic, Params.dtEmploy, Params.dtDismiss, dt_rp, RB_TYPE.NORMAL, false, Params._UserID);
+                    rezult = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetPersonBoards(Params.iFirm, person, tn, sysPayment, sysGraphic, dtAdd, dtDis, dt_rp, RB_TYPE.NORMAL, false, Params._UserID);
                 }
                 else
                 {
-                    BoardItem brd = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetBoard(Params.iFirm, person, Params.dtEmploy, Params.dtDismiss, dt_rp, cdvo, graphic, RB_TYPE.NORMAL, false, Params._UserID, Params.iTn);
+                    BoardItem brd = PayPublishedObjects.Envr.EnvrManager.Instance()._EnvrBoard.GetBoard(Params.iFirm, person, dtAdd, dtDis, dt_rp, cdvo, graphic, RB_TYPE.NORMAL, false, Params._UserID, tn);
                     if (brd != null)
                     {
                         rezult.Add(brd);
