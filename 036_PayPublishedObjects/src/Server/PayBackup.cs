@@ -35,6 +35,7 @@ namespace PayPublishedObjects.Server
 
                     bk.Disconnect();
                     bk.Dispose();
+                    throw;
                 }
                 finally
                 {
