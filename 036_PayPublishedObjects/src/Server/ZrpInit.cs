@@ -626,6 +626,13 @@ namespace PayPublishedObjects.Server
 						{
 							val = Convert.ToString(row[col.ColumnName], CultureInfo.InvariantCulture);
 						}
+
+						if ( !String.IsNullOrEmpty(cols) )
+						{
+							decimal num;
+							if ( !decimal.TryParse( cols, NumberStyles.Float, CultureInfo.InvariantCulture, out num ) ) return;
+							cols = num.ToString( CultureInfo.InvariantCulture );
+						}
 					}
 
 					if ( isCopy && !String.IsNullOrEmpty(vals) ) vals += ", ";
@@ -640,6 +647,7 @@ namespace PayPublishedObjects.Server
 			}
 
 			if ( String.IsNullOrEmpty(vals) ) return;
+			if ( String.IsNullOrEmpty(setString) && condition != null && condition.Count > 0 ) return;
 
 			using (DbConnection Conn = DB.NewConnect())
 			{
