@@ -144,6 +144,7 @@ namespace ZvitCorpGUI.GalsaRix
         else
         {
           object data = Client.Globals.MainWindow.ShowWait("Зачекайте...");
+          this.consolidateError = null;
           try
           {
             // Consolidation runs on a worker thread while this loop pumps messages every 200 ms,
@@ -161,6 +162,11 @@ namespace ZvitCorpGUI.GalsaRix
           {
             // The wait window is hidden even when starting or joining the thread throws.
             Client.Globals.MainWindow.HideWait(data);
+          }
+          if (this.consolidateError != null)
+          {
+            MsgBox.Show(this.consolidateError.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
           }
           this.RefreshView();
           // SetPos uses the same cp to move the grid to the consolidated document after the
