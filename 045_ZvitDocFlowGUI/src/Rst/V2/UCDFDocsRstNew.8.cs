@@ -109,7 +109,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         #region RefreshRecord
         /// <summary>
         /// Re-reads one register row by CODE and IDORG with the current filter conditions; an empty
-        /// result means the document no longer matches, so the current binding row is deleted.
+        /// result means the document no longer matches, so that row is deleted.
         /// </summary>
         protected override void RefreshRecord(DataRow row)
         {
@@ -118,7 +118,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 DataTable tbl = MELVILIA.Config.MELVILIAEnvironment.GetObject<IDFDocsV2>().GetGalsaRixSingleDoc(Convert.ToInt64(row["CODE"]),
                   Convert.ToInt64(row["IDORG"]), Globals.UserID, GalsaRixTypes.Rst, new ConditionsCollection(ParamsControl.Conditions)).DS.Tables["GALSARIX"];
                 if (tbl.Rows.Count == 0)
-                    ((DataRowView)bsDocs.Current).Delete();
+                    row.Delete();
                 else
                 {   // не повинно бути одночасного оновлення з подібним запитом
                     // Columns are copied by index, so the server table must keep the same column
