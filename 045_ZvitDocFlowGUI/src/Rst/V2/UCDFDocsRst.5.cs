@@ -977,12 +977,17 @@ namespace ZvitDocFlowGUI.Rst.V2
 				// Cancelling only raises StopProcess; the server call has to notice it and stop.
 				prms.StopProcess = true;
 			});
+			Exception exArchive = null;
 			try
 			{
 				Thread thread = new Thread(delegate()
 				{
-					repsIface.ArchiveAllDocs(GalsaRixTypes.DOCS, ParamsControl.Conditions, ZvitClientInterface.Client.Globals.CurrentFirm,
-						ZvitClientInterface.Client.Globals.UserID, prms.Id, allDocs);
+					try
+					{
+						repsIface.ArchiveAllDocs(GalsaRixTypes.DOCS, ParamsControl.Conditions, ZvitClientInterface.Client.Globals.CurrentFirm,
+							ZvitClientInterface.Client.Globals.UserID, prms.Id, allDocs);
+					}
+					catch (Exception ex) { exArchive = ex; }
 				});
 				thread.Start();
 				// Polls once a second and pumps messages so the cancel button keeps working.
@@ -1009,6 +1014,8 @@ namespace ZvitDocFlowGUI.Rst.V2
 				}
 			}
 
+			if (exArchive != null)
+				ZvitClientInterface.MsgBox.Show(exArchive.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			// ProgressCur after the run is treated as the number of documents actually moved,
 			// which can be fewer than allDocs after a cancel.
 			if(prms.ProgressCur > 0)
