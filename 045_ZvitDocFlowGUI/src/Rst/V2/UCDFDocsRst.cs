@@ -512,17 +512,17 @@ namespace ZvitDocFlowGUI.Rst.V2
                     
                     List<int> SDocList = oDocType as List<int>;
                     int stepCount = 0;
-                    // A comma is added only after a type that resolved, when more list entries
-                    // follow. If a later id is unknown, a trailing comma can be left.
+                    // A comma is put before every resolved type except the first, so unknown ids
+                    // do not affect the separators.
                     foreach (int idSDoc in SDocList)
                     {
                         if (_DocTypeNames.TryGetValue((long)idSDoc, out item))
                         {
-                            sb2.AppendFormat("«{0}»", item.Num);
-                            if (stepCount +1 < SDocList.Count)
+                            if (stepCount > 0)
                             {
                                 sb2.Append(",");
                             }
+                            sb2.AppendFormat("«{0}»", item.Num);
                             stepCount++;
                         }
                     }
