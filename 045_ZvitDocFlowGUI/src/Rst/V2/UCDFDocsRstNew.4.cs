@@ -106,7 +106,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                                 }
                             }
 
-                            if (r.SDOCTYPE == (int)SDoc.DoklPr)
+                            if (!r.IsNull(i_sdoctypeIndx) && r.SDOCTYPE == (int)SDoc.DoklPr)
                             {
                                 UpdateMenuItemsState(enableAddBase, enableAddBase, "addvnoninvoice", "addactatinvoice");
                                 // Creating both a waybill and a tax invoice needs the
