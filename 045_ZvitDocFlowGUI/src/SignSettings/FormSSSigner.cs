@@ -49,9 +49,9 @@ public partial class FormSSSigner : FormZBase
     public static bool Run(int orgSignsMatrixCode, ref DocSignState signState, ICollection<HBSignsDrfoMatrix> signers, bool hasStamp, IWin32Window parent)
     {
         var rows = new List<HBSignsDrfoMatrix>();
-        // New rows get codes below the lowest existing code, so they never clash with stored rows.
-        // For codes {5, -2} the next ones are -3, then -4. An empty list starts at -1.
-        var newCode = signers.Count > 0 ? signers.Min(r => r.Code) - 1 : -1;
+        // New rows get negative codes below the lowest existing code, so they never clash with
+        // stored rows. For codes {5, -2} the next ones are -3, then -4; for {5, 7}, -1, then -2.
+        var newCode = signers.Count > 0 ? Math.Min(signers.Min(r => r.Code), 0) - 1 : -1;
 
         // The dialog edits copies of this matrix's rows only. The caller's collection is untouched
         // unless the user confirms.
