@@ -765,11 +765,11 @@ namespace ZvitDocFlowGUI.Rst.V2
                 var svc = MELVILIAEnvironment.GetObject<IDFDocsV2>();
                 var rst = svc.GetGalsaRixSingleDoc(Convert.ToInt64(row["CODE"]), Convert.ToInt64(row["IDORG"]), Client.Globals.UserID, GalsaRixTypes.ifrs, new ConditionsCollection(ParamsControl.Conditions));
                 var dt = rst.DS.Tables["GALSARIX"];
-                // When the document no longer matches the conditions, the current row is removed
+                // When the document no longer matches the conditions, the refreshed row is removed
                 // from the list.
                 if (dt.Rows.Count == 0)
                 {
-                    ((DataRowView)bsDocs.Current).Delete();
+                    row.Delete();
                 }
                 else
                 {
