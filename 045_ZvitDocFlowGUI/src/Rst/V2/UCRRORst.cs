@@ -1217,10 +1217,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                     GalsaRixTypes.ZRIPAZV,
                     new ZvitInterface.RstCommon.ConditionsCollection(ParamsControl.Conditions)).DS.Tables["GALSARIX"];
                 // When the server no longer returns the card under the current conditions, the
-                // current list item is removed.
+                // refreshed row is removed.
                 if( m_tabl.Rows.Count == 0 )
                 {
-                    (bsDocs.Current as System.Data.DataRowView).Delete();
+                    row.Delete();
                 }
                 else
                 {
