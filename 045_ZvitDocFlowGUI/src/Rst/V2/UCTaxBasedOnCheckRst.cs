@@ -1967,7 +1967,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 		/// <param name="e"></param>
 		protected override void UGDocs_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (!UGDocs.Rows.FilterRow.Hidden) return;
+			if (UGDocs.Rows.FilterRow != null && !UGDocs.Rows.FilterRow.Hidden) return;
 
 			if (e.KeyCode == Keys.Enter)
 			{
