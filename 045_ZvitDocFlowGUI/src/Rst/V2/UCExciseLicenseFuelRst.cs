@@ -1558,7 +1558,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         {
             // While the filter row is visible, keys go to the filter, so Enter does not open a
             // document.
-            if (!ugDocs.Rows.FilterRow.Hidden)
+            if (ugDocs.Rows.FilterRow != null && !ugDocs.Rows.FilterRow.Hidden)
                 return;
             if (e.KeyCode == Keys.Return)
             {
