@@ -572,7 +572,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         }
 
         protected override void UGDocs_KeyDown(Object sender, KeyEventArgs e) {
-            if (ugDocs.Rows.FilterRow.Hidden) {
+            if (ugDocs.Rows.FilterRow == null || ugDocs.Rows.FilterRow.Hidden) {
                 //строка кроме фильтра делает другое
                 if (e.KeyCode == Keys.Return) {
                     e.Handled = true;
