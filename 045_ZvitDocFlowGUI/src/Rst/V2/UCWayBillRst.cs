@@ -2263,7 +2263,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         {
             // Enter opens the document and Ctrl+A restarts the delay timer only while the filter
             // row is hidden, so typing in the filter row is not taken as a command.
-            if (ugDocs.Rows.FilterRow.Hidden == true)
+            if (ugDocs.Rows.FilterRow == null || ugDocs.Rows.FilterRow.Hidden == true)
             {
                 if (e.KeyCode == Keys.Return)
                 {
