@@ -1173,12 +1173,11 @@ namespace ZvitDocFlowGUI.Rst.V2
                     try
                     {
                         var formCode = ObjHelper.GetReps.GetFormCodeByCardCode(CardCode);
-                        // && binds tighter than ||. A form that CheckFormIsReadonly reports as
-                        // read-only is therefore skipped even for an administrator. The
-                        // blank-access check alone is waived for administrators.
+                        // Administrators are exempt from both the blank-access and the read-only
+                        // check.
                         if (!ObjHelper.GetUser.CheckUserAdministrator(Client.Globals.UserID)
-                            && formCode > 0 && !Client.BlankAccess.CheckBlankAccess(formCode, true)
-                            || ObjHelper.GetAccessToForms.CheckFormIsReadonly(Client.Globals.UserID, Client.Globals.CurrentFirm, formCode))
+                            && (formCode > 0 && !Client.BlankAccess.CheckBlankAccess(formCode, true)
+                            || ObjHelper.GetAccessToForms.CheckFormIsReadonly(Client.Globals.UserID, Client.Globals.CurrentFirm, formCode)))
                         {
                             ++readonlyForms;
                             continue;
