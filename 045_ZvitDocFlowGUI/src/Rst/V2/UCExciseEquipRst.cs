@@ -1775,8 +1775,8 @@ namespace ZvitDocFlowGUI.Rst.V2
                     {
                         var formCode = ZvitInterface.ObjHelper.GetReps.GetFormCodeByCardCode(cardCode);
                         if ((!ZvitInterface.ObjHelper.GetUser.CheckUserAdministrator(ZvitClientInterface.Client.Globals.UserID)) &&
-                            (formCode > 0) && !ZvitClientInterface.Client.BlankAccess.CheckBlankAccess(formCode) ||
-                            ZvitInterface.ObjHelper.GetAccessToForms.CheckFormIsReadonly(ZvitClientInterface.Client.Globals.UserID, ZvitClientInterface.Client.Globals.CurrentFirm, formCode))
+                            ((formCode > 0) && !ZvitClientInterface.Client.BlankAccess.CheckBlankAccess(formCode) ||
+                            ZvitInterface.ObjHelper.GetAccessToForms.CheckFormIsReadonly(ZvitClientInterface.Client.Globals.UserID, ZvitClientInterface.Client.Globals.CurrentFirm, formCode)))
                         {
                             noAccess++;
                         }
