@@ -943,19 +943,25 @@ namespace ZvitDocFlowGUI.Rst.V2
       if (cardIDs.Count < 1) return;
 
       ZvitInterface.ZDocumentImplData doc_data_res = null;
+      Exception copyError = null;
       Utils.RunInThread(() =>
       {
         try
         {
-          // Copies target the first day of the current month. Any failure is swallowed, leaving
-          // the result null so nothing is opened.
+          // Copies target the first day of the current month. A failure leaves the result null,
+          // so nothing is opened, and is shown to the user.
           doc_data_res = FormSelectCopyPeriod.CopyDocument(
            new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1),
             ZvitInterface.EPeriodType.Month, cardIDs, new List<ZvitInterface.EPeriodType>() { 
                                                                ZvitInterface.EPeriodType.Month }, false);
         }
-        catch { }
+        catch (Exception ex)
+        {
+          copyError = ex;
+        }
       });
+      if (copyError != null)
+        MsgBox.Show(copyError.GetBaseException().Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
       if (doc_data_res != null)
       {
         long code = doc_data_res.FCardCode;
