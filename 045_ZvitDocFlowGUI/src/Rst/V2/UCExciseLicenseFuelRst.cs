@@ -971,8 +971,9 @@ namespace ZvitDocFlowGUI.Rst.V2
             if (card_code_list.Count < 1)
                 return;
             ZDocumentImplData doc_data_res = null;
-            // Copy errors are swallowed, which leaves doc_data_res null. In that case nothing is
-            // opened and the list is not reloaded.
+            Exception copyError = null;
+            // A copy error leaves doc_data_res null and is shown to the user. In that case nothing
+            // is opened and the list is not reloaded.
             Utils.RunInThread(delegate
             {
                 try
@@ -981,9 +982,13 @@ namespace ZvitDocFlowGUI.Rst.V2
                     // register shows.
                     doc_data_res = EvreTix.Doc.FormSelectCopyPeriod.CopyDocument(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), EPeriodType.Month, card_code_list);
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    copyError = ex;
+                }
             });
+            if (copyError != null)
+                MsgBox.Show(copyError.GetBaseException().Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (doc_data_res != null)
             {
