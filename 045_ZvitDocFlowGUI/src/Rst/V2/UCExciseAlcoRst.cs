@@ -626,16 +626,15 @@ namespace ZvitDocFlowGUI.Rst.V2
                         int i = 0;
                         foreach (int docTypeCode in intList)
                         {
-                            // Codes without a known document type are skipped. The comma test
-                            // counts against the full list, so a skipped final code can leave a
-                            // trailing comma.
+                            // Codes without a known document type are skipped. A comma is put
+                            // only between known names.
                             if (_DocTypeNames.TryGetValue(docTypeCode, out SDocItem docType))
                             {
-                                builder2.AppendFormat("«{0}»", docType.Num);
-                                if (i + 1 < intList.Count)
+                                if (i > 0)
                                 {
                                     builder2.Append(",");
                                 }
+                                builder2.AppendFormat("«{0}»", docType.Num);
 
                                 i++;
                             }
