@@ -629,11 +629,11 @@ namespace ZvitDocFlowGUI.Rst.V2
 					{
 						if (this._DocTypeNames.TryGetValue(code, out docTypeName))
 						{
-							strVal.AppendFormat("«{0}»", docTypeName.Num);
-							if (inc + 1 < docTypeCodes.Count)
+							if (inc > 0)
 							{
 								strVal.Append(",");
 							}
+							strVal.AppendFormat("«{0}»", docTypeName.Num);
 							inc++;
 						}
 					}
