@@ -275,11 +275,10 @@ namespace ZvitDocFlowGUI.Rst.V2
                     {
                         if (_DocTypeNames.TryGetValue(item, out DType))
                         {
-                            sb_sdoctype_e.AppendFormat("«{0}»", DType.Num);
-                            // The comma depends on the position in the whole list. If the last
-                            // listed id is unknown, the line can end with a comma.
-                            if (index + 1 < MultCond.Count)
+                            // A comma is put only between known names.
+                            if (index > 0)
                                 sb_sdoctype_e.Append(",");
+                            sb_sdoctype_e.AppendFormat("«{0}»", DType.Num);
                             index++;
                         }
                     }
