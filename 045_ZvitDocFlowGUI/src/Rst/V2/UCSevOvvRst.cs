@@ -510,9 +510,9 @@ namespace ZvitDocFlowGUI.Rst.V2
 					{
 						if (this._DocTypeNames.TryGetValue(id, out dt))
 						{
-							sb2.AppendFormat("«{0}»", dt.Num);
-							if (i + 1 < vals.Count)
+							if (i > 0)
 								sb2.Append(",");
+							sb2.AppendFormat("«{0}»", dt.Num);
 							i++;
 						}
 					}
