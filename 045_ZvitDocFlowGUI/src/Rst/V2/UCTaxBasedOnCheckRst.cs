@@ -560,9 +560,9 @@ namespace ZvitDocFlowGUI.Rst.V2
 					{
 						if (_DocTypeNames.TryGetValue(i, out item))
 						{
-							sb.AppendFormat("\u00AB{0}\u00BB", item.Num);
-							if (ind + 1 < docTypes.Count)
+							if (ind > 0)
 								sb.Append(",");
+							sb.AppendFormat("\u00AB{0}\u00BB", item.Num);
 							ind++;
 						}
 					}
