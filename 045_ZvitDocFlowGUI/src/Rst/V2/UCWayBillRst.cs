@@ -365,8 +365,8 @@ namespace ZvitDocFlowGUI.Rst.V2
                         {
                             if (_DocTypeNames.TryGetValue(id, out docTypeName))
                             {
+                                if (i > 0) sb2.Append(",");
                                 sb2.AppendFormat("«{0}»", docTypeName.Num);
-                                if (i + 1 < sDocTypes.Count) sb2.Append(",");
                                 i++;
                             }
                         }
