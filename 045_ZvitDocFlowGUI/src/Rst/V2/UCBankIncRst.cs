@@ -1462,14 +1462,17 @@ namespace ZvitDocFlowGUI.Rst.V2
             }
             if (card_code_list.Count < 1) return;
             ZDocumentImplData doc_data_res = null;
+            Exception copyError = null;
             ZvitClientInterface.Utils.RunInThread(() =>
             {
                 try
                 {
                     doc_data_res = FormSelectCopyPeriod.CopyDocument(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), ZvitInterface.EPeriodType.Month, card_code_list, new List<ZvitInterface.EPeriodType>() { ZvitInterface.EPeriodType.Month }, false);
                 }
-                catch { }
+                catch (Exception ex) { copyError = ex; }
             });
+            if (copyError != null)
+                MsgBox.Show(copyError.GetBaseException().Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (doc_data_res != null)
             {
                 long copiedCardCode = doc_data_res.FCardCode;
