@@ -1429,6 +1429,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             if (card_code_list.Count < 1) { return; }
 
             ZvitInterface.ZDocumentImplData doc_data_res = null;
+            Exception copyError = null;
             Utils.RunInThread(() =>
                 {
                     try
@@ -1439,9 +1440,11 @@ namespace ZvitDocFlowGUI.Rst.V2
                             new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), 
                             EPeriodType.Day, card_code_list);
                     }
-                    catch { }
+                    catch (Exception ex) { copyError = ex; }
 
                 });
+            if (copyError != null)
+                MsgBox.Show(copyError.GetBaseException().Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (doc_data_res != null)
             {
