@@ -34,5 +34,24 @@ namespace Tests.ZvitDocFlowGUI
             Assert.True(cond.Substitution);
             Assert.Equal(new List<int> { settled }, cond.Value);
         }
+
+        /// <summary>The RRO registers' groups (RROGRP): a group whose name has no space is listed, and a saved one comes back checked.</summary>
+        [Fact]
+        public void AnRroGroupNamedWithoutASpaceIsListedAndChecked()
+        {
+            var controller = new AllControlsController(new UCAllControlsMin(), SubSystems.RSTDOCFLOW);
+            var groups = new System.Data.DataTable();
+            groups.Columns.Add("CODE", typeof(int));
+            groups.Columns.Add("NAME", typeof(string));
+            groups.Rows.Add(7, "Каси");
+            using (var services = new Tests.Station.FakeServices())
+            {
+                services.Add<IReps>((method, args) => groups);
+                var editor = new UCSprComboVert { SprName = "RROGRP", ConditionName = "RROGRP", ConditionsProvider = controller };
+                editor.DataBind();
+                editor.RestoreOwnPartOfConditions(new Dictionary<string, string> { { "RROGRP@CHECKED7", "True" } });
+                Assert.Equal(new[] { 7 }, editor.GetSelectedValues());
+            }
+        }
     }
 }

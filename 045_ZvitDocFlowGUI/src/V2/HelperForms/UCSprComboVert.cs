@@ -347,9 +347,9 @@ namespace ZvitDocFlowGUI.V2.HelperForms
 				foreach (var r in ObjHelper.GetReps.GetRROGrp().Rows.Cast<DataRow>())
 				{
 					string name = r["NAME"].ToString();
-					// NAME must contain a space, and the text before the first space becomes
-					// VCODE. "A B" gives "A".
-					string code = name.Substring(0, name.IndexOf(" "));
+					// The text before the first space becomes VCODE, or the whole NAME when it
+					// has no space. "A B" gives "A".
+					string code = name.IndexOf(" ") >= 0 ? name.Substring(0, name.IndexOf(" ")) : name;
 					_SprDataTable.Rows.Add(new object[] { Convert.ToInt32(r["CODE"]), false, code, name });
 				}
 
