@@ -248,7 +248,13 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
+                {
+                    UCSprEditorHor._SprCodes = null;
+                    UCSprEditorHor._SelectedSprRows = null;
+                    MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+                finally
                 {
                     lockResetText--;
                 }
