@@ -33,7 +33,7 @@ namespace ZvitDocFlowGUI.V2.Rst {
                 var v = Convert.ToDecimal(nal);
                 var val = Convert.ToDecimal(p);
 
-                totals += (val) * (v);
+                totals += (v);
             }
             catch (Exception) { 
             }
