@@ -190,8 +190,14 @@ namespace ZvitFR
                 table.Columns.Clear();
                 table.Merge(tab.Clone(), true, MissingSchemaAction.Add);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                while (ex.InnerException != null)
+                {
+                    ex = ex.InnerException;
+                }
+                MsgBox.Show(ex.Message, "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
