@@ -203,13 +203,18 @@ namespace ZvitFR
             Report.system = system;
             Report.IDTmpl = IDTmpl;
 
-            Report.RegisteredData();
-            Report.Load();
-            Report.Execute();
-
-            // Both objects are disposed once the chosen mode returns.
-            Report.FREnvr1.Dispose();
-            Report.FR1.Dispose();
+            try
+            {
+                Report.RegisteredData();
+                Report.Load();
+                Report.Execute();
+            }
+            finally
+            {
+                // Both objects are disposed once the chosen mode returns.
+                Report.FREnvr1.Dispose();
+                Report.FR1.Dispose();
+            }
         }
 
         /// <summary>
@@ -315,7 +320,7 @@ namespace ZvitFR
                 Compress(TMPL_mstream, TMPL_mstream1);
                 //Запаковали.
                 
-                dataTable.Rows[0]["TMPL"] = ((MemoryStream)TMPL_mstream1).GetBuffer();
+                dataTable.Rows[0]["TMPL"] = ((MemoryStream)TMPL_mstream1).ToArray();
 
                 // A non-empty report info name wins and is written to NAME; the report's own name
                 // and file name follow it so later saves stay in step.
