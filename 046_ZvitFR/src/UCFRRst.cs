@@ -116,10 +116,10 @@ namespace ZvitFR
             ugReps.DataSource = tmpl;
 
 			// The creation date is shown only to users who may edit FastReport templates. The
-			// other columns are hidden after every bind.
+			// state column is shown, and the code and subsystem name are hidden after every bind.
 			ugReps.DisplayLayout.Bands[0].Columns["CRTDATE"].Hidden = !ZvitClientInterface.Client.Globals.EditFastReport;
 			ugReps.DisplayLayout.Bands[0].Columns["CHARCODE"].Hidden = true;
-			ugReps.DisplayLayout.Bands[0].Columns["STAN"].Hidden = true;
+			ugReps.DisplayLayout.Bands[0].Columns["STAN"].Hidden = false;
 			ugReps.DisplayLayout.Bands[0].Columns["SUBSYSTEMNAME"].Hidden = true;
 
 			ugReps.DataBind();
