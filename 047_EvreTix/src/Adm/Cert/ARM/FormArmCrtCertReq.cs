@@ -918,8 +918,7 @@ namespace EvreTix.Adm.Cert.ARM
         {
             DateTime dtStart = DateTime.Now;
             // A start date in the past is moved to today. The end date is recalculated when it is
-            // empty or earlier than the start. This uses ActiveRow for the null test but e.Row for
-            // everything else.
+            // empty or earlier than the start. This uses e.Row for every test.
             if (DateTime.TryParse(e.Row.Cells["DateStart"].Text, out dtStart))
             {
                 if (dtStart < DateTime.Today)
@@ -928,7 +927,7 @@ namespace EvreTix.Adm.Cert.ARM
                     e.Row.Cells["DateStart"].Value = dtStart;
                 }
                 DateTime dtEnd = DateTime.Now;
-                if (ugReq.ActiveRow.Cells["DateEnd"].Value == System.DBNull.Value
+                if (e.Row.Cells["DateEnd"].Value == System.DBNull.Value
                     || (DateTime.TryParse(e.Row.Cells["DateEnd"].Text, out dtEnd) && dtStart > dtEnd))
                 {
                     e.Row.Cells["DateEnd"].Value = dtStart.AddYears(this._Year);
