@@ -289,7 +289,7 @@ namespace EvreTix.Adm.Cert.ARM
 				// заповнюю отримані дані сертифікат
 				certHelper.LoadCertFromInternet(Globals.UserID, Globals.CurrentFirmEDRPOU, out certList, false);
 				// The method does not fill the form from the first downloaded certificate when
-				// nothing could be saved. Any exception here is swallowed without a message.
+				// nothing could be saved. Any exception here is reported to the user.
 				if (certList == null || certList.Count == 0 || !CreateCertData(certList))
 				{
 					ZvitClientInterface.MsgBox.Show("Не вдалося завантажити жодного сертифіката");
@@ -302,8 +302,9 @@ namespace EvreTix.Adm.Cert.ARM
 					FillFromCert(cert);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				ZvitClientInterface.MsgBox.Show("Помилка завантаження сертифікатів: " + ex.Message);
 			}
 		}
 
@@ -336,11 +337,15 @@ namespace EvreTix.Adm.Cert.ARM
 					ZvitInterface.ObjHelper.GetCert.SaveCertReestr(certDS.CERTIF);
 				}
 			}
-			catch { }
+			catch
+			{
+				certDS.CERTIF.RejectChanges();
+				return false;
+			}
 			finally
 			{
-				// AcceptChanges runs even when saving throws, and the exception is swallowed, so
-				// the method then still returns true.
+				// AcceptChanges runs after saving; when saving throws, the new rows are rejected
+				// first and the method returns false.
 				certDS.CERTIF.AcceptChanges();
 			}
 
