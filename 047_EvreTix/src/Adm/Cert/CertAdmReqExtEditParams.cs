@@ -271,10 +271,9 @@ namespace EvreTix.Adm.Cert
         return;
       }
       string msg;
-      // The parsed reply is discarded. The success test below checks the doc argument, not the
-      // result of DocFromResp, so msg is shown only when doc is null.
-      CertAdmHelper.DocFromResp(signature, out msg);
-      if (doc == null)
+      // The success test below checks the result of DocFromResp, so msg is shown only when the
+      // reply could not be parsed as a successful answer.
+      if (CertAdmHelper.DocFromResp(signature, out msg) == null)
       {
         MsgBox.Show(msg);
         return;
@@ -640,8 +639,8 @@ namespace EvreTix.Adm.Cert
     #region External with params
     /// <summary>
     /// Non-interactive accept or reject. The signer key and rejection text come from ap, so no
-    /// dialogs are shown. It returns false on any crypto or server failure. On success it returns
-    /// whether doc is non-null, and the decoded reply is ignored.
+    /// dialogs are shown. It returns false on any crypto or server failure. Otherwise it returns
+    /// whether the decoded reply reports success.
     /// </summary>
     public bool AcceptReject(ZvitInterface.ZDocumentImplData doc, ActionParams ap)
     {
@@ -680,8 +679,7 @@ namespace EvreTix.Adm.Cert
         certSrv = _ServerCert;
       if (UniCryptWrapper.CryptDecrypt(buffer, ref signature, _CertBuffer, _CertSKeyBuffer, _CertSKeyPwd, certSrv) != 0)
         return false;
-      CertAdmHelper.DocFromResp(signature, out System.String msg);
-      return doc != null;
+      return CertAdmHelper.DocFromResp(signature, out System.String msg) != null;
     }
 
     #endregion
