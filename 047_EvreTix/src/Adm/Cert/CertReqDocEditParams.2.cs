@@ -461,9 +461,9 @@ namespace EvreTix.Adm.Cert
                                                             var certId = ObjHelper.GetCert.GetCertBySerial(key.keyId, CertAppointment.AT_KSK);
                                                             if (certId == null || certId.Rows.Count == 0)
                                                             {
-                                                                certId = ObjHelper.GetCert.GetCertBySerial(key.keyId, CertAppointment.AT_KSK);
+                                                                certId = ObjHelper.GetCert.GetCertBySerial(CertUtils.TrimPublicKeyId(key.keyId), CertAppointment.AT_KSK);
                                                             }
-                                                            if (certId.Count > 0)
+                                                            if (certId != null && certId.Count > 0)
                                                                 if (certId[0].DTEND.Date >= DateTime.Now.Date)
                                                                 {
                                                                     valid = true;
@@ -733,6 +733,7 @@ namespace EvreTix.Adm.Cert
                                         else
                                         {
                                             vDoc.SetValue("Mem", null);
+                                            docData.FCtrlSum = Convert.ToDecimal(CRC32VD.ComputeDocumentCheckSum(docData.GetDocumentInstance()));
                                             docData.SaveDocument(ObjHelper.GetReps);
                                             SaveCertReq(docData);
                                             reqCreated = false;
@@ -868,8 +869,10 @@ namespace EvreTix.Adm.Cert
                             certReqRowList?.Clear();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        Logger.LogException(nameof(CreateRequest), ex);
+                        return -1;
                     }
                 }
             }
