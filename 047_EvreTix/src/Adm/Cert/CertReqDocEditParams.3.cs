@@ -64,7 +64,7 @@ namespace EvreTix.Adm.Cert
 
         /// <summary>
         /// Returns -1 when the signer certificate or its key cannot be found or the user cancels
-        /// the choice. Otherwise it returns the code of the last wrapper call.
+        /// the choice. Otherwise it returns the code of the first wrapper call that fails, or 0.
         /// </summary>
         private int SendNewApiCertRequest(ZDocumentImplData docData, List<ZvitData.CertDS.CERTREQRow> certReqRowList, byte[] requestP10Buff, byte[] requestP10Buff2, bool proto, out string msg)
         {
@@ -160,6 +160,8 @@ namespace EvreTix.Adm.Cert
                     true,
                     Client.Globals.InteropMode
                     );
+                if (apiResult != 0)
+                    return apiResult;
 
                 byte[] reqSignedCMS2;
                 apiResult = UniCryptWrapper.MakeSign(
@@ -176,6 +178,8 @@ namespace EvreTix.Adm.Cert
                     true,
                     Client.Globals.InteropMode
                     );
+                if (apiResult != 0)
+                    return apiResult;
 
                 // GlobalVar is copied from docData before the view renders the document.
                 vDoc.GlobalVar = docData.GlobalVar;
@@ -213,9 +217,13 @@ namespace EvreTix.Adm.Cert
                     true,
                     Client.Globals.InteropMode
                     );
+                if (apiResult != 0)
+                    return apiResult;
 
                 string reqPck;
                 apiResult = UniCryptWrapper.CreateNewApiCertRequestDepository(reqSignedCMS, reqSignedCMS2, docData, Client.Globals.UserID, Client.Globals.IsCurrFirmJur, reqDocPdfSigned, out reqPck);
+                if (apiResult != 0)
+                    return apiResult;
 
                 // The package is saved before the wait window closes. Any exception here skips the
                 // save and reaches the caller.
