@@ -92,9 +92,8 @@ namespace EvreTix.Adm.Cert
             if (ucDocEdit.IsFirstTimeOpen && ucDocEdit.Doc.FStatus != DocStatus.FinalCheck)
             {
                 var propInfo = vDoc.GetPropertyInfoByName("ORG_NAME");
-                // GetOrgByCode is indexed at ORG[0] and ORGADR.Rows[0] without any count check.
-                // The branches below therefore assume at least one organisation row, and for
-                // e-mail at least one address row.
+                // GetOrgByCode is indexed at ORG[0] without any count check.
+                // The branches below therefore assume at least one organisation row.
                 OrgDS org = ObjHelper.GetOrg.GetOrgByCode((long)ucDocEdit.Doc.FCardData.IDORG);
 
                 string orgName = string.Empty;
@@ -245,9 +244,8 @@ namespace EvreTix.Adm.Cert
 
                             // The settlement type is prepended to the city values. Example: "м."
                             // and "Київ" give "м. Київ". When a city is empty, it is built from
-                            // LOCALITYNAME of the first address row, which may differ from the
-                            // chosen orgAddress. Any failure there is swallowed and leaves the
-                            // field as it was.
+                            // LOCALITYNAME of the chosen orgAddress. Any failure there is
+                            // swallowed and leaves the field as it was.
                             if (!string.IsNullOrEmpty(orgAddress["CITYTYPENAME"].ToString()))
                             {
                                 string city = orgAddress["CITYTYPENAME"].ToString();   
@@ -265,7 +263,7 @@ namespace EvreTix.Adm.Cert
                                     try
                                     {
                                         if(vDoc.GetPropertyInfoByName("FIRM_CITY") != null) 
-                                            vDoc.SetValue("FIRM_CITY", city + " " + org.ORGADR.Rows[0]["LOCALITYNAME"].ToString());
+                                            vDoc.SetValue("FIRM_CITY", city + " " + orgAddress["LOCALITYNAME"].ToString());
                                     }catch{
                                     
                                     }
@@ -278,7 +276,7 @@ namespace EvreTix.Adm.Cert
                                 {
                                     try
                                     {
-                                        vDoc.SetValue("ORG_CITY", city + " " + org.ORGADR.Rows[0]["LOCALITYNAME"].ToString());
+                                        vDoc.SetValue("ORG_CITY", city + " " + orgAddress["LOCALITYNAME"].ToString());
                                     }catch{
                                     
                                     }
@@ -288,7 +286,7 @@ namespace EvreTix.Adm.Cert
                     }
 
                     propInfo = vDoc.GetPropertyInfoByName("ORG_EMAIL");
-                    if (propInfo != null)
+                    if (propInfo != null && org.ORGADR.Rows.Count > 0)
                     {
                         vDoc.SetValue(propInfo, org.ORGADR.Rows[0]["EMAIL"].ToString());
                     }
@@ -524,8 +522,8 @@ namespace EvreTix.Adm.Cert
                     if (propInfo != null)
                         vDoc.SetValue(propInfo, null);
 
-                    // Missing address rows or columns are ignored here. The e-mail line below has
-                    // no such guard and requires at least one address row.
+                    // Missing address rows or columns are ignored here. The e-mail line below is
+                    // skipped when there are no address rows.
                     try
                     {
                         vDoc.SetValue("ORG_CITY", org.ORGADR.Rows[0]["CITYTYPENAME"] + " " + org.ORGADR.Rows[0]["LOCALITYNAME"]);
@@ -538,7 +536,7 @@ namespace EvreTix.Adm.Cert
                         vDoc.SetValue(propInfo, null);
 
                     propInfo = vDoc.GetPropertyInfoByName("ORG_EMAIL");
-                    if (propInfo != null)
+                    if (propInfo != null && org.ORGADR.Rows.Count > 0)
                         vDoc.SetValue(propInfo, org.ORGADR.Rows[0]["EMAIL"].ToString());
 
                     propInfo = vDoc.GetPropertyInfoByName("FIRM_EMAILORG");
