@@ -59,9 +59,11 @@ namespace EvreTix.Adm.Cert
             {
                 if (File.Exists(fileName))
                 {
-                    // The Yes/No result of this warning is not checked, so an existing file is
-                    // overwritten either way.
-                    MsgBox.Show(String.Format(Resources.SaveSKFileWarnMsg, fileName), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                    // The existing file is overwritten only when the user answers Yes.
+                    if (MsgBox.Show(String.Format(Resources.SaveSKFileWarnMsg, fileName), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                    {
+                        return false;
+                    }
                 }
                 if (!isFullFileName)
                 {
@@ -560,14 +562,15 @@ namespace EvreTix.Adm.Cert
             PropertyInfo DtStartPi = visualdoc.GetPropertyInfo("DT_START");
             if (DtStartPi != null)
             {
-                // An empty date value here goes through Convert.ToDateTime, not the MinValue
-                // fallback used in SaveCertReq.
-                certDT[0].DT_START = Convert.ToDateTime(visualdoc.GetValue(DtStartPi));
+                // An empty date value falls back to DateTime.MinValue, as in SaveCertReq.
+                object dtStartVal = visualdoc.GetValue(DtStartPi);
+                certDT[0].DT_START = (dtStartVal == null || dtStartVal == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(dtStartVal);
             }
             PropertyInfo DtEndPi = visualdoc.GetPropertyInfo("DT_END");
             if (DtEndPi != null)
             {
-                certDT[0].DT_END = Convert.ToDateTime(visualdoc.GetValue(DtEndPi));
+                object dtEndVal = visualdoc.GetValue(DtEndPi);
+                certDT[0].DT_END = (dtEndVal == null || dtEndVal == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(dtEndVal);
             }
             certDT[0].FROM_DOC = 1;
             ObjHelper.GetCert.SaveCertReqReestr(certDT);
