@@ -44,9 +44,11 @@ namespace EvreTix.Adm.Cert
             if (!xDateEnd.HasValue)
                 xDateEnd = xDateStart.Value.AddYears(1);
 
-            // If the end date is earlier than year 1 allows after adding the span, the DateTime
-            // addition on the next line throws.
+            // An end date earlier than the start date gives a negative span, which counts as a
+            // term of 0.
             System.TimeSpan diff = xDateEnd.Value - xDateStart.Value;
+            if (diff < TimeSpan.Zero)
+                return 0;
             // Adding the span to 0001-01-01 turns it into calendar years. Start 2020-01-01 and end
             // 2022-01-01 give 731 days, which lands on 0003-01-02: Year 3 minus 2 is 1. A span of
             // exactly one year, 365 days, lands on 0002-01-01 and gives 0. The result is whole
@@ -123,9 +125,11 @@ namespace EvreTix.Adm.Cert
                                 }
                                 catch (Exception ex)
                                 {
-                                    // A depository failure is kept as text rather than thrown, and
-                                    // res keeps its earlier value.
+                                    // A depository failure is shown as text rather than thrown, and
+                                    // the request stops.
                                     errStr = "При формуванні заявки виникла помилка: " + ex.Message;
+                                    ZvitClientInterface.MsgBox.Show(errStr, MessageBoxButtons.OK);
+                                    return;
                                 }
                             }
                             else
