@@ -263,6 +263,7 @@ namespace EvreTix.Adm.Cert
                             {
                                 e.Performed = true;
                                 e.NeedReSetFocus = true;
+                                break;
                             }
                         }
 
@@ -460,9 +461,8 @@ namespace EvreTix.Adm.Cert
                                 {
                                     // The allowed characters for a name are letters, whitespace,
                                     // hyphen, the ASCII apostrophe, backtick, the left single
-                                    // quote, dot and comma. The ASCII apostrophe appears twice in
-                                    // the test.
-                                    if (!Char.IsLetter(ch) && !Char.IsWhiteSpace(ch) && ch != '-' && ch != '\'' && ch != '`' && ch != '‘' && ch != '.' && ch != ',' && ch != '\'')
+                                    // quote, dot, comma and the right single quote.
+                                    if (!Char.IsLetter(ch) && !Char.IsWhiteSpace(ch) && ch != '-' && ch != '\'' && ch != '`' && ch != '‘' && ch != '.' && ch != ',' && ch != '\u2019')
                                     {
                                         wrongSymbol = true;
                                         break;
@@ -562,7 +562,7 @@ namespace EvreTix.Adm.Cert
                     PropertyInfo pi = ((AbstractDocumentRow)doc).GetPropertyInfoByName("P_PIB");
                     if (pi != null)
                     {
-                        ((AbstractDocumentRow)doc).SetValue(pi, docPropField.DocFieldVal.Trim());
+                        ((AbstractDocumentRow)doc).SetValue(pi, docPropField.DocFieldVal != null ? docPropField.DocFieldVal.Trim() : null);
                     }
                 }
 
