@@ -147,7 +147,7 @@ namespace EvreTix.Adm.Cert
 
                 // A name ending in ".jks" is unpacked locally and never sent to a CMP server. The
                 // certificates found in the container become the dialog result.
-                if (uteSekretKey.Text.EndsWith(".jks"))
+                if (uteSekretKey.Text.EndsWith(".jks", StringComparison.OrdinalIgnoreCase))
                 {
                     // These are cleared before conversion because StoreFiles only writes non-null
                     // buffers. Without this, results from an earlier attempt in the same dialog
@@ -256,7 +256,13 @@ namespace EvreTix.Adm.Cert
                     // Single quotes are doubled because DataTable.Select parses the filter as an
                     // expression. A provider name containing an apostrophe would otherwise break
                     // the filter string.
-                    var selectedRow = dtblCMPServers.Select("CENTERNAME = '" + _SelectedCmpServerForFileKey.Replace("'", "''") + "'").First();
+                    var selectedRow = dtblCMPServers.Select("CENTERNAME = '" + _SelectedCmpServerForFileKey.Replace("'", "''") + "'").FirstOrDefault();
+                    if (selectedRow == null)
+                    {
+                        Client.Globals.MainWindow.UpdateWaitCaptionVisibility(wait, false);
+                        MsgBox.Show(this, "Відсутній доступ до CMP сервера видавця", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     if (selectedRow["CMP_ADDR"].GetType().Name != "DBNull")
                         CMPAddr = selectedRow["CMP_ADDR"].ToString();
 
@@ -363,7 +369,8 @@ namespace EvreTix.Adm.Cert
                 // A filtered slot is connected through the IUniCryptSrvTokens service only when
                 // that object lives outside this AppDomain or is a Castle proxy. Otherwise the
                 // local wrapper is called.
-                if (((UADonglesFlags)_TokenKeys.Value.SlotFlags & UADonglesFlags.FilteredUniCrypt) != 0 && (RemotingServices.IsObjectOutOfAppDomain(dongles) || dongles.GetType().Namespace == "Castle.Proxies"))
+                bool viaService = ((UADonglesFlags)_TokenKeys.Value.SlotFlags & UADonglesFlags.FilteredUniCrypt) != 0 && (RemotingServices.IsObjectOutOfAppDomain(dongles) || dongles.GetType().Namespace == "Castle.Proxies");
+                if (viaService)
                     res = dongles.Dongles_ConnectKey(id, password, out slotID);
                 else
                     res = ZvitInterface.UniCrypt.UniCryptWrapper.Dongles_ConnectKey(id, password, out slotID);
@@ -395,7 +402,7 @@ namespace EvreTix.Adm.Cert
                 {
                     // The key is disconnected on every path, success or failure, before any CMP
                     // traffic starts. Only key ids are needed from here on.
-                    if (((UADonglesFlags)_TokenKeys.Value.SlotFlags & UADonglesFlags.FilteredUniCrypt) != 0 && RemotingServices.IsObjectOutOfAppDomain(dongles))
+                    if (viaService)
                         dongles.Dongles_DisconnectKey(slotID);
                     else ZvitInterface.UniCrypt.UniCryptWrapper.Dongles_DisconnectKey(slotID);
                 }
@@ -404,8 +411,8 @@ namespace EvreTix.Adm.Cert
                 var res1 = 0;
                 // The ids of the first two enumerated token keys play the same role as keyid1 and
                 // keyid2 on the file-key path.
-                var keyid1 = keys[0].keyId;
-                var keyid2 = keys[1].keyId;
+                var keyid1 = keys != null && keys.Length > 0 ? keys[0].keyId : null;
+                var keyid2 = keys != null && keys.Length > 1 ? keys[1].keyId : null;
                 if (_SelectedCmpServerForTokenKey == "Визначити автоматично")
                 {
                     needMessage = false;
@@ -453,7 +460,13 @@ namespace EvreTix.Adm.Cert
                 }
                 else
                 {
-                    var selectedRow = dtblCMPServers.Select("CENTERNAME = '" + _SelectedCmpServerForTokenKey?.Replace("'", "''") + "'").First();
+                    var selectedRow = dtblCMPServers.Select("CENTERNAME = '" + _SelectedCmpServerForTokenKey?.Replace("'", "''") + "'").FirstOrDefault();
+                    if (selectedRow == null)
+                    {
+                        Client.Globals.MainWindow.UpdateWaitCaptionVisibility(wait, false);
+                        MsgBox.Show(this, "Відсутній доступ до CMP сервера видавця", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     if (selectedRow["CMP_ADDR"].GetType().Name != "DBNull")
                         CMPAddr = selectedRow["CMP_ADDR"].ToString();
 
@@ -697,7 +710,7 @@ namespace EvreTix.Adm.Cert
                 // without a key.
                 for (int i = 0; i < lstCertBufs.Count; i++)
                 {
-                    byte[] buf = certs[i];
+                    byte[] buf = lstCertBufs[i];
                     if (UniCryptWrapper.UCL_Cert_GetExtStructB(buf, ref info1) != 0)
                         continue;
 
