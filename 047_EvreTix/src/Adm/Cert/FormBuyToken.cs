@@ -220,8 +220,8 @@ namespace EvreTix.Adm.Cert
             foreach (string key in models.Prices.Keys)
             {
                 // An unavailable model has its controls disabled and shows the waiting label. The
-                // count stays untouched, so a model that is both default and unavailable still
-                // starts at 1.
+                // count stays untouched, so a model that is both default and unavailable starts
+                // at 0.
                 if (models.Prices[key].Availability == false)
                 {
                     if (key.ToLower().Contains("338s"))
@@ -238,11 +238,11 @@ namespace EvreTix.Adm.Cert
                     }
                 }
 
-                // A default model starts with a count of 1, and its label is set to match. Keys
+                // An available default model starts with a count of 1, and its label is set to match. Keys
                 // are matched by a case-insensitive substring, while the click handlers index by
                 // the exact keys "338M", "337K" and "338S". The dictionary must therefore hold
                 // those exact keys, or the lookups throw.
-                if (models.Prices[key].IsDefault == true)
+                if (models.Prices[key].IsDefault == true && models.Prices[key].Availability != false)
                 {
                     models.Prices[key].Count = 1;
                     if (key.ToLower().Contains("338m"))
@@ -274,30 +274,39 @@ namespace EvreTix.Adm.Cert
         {
             isGospRaxOrg = rb_isGospOrg.Checked;
         }       
+        private void SetImage(PictureBox pb, Image img)
+        {
+            Image old = pb.Image;
+            pb.Image = img;
+            if (old != null)
+            {
+                old.Dispose();
+            }
+        }
         private void pbToken1_MouseEnter(object sender, EventArgs e)
         {
-            pbToken1.Image = Properties.Resources.t338M_info;
+            SetImage(pbToken1, Properties.Resources.t338M_info);
         }
         private void pbToken2_MouseEnter(object sender, EventArgs e)
         {
-            pbToken2.Image = Properties.Resources.t337K_info_new;
+            SetImage(pbToken2, Properties.Resources.t337K_info_new);
         }
         private void pbToken3_MouseEnter(object sender, EventArgs e)
         {
-            pbToken3.Image = Properties.Resources.t338S_info;
+            SetImage(pbToken3, Properties.Resources.t338S_info);
         }
         private void pbToken1_MouseLeave(object sender, EventArgs e)
         {
-            pbToken1.Image = Properties.Resources.t338M;
+            SetImage(pbToken1, Properties.Resources.t338M);
         }
 
         private void pbToken2_MouseLeave(object sender, EventArgs e)
         {
-            pbToken2.Image = Properties.Resources.t337K;
+            SetImage(pbToken2, Properties.Resources.t337K);
         }
         private void pbToken3_MouseLeave(object sender, EventArgs e)
         {
-            pbToken3.Image = Properties.Resources.t338S;
+            SetImage(pbToken3, Properties.Resources.t338S);
         }
 
         private void FormBuyToken_KeyDown(object sender, KeyEventArgs e)
