@@ -289,7 +289,8 @@ namespace EvreTix.Adm.Cert
                 int invalid_edrpou_count = 0;
                 foreach (byte[] cert_buff in bufferList)
                 {
-                    SetNewCertRow(certDS.CERTIF, cert_buff, ref invalid_edrpou_count);
+                    if (!SetNewCertRow(certDS.CERTIF, cert_buff, ref invalid_edrpou_count))
+                        invalid_edrpou_count++;
                 }
                 if (invalid_edrpou_count == bufferList.Count)
                 {
@@ -306,6 +307,7 @@ namespace EvreTix.Adm.Cert
             catch (Exception ex)
             {
                 ZvitClientInterface.MsgBox.Show(ex.Message);
+                return false;
             }
             finally
             {
