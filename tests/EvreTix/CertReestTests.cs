@@ -190,6 +190,30 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// A certificate's details show the owner's unit (the subject's OU) in the department's field.
+        /// </summary>
+        [Fact]
+        public void ACertificatesDetailsShowTheOwnersUnit()
+        {
+            var keys = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
+            keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new Org.BouncyCastle.Security.SecureRandom(), 1024));
+            var pair = keys.GenerateKeyPair();
+            var gen = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+            gen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(78));
+            gen.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Petro Petrenko,OU=Accounting"));
+            gen.SetIssuerDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test CA"));
+            gen.SetNotBefore(new System.DateTime(2025, 1, 1));
+            gen.SetNotAfter(new System.DateTime(2030, 1, 1));
+            gen.SetPublicKey(pair.Public);
+            byte[] data = gen.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pair.Private)).GetEncoded();
+            using (var props = (FormCertProps)System.Activator.CreateInstance(typeof(FormCertProps), true))
+            {
+                Assert.True(props.Init(data));
+                Assert.Equal("Accounting", ((System.Windows.Forms.Control)typeof(FormCertProps).GetField("edDEPT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(props)).Text);
+            }
+        }
+
+        /// <summary>
         /// Дії of the certificates' list: Додати сертифікат → Із секретного ключа opens its dialog with the centres the
         /// server lists (IReps.GetKnedpNames, KNEDP); the order of a key carrier, the JKS conversion, the import of all
         /// documents, the items of Носій ключа and SmartID and the key's password and search reach their forms or messages;

@@ -77,10 +77,11 @@ namespace EvreTix.Adm.Cert {
 	}
 	public class FormCertProps : FormZBase {
 		public static void ShowForm(byte[] cert) {
-			FormCertProps frm = new FormCertProps();
-			// The dialog is shown only when Init could read the certificate.
-			if (frm.Init(cert))
-				frm.ShowDialog();
+			using (FormCertProps frm = new FormCertProps()) {
+				// The dialog is shown only when Init could read the certificate.
+				if (frm.Init(cert))
+					frm.ShowDialog();
+			}
 		}
 		/// <summary>
 		/// Protected so the form is opened through ShowForm, which fills it before showing.
@@ -111,7 +112,7 @@ namespace EvreTix.Adm.Cert {
 					this.edEDRPOU.Text = einfo.EDRPOU;
 				else
 					this.edEDRPOU.Text = info.EDRPOU;
-				this.edDEPT.Text = (!string.IsNullOrEmpty(info.UnitName))&&(info.UnitName.Length>4) ? string.Empty : info.UnitName;
+				this.edDEPT.Text = (!string.IsNullOrEmpty(info.UnitName))&&(info.UnitName.Length>4) ? info.UnitName : string.Empty;
 				//---------------------------------------------------------------------------------
 				if (einfo.OrganizationName != null)
 					this.edName.Text = einfo.OrganizationName;
