@@ -87,7 +87,7 @@ namespace EvreTix.Adm.Cert
             this.uLblWarn = new Infragistics.Win.Misc.UltraLabel();
             this.btnClose = new Infragistics.Win.Misc.UltraButton();
             this.lblTitle = new System.Windows.Forms.Label();
-            this.toolTip = new System.Windows.Forms.ToolTip();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.uTEdTelOsob)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uTEdPIBOsob)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uTEdDialogPswd)).BeginInit();
