@@ -337,7 +337,7 @@ namespace EvreTix.Adm.Cert
                     {
                         // An empty e-mail is not checked here. The check also keeps _WrongEmail up
                         // to date, and a wrong e-mail blocks OK.
-                        Regex regex = new Regex(_RegexEmailPattern);
+                        Regex regex = new Regex(@"\A(?:" + _RegexEmailPattern + @")\z");
                         if (!regex.IsMatch(mailadr))
                         {
                             rowi.Cells["EMAIL"].Appearance.ForeColor = Color.Red;
@@ -537,7 +537,7 @@ namespace EvreTix.Adm.Cert
                         }
                         _SelectedCertRequests.Add(newRequest);
                     }
-                    if (System.Convert.ToInt32(rowi.Cells["FORCRYPT"].Value) != (int)No_Yes.No)
+                    if (rowi.Cells["FORCRYPT"].Value == DBNull.Value || System.Convert.ToInt32(rowi.Cells["FORCRYPT"].Value) != (int)No_Yes.No)
                     {
                         SelectedCertReqType newRequest;
                         CertReqTypes? req = SignLevelToReqType(
