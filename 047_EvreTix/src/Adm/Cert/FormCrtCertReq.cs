@@ -732,9 +732,8 @@ namespace EvreTix.Adm.Cert
             {
                 if (!string.IsNullOrEmpty(orgInfo.OrgCity))
                 {
-                    // When the city type is set but not found in the reference book, no separator
-                    // is written before the city. In that case the city name runs straight onto
-                    // the previous part.
+                    // When the city type is set but not found in the reference book, only the
+                    // separator is written before the city.
                     if (!string.IsNullOrEmpty(orgInfo.OrgCityType))
                     {
                         var cityData = refBook.GetRecordDirect("HB_CITYTYPE", "NAME", orgInfo.OrgCityType);
@@ -743,6 +742,10 @@ namespace EvreTix.Adm.Cert
                             sb.Append(", ");
                             sb.Append(cityData["SHORTNAME"].ToString());
                             sb.Append(" ");
+                        }
+                        else
+                        {
+                            sb.Append(", ");
                         }
                     }
                     else
@@ -813,6 +816,7 @@ namespace EvreTix.Adm.Cert
 
 		private void LoadGridValues()
 		{
+            int rroStampNum = 0;
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in ugReq.Rows)
             {
                 int id = Convert.ToInt16(row.Cells["id"].Value);
@@ -827,7 +831,7 @@ namespace EvreTix.Adm.Cert
                 if (id == (int)CertReqTypes.RRO_stamp)
                 {
                     row.Cells["DRFO"].Value = this.uTEdEdrpou.Text;
-                    row.Cells["Name"].Value = "Печатка №1 для РРО " + this.uTEdOrgName.Text;
+                    row.Cells["Name"].Value = "Печатка №" + (++rroStampNum) + " для РРО " + this.uTEdOrgName.Text;
                 }
             }
 
@@ -1152,12 +1156,12 @@ namespace EvreTix.Adm.Cert
             IZMail provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZMail)) as IZMail;
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in ugReq.Rows)
             {
-                // Only rows with the signing flag set, or with the encryption flag cleared, are
-                // checked here. A row that has only the encryption flag set is not checked and is
-                // painted black. Each distinct lower-cased, trimmed address is sent to the mail
+                // Only rows with the signing or the encryption flag set are checked here. A row
+                // with neither flag set is not checked and is painted black. Each distinct
+                // lower-cased, trimmed address is sent to the mail
                 // provider once. A repeated address reuses the cached result, so rows sharing an
                 // address get the same colour.
-                if (Convert.ToBoolean(row.Cells["forsign"].Value) || !Convert.ToBoolean(row.Cells["forcrypt"].Value))
+                if (Convert.ToBoolean(row.Cells["forsign"].Value) || Convert.ToBoolean(row.Cells["forcrypt"].Value))
                 {
                     string mail = row.Cells["email"].Value.ToString().Trim().ToLower();
                     if (checked_mails.ContainsKey(mail))
