@@ -56,8 +56,8 @@ namespace EvreTix.Adm.Cert
         /// </summary>
         public static bool Edit(CustFirmInfo certReqFirmInfo)
         {
-            FormEditCertReqFirmInfo frm = new FormEditCertReqFirmInfo (certReqFirmInfo);
-            return (frm.ShowDialog() == DialogResult.OK);
+            using (FormEditCertReqFirmInfo frm = new FormEditCertReqFirmInfo (certReqFirmInfo))
+                return (frm.ShowDialog() == DialogResult.OK);
         }
 
         private void SetDataToControls()
