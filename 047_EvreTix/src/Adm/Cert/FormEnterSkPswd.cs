@@ -230,11 +230,11 @@ namespace EvreTix.Adm.Cert
 				}
 				finally
 				{
-					// This test leaves out the Castle proxy case that the connect step checks, so
-					// a key connected through a proxied service in the same app domain is
-					// disconnected through the local wrapper.
+					// This test matches the one used by the connect step, so the key is
+					// disconnected through the same object that connected it.
 					if ((_Token.Value.SlotFlags & UADonglesSlotFlags.UA_SLOTFLAGS_IN_SERVICE_EX) != 0
-						&& System.Runtime.Remoting.RemotingServices.IsObjectOutOfAppDomain(v_UniCryptSrvTokens))
+						&& (System.Runtime.Remoting.RemotingServices.IsObjectOutOfAppDomain(v_UniCryptSrvTokens)
+						|| v_UniCryptSrvTokens.GetType().Namespace == "Castle.Proxies"))
 					{
 						v_UniCryptSrvTokens.Dongles_DisconnectKey(_ConnectHandle);
 					}
@@ -510,6 +510,8 @@ namespace EvreTix.Adm.Cert
 						// The token is cleared first, so the dialog keeps no selected token
 						// whatever the user answers.
 						_Token = null;
+						SetCurTokenLabel();
+						EnableOkBtn();
 						if (MsgBox.Show("Обраний захищений носій вже містить секретні ключі та не може бути використаний "
 							+ Environment.NewLine + "для продовження, перевидачі або генерації нових ключів.\n"
 							+ Environment.NewLine + "Для продовження необхідно очистити або використати інший носій. "
@@ -528,6 +530,8 @@ namespace EvreTix.Adm.Cert
 				if (!CheckForKeyPair())
 				{
 					_Token = null;
+					SetCurTokenLabel();
+					EnableOkBtn();
 					MsgBox.Show("На обраному носії вже збережено секретний ключ."
 						+ Environment.NewLine + "Будь ласка, оберіть інший носій або очистіть даний");
 					return;
