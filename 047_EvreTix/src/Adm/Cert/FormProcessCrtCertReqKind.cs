@@ -126,11 +126,9 @@ namespace EvreTix.Adm.Cert
         protected override void WndProc(ref Message m)
         {
             const int WM_NCRBUTTONUP = 0xA5;
-            const int WM_NCHITTEST = 0x84;
-            // Swallowing WM_NCHITTEST means Windows never gets a hit-test result for the form.
-            // Removing this check restores the default non-client handling and the right-click
-            // system menu.
-            if (m.Msg == WM_NCRBUTTONUP || m.Msg == WM_NCHITTEST)
+            // Only the right-click system menu is blocked; the hit-test is passed on so the form
+            // still gets its mouse messages. Removing this check restores the system menu.
+            if (m.Msg == WM_NCRBUTTONUP)
             {
                 return;
             }
