@@ -55,6 +55,7 @@ namespace EvreTix.Adm.Cert
     public FormTokenClear()
     {
       this.InitializeComponent();
+      this.EnableOkBtn();
       // The button style is applied only outside SDI interop mode.
       if (ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.SDI)
         return;
