@@ -125,7 +125,7 @@ namespace EvreTix.Adm.Cert
 			// The new password must be 1 to 8 characters long whatever the token allows, so a
 			// token with MaxPinLen 16 still refuses a 9-character password here.
 			bool enabled = CheckNewPwdEquals()
-			               && !string.IsNullOrEmpty(edToken.Text)
+			               && _Token.HasValue
 			               && uTEdSkPwd.TextLength >= 1
 			               && uTEdSkPwd.TextLength <= 8;
 
