@@ -149,11 +149,12 @@ namespace EvreTix.Adm.Cert
             object ws = Client.Globals.MainWindow.ShowWindowWait(this, "Зачекайте...");
             try
             {
+                string phone = Phone;
                 System.Threading.Tasks.Task task = System.Threading.Tasks.Task.Run(() =>
                 {
                     // The lambda assigns res and err, and they are only read after the task has
                     // completed.
-                    res = ZvitInterface.UniCrypt.UniCryptDepository.SendPhoneValidationReq(Phone, Client.Globals.UserID,
+                    res = ZvitInterface.UniCrypt.UniCryptDepository.SendPhoneValidationReq(phone, Client.Globals.UserID,
                         ref err);
                 });
                 // Waits in 100 ms steps and pumps messages so the form keeps redrawing while the
@@ -202,9 +203,10 @@ namespace EvreTix.Adm.Cert
             object ws = Client.Globals.MainWindow.ShowWindowWait(this, "Зачекайте...");
             try
             {
+                string phone = Phone;
                 System.Threading.Tasks.Task task = System.Threading.Tasks.Task.Run(() =>
                 {
-                    res = ZvitInterface.UniCrypt.UniCryptDepository.CheckPhoneValidationReq(Phone, code, Client.Globals.UserID,
+                    res = ZvitInterface.UniCrypt.UniCryptDepository.CheckPhoneValidationReq(phone, code, Client.Globals.UserID,
                         ref err);
                 });
                 while (!task.Wait(100))
@@ -259,8 +261,12 @@ namespace EvreTix.Adm.Cert
                 DialogResult = DialogResult.Yes;
                 return;
             }
+            btSend.Enabled = false;
             if (!Send())
+            {
+                btSend.Enabled = true;
                 return;
+            }
             edCode.Enabled = true;
             btCheck.Enabled = true;
             edPhone.Enabled = false;
@@ -341,8 +347,8 @@ namespace EvreTix.Adm.Cert
                 btSend.Text = "Відправити повідомлення";
                 btSend.Tag = null;
             }
-            btCheck.Enabled = !isValid;
-            edCode.Enabled = !isValid;
+            btCheck.Enabled = !isValid && tmWait.Enabled;
+            edCode.Enabled = !isValid && tmWait.Enabled;
         }
 
         private void edPhone_MaskValidationError(object sender, MaskValidationErrorEventArgs e)
