@@ -369,6 +369,12 @@ namespace EvreTix.Adm.Cert.Helper
                 {
                     _Addr["LOCALITY"] = Result["CODE"];
                     _Addr["LOCALITYNAME"] = Result["NAME"];
+                    // A different locality clears the in-city district chosen for the old one.
+                    if (id != Convert.ToInt64(_Addr["LOCALITY"]))
+                    {
+                        _Addr["DISTRICT"] = DBNull.Value;
+                        _Addr["DISTRICTNAME"] = DBNull.Value;
+                    }
                     // The record may hold either null or DBNull for a missing C_KOATU. Both skip
                     // the city-type update and keep the previous city type.
                     if (Result["C_KOATU"] != null && Result["C_KOATU"] != DBNull.Value)
@@ -384,7 +390,7 @@ namespace EvreTix.Adm.Cert.Helper
                             _Addr["CITYTYPE"] = citytypeN;
                             // The name is read by NUM directly, without opening a lookup.
                             Dictionary<string, object> CityTypename = ObjHelper.GetRefBook.GetRecordDirect("HB_CITYTYPE", "NUM", citytypeN);
-                            _Addr["CITYTYPENAME"] = CityTypename["NAME"];
+                            _Addr["CITYTYPENAME"] = CityTypename.ContainsKey("NAME") ? CityTypename["NAME"] : DBNull.Value;
                         }
                     }
                 }
