@@ -112,8 +112,8 @@ namespace EvreTix.Adm.Cert.Helper
                 client.Timeout = TimeSpan.FromSeconds(30);
                 try
                 {
-                    // Blocking on .Result freezes the UI thread for up to the 30-second timeout.
-                    using (var resp = client.PostAsync(Convert.ToString(url), data).Result)
+                    // Awaiting keeps the UI thread responsive for up to the 30-second timeout.
+                    using (var resp = await client.PostAsync(Convert.ToString(url), data))
                     {
 
                         // A non-success status throws here, so it is reported by the catch block
