@@ -111,7 +111,7 @@ namespace EvreTix.Adm.Cert.Helper
                 // The end is accepted only if the start it implies is not in the past.
                 if (dt.AddYears(-yeardiff) < DateTime.Now)
                 {
-                    dteDateFrom.Value = _dtEnd = DateTime.Now;
+                    _dtEnd = DateTime.Now.AddYears(yeardiff);
                 }
                 else
                 {
