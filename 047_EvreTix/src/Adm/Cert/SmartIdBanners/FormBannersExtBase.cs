@@ -16,10 +16,10 @@ namespace EvreTix.Adm.Cert.SmartIdBanners {
             // Ukrainian plural rule: last digit 1 takes "день" except 11; last digit 2-4 takes
             // "днi" except 12-14; everything else, including 0 and 5-9, takes "днiв". E.g. 21 ->
             // день, 23 -> днi, 13 -> днiв.
-            if ((_certDays % 10) == 1 && _certDays != 11){
+            if ((_certDays % 10) == 1 && (_certDays % 100) != 11){
                 lblDays.Text = "день";
             }else if ((_certDays % 10) <= 4 && (_certDays % 10) != 0){
-                if (_certDays < 11 || _certDays > 14){
+                if ((_certDays % 100) < 11 || (_certDays % 100) > 14){
                     lblDays.Text = "днi";
                 }else{
                     lblDays.Text = "днiв";
@@ -38,10 +38,10 @@ namespace EvreTix.Adm.Cert.SmartIdBanners {
             // Both digits switch to red pictures in the last fifteen days, so 15 is red and 16 is
             // black.
             bool _red = _certDays <= 15;
-            if ((_certDays % 10) == 1 && _certDays != 11){
+            if ((_certDays % 10) == 1 && (_certDays % 100) != 11){
                 lblDays.Text = "день";
             }else if ((_certDays % 10) <= 4 && (_certDays % 10) != 0){
-                if (_certDays < 11 || _certDays > 14){
+                if ((_certDays % 100) < 11 || (_certDays % 100) > 14){
                     lblDays.Text = "днi";
                 }else{
                     lblDays.Text = "днiв";
