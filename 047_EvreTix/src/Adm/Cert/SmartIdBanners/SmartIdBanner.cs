@@ -47,16 +47,18 @@ namespace EvreTix.Adm.Cert.SmartIdBanners
                 // invoice, never a certificate request.
                 if (Globals.InteropMode == PrgInteropMode._1C)
                 {
-                    var frm = new FormCertContBanner1C();
-                    if (frm.ShowDialog() != DialogResult.OK)
-                        return false;
-                    CertReqHelper.GenerateInvoiceCert(
-                        fromExt: true,
-                        inv1: frm.crtInvoice,
-                        off1: false,
-                        off2: false,
-                        sollod: false,
-                        addFirm: true);
+                    using (var frm = new FormCertContBanner1C())
+                    {
+                        if (frm.ShowDialog() != DialogResult.OK)
+                            return false;
+                        CertReqHelper.GenerateInvoiceCert(
+                            fromExt: true,
+                            inv1: frm.crtInvoice,
+                            off1: false,
+                            off2: false,
+                            sollod: false,
+                            addFirm: true);
+                    }
                 }
                 else
                 {
@@ -70,6 +72,7 @@ namespace EvreTix.Adm.Cert.SmartIdBanners
                     // Read after Show returns, because the form decides the invoice kind while it
                     // is open.
                     defaultInvoiceIsSollod = form.InvoiceKind == CertExtInfoDefaultInvoice.Collateral;
+                    form.Dispose();
                     if (
                         res == SmartIdBannerFormResult.CreateFullInvoice ||
                         res == SmartIdBannerFormResult.CreateAddInvoice)
