@@ -90,7 +90,7 @@ namespace EvreTix.Adm.Cert
                 case CertReqTypes.Employee_Sign:
                 case CertReqTypes.Employee_SignReset:
                 case CertReqTypes.Employee_SignExp:
-                    return "(Бухгалтер)";
+                    return "(" + DocSigner.EmployeeCaption + ")";
                 default:
                     return "";
             }
@@ -461,6 +461,7 @@ namespace EvreTix.Adm.Cert
                 memoText.AppendLine("Алгоритм відкритого ключа: ДСТУ 4145-2002");
             memoText.AppendLine("Відкритий ключ:");
             memoText.AppendLine(x509Cert.GetPublicKeyString());
+            x509Cert.Reset();
             memoText.AppendLine("Ідентифікатор відкритого ключа:");
             memoText.AppendLine(uaCertInfo.subjectKeyIdentifier);
             memoText.AppendLine("Призначення відкритого ключа:");
