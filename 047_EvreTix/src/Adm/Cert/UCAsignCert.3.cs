@@ -288,7 +288,7 @@ namespace EvreTix.Adm.Cert
                           
                             }
                         }
-                        while (rowID != null);
+                        while (rowID != null && i < list.Count);
                     }
                     DocManager.OpenDocView(data, SubSystems.SysRstAdm);
                 }
@@ -335,7 +335,7 @@ namespace EvreTix.Adm.Cert
                                     break;
                             }
                         }
-                        while (rowID != null);
+                        while (rowID != null && i < list.Count);
                     }
                     DocManager.OpenDocView(data, SubSystems.SysRstAdm);
                 }
