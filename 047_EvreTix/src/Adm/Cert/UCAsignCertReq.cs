@@ -762,9 +762,10 @@ namespace EvreTix.Adm.Cert
 						SaveRequestCert(strID);
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
-
+					Logger.LogException("UCAsignCertReq.SaveRequestCert_Execute", ex);
+					MsgBox.Show(ex.Message);
 				}
 			}
 		}
@@ -1876,7 +1877,7 @@ namespace EvreTix.Adm.Cert
 					{
 						for (int j = 0; j < row.ChildBands[0].Rows[i].Cells.Count; j++)
 						{
-							if (row.ChildBands[0].Rows[i].Cells[j].Selected || row == ug.ActiveRow || row.ChildBands[0].Rows[i].Cells[j] == ug.ActiveCell)
+							if (row.ChildBands[0].Rows[i].Cells[j].Selected || row.ChildBands[0].Rows[i] == ug.ActiveRow || row.ChildBands[0].Rows[i].Cells[j] == ug.ActiveCell)
 							{
 								lst.Add(row.ChildBands[0].Rows[i]);
 								break;
