@@ -86,5 +86,39 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
             }
         }
+
+        [Fact]
+        public void TheSavedMonthIsReadBackAsItWasWritten()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            // May 2024 chosen on the page, as its closing saved it (DT_Period.ToString("dd.MM.yyyy"))
+            global::ZvitClientInterface.UserConfig.SaveConfig("UCAsignCertReqPRRO", new System.Collections.Generic.Dictionary<string, string> { { "part-period-per", "01.05.2024" }, { "part-period-type", "Month" } });
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    var cert = new ZvitPublishedObjects.Server.Cert();
+                    var reps = new ZvitPublishedObjects.Server.Reps();
+                    services.Add<ICert>((m, a) => CertReestTests.Served(cert, m, a));
+                    services.Add<IReps>((m, a) => CertReestTests.Served(reps, m, a));
+                    services.Add<IOrg>((m, a) => CertReestTests.Served(new ZvitPublishedObjects.Server.Org(), m, a));
+                    services.Add<IManageRolesData>((m, a) => CertReestTests.Served(new ZvitPublishedObjects.Server.ManageRolesData(), m, a));
+                    services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        UCCertReest.Run(main);
+                        var register = (UCCertReest)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCCertReest>());
+                        var page = (UCAsignCertReqPRRO)typeof(UCCertReest).GetField("_UCCertReqPRRO", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        Assert.Equal(new System.DateTime(2024, 5, 1), page.DT_Period);
+                    }
+                }
+            }
+            finally
+            {
+                global::ZvitClientInterface.UserConfig.SaveConfig("UCAsignCertReqPRRO", new System.Collections.Generic.Dictionary<string, string>());
+            }
+        }
     }
 }

@@ -4,6 +4,7 @@ namespace EvreTix.Adm.Cert
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Text.RegularExpressions;
@@ -268,7 +269,10 @@ namespace EvreTix.Adm.Cert
             else toDate.Value = DT_TO = DateTime.Now;
             // загрузка параметру періоду формування з конфігурації
             if (GetConfigValue(SETK_PERIOD_PER, out value))
-                DT_Period = Convert.ToDateTime(value);
+            {
+                try { DT_Period = DateTime.ParseExact(value, "dd.MM.yyyy", CultureInfo.InvariantCulture); }
+                catch { DT_Period = DateTime.Now; }
+            }
             else DT_Period = DateTime.Now;
             // загрузка параметру типу періоду формування з конфігурації
             if (GetConfigValue(SETK_PERIOD_TYPE, out value))
@@ -857,7 +861,11 @@ namespace EvreTix.Adm.Cert
                         SaveRequestCert(strID);
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    Logger.LogException("UCAsignCertReq.SaveRequestCert_Execute", ex);
+                    MsgBox.Show(ex.Message, MessageBoxIcon.Error);
+                }
         }
 
         private void SaveRequestCert(string strID)
@@ -893,7 +901,7 @@ namespace EvreTix.Adm.Cert
             string fileName = UCAsignCert.GetCertFileName(idr);
             saveFileDialog1.FileName = Path.Combine(DataFolders.AppData,
                 fileName);
-            saveFileDialog1.DefaultExt = fileName;
+            saveFileDialog1.DefaultExt = ext;
             saveFileDialog1.OverwritePrompt = true;
             saveFileDialog1.AddExtension = true;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -1021,7 +1029,7 @@ namespace EvreTix.Adm.Cert
                         DataRow row = drv.Row;
                         if (!row.IsNull("CARDCODE"))
                         {
-                            long crdcode = Convert.ToInt32(row["CARDCODE"]);
+                            long crdcode = Convert.ToInt64(row["CARDCODE"]);
                             cardCodes.Add(crdcode);
                         }
                     }
@@ -2213,6 +2221,7 @@ namespace EvreTix.Adm.Cert
                 }
                 else
                 {
+                    if (editor.SelectedItem == null) return;
                     PeriodInfo info = (PeriodInfo)editor.SelectedItem.DataValue;
                     // Choosing a month also switches perType to the chosen item's type, which
                     // later affects how the year combo builds the period.
@@ -3234,11 +3243,11 @@ namespace EvreTix.Adm.Cert
             valueListItem33.DisplayText = "Заявка співробітника";
             valueListItem34.DataValue = 15;
             valueListItem34.DisplayText = "Заявка фізичної особи";
-            valueListItem35.DataValue = "16";
+            valueListItem35.DataValue = 16;
             valueListItem35.DisplayText = "Заявка печатки РРО";
-            valueListItem36.DataValue = "17";
+            valueListItem36.DataValue = 17;
             valueListItem36.DisplayText = "Заявка старшого касира РРО";
-            valueListItem37.DataValue = "18";
+            valueListItem37.DataValue = 18;
             valueListItem37.DisplayText = "Заявка касира РРО";
             valueList4.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem19,
