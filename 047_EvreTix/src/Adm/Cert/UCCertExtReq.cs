@@ -753,7 +753,7 @@ namespace EvreTix.Adm.Cert
 		
 				//Формирование обёртки для представления
 				CertAdmReqExtEditParams par = new CertAdmReqExtEditParams(
-					Convert.ToInt64(row["Id"]), row["IJCode"] != DBNull.Value ? (long?)Convert.ToInt64(row["Id"]) : null,
+					Convert.ToInt64(row["Id"]), row["IJCode"] != DBNull.Value ? (long?)Convert.ToInt64(row["IJCode"]) : null,
 					Convert.ToInt32(row["SttInsp"]), Convert.ToInt32(row["SttGate"]), 
 					Convert.ToDateTime(row["ImpDate"]),
 					_CertBuffer, _CertSKeyBuffer, _ServerCert, _CertSKeyPwd,
@@ -1045,7 +1045,7 @@ namespace EvreTix.Adm.Cert
 		
 					//Формирование обёртки для представления
 					CertAdmReqExtEditParams par = new CertAdmReqExtEditParams(
-						Convert.ToInt64(row["Id"]), row["IJCode"] != DBNull.Value ? (long?)Convert.ToInt64(row["Id"]) : null,
+						Convert.ToInt64(row["Id"]), row["IJCode"] != DBNull.Value ? (long?)Convert.ToInt64(row["IJCode"]) : null,
 						Convert.ToInt32(row["SttInsp"]), Convert.ToInt32(row["SttGate"]), 
 						Convert.ToDateTime(row["ImpDate"]),
 						_CertBuffer, _CertSKeyBuffer, _ServerCert, _CertSKeyPwd,
@@ -1129,7 +1129,7 @@ namespace EvreTix.Adm.Cert
 						return null;
 					// A rejection message always starts with this fixed header before the user's
 					// text.
-					ap.Message = "ДОКУМЕНТ ВІДХИЛЕНО\r\n\r" + input.GetText;
+					ap.Message = "ДОКУМЕНТ ВІДХИЛЕНО\r\n\r\n" + input.GetText;
 				}
 			}
 
@@ -1675,8 +1675,15 @@ namespace EvreTix.Adm.Cert
 		{
 			if (!_WasLogin || _GroupBoxEnabled || _Archive)
 				return;
-			SetHaveMoney(false);
-			SetHaveMoney(true);
+			try
+			{
+				SetHaveMoney(false);
+				SetHaveMoney(true);
+			}
+			catch (Exception ex)
+			{
+				MsgBox.Show(ex.Message, MessageBoxIcon.Error);
+			}
 			_Executed = true;
 			RefreshView();
 		}
@@ -1937,11 +1944,13 @@ namespace EvreTix.Adm.Cert
                 MsgBox.Show("Не вдалось з'єднатись з сервером. Спробуйте пізніше");
                 return;
             }
-			FormPaymentsHistory formPayHistory = new FormPaymentsHistory(result);
-			// The form's own title serves as a format string with {0} for the code and {1} for the
-			// name.
-			formPayHistory.Text = string.Format(formPayHistory.Text, row["Edrpou"], row["OrgName"]);
-			formPayHistory.ShowDialog();
+			using (FormPaymentsHistory formPayHistory = new FormPaymentsHistory(result))
+			{
+				// The form's own title serves as a format string with {0} for the code and {1} for the
+				// name.
+				formPayHistory.Text = string.Format(formPayHistory.Text, row["Edrpou"], row["OrgName"]);
+				formPayHistory.ShowDialog();
+			}
         }
     }
 }
