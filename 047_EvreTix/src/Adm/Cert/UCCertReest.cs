@@ -232,7 +232,10 @@ namespace EvreTix.Adm.Cert
                     EvreTix.Mail.FormMailProto.ShowProtoEx(rp);
                 }
             }
-            catch{}
+            catch (Exception ex)
+            {
+                MsgBox.Show(ex.Message, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 Client.Globals.StartRcvMail = false;
@@ -925,22 +928,24 @@ namespace EvreTix.Adm.Cert
         /// <returns></returns>
         public static bool ShowFormChangePWD(string selectedpass, byte[] certBuff, CertDS.CERTIFRow certRow, bool pwdTooSimple, bool showReason)
         {
-            FormEnterNewSkPswd formPwd = new FormEnterNewSkPswd();
-            formPwd.PwdTooSimple = pwdTooSimple;
-            formPwd.CertCode = certRow.CODE;
-            formPwd.ShowReason = showReason;
-            DialogResult dlgRes = formPwd.ShowDialog();
-            bool isOk = false;
-            if (dlgRes == DialogResult.OK)
+            using (FormEnterNewSkPswd formPwd = new FormEnterNewSkPswd())
             {
-                if (ChangePwd(selectedpass, certBuff, formPwd.OldSKPwd, formPwd.NewSKPwd))
+                formPwd.PwdTooSimple = pwdTooSimple;
+                formPwd.CertCode = certRow.CODE;
+                formPwd.ShowReason = showReason;
+                DialogResult dlgRes = formPwd.ShowDialog();
+                bool isOk = false;
+                if (dlgRes == DialogResult.OK)
                 {
-                    isOk = true;
-                    ObjHelper.GetCert.RefreshPassDateChange(certRow.CODE);
-                    Client.Globals.CurrentEvent(LogEnum.CERTIFIATE_PASSWORD_CHANGE, "Сертифікати: змінено пароль секретного ключа до сертифікату " + ZvitInterface.DocSignHelper.GetCertDescr(certRow)); 
+                    if (ChangePwd(selectedpass, certBuff, formPwd.OldSKPwd, formPwd.NewSKPwd))
+                    {
+                        isOk = true;
+                        ObjHelper.GetCert.RefreshPassDateChange(certRow.CODE);
+                        Client.Globals.CurrentEvent(LogEnum.CERTIFIATE_PASSWORD_CHANGE, "Сертифікати: змінено пароль секретного ключа до сертифікату " + ZvitInterface.DocSignHelper.GetCertDescr(certRow)); 
+                    }
                 }
+                return isOk;
             }
-            return isOk;
         }
 
         private static bool ChangePwd(string selectedpass, byte[] certBuff, string OldSKPwd, string NewSKPwd)
