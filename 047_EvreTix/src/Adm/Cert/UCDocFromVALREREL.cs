@@ -49,6 +49,7 @@ namespace EvreTix.Adm.Cert
     private Infragistics.Win.UltraWinToolbars.PopupMenuTool _CurrPopupTool = (Infragistics.Win.UltraWinToolbars.PopupMenuTool) null;
     private string _OrigPrimary = (string) null;
     private bool _OrigPrimarySaved = false;
+    private string _OrigPrimaryCaption = (string) null;
     private bool _IsParentHandlersSet = false;
     private const string SETK_FILTER_CFG = "filter-config";
     private const string SETK_FILTER_ENABLED = "filter-enabled";
@@ -105,7 +106,7 @@ namespace EvreTix.Adm.Cert
         this.propsSplitter.Visible = false;
       }
       // The timer only toggles _BlinkStageOn every 800 ms, and only once the grid has a layout.
-      Timer timer = new Timer() { Interval = 800 };
+      Timer timer = new Timer(this.components) { Interval = 800 };
       timer.Tick += new EventHandler(this._tmBlink_Tick);
       timer.Enabled = true;
       if (this._MainWindow != null)
@@ -131,7 +132,7 @@ namespace EvreTix.Adm.Cert
 
     /// <summary>
     /// Undoes what Reestr_Enter and RefreshCustomToolsBindings put on the shared main-window
-    /// toolbars. It restores the saved "addpr" tooltip and removes each custom tool from both the
+    /// toolbars. It restores the saved "addpr" tooltip and caption and removes each custom tool from both the
     /// manager and the popup. After the list is cleared, the tools exist again only once
     /// RefreshCustomToolsBindings rebuilds them.
     /// </summary>
@@ -142,6 +143,8 @@ namespace EvreTix.Adm.Cert
       ToolBase buttonToolByName = this._MainWindow.GetButtonToolByName("addpr");
       if (buttonToolByName != null && !string.IsNullOrEmpty(this._OrigPrimary))
         buttonToolByName.SharedProps.ToolTipText = this._OrigPrimary;
+      if (buttonToolByName != null && this._OrigPrimaryCaption != null)
+        buttonToolByName.SharedProps.Caption = this._OrigPrimaryCaption;
       foreach (ToolBase customButtonTool in this._CustomButtonTools)
       {
         this._CurrUToolbarManager.Tools.Remove(customButtonTool);
@@ -163,6 +166,7 @@ namespace EvreTix.Adm.Cert
           if (!this._OrigPrimarySaved)
           {
             this._OrigPrimary = buttonToolByName.SharedProps.ToolTipText;
+            this._OrigPrimaryCaption = buttonToolByName.SharedProps.Caption;
             this._OrigPrimarySaved = true;
           }
           buttonToolByName.SharedProps.ToolTipText = string.Format("Лист до {0} про скорочену назву", (object) "ТОВ \"Зразок\"");
@@ -272,6 +276,7 @@ namespace EvreTix.Adm.Cert
         if (!this._OrigPrimarySaved)
         {
           this._OrigPrimary = menuItemByName4.SharedProps.ToolTipText;
+          this._OrigPrimaryCaption = menuItemByName4.SharedProps.Caption;
           this._OrigPrimarySaved = true;
         }
         menuItemByName4.SharedProps.ToolTipText = string.Format("Лист до {0} про скорочену назву", (object) "ТОВ \"Зразок\"");
@@ -591,9 +596,9 @@ namespace EvreTix.Adm.Cert
         buttonToolByName.SharedProps.Visible = false;
       }
       buttonToolByName = Globals.MainWindow.GetButtonToolByName("edit");
-      buttonToolByName.SharedProps.Visible = buttonToolByName.SharedProps.Enabled = true;
+      buttonToolByName.SharedProps.Enabled = this.ultraGrid2.Rows.Count > 0;
       buttonToolByName = Globals.MainWindow.GetButtonToolByName("del");
-      buttonToolByName.SharedProps.Visible = buttonToolByName.SharedProps.Enabled = true;
+      buttonToolByName.SharedProps.Enabled = this.ultraGrid2.ActiveRow != null && this.CanOpWithDoc(this.ultraGrid2.ActiveRow);
       foreach (string toolName in new string[] { "add_rec", "edit_rec", "del_rec", "save", "saveall", "select", "select_all", "deselect" })
       {
         buttonToolByName = Globals.MainWindow.GetButtonToolByName(toolName);
@@ -1165,8 +1170,8 @@ namespace EvreTix.Adm.Cert
 
     public void UpdateFilterConfig()
     {
-      Dictionary<string, string> config = UserConfig.GetConfig(this.GetType().Name);
       this.SaveConfig();
+      Dictionary<string, string> config = UserConfig.GetConfig(this.GetType().Name);
       string name = this.GetType().Name;
       UserConfig.SaveConfig(name, config);
     }
