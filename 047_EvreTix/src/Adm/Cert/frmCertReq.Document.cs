@@ -172,10 +172,10 @@ namespace EvreTix.Adm.Cert
 			// upper-cased names, so entries must be upper case.
 			List<string> list2 = new List<string>();
 			CertReqACSKType val = (CertReqACSKType)_CertReqRow.ACSKTYPE;
-			// POS is not required for auth requests when IsFirmJur is false.
+			// FIO_POS is not required for auth requests when IsFirmJur is false.
 			if ((CertReqTypeEq == CertReqTypes.IntAuth || CertReqTypeEq == CertReqTypes.BrowserAuth || CertReqTypeEq == CertReqTypes.TimeStampAuth) && !IsFirmJur(vDoc))
 			{
-				list2.Add("POS");
+				list2.Add("FIO_POS");
 			}
 			if ((CertReqTypeEq == CertReqTypes.IntNatBank || CertReqTypeEq == CertReqTypes.BrowserNatBank) && val == CertReqACSKType.ACSK)
 			{
