@@ -198,13 +198,14 @@ namespace EvreTix.Adm
 		/// <summary>
 		/// Two passes. The first only confirms that some group or OU has a "name" equal to grpName,
 		/// compared exactly and case-sensitively. The second scans every enabled user and keeps
-		/// those with a memberof value containing "=" + grpName.
+		/// those with a memberof value starting with "CN=" + grpName + ",".
 		/// </summary>
 		private void AddGrpFromAD(String grpName)
         {
             try
             {
-                DirectoryEntry entry = new DirectoryEntry();
+                using (DirectoryEntry entry = new DirectoryEntry())
+                {
                 entry.AuthenticationType = AuthenticationTypes.FastBind;
                 entry.Path = "LDAP://" + this.DomenActiveDirectory;
                 using (DirectorySearcher dirSearcha = new DirectorySearcher(entry))
@@ -252,7 +253,7 @@ namespace EvreTix.Adm
                                             Boolean check = true;
                                             foreach (Object group in searchResult.Properties["memberof"])
                                             {
-                                                if (group.ToString().Contains("=" + grpName))
+                                                if (group.ToString().StartsWith("CN=" + grpName + ",", StringComparison.OrdinalIgnoreCase))
                                                 {
                                                     check = false;
                                                     break;
@@ -274,6 +275,7 @@ namespace EvreTix.Adm
                     }
                 }
                 entry.Close();
+                }
             }
             catch (Exception exc)
             {
