@@ -85,7 +85,11 @@ namespace EvreTix.Adm
                         }
                         user.bs.EndEdit();
                     }
-                    catch { }
+                    catch
+                    {
+                        user.bs.CancelEdit();
+                        return false;
+                    }
                     return true;
                 }
                 user.bs.CancelEdit();
@@ -163,13 +167,15 @@ namespace EvreTix.Adm
             // "show" and "del" are the editor button keys set in InitializeComponent.
             if (e.Button.Key == "show")
             {
-                FormSelectCert selectCert = new FormSelectCert(SelectMode.ForAll, string.Empty, true, string.Empty);
-                if (selectCert.ShowDialog() == DialogResult.OK)
+                using (FormSelectCert selectCert = new FormSelectCert(SelectMode.ForAll, string.Empty, true, string.Empty))
                 {
-                    // Only the certificate code is kept for write-back. The text is display only
-                    // and replaces the bound CERTNAME value.
-                    DicCodeAdd("CERTID", selectCert.CurRow.CODE);
-                    edCert.Text = $"{selectCert.CurRow.DRFO} {selectCert.CurRow.ISNAME}";
+                    if (selectCert.ShowDialog() == DialogResult.OK)
+                    {
+                        // Only the certificate code is kept for write-back. The text is display only
+                        // and replaces the bound CERTNAME value.
+                        DicCodeAdd("CERTID", selectCert.CurRow.CODE);
+                        edCert.Text = $"{selectCert.CurRow.DRFO} {selectCert.CurRow.ISNAME}";
+                    }
                 }
             }
             else if (e.Button.Key == "del")
@@ -183,17 +189,19 @@ namespace EvreTix.Adm
         {
             if (e.Button.Key == "show")
             {
-                FormSelWorkGroup selWorkGroup = new FormSelWorkGroup(((DataRowView)bs.Current).Row as UsersDS.UserRow);
-                if (selWorkGroup.ShowDialog() == DialogResult.OK)
+                using (FormSelWorkGroup selWorkGroup = new FormSelWorkGroup(((DataRowView)bs.Current).Row as UsersDS.UserRow))
                 {
-                    string selRow = selWorkGroup.Selected;
-                    // An empty selection leaves the pending IDWG as it was, yet the group text is
-                    // still replaced.
-                    if (!string.IsNullOrEmpty(selRow))
+                    if (selWorkGroup.ShowDialog() == DialogResult.OK)
                     {
-                        DicCodeAdd("IDWG", Convert.ToInt64(selRow));
+                        string selRow = selWorkGroup.Selected;
+                        // An empty selection leaves the pending IDWG as it was, yet the group text is
+                        // still replaced.
+                        if (!string.IsNullOrEmpty(selRow))
+                        {
+                            DicCodeAdd("IDWG", Convert.ToInt64(selRow));
+                        }
+                        edGroup.Text = selWorkGroup.SelectedName;
                     }
-                    edGroup.Text = selWorkGroup.SelectedName;
                 }
             }
             else if (e.Button.Key == "del")
