@@ -196,7 +196,7 @@ namespace EvreTix.Adm
             // only a real change in membership sets _modifyRoleUser, so moving a user out and back
             // counts as no change. The snapshot is then replaced so Edit sends the final list.
             var b = AdmHelper.UnorderedEqual(this._codeUsers, _codeUsers);
-            _modifyRoleUser = !b;
+            _modifyRoleUser |= !b;
             this._codeUsers = _codeUsers;
             if (DialogResult != DialogResult.OK)
             {
@@ -207,7 +207,11 @@ namespace EvreTix.Adm
                     || _roleName != txtName.Text || _roleCom != txtComment.Text)
                 {
                     if (MsgBox.Show(AdmResource.QuClose, AdmResource.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-                        DialogResult = DialogResult.OK;
+                    {
+                        ubtnOk_Click(sender, EventArgs.Empty);
+                        if (DialogResult != DialogResult.OK)
+                            e.Cancel = true;
+                    }
                     else
                     {
                         // On No the name and comment are put back into the bound row, so Edit's
