@@ -50,7 +50,11 @@ namespace EvreTix.Adm
                     {
                         user.bs.EndEdit();
                     }
-                    catch { }
+                    catch
+                    {
+                        user.bs.CancelEdit();
+                        return false;
+                    }
                     return true;
                 }
                 user.bs.CancelEdit();
