@@ -53,7 +53,8 @@ namespace EvreTix.Adm
     public static void Run(IMainWindow w)
     {
       // The dialog is modal over the main window and its result is not used.
-      new FormLogs(w).ShowDialog(w.Win32Window);
+      using (FormLogs f = new FormLogs(w))
+        f.ShowDialog(w.Win32Window);
     }
 
     private void FormLogs_Load(object sender, EventArgs e)
