@@ -469,7 +469,7 @@ namespace EvreTix.Adm
 			this.uTEreplyPWD2.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.uTEreplyPWD2.Size = new System.Drawing.Size(169, 21);
 			this.uTEreplyPWD2.TabIndex = 4;
-			this.uTEreplyPWD2.AfterEnterEditMode += new System.EventHandler(this.uTEpwd2_AfterExitEditMode);
+			this.uTEreplyPWD2.AfterExitEditMode += new System.EventHandler(this.uTEpwd2_AfterExitEditMode);
 			this.uTEreplyPWD2.TextChanged += new System.EventHandler(this.uTEpwd_TextChanged);
 			this.uTEreplyPWD2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.uTEpwd_MouseDown);
 			this.uTEreplyPWD2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.uTEpwd_MouseUp);
