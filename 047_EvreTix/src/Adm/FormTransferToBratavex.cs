@@ -90,6 +90,9 @@ namespace EvreTix.Adm
 		/// </summary>
 		private static string _formatDateTime = "MM\\.dd\\.yyyy HH:mm:ss";
 		private string token;
+		private readonly object tokenLock = new object();
+		private string tokenPhone;
+		private string tokenPassword;
 		private byte[] EULA;
 		private bool processCancelled;
 		private bool sendError;
@@ -175,24 +178,27 @@ namespace EvreTix.Adm
 
 		private void RefreshToken()
 		{
-			string phoneNumber = PreparePhoneNumber(uMEphone.Text);
+			string phoneNumber = tokenPhone;
 			NameValueCollection data = new NameValueCollection();
 			data.Add("grant_type", "password");
 			data.Add("username", phoneNumber);
-			data.Add("password", uTEpwd.Text.Trim());
+			data.Add("password", tokenPassword);
 
 			ResponseBratavexApiAccessToken response = null;
-			try
+			lock (tokenLock)
 			{
-				response = ObjHelper.GetWebSupport.BratavexApiAccountLogin(Globals.UserID, ConcatURL(ApiToken), data);
-				if (response != null && !string.IsNullOrEmpty(response.Token))
+				try
 				{
-					token = response.Token;
+					response = ObjHelper.GetWebSupport.BratavexApiAccountLogin(Globals.UserID, ConcatURL(ApiToken), data);
+					if (response != null && !string.IsNullOrEmpty(response.Token))
+					{
+						token = response.Token;
+					}
 				}
-			}
-			catch (Exception ex)
-			{
-				Logger.LogException(ex);
+				catch (Exception ex)
+				{
+					Logger.LogException(ex);
+				}
 			}
 		}
 
@@ -351,7 +357,7 @@ namespace EvreTix.Adm
 			string phoneNumber = PreparePhoneNumber(uMEphone.Text);
 			if (string.IsNullOrEmpty(phoneNumber) || phoneNumber.Length < 12)
 			{
-				ShowMessage(string.Format(Resources.CheckConnection, apiUrl), uLTab3Pic1, uLTab3Mes);
+				ShowMessage(Resources.SetPhoneNumber, uLTab3Pic1, uLTab3Mes);
 				return false;
 			}
 
@@ -872,6 +878,8 @@ namespace EvreTix.Adm
 		{
 			processCancelled = false;
 			sendError = false;
+			tokenPhone = PreparePhoneNumber(uMEphone.Text);
+			tokenPassword = uTEpwd.Text.Trim();
 			if (dTPSendPeriod.Checked)
 			{
 				// When a period is chosen, the document list is loaded again from the first day of
@@ -893,11 +901,11 @@ namespace EvreTix.Adm
 					bgw.ReportProgress(i, wait);
 
 					// Break does not stop iterations that have already started, and iterations
-					// with a lower index still run, so some documents may still be sent after
-					// cancel is pressed.
+					// with a lower index still run, but they return here without sending.
 					if (processCancelled)
 					{
 						state.Break();
+						return;
 					}
 
 					try
@@ -1129,7 +1137,10 @@ namespace EvreTix.Adm
 					// When the account check fails, no next tab is stored, so the wizard stays on
 					// the phone tab.
 					addSequenceTab(selectedTab, null, null);
-					ShowMessage(string.Format(Resources.CheckConnection, apiUrl), null, uLphoneErMes);
+					if (!uLphoneErMes.Visible)
+					{
+						ShowMessage(string.Format(Resources.CheckConnection, apiUrl), null, uLphoneErMes);
+					}
 					break;
 				}
 				case "CheckPassword":
