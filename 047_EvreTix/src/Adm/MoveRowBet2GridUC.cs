@@ -94,15 +94,19 @@ namespace EvreTix.Adm
 
     internal static void AllFromRightToLeft(IMoveRowBet2GridUC left, IMoveRowBet2GridUC right, InsertFilterDelegate insertFilter, RemoveFilterDelegate removeFilter)
     {
-      // The count is read once before the loop, because each removal shrinks the grid. Every pass
-      // takes the current top row, so when the remove filter keeps a row, later passes see that
-      // same row again.
+      // The count is read once before the loop, because each removal shrinks the grid. Rows kept
+      // by the remove filter stay at the top, so each pass steps past them to the next row.
       int rightRowCount = right.RowCount();
+      int keptRowCount = 0;
       for (int i = 0; i < rightRowCount; i++)
       {
         // This may be null if the grid holds fewer rows than the count taken before the loop. The
         // filters receive that value as it is.
         UltraGridRow ugr = right.GetTopRow();
+        for (int k = 0; k < keptRowCount && ugr != null; k++)
+        {
+          ugr = ugr.GetSibling(SiblingRow.Next);
+        }
         if (insertFilter == null || insertFilter(left, right, false, ugr))
         {
           left.SetItem(ugr);
@@ -110,7 +114,18 @@ namespace EvreTix.Adm
         
         if (removeFilter == null || removeFilter(left, right, false, ugr))
         {
-          right.DeleteTopRow();
+          if (keptRowCount == 0)
+          {
+            right.DeleteTopRow();
+          }
+          else if (ugr != null)
+          {
+            ugr.Delete(false);
+          }
+        }
+        else
+        {
+          keptRowCount++;
         }
       }
     }
@@ -122,13 +137,17 @@ namespace EvreTix.Adm
 
     internal static void AllFromLeftToRight(IMoveRowBet2GridUC left, IMoveRowBet2GridUC right, InsertFilterDelegate insertFilter, RemoveFilterDelegate removeFilter)
     {
-      // The count is read once before the loop, because each removal shrinks the grid. Every pass
-      // takes the current top row, so when the remove filter keeps a row, later passes see that
-      // same row again.
+      // The count is read once before the loop, because each removal shrinks the grid. Rows kept
+      // by the remove filter stay at the top, so each pass steps past them to the next row.
       int leftRowCount = left.RowCount();
+      int keptRowCount = 0;
       for (int i = 0; i < leftRowCount; i++)
       {
         UltraGridRow ugr = left.GetTopRow();
+        for (int k = 0; k < keptRowCount && ugr != null; k++)
+        {
+          ugr = ugr.GetSibling(SiblingRow.Next);
+        }
         if (insertFilter == null || insertFilter(left, right, true, ugr))
         {
           right.SetItem(ugr);
@@ -136,7 +155,18 @@ namespace EvreTix.Adm
         
         if (removeFilter == null || removeFilter(left, right, true, ugr))
         {
-          left.DeleteTopRow();
+          if (keptRowCount == 0)
+          {
+            left.DeleteTopRow();
+          }
+          else if (ugr != null)
+          {
+            ugr.Delete(false);
+          }
+        }
+        else
+        {
+          keptRowCount++;
         }
       }
     }
