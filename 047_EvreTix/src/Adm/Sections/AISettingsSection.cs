@@ -27,7 +27,7 @@ namespace EvreTix.Adm.Sections
         public string SectionName => "Налаштування AI";
 
         /// <summary>
-        /// Reports true only if some changed row has a column whose current value differs from its
+        /// Reports true if a row was added or deleted, or if some changed row has a column whose current value differs from its
         /// original, so an edit that restores the original value does not count.
         /// </summary>
         public bool HasChanges()
@@ -46,9 +46,11 @@ namespace EvreTix.Adm.Sections
             
             foreach (System.Data.DataRow row in tableChanges.Rows)
             {
+                if (row.RowState == System.Data.DataRowState.Added || row.RowState == System.Data.DataRowState.Deleted)
+                    return true;
                 foreach (System.Data.DataColumn col in tableChanges.Columns)
                 {
-                    // Added rows have no Original version, so reading it for an added row throws.
+                    // Added and deleted rows returned above, so both versions exist here.
                     if (row.RowState != System.Data.DataRowState.Unchanged &&
                         !Equals(row[col, System.Data.DataRowVersion.Original], row[col, System.Data.DataRowVersion.Current]))
                     {
