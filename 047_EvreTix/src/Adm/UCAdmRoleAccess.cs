@@ -335,6 +335,8 @@ namespace EvreTix.Adm
         /// </summary>
         private bool IsExistModule(Keys key)
         {
+            if (!_role.HasValue)
+                return false;
             return _dtRoleAccess.Select(string.Format("IDROLE={0} AND EDRPOUDEPT_ORG='{1}' AND IDMODULE='{2}'",
                                                         _role, key.CodeOrg, key.CodeModule)).Length != 0;
         }
@@ -566,7 +568,7 @@ namespace EvreTix.Adm
         {
             NodeIsVisible(nodesCurrent, isVisible);
             CheckState valueRoot = nodesCurrent.CheckedState;
-            if (valueRoot != CheckState.Unchecked && isVisible)
+            if (valueRoot != CheckState.Unchecked || isVisible)
             {
                 if (nodesCurrent.HasNodes)
                 {
