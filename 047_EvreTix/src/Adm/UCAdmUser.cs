@@ -331,7 +331,7 @@ namespace EvreTix.Adm
         internal List<int> GetCodes()
         {
             List<int> lst = new List<int>();
-            foreach (var item in ugUsers.Rows)
+            foreach (var item in ugUsers.Rows.GetAllNonGroupByRows())
             {
                 lst.Add(Convert.ToInt32(item.Cells["RCD"].Value));
             }
