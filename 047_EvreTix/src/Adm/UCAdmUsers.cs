@@ -100,6 +100,14 @@ namespace EvreTix.Adm
 				this.components.Dispose();
 			}
 
+			if (disposing)
+			{
+				foreach (UserControl uc in this._uc)
+				{
+					if (uc.Parent == null) uc.Dispose();
+				}
+			}
+
 			base.Dispose(disposing);
 		}
 
