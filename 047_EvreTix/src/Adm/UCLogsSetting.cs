@@ -62,7 +62,10 @@ namespace EvreTix.Adm
             codeLogsOnSave = new List<string>();
 
 
+            var oldControls = ultraPanel.ClientArea.Controls.Cast<Control>().ToList();
             ultraPanel.ClientArea.Controls.Clear();
+            foreach (var oldControl in oldControls)
+                oldControl.Dispose();
 
             cntRow = cntGrp = 0;
             width = 700;
