@@ -108,5 +108,23 @@ namespace Tests.ZvitServerData
             Assert.Equal(DogAccessToTmpl.None, users.GetAccessToTmplDogForRole(role));
             Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
         }
+        /// <summary>As strong protection is switched on (UCSecure) and saved, then saved again: the passwords expire once.</summary>
+        [Fact]
+        public void StrongProtectionExpiresThePasswordsOnlyOnTheSaveThatSwitchesItOn()
+        {
+            var prms = new global::ZvitInterface.Adm.SecureParams();
+            int expired = 0;
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IUser>("GetSecureParams", a => prms)
+                .Serve<IUser>("SetSecureParams", a => null).Serve<IUser>("SetPassDateExpireToAll", a => { expired++; return null; }))
+            using (var secure = new global::EvreTix.Adm.UCSecure())
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)typeof(global::EvreTix.Adm.UCSecure).GetField("uChESecure", flags).GetValue(secure)).Checked = true;
+                prms.IsSecure = true;
+                typeof(global::EvreTix.Adm.UCSecure).GetMethod("SaveParams", flags).Invoke(secure, null);
+                typeof(global::EvreTix.Adm.UCSecure).GetMethod("SaveParams", flags).Invoke(secure, null);
+            }
+            Assert.Equal(1, expired);
+        }
     }
 }

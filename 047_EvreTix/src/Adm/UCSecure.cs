@@ -84,6 +84,7 @@ namespace EvreTix.Adm {
                     if (this.resetDate && this.param.IsSecure)
                         this.userIntf.SetPassDateExpireToAll();
                     this.initialSecurityValue = this.uChESecure.Checked;
+                    this.resetDate = false;
                 } catch (Exception exc) {
                     MsgBox.Show(exc.Message);
                 }
