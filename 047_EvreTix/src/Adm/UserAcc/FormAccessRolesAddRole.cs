@@ -311,13 +311,13 @@ namespace EvreTix.Adm.UserAcc
                 return;
             }
             // When the filter row is active, _IDOrg becomes 0 instead of reading its code cell.
-            _IDOrg = gridAllOrgs.ActiveRow.IsFilterRow ? 0 : Convert.ToInt64(gridAllOrgs.ActiveRow.Cells["code"].Value);
+            _IDOrg = gridAllOrgs.ActiveRow == null || gridAllOrgs.ActiveRow.IsFilterRow ? 0 : Convert.ToInt64(gridAllOrgs.ActiveRow.Cells["code"].Value);
             foreach (
                     UltraGridRow rr in rows)
                 {
-                    // The cast expects CHECK to hold a bool, as the unbound column is declared
-                    // with DataType bool.
-                    if ((bool)rr.Cells["CHECK"].Value)
+                    // Only a CHECK cell holding true counts; rows never ticked hold no value
+                    // in the unbound column.
+                    if (rr.Cells["CHECK"].Value is bool && (bool)rr.Cells["CHECK"].Value)
                     {
                         if (!CheckIfOrgIsExistInRole(UserId, RoleId, Convert.ToInt64(rr.Cells["code"].Value)))
                         {
