@@ -15,6 +15,8 @@ namespace EvreTix.Adm.UserAcc
 		/// </summary>
 		CopyRolesChange _c = CopyRolesChange.RoleFull;
 		
+		bool _syncing;
+		
 		[Category("Форма копирования роли"), DisplayName("Тип копирования роли")]
 		public CopyRolesChange CopyRolesChange {
 			get { return _c; }
@@ -125,23 +127,31 @@ namespace EvreTix.Adm.UserAcc
 		void CheckedChanged(object sender, EventArgs e)
 		{
 			UltraCheckEditor tb = sender as UltraCheckEditor;
-			if(tb == null) return;
+			if(tb == null || _syncing) return;
 			switch(tb.Name){
 				case "eSubSystemAcc":
 				case "eUsers":
 				case "eGroups":
 				case "eBlankAcc":
-					// Full copy stays checked while all four parts or none are checked.
+					// Full copy stays checked while all four parts or none are checked; only the box
+					// follows, the parts stay as ticked.
+					_syncing = true;
 					eFullCopy.Checked = (eSubSystemAcc.Checked && eUsers.Checked && eGroups.Checked && eBlankAcc.Checked)
 									|| (!eSubSystemAcc.Checked && !eUsers.Checked && !eGroups.Checked && !eBlankAcc.Checked)
 									;
+					_syncing = false;
 					break;
 				case "eFullCopy":
 					// Turning full copy on clears all four parts; turning it off checks all four.
-					if (eFullCopy.Checked)
-						SetFullCopy();
-					else
-						SetNonFullCopy();
+					_syncing = true;
+					try {
+						if (eFullCopy.Checked)
+							SetFullCopy();
+						else
+							SetNonFullCopy();
+					} finally {
+						_syncing = false;
+					}
 					break;
 			}
 		}
