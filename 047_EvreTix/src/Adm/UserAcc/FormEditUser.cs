@@ -247,7 +247,7 @@ namespace EvreTix.Adm.UserAcc
 
         private void BtnAcceptClick(object sender, System.EventArgs e)
         {
-            if( !IsEdit && ObjHelper.GetManageUsersData.CheckUserIsExist(tbLogin.Text) )
+            if( (!IsEdit || IsCopy) && ObjHelper.GetManageUsersData.CheckUserIsExist(tbLogin.Text) )
             {
                 lblLogin.ForeColor = System.Drawing.Color.Red;
                 MsgBox.Show("Неможливо створити користувача, оскільки такий користувач вже є.", "Повідомлення");
