@@ -188,8 +188,7 @@ namespace EvreTix.Adm.UserAcc.Library.Classes
 		/// </summary>
 		public bool InitCtrls(UserControl uc, SubSystemSettingsCollection s)
 		{
-			bool tn = true;
-			SetDefaultValues(uc);
+			bool tn = SetDefaultValues(uc);
 			try
 			{
 				var tMembers = uc.GetType().GetMembers(System.Reflection.BindingFlags.Instance
@@ -233,10 +232,11 @@ namespace EvreTix.Adm.UserAcc.Library.Classes
 												// the inversion on read: stored 1 means unchecked.
 												chk.CheckedValue = !Convert.ToBoolean(c[0].SettingsValue);
 											}
-											// The handler is attached on every call, so repeated
-											// InitCtrls calls add it again. uc must derive from
+											// The handler is detached before it is attached, so repeated
+											// InitCtrls calls keep a single subscription. uc must derive from
 											// CommonClass, otherwise the cast yields null and an
 											// exception is thrown.
+											chk.CheckedChanged -= (uc as CommonClass).uCh_CheckedChanged;
 											chk.CheckedChanged += (uc as CommonClass).uCh_CheckedChanged; 
 									}
 								}
