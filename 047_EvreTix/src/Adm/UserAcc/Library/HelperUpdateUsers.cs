@@ -21,9 +21,7 @@ namespace EvreTix.Adm.UserAcc.Library
         {
             // The root binds with FastBind and the default credentials of the running process, so
             // the searcher sees only what that account may read.
-            DirectoryEntry rootActiveDirectory = new DirectoryEntry();
-            rootActiveDirectory.AuthenticationType = AuthenticationTypes.FastBind;
-            rootActiveDirectory.Path = "LDAP://" + domenActiveDirectory;
+            using (DirectoryEntry rootActiveDirectory = new DirectoryEntry { AuthenticationType = AuthenticationTypes.FastBind, Path = "LDAP://" + domenActiveDirectory })
             using (var directorySearcher = new DirectorySearcher(rootActiveDirectory))
             {
                 //в данный момент фильтр: только группы и подразделения
@@ -108,11 +106,11 @@ namespace EvreTix.Adm.UserAcc.Library
                 // membership is tested against the three directory spellings.
                 if (isAdminGroup)
                 {
-                    if (!memberUser.ToString().Contains("=Administrators") && !memberUser.ToString().Contains("=Администраторы") && !memberUser.ToString().Contains("=Адміністратори"))
+                    if (!memberUser.ToString().Contains("=Administrators,") && !memberUser.ToString().Contains("=Администраторы,") && !memberUser.ToString().Contains("=Адміністратори,"))
                         continue;
                     return true;
                 }
-                else if (memberUser.ToString().Contains("=" + workGroupName))
+                else if (memberUser.ToString().Contains("=" + workGroupName + ","))
                     return true;
             }
             return false;
