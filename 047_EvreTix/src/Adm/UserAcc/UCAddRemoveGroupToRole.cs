@@ -149,8 +149,8 @@ namespace EvreTix.Adm.UserAcc
 			if (gridAllGroups.ActiveCell.Row.Cells["code"].Value == DBNull.Value || gridAllGroups.ActiveCell.Row.Cells["name"].Value == DBNull.Value)
 				return;
 
-			// Checking the role table first is what keeps _groupsList.Add below from meeting a
-			// duplicate key. An existing group adds no row and records no action.
+			// Checking the role table first keeps a group already shown there from being added
+			// again. An existing group adds no row and records no action.
 			if (CheckIfGroupIsExist(Convert.ToInt64(gridAllGroups.ActiveCell.Row.Cells["code"].Value)))
 				return;
 
@@ -166,9 +166,8 @@ namespace EvreTix.Adm.UserAcc
 
 			this._groupsToRoleBuilder.AddAction(ItemAction.AddOneItem, this.RoleId,
                 new Int64[] { Convert.ToInt64(this.gridAllGroups.ActiveCell.Row.Cells["code"].Value) });
-			this._groupsList.Add(
-                Convert.ToInt64(this.gridAllGroups.ActiveCell.Row.Cells["code"].Value),
-                this.gridAllGroups.ActiveCell.Row.Cells["name"].Value.ToString ());
+			this._groupsList[Convert.ToInt64(this.gridAllGroups.ActiveCell.Row.Cells["code"].Value)] =
+                this.gridAllGroups.ActiveCell.Row.Cells["name"].Value.ToString ();
 		}
 
 		protected void RemoveOneItem()
@@ -246,9 +245,8 @@ namespace EvreTix.Adm.UserAcc
 				roleTable.AddWorkgroupsRow(role);
 
 				idc.Add(Convert.ToInt64(item.Cells["code"].Value));
-				this._groupsList.Add(
-                Convert.ToInt64(item.Cells["code"].Value),
-                item.Cells["name"].Value.ToString ());
+				this._groupsList[Convert.ToInt64(item.Cells["code"].Value)] =
+                item.Cells["name"].Value.ToString ();
 			}
 			roleTable.AcceptChanges();
 			bsGroupsInRole.DataSource = roleTable;
@@ -265,7 +263,11 @@ namespace EvreTix.Adm.UserAcc
 			// Codes are gathered before the DataSource is replaced, because the grid rows come
 			// from it.
 			foreach (UltraGridRow item in gridGroupsInRole.Rows)
+			{
+				if (item.Cells["code"].Value == DBNull.Value)
+					continue;
 			    idc.Add(Convert.ToInt64(item.Cells["code"].Value));
+			}
 			var newTable = new ManageUsersDS.WorkgroupsDataTable();
 			bsGroupsInRole.DataSource = newTable;
 
@@ -402,9 +404,10 @@ namespace EvreTix.Adm.UserAcc
 			if (table == null)
 				return false;
 
+			result = table.Rows.Count > 0;
 			// Every group in the all-groups table is sent, including those already in the role.
 			foreach (ManageUsersDS.WorkgroupsRow item in table)
-				result = ObjHelper.GetManageRolesData.MoveGroupToRole(item.code, this.RoleId) == 0;
+				result &= ObjHelper.GetManageRolesData.MoveGroupToRole(item.code, this.RoleId) == 0;
 
 			return result;
 		}
@@ -447,8 +450,9 @@ namespace EvreTix.Adm.UserAcc
 			if (table == null)
 				return false;
 
+			result = table.Rows.Count > 0;
 			foreach (ManageUsersDS.WorkgroupsRow item in table)
-				result = ObjHelper.GetManageRolesData.DeleteGroupFromRole(item.code, this.RoleId) == 0;
+				result &= ObjHelper.GetManageRolesData.DeleteGroupFromRole(item.code, this.RoleId) == 0;
 
 			return result;
 		}
@@ -477,7 +481,7 @@ namespace EvreTix.Adm.UserAcc
 				return null;
 
 			Object code = this.GetSelectedRow (grid, "code");
-			if (code == null)
+			if (code == null || code == DBNull.Value)
 				return null;
 			foreach (ManageUsersDS.WorkgroupsRow item in roleTable)
 				if (item.code == Convert.ToInt64 (code))
