@@ -344,7 +344,7 @@ namespace EvreTix.Adm.UserAcc
             // group code.
             foreach (ManageUsersDS.WorkgroupsRow workgroupsRow in workgroupsDataTable)
             {
-                _groupsList.Add(workgroupsRow.code, workgroupsRow.name);
+                _groupsList.Add(workgroupsRow.code, workgroupsRow.IsnameNull() ? string.Empty : workgroupsRow.name);
             }
         }
 
