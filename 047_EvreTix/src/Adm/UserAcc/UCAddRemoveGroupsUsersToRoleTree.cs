@@ -311,7 +311,6 @@ namespace EvreTix.Adm.UserAcc
                 return;
 
             bool isGroupExists = false;
-            t.BeginUpdate();
             foreach (var node in t.Nodes)
             {
                 if (node.Key == ni.GroupId.ToString())
@@ -325,6 +324,9 @@ namespace EvreTix.Adm.UserAcc
                 return;
 
             var wgt = ObjHelper.GetManageUsersData.GetWorkGroups();
+            if (wgt == null)
+                return;
+
             var rgut = ObjHelper.GetManageUsersData.GetGrpUsers();
             if (rgut == null)
                 return;
@@ -341,6 +343,7 @@ namespace EvreTix.Adm.UserAcc
             if (wgrow == null)
                 return;
 
+            t.BeginUpdate();
             var ugn = new UltraTreeNode { Text = wgrow.IsnameNull() ? string.Empty : wgrow.name };
             ugn.Key = ni.GroupId.ToString();
             ugn.Tag = new NodeInfo(TreeType.Group, ni.GroupId);
@@ -417,11 +420,17 @@ namespace EvreTix.Adm.UserAcc
                         {
                             var rgut = ObjHelper.GetManageUsersData.GetGrpUsers();
                             if (rgut == null)
+                            {
+                                s.EndUpdate();
                                 return;
+                            }
 
                             var arr = rgut.Select(String.Format("GroupId={0} AND UserId={1}", ni.GroupId, ni.UserId));
                             if (arr.Length == 0)
+                            {
+                                s.EndUpdate();
                                 return;
+                            }
 
                             var urrow = arr[0] as ManageUsersDS.RelGrpUsersRow;
                             if (urrow != null)
@@ -451,8 +460,8 @@ namespace EvreTix.Adm.UserAcc
                         }
                     }
                 }
-                s.EndUpdate();
             }
+            s.EndUpdate();
 
             // The group is missing in d, so the one-user group copy is added and the method
             // returns, leaving uni unused.
@@ -671,13 +680,14 @@ namespace EvreTix.Adm.UserAcc
                 case FilterType.All:
                     foreach (var node in t.Nodes)
                     {
+                        bool isChildVisible = false;
                         if (node.HasNodes)
                             foreach (UltraTreeNode childNode in node.Nodes)
                             {
                                 childNode.Visible = childNode.Text.Contains(value);
-                                node.Visible = childNode.Text.Contains(value);
+                                isChildVisible |= childNode.Text.Contains(value);
                             }
-                        node.Visible = node.Text.Contains(value);
+                        node.Visible = isChildVisible || node.Text.Contains(value);
                     }
                     break;
                 case FilterType.Groups:
@@ -735,6 +745,7 @@ namespace EvreTix.Adm.UserAcc
                 return;
             }
 
+            SetVisibleAllNodesInTree(utreeAll);
             SearchInTree(utreeAll, eFilterAllField.Text, ft);
         }
 
@@ -758,6 +769,7 @@ namespace EvreTix.Adm.UserAcc
                 return;
             }
 
+            SetVisibleAllNodesInTree(utreeInRole);
             SearchInTree(utreeInRole, eFilterInRoleField.Text, ft);
         }
 
