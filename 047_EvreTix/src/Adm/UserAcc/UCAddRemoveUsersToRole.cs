@@ -56,7 +56,7 @@ namespace EvreTix.Adm.UserAcc
         /// </summary>
         [Category("Добавление/Удаление пользователей в роли")]
         [DisplayName("Является копией")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IsCopy { get; set; }
 
         [DisplayName("Новая роль")]
@@ -133,9 +133,9 @@ namespace EvreTix.Adm.UserAcc
             _usersToRoleBuilder.AddAction(EvreTix.Adm.UserAcc.Library.Classes.ItemAction.AddOneItem, RoleId,
                                           new long[] {Convert.ToInt64(gridAllUsers.ActiveCell.Row.Cells["rcd"].Value)});
 
-            // The value stored with each id comes from the hidden "name" column here.
+            // The value stored with each id comes from the "fio" column, as in AddAllItems.
             _usersList.Add(Convert.ToInt64(gridAllUsers.ActiveCell.Row.Cells["rcd"].Value),
-                           gridAllUsers.ActiveCell.Row.Cells["name"].Value.ToString());
+                           gridAllUsers.ActiveCell.Row.Cells["fio"].Value.ToString());
         }
 
         protected void RemoveOneItem()
@@ -371,9 +371,10 @@ namespace EvreTix.Adm.UserAcc
             // An empty or missing table returns false.
             if (dataTable == null) return false;
 
+            success = dataTable.Rows.Count > 0;
             foreach (IUserRow row in dataTable)
             {
-                success = ObjHelper.GetManageRolesData.MoveUserToRole(row.rcd, RoleId) == 0;
+                if (ObjHelper.GetManageRolesData.MoveUserToRole(row.rcd, RoleId) != 0) success = false;
             }
 
             return success;
@@ -417,9 +418,10 @@ namespace EvreTix.Adm.UserAcc
             if (dataTable == null) return false;
 
             // An empty role table returns false.
+            success = dataTable.Rows.Count > 0;
             foreach (IUserRow row in dataTable)
             {
-                success = ObjHelper.GetManageRolesData.DeleteUserFromRole(row.rcd, RoleId) == 0;
+                if (ObjHelper.GetManageRolesData.DeleteUserFromRole(row.rcd, RoleId) != 0) success = false;
             }
 
             return success;
