@@ -741,6 +741,7 @@ namespace EvreTix.Adm.UserAcc
             UltraGridRow cur = GetActiveRow(gridUserRoles);
             var rows = GetSelectedRows(gridUserRoles);
             if (cur == null && rows == null) return;
+            if (rows == null) rows = new List<UltraGridRow> { cur };
 
 
             if (this._selectedMenuItem == 1 && MsgBox.Show(AdmResource.UCRoleEditorDelRoleMsg, AdmResource.Msgcaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -860,6 +861,7 @@ namespace EvreTix.Adm.UserAcc
                 UltraGridRow curd = GetActiveRow(gridRolesOrg);
                 var curid = GetSelectedRows(gridRolesOrg);
                 if (curd == null && curid == null) return;
+                if (curid == null) curid = new List<UltraGridRow> { curd };
                 if (MsgBox.Show(AdmResource.UCRoleEditorDelOrgMsg, AdmResource.Msgcaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     if (this.RelUserRoleOrg != null)
@@ -1168,7 +1170,7 @@ namespace EvreTix.Adm.UserAcc
             if (ids.Count > 1)
             {
                 this.bsRoleOrg.DataSource = this.OrgIntrS;
-                for (int i = 0; i < ids.Count - 1; i++)
+                for (int i = 0; i < ids.Count; i++)
                 {
                     if (this.OrgIntrS != null)
                     {
