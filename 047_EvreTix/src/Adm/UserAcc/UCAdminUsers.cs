@@ -729,6 +729,7 @@ namespace EvreTix.Adm.UserAcc
 					MsgBox.Show("Відсутнє налаштування імені домену.\nДля можливості додавання користувачів необхідно заповнити поле \"Домен\"\nу вкладці Авторизація у Параметрах системи");
 					return;
 				}
+				DirectoryEntry root = null;
 				try
 				{
 					var code = (long)0;
@@ -738,7 +739,7 @@ namespace EvreTix.Adm.UserAcc
 
 					// Binds without checking the object's class, to the domain named in the
 					// settings.
-					DirectoryEntry root = new DirectoryEntry
+					root = new DirectoryEntry
 					{
 						AuthenticationType = AuthenticationTypes.FastBind,
 						Path = $"LDAP://{secureParams.DomenActiveDirectory}"
@@ -833,11 +834,11 @@ namespace EvreTix.Adm.UserAcc
 														foreach (var propadmember in result.Properties["memberof"])
 														{
 															// A user belongs to the chosen group when any
-															// memberOf DN contains "=" and the group name, e.g.
+															// memberOf DN contains "=", the group name and ",", e.g.
 															// "CN=Sales,..." for group Sales. The first match
 															// ends the scan. flexists turns false on a match,
 															// and only then is the user imported.
-															if (propadmember.ToString().Contains($"={parentgroup}"))
+															if (propadmember.ToString().Contains($"={parentgroup},"))
 															{
 																flexists = false;
 																break;
@@ -999,6 +1000,10 @@ namespace EvreTix.Adm.UserAcc
 				catch
 				{
 					MsgBox.Show("Неможливо отримати дані з ACTIVE DIRECTORY. Перевірте правильність заповнення поля \"Домен\" у вкладці Авторизація у Параметрах системи");
+				}
+				finally
+				{
+					root?.Dispose();
 				}
 			}
 		}
@@ -1318,7 +1323,7 @@ namespace EvreTix.Adm.UserAcc
 					if (eg.ShowDialog(this) == DialogResult.OK)
 					{
 						//for actiev row
-						if (gridUsers.ActiveRow != null)
+						if (gridUsers.ActiveRow != null && gridUsers.Selected.Rows.Count == 0)
 						{
 							ObjHelper.GetManageUsersData.MoveUserToGrp(Convert.ToInt64(gridUsers.ActiveRow.Cells["rcd"].Text), eg.grpId);
 						}
