@@ -244,7 +244,7 @@ namespace EvreTix.Adm.UserAcc
                 return true;
             }
 
-            var result = MsgBox.Show("Зберегти дані?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            var result = MsgBox.Show("Зберегти дані?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Cancel)
             {
                 return false;
@@ -513,12 +513,12 @@ namespace EvreTix.Adm.UserAcc
             {
                 // Если бланки еще не загружены, то создаем UC с бланками.
 
+                Client.Globals.MainWindow.GetMenuItemByName("select_all_acc").SharedProps.Visible = true;
+                Client.Globals.MainWindow.GetMenuItemByName("select_all_read").SharedProps.Visible = true;
+                Client.Globals.MainWindow.GetMenuItemByName("select_all").SharedProps.Visible = true;
+
                 if (_ucBlanksTree == null)
                 {
-                    Client.Globals.MainWindow.GetMenuItemByName("select_all_acc").SharedProps.Visible = true;
-                    Client.Globals.MainWindow.GetMenuItemByName("select_all_read").SharedProps.Visible = true;
-                    Client.Globals.MainWindow.GetMenuItemByName("select_all").SharedProps.Visible = true;
-
                     SuspendLayout();
 
                     _ucBlanksTree = new UCRoleBlanksTree(CurrentRole)
