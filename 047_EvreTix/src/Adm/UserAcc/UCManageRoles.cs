@@ -808,7 +808,7 @@ namespace EvreTix.Adm.UserAcc
 
                         foreach (var r in gridRoles.Rows) existingRoles.Add(r.Cells["NAME"].Value.ToString());
 
-                        Import(fdlg.FileName, existingRoles, out msg, out role);
+                        var imported = Import(fdlg.FileName, existingRoles, out msg, out role);
                         if (!string.IsNullOrEmpty(msg))
                         {
                             var f = new FormImportExistingRole(msg, role.Name, existingRoles);
@@ -816,7 +816,7 @@ namespace EvreTix.Adm.UserAcc
                             {
                                 if (f.RenameAndImportAgain)
                                 {
-                                    Import(fdlg.FileName, existingRoles, out msg, out role, f.NewRoleName);
+                                    imported = Import(fdlg.FileName, existingRoles, out msg, out role, f.NewRoleName);
                                 }
                                 else
                                 {
@@ -825,10 +825,11 @@ namespace EvreTix.Adm.UserAcc
                                     var currentRoleId = ObjHelper.GetCachedRolesManager.GetRoleIdByName(role.Name);
                                     role.RoleId = currentRoleId;
                                     ObjHelper.GetCachedRolesManager.ReplaceRole(role);
+                                    imported = true;
                                 }
                             }
                         }
-                        Client.Globals.CurrentEvent(ZvitInterface.LogEnum.Rol_Import, "Імпорт ролі \"" + role.Name + "\"");
+                        if (imported) Client.Globals.CurrentEvent(ZvitInterface.LogEnum.Rol_Import, "Імпорт ролі \"" + role.Name + "\"");
                     }
                     finally
                     {
@@ -1017,6 +1018,7 @@ namespace EvreTix.Adm.UserAcc
                         {
                             foreach (var r in rows)
                             {
+                                if (r == user) continue;
                                 ObjHelper.GetManageRolesData.AddOrgInRoleInUser(r, role, o.code);
                                 Client.Globals.CurrentEvent(ZvitInterface.LogEnum.Rol_EditRole, ("Додавання установи \""
                                     + o.shortname + "\" до ролі \"" + roleName + "\" для користувача \""
@@ -1452,14 +1454,13 @@ namespace EvreTix.Adm.UserAcc
             // The active user is added last, and only if the selection does not already hold it.
             if (UserId != 0)
                 if (!rowIds.Contains(UserId)) rowIds.Add(UserId);
-            // The intersection starts from the active user's organisations. The loop then stops
-            // one short of the end, which skips that last entry when it is the active user added
-            // above.
+            // The intersection starts from the active user's organisations and is then narrowed
+            // by every entry in the list.
             OrgIntrS = ObjHelper.GetManageRolesData.GetOrgByUserIdRoleId(UserId, RoleId);
             if (rowIds.Count > 1)
             {
                 bsOrgs.DataSource = OrgIntrS;
-                for (int i = 0; i < rowIds.Count - 1; i++)
+                for (int i = 0; i < rowIds.Count; i++)
                 {
                     if (OrgIntrS != null) OrgIntrS = Intersect(OrgIntrS, ObjHelper.GetManageRolesData.GetOrgByUserIdRoleId(rowIds[i], RoleId));
                 }
