@@ -107,6 +107,30 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Адміністрування → Ролі → Додати → Доступ до бланків → Убрать отметки over the tree: every form shown in the tree is
+        /// barred in the role (only the root's and the parts' ticks were cleared; the forms kept their access).
+        /// </summary>
+        [Fact]
+        public void TheNewRolesFormsTreeClearedAllBarsEveryForm()
+        {
+            InMain(main =>
+            {
+                UCManageRoles.Run(main);
+                Tool(Assert.Single(main.TabUserControls.OfType<UCManageRoles>()), "add");
+                var editor = Assert.Single(main.TabUserControls.OfType<UCEditRoles>());
+                main.Show();
+                Field<Infragistics.Win.UltraWinListView.UltraListView>(editor, "ulvNav").Items[1].Activate();
+                System.Windows.Forms.Application.DoEvents();
+                var blanksTree = Field<UCRoleBlanksTree>(editor, "_ucBlanksTree");
+                typeof(UCRoleBlanksTree).GetMethod("CheckAllTreeNodes", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(blanksTree, new object[] { false });
+                var blanks = Field<System.Collections.Generic.IEnumerable<global::ZvitInterface.Adm.RoleBlank>>(blanksTree, "allBlanks").ToList();
+                Assert.NotEmpty(blanks);
+                Assert.All(blanks, b => Assert.Equal(global::ZvitInterface.RDRestrictionKind.Deny, b.Restriction));
+                main.Hide();
+            });
+        }
+
+        /// <summary>
         /// Адміністрування → Ролі: the administrator's role stands as the administrators' row (-1), whose users need no
         /// organisation (it stood under its own code, so leaving it for another role asked to take Admin out of it, and No
         /// kept asking).

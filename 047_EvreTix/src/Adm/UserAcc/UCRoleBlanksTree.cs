@@ -388,6 +388,7 @@ namespace EvreTix.Adm.UserAcc
             // State comes from the grid rows, not from the node argument: all Edit gives Checked,
             // any Edit or ReadOnly gives Indeterminate, otherwise Unchecked. Rows that are all
             // ReadOnly therefore show Indeterminate.
+            _afterCheck = false;
             _nodeSelected.CheckedState = blanksList.All(x => x.RoleBlank.Restriction == RDRestrictionKind.Edit)
                  ? CheckState.Checked
                  : blanksList.Any(x => x.RoleBlank.Restriction == RDRestrictionKind.Edit || x.RoleBlank.Restriction == RDRestrictionKind.ReadOnly)
@@ -396,6 +397,7 @@ namespace EvreTix.Adm.UserAcc
 
             //проставляем тикер родителю = отмечены чайлды или нет
             CheckedParentNodeOpt(_nodeSelected.Parent);
+            _afterCheck = true;
 
             BlanksChangedInvoke();
             gridForm.Refresh();
@@ -465,7 +467,8 @@ namespace EvreTix.Adm.UserAcc
             // define if true, all blanks will be in state "checked", else - "unchecked"
             CheckState chkState = select ? CheckState.Checked : CheckState.Unchecked;
 
-            // Only the top level and its direct children are visited.
+            // The top level and its departments are set here; each department passes the state on
+            // to its groups, and the role's blanks below get the matching restriction.
             using (var enumerator = utreeAccessToForms.Nodes.GetEnumerator())
             {
                 while (enumerator.MoveNext())
@@ -480,11 +483,19 @@ namespace EvreTix.Adm.UserAcc
                             {
                                 Infragistics.Win.UltraWinTree.UltraTreeNode nodesub = enumeratorNods.Current;
                                 nodesub.CheckedState = chkState;
+                                SetChildrenNodeAfterCheck(nodesub, select);
                             }
                         }
                     }
                 }
             }
+
+            var groupcodes = allBlanks.Select(x => x.Groupcode).Distinct().ToList();
+            foreach (var blank in Role.Blanks.Where(x => groupcodes.Contains(x.Groupcode)))
+            {
+                blank.Restriction = select ? RDRestrictionKind.Edit : RDRestrictionKind.Deny;
+            }
+            BlanksChangedInvoke();
 
             utreeAccessToForms.AfterCheck += UcBlanksTreeAfterCheck;
             // Clearing and then restoring the active node makes AfterActivate fire again and
