@@ -955,8 +955,8 @@ namespace EvreTix.Adm.UserAcc
             gridRoles.DisplayLayout.Override.FilterUIType = FilterUIType.FilterRow;
             gridUsersInRole.DisplayLayout.Override.FilterUIType = FilterUIType.FilterRow;
             gridRoles.DisplayLayout.Bands[0].Columns["name"].Header.Caption = ResUserAcc.UclrRolesCaption;
-            gridUsers.DisplayLayout.Bands[0].Columns["name"].Header.Caption = ResUserAcc.UCRoleEditor_GridLogin;
-            gridUsers.DisplayLayout.Bands[0].Columns["fio"].Header.Caption = ResUserAcc.UCRoleEditor_GridFIO;
+            gridUsersInRole.DisplayLayout.Bands[0].Columns["name"].Header.Caption = ResUserAcc.UCRoleEditor_GridLogin;
+            gridUsersInRole.DisplayLayout.Bands[0].Columns["fio"].Header.Caption = ResUserAcc.UCRoleEditor_GridFIO;
         }
 
         /// <summary>
