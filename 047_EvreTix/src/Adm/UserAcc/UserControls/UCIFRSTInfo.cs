@@ -127,7 +127,13 @@ namespace EvreTix.Adm.UserAcc.UserControls
             IsMethodNeedSave = true;
             foreach (UltraGridRow r in ugPartn.Rows)
                 if (r.IsDataRow)
+                {
                     r.Cells["ENABLED"].Value = !deselect;
+                    // Department rows hidden by the DEPT filter follow their EDRPOU row.
+                    string code = r.Cells["EDRPOU"].Value.ToString();
+                    foreach (DataRow d in _PartnAcc.Select(string.Format("EDRPOU = '{0}'", code.Replace("'", "''"))))
+                        d["ENABLED"] = deselect ? 0 : 1;
+                }
         }
 
         private void toolStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
