@@ -293,7 +293,15 @@ namespace EvreTix.ArchiveMngr
                     }
                     var res = ConnectResult.Success;
 
-                    res = Arc.ConnectArhive(_fileName, Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU, Client.Globals.CurrentFirmDept, Client.Globals.PrgVersion);
+                    try
+                    {
+                        res = Arc.ConnectArhive(_fileName, Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU, Client.Globals.CurrentFirmDept, Client.Globals.PrgVersion);
+                    }
+                    catch (Exception connectEx)
+                    {
+                        sb.AppendLine($"Помилка підключення файлу архіву {_fileName}: {connectEx.Message}");
+                        continue;
+                    }
                     // Success adds nothing to the report. Every other listed result adds one line,
                     // and the report opens only if some line was written.
                     switch (res)
@@ -333,6 +341,7 @@ namespace EvreTix.ArchiveMngr
             }
             catch (Exception ex)
             {
+                sb.AppendLine(ex.Message);
             }
             finally
             {
@@ -732,7 +741,10 @@ namespace EvreTix.ArchiveMngr
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MsgBox.Show(ex.Message);
+            }
             finally
             {
                 ZvitClientInterface.Client.Globals.MainWindow.HideWait(WaitHandle);
@@ -744,7 +756,7 @@ namespace EvreTix.ArchiveMngr
         {
             ArchiveParams arcParams = new ArchiveParams();
             UCProgress uc = new UCProgress();
-            uc.Caption = $"Створення архіву документів за період з {arcParams.Date_Beg.ToShortDateString()} по {arcParams.Date_End.ToShortDateString()}";
+            uc.Caption = $"Створення архіву документів за період з {beg.ToShortDateString()} по {end.ToShortDateString()}";
 
             panel3.Controls.Add(uc);
             panel3.Visible = true;
