@@ -20,7 +20,7 @@ namespace EvreTix.ArchiveMngr
                 if (this.InvokeRequired)
                 {
                     // Invoke blocks until the UI thread runs UpdateCaption, which receives the
-                    // caption as sender, so a null value throws there on ToString.
+                    // caption as sender.
                     this.Invoke(new EventHandler(UpdateCaption), new object[] { value, EventArgs.Empty });
                     return;
                 }
@@ -59,12 +59,14 @@ namespace EvreTix.ArchiveMngr
             if (u != null)
             {
                 u.SetProgress(max, current);
+                if (!string.IsNullOrEmpty(text))
+                    u.Caption = text;
             }
         }
 
         public void UpdateCaption(object sender, EventArgs e)
         {
-            lblWait.Text = sender.ToString();
+            lblWait.Text = sender == null ? null : sender.ToString();
             Application.DoEvents();
         }
 
