@@ -72,7 +72,16 @@ namespace EvreTix.Auth.Google
                 string cachedToken = await GetToken(login, clientId, clientSecret, true);
                 // The cache-only GetToken may refresh a stale token without any UI. The profile
                 // call then proves that the token works and belongs to this login.
-                ok = await TryValidateToken(cachedToken, login);
+                try
+                {
+                    ok = await TryValidateToken(cachedToken, login);
+                }
+                catch (Exception ex)
+                {
+                    // Gmail could not be reached, so the cached token is kept.
+                    Logger.LogError("CheckToken", "Помилка перевірки токена: " + ex.Message);
+                    return false;
+                }
             }
 
             // 3) Якщо валідація з кешу не вдалась — видаляємо кеш і робимо інтерактивну авторизацію
@@ -97,7 +106,14 @@ namespace EvreTix.Auth.Google
                 // Інтерактивний вхід (може відкрити браузер)
                 string interactiveToken = await GetToken(login, clientId, clientSecret, false);
                 // An interactive login as a different account also counts as a failure.
-                ok = await TryValidateToken(interactiveToken, login);
+                try
+                {
+                    ok = await TryValidateToken(interactiveToken, login);
+                }
+                catch (Exception ex)
+                {
+                    Logger.LogError("CheckToken", "Помилка перевірки токена: " + ex.Message);
+                }
             }
 
             // Help is flagged whenever both attempts fail, including a cancelled or timed-out
@@ -118,18 +134,19 @@ namespace EvreTix.Auth.Google
             try
             {
                 var credential = GoogleCredential.FromAccessToken(token);
-                var gmailService = new GmailService(new BaseClientService.Initializer
+                using (var gmailService = new GmailService(new BaseClientService.Initializer
                 {
                     HttpClientInitializer = credential,
                     ApplicationName = "MiveNo Gmail API"
-                });
+                }))
+                {
+                    Profile profile = await gmailService.Users.GetProfile("me").ExecuteAsync();
 
-                Profile profile = await gmailService.Users.GetProfile("me").ExecuteAsync();
-
-                return !string.IsNullOrEmpty(profile.EmailAddress)
-                    && profile.EmailAddress.Equals(login, StringComparison.OrdinalIgnoreCase);
+                    return !string.IsNullOrEmpty(profile.EmailAddress)
+                        && profile.EmailAddress.Equals(login, StringComparison.OrdinalIgnoreCase);
+                }
             }
-            catch
+            catch (global::Google.GoogleApiException)
             {
                 // Якщо впало — токен некоректний (або протермінований / відкликаний)
                 return false;
