@@ -27,8 +27,13 @@ namespace EvreTix.Auth.Microsoft
 	/// </summary>
 	public class HttpFactoryWithProxy : IMsalHttpClientFactory
 	{
-		public HttpFactoryWithProxy() { }
+		private readonly Lazy<HttpClient> _httpClient;
+		public HttpFactoryWithProxy() { _httpClient = new Lazy<HttpClient>(CreateHttpClient); }
 		public HttpClient GetHttpClient()
+		{
+			return _httpClient.Value;
+		}
+		private HttpClient CreateHttpClient()
 		{
 			IWebProxy proxy = MELVILIAEnvironment.GetObject<IWebSupport>().GetWebProxy("https://mail.google.com/", Globals.UserID, out _);
 			var clientHandler = new HttpClientHandler { Proxy = proxy };
@@ -133,7 +138,7 @@ namespace EvreTix.Auth.Microsoft
 					try
 					{
 						// Інтерактивний режим: використовуємо системний браузер (за замовчуванням).
-						var cts = new CancellationTokenSource(TimeSpan.FromMinutes(5)); // тайм-аут для інтерактивного входу
+						using (var cts = new CancellationTokenSource(TimeSpan.FromMinutes(5))) // тайм-аут для інтерактивного входу
 						authToken = await pca.AcquireTokenInteractive(Config.Scopes)
 							.WithLoginHint(login)
 							.ExecuteAsync(cts.Token)
