@@ -278,7 +278,7 @@ public class FormSelFirms : FormZBase
 		// grid is not empty.
 		if (grOrgs.Rows.VisibleRowCount != grOrgs.Rows.Count && grOrgs.Rows.Count > 0)
 		{
-			grOrgs.ActiveRow = grOrgs.Rows.FirstVisibleCardRow;
+			grOrgs.ActiveRow = grOrgs.Rows.GetRowAtVisibleIndex(0);
 			if (grOrgs.ActiveRow != null)
 			{
 				grOrgs.ActiveRow.Selected = true;
