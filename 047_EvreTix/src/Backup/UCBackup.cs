@@ -263,7 +263,7 @@ namespace EvreTix.Backup
       string s = dlg1.FileName;
       bk.CreateInThread(firms, ref s, false, false);
       // Pruning runs after creation, so the new file counts toward the number of copies kept.
-      DeletePreviousBackupFiles(dlg1.InitialDirectory);
+      DeletePreviousBackupFiles(Path.GetDirectoryName(dlg1.FileName));
 
       ucwoBackRestSelect1.ScanDir(true);
       ucwoBackRestSelect1.EnableScanTimer = true;
