@@ -148,7 +148,7 @@ namespace EvreTix.BankST
         private void lwTmpl_ItemDoubleClick(object sender, ItemDoubleClickEventArgs e)
         {
             AddItem();
-            Close();
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace EvreTix.BankST
             else
             {
                 crtParam.PerType = ZvitInterface.EPeriodType.Day;
-                crtParam.PerDate = DateTime.Now.Date.AddDays(DateTime.Now.Day - 1);
+                crtParam.PerDate = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);
             }
 
 
