@@ -782,6 +782,7 @@ namespace EvreTix.BankST
                 return;
 
             bool bAll = true;
+            bool bAllDel = true;
 
             List<BlockedDocInfo> blockingList = new List<BlockedDocInfo>();
 
@@ -803,14 +804,15 @@ namespace EvreTix.BankST
                     if (PDRstUtils.CheckForBlocking(_CardCode, _CurValue.Cells["DOCNUM"].Value.ToString(), _CardCaption, "DelFromTrash", ref blockingList, false))
                         continue;
 
-                    // Only the first row that reaches this point asks for confirmation. Yes
-                    // applies to all remaining rows; No stops the whole batch.
-                    if (bAll && MsgBox.Show(RTFDocRes.DelRtfDocInReestrWOSended,
+                    // Only the first trashed row that reaches this point asks for confirmation. Yes
+                    // applies to all remaining trashed rows; No stops the whole batch.
+                    if (bAllDel && MsgBox.Show(RTFDocRes.DelRtfDocInReestrWOSended,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     {
-                        bAll = false;
+                        bAllDel = false;
                         break;
                     }
+                    bAllDel = false;
 
                     IReps reps = ObjHelper.GetReps;
                     reps.AddDelDocFromTrashEvent(_CardCode, Globals.UserID);
@@ -825,9 +827,9 @@ namespace EvreTix.BankST
                         break;
                     }
                     ObjHelper.GetReps.SaveInTrashStatus(Globals.UserID, _CardCode, true);
+                    // Cleared after every moved row, so the prompt appears once per batch.
+                    bAll = false;
                 }
-                // Cleared after every processed row, so the prompt appears once per batch.
-                bAll = false;
             }
             if (blockingList.Count > 0)
                 PDRstUtils.ShowBlockingListMsg("DelFromTrash", blockingList);
@@ -922,6 +924,8 @@ namespace EvreTix.BankST
         /// </summary>
         private void edit_rec_Execute(ToolBase tool)
         {
+            if (_CurPropsDoc == null)
+                return;
             if (CurAppData == null) 
                 return;
 
@@ -1384,13 +1388,17 @@ namespace EvreTix.BankST
 
       appendixe.CardCode = _AppendixCode;
       if (_AppendixCode == 0)
+      {
         sb.Append(string.Format("Не вдалося створити документ із вкладенням {0} ", _FileName));
+        return false;
+      }
 
       _AppendixID = iAppendixBank.AddFile(Globals.CurrentFirm, appendixe, FileStatuses.OK);
 
       if (_AppendixID == 0)
       {
         sb.AppendLine(string.Format("Не вдалося додати вкладення {0} до документа ", _FileName));
+        return false;
       }
 
       // Only when both the document and its attachment exist is the file name reported and the
@@ -1802,14 +1810,16 @@ namespace EvreTix.BankST
                   PDAppendixHelper.OpenAppendix(_CurData, false, null);
                   break;
               case "save_appendix" :
-                  FolderBrowserDialog fd = new FolderBrowserDialog();
-                  fd.SelectedPath = DataFolders.AppData;
-
-                  if (fd.ShowDialog() != DialogResult.OK) return;
-
-                  if (PDAppendixHelper.SaveAppendix(fd.SelectedPath, _CurData))
+                  using (FolderBrowserDialog fd = new FolderBrowserDialog())
                   {
-                      MsgBox.Show("Вкладення збережено успішно", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                      fd.SelectedPath = DataFolders.AppData;
+
+                      if (fd.ShowDialog() != DialogResult.OK) return;
+
+                      if (PDAppendixHelper.SaveAppendix(fd.SelectedPath, _CurData))
+                      {
+                          MsgBox.Show("Вкладення збережено успішно", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                      }
                   }
                   break;
               case "del_appendix":
@@ -2251,7 +2261,7 @@ namespace EvreTix.BankST
 
       _GridController.HideLatinCaptions();
 
-      _GridController.HideEmptyColumns = _HideEmptyColumns;
+      _GridController.HideEmptyColumns = HideEmptyColumn;
       _GridController.AllowHideEmptyColumns = true;
 
       _GridController.Show();
