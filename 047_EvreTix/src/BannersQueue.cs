@@ -49,6 +49,8 @@ namespace EvreTix
                 // ShowDialog during its handler only queues the new form and does not open a
                 // nested dialog.
                 isShowing = true;
+                try
+                {
 
                 if( frm is ISmartIdBannerForm )
                 {
@@ -155,6 +157,12 @@ namespace EvreTix
 
                             break;
                     }
+                }
+
+                }
+                finally
+                {
+                    isShowing = false;
                 }
 
                 // Resetting before the recursive call lets the next queued banner be shown. Each
