@@ -150,10 +150,8 @@ namespace EvreTix.Blnk
                         {
                             // A field with a rule is green when FUNC is 1 ("Групування" in the
                             // function list) and red for any other function. A field with no rule
-                            // is black. A DBNull FUNC passes the null test and then fails in
-                            // Convert.ToInt16; the catch swallows that, so the field gets no
-                            // colour.
-                            if (!(fndRows[0]["FUNC"] == null) && Convert.ToInt16(fndRows[0]["FUNC"]) == 1)
+                            // is black. A DBNull FUNC fails the null test, so the field is red.
+                            if (!(fndRows[0]["FUNC"] is DBNull) && Convert.ToInt16(fndRows[0]["FUNC"]) == 1)
                             {
                                 nodeT.Override.NodeAppearance.ForeColor = System.Drawing.Color.Green;
                             }
@@ -314,7 +312,7 @@ namespace EvreTix.Blnk
                         DataRow[] fndRows = this.consRules.Select("TABNUM = " + nodeT.Parent.Key + " AND NAME = '" + fcol.ColumnName + "'");
                         if (fndRows.Length != 0)
                         {
-                            if (!(fndRows[0]["FUNC"] == null) && Convert.ToInt16(fndRows[0]["FUNC"]) == 1)
+                            if (!(fndRows[0]["FUNC"] is DBNull) && Convert.ToInt16(fndRows[0]["FUNC"]) == 1)
                             {
                                 nodeT.Override.NodeAppearance.ForeColor = System.Drawing.Color.Green;
                             }
