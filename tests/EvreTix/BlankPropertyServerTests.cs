@@ -56,5 +56,59 @@ namespace Tests.EvreTix
                 SubSystemAccess.ResetCache();
             }
         }
+
+        /// <summary>OK on a changed form whose change the user does not confirm leaves the dialog open with the change.</summary>
+        [Fact]
+        public void AnUnconfirmedChangeKeepsTheDialogOpen()
+        {
+            System.Transactions.Transaction.Current = null;
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    services.Add<IReps>((method, args) => typeof(IReps).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args));
+                    services.Add<IManageRolesData>((method, args) =>
+                        method == "GetBannedSubSystems" ? (object)new Dictionary<long, List<long>>() : new SubSystemSettingsCollection());
+                    using (var dialog = (Form)Activator.CreateInstance(typeof(global::EvreTix.Blnk.FormBlankProperty), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                        null, new object[] { 13002L }, null))
+                    {
+                        dialog.BindingContext = new BindingContext();
+                        dialog.Show();
+                        Application.DoEvents();
+                        // the user enters the name's box and edits the name
+                        Control name = dialog.Controls.Find("utxtName", true).Single();
+                        dialog.ActiveControl = name;
+                        name.Text += " (змінено)";
+                        string asked = null;
+                        using (var timer = new Timer { Interval = 200 })
+                        {
+                            timer.Tick += delegate
+                            {
+                                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                                if (box == null)
+                                    return;
+                                timer.Stop();
+                                asked = box.Text;
+                                box.Close();
+                            };
+                            timer.Start();
+                            ((IButtonControl)dialog.Controls.Find("ubtnOK", true).Single()).PerformClick();
+                        }
+                        Assert.Equal("Підтвердження", asked);
+                        Assert.Equal(DialogResult.None, dialog.DialogResult);
+                        dialog.Close();
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
     }
 }

@@ -555,6 +555,8 @@ namespace EvreTix.Blnk
                 if (code < 0)
                     reps.DeleteForm(addedCode);
             }
+            else
+                form.Dispose();
 
         }
 
@@ -683,7 +685,10 @@ namespace EvreTix.Blnk
                         @"Підтвердження",
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                DialogResult = DialogResult.None;
                 return;
+            }
 
             // EndEdit pushes pending editor values into the row before it is read and saved.
             BSFormProperty.EndEdit();
