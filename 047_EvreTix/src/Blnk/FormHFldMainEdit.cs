@@ -14,6 +14,7 @@ namespace EvreTix.Blnk
 	public class FormHFldMainEdit : FormZBase
 	{
 		private byte[] rtfData;
+		private bool rtfLoadFailed;
 		private System.ComponentModel.IContainer components;
 		private Infragistics.Win.Misc.UltraPanel upFooter;
 		private SimpleButton ubtnCancel;
@@ -63,22 +64,24 @@ namespace EvreTix.Blnk
 			try
 			{
 				// The stored bytes are read as UTF-8 text, the same encoding used when saving on
-				// close. Any load failure is swallowed, so the user gets an empty editor instead
-				// of an error.
+				// close. A load failure is shown, and the stored bytes are then kept on close.
 				textMainControl.Load(Encoding.UTF8.GetString(rtfData, 0, rtfData.Length), TXTextControl.StringStreamType.RichTextFormat);
 			}
-			catch
+			catch (Exception ex)
 			{
+				rtfLoadFailed = true;
+				MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 		
 		/// <summary>
 		/// Runs on every close, whether by OK, Cancel or the window's close box, so GetData
-		/// reflects the edited text after any close.
+		/// reflects the edited text after any close, unless the stored text could not be loaded.
 		/// </summary>
 		private void FormHFldMainEdit_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Save content before closing
+			if (rtfLoadFailed) return;
 			string result = string.Empty;
 			textMainControl.Save(out result, TXTextControl.StringStreamType.RichTextFormat);
 			// An empty save result leaves the previously stored bytes in place.
