@@ -229,7 +229,7 @@ namespace EvreTix.Blnk
                 // If the current PerType matches no offered entry the combo stays blank, so the
                 // first entry is chosen so the handler below never sees a null period.
                 if (string.IsNullOrEmpty(cmbPeriod.Text))
-                    cmbPeriod.Value = cmbPeriod.Items[0];
+                    cmbPeriod.SelectedIndex = 0;
 
                 // The handlers are attached only after both combos are filled, so setting their
                 // starting values above does not trigger a reload.
