@@ -587,8 +587,9 @@ namespace ezvit
         private void CloseWaitForm(object wait)
         {
             var form = (wait as Control)?.FindForm() as FormWait;
+            // Disposed, not closed: Mono ignores Close on a form that an open modal dialog has disabled.
             if (form != null && !_WaitLocked)
-                Ui(() => form.Close());
+                Ui(() => form.Dispose());
         }
 
         public object ShowWait(string text) { return ShowWaitForm(null, text, null, 0, false, false, null); }

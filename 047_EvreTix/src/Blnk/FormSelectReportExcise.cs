@@ -71,6 +71,14 @@ namespace EvreTix.Blnk
 				{
 					Application.DoEvents();
 					waitForm = Globals.MainWindow.ShowWaitScreen();
+					frmSelType.Shown += delegate
+					{
+						if (waitForm != null)
+						{
+							Globals.MainWindow.HideWait(waitForm);
+							waitForm = null;
+						}
+					};
 
 					if (frmSelType.ShowDialog(Globals.MainWindow.Win32Window) == DialogResult.OK)
 					{
