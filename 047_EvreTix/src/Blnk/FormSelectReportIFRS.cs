@@ -106,8 +106,8 @@ namespace EvreTix.Blnk
             ucePIF.Items.Add(item.EDRPOU);
           }
         }
-        // The first item is the default, and PIF_ValueChanged treats it as "no PIF" by setting PIF
-        // to null.
+        // The first item is the default, and PIF_ValueChanged treats the "-власна установа-" entry
+        // as "no PIF" by setting PIF to null.
         ucePIF.Value = ucePIF.Items[0]?.ToString();
       }
       else
@@ -398,8 +398,9 @@ namespace EvreTix.Blnk
         ucePIF.ValueChanged += PIF_ValueChanged;
         RefreshUG();
       }
-      catch
+      catch (Exception ex)
       {
+        MsgBox.Show(ex.Message, System.Windows.Forms.MessageBoxIcon.Hand);
       }
     }
 
@@ -421,7 +422,7 @@ namespace EvreTix.Blnk
 
     private void PIF_ValueChanged(object sender, EventArgs e)
     {
-      if (ucePIF.Items[0]?.ToString() == ucePIF.Value?.ToString())
+      if (ucePIF.Value?.ToString() == "-власна установа-")
         PIF = null;
       else
         PIF = ucePIF.Value?.ToString();
