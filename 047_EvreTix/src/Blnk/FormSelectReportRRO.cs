@@ -48,9 +48,17 @@ namespace EvreTix.Blnk
                 {
                     Application.DoEvents();
                     loading = ZvitClientInterface.Client.Globals.MainWindow.ShowWaitScreen();
-                    // The wait screen is shown before ShowDialog and hidden only after the dialog
-                    // closes, so it stays up for the whole modal session; the finally block hides
-                    // it even if the dialog throws.
+                    // The wait screen is shown before ShowDialog and hidden once the dialog is
+                    // shown, so it covers only the loading; the finally block hides it if the
+                    // dialog throws before that.
+                    frm.Shown += delegate(object s, EventArgs ev)
+                    {
+                        if (loading != null)
+                        {
+                            ZvitClientInterface.Client.Globals.MainWindow.HideWait(loading);
+                            loading = null;
+                        }
+                    };
                     if (frm.ShowDialog(ZvitClientInterface.Client.Globals.MainWindow.Win32Window) == DialogResult.OK)
                     {
                         res = frm.FormCode;
