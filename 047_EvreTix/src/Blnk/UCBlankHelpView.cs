@@ -212,7 +212,10 @@ namespace EvreTix.Blnk
 					return false;
 
 				if (dr == DialogResult.Yes)
+				{
+					ReportSelectedCellChanged(null, null);
 					this.SaveFile();
+				}
 			}
 
             viewVisualDocument.RemoveEventHandlers();
