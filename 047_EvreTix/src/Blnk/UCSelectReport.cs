@@ -642,7 +642,16 @@ namespace EvreTix.Blnk
 						filter = Globals.IsCurrFirmJur ? "( (TRIM(CHARCODE) NOT LIKE 'F*') OR (PARTNAME <> 'Податкова інспекція')" : "( (TRIM(CHARCODE) NOT LIKE 'J*') OR (PARTNAME <> 'Податкова інспекція')";
 						filter += " ) AND TRIM(CHARCODE) <> 'Z0100203' AND TRIM(CHARCODE) <> 'Z0100301' AND TRIM(CHARCODE) <> 'Z0100401'";
 					}
-				dt.DefaultView.RowFilter = filter;
+				// The grid shows the copy in ds, so the rows outside the filter are dropped from
+				// that copy, as onlyActual drops its rows above.
+				if (filter.Length > 0)
+				{
+					DataRow[] shown = ds.Tables[0].Select(filter);
+					foreach (DataRow r in ds.Tables[0].Select())
+						if (Array.IndexOf(shown, r) < 0)
+							r.Delete();
+					ds.AcceptChanges();
+				}
 				ugRep3.DataSource = dtbindingSource;
 				// VisiblePos numbers the shown columns left to right in the order they are
 				// configured below. The period flag columns take positions only in the registry
@@ -1293,7 +1302,7 @@ namespace EvreTix.Blnk
 
 				// The not-used colour is applied after the invalid colour, so it wins when both
 				// apply.
-				if (Convert.ToInt32(e.Row.Cells["NOTUSED"].Value) == 1)
+				if (e.Row.Cells["NOTUSED"].Value != DBNull.Value && Convert.ToInt32(e.Row.Cells["NOTUSED"].Value) == 1)
 				{
 					e.Row.Appearance.ForeColor = ZvitColors.RecNotUsed;
 				}
