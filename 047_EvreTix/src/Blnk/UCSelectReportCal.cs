@@ -60,9 +60,9 @@ namespace EvreTix.Blnk
       for (int i=0; i<SelCellsCount; i++)
         ugCalendar.Selected.Rows.Add(SelectedCells[i].Row);
 
-      // With no cell or row selected, the active row alone is returned; with no active row either,
-      // the result is empty.
-      if ((ugCalendar.Selected.Rows.Count == 0) && (ugCalendar.ActiveRow != null))
+      // With no cell or row selected, the active data row alone is returned; with no active data
+      // row either (a group-by row is not a report), the result is empty.
+      if ((ugCalendar.Selected.Rows.Count == 0) && (ugCalendar.ActiveRow != null) && (!ugCalendar.ActiveRow.IsGroupByRow))
         ugCalendar.Selected.Rows.Add(ugCalendar.ActiveRow);
 
       foreach (UltraGridRow Row in ugCalendar.Selected.Rows)
@@ -241,8 +241,7 @@ namespace EvreTix.Blnk
         // selected.
         if (!SourceGrid.ActiveRow.Selected)
         {
-          foreach(UltraGridRow SelRow in SourceGrid.Selected.Rows)
-            SelRow.Selected = false;
+          SourceGrid.Selected.Rows.Clear();
           SourceGrid.ActiveRow.Selected = true;
         }
       }
