@@ -25,6 +25,7 @@ namespace EvreTix.Blnk
             BindingFlags method_type = BindingFlags.InvokeMethod;
             object[] parameters = {form_code};
             Assembly asmbly = null;
+            Exception load_error = null;
 
             string p = System.IO.Path.GetDirectoryName(
                        System.Reflection.Assembly.GetExecutingAssembly().Location);
@@ -33,8 +34,9 @@ namespace EvreTix.Blnk
             {
                 asmbly = Assembly.LoadFrom(p);
             }
-            catch
-            {                
+            catch (Exception ex)
+            {
+                load_error = ex;
                 // if already loaded
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
                 {
@@ -50,7 +52,11 @@ namespace EvreTix.Blnk
 
             // check if assembly was loaded
             if (asmbly == null)
+            {
+                if (load_error != null)
+                    Logger.LogException(load_error);
                 return;
+            }
 
             // find type
             try
