@@ -105,6 +105,8 @@ namespace EvreTix.Corp
                     return false;
                 if (res == DialogResult.Yes)
                     save_Execute(null);
+                else
+                    _Modified = false;
             }
             return true;
         }
