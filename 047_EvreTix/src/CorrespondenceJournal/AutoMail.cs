@@ -84,7 +84,7 @@ namespace EvreTix.CorrespondenceJournal
                 CertSk incomeMailerCert = Client.Globals.Ctx.KeysCache.Get(curSignLevel, CertAppointment.Sygn);
                 // The cached key for the current level goes first, so in child mode
                 // _RcvOrgKeyInfo[0] is checked as the stamp key.
-                if (!object.Equals(incomeMailerCert, null)) // Якщо знайшли поточний ключ, 
+                if (!object.Equals(incomeMailerCert, null) && !_RcvOrgKeyInfo.Exists(k => k.Serial == incomeMailerCert.Serial)) // Якщо знайшли поточний ключ, 
                     _RcvOrgKeyInfo.Add(incomeMailerCert); // то додаємо його до списку.
 
                 // Якщо звіти отримуються від дочірніх - повноваження можуть бути в іншому ключі, тому відкриваємо форму
