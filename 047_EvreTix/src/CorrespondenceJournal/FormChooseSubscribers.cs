@@ -28,6 +28,8 @@ namespace EvreTix.CorrespondenceJournal
                 // Returns null when nothing changed, so a caller can skip saving. Only the first
                 // settings row is written back, as 0/1 flags.
                 if(HasChanges) {
+                    if(_Settings.Count == 0)
+                        _Settings.AddJRNSUBSCRSETTRow(_Settings.NewJRNSUBSCRSETTRow());
                     JournalEventsDS.JRNSUBSCRSETTRow setts = _Settings[0];
                     setts.SUCCLIST = (short)(_CurrSett.IncludeSuccSent ? 1 : 0);
                     setts.ERRORLIST = (short)(_CurrSett.IncludeErrors ? 1 : 0);
