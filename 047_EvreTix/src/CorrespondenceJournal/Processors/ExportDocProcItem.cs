@@ -74,7 +74,7 @@ namespace EvreTix.CorrespondenceJournal.Processors
 
         /// <summary>
         /// Counts successful exports. It is only incremented on the worker thread and read in Run
-        /// after the thread has joined. It is never reset, so the total carries over between runs.
+        /// after the thread has joined. It is reset at the start of each run.
         /// </summary>
         private int _ExportDocCount = 0;
         #endregion
@@ -90,6 +90,7 @@ namespace EvreTix.CorrespondenceJournal.Processors
         /// </summary>
         public void Run(ProcStopImmediatelyEventHandler stopImmediately, ProcReceiveMailImmediatelyEventHandler receiveMailImmediately)
         {
+            _ExportDocCount = 0;
             if (ProgressEvent != null) ProgressEvent(null, new ProgressEventArgs());
             OnSaveLogEvent(this, new AutoProcessLoggerEventArgs(Client.Globals.CurrentFirm, Client.Globals.UserID, string.Format(Properties.Resources.AutoImpStartMsg, _ModifiedDocs.Count)));
             ExportDocProcParams Params = new ExportDocProcParams();
@@ -164,6 +165,7 @@ namespace EvreTix.CorrespondenceJournal.Processors
                         }
                         catch
                         {
+                            NewDocID = 0;
                         }
                         // Covers both an exception and a returned id of 0, so either one logs a
                         // single failure message.
@@ -174,29 +176,36 @@ namespace EvreTix.CorrespondenceJournal.Processors
                     }
                     else if (!Item.IsNew && CanSendStatuses)
                     {
-                        // Statuses go only to documents that have a stored exchange id, that is,
-                        // ones exported earlier.
-                        string DocId = ObjHelper.GetReps.GetExchangeDocId(CardCode);
-                        if (!string.IsNullOrEmpty(DocId))
+                        try
                         {
-                            // -1 is passed for a status that has no value. For non-bill documents
-                            // DocStatus always stays -1.
-                            int DocStatus = -1;
-                            int SignatureStatus = -1;
-                            if (DocType == SDoc.Bill || DocType == SDoc.ReturnBill)
+                            // Statuses go only to documents that have a stored exchange id, that is,
+                            // ones exported earlier.
+                            string DocId = ObjHelper.GetReps.GetExchangeDocId(CardCode);
+                            if (!string.IsNullOrEmpty(DocId))
                             {
-                                ObjHelper.GetNakl.GetNaklSendStatuses(CardCode, null, out DocStatus, out SignatureStatus);
-                            }
-                            else
-                            {
-                                SignatureStatus = (int)ObjHelper.GetReps.GetDocSTT(CardCode);
-                            }
-                            // A DocStatus of 100 is sent as -1, the same as no status.
-                            if (DocStatus == 100) DocStatus = -1;
+                                // -1 is passed for a status that has no value. For non-bill documents
+                                // DocStatus always stays -1.
+                                int DocStatus = -1;
+                                int SignatureStatus = -1;
+                                if (DocType == SDoc.Bill || DocType == SDoc.ReturnBill)
+                                {
+                                    ObjHelper.GetNakl.GetNaklSendStatuses(CardCode, null, out DocStatus, out SignatureStatus);
+                                }
+                                else
+                                {
+                                    SignatureStatus = (int)ObjHelper.GetReps.GetDocSTT(CardCode);
+                                }
+                                // A DocStatus of 100 is sent as -1, the same as no status.
+                                if (DocStatus == 100) DocStatus = -1;
 
-                            Params.UpdateStatusHandler(Params.CurrProcItem, new AutoProcessLoggerEventArgs(Client.Globals.CurrentFirm, Client.Globals.UserID, string.Format("Триває передача статуса документа - '{0}'", Item.DocName)));
-                            miveno.Library.SetDocStatuses(DocId, (int)DocType, DocStatus, SignatureStatus);
-                            Params.SaveLogHandler(Params.CurrProcItem, new AutoProcessLoggerEventArgs(CardCode, Client.Globals.CurrentFirm, Client.Globals.UserID, string.Format("Передача статуса документа в облікову систему - {0}", Item.DocName), null));
+                                Params.UpdateStatusHandler(Params.CurrProcItem, new AutoProcessLoggerEventArgs(Client.Globals.CurrentFirm, Client.Globals.UserID, string.Format("Триває передача статуса документа - '{0}'", Item.DocName)));
+                                miveno.Library.SetDocStatuses(DocId, (int)DocType, DocStatus, SignatureStatus);
+                                Params.SaveLogHandler(Params.CurrProcItem, new AutoProcessLoggerEventArgs(CardCode, Client.Globals.CurrentFirm, Client.Globals.UserID, string.Format("Передача статуса документа в облікову систему - {0}", Item.DocName), null));
+                            }
+                        }
+                        catch
+                        {
+                            Params.SaveLogHandler(Params.CurrProcItem, new AutoProcessLoggerEventArgs(CardCode, Client.Globals.CurrentFirm, Client.Globals.UserID, string.Format("Помилка передачі статуса документа в облікову систему - {0}", Item.DocName), null));
                         }
                     }
                 }
