@@ -49,5 +49,18 @@ namespace Tests.EvreTix
 			Assert.Equal(2, Directory.GetFiles(server).Length);
 			Assert.Contains(log, text => text.EndsWith("Передано документів - 2."));
 		}
+
+		/// <summary>An organisation whose import folder is not there (not made yet, or removed) has its import let go.</summary>
+		[Fact]
+		public void AMissingImportFolderLetsTheImportGo()
+		{
+			const long Org = 900000302;
+			string local = Path.Combine(Path.GetTempPath(), "s3mail-upload-" + Guid.NewGuid().ToString("N"));
+			var item = new SendDocsToServerProcItem(
+				new List<LocalPathSettingsItem> { new LocalPathSettingsItem { Code = Org, EDRPOU = "90000302", Dept = "", Path = local } }, () => false);
+			item.Run();
+
+			Assert.False(APServiceControl.IsImportBlocked(Org));
+		}
 	}
 }

@@ -55,10 +55,11 @@ namespace EvreTix.CorrespondenceJournal.Processors
                 DateTime lastProcessTime = DateTime.UtcNow;
                 if (Directory.Exists(clientPath.Path))
                 {
-                    string[] fileNames = Directory.GetFiles(clientPath.Path);
+                    string[] fileNames = new string[0];
                     int sendOkCount = 0;
                     try
                     {
+                        fileNames = Directory.GetFiles(clientPath.Path);
                         // The folder is rescanned after each pass, so files that arrive during an
                         // upload are also sent. The loop ends when the folder is empty, on stop,
                         // or on the first error.
@@ -135,6 +136,10 @@ namespace EvreTix.CorrespondenceJournal.Processors
                     }
 
                     OnSaveLogEvent(new AutoProcessLoggerEventArgs((long)clientPath.Code, Client.Globals.UserID, string.Format("Завершено передачу файлів на сервер. Передано документів - {0}.", sendOkCount)));
+                }
+                else
+                {
+                    apControl.ReleaseImportBloking((long)clientPath.Code);
                 }
             }
         }
