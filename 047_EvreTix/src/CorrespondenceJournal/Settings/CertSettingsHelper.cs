@@ -231,7 +231,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 
             _CertifAll = ObjHelper.GetCert.GetCertForSigners(Globals.CurrentFirmEDRPOU, _UniqueSigners, CertAppointment.Sign);
             //Remove sign stages without certs
-            for (int i = _SignStages.Count - 1; i >= 0; i--)
+            for (int i = _SignStages.Count - 1; _CertifAll != null && i >= 0; i--)
             {
                 SubSysSignStage subSysSignStage = _SignStages[i];
                 bool needLookForCert = false;
@@ -599,13 +599,13 @@ namespace EvreTix.CorrespondenceJournal.Settings
             {
                 SignComplectItem item = obj as SignComplectItem;
                 // The branch depends on the argument's state. For ComliteFromCompl and
-                // ApplyForProj only the DRFO is compared; for all other states only the state is
-                // compared.
+                // ApplyForProj only the DRFO is compared; for all other states both the state and
+                // the DRFO are compared.
                 if (item.SignState == DocSignState.ComliteFromCompl || item.SignState == DocSignState.ApplyForProj)
                 {
                     return SignerDRFO == item.SignerDRFO;
                 }
-                return SignState == item.SignState;
+                return SignState == item.SignState && SignerDRFO == item.SignerDRFO;
             }
         }
         #endregion
