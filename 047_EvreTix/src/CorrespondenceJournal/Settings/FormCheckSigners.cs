@@ -149,8 +149,8 @@ namespace EvreTix.CorrespondenceJournal.Settings
         private void ubCheckAll_Click(object sender, System.EventArgs e)
         {
             this.ucAutoProcCertificates.CheckAll(true);
-            // Sets OK directly, following the same rule as refreshButton.
-            this.ubOk.Enabled = true;
+            // Sets OK through refreshButton, so the same rule applies.
+            this.refreshButton();
         }
 
         private void ubUnCheckAll_Click(object sender, System.EventArgs e)
