@@ -55,6 +55,21 @@ namespace Tests.EvreTix
 			Assert.Equal(new List<int> { 1, 15 }, read.ActivationDays);
 		}
 
+		/// <summary>A click at the right edge of a row of the launch calendar ticks that row's last day: it ticked the next
+		/// row's first.</summary>
+		[Fact]
+		public void AClickAtTheRightEdgeOfTheCalendarTicksThatRowsLastDay()
+		{
+			using (var plan = new UCActivationPlan())
+			{
+				plan.SelectedDays = new List<int> { 1 };
+				var days = ((Infragistics.Win.Misc.UltraPanel)plan.Controls.Find("uPanelDays", true)[0]).ClientArea;
+				typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(days, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, days.Width - 1, 1, 0) });
+				Assert.Equal(new List<int> { 1, 6 }, plan.SelectedDays);
+			}
+		}
+
 		/// <summary>A job's Календар запуску (Автоматична обробка) drops down its calendar of days and hours: it dropped down an empty box
 		/// (the calendar hidden, then outside the box, where its page placed it).</summary>
 		[Fact]

@@ -190,7 +190,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
             int dayHeight = uPanelDays.ClientArea.Height / 6;
             // This inverts the paint layout. With 38×32 cells, a click at (80, 10) gives 2 + 0 +
             // 1, which is day 3.
-            int day = e.X / dayWidth + (e.Y / dayHeight) * 6 + 1;
+            int day = Math.Min(e.X / dayWidth, 5) + (e.Y / dayHeight) * 6 + 1;
             // The last five cells of the sixth row hold no day.
             if (day > 31)
                 return;
