@@ -110,7 +110,9 @@ namespace EvreTix.CorrespondenceJournal.Settings
                 this.GetSett<AutoComparisonERPN>().RstStartDateSMKOR = DateTime.MinValue;
 
             this.GetSett<AutoComparisonERPN>().SendAgainReq = this.uChEAgain.Checked;
-            this.GetSett<AutoComparisonERPN>().SendAgainTimeInterval = Convert.ToInt32(this.uCEditorInterval.Value);
+            int interval;
+            if (int.TryParse(Convert.ToString(this.uCEditorInterval.Value), out interval))
+                this.GetSett<AutoComparisonERPN>().SendAgainTimeInterval = interval;
             
         }
 
