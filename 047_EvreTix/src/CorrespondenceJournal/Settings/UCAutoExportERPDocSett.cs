@@ -94,10 +94,18 @@ namespace EvreTix.CorrespondenceJournal.Settings
 			if (connections.Count > 1)
 			{
 				bool modify = false;
-				// If the dialog is cancelled, guid stays empty and the caller shows the prompt.
-				// The previously saved ERPGuid is kept.
+				Guid saved;
+				if (!Guid.TryParse(GetSett<AutoExportERPDocSett>().ERPGuid, out saved) || !connections.ContainsKey(saved))
+					saved = Guid.Empty;
+				guid = saved;
+				// If the dialog is cancelled, the previously saved ERPGuid is kept and shown;
+				// without a valid saved one, guid stays empty and the caller shows the prompt.
 				if (!FormSelectObjFactory.SelectObjFactory(connections, ref modify, ref guid))
-					return;
+				{
+					guid = saved;
+					if (guid == Guid.Empty)
+						return;
+				}
 			}
 			else if (connections.Count == 1)
 			{
