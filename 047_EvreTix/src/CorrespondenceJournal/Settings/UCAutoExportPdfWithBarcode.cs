@@ -72,11 +72,13 @@ namespace EvreTix.CorrespondenceJournal.Settings
         private void uteExpPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
             // A cancelled dialog leaves the path unchanged.
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
-                GetSett<AutoExportPdfWithBarcodeStt>().ExportDir = dialog.SelectedPath;
-                this.uteExpPath.Text = dialog.SelectedPath;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    GetSett<AutoExportPdfWithBarcodeStt>().ExportDir = dialog.SelectedPath;
+                    this.uteExpPath.Text = dialog.SelectedPath;
+                }
             }
         }
 
