@@ -149,28 +149,28 @@ namespace EvreTix.CorrespondenceJournal.Settings {
 
         /// <summary>
         /// The source folder is checked only while it may be changed. The other two folders and the
-        /// template are always checked. An empty path fails. The first failure shows a message,
-        /// focuses its editor and returns false.
+        /// template are always checked. An empty path fails. The first failure shows a message when
+        /// showMessage is set, focuses its editor and returns false.
         /// </summary>
         public override bool ValidateControls(bool showMessage) {
             if (EnableChangeImpPath)
                 if (!CheckPathIsCorrect(edImportDirNameState.Text, false)) {
-                    MsgBox.Show(string.Format(EvreTix.Properties.Resources.ErrPathIsInvalid, "імпорту виписок"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (showMessage) MsgBox.Show(string.Format(EvreTix.Properties.Resources.ErrPathIsInvalid, "імпорту виписок"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     edImportDirNameState.Focus();
                     return false;
                 }
             if (!CheckPathIsCorrect(edImportDirErrorState.Text, false)) {
-                MsgBox.Show(string.Format(EvreTix.Properties.Resources.ErrPathIsInvalid, " збереження помилкових виписок"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (showMessage) MsgBox.Show(string.Format(EvreTix.Properties.Resources.ErrPathIsInvalid, " збереження помилкових виписок"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 edImportDirErrorState.Focus();
                 return false;
             }
             if (!CheckPathIsCorrect(edImportDirOkState.Text, false)) {
-                MsgBox.Show(string.Format(EvreTix.Properties.Resources.ErrPathIsInvalid, " збереження успішно імпортованих виписок"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (showMessage) MsgBox.Show(string.Format(EvreTix.Properties.Resources.ErrPathIsInvalid, " збереження успішно імпортованих виписок"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 edImportDirOkState.Focus();
                 return false;
             }
             if ((string.IsNullOrEmpty(edTemplate.Text)) || (string.IsNullOrEmpty(edTemplate.Tag.ToString()))) {
-                MsgBox.Show("Неправильно вказано шаблон первинного документа для створення", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (showMessage) MsgBox.Show("Неправильно вказано шаблон первинного документа для створення", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 edTemplate.Focus();
                 return false;
             }
