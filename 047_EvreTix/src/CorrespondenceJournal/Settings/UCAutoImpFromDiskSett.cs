@@ -171,7 +171,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
                 GetSett<AutoImportFromDiskSettMT>().ImpDirName = utxtImpPath.Text = folderBrowserDialog.SelectedPath;
                 if (!Client.Globals.UseAutoProcPathsDefinedInAppConfig)
                 {
-                    var doSuggestErrorPath = utxtImpPath.Text == utxtImpPath.Text || utxtImpErrorPath.TextLength == 0;
+                    var doSuggestErrorPath = utxtImpErrorPath.TextLength == 0;
                     var doSuggestImportedPath = utxtImportedDocsPath.TextLength == 0 && uChdSaveImportedDocs.Checked;
 
                     if (doSuggestErrorPath)
@@ -459,7 +459,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
                 // the settings.
                 GetSett<AutoImportFromDiskSettMT>().ImpAttDirName = utxtImpAttPath.Text = folderBrowserDialog.SelectedPath;
 
-                var doSuggestErrorPath = utxtImpAttPath.Text == utxtImpAttPath.Text || utxtImpAttPath.TextLength == 0;
+                var doSuggestErrorPath = utxtImpAttErrorPath.TextLength == 0;
                 var doSuggestImportedPath = utxtImportedAttDocsPath.TextLength == 0 && uceSaveImportedAttDocs.Checked;
 
                 if (doSuggestErrorPath)
