@@ -200,6 +200,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 			else
 			{
 				activationPlacement.ButtonOpenCalendar.Appearance.FontStyleDelta = System.Drawing.FontStyle.Regular;
+				activationPlacement.ButtonOpenCalendar.Text = activationPlacement.ButtonOpenCalendar.Text.TrimStart(new char[] { '✔' });
 				activationPlacement.Calendar.ActivationStartTime = null;
 				activationPlacement.Calendar.AvtivationEndTime = null;
 			}
