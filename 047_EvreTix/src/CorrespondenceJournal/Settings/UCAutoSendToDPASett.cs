@@ -822,7 +822,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 
 		private void uteExpPath_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
 		{
-			FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+			using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
 
 			if (folderDialog.ShowDialog() == DialogResult.OK)
 			{
