@@ -55,6 +55,23 @@ namespace Tests.EvreTix
 			Assert.Equal(new List<int> { 1, 15 }, read.ActivationDays);
 		}
 
+		/// <summary>The common settings bound again (as the journal rebinds them) keep receiving mail with all the encryption
+		/// certificates: the choice was saved as off.</summary>
+		[Fact]
+		public void ReceivingWithAllCertificatesOutlivesTheCommonPageBoundAgain()
+		{
+			var sett = new global::ZvitShared.AutomaticProcessing.Settings.CommonSettings();
+			using (new Tests.ZvitCorpGUI.ServedObjects().Serve<global::ZvitInterface.RTFDoc.IRTFs>("GetAutoprocThrdCnt", a => 1))
+			using (UCCommon page = Assert.IsType<UCCommon>(sett.CreateControl(null)))
+			{
+				page.DataBind();
+				sett.ReceiveEmail = true;
+				sett.ReceiveEmailCertAll = true;
+				page.DataBind();
+			}
+			Assert.True(sett.ReceiveEmailCertAll);
+		}
+
 		/// <summary>A click at the right edge of a row of the launch calendar ticks that row's last day: it ticked the next
 		/// row's first.</summary>
 		[Fact]

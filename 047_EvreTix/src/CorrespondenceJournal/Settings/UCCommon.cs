@@ -241,7 +241,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
                 }
 
                 uceReceiveMail.Checked = sett.ReceiveEmail;
-                opMailEncCertType.Value = sett.ReceiveEmailCertAll ? 1 : 0;
+                bool certAll = sett.ReceiveEmailCertAll;
                 if (uceReceiveMail.Checked)
                 {
                     lblMailEncCertType.Enabled = true;
@@ -252,6 +252,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
                     opMailEncCertType.Enabled = false;
                     lblMailEncCertType.Enabled = false;
                 }
+                opMailEncCertType.Value = certAll ? 1 : 0;
 
                 ucActivationPlacement.Enabled = sett.ReceiveEmail;
 
@@ -398,6 +399,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
         /// </summary>
         private void uneThrdCnt_EditorSpinButtonClick(object sender, SpinButtonClickEventArgs e)
         {
+            e.Cancel = true;
             if (this.uneThrdCnt.Value == DBNull.Value)
             {
                 this.uneThrdCnt.Value = 4;
