@@ -560,7 +560,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
             if (valid)
                 valid = (!uceExportGNAU.Checked || CheckPath(uteGNAUPath, showMessage));
 
-            if (valid && uceAutoExport.Checked && GetSett<ProcIncomingSettings>().DocTypes == null)
+            if (valid && uceAutoExport.Checked && (GetSett<ProcIncomingSettings>().DocTypes == null || GetSett<ProcIncomingSettings>().DocTypes.Count == 0))
             {
                 valid = false;
                 if (showMessage)
@@ -605,6 +605,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
             finally
             {
                 HideWait(wait);
+                formRtfConfig.Dispose();
             }
             UpdateAutoAcceptSettings();
         }
