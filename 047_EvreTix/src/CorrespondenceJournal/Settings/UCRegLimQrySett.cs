@@ -154,6 +154,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
                 _DtAccounts.AcceptChanges();
                 ugAccounts.DataSource = _DtAccounts;
                 _DtAccounts.RowChanged += _DtAccounts_RowChanged;
+                uceAllAccounts.Checked = sett.AllAccounts;
 
                 // Перелік операцій з СЕА ПДВ
                 utePDVOper.Text = string.Join(",", pdvOpers.ToArray());
