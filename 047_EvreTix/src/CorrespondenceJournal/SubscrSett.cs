@@ -23,7 +23,7 @@ namespace EvreTix.CorrespondenceJournal
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (IncludeErrors ? 1 : 0) | (IncludeSuccSent ? 2 : 0) | (IncludeDetailList ? 4 : 0);
         }
     }
 }
