@@ -67,6 +67,42 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Settings whose list of stopped jobs names a job this version lacks: the rest are still applied
+        /// and saved back.</summary>
+        [Fact]
+        public void AnUnknownStoppedJobLeavesTheOtherSettingsApplied()
+        {
+            long firm = Globals.CurrentFirm;
+            var ctx = Globals.Ctx;
+            var kept = UserConfig.GetConfig("UCGlobalAutoProcJournal_Journal");
+            UCGlobalAutoProcJournal journal = null;
+            try
+            {
+                ezvit.FormMain.StartSession();
+                UserConfig.SaveConfig("UCGlobalAutoProcJournal_Journal", new Dictionary<string, string> { { "inactive-list", "OldJob" } });
+                var server = new global::ZvitPublishedObjects.Server.JournalEvents();
+                using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => server.GetLogInfo())
+                    .Serve<IJournalEvents>("GetAutoHandlerParams", a => server.GetAutoHandlerParams((long)a[0])))
+                using (var main = new ezvit.FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuAutoProc"));
+                    journal = Assert.IsType<UCGlobalAutoProcJournal>(Assert.Single(main.TabUserControls));
+                    Assert.Equal("true", UserConfig.GetConfig("UCGlobalAutoProcJournal_Journal")["settings-moved"]);
+                }
+            }
+            finally
+            {
+                if (journal != null)
+                {
+                    ((Timer)typeof(UCGlobalAutoProcJournal).GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal))?.Stop();
+                    (journal.AutoProcRunner as IRcvMailProcessorPresenter)?.DisposeUC();
+                }
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                UserConfig.SaveConfig("UCGlobalAutoProcJournal_Journal", kept);
+            }
+        }
+
         /// <summary>A job ticked in the list with a click (Mono's check box cell marks no cell dirty) joins the run list,
         /// and the list keeps its rows.</summary>
         [Fact]

@@ -914,11 +914,23 @@ namespace EvreTix.CorrespondenceJournal
                 if (cfg.TryGetValue(SETK_INACTIVE_LIST, out inactiveItemsStr)
                     && !string.IsNullOrEmpty(inactiveItemsStr))
                 {
-                    // Names are comma-separated and parsed strictly, so one unknown name throws
-                    // and aborts the rest of loading through the catch below. An empty value
-                    // leaves _InactiveItemsOrder as it was.
-                    _InactiveItemsOrder = new List<LogEnum>(
-                        Array.ConvertAll(inactiveItemsStr.Split(','), x => (LogEnum)Enum.Parse(typeof(LogEnum), x)));
+                    // Names are comma-separated; names that cannot be parsed are skipped. An empty
+                    // value leaves _InactiveItemsOrder as it was.
+                    var inactiveItems = new List<LogEnum>();
+                    foreach (var x in inactiveItemsStr.Split(','))
+                    {
+                        try
+                        {
+                            inactiveItems.Add((LogEnum)Enum.Parse(typeof(LogEnum), x));
+                        }
+                        catch (ArgumentException)
+                        {
+                        }
+                        catch (OverflowException)
+                        {
+                        }
+                    }
+                    _InactiveItemsOrder = inactiveItems;
                 }
 
                 // Without the document flow subsystem for this firm, the flow item is always
@@ -959,9 +971,12 @@ namespace EvreTix.CorrespondenceJournal
                     bool s;
                     if (cfg.ContainsKey(SETK_SETINERPN))
                     {
-                        // Convert.ToBoolean accepts only "True" or "False", in any case; any other
-                        // value throws and aborts loading.
-                        s = Convert.ToBoolean(cfg[SETK_SETINERPN]);
+                        // Only "True" or "False", in any case, are accepted; any other value is
+                        // treated like a missing setting.
+                        if (!bool.TryParse(cfg[SETK_SETINERPN], out s))
+                        {
+                            s = true;
+                        }
                     }
                     else //Немає натсройки - робити з ЄРПН.
                     {
@@ -979,7 +994,10 @@ namespace EvreTix.CorrespondenceJournal
                     }
                     else
                     {
-                       recmail = Convert.ToBoolean(t);
+                       if (!bool.TryParse(t, out recmail))
+                       {
+                           recmail = true;
+                       }
                     }
                     CommonSettings.ReceiveEmail = recmail;
 
