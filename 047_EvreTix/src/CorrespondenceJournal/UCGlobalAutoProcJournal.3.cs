@@ -73,7 +73,7 @@ namespace EvreTix.CorrespondenceJournal {
                                     CommonSettings.SetStringProps(ReadParams(nIn));
                                     LoadSettings(ReadParams(nOut));
                                     foreach (LogEnum item in _AutoProcRunner.AutoItemProcList.AllProcEnumList) {
-                                        System.Xml.XmlNode settNode = xmlConf.SelectSingleNode("/settings/" + item.ToString());
+                                        System.Xml.XmlNode settNode = node.SelectSingleNode(item.ToString());
                                         if (settNode != null) {
                                             _AutoProcRunner.AutoItemProcList[item].Settings.SetStringProps(ReadParams(settNode));
                                         }
@@ -617,14 +617,14 @@ namespace EvreTix.CorrespondenceJournal {
                         if (pi.DocTypes == null) {
                             pi.DocTypes = new List<ZvitInterface.SDoc>() { SDoc.NKIL, SDoc.NKPL, SDoc.NPSK, SDoc.NPSP };
                         } else {
-                            pi.DocTypes.Add(SDoc.NKIL); pi.DocTypes.Add(SDoc.NKPL); pi.DocTypes.Add(SDoc.NPSK); pi.DocTypes.Add(SDoc.NPSP);
+                            foreach (ZvitInterface.SDoc dt in new ZvitInterface.SDoc[] { SDoc.NKIL, SDoc.NKPL, SDoc.NPSK, SDoc.NPSP }) { if (!pi.DocTypes.Contains(dt)) pi.DocTypes.Add(dt); }
                         }
                     }
                     if (pi.SendExciseSecondCopy) {
                         if (pi.DocTypes == null) {
                             pi.DocTypes = new List<ZvitInterface.SDoc>() { SDoc.VPTU1512, SDoc.VPTU1513, SDoc.VPTU1709, SDoc.VPTU1710 };
                         } else {
-                            pi.DocTypes.AddRange(new List<ZvitInterface.SDoc>() { SDoc.VPTU1512, SDoc.VPTU1513, SDoc.VPTU1709, SDoc.VPTU1710 });
+                            foreach (ZvitInterface.SDoc dt in new ZvitInterface.SDoc[] { SDoc.VPTU1512, SDoc.VPTU1513, SDoc.VPTU1709, SDoc.VPTU1710 }) { if (!pi.DocTypes.Contains(dt)) pi.DocTypes.Add(dt); }
                         }
                     }
                     // Incoming processing needs the cipher certificate when it sends government
