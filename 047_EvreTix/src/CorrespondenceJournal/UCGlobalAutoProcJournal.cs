@@ -589,6 +589,12 @@ namespace EvreTix.CorrespondenceJournal
             _Timer.Enabled = false;
             _Timer.Dispose();
             _Timer = null;
+            if (_ClientTimer != null)
+            {
+                _ClientTimer.Stop();
+                _ClientTimer.Tick -= ActualizeServerState;
+                _ClientTimer.Dispose();
+            }
         }
 
         /// <summary>
