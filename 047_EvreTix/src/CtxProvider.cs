@@ -387,7 +387,7 @@ namespace EvreTix
 								};
 			// Returns false when the helper fails to initialise, when the user cancels the signer
 			// choice, or when Check fails. If an exception is thrown, it is logged and shown and
-			// ret stays true.
+			// ret is false.
 			this.QueryAllRequiredCertHandler = (certNeeds, lastSignsInCmpl)
 					=>
 				{
@@ -427,6 +427,7 @@ namespace EvreTix
 							// handler.
 							Logger.LogException("CtxProvider.PreStart", ex);
 							MsgBox.Show(ex.ToString());
+							ret = false;
 						}
 					});
 					return ret;
@@ -622,22 +623,23 @@ namespace EvreTix
 
 		/// <summary>
 		/// Child org codes of the current firm with duplicates removed, order of first appearance
-		/// kept. Example: 5, 7, 5 gives 5, 7. Computed once and cached; it is not recomputed if
-		/// CurrentFirm changes later.
+		/// kept. Example: 5, 7, 5 gives 5, 7. Cached, and recomputed when CurrentFirm changes.
 		/// </summary>
 		public override List<long> ChildOrgCodes
 		{
 			get
 			{
-				if (_ChildOrgCodes == null)
+				if (_ChildOrgCodes == null || _ChildOrgCodesFirm != Client.Globals.CurrentFirm)
 				{
-					List<long> lst = ObjHelper.GetOrg.GetAllChildOrgCodes(Client.Globals.CurrentFirm);
+					long firm = Client.Globals.CurrentFirm;
+					List<long> lst = ObjHelper.GetOrg.GetAllChildOrgCodes(firm);
 					List<long> lst2 = new List<long>();
 					foreach (long idOrg in lst)
 					{
 						if (!lst2.Contains(idOrg)) lst2.Add(idOrg);
 					}
 					_ChildOrgCodes = lst2;
+					_ChildOrgCodesFirm = firm;
 				}
 				return _ChildOrgCodes;
 			}
@@ -648,6 +650,7 @@ namespace EvreTix
 		}
 
 		List<long> _ChildOrgCodes = null;
+		long _ChildOrgCodesFirm;
 
 		public override bool CanAlterEDK
 		{

@@ -48,6 +48,39 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>As the user switches the current firm: the same context then lists the new firm's organisations.</summary>
+        [Fact]
+        public void TheContextListsTheNewFirmsOrganisationsAfterTheFirmIsSwitched()
+        {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ABLINKS WHERE IDPARENT BETWEEN @firm AND @firm + 9", "firm", Firm);
+                db.Execute(con, "INSERT INTO ABLINKS (IDPARENT, IDCHILD) VALUES (@firm, @firm + 1), (@firm + 5, @firm + 6)", "firm", Firm);
+            }
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    var org = new global::ZvitPublishedObjects.Server.Org();
+                    services.Add<IOrg>((method, args) => org.GetType().GetMethod(method).Invoke(org, args));
+                    var ctx = new global::EvreTix.CtxProvider();
+                    Globals.CurrentFirm = Firm;
+                    Assert.Equal(new List<long> { Firm + 1 }, ctx.ChildOrgCodes);
+                    Globals.CurrentFirm = Firm + 5;
+                    Assert.Equal(new List<long> { Firm + 6 }, ctx.ChildOrgCodes);
+                }
+            }
+            finally
+            {
+                Globals.CurrentFirm = current;
+                using (DbConnection con = db.NewConnect())
+                    db.Execute(con, "DELETE FROM ABLINKS WHERE IDPARENT BETWEEN @firm AND @firm + 9", "firm", Firm);
+            }
+        }
+
         /// <summary>
         /// As the document view asks it of a document made on another (UCDoc, UCLinkedDocs): a card under a main document
         /// gives that one; a card without gives 0, so the view sets no parent.
