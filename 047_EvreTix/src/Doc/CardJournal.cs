@@ -66,18 +66,20 @@ namespace EvreTix.Doc
 
             // Ticks can overlap. The lock lets only one clear-and-merge run at a time, and
             // clearing first drops operations the server no longer returns.
+            DocJournalDS snapshot;
             lock (docJournalDS)
             {
 
                 docJournalDS.CARDJOURNALOPER.Clear();
                 docJournalDS.Merge(ucDocMain.RepManagerObject.GetDocFileJournal(docCode, getDocRecieveMail));
+                snapshot = (DocJournalDS)docJournalDS.Copy();
 
 
             }
 
             if (ucDocMain.InvokeRequired)
             {
-                ucDocMain.Invoke(docUpdateControl, docJournalDS);
+                ucDocMain.Invoke(docUpdateControl, snapshot);
             }
         }
 
