@@ -660,7 +660,7 @@ namespace EvreTix.Doc {
 
         /// <summary>
         /// Imports a UNI XML archive from a client temp stream for the current firm, with the move
-        /// type Move and no duplicate check. Any failure gives an empty list, and a
+        /// type Move and no duplicate check. Any failure is logged and gives an empty list, and a
         /// DocOperationException gives null from ImportThread.
         /// </summary>
         public static List<ZDocImpItem> ImportDocumentFromArchive(string filename, Guid fileStreamId) {
@@ -687,7 +687,8 @@ namespace EvreTix.Doc {
                 import_params.typeImpDup = TypeImpDup.MoveToServer;
                 ImportThread(import_params);
                 zDocImpItems = import_params.ImpItem;
-            } catch {
+            } catch (Exception e) {
+                Logger.LogException("DocManager.ImportDocumentFromArchive", e);
             }
             return zDocImpItems;
         }
