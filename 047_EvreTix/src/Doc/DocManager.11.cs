@@ -248,8 +248,15 @@ namespace EvreTix.Doc
 
                         return result;
                     }
-                    catch
+                    catch (Exception e)
                     {
+                        Logger.LogException("DocManager.SendGov", e);
+                        if (doc_sign_table != null && doc_sign_table.Count > 0
+                            && ObjHelper.GetReps.GetRstDocPropInfo(Convert.ToInt32(doc_sign_table[0].CARDCODE), (int)Client.Globals.UserID).IsBlocked)
+                        {
+                            MELVILIAEnvironment.GetObject<IBlockResource>()
+                                .ReleaseResource(ObjHelper.GetBlockedResource.GetDocResourceID(Convert.ToInt32(doc_sign_table[0].CARDCODE)));
+                        }
                         return result = false;
                     }
                 }
@@ -449,8 +456,9 @@ namespace EvreTix.Doc
                     }
                     return isOk;
                 }
-                catch
+                catch (Exception e)
                 {
+                    Logger.LogException("DocManager.CheckNaklInDPA", e);
                     isOk = false;
                     return isOk;
                 }
@@ -755,7 +763,8 @@ namespace EvreTix.Doc
             }
             try
             {
-                FolderBrowserDialog fld_dlg = new FolderBrowserDialog();
+                using (FolderBrowserDialog fld_dlg = new FolderBrowserDialog())
+                {
                 if (!string.IsNullOrEmpty(impKvtDir))
                 {
                     fld_dlg.SelectedPath = impKvtDir;
@@ -776,6 +785,7 @@ namespace EvreTix.Doc
                 else
                 {
                     return;
+                }
                 }
 
                 Receive(impKvtDir, (ZvitData.CertDS.CERTIFDataTable)null, (DocSigner.CertSKeyInfo)null, forCertReq);
