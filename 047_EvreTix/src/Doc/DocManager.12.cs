@@ -335,7 +335,7 @@ namespace EvreTix.Doc
             oWMsg.Refresh();
 
             var fileName = ofd.FileName;
-            using var fileStream = new FileStream(fileName, FileMode.Open);
+            using var fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             var fileShortName = Path.GetFileName(fileName).ToUpper();
             
             var nById = new byte[fileStream.Length];
@@ -542,10 +542,9 @@ namespace EvreTix.Doc
                 if (conn is { State: not ConnectionState.Closed })
                     conn.Close();
                 conn?.Dispose();
+                if (oWMsg is not null)
+                    Client.Globals.MainWindow.HideWait(oWMsg);
             }
-
-            if (oWMsg is not null)
-                Client.Globals.MainWindow.HideWait(oWMsg);
 
             if (!string.IsNullOrEmpty(message))
                 MsgBox.Show(message, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Information);
