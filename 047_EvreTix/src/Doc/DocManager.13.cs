@@ -55,9 +55,14 @@ namespace EvreTix.Doc
 
                     // A single blocked resource aborts the whole batch: the list is cleared so
                     // that nothing gets checked, signed or sent, although documents already opened
-                    // are still closed in the finally block.
+                    // are closed just before the list is cleared.
                     if (ObjHelper.GetBlockedResource.IsResourceBlocking(certReqRow.CARDCODE))
                     {
+                        foreach (ZDocumentImplData openedDoc in lstCertDoc.Values)
+                        {
+                            if (!openedDoc.IsBlocked)
+                                RepManagerObject.CloseDocument(openedDoc.FCardCode);
+                        }
                         lstCertDoc.Clear();
                         MsgBox.Show(string.Format(CertReqDocEditAction.CertReqResBlocked, certReqRow.IsNAMENull() ? "" : certReqRow.NAME), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         break;
@@ -142,6 +147,8 @@ namespace EvreTix.Doc
                 // Second pass: checks again, then creates, signs and queues each request. An
                 // incorrect document opened for signing is reported and skipped, and the rest of
                 // the batch carries on.
+                try
+                {
                 foreach (KeyValuePair<CertReqDocEditParams, ZDocumentImplData> lstDoc in lstCertDoc)
                 {
                     ZDocumentImplData CurrentDoc = lstDoc.Value as ZDocumentImplData;
@@ -308,6 +315,13 @@ namespace EvreTix.Doc
                         }
                     }
                 }
+                }
+                catch
+                {
+                    if (beginTransCount > 0)
+                        DocSigner.EndCryptoTrans();
+                    throw;
+                }
 
 
                 object waitMsg = null;
@@ -345,6 +359,11 @@ namespace EvreTix.Doc
 
                         HideProgress(waitMsg, showProgress);
                     }
+                }
+                catch
+                {
+                    HideProgress(waitMsg, showProgress);
+                    throw;
                 }
                 finally
                 {
