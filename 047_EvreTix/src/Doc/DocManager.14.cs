@@ -23,8 +23,8 @@ namespace EvreTix.Doc
     {
         private static int MaxQueryCodesCount = 1000;
         /// <summary>
-        /// The position of each group matters: SetParentFlags marks the group whose index equals
-        /// the computed status number and clears all other groups.
+        /// The position of each group matters: SetParentFlags marks the group whose index is one
+        /// less than the computed status number and clears all other groups.
         /// </summary>
         private static string[][] STATUS_FIELDS = new string[][] {
             new string[] {"FIRSTS", "HZ", "N1S"}, 
@@ -530,12 +530,12 @@ namespace EvreTix.Doc
 
                     for (int newStatusIndex = 0; newStatusIndex < STATUS_FIELDS.Length; newStatusIndex++)
                     {
-                        // A group gets "X" only when its index equals newStatus, so FIRST marks
-                        // group 1 (HZN, N2S), HZ marks group 2 and no flag marks group 0. N1 and
-                        // N4 give 3 and 4, which match no group, so every status field is cleared.
-                        // Example: flags carrying only USD_HZ give newStatus 2, so HZU through
-                        // NFIRSTS get "X" and the rest get an empty value.
-                        object val = newStatus == newStatusIndex ? "X" : string.Empty;
+                        // A group gets "X" only when its index is one less than newStatus, so
+                        // FIRST marks group 0, HZ marks group 1 and N1 marks group 2. N4 gives 4
+                        // and no flag gives 0, which match no group, so every status field is
+                        // cleared. Example: flags carrying only USD_HZ give newStatus 2, so HZN
+                        // and N2S get "X" and the rest get an empty value.
+                        object val = newStatus - 1 == newStatusIndex ? "X" : string.Empty;
                         foreach (string s in STATUS_FIELDS[newStatusIndex])
                         {
                             if (s == code)
@@ -954,7 +954,7 @@ namespace EvreTix.Doc
                 }
                 else if (!doc1.IsPacketParent && doc2.IsPacketParent)
                 {
-                    return 1;
+                    return -1;
                 }
                 else
                 {
