@@ -69,8 +69,8 @@ namespace EvreTix.Doc
                 // разделяем список документов по отчетным периодам
                 // Костыль. Исключаем из списка отправки формы которые не нужно отправлять
                 List<ZDocumentImplData> excluded = new List<ZDocumentImplData>();
-                // Card codes collected here are opened and appended after the loop. The list can
-                // hold the same code twice if two complect rows match the same stored document.
+                // Card codes collected here are opened and appended after the loop. Each code is
+                // kept only once, even if two complect rows match the same stored document.
                 List<long> excluded_docPss = new List<long>();
                 foreach (var item in doc_per_list)
                 {
@@ -259,7 +259,7 @@ namespace EvreTix.Doc
                                 // never happen for the same complect.
                                 if (isAllRight)
                                 {
-                                    excluded_docPss.AddRange(cmplDocs2open);
+                                    excluded_docPss.AddRange(cmplDocs2open.Except(excluded_docPss).ToList());
                                 }
                                 else
                                 {
@@ -664,9 +664,10 @@ namespace EvreTix.Doc
                 {
                     try
                     {
+                        ZDocumentImplData doc_data = null;
                         try
                         {
-                            ZDocumentImplData doc_data = RepManagerObject.OpenDocumentWithoutData(System.Convert.ToInt64(card_code_list[i]), false);
+                            doc_data = RepManagerObject.OpenDocumentWithoutData(System.Convert.ToInt64(card_code_list[i]), false);
 
                             if (doc_data.DocResourceID != Guid.Empty)
                             {
@@ -757,6 +758,16 @@ namespace EvreTix.Doc
                         }
                         catch (Exception exc)
                         {
+                            if (doc_data != null && !doc_data_lst.Contains(doc_data))
+                            {
+                                if (!doc_data.IsBlocked)
+                                {
+                                    RepManagerObject.CloseDocument(doc_data.FCardCode);
+                                    ResourceLifeTimeManager.ClientLifeTimeResourceInstance.ReleaseResource(doc_data.DocResourceID);
+                                }
+                                else
+                                    RepManagerObject.CheckBlockingAndCloseDocument(doc_data.FCardCode);
+                            }
                             // The inner catch unwraps to the base exception, so a wrapped
                             // DocOperationException is still caught below and shown.
                             throw exc.GetBaseException();
