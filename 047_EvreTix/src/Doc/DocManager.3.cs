@@ -530,11 +530,13 @@ namespace EvreTix.Doc
 			var _addr = ObjMail.GetAddrByCode(id);
 			MailAddrBookDS.ADDRBOOKRow _rec = (_addr != null) ? _addr[0] : null;
 			SendToPdrParams docsForSend = new SendToPdrParams();
-            // This crypto transaction and view lock are opened before the try block, so the early
-            // return on failed preparation releases them by hand.
+            // This crypto transaction and view lock are opened before the main try block, so the
+            // early return on failed preparation releases them by hand.
             Guid? CryptoTransId = DocSigner.BeginCryptoTrans(true);
             if (Client.Globals.MainWindow != null)
                 Client.Globals.MainWindow.LockRefreshView();
+            try
+            {
 
             #region Проверяем подписаны ли отправляюмые документы
             bool needSignDoc = false;
@@ -619,6 +621,14 @@ namespace EvreTix.Doc
 				}
 			}
 			#endregion
+            }
+            catch
+            {
+                DocSigner.EndCryptoTrans(CryptoTransId);
+                if (Client.Globals.MainWindow != null)
+                    Client.Globals.MainWindow.UnlockRefreshView();
+                throw;
+            }
 
             bool success = true;
 			try
@@ -695,14 +705,16 @@ namespace EvreTix.Doc
                                 long mailCode = Client.Globals.MainOrgMailAddr;
                                 DocSendStt docStatus = doc.FDocSendStt;
 
-                                // The return value of the send is ignored. result becomes true
-                                // once the call returns, even when the send failed.
-                                SendDocumentsToPdr(mailCode, new List<ZDocumentImplData>() { doc }, (MailHeader.KvtDocType)(DocType.EDocAddon | DocType.AquitanceEDoc), enableMessages, subSys);
+                                // result becomes true only when the send succeeded.
+                                bool sent = SendDocumentsToPdr(mailCode, new List<ZDocumentImplData>() { doc }, (MailHeader.KvtDocType)(DocType.EDocAddon | DocType.AquitanceEDoc), enableMessages, subSys);
                                 //Возвращаемся к прежнему статусу документа (чтобы снова можно было подписать за еще соом клиентом)
                                 reps.SaveDocSTT(cardCode, (int)docStatus);
-                                // перевести документ в состояние ОЖИДАЕТ КВИТАНЦИЮ
-                                reps.SaveDocFlowSTT(_card[0].CODE, (byte)DocumentfNbStt.WaitRIF);
-                                result = true;
+                                if (sent)
+                                {
+                                    // перевести документ в состояние ОЖИДАЕТ КВИТАНЦИЮ
+                                    reps.SaveDocFlowSTT(_card[0].CODE, (byte)DocumentfNbStt.WaitRIF);
+                                    result = true;
+                                }
                             }
 					    }
 					    finally
