@@ -218,7 +218,7 @@ public static partial class DocManager
                         DocSigner.BeginCryptoTrans(false);
                         try
                         {
-                            FolderBrowserDialog fb = new();
+                            using FolderBrowserDialog fb = new();
                             Dictionary<string, string> confSett = UserConfig.GetConfig(nameof(DocManager));
                             if (confSett.ContainsKey(SETK_EXPORTDIR) && Directory.Exists(confSett[SETK_EXPORTDIR]))
                                 fb.SelectedPath = confSett[SETK_EXPORTDIR];
@@ -288,12 +288,13 @@ public static partial class DocManager
 
                                         if (isMULTICrypt) // передаем реестр сертификатов (DT) для шифрования
                                         {
+                                            certReestr.Clear();
                                             foreach (CertDS.CERTIFRow certRReestr in certAreaReest)
                                                 if (!certRReestr.IsCERTDATANull())
                                                     certReestr.Add(certRReestr.CERTDATA);
                                             // The trailing flag is set only when FormCode is 0. In
-                                            // multi mode every registry certificate collected so
-                                            // far is a recipient.
+                                            // multi mode every registry certificate is a recipient
+                                            // once.
                                             encripted = MailMsgBlock.MakeMULTIBlock(Client.Globals.UserID, HeaderNeat, decripted, certReestr, certMine.CERTDATA,
                                                 skeyMine.SKeyBuffer, skeyMine.CertSk.Token, skeyMine.SKeyPwd, true, docData.FormCode == 0);
                                         }
