@@ -868,15 +868,14 @@ namespace EvreTix.Doc
 						MsgBox.Show("Помилка експорту: \r\n" + msgEx.Message +"\r\nФайл: " + expFileName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 
-					// The XBRL package is built from the first row only. Any failure is swallowed
-					// and simply leaves no file. On success the saved count is reset to 1.
+					// The XBRL package is built from the first row only. Any failure is reported
+					// to the user and leaves no file. On success the saved count is reset to 1.
 					if (isRstOrg && exportWithXBRL)
 					{
 						long cardCodP = 0;
 						byte[] fileBytes = null;
-						// The file is written without an extension, because the extension is
-						// stripped from expFileName.
-						string file = Path.Combine(Path.GetFullPath(path), Path.GetFileNameWithoutExtension(expFileName));
+						// The file keeps the base name of expFileName and is given ".zip".
+						string file = Path.Combine(Path.GetFullPath(path), Path.GetFileNameWithoutExtension(expFileName) + ".zip");
 						string fname = string.Empty;
 
 						cardCodP = Convert.ToInt32(export_row_list[0]["CODE"].ToString());
@@ -887,8 +886,10 @@ namespace EvreTix.Doc
 							{
 								fileBytes = ObjHelper.GetReps.ExportXBRL(cardCodP, ref fname);
 							}
-							catch
-							{ }
+							catch (Exception xbrlEx)
+							{
+								MsgBox.Show("Помилка експорту: \r\n" + xbrlEx.Message + "\r\nФайл: " + file, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							}
 						});
 
 						if (fileBytes != null)
@@ -899,8 +900,10 @@ namespace EvreTix.Doc
 								sbResMsg.AppendLine(file);
 								savedDocCount = 1;
 							}
-							catch
-							{ }
+							catch (Exception writeXbrlEx)
+							{
+								MsgBox.Show("Помилка експорту: \r\n" + writeXbrlEx.Message + "\r\nФайл: " + file, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							}
 						}
 					}
 					else if (cardCodes.Count > 0)
@@ -966,7 +969,7 @@ namespace EvreTix.Doc
 									fileStream.Write(np.ExpItem.FileBody, 0, np.ExpItem.FileBody.Length);
 								}
 
-								string fullFName = Path.Combine(Path.GetFullPath(path), expFileName);
+								string fullFName = np.FName;
 								sbResMsg.AppendLine(fullFName);
 
 								AddLogEvent(LogEnum.PrintDoc, np.CardCodes, ZvitInterface.Doc.DocEdit.SaveExpFileMess + " " + fullFName);
@@ -990,7 +993,7 @@ namespace EvreTix.Doc
 								{
 									File.Move(np.ExpItem.ServerStream.ClientFullFileName, np.FName);
 
-									string fullFName = Path.Combine(Path.GetFullPath(path), expFileName);
+									string fullFName = np.FName;
 									sbResMsg.AppendLine(fullFName);
 
 									AddLogEvent(LogEnum.PrintDoc, np.CardCodes, ZvitInterface.Doc.DocEdit.SaveExpFileMess + " " + fullFName);
