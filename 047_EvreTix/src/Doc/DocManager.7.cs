@@ -107,8 +107,17 @@ namespace EvreTix.Doc
                     using (ZDocumentImplData rd = repManager.OpenDocumentWithoutBlocking(cardCode, false))
                         File.WriteAllBytes(tmpFile, PDFExport.ExportToPdf(Client.Globals.Ctx, rd, null, out sAlert, true));
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    if (File.Exists(tmpFile))
+                    {
+                        File.Delete(tmpFile);
+                    }
+                    if (!have_error)
+                    {
+                        have_error = true;
+                        Logger.LogError("DocManager.Send", e.GetBaseException().Message);
+                    }
                     continue;
                 }
 
@@ -394,7 +403,7 @@ namespace EvreTix.Doc
         public static bool SaveExportDocument(string expPath, List<ZDocExpItem> exp_items, string charcode, long cardcode, 
             DateTime perDate, int perType, SubSystems subSystem, bool CreateP04YrlForRNN = true)
         {
-            Stream fs;
+            Stream fs = null;
             // The PCK check looks only at the first item's file name, but the result decides how
             // every item in the list is written.
             bool has_pck_export = exp_items[0].FileName.ToUpper().Contains("PCK");
@@ -560,6 +569,8 @@ namespace EvreTix.Doc
             {
                 // Any server stream still open after success or an error is closed here. Branches
                 // that already closed theirs set ServerStream to null so it is not closed twice.
+                if (fs != null)
+                    fs.Close();
                 foreach (ZDocExpItem item in exp_items)
                     if (item.ServerStream != null)
                     {
