@@ -85,7 +85,7 @@ namespace EvreTix.Doc
             // This dictionary maps card code to protocol text. ZDI imports add to it, and
             // successful items later prepend or replace entries. For mtDownOldIntoCompress the
             // collected texts are added to the protocol after the loop. A card code seen twice in
-            // a ZDI batch makes Add throw.
+            // a ZDI batch has its texts joined in one entry.
             Dictionary<long, string> ssdictprot = new Dictionary<long, string>();
 
             // These streams are declared outside the loop so that each iteration can close what
@@ -254,7 +254,11 @@ namespace EvreTix.Doc
 
                         foreach (ZDocImpItem ii in ZDI.lstImpItems)
                         {
-                            ssdictprot.Add(Convert.ToInt64(ii.pImpFilesCardCode), ii.pImpProtocol);
+                            long zdiCardCode = Convert.ToInt64(ii.pImpFilesCardCode);
+                            if (ssdictprot.ContainsKey(zdiCardCode))
+                                ssdictprot[zdiCardCode] += "\r\n" + ii.pImpProtocol;
+                            else
+                                ssdictprot.Add(zdiCardCode, ii.pImpProtocol);
                         }
                         continue;
                     }
@@ -658,7 +662,13 @@ namespace EvreTix.Doc
                                                 byte[] unpackedFileBuffTemp = null;
                                                 ZipPacker.UnpackXmlLZMA(signedBlockIn, out unpackedFileBuffTemp);
                                                 if (unpackedFileBuffTemp == null)
+                                                {
+                                                    docErrors += string.Format(GalsaRix.ImportErrorMess, Path.GetFileName(FName)) + "\r\n" +
+                                                                 string.Format(GalsaRix.WrongFileStruct, Path.GetFileName(FName)) + "\r\n";
+                                                    strProtocol.Append(docErrors);
+                                                    ClientInterface.Client.Globals.CurrentEvent(LogEnum.Import, docErrors);
                                                     continue;
+                                                }
                                                 unpackedFileBuff = unpackedFileBuffTemp;
                                             }
 
@@ -1201,11 +1211,17 @@ namespace EvreTix.Doc
                                         break;
                                     pcode = nF.Name;
 
-                                    // nF.Size comes from the entry header. An entry whose size is
-                                    // -1, meaning unknown, would make the array allocation fail
-                                    // here.
-                                    byte[] pzUnpackedFileBuff = new byte[nF.Size];
-                                    zs.Read(pzUnpackedFileBuff, 0, pzUnpackedFileBuff.Length);
+                                    // The entry is read in chunks up to its end, so an entry whose
+                                    // size is unknown in the header is read whole as well.
+                                    byte[] pzUnpackedFileBuff;
+                                    using (MemoryStream pzEntryStream = new MemoryStream())
+                                    {
+                                        byte[] pzChunk = new byte[4096];
+                                        int pzRead;
+                                        while ((pzRead = zs.Read(pzChunk, 0, pzChunk.Length)) > 0)
+                                            pzEntryStream.Write(pzChunk, 0, pzRead);
+                                        pzUnpackedFileBuff = pzEntryStream.ToArray();
+                                    }
 
                                     try
                                     {
@@ -1396,7 +1412,16 @@ namespace EvreTix.Doc
                                             continue;
                                         }
 
-                                        perType = Convert.ToInt32(preloadResult["PERIOD_TYPE"]);
+                                        int perTypeValue, perYearValue, perMonthValue;
+                                        if (!int.TryParse(preloadResult["PERIOD_TYPE"], out perTypeValue)
+                                            || !int.TryParse(preloadResult["PERIOD_YEAR"], out perYearValue)
+                                            || !int.TryParse(preloadResult["PERIOD_MONTH"], out perMonthValue)
+                                            || perYearValue < 1 || perYearValue > 9999 || perMonthValue < 1 || perMonthValue > 12)
+                                        {
+                                            strProtocol.AppendLine(string.Format("Неправильно заповнено поля Періоду у файлі {0}.", Path.GetFileName(FName)));
+                                            continue;
+                                        }
+                                        perType = perTypeValue;
 
                                         // The declaration period codes 1–5 are mapped to the app's
                                         // period types. Any other value is treated as a month.
@@ -1423,9 +1448,8 @@ namespace EvreTix.Doc
                                         }
                                         // The period date is the first day of the declared month.
                                         // For example, year 2023 and month 4 give 01.04.2023. A
-                                        // month outside 1–12 throws, and the error is caught as an
-                                        // IO or general error.
-                                        perDate = new DateTime(Convert.ToInt32(preloadResult["PERIOD_YEAR"]), Convert.ToInt32(preloadResult["PERIOD_MONTH"]), 1);
+                                        // month outside 1–12 is refused above with a protocol note.
+                                        perDate = new DateTime(perYearValue, perMonthValue, 1);
                                         hasValidPerPair = true;
                                     }
                                 }
@@ -1519,6 +1543,7 @@ namespace EvreTix.Doc
 
                         // unlock2R is always false here, so RecalcNN is always false.
                         bool unlock2R = false;
+                        bool importFailed = false;
                         List<ZDocImpItem> lstimport_items = null;
                         Guid importFileStreamID = Guid.NewGuid();
 
@@ -1644,8 +1669,8 @@ namespace EvreTix.Doc
                                             }
                                             // The retry has CheckForDuplicate turned off, so the
                                             // document is imported next to the existing one.
-                                            // Fields such as notreal, typeImpDup and the signature
-                                            // body are not copied to the new parameters.
+                                            // Fields such as notreal and typeImpDup are not copied
+                                            // to the new parameters.
                                             importParams = new ImportThreadParams();
 
                                             if (progressParamClient != null && progressParamClient.ProgressParam != null)
@@ -1664,6 +1689,11 @@ namespace EvreTix.Doc
                                             importParams.CheckForDuplicate = false;
                                             importParams.NaklImpInfo = naklImpInfo;
                                             importParams.IsUniXml = isUniXml;
+                                            importParams.IsRTFXMLViaXSD = isRTFXMLViaXSD;
+                                            if (isUniXml && signInfo != null && signInfo.Signers.Count > 0)
+                                            {
+                                                importParams.SignedDocBody = fileSign;
+                                            }
                                             importParams.RepsIntf = xmlRepsInter;
                                             importParams.MoveType = moveType;
                                             importParams.IDOrg = fIDOrg;
@@ -1957,8 +1987,9 @@ namespace EvreTix.Doc
                                                     }
                                                     receiveRow.USERNAME = ClientInterface.Client.Globals.UserLogin;
                                                     receiveRow.RCVTYPE = 2;
-                                                    receiveRow.PEDRPOU = mh.GetValue(MailHeader.HeaderKeys.EDRPOU);
-                                                    receiveRow.RCVCERTSERIAL = firstSignerDrfo ?? mh.GetValue(MailHeader.HeaderKeys.EDRPOU);
+                                                    if (mh != null)
+                                                        receiveRow.PEDRPOU = mh.GetValue(MailHeader.HeaderKeys.EDRPOU);
+                                                    receiveRow.RCVCERTSERIAL = firstSignerDrfo ?? mh?.GetValue(MailHeader.HeaderKeys.EDRPOU);
                                                     receiveRow.EXCHANGEWAY = 3;
                                                     receiveRow.FILENAME = signFileName;
                                                     journal.AddCARDJOURNALOPERRow(receiveRow);
@@ -2553,6 +2584,7 @@ namespace EvreTix.Doc
                         catch (Exception ex)
                         {
                             docErrors = docErrors + string.Format(GalsaRix.ImportErrorMess, fl) + "\r\n" + ex.GetBaseException().Message;
+                            importFailed = true;
                             if (lstimport_items != null && lstimport_items.Count > 0)
                             {
                                 lstimport_items[0].pImpFilesIsError = 1;
@@ -2581,7 +2613,7 @@ namespace EvreTix.Doc
                                 fIDOrg_Orig, 
                                 fakeRNN);
                         }
-                        if (successCallback != null)
+                        if (successCallback != null && !importFailed)
                         {
                             successCallback(FName);
                         }
