@@ -113,11 +113,13 @@ namespace EvreTix.Doc
         {
             // Sorting by CompareByPer puts documents of the same period next to each other, so the
             // loop below needs to compare each document only with the current list. This sorts the
-            // caller's list in place. An empty input throws at docDataList[0], because the first
+            // caller's list in place. An empty input gives an empty result; otherwise the first
             // list is built from the first document.
             docDataList.Sort(new Comparison<ZDocumentImplData>(DocPerList.CompareByPer));
 
             List<DocPerList> ret = new List<DocPerList>();
+            if (docDataList.Count == 0)
+                return ret;
             DocPerList currList = new DocPerList(docDataList[0].FCardData.PERTYPE, docDataList[0].FCardData.PERDATE, isInterStandarts);
             ret.Add(currList);
 
