@@ -338,13 +338,13 @@ namespace EvreTix.Doc
                 _PrintProgressControl.AddPrintTask(task);
                 _PrintTaskQueue.Enqueue(task);
                 _DocsNumber += docDataList.Count;
-            }
-            // The thread is started only when none is running; PrintDocThread clears the field
-            // when the queue is drained.
-            if (_PrintDocThread == null)
-            {
-                _PrintDocThread = new Thread(PrintDocThread);
-                _PrintDocThread.Start();
+                // The thread is started only when none is running; the worker clears the field
+                // when the queue is drained.
+                if (_PrintDocThread == null)
+                {
+                    _PrintDocThread = new Thread(PrintDocThread);
+                    _PrintDocThread.Start();
+                }
             }
         }
 
@@ -419,7 +419,11 @@ namespace EvreTix.Doc
             }
             finally
             {
-                _PrintDocThread = null;
+                lock (_sync)
+                {
+                    if (ReferenceEquals(_PrintDocThread, Thread.CurrentThread))
+                        _PrintDocThread = null;
+                }
             }
         }
 
@@ -469,6 +473,8 @@ namespace EvreTix.Doc
 
                 if (_PrintTaskQueue.Count == 0)
                 {
+                    if (ReferenceEquals(_PrintDocThread, Thread.CurrentThread))
+                        _PrintDocThread = null;
                     StopPrint();
                     return;
                 }
@@ -482,7 +488,8 @@ namespace EvreTix.Doc
                 dp.DoPrintDocumentList(task);
 
             lock (_sync)
-                _PrintTaskQueue.Dequeue();
+                if (_PrintTaskQueue.Count > 0 && ReferenceEquals(_PrintTaskQueue.Peek(), task))
+                    _PrintTaskQueue.Dequeue();
             // Recursion continues until the queue is empty, each finished task adding one stack
             // level.
             ProcNextTask();
