@@ -250,6 +250,8 @@ namespace EvreTix.Doc
                         dogPrint = new ZvitClientInterface.DogPrint(null, _PrintDocument.PrinterSettings);
                     }
 
+                    try
+                    {
                     foreach (DocPrintManager.DocPrintSubTask subTask in task.SubTasks)
                     {
                         if (subTask.IsCancelled) continue;
@@ -395,10 +397,14 @@ namespace EvreTix.Doc
                             }
                         }
                     }
-                    if (dogPrint != null)
+                    }
+                    finally
                     {
-                        dogPrint.Dispose();
-                        dogPrint = null;
+                        if (dogPrint != null)
+                        {
+                            dogPrint.Dispose();
+                            dogPrint = null;
+                        }
                     }
 
                 }
@@ -479,6 +485,9 @@ namespace EvreTix.Doc
             if (dist.ORG.Rows.Count < 1) return false;
 
             ZvitClientInterface.PrintNaklDocType combDoc = ZvitClientInterface.PrintNaklDocType.Basic;
+            Boolean oldPageNumbersOnPrint = false;
+            Boolean oldPrintFirstPageNumber = false;
+            Boolean settingsSaved = false;
 
             try
             {
@@ -496,8 +505,9 @@ namespace EvreTix.Doc
                 _DocData = docImplData;
 
                 // Save page numbers printing settings
-                Boolean oldPageNumbersOnPrint = _ViewVisualDoc.Report.PageNumbersOnPrint;
-                Boolean oldPrintFirstPageNumber = _ViewVisualDoc.Report.PrintFirstPageNumber;
+                oldPageNumbersOnPrint = _ViewVisualDoc.Report.PageNumbersOnPrint;
+                oldPrintFirstPageNumber = _ViewVisualDoc.Report.PrintFirstPageNumber;
+                settingsSaved = true;
 
                 _ViewVisualDoc.Report.PageNumbersOnPrint = base.PrintPageNums;
                 _ViewVisualDoc.Report.PrintFirstPageNumber = base.PrintFirstPageNum;
@@ -526,8 +536,15 @@ namespace EvreTix.Doc
             }
             catch (Exception ex)
             {
+                if (settingsSaved)
+                {
+                    viewVisDoc.Report.PageNumbersOnPrint = oldPageNumbersOnPrint;
+                    viewVisDoc.Report.PrintFirstPageNumber = oldPrintFirstPageNumber;
+                }
                 ZvitClientInterface.MsgBox.Show("Принтер не доступний для друку.\r\n" +
                     (ZvitClientInterface.Client.Globals.InZvit ? ex.ToString() : String.Empty), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MELVILIA.Config.Logger.LogError(String.Format("Помилка друку: {0}", ex.Message));
+                return false;
             }
             finally
             {
@@ -687,8 +704,8 @@ namespace EvreTix.Doc
             Margins printMargins = new Margins(
                 InchToPt(((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Left, e.Graphics.DpiX) +
                 Inch100ToPt(e.PageSettings.HardMarginX, e.Graphics.DpiX),
-                InchToPt(((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Right, e.Graphics.DpiY),
-                InchToPt(((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Top, e.Graphics.DpiX) +
+                InchToPt(((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Right, e.Graphics.DpiX),
+                InchToPt(((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Top, e.Graphics.DpiY) +
                 Inch100ToPt(e.PageSettings.HardMarginY, e.Graphics.DpiY),
                 InchToPt(((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Bottom, e.Graphics.DpiY));
 
@@ -731,9 +748,9 @@ namespace EvreTix.Doc
                     {
                         if (printMargins.Left > 2)
                         {
-                            toor = 2;
+                            toor = printMargins.Left - 2;
                             ((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Left =
-                                PtToInch(toor, e.Graphics.DpiX);
+                                PtToInch(2, e.Graphics.DpiX);
                         }
                         else
                         {
@@ -761,9 +778,9 @@ namespace EvreTix.Doc
                     {
                         if (printMargins.Top > 2)
                         {
-                            toor = 2;
+                            toor = printMargins.Top - 2;
                             ((MELVILIA.Report.Control.ReportView)_ViewVisualDoc).Report.Shema.Margin.Top =
-                                PtToInch(toor, e.Graphics.DpiY);
+                                PtToInch(2, e.Graphics.DpiY);
                         }
                         else
                         {
@@ -822,6 +839,8 @@ namespace EvreTix.Doc
                             margin.Top = printMargins.Top;
                         if ((posTop + printArea.Height) < pageRect.Height)
                             margin.Bottom = printMargins.Bottom;
+                        else
+                            margin.Bottom = 0;
                         // Tile rectangles are in image pixels at _PIDpi (300), because _PageImage
                         // is created at that resolution. PtToPi rescales device points; for
                         // example, 600 points at 600 dpi gives 300 pixels.
@@ -1042,21 +1061,21 @@ namespace EvreTix.Doc
                 _PagesMargin = null;
                 _CurPage = 0;
                 _ViewVisualDoc.Report.SubSystem = (UInt32)subSystem;
+                _TotalPageCopy = _SelectedDocCopies;
                 if (_SelectedDocCopies == 0)
                 {
                     if (_CopiesInList == 0)
                     {
-                        _SelectedDocCopies = printer_sett.Copies;
+                        _TotalPageCopy = printer_sett.Copies;
                     }
                     else
                     {
-                        _SelectedDocCopies = _CopiesInList;
+                        _TotalPageCopy = _CopiesInList;
                     }
                 }
                 // Copy count priority: per-document count from the task, then the count chosen for
                 // the list, then the dialog's Copies. A value of zero at each level means "not
                 // set" and falls through to the next.
-                _TotalPageCopy = _SelectedDocCopies;
                 // The printer is told to make one copy because copies are produced here by
                 // repeating pages in PrintPage; leaving the driver count in place would multiply
                 // them, e.g. 3 copies would print 9. The original value is put back in the finally
