@@ -56,5 +56,22 @@ namespace Tests.EvreTix.RTFDoc
                 }
             }
         }
+
+        /// <summary>A receipt whose text is RTF is shown in the journal's box as that text (DocPropsHelper.FillOper).</summary>
+        [Fact]
+        public void AnRtfReceiptIsShownAsItsText()
+        {
+            CARDJOURNALOPERDataTable journal = new CARDJOURNALOPERDataTable();
+            CARDJOURNALOPERRow receipt = journal.NewCARDJOURNALOPERRow();
+            receipt["CODE"] = 11L;
+            receipt["OPERTYPE"] = 7;
+            receipt.DATAFILE = Encoding.ASCII.GetBytes(@"{\rtf1\ansi Receipt accepted\par}");
+            journal.AddCARDJOURNALOPERRow(receipt);
+            using (RichTextBox box = new RichTextBox())
+            {
+                global::EvreTix.Doc.DocProps.DocPropsHelper.FillOper(box, 100, (global::EvreTix.Doc.DocEditParams)null, null, receipt);
+                Assert.Contains("Receipt accepted", box.Text);
+            }
+        }
     }
 }

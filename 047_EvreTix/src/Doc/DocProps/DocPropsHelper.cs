@@ -155,7 +155,7 @@ namespace EvreTix.Doc.DocProps
                 }
             }, delegate (String rtftext)
             {
-                kvtRich.Rtf = "RTF";
+                kvtRich.Rtf = rtftext;
             }, delegate (DocJournalDS.CARDJOURNALOPERRow operRow, List<UACertInfo> cryptCertInfo, Byte[] encryptedBlock)
             {
                 return ProcessNeedDecryptException(operRow, cryptCertInfo, encryptedBlock);
@@ -276,7 +276,7 @@ namespace EvreTix.Doc.DocProps
                         }
                     }
 
-                    long cardCode = docItem.pImpFilesCardCode;
+                    long cardCode = docItem != null ? docItem.pImpFilesCardCode : 0;
                     // A non-positive card code means the import produced no document.
                     if (cardCode <= 0)
                     {
@@ -706,7 +706,7 @@ namespace EvreTix.Doc.DocProps
         public static void AddRichPara(RichTextBox kvtRich, String caption, String text, Single fontSizeK)
         {
             // Raw RTF is not inserted into the box. A placeholder is written instead.
-            if (text.Contains(@"{\rtf"))
+            if (text != null && text.Contains(@"{\rtf"))
             {
                 text = "RTF";
             }
