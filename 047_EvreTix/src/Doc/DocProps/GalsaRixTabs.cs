@@ -83,11 +83,10 @@ namespace EvreTix.Doc.DocProps
 			//Удаляем обычные вкладки
 			while (indArray.Count > 0)
 			{
-				// Removing from the front is safe only because indices were collected in ascending
-				// order. Each RemoveAt shifts the later tabs down by one, so with saved indices 3
-				// and 5 the second removal hits the tab that started at 6.
-				Tabs.RemoveAt(indArray[0]);
-				indArray.RemoveAt(0);
+				// Removing from the back keeps the remaining saved indices valid. Indices were
+				// collected in ascending order, and each RemoveAt shifts only the later tabs down.
+				Tabs.RemoveAt(indArray[indArray.Count - 1]);
+				indArray.RemoveAt(indArray.Count - 1);
 			}
 
 			//Проверим, что вкладка с действиями создана
@@ -110,7 +109,11 @@ namespace EvreTix.Doc.DocProps
 		{
 			base.Dispose(disposing);
 			if (_TBManager != null)
+			{
+				if (disposing)
+					_TBManager.Dispose();
 				_TBManager = null;
+			}
 		}
 		//При щелчке мыши по любой вкладке показываем свойства
 		protected override void OnMouseClick(System.Windows.Forms.MouseEventArgs e)
