@@ -146,11 +146,11 @@ namespace EvreTix.Doc.DocProps
                 }
                 if (!string.IsNullOrEmpty(emails))
                 {
-                    // Split on commas only; each piece is stored untrimmed.
+                    // Split on commas only; each piece is stored trimmed.
                     string[] emailsArray = emails.Split(',');
                     foreach (string email in emailsArray)
                     {
-                        _emailList.Add((email, null));
+                        _emailList.Add((email.Trim(), null));
                     }
                 }
             }
@@ -166,7 +166,10 @@ namespace EvreTix.Doc.DocProps
             flpEmail.ControlRemoved -= flpEmail_ControlRemoved;
             tb.Leave -= tb_Leave;
 
+            var oldChips = flpEmail.Controls.OfType<UCOneEmail>().ToList();
             flpEmail.Controls.Clear();
+            foreach (var oldChip in oldChips)
+                oldChip.Dispose();
 
             flpEmail.ControlRemoved += flpEmail_ControlRemoved;
             tb.Leave += tb_Leave;
@@ -426,7 +429,7 @@ namespace EvreTix.Doc.DocProps
                 }
             }
 
-            if (!Regex.IsMatch(tb.Text.Trim(), email_regexp))
+            if (!Regex.IsMatch(tb.Text.Trim(), @"\A(?:" + email_regexp + @")\z", RegexOptions.IgnoreCase))
             {
                 tb.Leave -= tb_Leave;
                 MsgBox.Show(this, "Неправильний формат E-Mail", Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -650,6 +653,7 @@ namespace EvreTix.Doc.DocProps
                 var frmOops = new FormOopsNoContactFound();
 
                 frmOops.ShowDialog();
+                frmOops.Dispose();
 
                 _isUnitDataSet = false;
 
