@@ -77,7 +77,7 @@ namespace EvreTix.Doc.DocProps
 
             // The two halves split the width evenly, e.g. 625 gives 312 each.
             tableLayout.Width = panel1.Width = this.Width / 2;
-            panel2.Height = tableLayout.Height - panel3.Height;
+            panel2.Height = tableLayout.Height - panel3.Height - ultraLabel1.Height;
             panel5.Height = panel1.Height - panel4.Height - ultraLabel1.Height;
 
             // Both buttons take a fifth of the input row, e.g. 300 gives 60 for the buttons and
