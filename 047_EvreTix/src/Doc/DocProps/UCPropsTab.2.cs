@@ -708,7 +708,7 @@ namespace EvreTix.Doc.DocProps
                     {
                         isArchived = true;
                     }
-                    ZDocumentImplData newDocData = rep_mamager.OpenDocument(_DocData.FCardCode, isArchived);
+                    ZDocumentImplData newDocData = rep_mamager.OpenDocument(docCardCode, isArchived);
 
 
                     if (isArchived)
