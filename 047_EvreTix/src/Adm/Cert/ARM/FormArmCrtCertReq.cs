@@ -786,8 +786,8 @@ namespace EvreTix.Adm.Cert.ARM
                 {
                     if (!string.IsNullOrEmpty(orgInfo.OrgCityType))
                     {
-                        // With a city type that is not found, no separator is added, so the city
-                        // joins the previous part without ", ".
+                        // With a city type that is not found, only the separator is added before
+                        // the city.
                         var rec = hlp.GetRecordDirect("HB_CITYTYPE", "NAME", orgInfo.OrgCityType);
                         if (rec.Count > 1)
                         {
@@ -795,6 +795,8 @@ namespace EvreTix.Adm.Cert.ARM
                             address.Append(rec["SHORTNAME"].ToString());
                             address.Append(" ");
                         }
+                        else
+                            address.Append(", ");
                     }
                     else
                         address.Append(", ");
