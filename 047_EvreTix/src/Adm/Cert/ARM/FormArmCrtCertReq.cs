@@ -885,6 +885,7 @@ namespace EvreTix.Adm.Cert.ARM
         /// </summary>
         private void LoadGridValues()
         {
+            int rroStampNum = 0;
             foreach (var row in ugReq.Rows)
             {
                 var reqType = Convert.ToInt16(row.Cells["id"].Value);
@@ -894,7 +895,7 @@ namespace EvreTix.Adm.Cert.ARM
                     if (reqType == (Int16)CertReqTypes.cStampOrg)
                         row.Cells["Name"].Value = this.uTEdOrgName.Text;
                     else
-                        row.Cells["Name"].Value = "Печатка №1 для РРО " + this.uTEdOrgName.Text;
+                        row.Cells["Name"].Value = "Печатка №" + (++rroStampNum) + " для РРО " + this.uTEdOrgName.Text;
                 }
                 if (reqType == (Int16)CertReqTypes.cOpsHeadCashier)
                 {
