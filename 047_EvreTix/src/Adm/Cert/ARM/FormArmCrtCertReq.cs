@@ -1173,7 +1173,7 @@ namespace EvreTix.Adm.Cert.ARM
         /// Checks the domain of each relevant row's e-mail through IZMail. Results are cached per
         /// lowercased, trimmed address, so duplicates are checked once. A cached failure recolours
         /// the cell but does not set Correct again, because the first occurrence already did. Rows
-        /// with only forcrypt are skipped.
+        /// with neither forsign nor forcrypt are skipped.
         /// </summary>
         private bool CorrectMails()
         {
@@ -1187,7 +1187,7 @@ namespace EvreTix.Adm.Cert.ARM
                 var tMail = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZMail)) as IZMail;
                 foreach (var row in ugReq.Rows)
                 {
-                    if (!Convert.ToBoolean(row.Cells["forsign"].Value) && Convert.ToBoolean(row.Cells["forcrypt"].Value))
+                    if (!Convert.ToBoolean(row.Cells["forsign"].Value) && !Convert.ToBoolean(row.Cells["forcrypt"].Value))
                         row.Cells["EMAIL"].Appearance.ForeColor = Color.Black;
                     else
                     {
