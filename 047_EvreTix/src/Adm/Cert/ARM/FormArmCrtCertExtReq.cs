@@ -338,7 +338,7 @@ namespace EvreTix.Adm.Cert.ARM
                     var email = row.Cells["EMAIL"].Value.ToString();
                     if (!string.IsNullOrEmpty(email))
                     {
-                        var regex = new Regex(_RegexEmailPattern);
+                        var regex = new Regex(@"\A(?:" + _RegexEmailPattern + @")\z");
                         if (!regex.IsMatch(email))
                         {
                             row.Cells["EMAIL"].Appearance.ForeColor = Color.Red;
