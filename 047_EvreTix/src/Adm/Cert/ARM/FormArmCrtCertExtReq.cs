@@ -517,7 +517,7 @@ namespace EvreTix.Adm.Cert.ARM
 
                         _SelectedCertRequests.Add(reqsert);
                     }
-                    if (Convert.ToInt32(row.Cells["FORCRYPT"].Value) != 0)
+                    if (row.Cells["FORCRYPT"].Value == DBNull.Value || Convert.ToInt32(row.Cells["FORCRYPT"].Value) != 0)
                     {
                         CertReqTypes? is7reqtypa = SignLevelToReqType((DocSignState)Convert.ToInt32(row.Cells["SIGNLEVEL"].Value), false);
                         // As with the signing branch, a null type here also skips the DRFO
