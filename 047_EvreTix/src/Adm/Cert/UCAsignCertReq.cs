@@ -806,7 +806,7 @@ namespace EvreTix.Adm.Cert
 			saveFileDialog1.InitialDirectory = DataFolders.AppData;
 			string strName = UCAsignCert.GetCertFileName(certRow);
 			saveFileDialog1.FileName = System.IO.Path.Combine(DataFolders.AppData, strName);
-			saveFileDialog1.DefaultExt = strName;
+			saveFileDialog1.DefaultExt = ext;
 			saveFileDialog1.OverwritePrompt = true;
 			saveFileDialog1.AddExtension = true;
 			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
