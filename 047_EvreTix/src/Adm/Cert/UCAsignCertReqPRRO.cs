@@ -1979,7 +1979,7 @@ namespace EvreTix.Adm.Cert
                     {
                         for (int j = 0; j < row.ChildBands[0].Rows[i].Cells.Count; j++)
                         {
-                            if ((row.ChildBands[0].Rows[i].Cells[j].Selected == true) || (row == ug.ActiveRow) ||
+                            if ((row.ChildBands[0].Rows[i].Cells[j].Selected == true) || (row.ChildBands[0].Rows[i] == ug.ActiveRow) ||
                                 (row.ChildBands[0].Rows[i].Cells[j] == ug.ActiveCell))
                             {
                                 lst.Add(row.ChildBands[0].Rows[i]);
