@@ -203,7 +203,10 @@ namespace EvreTix.Adm.Cert
 			else toDate.Value = (DT_TO = DateTime.Now);
 
 			if (GetConfigValue(SETK_PERIOD_PER, out value))
-				DT_Period = Convert.ToDateTime(value);
+			{
+				try { DT_Period = DateTime.ParseExact(value, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture); }
+				catch { DT_Period = DateTime.Now; }
+			}
 			else 
 				DT_Period = DateTime.Now;
 
