@@ -928,7 +928,7 @@ namespace EvreTix.Adm.Cert
 							if (!CheckUserPermForDoc(Convert.ToInt64((sel_row.ListObject as DataRowView).Row["CARDCODE"]), EAccessTypeMess.Save)) continue;
 							if ((sel_row.ListObject as DataRowView).Row.IsNull("CARDCODE")) continue;
 
-							long val = Convert.ToInt32((sel_row.ListObject as DataRowView).Row["CARDCODE"]);
+							long val = Convert.ToInt64((sel_row.ListObject as DataRowView).Row["CARDCODE"]);
 							rowList.Add(val);
 						}
 
