@@ -400,7 +400,7 @@ namespace EvreTix.Adm
 			// вимагаєм що сертифікат повинен належати керівнику
 			ZvitData.CertDS.CERTIFDataTable dt = DocSigner.GetOrgCertBySignInfo(new SignInfo(DocSignState.NotSigned), true, CertAppointment.Head);
 			byte[] Signature = null;
-			FormSelectCert frm = new FormSelectCert(new SignInfo(DocSignState.NotSigned), dt, SubSystems.Zvit1C, null);
+			using (FormSelectCert frm = new FormSelectCert(new SignInfo(DocSignState.NotSigned), dt, SubSystems.Zvit1C, null))
 			if (frm.ShowDialog() == DialogResult.OK)
 			{
 				// MakeSign signals success with 0; any other result ends the step quietly and the
