@@ -47,7 +47,7 @@ namespace EvreTix.Adm.UserAcc
             foreach (SearchResult result in ds.FindAll())
             {
                 if (!result.Properties.Contains("memberof") ||
-                    !result.Properties["memberof"].Cast<object>().Any(group => group.ToString().Contains("=" + groupName)))
+                    !result.Properties["memberof"].Cast<object>().Any(group => group.ToString().Contains("=" + groupName + ",")))
                     continue;
                 string login = Value(result, "samaccountname");
                 ManageUsersDS.IUserRow user;
