@@ -100,6 +100,7 @@ namespace EvreTix.Adm.UserAcc.UserControls
             this.uceCreate.Size = new System.Drawing.Size(251, 17);
             this.uceCreate.TabIndex = 15;
             this.uceCreate.Text = "Створення (створення, копіювання, імпорт)";
+            this.uceCreate.CheckedChanged += new System.EventHandler(this.uceCreate_CheckedChanged);
             // 
             // uceIncoming
             // 
