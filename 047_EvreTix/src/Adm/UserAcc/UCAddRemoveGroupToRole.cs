@@ -67,7 +67,7 @@ namespace EvreTix.Adm.UserAcc
 
 		[DisplayName ("Является копией")]
 		[Category   ("Добавление/Удаление групп в роли")]
-		[DefaultValue (true)]
+		[DefaultValue (false)]
 		public Boolean IsCopy 
 		{
 			get;
