@@ -261,7 +261,7 @@ namespace EvreTix.Planner.TaskEditors
             // A row is activated only when the filter hides some rows and the grid is not empty.
             if (this.grOrgs.Rows.VisibleRowCount == this.grOrgs.Rows.Count || this.grOrgs.Rows.Count <= 0)
                 return;
-            this.grOrgs.ActiveRow = this.grOrgs.Rows.FirstVisibleCardRow;
+            this.grOrgs.ActiveRow = this.grOrgs.Rows.GetRowAtVisibleIndex(0);
             if (this.grOrgs.ActiveRow == null) return;
             this.grOrgs.ActiveRow.Selected = true;
         }
