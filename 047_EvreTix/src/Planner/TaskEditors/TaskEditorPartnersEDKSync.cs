@@ -241,7 +241,7 @@ namespace EvreTix.Planner.TaskEditors
             // When the filter hides some rows, the first visible row becomes active and selected.
             if ((grOrgs.Rows.VisibleRowCount != grOrgs.Rows.Count) && grOrgs.Rows.Count > 0)
             {
-                grOrgs.ActiveRow = grOrgs.Rows.FirstVisibleCardRow;
+                grOrgs.ActiveRow = grOrgs.Rows.GetRowAtVisibleIndex(0);
                 if (grOrgs.ActiveRow != null)
                     grOrgs.ActiveRow.Selected = true;
             }
