@@ -507,7 +507,7 @@ namespace EvreTix.RTFDoc
          // unfiltered list keeps no active row.
          if (ugRep.Rows.VisibleRowCount != ugRep.Rows.Count && ugRep.Rows.Count > 0)
          {
-            ugRep.ActiveRow = ugRep.Rows.FirstVisibleCardRow;
+            ugRep.ActiveRow = ugRep.Rows.GetRowAtVisibleIndex(0);
             if (ugRep.ActiveRow != null) ugRep.ActiveRow.Selected = true;
          }
       }
