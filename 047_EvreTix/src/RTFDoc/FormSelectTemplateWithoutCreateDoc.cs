@@ -322,7 +322,7 @@ namespace EvreTix.RTFDoc
             // every row is shown and the active row stays cleared.
             if (ugRep.Rows.VisibleRowCount != ugRep.Rows.Count && ugRep.Rows.Count > 0)
             {
-                ugRep.ActiveRow = ugRep.Rows.FirstVisibleCardRow;
+                ugRep.ActiveRow = ugRep.Rows.GetRowAtVisibleIndex(0);
                 if (ugRep.ActiveRow != null)
                     ugRep.ActiveRow.Selected = true;
             }
