@@ -30,6 +30,7 @@ namespace EvreTix
 	{
 		public object Convert(EditorDataFilterConvertArgs conversionArgs)			
 		{
+			conversionArgs.Handled = conversionArgs.Direction == ConversionDirection.EditorToOwner || conversionArgs.Direction == ConversionDirection.OwnerToEditor;
 			if (conversionArgs.Direction == ConversionDirection.EditorToOwner)
 				return System.Convert.ToBoolean(conversionArgs.Value) ? (1):(0);
 			if (conversionArgs.Direction == ConversionDirection.OwnerToEditor)
