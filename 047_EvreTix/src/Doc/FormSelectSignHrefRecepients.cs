@@ -31,9 +31,8 @@ namespace EvreTix.Doc
         private DevExpress.XtraEditors.SimpleButton btOk;
 
         /// <summary>
-        /// Regex.IsMatch is unanchored and case-sensitive with this pattern, so a matching
-        /// substring anywhere passes, and an address with upper-case letters only passes on the
-        /// part that is lower-case.
+        /// Regex.IsMatch is unanchored with this pattern, so a matching substring anywhere passes;
+        /// the checks ignore case.
         /// </summary>
         private static string email_regexp = @"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?";
         private Infragistics.Win.UltraWinEditors.UltraTextEditor edPhoneSender;
@@ -185,14 +184,14 @@ namespace EvreTix.Doc
                 return;
             }
 
-            if (!Regex.IsMatch(Mail, email_regexp))
+            if (!Regex.IsMatch(Mail, email_regexp, RegexOptions.IgnoreCase))
             {
                 MsgBox.Show("Неправильний формат електронної пошти отримувача");
                 e.Cancel = true;
                 return;
             }
 
-            if (!string.IsNullOrEmpty(SenderEmail) && !Regex.IsMatch(SenderEmail, email_regexp))
+            if (!string.IsNullOrEmpty(SenderEmail) && !Regex.IsMatch(SenderEmail, email_regexp, RegexOptions.IgnoreCase))
             {
                 MsgBox.Show("Неправильний формат електронної пошти відправника");
                 e.Cancel = true;
