@@ -147,7 +147,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 
         private void utxtImpPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
+            using (var folderBrowserDialog = new FolderBrowserDialog())
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 // Access is probed only when auto-processing is not unified, or when it is local.
@@ -215,7 +215,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
         /// </summary>
         private void utxtImpErrorPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
+            using (var folderBrowserDialog = new FolderBrowserDialog())
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!Client.Globals.Ctx.IsUnifiedAutoProc || Client.Globals.Ctx.IsLocal)
@@ -271,7 +271,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 
         private void utxtImportedPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
+            using (var folderBrowserDialog = new FolderBrowserDialog())
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!Client.Globals.Ctx.IsUnifiedAutoProc || Client.Globals.Ctx.IsLocal)
@@ -443,7 +443,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
         }
         private void utxtImpAttPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
+            using (var folderBrowserDialog = new FolderBrowserDialog())
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!Client.Globals.Ctx.IsUnifiedAutoProc || Client.Globals.Ctx.IsLocal)
@@ -475,7 +475,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 
         private void utxtImpAttErrorPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
+            using (var folderBrowserDialog = new FolderBrowserDialog())
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!Client.Globals.Ctx.IsUnifiedAutoProc || Client.Globals.Ctx.IsLocal)
@@ -508,7 +508,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 
         private void utxtImportedAttDocsPath_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
+            using (var folderBrowserDialog = new FolderBrowserDialog())
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!Client.Globals.Ctx.IsUnifiedAutoProc || Client.Globals.Ctx.IsLocal)
