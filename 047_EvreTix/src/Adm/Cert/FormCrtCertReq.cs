@@ -243,13 +243,13 @@ namespace EvreTix.Adm.Cert
                         row.Cells["GName"].Appearance.ForeColor = System.Drawing.Color.Black;
                     }
 
-                    // An empty e-mail always counts as an error. A non-empty one must only contain
-                    // a match for the pattern, because the pattern is not anchored.
+                    // An empty e-mail always counts as an error. A non-empty one must match the
+                    // pattern as a whole.
                     string eMail = row.Cells["EMail"].Value.ToString();
                     if (!string.IsNullOrEmpty(eMail))
                     {
                         row.Cells["EMail"].Appearance.BackColor = System.Drawing.SystemColors.Window;
-                        System.Text.RegularExpressions.Regex reEmail = new System.Text.RegularExpressions.Regex(_RegexEmailPattern);
+                        System.Text.RegularExpressions.Regex reEmail = new System.Text.RegularExpressions.Regex(@"\A(?:" + _RegexEmailPattern + @")\z");
                         if (!reEmail.IsMatch(eMail))
                         {
                             row.Cells["EMail"].Appearance.ForeColor = System.Drawing.Color.Red;
