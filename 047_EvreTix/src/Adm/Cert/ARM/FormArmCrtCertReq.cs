@@ -306,12 +306,12 @@ namespace EvreTix.Adm.Cert.ARM
                             row.Cells["GName"].Appearance.ForeColor = System.Drawing.Color.Black;
 
                         var EMail = row.Cells["EMail"].Value.ToString();
-                        // An empty e-mail is always an error for a selected row. The regex has no
-                        // anchors, so it only needs to find an address somewhere in the text.
+                        // An empty e-mail is always an error for a selected row. A non-empty one must
+                        // match the pattern as a whole.
                         if (!string.IsNullOrEmpty(EMail))
                         {
                             row.Cells["EMail"].Appearance.BackColor = System.Drawing.SystemColors.Window;
-                            Regex regex = new Regex(_RegexEmailPattern);
+                            Regex regex = new Regex(@"\A(?:" + _RegexEmailPattern + @")\z");
                             if (!regex.IsMatch(EMail))
                             {
                                 row.Cells["EMail"].Appearance.ForeColor = System.Drawing.Color.Red;
