@@ -1435,8 +1435,7 @@ namespace EvreTix.Blnk
 
 				if (!sourceGrid.ActiveRow.Selected)
 				{
-					foreach (UltraGridRow r in sourceGrid.Selected.Rows)
-						r.Selected = false;
+					sourceGrid.Selected.Rows.Clear();
 					sourceGrid.ActiveRow.Selected = true;
 				}
 			}
