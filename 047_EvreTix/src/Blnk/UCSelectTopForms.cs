@@ -494,8 +494,7 @@ namespace EvreTix.Blnk
                 // one.
                 if (grid.ActiveRow.Selected == false)
                 {
-                    foreach (UltraGridRow r in grid.Selected.Rows)
-                        r.Selected = false;
+                    grid.Selected.Rows.Clear();
                     grid.ActiveRow.Selected = true;
                 }
             }
