@@ -123,10 +123,18 @@ namespace EvreTix.Blnk
                 try
                 {
                     // Pending messages are processed before the wait screen appears; the wait
-                    // screen is hidden in finally, whether the dialog closes with OK, with Cancel
-                    // or with an exception.
+                    // screen is hidden once the dialog is shown, or in finally if the dialog
+                    // throws before that.
                     Application.DoEvents();
                     oWait = Globals.MainWindow.ShowWaitScreen();
+                    form.Shown += delegate
+                    {
+                        if (oWait != null)
+                        {
+                            Globals.MainWindow.HideWait(oWait);
+                            oWait = null;
+                        }
+                    };
                     if (form.ShowDialog(Globals.MainWindow.Win32Window) != DialogResult.OK)
                         return false;
                 }
