@@ -132,9 +132,17 @@ namespace EvreTix.Blnk
       try
       {
         System.Windows.Forms.Application.DoEvents();
-        // The wait screen is hidden in finally, so it also goes away on cancel or on an exception
-        // from ShowDialog.
+        // The wait screen is hidden once the dialog is shown, or in finally if ShowDialog throws
+        // before that.
         window = Client.Globals.MainWindow.ShowWaitScreen();
+        Shown += delegate
+        {
+          if (window != null)
+          {
+            Client.Globals.MainWindow.HideWait(window);
+            window = null;
+          }
+        };
 
         if (ShowDialog(Client.Globals.MainWindow.Win32Window) != System.Windows.Forms.DialogResult.OK)
         {
@@ -171,6 +179,14 @@ namespace EvreTix.Blnk
         {
           System.Windows.Forms.Application.DoEvents();
           wait = Client.Globals.MainWindow.ShowWaitScreen();
+          frm.Shown += delegate
+          {
+            if (wait != null)
+            {
+              Client.Globals.MainWindow.HideWait(wait);
+              wait = null;
+            }
+          };
           if (frm.ShowDialog(Client.Globals.MainWindow.Win32Window) != System.Windows.Forms.DialogResult.OK)
           {
             return false;
@@ -210,6 +226,14 @@ namespace EvreTix.Blnk
         {
           System.Windows.Forms.Application.DoEvents();
           wait = Client.Globals.MainWindow.ShowWaitScreen();
+          frm.Shown += delegate
+          {
+            if (wait != null)
+            {
+              Client.Globals.MainWindow.HideWait(wait);
+              wait = null;
+            }
+          };
           if (frm.ShowDialog(Client.Globals.MainWindow.Win32Window) != System.Windows.Forms.DialogResult.OK)
           {
             return false;
