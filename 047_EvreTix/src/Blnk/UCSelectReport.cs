@@ -1241,6 +1241,14 @@ namespace EvreTix.Blnk
 				{
 					Application.DoEvents();
 					waitKey = Globals.MainWindow.ShowWaitScreen();
+					f.Shown += delegate
+					{
+						if (waitKey != null)
+						{
+							Globals.MainWindow.HideWait(waitKey);
+							waitKey = null;
+						}
+					};
 
 					f.ShowDialog(_MainWindow.Win32Window);
 				}
