@@ -402,7 +402,7 @@ namespace EvreTix.Blnk
         //выбираем по умолчанию первый вариант
         if (string.IsNullOrEmpty(cmbPeriod.Text))
         {
-          cmbPeriod.Value = cmbPeriod.Items[0];
+          cmbPeriod.SelectedIndex = 0;
         }
 
         if (spinEPeriod.Contains(EPeriodType.HalfYear) && spinEPeriod.Contains(EPeriodType.Year) && spinEPeriod.Contains(EPeriodType.YearAudited) && spinEPeriod.Contains(EPeriodType.SetInCode))
