@@ -58,22 +58,6 @@ namespace Tests.EvreTix
             }
         }
 
-        /// <summary>The main window as the card's message sees it: each message kept, none shown.</summary>
-        private sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
-        {
-            public readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
-            public Window() : base(typeof(global::ZvitClientInterface.IMainWindow)) { }
-            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
-            {
-                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                if (call.MethodName == "SafeMsgBox")
-                    Said.Add((string)call.Args[0]);
-                object result = call.MethodName == "SafeMsgBox" ? System.Windows.Forms.DialogResult.OK : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
-                return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>A user's copy given the login of a user that is there is refused: no second user of that login is added.</summary>
         [Fact]
         public void ACopyWithAnExistingLoginAddsNoSecondUser()
@@ -81,7 +65,7 @@ namespace Tests.EvreTix
             System.Transactions.Transaction.Current = null;
             IManageUsersData users = new global::ZvitPublishedObjects.Server.ManageUsersData();
             var main = global::ZvitClientInterface.Client.Globals.MainWindow;
-            var window = new Window();
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
             var table = new global::ZvitData.ManageUsersDS.IUserDataTable();
             var row = table.NewIUserRow();
             row.name = "test.copy.buh";
@@ -99,7 +83,7 @@ namespace Tests.EvreTix
                     form.Controls.Find("tbFIO", true).Single().Text = "Копія Бухгалтер Петро";
                     typeof(FormEditUser).GetMethod("BtnAcceptClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 }
-                Assert.Single(window.Said);
+                Assert.Single(window.Messages);
                 Assert.Equal(1L, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM IUSER WHERE NAME = @name", "name", "test.copy.buh")));
             }
             finally
