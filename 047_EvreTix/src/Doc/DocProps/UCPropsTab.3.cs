@@ -547,7 +547,7 @@ namespace EvreTix.Doc.DocProps {
 						}
 					}
 				}
-				else {
+				else if (ext_kvtTxt != null) {
 					DocPropsHelper.AddRichPara(kvtRich, "Текст:", System.Text.Encoding.GetEncoding(1251).GetString(ext_kvtTxt));
 				}
 			}
