@@ -113,7 +113,7 @@ public partial class UCPropsTab : UserControl, IPropsTabViewer, IPropsTabCustomT
         protected virtual string GetFileNameProto()
         {
             string fileNameClear = "";
-            ProtoTabData protoTabData = tcProps.ActiveTab.Tag as ProtoTabData;
+            ProtoTabData protoTabData = tcProps.ActiveTab?.Tag as ProtoTabData;
             if (protoTabData == null || protoTabData.ItemData == null)
             {
                 return fileNameClear;
@@ -174,8 +174,10 @@ public partial class UCPropsTab : UserControl, IPropsTabViewer, IPropsTabCustomT
 
                     if (txc != null)
                     {
-                        txc.Save(saveFileDialog.FileName, StreamType.AdobePDF);
-                        txc.Dispose();
+                        using (txc)
+                        {
+                            txc.Save(saveFileDialog.FileName, StreamType.AdobePDF);
+                        }
                     }
 
                     if (rtbox != null)
@@ -499,9 +501,11 @@ public partial class UCPropsTab : UserControl, IPropsTabViewer, IPropsTabCustomT
                 if (cardJournalDS != null && cardJournalDS.CARDJOURNALOPER != null &&
                     cardJournalDS.CARDJOURNALOPER.Rows.Count > 0)
                 {
-                    DocJournalDS.CARDJOURNALOPERRow cardJournalRow = cardJournalDS.CARDJOURNALOPER[
-                        (int)protoTabData.ItemData.RowCode];
-                    bData = cardJournalRow.IsDATAFILENull() ? null : cardJournalRow.DATAFILE;
+                    DataRow[] rows = cardJournalDS.CARDJOURNALOPER.Select(
+                        string.Format("CODE='{0}'", protoTabData.ItemData.RowCode));
+                    DocJournalDS.CARDJOURNALOPERRow cardJournalRow =
+                        rows.Length > 0 ? (DocJournalDS.CARDJOURNALOPERRow)rows[0] : null;
+                    bData = cardJournalRow == null || cardJournalRow.IsDATAFILENull() ? null : cardJournalRow.DATAFILE;
                 }
             }
             else
