@@ -646,10 +646,10 @@ namespace EvreTix.Doc.DocProps
                         tcProps.ActiveTab = tcProps.Tabs[0];
 
                         var toolCaption = (tbMgrProps.Toolbars[0].Tools["caption"] as LabelTool);
-                        // Captions of 170 characters or more are cut to the first 170 and get
+                        // Captions longer than 170 characters are cut to the first 170 and get
                         // "..." appended; a 200-character name shows 170 characters plus the
                         // ellipsis.
-                        if (_DocData != null) toolCaption.SharedProps.Caption = _DocData.FDocumentName.Length >= 170
+                        if (_DocData != null) toolCaption.SharedProps.Caption = _DocData.FDocumentName.Length > 170
                                                                     ? _DocData.FDocumentName.Remove(170) + "..."
                                                                     : _DocData.FDocumentName;
                     }
