@@ -326,8 +326,9 @@ namespace EvreTix.Doc.DocProps
             {
                 fName = rows[0]["FILENAME"].ToString();
                 // Drops the last four characters, for example "receipt.xml" becomes "receipt"; a
-                // stored name shorter than four characters throws.
-                fName = fName.Remove(fName.Length - 4);
+                // stored name shorter than four characters is left as it is.
+                if (fName.Length >= 4)
+                    fName = fName.Remove(fName.Length - 4);
             }
 
             return fName;
@@ -386,7 +387,8 @@ namespace EvreTix.Doc.DocProps
                 tab.ItemData = data;
                 FillContentTab(kvtRich, tab);
 
-                tcProps.ActiveTab.Tag = tab;
+                if (!(tcProps.ActiveTab.Tag is Guid))
+                    tcProps.ActiveTab.Tag = tab;
 
                 // An unread item is marked read once on the server, by card or by operation
                 // depending on the client setting, and then flagged locally so it is not sent
