@@ -301,7 +301,18 @@ namespace EvreTix.Doc.DocProps
 				}
 				else
 					if (item != null && !visible)
+					{
+						bool wasActive = Utils.GetListActiveItem(lvLog) == item;
 						lvLog.Items.Remove(item);
+						if (wasActive)
+						{
+							if (_ErrorListView != null)
+								_ErrorListView.Visible = false;
+							edText.Visible = true;
+							edText.BringToFront();
+							ReshreshLogText();
+						}
+					}
 			}
 			finally
 			{
