@@ -1670,7 +1670,7 @@ namespace EvreTix.Doc
                         }
                         // A background pass that stopped early still saves the row with the last
                         // signature made.
-                        if (isBackground && i < count)
+                        if (isBackground && i < count && docSigner._DoneSignInfoList.Count > 0)
                         {
                             DocSignHelper.SaveDocSignRow(docSignRow, docSigner._DoneSignInfoList[docSigner._DoneSignInfoList.Count - 1], docSignRow.SIGNNUM,
                                                          Client.Globals.UserLogin, ResourceLifeTimeManager.IsNetRealization, true, true, false);
@@ -1704,7 +1704,7 @@ namespace EvreTix.Doc
                                     if (doc_sign_table.Columns.Contains(dataColumn.ColumnName) &&
                                         dataColumn.ColumnName != "SIGNFILE")
                                     {
-                                        docSignRow[dataColumn.ColumnName] =
+                                        ((DOCSIGNRow)doc_sign_row_view.Row)[dataColumn.ColumnName] =
                                             custom_doc_sign_table[0][dataColumn];
                                     }
                                 }
@@ -2129,6 +2129,11 @@ namespace EvreTix.Doc
                 // SIGNNUM advances by one per saved step; null counts as 0, so the first save
                 // gives 1.
                 docSignRow.SIGNNUM = (docSignRow.IsSIGNNUMNull() ? 0 : docSignRow.SIGNNUM) + 1;
+                if (!ReferenceEquals(t, docSignRow.Table))
+                {
+                    t[0].STATE = docSignRow.STATE;
+                    t[0].SIGNNUM = docSignRow.SIGNNUM;
+                }
                 RepManagerObject.SaveDocInSigningReestr(t);
                 if (docImplData != null)
                 {
@@ -2314,7 +2319,7 @@ namespace EvreTix.Doc
                 if (cert_table != null && cert_table.Rows.Count > 0 && !force)
                 {
                     string nextAction = nextSign.SignState == DocSignState.OnlyCoordinationEmail ? "візування" : "підпису";
-                    var signers = nextSign.Signers.Select(s => GetPersonContacts(s).NamePerson).ToArray();
+                    var signers = (nextSign.Signers ?? new string[0]).Select(s => GetPersonContacts(s).NamePerson).ToArray();
                     string toStr;
                     if (nextSign.SignState == DocSignState.SIGN_STAMP)
                     {
@@ -2338,7 +2343,7 @@ namespace EvreTix.Doc
                 {
                     // One signer is sent through the single-recipient call. Several signers go
                     // through the contact form, or with force straight from the person cards.
-                    if (nextSign.Signers.Count() == 1)
+                    if (nextSign.Signers?.Length == 1)
                     {
                         var recept = GetPersonContacts(nextSign.Signers[0]);
                         SendProto ret = OnlinePublishManager.SignHrefDocuments(Client.Globals.UserID, Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU,
@@ -2368,7 +2373,7 @@ namespace EvreTix.Doc
                         }
                         else
                         {
-                            foreach (var sign in nextSign.Signers)
+                            foreach (var sign in nextSign.Signers ?? new string[0])
                             {
                                 var person = GetPersonContacts(sign);
                                 docContacts.Add(new SpecOpWebDocContact {EMail = person.EMailPerson, Phone =  person.NumTelPerson});
@@ -3826,11 +3831,13 @@ namespace EvreTix.Doc
 
             if (cert_skey_info != null)
             {
-                MakeSignWithSKGlobalVar(cert_skey_info, cert_row, ignoreTSP, subSys, null, false, sign_level);
+                if (!MakeSignWithSKGlobalVar(cert_skey_info, cert_row, ignoreTSP, subSys, null, false, sign_level))
+                    return false;
             }
             else if (usePacketSign && sKeyPacket != null)
             {
-                MakeSignWithSKGlobalVar(sKeyPacket, cert_row, ignoreTSP, subSys, null, false, sign_level);
+                if (!MakeSignWithSKGlobalVar(sKeyPacket, cert_row, ignoreTSP, subSys, null, false, sign_level))
+                    return false;
             }
             else
             {
@@ -3899,11 +3906,13 @@ namespace EvreTix.Doc
 
             if (cert_skey_info != null)
             {
-                MakeSignWithSKGlobalVar(cert_skey_info, cert_row, ignoreTSP, subSys, null, useCadesSign, sign_level);
+                if (!MakeSignWithSKGlobalVar(cert_skey_info, cert_row, ignoreTSP, subSys, null, useCadesSign, sign_level))
+                    return false;
             }
             else if (usePacketSign && sKeyPacket != null)
             {
-                MakeSignWithSKGlobalVar(sKeyPacket, cert_row, ignoreTSP, subSys, null, useCadesSign, sign_level);
+                if (!MakeSignWithSKGlobalVar(sKeyPacket, cert_row, ignoreTSP, subSys, null, useCadesSign, sign_level))
+                    return false;
             }
             else if (MakeSignWithSKForm(new SignInfo(sign_level), cert_table, docSignRow, true, true,
                                     usePacketSign, ref sKeyPacket, ignoreTSP, subSys,
