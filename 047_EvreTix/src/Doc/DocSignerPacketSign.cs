@@ -207,14 +207,15 @@ namespace EvreTix.Doc
             // A TSP connection error on a non-CAdES signature fails only when the user's
             // configuration does not ignore TSP errors. Any other nonzero result always fails.
             var            errorItem      =
-                    signPacketParamList.FirstOrDefault(i => (i.Result != 0 &&
+                    signPacketParamList.Concat(itemPacketParamsList ?? new List<MakeSignPacketParams>())
+                                       .FirstOrDefault(i => (i.Result != 0 &&
                                                              UniCryptWrapper.IsTSPConnectError(i.Result) &&
-                                                             !useCadesSign) ?
+                                                             !i.CadesSign) ?
                                                                     !ignoreTSPError :
                                                                     i.Result != 0);
             if (errorItem != null)
             {
-                ShowError(errorItem, useCadesSign, lastDepositoryError, null, false);
+                ShowError(errorItem, errorItem.CadesSign, lastDepositoryError, null, false);
                 return false; //отказались
             }
 
