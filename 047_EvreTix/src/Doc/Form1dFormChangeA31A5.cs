@@ -378,7 +378,7 @@ namespace EvreTix.Doc
             // uceO
             // 
             this.uceO.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.uceO.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.uceO.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             valueListItem1.DataValue = ((short)(-1));
             valueListItem1.DisplayText = " ";
             valueListItem2.DataValue = ((short)(0));
