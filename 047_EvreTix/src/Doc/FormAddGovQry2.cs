@@ -242,10 +242,10 @@ namespace EvreTix.Doc
                     // Use the selected row. There should be only one if there is no ActiveRow
                     object[] selected = GridController.GetSelectedRows(ugFormsQry, false);
                     if (selected == null || selected.Length == 0) return null;
-                    // A filter row found among the selected rows is returned as is; the caller
-                    // then swaps it for the first data row because it is not a data row. Any other
-                    // selection yields null and ends in the same fallback.
-                    if ((selected[0] as UltraGridRow).IsFilterRow) return (selected[0] as UltraGridRow);
+                    // A selected row that is not the filter row is returned as is; a selected
+                    // filter row yields null, and the caller then falls back to the first data
+                    // row.
+                    if (!(selected[0] as UltraGridRow).IsFilterRow) return (selected[0] as UltraGridRow);
                     currRow = null;
                 }
             }
@@ -283,9 +283,9 @@ namespace EvreTix.Doc
                 var row = GetActiveDataRow();
                 if (row != null)
                 {
-                    // A DBNull form code makes Convert.ToInt32 throw here, while FormCode returns
-                    // 0 for it; a form code of -1 shows no blank.
-                    int formcode = Convert.ToInt32(row["FORMCODE"]);
+                    // A DBNull form code is taken as 0, as FormCode does; a form code of -1 shows
+                    // no blank.
+                    int formcode = row["FORMCODE"] == DBNull.Value ? 0 : Convert.ToInt32(row["FORMCODE"]);
                     if (formcode != -1)
                     {
                         Blnk.FormBlankView.ShowBlank(formcode);
