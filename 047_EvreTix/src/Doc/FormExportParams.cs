@@ -458,13 +458,14 @@ namespace EvreTix.Doc {
         }
 
         private void edDir_EditorButtonClick(object sender, EditorButtonEventArgs e) {
-            FolderBrowserDialog diag = new FolderBrowserDialog();
+            using (FolderBrowserDialog diag = new FolderBrowserDialog()) {
             if (!string.IsNullOrEmpty(Dir))
                 diag.SelectedPath = Dir;
 
             // The new folder goes through Dir, so the name field gets focus as well.
             if (diag.ShowDialog() == DialogResult.OK)
                 this.Dir = diag.SelectedPath;
+            }
         }
 
         private void opsFormat_ValueChanged(object sender, EventArgs e) {
