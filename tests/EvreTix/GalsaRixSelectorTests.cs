@@ -50,5 +50,29 @@ namespace Tests.EvreTix
                 Assert.Equal(new List<long> { 7L }, form.CardCodes);
             }
         }
+
+        [Fact]
+        public void AReportOfAnUnknownPeriodShowsNoPeriod()
+        {
+            RepDS.REPRST2DataTable register = new RepDS.REPRST2DataTable();
+            RepDS.REPRST2Row row = register.NewREPRST2Row();
+            row.CODE = 7L;
+            row.CHARCODE = "J0200119";
+            row.PERDATE = new DateTime(2024, 3, 1);
+            row.PERTYPE = (int)EPeriodType.Quarter;
+            register.AddREPRST2Row(row);
+            using (new ServedObjects()
+                .Serve<IReps>("GetPeriodList", args => new List<PeriodInfo> { new PeriodInfo { PerDesc = "Березень", PerMonth = 3, PerType = EPeriodType.Month } })
+                .Serve<IReps>("GetRepRst5", args => register)
+                .Serve<IOrg>("GetOrgDateBeg", args => new DateTime(2020, 1, 1)))
+            using (FormGalsaRixSelector form = new FormGalsaRixSelector(new DateTime(2024, 3, 1)))
+            {
+                form.Show();
+                UltraGrid grid = (UltraGrid)typeof(FormGalsaRixSelector).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+                Assert.Equal(string.Empty, grid.Rows[0].Cells["PERIOD"].Text);
+                form.Close();
+            }
+        }
     }
 }

@@ -44,6 +44,8 @@ namespace EvreTix.Doc
 
         readonly List<string> visibleColumnNames = new List<string> {"CHARCODE", "PERIOD", "SELECTED", "NAME", "MODDATE"};
 
+        private int loadVersion;
+
         public FormGalsaRixSelector(DateTime perDate, int beginYear)
         {
             InitializeComponent();
@@ -68,6 +70,7 @@ namespace EvreTix.Doc
         private void LoadData()
         {
             var data = new RepDS.REPRST2DataTable();
+            var version = ++loadVersion;
 
             // SELECTED defaults to false, so the casts to bool in FormClosing and the checks in
             // CellChange always see a value.
@@ -79,7 +82,7 @@ namespace EvreTix.Doc
             var perCol = data.Columns.Add("PERIOD");
             perCol.Caption = "Період";
             perCol.DataType = typeof(string);
-            perCol.DefaultValue = false;
+            perCol.DefaultValue = string.Empty;
             perCol.SetOrdinal(data.MODDATEColumn.Ordinal);
 
 
@@ -177,6 +180,7 @@ namespace EvreTix.Doc
                 }
             }
 
+            if (version != loadVersion) return;
             bsRst.DataSource = data;
             // The grid is bound to the binding source once; later loads swap only
             // bsRst.DataSource.
