@@ -217,16 +217,16 @@ namespace EvreTix.Doc
         {
             try
             {
-                var pdfPath = Path.Combine(Path.GetTempPath(), $"{NumDog}.pdf");
+                var pdfPath = Path.Combine(Path.GetTempPath(), $"{string.Join("_", NumDog.Split(Path.GetInvalidFileNameChars()))}.pdf");
                 if (File.Exists(pdfPath))
                     File.Delete(pdfPath);
                 File.WriteAllBytes(pdfPath, pdf);
                 // Opens the file with whatever application is associated with .pdf.
                 System.Diagnostics.Process.Start(pdfPath);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
