@@ -464,6 +464,7 @@ namespace EvreTix.Doc
             buttonTool7,
             buttonTool10,
             buttonTool11});
+            this.tbManager.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.tbManager_ToolClick);
             // 
             // _UCSelectReport_Toolbars_Dock_Area_Top
             // 
