@@ -618,7 +618,8 @@ namespace EvreTix.Doc
                             pDocData = RepManagerObject.CopyAllDocuments(docDataFrom, null, per_combo.UPerDate,
                                 per_combo.UPerType, (int)Client.Globals.UserID);
                         }
-                        if (pDocData != null) CopieddocCodes.Add(pDocData.FCardCode);
+                        if (pDocData == null) continue;
+                        CopieddocCodes.Add(pDocData.FCardCode);
                         pDocData.FCardData.CRTUSER = (int)Client.Globals.UserID;
                         RepManagerObject.UpdateCardCRTMODUSER(pDocData.FCardCode, Client.Globals.UserID);
                         Client.Globals.CopyEventDoc(fromArchive ? pDocData.FCardCode : docDataFrom.FCardCode);
@@ -771,7 +772,8 @@ namespace EvreTix.Doc
                                                             docDataFromChild = RepManagerObject.CopyDocument(docDataFromChild, null, per_combo.UPerDate,
                                                             per_combo.UPerType, (int)Client.Globals.UserID);
                                                         }
-                                                        if (docDataFromChild != null) CopieddocCodes.Add(docDataFromChild.FCardCode);
+                                                        if (docDataFromChild == null) continue;
+                                                        CopieddocCodes.Add(docDataFromChild.FCardCode);
                                                         docDataFromChild.FCardData.CRTUSER = (int)Client.Globals.UserID;
                                                         RepManagerObject.UpdateCardCRTMODUSER(docDataFromChild.FCardCode, Client.Globals.UserID);
                                                         Client.Globals.CopyEventDoc(fromArchive ? docDataFromChild.FCardCode : cardCode);
