@@ -37,7 +37,9 @@ namespace EvreTix.Doc
             frm.uComboEditorFSSKind.SelectedIndex = 0;
             frm.ShowDialog();
 
-            return frm.docExpFssItem;
+            ZvitInterface.ZDocExpItem result = frm.docExpFssItem;
+            frm.Dispose();
+            return result;
         }
 
         /// <summary>
@@ -51,7 +53,9 @@ namespace EvreTix.Doc
             frm.uComboEditorFSSKind.SelectedIndex = 0;
             frm.ShowDialog();
 
-            return frm.docExpFssItem;
+            ZvitInterface.ZDocExpItem result = frm.docExpFssItem;
+            frm.Dispose();
+            return result;
         }
 
         #region Props
