@@ -34,8 +34,8 @@ namespace EvreTix.Doc
 
             this.tt.SetToolTip(this.ultraPictureBox1, "ЯК ОБРАТИ АДРЕСАТІВ? \r\n Оберіть з переліку, використайте \r\n швидкий пошук або введіть вручну \r\n адреси, розділяючи їх комою чи Enter. \r\n ");
             this.ultraLabel1.Text = string.Format(this.ultraLabel1.Text, docName, docNum, docDate);
-            // Expects at least one partner row. A null SHORTNAME shows as empty.
-            this.ultraLabel3.Text = string.Format(this.ultraLabel3.Text, !PartnerDS.HBPARTNERONE[0].IsSHORTNAMENull() ? PartnerDS.HBPARTNERONE[0].SHORTNAME : string.Empty);
+            // With no partner row or a null SHORTNAME, the name shows as empty.
+            this.ultraLabel3.Text = string.Format(this.ultraLabel3.Text, PartnerDS.HBPARTNERONE.Rows.Count > 0 && !PartnerDS.HBPARTNERONE[0].IsSHORTNAMENull() ? PartnerDS.HBPARTNERONE[0].SHORTNAME : string.Empty);
 
             LoadConfig();
         }
