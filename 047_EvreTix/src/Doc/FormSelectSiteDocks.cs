@@ -69,6 +69,11 @@ namespace EvreTix.Doc
         /// do. It starts true to match the option set's default checked item "Інтервал" (value 2).
         /// </summary>
         private bool _IsForDateRange = true;
+
+        /// <summary>
+        /// True while validateDateTime assigns the editors, so their ValueChanged calls are skipped.
+        /// </summary>
+        private bool _IsValidatingDates = false;
         #endregion
 
         public OnlineRstPart rstPart;
@@ -218,6 +223,13 @@ namespace EvreTix.Doc
             // indices.
             bindingTableChild = bindingTableMain.Clone();
 
+            bindingDS.Tables.Add(bindingTableMain);
+            bindingDS.Tables.Add(bindingTableChild);
+            // The relation links main.DocID to child.IDPARENT and is what makes the grid show
+            // children as a second band. It is added before the tables are filled, so a repeated
+            // top-level id or a child without its parent is rejected by its constraints and left
+            // out, as in the refresh.
+            bindingDS.Relations.Add("TAB_PARENT_TAB_CHILD", bindingTableMain.Columns["DocID"], bindingTableChild.Columns["IDPARENT"]);
 
             foreach (DataForDateComparer currentGridRow in incomingGridValues)
             {
@@ -246,27 +258,21 @@ namespace EvreTix.Doc
                 row["LOCKED"] = currentGridRow.Locked ? 1 : 0;
                 row["LOCKEDTEXT"] = currentGridRow.LockedText;
 
-                if (string.IsNullOrEmpty(currentGridRow.IdParent))
+                try
                 {
-                    bindingTableMain.Rows.Add(row);
-                }
-                else
-                {
-                    try
+                    // Any exception from Add is swallowed, so that row is simply left out of
+                    // the grid.
+                    if (string.IsNullOrEmpty(currentGridRow.IdParent))
                     {
-                        // Any exception from Add is swallowed, so that row is simply left out of
-                        // the grid.
+                        bindingTableMain.Rows.Add(row);
+                    }
+                    else
+                    {
                         bindingTableChild.Rows.Add(row);
                     }
-                    catch { }//Не працює Contains, тому таке рішення(перехоплення повторення docId в major і minor)
                 }
+                catch { }//Не працює Contains, тому таке рішення(перехоплення повторення docId в major і minor)
             }
-
-            bindingDS.Tables.Add(bindingTableMain);
-            bindingDS.Tables.Add(bindingTableChild);
-            // The relation links main.DocID to child.IDPARENT and is what makes the grid show
-            // children as a second band. It is added only after both tables are filled.
-            bindingDS.Relations.Add("TAB_PARENT_TAB_CHILD", bindingTableMain.Columns["DocID"], bindingTableChild.Columns["IDPARENT"]);
 
             this.ultraGrid1.DataSource = this.bindingDS;
 
@@ -535,14 +541,22 @@ namespace EvreTix.Doc
 
         /// <summary>
         /// If begin is after end, both editors are reset to a single day: now until now + 23:59.
-        /// Assigning Value raises ValueChanged again, and that call then sees a valid range.
+        /// Assigning Value raises ValueChanged again, and those nested calls are skipped.
         /// </summary>
         private void validateDateTime()
         {
             if ((DateTime)ultraDateTimeEditorBegin.Value > (DateTime)ultraDateTimeEditorEnd.Value)
             {
-                ultraDateTimeEditorBegin.Value = DateTime.Now;
-                ultraDateTimeEditorEnd.Value = DateTime.Now.AddHours(23).AddMinutes(59);
+                _IsValidatingDates = true;
+                try
+                {
+                    ultraDateTimeEditorBegin.Value = DateTime.Now;
+                    ultraDateTimeEditorEnd.Value = DateTime.Now.AddHours(23).AddMinutes(59);
+                }
+                finally
+                {
+                    _IsValidatingDates = false;
+                }
             }
         }
 
@@ -708,6 +722,9 @@ namespace EvreTix.Doc
         /// </summary>
         private void ultraDateTimeEditorBegin_ValueChanged(object sender, EventArgs e)
         {
+            if (_IsValidatingDates)
+                return;
+
             // Перевірка на коректність дати.
             this.validateDateTime();
 
