@@ -73,11 +73,19 @@ namespace EvreTix.Doc
                 }
                 if (ch >= ' ')
                 {
-                    // Only '&' is escaped; '<' and '>' pass through as-is into the formatted
+                    // '&', '<' and '>' are escaped so they show as plain text in the formatted
                     // editor's markup.
                     if (ch == '&')
                     {
                         sb.Append("&amp;");
+                    }
+                    else if (ch == '<')
+                    {
+                        sb.Append("&lt;");
+                    }
+                    else if (ch == '>')
+                    {
+                        sb.Append("&gt;");
                     }
                     else
                     {
