@@ -246,6 +246,8 @@ namespace EvreTix.Doc
 				Range r = VBScriptEditor.FindReplace.Find(funcName);
 				VBScriptEditor.FindReplace.ClearAllHighlights();
 				VBScriptEditor.Markers.DeleteAll();
+				if (r == null)
+					return;
 				Range[] ranges = new Range[] { r };
 				VBScriptEditor.FindReplace.HighlightAll(ranges);
 				VBScriptEditor.FindReplace.MarkAll(ranges);
