@@ -151,8 +151,8 @@ namespace EvreTix.Doc.GovQry
                 // An empty field leaves the journal date unchanged.
                 if (!string.IsNullOrEmpty(fTime))
                 {
-                    DateTime.TryParse(fTime, out DateTime parsed);
-                    govQry.UpdateNaklAccDateInGovQryByCardCode(documNumber, parsed);
+                    if (DateTime.TryParse(fTime, out DateTime parsed))
+                        govQry.UpdateNaklAccDateInGovQryByCardCode(documNumber, parsed);
                 }
             }
         }
