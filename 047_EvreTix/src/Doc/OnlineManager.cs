@@ -239,7 +239,11 @@ namespace EvreTix.Doc
           }
           else if (!rw.IsIDPARENTNull() && rw.IDPARENT > 0)
           {
-            if (!cardCodeList.Contains((long) rw.IDPARENT))
+            if (dictImpSuccessProtocol.ContainsKey((long) rw.IDPARENT))
+            {
+              cardCodeList.Remove(cardCode);
+            }
+            else if (!cardCodeList.Contains((long) rw.IDPARENT))
             {
               AddParentAndChild((long) rw.IDPARENT, cardCodeList);
             }
@@ -257,6 +261,19 @@ namespace EvreTix.Doc
               else
               {
                 cardCodeList.Remove(cardCode);
+                using (DataTable dtChild = Reps.GetCardCodesByIdParent(cardCode))
+                {
+                  if (dtChild != null)
+                  {
+                    foreach (DataRow childRow in dtChild.Rows)
+                    {
+                      if (childRow["CODE"] != null && childRow["CODE"] != DBNull.Value)
+                      {
+                        cardCodeList.Remove(Convert.ToInt64(childRow["CODE"]));
+                      }
+                    }
+                  }
+                }
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(string.Format("Документ з ідентифікатором \"{0}\" - неможливо передати на сервер.", rw.DOCID));
                 sb.AppendLine(string.Format(GalsaRix.ImportMess2, Reps.GetCHARCODEByFormCode(rw.FORM).Replace("\n", "").Replace("\r", "").Trim()));
@@ -416,6 +433,8 @@ namespace EvreTix.Doc
         src.LockedText = "Неможливо імпортувати! Документ відправлено або вже має фінальну квитанцію в MiveNo";
         return false;
       }
+      src.Locked = true;
+      src.LockedText = "Неможливо імпортувати! Стан документа не дозволяє імпорт";
       return false;
     }
     /// <summary>
@@ -442,7 +461,7 @@ namespace EvreTix.Doc
           {
             // A missing local card counts as send state 0, which CheckSendStt accepts for a fresh
             // server document in state 0–3 or 12.
-            dstSentStt = t[0].SENDSTT;
+            dstSentStt = t[0].IsSENDSTTNull() ? 0 : t[0].SENDSTT;
           }
           if (!CheckSendStt(src, dstSentStt))
           {
@@ -942,6 +961,7 @@ namespace EvreTix.Doc
       {
         return true;
       }
+      _IsProcessCancelled = false;
       try
       {
         byte[] response = Transfer(MakeInitXML());
@@ -1109,6 +1129,7 @@ namespace EvreTix.Doc
       catch
       {
         _IsProcessCancelled = true;
+        _IsError = true;
       }
       finally
       {
