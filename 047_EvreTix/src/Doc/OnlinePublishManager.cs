@@ -308,8 +308,11 @@ namespace EvreTix.Doc
                 }
             }
 
-            // ptnCodes[0] throws if the partner still could not be found, since the list is then
-            // empty.
+            // If the partner still could not be found, the list is empty and nothing is published.
+            if (ptnCodes.Count == 0)
+            {
+                return;
+            }
             using (FormSelectRefRecepientsNew frm = new FormSelectRefRecepientsNew(ptnCodes[0], docInfos[0].DocName, docInfos[0].DocNum, 
                 docInfos[0].DocDate?.ToString("dd.MM.yyyy")))
             {
@@ -343,6 +346,10 @@ namespace EvreTix.Doc
                         }
 
                         alerts.AppendLine(task.Result.Message);
+                        if (task.Result.Failed)
+                        {
+                            success = false;
+                        }
                     }
                     catch (Exception e)
                     {
@@ -486,8 +493,8 @@ namespace EvreTix.Doc
                 {
                     if (docFilter == null || docFilter(docData))
                     {
-                        // Only FormCode 0 documents are taken; others are skipped, though their
-                        // data is not disposed on this path.
+                        // Only FormCode 0 documents are taken; others are skipped and their
+                        // data is disposed.
                         if (docData.FormCode == 0)
                         {
                             try
@@ -545,6 +552,14 @@ namespace EvreTix.Doc
                                 docData.Dispose();
                             }
                         }
+                        else
+                        {
+                            docData.Dispose();
+                        }
+                    }
+                    else
+                    {
+                        docData.Dispose();
                     }
                 }
             }
