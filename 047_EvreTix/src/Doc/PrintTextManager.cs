@@ -34,9 +34,13 @@ namespace EvreTix.Doc
         {
            
             printDialog = new PrintDialog();
-            // Any value set through PrintFont is replaced here on each call.
-            printFont = new Font("Arial", 8.25F);
-            printSolidBrush = new SolidBrush(Color.Black);
+            // A default font and brush are created only when none was set through the properties.
+            bool ownFont = printFont == null;
+            if (ownFont)
+                printFont = new Font("Arial", 8.25F);
+            bool ownBrush = printSolidBrush == null;
+            if (ownBrush)
+                printSolidBrush = new SolidBrush(Color.Black);
             bool rez = false;
             PrintDocument printDocument = new PrintDocument();
             printDocument.DocumentName = "Друк документа";
@@ -65,8 +69,16 @@ namespace EvreTix.Doc
             {
                 // Print() is synchronous, so every page is drawn before the font and brush are
                 // disposed.
-                printFont.Dispose();
-                printSolidBrush.Dispose();
+                if (ownFont)
+                {
+                    printFont.Dispose();
+                    printFont = null;
+                }
+                if (ownBrush)
+                {
+                    printSolidBrush.Dispose();
+                    printSolidBrush = null;
+                }
                 printDialog.Dispose();
             }
             return rez;
@@ -91,9 +103,9 @@ namespace EvreTix.Doc
                 count++;
             }
 
-            // A non-null line means the loop stopped because the page was full, so another
+            // A non-null line with text still unread means the page was full, so another
             // PrintPage call follows and reads on from the same reader.
-            if (line != null)
+            if (line != null && textReader.Peek() != -1)
                 ev.HasMorePages = true;
             else
                 ev.HasMorePages = false;
