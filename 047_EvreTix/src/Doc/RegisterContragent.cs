@@ -45,6 +45,7 @@ namespace EvreTix.Doc
             regContragentInDpaInfo.LstAll = lstAll;
 
             // execute the background process
+            _ManualResetEvent.Reset();
             progressionWorker.RunWorkerAsync(regContragentInDpaInfo);
 
             if (NeedDoAppEvents)
@@ -81,7 +82,7 @@ namespace EvreTix.Doc
                 MsgBox.Show("Під час отримання даних виникла помилка" + Environment.NewLine +
                              e.Error.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (e.Result != null)
+            else if (e.Error == null && e.Result != null)
             {
                 RegContragentInDpaInfo regContragentInDpaInfo = e.Result as RegContragentInDpaInfo;
                 if (regContragentInDpaInfo != null)
