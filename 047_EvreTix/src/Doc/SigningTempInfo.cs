@@ -36,10 +36,9 @@ namespace EvreTix.Doc
 
         private void _ClearingTimer_Tick(object sender, EventArgs e)
         {
-            // Going through Instance clears whichever company is current now, which may not be the
-            // instance whose timer fired.
-            Instance._Pwd = null;
-            Instance._ClearingTimer.Stop();
+            // Clears only this instance, the one whose timer fired, whichever company is current now.
+            _Pwd = null;
+            _ClearingTimer.Stop();
         }
 
         public static string Pwd
