@@ -46,7 +46,7 @@ namespace EvreTix.Doc
             #region Код применения пользовательской темы из файла
             if (System.IO.File.Exists(filepath))
             {                
-                System.IO.FileStream fs = new System.IO.FileStream(filepath, System.IO.FileMode.Open);
+                using (System.IO.FileStream fs = new System.IO.FileStream(filepath, System.IO.FileMode.Open))
                 if (fs != null)
                 {
                     Infragistics.Win.AppStyling.StyleManager.Load(fs, true, "mystyle");
