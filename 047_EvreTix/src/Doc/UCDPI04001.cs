@@ -87,7 +87,7 @@ namespace EvreTix.Doc
         {
             get
             {
-                return true;
+                return _ReadOnly;
             }
             set
             {
