@@ -92,10 +92,11 @@ namespace EvreTix.Doc
                     // when loading throws.
                     this.SuspendLayoutInternal();
 
-                    this.textControl.Load(System.Text.Encoding.ASCII.GetString(_Data), TXTextControl.StringStreamType.InternalUnicodeFormat);
+                    this.textControl.Load(_Data, TXTextControl.BinaryStreamType.InternalUnicodeFormat);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, _Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
