@@ -416,6 +416,8 @@ namespace EvreTix.Doc
                 int maxPos = 0;
                 foreach (DataRow row in TAB1.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted)
+                        continue;
                     int recPos = Convert.ToInt32(row["TAB1_A1"]);
                     if (recPos > maxPos)
                     {
@@ -441,6 +443,8 @@ namespace EvreTix.Doc
                 int maxPos = 0;
                 foreach (DataRow row in TAB1.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted)
+                        continue;
                     int recPos = Convert.ToInt32(row["RECNO"]);
                     if (recPos > maxPos)
                     {
