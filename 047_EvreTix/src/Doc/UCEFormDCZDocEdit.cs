@@ -573,18 +573,21 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
                 rows.Add(dataRow2);
             }
         }
-        List<int> list = new List<int>();
+        List<DataRow> list = new List<DataRow>();
         DataTable changes = null;
         if (rows.Count > 0)
         {
-            // Positions of rows that had unsaved edits are recorded before deletion so those rows
-            // keep their changed state after renumbering below.
+            // Rows that had unsaved edits are recorded before deletion so those rows keep their
+            // changed state after renumbering below.
             changes = this.TAB1.GetChanges();
             if (changes != null)
             {
-                foreach (DataRow dataRow3 in changes.Rows)
+                foreach (DataRow dataRow3 in this.TAB1.Rows)
                 {
-                    list.Add(Convert.ToInt32(dataRow3["TAB1_AA"]));
+                    if (dataRow3.RowState != DataRowState.Unchanged)
+                    {
+                        list.Add(dataRow3);
+                    }
                 }
             }
         }
@@ -611,9 +614,8 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
             foreach (DataRow dataRow5 in this.TAB1.Rows)
             {
                 int num = Convert.ToInt32(dataRow5["TAB1_AA"]);
-                // This matches the renumbered value against the old positions, so after a shift
-                // the row that was edited may differ from the row kept dirty.
-                if (!list.Contains(num))
+                // The row itself is matched, so the row that was edited stays dirty after a shift.
+                if (!list.Contains(dataRow5))
                 {
                     // Rows without pending edits are accepted so renumbering alone does not make
                     // them look changed at the next post.
@@ -651,9 +653,8 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
     private void uGrid1DocTable_AfterEnterEditMode(object sender, EventArgs e)
     {
         UltraGridColumn column = this.uGrid1DocTable.ActiveCell.Column;
-        // Both comparisons test TAB1_A1, so only that column enables the lookup command in the
-        // first grid.
-        bool flag = column.Key == "TAB1_A1" || column.Key == "TAB1_A1";
+        // The name and code columns enable the lookup command in the first grid.
+        bool flag = column.Key == "TAB1_A1" || column.Key == "TAB1_A2";
         bool flag2 = this.TAB1.Rows.Count > 0;
         // The handler is invoked without a null check, so a callback must be set before editing
         // starts.
