@@ -677,6 +677,7 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
         // method returns. Only their disposal is deferred.
         var controls = oldPanel.Controls.Cast<Control>().ToArray();
         oldPanel.Controls.Clear();
+        var ui = System.Threading.SynchronizationContext.Current;
 
         // Disposal runs as batches of 40 controls, each marshalled to the UI thread with a 25 ms
         // pause between them, so the message loop keeps running while a large step is torn down.
@@ -688,7 +689,7 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
             for (int i = 0; i < allControls.Count; i += 40)
             {
                 var batch = allControls.Skip(i).Take(40).ToList();
-                BeginInvoke(new Action(() =>
+                ui.Post(_ =>
                 {
                     foreach (var c in batch)
                     {
@@ -706,16 +707,16 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
                         }
                         catch { }
                     }
-                }));
+                }, null);
                 await Task.Delay(25);
             }
 
             // Старая TableLayoutPanel — ТОЛЬКО в потоке UI:
-            BeginInvoke(new Action(() =>
+            ui.Post(_ =>
             {
                 if (!oldPanel.IsDisposed)
                     oldPanel.Dispose();
-            }));
+            }, null);
         });
     }
 
@@ -728,7 +729,7 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
         // the last edit on the current step would be lost when the step changes.
         ForceManualValidating();
 
-        if (blocks == null || currentBlockIndex >= blocks.Count)
+        if (blocks == null || currentBlockIndex < 0 || currentBlockIndex >= blocks.Count)
             return;
 
         object res = Globals.MainWindow.ShowWait("Зачекайте...");
@@ -1148,10 +1149,10 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
                                 ulNumeric.MaxValue = long.MaxValue;
                                 ulNumeric.MinValue = long.MinValue;
                                 ulNumeric.PromptChar = ' ';
-                                // Here digits is 0 unless the property is Z_INT, so for decimals
-                                // with no fraction the mask is {double:-15.0}. The range is
-                                // limited to long even though the value type is double.
-                                ulNumeric.MaskInput = $"{{double:-{15 - digits}.{digits}}}";
+                                // The mask takes no fraction digits, so an integer field gets a
+                                // whole number. The range is limited to long even though the
+                                // value type is double.
+                                ulNumeric.MaskInput = "{double:-15.0}";
                                 ulNumeric.Value = visualDoc.GetValue(propertyName);
                                 ulNumeric.Validated += UltraEditor_Validated;
                                 ulNumeric.KeyDown += UltraNumericEditor_KeyDown;
@@ -1577,8 +1578,12 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
                 RefreshAllVisibleFields();
             }
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ctrl.CheckedChanged -= UltraCheckEditor_CheckedChanged;
+            RefreshAllVisibleFields();
+            ctrl.CheckedChanged += UltraCheckEditor_CheckedChanged;
         }
         finally
         {
@@ -1641,7 +1646,7 @@ public class UCEFormIFRSDocEdit : UserControl, IDocEFormOperation
                             var sb = new System.Text.StringBuilder();
                             sb.Append(" AND (( " + sprConfig.field_DataEnd + " >= '" + filterDate +"' OR " + sprConfig.field_DataEnd + " IS NULL)");
                             sb.Append(" AND ( " + sprConfig.field_DataBegin + " <= '" + filterDate + "' OR " + sprConfig.field_DataBegin + " IS NULL))");
-                            filter += sb.ToString();
+                            filter = "(" + filter + ")" + sb.ToString();
                             sb.Length = 0;
                         }
                         copyForRows = data2.Select(filter);
