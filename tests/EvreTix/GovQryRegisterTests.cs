@@ -61,6 +61,61 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>
+        /// Дії → Відновити (restore_from_trash) on a query without a card, listed in the bin (Корзина): the query leaves
+        /// the bin; the handler throws no cast error on its empty CARDCODE.
+        /// </summary>
+        [Fact]
+        public void AQueryWithoutACardIsRestoredFromTheBin()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM GOVQRY WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1300101', 'J13001', 'Запит щодо стану розрахунків', 0)", "form", Form);
+            }
+            var server = new global::ZvitPublishedObjects.Server.GovQry();
+            long made = Convert.ToInt64(server.InsertQry((int)Org, ZFormPart.Request, DateTime.Now, DateTime.Now, null, null, null, null, Form).Rows[0]["CODE"]);
+            server.SetQryInTrash((int)made, true, Globals.UserID);
+
+            string dept = Globals.CurrentFirmDept;
+            Globals.CurrentFirmDept = "";
+            var host = new Form();
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IGovQry),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), server))))
+            try
+            {
+                global::EvreTix.Doc.UCGovQry.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.Doc.UCGovQry>(run.Window.Tabs.Single());
+                host.Controls.Add(register);
+                host.Show();
+                var type = typeof(global::EvreTix.Doc.UCGovQry);
+                var state = (Infragistics.Win.UltraWinEditors.UltraOptionSet)type.GetField("state_ultraOptionSet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                state.CheckedIndex = 1; // Корзина
+                type.GetMethod("UpdateGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, null);
+                var grid = (UltraGrid)type.GetField("grData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow binned = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(DBNull.Value, binned.Cells["CARDCODE"].Value);
+                grid.ActiveRow = binned;
+                binned.Selected = true;
+
+                type.GetMethod("restore_from_trash_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                    Assert.Equal(0L, Convert.ToInt64(db.ExecuteScalar(con, "SELECT COALESCE(INTRASH, 0) FROM GOVQRY WHERE CODE = @code", "code", made)));
+            }
+            finally
+            {
+                host.Dispose();
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                Globals.CurrentFirmDept = dept;
+            }
+        }
+
         /// <summary>The register in the station's main window (ezvit.FormMain) over the server's objects: its left part, the filter, has room.</summary>
         [Fact]
         public void TheRegisterInTheMainWindowHasItsFilterPanel()

@@ -96,7 +96,8 @@ namespace EvreTix.Doc
                 }
                 // Made writable because the merged column can arrive read-only from the source
                 // tables and USED is changed later.
-                this.addReps.Columns["USED"].ReadOnly = false;
+                if (this.addReps.Columns.Contains("USED"))
+                    this.addReps.Columns["USED"].ReadOnly = false;
                 object oWait = Client.Globals.MainWindow.ShowWait("Зачекайте...");
                 try
                 {
@@ -202,9 +203,10 @@ namespace EvreTix.Doc
                         // Values containing a dot are parsed as doubles with invariant culture, so
                         // "12.50" becomes 12.5 whatever the system decimal separator. All other
                         // values are stored as strings.
-                        if (val.Contains("."))
+                        double dVal;
+                        if (val.Contains(".") && double.TryParse(val, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dVal))
                         {
-                            row.SetValue(n.Name, Convert.ToDouble(val, System.Globalization.CultureInfo.InvariantCulture));
+                            row.SetValue(n.Name, dVal);
                         }
                         else
                             row.SetValue(n.Name, val);
@@ -254,7 +256,8 @@ namespace EvreTix.Doc
                 // A null or DBNull parent is treated as 0, meaning there is no parent.
                 int codeParent = (row.Cells["IDQRYPARENT"].Value != null && row.Cells["IDQRYPARENT"].Value != DBNull.Value) ? Convert.ToInt32(row.Cells["IDQRYPARENT"].Value) : 0;
 
-                this.AddLogEvent(LogEnum.CtlReestr, (long)row.Cells["CARDCODE"].Value);
+                if (row.Cells["CARDCODE"].Value != null && row.Cells["CARDCODE"].Value != DBNull.Value)
+                    this.AddLogEvent(LogEnum.CtlReestr, Convert.ToInt64(row.Cells["CARDCODE"].Value));
                 ObjHelper.GetGovQry.SetQryInTrash(code, false, Client.Globals.UserID);
                 if (codeParent > 0)
                     ObjHelper.GetGovQry.SetQryInTrash(codeParent, false, Client.Globals.UserID);
@@ -292,13 +295,14 @@ namespace EvreTix.Doc
                         try
                         {
                             ObjHelper.GetGovQry.SetQryInTrash(code, true, Client.Globals.UserID);
-                            this.AddLogEvent(LogEnum.MarkToDelete, (long)row.Cells["CARDCODE"].Value);
+                            if (row.Cells["CARDCODE"].Value != null && row.Cells["CARDCODE"].Value != DBNull.Value)
+                                this.AddLogEvent(LogEnum.MarkToDelete, Convert.ToInt64(row.Cells["CARDCODE"].Value));
                         }
                         catch (Exception ex)
                         {
                             // Rethrowing the base exception unwraps wrapper exceptions, so the
                             // outer handler can catch a DocOperationException raised deeper down.
-                            // Other DocOperationException codes are ignored, and any other
+                            // Other DocOperationException codes are shown as errors, and any other
                             // exception type propagates.
                             throw ex.GetBaseException();
                         }
@@ -308,6 +312,10 @@ namespace EvreTix.Doc
                         if (opex.OperErrorCode == (int)OperationsLockErrors.GrantToBlockedDocError)
                         {
                             MsgBox.Show(string.Format(ZvitInterface.GalsaRix.DocBlockedLocMsg6, opex.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                        else
+                        {
+                            MsgBox.Show(opex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     // Refreshes the mail message indicator after each row, whether or not moving
@@ -369,6 +377,10 @@ namespace EvreTix.Doc
                         if (opex.OperErrorCode == (int)OperationsLockErrors.GrantToBlockedDocError)
                         {
                             MsgBox.Show(string.Format(ZvitInterface.GalsaRix.DocBlockedLocMsg6, docName));
+                        }
+                        else
+                        {
+                            MsgBox.Show(opex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                   
