@@ -417,6 +417,8 @@ namespace EvreTix.Doc
                                     ZDocumentImplData ReqToHub = ObjHelper.GetReps.CopyAllDocuments(null, cardCode, curDate, PerCombosI.PerType, (int)ZvitClientInterface.Client.Globals.UserID);
                                     if (ReqToHub != null)
                                     {
+                                      try
+                                      {
                                         if (ReqToHub.FCardData.CHARCODE.Contains("J13001") || ReqToHub.FCardData.CHARCODE.Contains("F13001")
                                             || ReqToHub.FCardData.CHARCODE.Contains("J13030") || ReqToHub.FCardData.CHARCODE.Contains("F13030")
                                             || ReqToHub.FCardData.CHARCODE.Contains("J13052") || ReqToHub.FCardData.CHARCODE.Contains("F13052")
@@ -476,10 +478,14 @@ namespace EvreTix.Doc
                                         {
                                             ObjHelper.GetGovQry.UpdateNaklAccDateReqInGovQry(ReqToHub.FCardCode);
                                         }
+                                      }
+                                      finally
+                                      {
                                         // Each copy is disposed inside the loop, so a large
                                         // selection does not keep every document open.
                                         ReqToHub.Dispose();
                                         ReqToHub = null;
+                                      }
                                     }
                                 }
                             }
@@ -534,7 +540,7 @@ namespace EvreTix.Doc
                     return;
                 }
 
-                cardCode = Convert.ToInt64(activeRow.Cells["CARDCODE"].Value);
+                cardCode = activeRow.Cells["CARDCODE"].Value != DBNull.Value ? Convert.ToInt64(activeRow.Cells["CARDCODE"].Value) : 0;
             }
             else
             {
