@@ -276,6 +276,7 @@ namespace EvreTix.Doc
                     }
                     catch (Exception ex)
                     {
+                        this.data = null;
                         MsgBox.Show("Помилка:" + Environment.NewLine + ex.Message, MessageBoxIcon.Error);
                     }
                 };
@@ -407,6 +408,7 @@ namespace EvreTix.Doc
         {
             IGovQry govQry = MELVILIAEnvironment.GetObject<IGovQry>();
             List<GovBudgetDetItem> items = null;
+            Boolean failed = false;
             APIErrorInfo error = new APIErrorInfo(ErrorRequestType.Undefined);
             // Detail requests reuse the cached signature and ask for a certificate only if none
             // exists yet. A cancelled dialog ends here without a message.
@@ -431,6 +433,7 @@ namespace EvreTix.Doc
                 }
                 catch (Exception ex)
                 {
+                    failed = true;
                     MsgBox.Show("Помилка:" + Environment.NewLine + ex.Message, MessageBoxIcon.Error);
                 }
             };
@@ -450,6 +453,11 @@ namespace EvreTix.Doc
                 {
                     Client.Globals.MainWindow.HideWait(status);
                 }
+            }
+
+            if (failed)
+            {
+                return;
             }
 
             if (!String.IsNullOrEmpty(error.ErrorText))
@@ -498,9 +506,28 @@ namespace EvreTix.Doc
             };
 
             // These keys must match the column keys defined in the designer.
+            Object old1 = ugData.DisplayLayout.Bands[0].Columns["Data1"].EditorComponent;
+            Object old2 = ugData.DisplayLayout.Bands[0].Columns["Data2"].EditorComponent;
+            Object old3 = ugData.DisplayLayout.Bands[0].Columns["Data3"].EditorComponent;
             ugData.DisplayLayout.Bands[0].Columns["Data1"].EditorComponent = editor1;
             ugData.DisplayLayout.Bands[0].Columns["Data2"].EditorComponent = editor2;
             ugData.DisplayLayout.Bands[0].Columns["Data3"].EditorComponent = editor3;
+            DisposeEditor(old1);
+            DisposeEditor(old2);
+            DisposeEditor(old3);
+        }
+
+        private static void DisposeEditor(Object component)
+        {
+            UltraControlContainerEditor ed = component as UltraControlContainerEditor;
+            if (ed == null)
+            {
+                return;
+            }
+
+            ed.RenderingControl?.Dispose();
+            ed.EditingControl?.Dispose();
+            ed.Dispose();
         }
 
         private void LoadTaxInspList(List<TaxInfo> taxinsp)
