@@ -50,7 +50,7 @@ namespace EvreTix.Doc
         /// <summary>
         /// Mirrors the bar's visibility so that repeated calls do nothing.
         /// </summary>
-        bool _ProgressIsShown = false;
+        bool _ProgressIsShown = true;
         public void HideProgress()
         {
             if (!_ProgressIsShown)
