@@ -110,7 +110,7 @@ namespace EvreTix.Doc
         {
             // Works only after the browser has initialized, because CoreWebView2 is null until
             // then.
-            webBrowser.CoreWebView2.ShowPrintUI(Microsoft.Web.WebView2.Core.CoreWebView2PrintDialogKind.System);
+            webBrowser.CoreWebView2?.ShowPrintUI(Microsoft.Web.WebView2.Core.CoreWebView2PrintDialogKind.System);
         }
     }
 }
