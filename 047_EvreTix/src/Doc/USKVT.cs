@@ -132,11 +132,11 @@ namespace EvreTix.Doc
                                             MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
                                     byte[] card_data = GetReps.GetCardJournalData(card_journal_oper_row.CODE);
-                                    DocPropsHelper.ProcessNeedDecryptException(card_journal_oper_row, ex_decr.CryptInfo, data);
+                                    DocPropsHelper.ProcessNeedDecryptException(card_journal_oper_row, ex_decr.CryptInfo, card_data);
                                     if (!card_journal_oper_row.IsDATAFILENull())
                                     {
                                         //заново получаем данные квитанции, так как CARDCODE мог поменяться
-                                        DocOpParser.ParseOpBlock(card_data);
+                                        msgText = DocOpParser.ParseOpBlock(card_data);
                                     }
                                 }
                                 else
@@ -304,7 +304,7 @@ namespace EvreTix.Doc
                                 if (!card_journal_oper_row.IsDATAFILENull())
                                 {
                                     //заново получаем данные квитанции, так как CARDCODE мог поменяться
-                                    DocOpParser.ParseOpBlock(card_data);
+                                    msgText = DocOpParser.ParseOpBlock(card_data);
                                 }
                             }
                             else
@@ -391,7 +391,7 @@ namespace EvreTix.Doc
             saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.InitialDirectory = Client.Globals.MyDocuments;
             saveFileDialog1.FileName = Path.Combine(Client.Globals.MyDocuments, row.FILENAME);
-            saveFileDialog1.DefaultExt = row.FILENAME;
+            saveFileDialog1.DefaultExt = ext;
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -519,7 +519,7 @@ namespace EvreTix.Doc
                 Uri uri;
                 // Only http and https links are launched. File links and other schemes are
                 // ignored.
-                if (Uri.TryCreate(e.LinkText, UriKind.RelativeOrAbsolute, out uri))
+                if (Uri.TryCreate(e.LinkText, UriKind.Absolute, out uri))
                 {
                     //не локальный файл
                     if (!uri.IsFile)
