@@ -81,6 +81,7 @@ namespace EvreTix.ETtn {
 			int index = customTab.TabPage.Controls.IndexOfKey(tabKey);
 			if (index < 0) {
 				ctrl = new UCETtnAppPropsTab();
+				ctrl.Name = tabKey;
 				ctrl.Dock = DockStyle.Fill;
 				customTab.TabPage.Controls.Add(ctrl);
 			} else {
