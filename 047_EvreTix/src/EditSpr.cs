@@ -162,7 +162,7 @@ namespace EvreTix
                     int scr_widht = Screen.PrimaryScreen.Bounds.Size.Width;
                     if (scr_widht < this.Width - max_width_textbox + max)
                     { //форма растянется до размеров монитора
-                        max = scr_widht - this.Width - max_width_textbox;
+                        max = scr_widht - this.Width + max_width_textbox;
                         this.Width = scr_widht;
                     }
                     else
@@ -509,6 +509,7 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                     }
                     //фальшывы плашка с текстом значения, полный варант не влазящего в ячейку вей таблицы
                     ToolTip tip = new ToolTip() { AutoPopDelay = 5000, InitialDelay = 500, ReshowDelay = 500 };
+                    this.Disposed += (s, e) => tip.Dispose();
                     tip.SetToolTip(txt, StringCuter(ultraGridRow[i].ToString(), 60));
                     // In view mode the box stays enabled but read-only, so the text can still be
                     // selected and the tooltip still appears. Gray text marks that it is not
@@ -740,14 +741,14 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                             if (dcol.AllowDBNull)
                                 objVal = DBNull.Value;
                             else
-                                objVal = Activator.CreateInstance(dcol.DataType);
+                                objVal = dcol.DataType == typeof(string) ? (object)string.Empty : Activator.CreateInstance(dcol.DataType);
                         }
                         else
                         {
                             try
                             {
-                                // Text that cannot be converted to the column type is stored as
-                                // the type's default value instead of being reported.
+                                // Text that cannot be converted to the column type is reported
+                                // and stops the save at this field.
                                 objVal = Convert.ChangeType(ctrl2.Text, dcol.DataType);
                                 if (objVal is string)
                                     objVal = objVal.ToString().Trim();
@@ -755,7 +756,9 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                             }
                             catch
                             {
-                                objVal = Activator.CreateInstance(dcol.DataType);
+                                MsgBox.Show("Неправильний формат даних", Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                ctrl2.Focus();
+                                return;
                             }
                         }
 
@@ -819,7 +822,7 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                                 if (dcol.AllowDBNull)
                                     objVal = DBNull.Value;
                                 else
-                                    objVal = Activator.CreateInstance(dcol.DataType);
+                                    objVal = dcol.DataType == typeof(string) ? (object)string.Empty : Activator.CreateInstance(dcol.DataType);
                                 ultraGridRow[ctrl2.Name.Substring(4)] = objVal;
                                 // Clearing a code/name pair also empties the name in the next
                                 // column, so no stale name stays next to an empty code.
@@ -896,12 +899,12 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                 if (ultraGridRow.Table.Columns[i].ExtendedProperties.Contains("params") && (ultraGridRow.Table.Columns[i].ExtendedProperties["params"] as Dictionary<string, object>).ContainsKey("regexp"))
                 {
                     Control[] ctrl = this.Controls.Find("txt" + ultraGridRow.Table.Columns[i].ColumnName, false);
-                    if (ctrl.Length < 0)
+                    if (ctrl.Length < 1)
                         ctrl = this.Controls.Find("utxt" + ultraGridRow.Table.Columns[i].ColumnName, false);
 
                     if (ctrl.Length > 0)
                     {
-                        TextBox txt = ctrl[0] as TextBox;
+                        Control txt = ctrl[0];
                         if (!string.IsNullOrEmpty(txt.Text))
                         {
                             // The value is checked against the column's "regexp" only when it is
@@ -1174,9 +1177,19 @@ int sp = DeltaStep(ultraGridRow.Table.Columns, 40);
                         string colName = (txt.Tag as DictinionaryRecord).ColumnName.ToUpper();
                         if (colName == "CODE" || colName == "IDORG") continue;
                         
-                            // Only lookup editor texts are set here; their stored code and name
-                            // are not, so on Save they still hold the values from the last pick.
-                            if (rec.ContainsKey(colName)) txt.Text = rec[colName].ToString();
+                            // Lookup editor texts are set here together with their stored code
+                            // and name, so Save writes the filled values.
+                            DictinionaryRecord dr = txt.Tag as DictinionaryRecord;
+                            if (rec.ContainsKey(colName))
+                            {
+                                txt.Text = rec[colName].ToString();
+                                if (dr.IsReferenced) dr.CodeValue = rec[colName]; else dr.NameValue = rec[colName];
+                            }
+                            if (dr.IsReferenced)
+                            {
+                                string nameCol = ultraGridRow.Table.Columns[ultraGridRow.Table.Columns[dr.ColumnName].Ordinal + 1].ColumnName.ToUpper();
+                                if (rec.ContainsKey(nameCol)) dr.NameValue = rec[nameCol];
+                            }
                     
                 }
                 else {

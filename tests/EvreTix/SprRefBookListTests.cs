@@ -321,6 +321,29 @@ namespace Tests.EvreTix
             }
         }
 
+        // A book's record whose text field takes no NULL, emptied and saved: the record dialog writes the empty text
+        // (the save ended with MissingMethodException: "Default constructor not found for type System.String").
+        [Fact]
+        public void AnEmptiedTextThatTakesNoNullIsSavedEmpty()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            int book = server.GetZvitSprConfigByName("HBTANKSTATE").IdDictionary;
+            var table = new DataTable("HBTANKSTATE");
+            table.Columns.Add("TANKUID", typeof(string)).AllowDBNull = false;
+            DataRow row = table.Rows.Add("T-1");
+            using (new ServedObjects().Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0])))
+            using (var form = new global::EvreTix.EditSpr(false, null, true))
+            {
+                typeof(global::EvreTix.EditSpr).GetMethod("LoadForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(DataRow), typeof(int) }, null)
+                    .Invoke(form, new object[] { row, book });
+                form.Controls["txtTANKUID"].Text = string.Empty;
+                typeof(global::EvreTix.EditSpr).GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(string.Empty, row["TANKUID"]);
+            }
+        }
+
         // The tax offices' book: a record added through the add dialog (EditSpr), then another row clicked while the grid
         // has not the focus (none comes back to it when the dialog closes), opened and deleted: the clicked row goes (the click
         // left the grid's active row as it was: none, so nothing went, or a row clicked before, which went instead).
