@@ -261,6 +261,35 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Appendix 1 of the joint report (J0510106): the person that "add" takes into the empty table is its row number 1,
+        /// on the form and as saved.
+        /// </summary>
+        [Fact]
+        public void Esv1DfAppendix1NumbersTheAddedPersonAsRowOne()
+        {
+            string[] main = { "NMONTHKV", "PNUM1", "H01", "H02", "DECRCOEF", "PAGE_SUM_MAX", "PAGE_SUM_TOTAL", "PAGE_SUM_INS", "PAGE_SUM_DIFF", "PAGE_SUM_NARAH" };
+            string[] tab1 = { "CODE", "RECNO", "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "UKR_GROMAD", "ST", "STNAME", "ZO", "PAY_TP", "PAY_MNTH", "PAY_YEAR",
+                "KD_NP", "KD_NZP", "KD_PTV", "KD_VP", "SUM_TOTAL", "SUM_MAX", "SUM_DIFF", "SUM_INS", "SUM_NARAH", "OTK", "EXP", "NRM", "NRC", "OZN", "OTD" };
+            Run(900000408, "J0510106", main, tab1,
+                new[]
+                {
+                    "CREATE TABLE IF NOT EXISTS FJ0510106_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NMONTHKV integer,"
+                    + " PNUM1 integer, H01 integer, H02 integer, DECRCOEF numeric, PAGE_SUM_MAX numeric, PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric,"
+                    + " PAGE_SUM_DIFF numeric, PAGE_SUM_NARAH numeric)",
+                    Dod1Tab1,
+                },
+                (editor, eForm, card) =>
+                {
+                    var form = Assert.IsType<global::EvreTix.Esv1Df.EForms.UCEsv1DfDod1EForm>(eForm);
+                    editor.VisualDoc.SetValue("NMONTHKV", 1L);
+                    form.AddTableRow();
+                    Assert.Equal(1L, Convert.ToInt64(editor.VisualDoc.GetTable("TAB1").GetRow(0).GetValue("ROWNUM")));
+                    CheckAndSave(editor);
+                    Assert.Equal(1, Convert.ToInt32(Saved("SELECT ROWNUM FROM FJ0510106_TAB1 WHERE CARDCODE = @card", card)[0]));
+                }, "ST");
+        }
+
+        /// <summary>
         /// Appendix 6 of the joint report (J0510606): the editor opens its form (UCEsv1DfDod6EForm); with the quarter's month
         /// given, its fill from the persons (AutoFillFromPersons) takes the rows that the server's IEsv1Df makes of the firm's
         /// persons' insurance periods in that month (FillDod6, GetDod6Tab1): the names, the period's ground and its first and

@@ -279,9 +279,8 @@ namespace EvreTix.Esv1Df.EForms
                         // With editRow set, every record overwrites that same row, but
                         // CallPhysPersons passes it only a one-record list.
                         row = editRow ?? (Tab1Row)TAB1.AddNew();
-                        // ROWNUM is taken modulo 10, so it cycles through 0..9; LastPosition 8
-                        // gives (8+2)%10 = 0, and on an empty table LastPosition is -1, so the
-                        // first row gets 1.
+                        // This ROWNUM is only provisional; ReCalcTable below renumbers the whole
+                        // table in order.
                         row.ROWNUM = (LastPosition + 2) % 10;
                         row.NUMIDENT = mnthPersMain.FormatINN(values[index]["NUM"].ToString(), true).ToUpper();
                         row.LN = values[index]["LASTNAME"] == DBNull.Value ? string.Empty : values[index]["LASTNAME"].ToString().ToUpper();
@@ -324,10 +323,11 @@ namespace EvreTix.Esv1Df.EForms
                         row.NRM = 0;
                         row.Row.SetValue("NRC", values[index]["NRC"]);
                     }
+                    ReCalcTable();
                 }
                 finally
                 {
-                    if (editRow == null)
+                    if (editRow == null && newLastIndex < this.uGridDocTable.Rows.Count)
                     {
                         // newLastIndex is the count before the insert, less the removed
                         // placeholder, so this is the first newly added row. It runs in finally so
@@ -429,8 +429,8 @@ namespace EvreTix.Esv1Df.EForms
                 }
 
                 Tab1Row row = this.TAB1.AddNew() as Tab1Row;
-                // Same rule as when rows come from the directory: on an empty table LastPosition
-                // is -1 and the first row gets (−1+2)%10 = 1; a maximum of 9 wraps to 1.
+                // As when rows come from the directory, this number is only provisional;
+                // ReCalcTable below renumbers the table.
                 row.ROWNUM = (LastPosition + 2) % 10;
                 row.NUMIDENT = mnthPersMain.FormatINN(rowPhysP.NUM, true).ToUpper();
                 row.LN = (rowPhysP.IsLASTNAMENull() ? string.Empty : rowPhysP.LASTNAME.ToUpper());
@@ -456,6 +456,7 @@ namespace EvreTix.Esv1Df.EForms
                     row.Row.SetValue("NRC", rowPhysP.NRC);
                 }
             }
+            ReCalcTable();
 
             // At least one row is always kept, even an empty one, matching what delete does with
             // the last row.
