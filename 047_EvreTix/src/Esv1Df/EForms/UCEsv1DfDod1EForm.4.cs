@@ -76,7 +76,7 @@ namespace EvreTix.Esv1Df.EForms
                                     bool ORG_SP = ORG_TYPE_TELDANEX == 4;
 
                                     // Вирахуємо СУМУ НАРАХОВАНОГО (SUM_NARAH)
-                                    if (!(FDocData.FCardData.PERDATE >= ZMonthPersValidate.Date01_2016 && (payTp == 2 && payTp == 3)))
+                                    if (!(FDocData.FCardData.PERDATE >= ZMonthPersValidate.Date01_2016 && (payTp == 2 || payTp == 3)))
                                     {
                                         decimal sumNarah = 0;
                                         sumNarah = CalcSumNarah(SUM_MAX, zoVal, payTp, BUDGET_UST, ORG_SP);
@@ -115,7 +115,7 @@ namespace EvreTix.Esv1Df.EForms
                             bool ORG_SP = ORG_TYPE_TELDANEX == 4;
 
                             // Вирахуємо СУМУ НАРАХОВАНОГО (SUM_NARAH)
-                            if (!(FDocData.FCardData.PERDATE >= ZMonthPersValidate.Date01_2016 && (payTp == 2 && payTp == 3)))
+                            if (!(FDocData.FCardData.PERDATE >= ZMonthPersValidate.Date01_2016 && (payTp == 2 || payTp == 3)))
                             {
                                 decimal sumNarah = 0;
                                 sumNarah = CalcSumNarah(SUM_MAX, zoVal, payTp, BUDGET_UST, ORG_SP);
