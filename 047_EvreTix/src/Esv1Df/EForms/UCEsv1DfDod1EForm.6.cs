@@ -130,7 +130,7 @@ namespace EvreTix.Esv1Df.EForms
                                             || (physpersonRow["UKR_GROMAD"] != DBNull.Value && Convert.ToInt32(physpersonRow["UKR_GROMAD"]) != ukrGromad)
                                             || (physpersonRow["WORKBOOK"] != DBNull.Value && Convert.ToInt32(physpersonRow["WORKBOOK"]) != workBook)
                                             || (physpersonRow["MIDDLENAME"] != DBNull.Value && !physpersonRow["MIDDLENAME"].ToString().Equals(middleName.ToString()))
-                                            || (sex.HasValue && (physpersonRow["SEX"] == DBNull.Value || (physpersonRow["SEX"] != DBNull.Value && Convert.ToInt32(physpersonRow["SEX"]) != (sex.Value == 0 ? 1 : 0)))))
+                                            || (sex.HasValue && (physpersonRow["SEX"] == DBNull.Value || (physpersonRow["SEX"] != DBNull.Value && Convert.ToInt32(physpersonRow["SEX"]) != (sex.Value == 1 ? 0 : 1)))))
                                         {
                                             physpersonRow["NAME"] = name.ToString();
                                             physpersonRow["LASTNAME"] = secondName.ToString();
