@@ -289,7 +289,7 @@ namespace EvreTix.Esv1Df.EForms
     private void AutoSaveIfTotals()
     {
       bool hasChanges = false;
-      if (ReadOnly)
+      if (ReadOnly || FDocData.ReadOnly)
         return;
 
       // A missing summary value counts as 0, and a null page total compares as 0 through
