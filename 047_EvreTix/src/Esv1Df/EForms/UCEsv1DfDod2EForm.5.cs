@@ -298,6 +298,12 @@ namespace EvreTix.Esv1Df.EForms
             e.Row.Cells["SUM_INS"].Appearance.ForeColor = System.Drawing.Color.Black;
             e.Row.Cells["SUM_MAX"].Appearance.ForeColor = System.Drawing.Color.Black;
             e.Row.Cells["SUM_TOTAL"].Appearance.ForeColor = System.Drawing.Color.Black;
+            e.Row.Cells["SUM_INS"].ActiveAppearance.ResetForeColor();
+            e.Row.Cells["SUM_MAX"].ActiveAppearance.ResetForeColor();
+            e.Row.Cells["SUM_TOTAL"].ActiveAppearance.ResetForeColor();
+            e.Row.Cells["SUM_INS"].SelectedAppearance.ResetForeColor();
+            e.Row.Cells["SUM_MAX"].SelectedAppearance.ResetForeColor();
+            e.Row.Cells["SUM_TOTAL"].SelectedAppearance.ResetForeColor();
             object pay_tp = e.Row.Cells["PAY_TP"].Value;
 
             if (pay_tp != null)
