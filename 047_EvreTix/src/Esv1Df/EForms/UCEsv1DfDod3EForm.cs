@@ -1489,6 +1489,7 @@ namespace EvreTix.Esv1Df.EForms
                 }
 
                 ReCalcTable();
+                CalcTotals();
 
                 // A single sorted column is removed and added back so the copies are sorted into
                 // place.
