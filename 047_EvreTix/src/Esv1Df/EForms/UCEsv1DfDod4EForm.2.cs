@@ -236,10 +236,12 @@ namespace EvreTix.Esv1Df.EForms
 
                 var changesTable = TAB2.GetChanges();
 
-                // Unlike TAB1, every record is used here, empty or not. Number, full name and the
+                // As in TAB1, empty records are skipped. Number, full name and the
                 // running numbers are the only fields set.
                 foreach (Dictionary<string, object> zbr in list)
                 {
+                    if (zbr.Count == 0)
+                        continue;
                     var newDataRow = TAB2.NewRow();
                     // The name parts are joined with spaces and trimmed, so a missing middle name
                     // leaves no trailing space.
