@@ -497,9 +497,9 @@ namespace EvreTix.Esv1Df.EForms
         public override void CheckDocument()
         {
             int countTab1 = TAB1.Rows.Count;
-            // A table with exactly one row is not checked, for example a single blank placeholder
-            // row.
-            if (countTab1 == 1)
+            // An empty table, or its single blank placeholder row, has nothing to check.
+            if (countTab1 == 0 || (countTab1 == 1 && TAB1.Rows[0].RowState != DataRowState.Deleted
+                && string.IsNullOrEmpty(TAB1.Rows[0]["TAB1_A2"].ToString())))
             {
                 return;
             }
