@@ -430,6 +430,7 @@ namespace EvreTix.Esv1Df.EForms
                 {
                     var doctbl = visualDoc.GetTable("TAB1");
                     int doc_rc = doctbl.GetRowCount();
+                    bool posted = true;
 
                     BeginPostData();
                     int rno;
@@ -456,10 +457,11 @@ namespace EvreTix.Esv1Df.EForms
                                     dr.SetValue(pi, row[col]);
                             }
                         }
-                        catch { }
+                        catch { posted = false; }
                     }
 
-                    TAB1.AcceptChanges();
+                    if (posted)
+                        TAB1.AcceptChanges();
                 }
                 finally
                 {
@@ -479,6 +481,7 @@ namespace EvreTix.Esv1Df.EForms
                 {
                     var doctbl = visualDoc.GetTable("TAB2");
                     int doc_rc = doctbl.GetRowCount();
+                    bool posted = true;
 
                     BeginPostData();
                     int rno;
@@ -505,10 +508,11 @@ namespace EvreTix.Esv1Df.EForms
                                     dr.SetValue(pi, row[col]);
                             }
                         }
-                        catch { }
+                        catch { posted = false; }
                     }
 
-                    TAB2?.AcceptChanges();
+                    if (posted)
+                        TAB2?.AcceptChanges();
                 }
                 finally
                 {
