@@ -95,7 +95,7 @@ namespace EvreTix.Esv1Df.EForms
                             // each copy keeps the identity given to it here and does not take the
                             // source row's.
                             if (col.ColumnName == "RECNO" || col.ColumnName == "CODE" || col.ColumnName == "CARDCODE" ||
-                                col.ColumnName == "ROWNUM") continue;
+                                col.ColumnName == "ROWNUM" || col.ColumnName == "TAB1_A1") continue;
                             nrow[col] = drv.Row[col];
                         }
                         // The DataTable insert and the document insert use the same recnopos, so
@@ -259,7 +259,7 @@ namespace EvreTix.Esv1Df.EForms
                         foreach (DataColumn col in drv.Row.Table.Columns)
                         {
                             if (col.ColumnName == "RECNO" || col.ColumnName == "CODE" || col.ColumnName == "CARDCODE" ||
-                                col.ColumnName == "ROWNUM") continue;
+                                col.ColumnName == "ROWNUM" || col.ColumnName == "TAB2_A1") continue;
                             nrow[col] = drv.Row[col];
                         }
                         if (CurDocFlags == DocFlags.DiacAdd)
