@@ -745,16 +745,16 @@ namespace EvreTix.Esv1Df.EForms
                     DateTime.TryParse(lst_expanded[i]["DATEEND"].ToString(), out send);
 
 
-                    if (streng.Year == mnthPersMain.PerDate.Year && streng.Month == mnthPersMain.PerDate.Month)
+                    if (streng.Year == dateEnd.Year && streng.Month == dateEnd.Month)
                         tab1Row.START_DT = streng.Day;
 
-                    if (sbeg.Year == mnthPersMain.PerDate.Year && sbeg.Month == mnthPersMain.PerDate.Month && streng < sbeg)
+                    if (sbeg.Year == dateEnd.Year && sbeg.Month == dateEnd.Month && streng < sbeg)
                         tab1Row.START_DT = sbeg.Day;
 
-                    if (stringend.Year == mnthPersMain.PerDate.Year && stringend.Month == mnthPersMain.PerDate.Month)
+                    if (stringend.Year == dateEnd.Year && stringend.Month == dateEnd.Month)
                         tab1Row.STOP_DT = stringend.Day;
 
-                    if (send.Year == mnthPersMain.PerDate.Year && send.Month == mnthPersMain.PerDate.Month && (stringend > send || stringend == DateTime.MinValue))
+                    if (send.Year == dateEnd.Year && send.Month == dateEnd.Month && (stringend > send || stringend == DateTime.MinValue))
                         tab1Row.STOP_DT = send.Day;
 
                     tab1Row.NUMIDENT = mnthPersMain.FormatINN(res["NUM"].ToString(), true).ToUpper();
@@ -762,7 +762,7 @@ namespace EvreTix.Esv1Df.EForms
                     tab1Row.NM = res["FIRSTNAME"] == DBNull.Value ? string.Empty : res["FIRSTNAME"].ToString().ToUpper();
                     tab1Row.FTN = res["MIDDLENAME"] == DBNull.Value ? string.Empty : res["MIDDLENAME"].ToString().ToUpper();
                     tab1Row.Row.SetValue("UKR_GROMAD", res["UKR_GROMAD"]);
-                    if ((sbeg <= dateEnd && (send != DateTime.MinValue && send >= dateEnd || send == DateTime.MinValue)))
+                    if ((sbeg <= dateEnd && (send != DateTime.MinValue && send >= dateBeg || send == DateTime.MinValue)))
                     {
 
                         tab1Row.C_PID = lst_expanded[i]["PFUNUM"]?.ToString();
@@ -1265,14 +1265,13 @@ namespace EvreTix.Esv1Df.EForms
             if (row == null)
                 return false;
 
-            var currentRowView = row.ListObject as DataRowView;
+            var currentRowView = row.ListObject as Tab1Row;
 
             if (currentRowView != null)
             {
-                var tableCompare = currentRowView.DataView.Table;
-                for (int i = 0, l = tableCompare.Rows.Count; i < l; i++)
+                foreach (Tab1Row other in TAB1)
                 {
-                    if ((tableCompare.Rows[i].RowState != DataRowState.Deleted) && (currentRowView["NUMIDENT"].ToString().Equals(tableCompare.Rows[i]["NUMIDENT"].ToString())) && (currentRowView["C_PID"].ToString().Equals(tableCompare.Rows[i]["C_PID"].ToString())) && ((object)tableCompare.Rows[i] != (object)currentRowView.Row))
+                    if ((other.Row != currentRowView.Row) && ((currentRowView.NUMIDENT ?? string.Empty).Equals(other.NUMIDENT ?? string.Empty)) && ((currentRowView.C_PID ?? string.Empty).Equals(other.C_PID ?? string.Empty)))
                     {
                         MsgBox.Show(Properties.MonthPers.RowExists, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return true;
