@@ -58,11 +58,12 @@ namespace EvreTix.Esv1Df {
       /// </summary>
       public static bool CallFormImportContribution(ImportEsv1DfDbfParams importParams) {
 
-         FormImportEsv1DfDbf frm = new FormImportEsv1DfDbf(importParams);
-         if (frm.ShowDialog() == DialogResult.OK)
-            return true;
-         else
-            return false;
+         using (FormImportEsv1DfDbf frm = new FormImportEsv1DfDbf(importParams)) {
+            if (frm.ShowDialog() == DialogResult.OK)
+               return true;
+            else
+               return false;
+         }
       }
 
       void ToImportParams() {
