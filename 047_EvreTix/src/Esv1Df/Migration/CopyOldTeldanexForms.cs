@@ -33,6 +33,7 @@ namespace EvreTix.Esv1Df.Migration
         readonly TeldanexDocInfo _OldYr;
         List<TeldanexDocInfo> _OldDocs;
         DateTime _OldPerDate;
+        bool _Copied;
 
         public CopyOldTeldanexForms(long oldYrCode)
         {
@@ -67,7 +68,8 @@ namespace EvreTix.Esv1Df.Migration
             if (!newYr && !rep.CardCode.HasValue)
                 newYr = true;
             CopyReps(newYr, perDate, rep);
-            MsgBox.Show("Звіт \"Об'єднана звітність ПДФО та ЄСВ\" заповнено даними звіту ЄСВ");
+            if (_Copied)
+                MsgBox.Show("Звіт \"Об'єднана звітність ПДФО та ЄСВ\" заповнено даними звіту ЄСВ");
         }
 
         bool CollectOldInfo()
@@ -149,6 +151,7 @@ namespace EvreTix.Esv1Df.Migration
             // existing report is used the bar ends one step short of the maximum.
             int maxProgress = _OldDocs.Count + 1;
             int progress = 0;
+            _Copied = false;
             var stepProgress = Client.Globals.MainWindow.ShowProgress("Зачекайте...", maxProgress);
             try
             {
@@ -188,6 +191,7 @@ namespace EvreTix.Esv1Df.Migration
                     }
                     // The lambda captures the loop variable repIndex, so it is only read correctly
                     // because the loop blocks on Join before advancing.
+                    Exception copyError = null;
                     Thread thread = new Thread(() =>
                     {
                         try
@@ -198,7 +202,7 @@ namespace EvreTix.Esv1Df.Migration
                             Client.Globals.CurrentFirmEDRPOU, Client.Globals.UserID
                         );
                         }
-                        catch { }
+                        catch (Exception ex) { copyError = ex; }
                     });
 
                     thread.Start();
@@ -209,8 +213,14 @@ namespace EvreTix.Esv1Df.Migration
                     {
                         Application.DoEvents();
                     }
+                    if (copyError != null)
+                    {
+                        MsgBox.Show(copyError.Message);
+                        return;
+                    }
                     Client.Globals.MainWindow.UpdateProgress(stepProgress, maxProgress, ++progress);
                 }
+                _Copied = true;
             }
             finally
             {
