@@ -43,6 +43,7 @@ namespace EvreTix.Esv1Df.Migration
 
         public PerCombo _PerCombos { get; } = new PerCombo();
         Esv1DfRstReport _SrcRep = null;
+        int _loadGen = 0;
 
         public FormCopyOldTeldanex()
             : this(DateTime.Today)
@@ -119,6 +120,7 @@ namespace EvreTix.Esv1Df.Migration
                 
                 List<Esv1DfRstReportLevel1> data = new List<Esv1DfRstReportLevel1>();
                 object processWindow = null;
+                int loadGen = ++_loadGen;
                 try
                 {
                     // The service query runs on a worker thread. The UI thread polls Join every
@@ -227,6 +229,7 @@ namespace EvreTix.Esv1Df.Migration
                         }
                         catch (Exception ex)
                         {
+                            data = new List<Esv1DfRstReportLevel1>();
                             Logger.LogException(ex);
                         }
                     });
@@ -257,9 +260,15 @@ namespace EvreTix.Esv1Df.Migration
                     }
                 }
 
-                // If the query threw, the exception is only logged and data keeps its previous
-                // value. If the service is missing, the ?. chain leaves data null and the grid is
-                // bound to nothing.
+                // A newer load started while this one waited; its result is the one to show.
+                if (loadGen != _loadGen)
+                {
+                    return;
+                }
+
+                // If the query or filtering threw, the exception is only logged and data is an
+                // empty list. If the service is missing, the ?. chain leaves data null and the
+                // grid is bound to nothing.
                 bsRst.DataSource = data;
             }
 
