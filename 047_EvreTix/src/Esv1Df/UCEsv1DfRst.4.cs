@@ -440,6 +440,7 @@ namespace EvreTix.Esv1Df
                 }
             }
 
+            Exception error = null;
             Thread thread = new Thread(() =>
             {
                 try
@@ -460,7 +461,7 @@ namespace EvreTix.Esv1Df
                         yrImpl.Dispose();
                     }
                 }
-                catch (Exception exc) { ZvitClientInterface.MsgBox.Show("Помилка: " + exc.Message); }
+                catch (Exception exc) { error = exc; }
             });
 
             object hintID = ZvitClientInterface.Client.Globals.MainWindow.ShowWait("Зачекайте...");
@@ -476,6 +477,11 @@ namespace EvreTix.Esv1Df
             finally
             {
                 ZvitClientInterface.Client.Globals.MainWindow.HideWait(hintID);
+            }
+            if (error != null)
+            {
+                ZvitClientInterface.MsgBox.Show("Помилка: " + error.Message);
+                return;
             }
             ZvitClientInterface.MsgBox.Show("Звіт відновлено з корзини", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
@@ -607,15 +613,20 @@ namespace EvreTix.Esv1Df
 
             List<UltraGridCell> cells = GetSelctedCell();
             List<ZvitInterface.Esv1DfRstReport> yrReps = new List<ZvitInterface.Esv1DfRstReport>();
+            HashSet<UltraGridRow> topRows = new HashSet<UltraGridRow>();
             foreach (UltraGridCell cell in cells)
             {
                 UltraGridRow row = cell.Row;
                 // Each selected cell is climbed to its top row, so selecting any appendix exports
-                // its whole yearly package. Several cells in one package add that package more
-                // than once.
+                // its whole yearly package. Several cells in one package add that package only
+                // once.
                 while (row.ParentRow != null)
                 {
                     row = row.ParentRow;
+                }
+                if (!topRows.Add(row))
+                {
+                    continue;
                 }
                 yrReps.AddRange(GetAllReports(row.ListObject as ZvitInterface.Esv1DfRstReportLevel1));
             }
