@@ -126,6 +126,11 @@ namespace EvreTix.Esv1Df
                         {
                             MessageBox.Show("Файл використовується іншим процесом.", "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        else
+                        {
+                            MsgBox.Show(ioex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                        return new List<FileNamesSrv>();
                     }
 
                     // i is advanced for empty entries too, so it always equals FilesIter and keeps
@@ -209,6 +214,8 @@ namespace EvreTix.Esv1Df
             ZDocumentImplData zdoc = iReps.OpenDocumentWithoutData(prms.CardCode, false);
             DataSet ds = zdoc.GetDocumentDS();
             DataTable tblOutData = ds.Tables["TAB1"];
+            try
+            {
             if (!tblOutData.Columns.Contains("CODE"))
                 tblOutData.Columns.Add("CODE", typeof(long));
             if (!tblOutData.Columns.Contains("CARDCODE"))
@@ -398,11 +405,15 @@ namespace EvreTix.Esv1Df
                     iReps.SaveDocStatus(prms.CardCode, (int)DocStatus.EntryCorrect);
                 }
             }
-            // The table, the data set and the document are disposed on every path that reaches
-            // this point, whichever form branch ran.
+            }
+            finally
+            {
+            // The table, the data set and the document are disposed on every path, whichever
+            // form branch ran.
             tblOutData.Dispose();
             ds.Dispose();
             zdoc.Dispose();
+            }
         }
         private static void AddLogEvent(long CARDCODE, LogEnum logEnum)
         {
@@ -425,7 +436,7 @@ namespace EvreTix.Esv1Df
 
             // Convert.ToString gives an empty string for null and DBNull as well. All three cases
             // get the consolidated-report name.
-            if (Convert.ToString(dic["DOCNAME"]) == string.Empty)
+            if (dic.Count > 0 && Convert.ToString(dic["DOCNAME"]) == string.Empty)
             {
                 dic.Remove("DOCNAME");
                 dic.Add("DOCNAME", "Об’єднана звітність ПДФО та ЄСВ");
