@@ -256,6 +256,10 @@ namespace EvreTix.Esv1Df
       }
 
       ZvitInterface.ZDocumentImplData doc = ZvitInterface.ObjHelper.GetReps.OpenDocumentForProp(rep.CardCode.Value, true);
+      if (doc == null)
+      {
+        return;
+      }
 
       if (EvreTix.Doc.DocSigner.IsAllSignMake(doc.FDocSignData, doc.SubSystemType, ZvitInterface.SubSystems.ZESV))
       {
@@ -848,9 +852,12 @@ namespace EvreTix.Esv1Df
       System.Collections.Generic.List<ZvitInterface.Esv1DfRstReport> rList = new System.Collections.Generic.List<ZvitInterface.Esv1DfRstReport>();
       if (prnAll)
       {
-        // cRep may be null or virtual here. Every entry is dereferenced through CardCode.Value
-        // below.
-        rList.Add(cRep);
+        // cRep may be null or virtual here, so it is added only when it is a concrete report,
+        // because every entry is dereferenced through CardCode.Value below.
+        if (AllowExport)
+        {
+          rList.Add(cRep);
+        }
       }
       else
       {
