@@ -221,11 +221,12 @@ namespace EvreTix.EvalByUCGS
             {
                 try 
                 {
-                    dt = evalQry.GetCustDeclDS(param);
+                    DataTable newDt = evalQry.GetCustDeclDS(param);
                     // On an empty table Max yields null, which Convert.ToInt32 turns into 0, so
                     // the first added row gets CODE 1. Any failure here is only logged, and the
                     // previous table stays bound.
-                    row = Convert.ToInt32(dt.AsEnumerable().Max(r => r["CODE"]));
+                    row = Convert.ToInt32(newDt.AsEnumerable().Max(r => r["CODE"]));
+                    dt = newDt;
                     grData.DataSource = dt;
                     grData.DataBind();
                 }
@@ -283,7 +284,7 @@ namespace EvreTix.EvalByUCGS
             this.canSave = true;
             // Commits the cell being edited so its value is part of the validation below.
             GridExitEditMode();
-            foreach (UltraGridRow UGrow in grData.Rows)
+            foreach (UltraGridRow UGrow in grData.Rows.GetRowEnumerator(GridRowType.DataRow, null, null))
             {
                 int ne = 0;
                 foreach (UltraGridCell cell in UGrow.Cells)
@@ -303,7 +304,7 @@ namespace EvreTix.EvalByUCGS
                         ||
                         (cell.Column.Key == "AMOUNT_PROVIDED" && cell.Text.ToString() == "0,00")
                         ||
-                        (cell.Column.Key == "AMOUNT_VAT" && cell.Text.ToString() == "0,000000")
+                        (cell.Column.Key == "AMOUNT_VAT" && cell.Text.ToString() == "0,000000" && UGrow.Cells["VAT_RATE"].Value != DBNull.Value)
                         )
                         ne++;
                 }
@@ -328,7 +329,7 @@ namespace EvreTix.EvalByUCGS
         }
         public void DataUpdate(bool update)
         {
-            if (update)
+            if (update && dt != null)
             {
                 // The whole table is sent. The returned rows replace the local contents only while
                 // dt still reports changes.
@@ -381,7 +382,7 @@ namespace EvreTix.EvalByUCGS
         /// </summary>
         bool AskSaveChanges()
         {
-            if (dt.GetChanges() != null)
+            if (dt != null && dt.GetChanges() != null)
             {
                 DialogResult res = MsgBox.Show("Дані були змінені. Зберегти?", Client.Globals.PrgName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
                 if (res == System.Windows.Forms.DialogResult.Yes)
@@ -398,9 +399,9 @@ namespace EvreTix.EvalByUCGS
 
         private void grData_CellChange(object sender, CellEventArgs e)
         {
-            if (e.Cell.Column.Key == "CRTDATE" && !DateTime.TryParse(e.Cell.Text, out var date))
+            if (e.Cell.Column.Key == "CRTDATE" && !e.Cell.Text.Contains("_") && !DateTime.TryParse(e.Cell.Text, out var date))
             {
-                // Unparsable date text is replaced with today.
+                // Fully entered but unparsable date text is replaced with today.
                 e.Cell.Value = DateTime.Today;
             }
             if (e.Cell.Column.Key == "AMOUNT_PROVIDED" || e.Cell.Column.Key == "AMOUNT_VAT")
