@@ -301,13 +301,15 @@ namespace EvreTix.EvalByUCGS {
                     statusCodes.Add((int)statusRow.Cells["CODE"].Value);
                 }
             }
-            // With "Всі" checked, no status condition is built and StatusStt is left as it was.
+            // With "Всі" checked, no status condition is built and StatusStt is reset to its default.
             // The keys NN and ADD2 match the ПН and Дод2 types loaded in FillType.
             if(!statusCodes.Contains(-15)) {
                 filter.StatusStt = new Dictionary<string, string>() {
                     { "NN", rdSg.UnwrapStatus(statusCodes, SDoc._10100, "FJ.NAKL_TYPE + 1") },
                     { "ADD2", rdSg.UnwrapStatus(statusCodes, SDoc._10101, "FJ.NAKL_TYPE + 1") }
                 };
+            } else {
+                filter.StatusStt = new EvalRstParams().StatusStt;
             }
 
             this.filter.UKTZED = this.uteUKTZED.Text;
@@ -411,7 +413,7 @@ namespace EvreTix.EvalByUCGS {
             // Summaries are rebuilt from scratch on every refresh: one set per dtSum row, with the
             // label under ROUTENAME and four amounts under SUPPLY and the VAT columns.
             this.grData.DisplayLayout.Bands[0].Summaries.Clear();
-            for(var i = 0; i < dtSum.Rows.Count; i++) {
+            for(var i = 0; dtSum != null && i < dtSum.Rows.Count; i++) {
                 var rowSummary = this.grData.DisplayLayout.Bands[0].Summaries.Add(string.Empty, SummaryPosition.UseSummaryPositionColumn, this.grData.DisplayLayout.Bands[0].Columns["ROUTENAME"]);
                 // Values are read by position, 1 and 8 to 11, so they depend on the column order
                 // of the summary table the query returns.
