@@ -32,6 +32,8 @@ namespace EvreTix.EvalByUCGS
             grData.DrawFilter = new GridSelectionDrawFilter();
 
             UpdateGrid(param);
+            if (grData.DataSource == null)
+                return;
 
 
             // Keyless summary under DOC_TYPE, the first visible column, used only to show the
@@ -127,6 +129,7 @@ namespace EvreTix.EvalByUCGS
         {
             DataTable dtSum = null;
             DataSet DS = null;
+            Exception loadError = null;
 
             IProgress prgsObj = MELVILIAEnvironment.GetObject<IProgress>();
             IProgressParam prgs = prgsObj.GetProgressParam();
@@ -150,8 +153,9 @@ namespace EvreTix.EvalByUCGS
                     }
                     catch (Exception e)
                     {
-                        // A failed load is only logged; DS stays null and the grid is bound to
-                        // null.
+                        // A failed load is logged and reported once the wait ends; DS stays null
+                        // and the grid is bound to null.
+                        loadError = e;
                         Logger.LogException(e);
                     }
                 });
@@ -190,6 +194,9 @@ namespace EvreTix.EvalByUCGS
                 // succeeded.
                 Globals.MainWindow.HideWait(waitFrm);
             }
+
+            if (loadError != null)
+                MessageBox.Show(loadError.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void GridExitEditMode()
