@@ -3409,8 +3409,9 @@ CREATE TABLE IF NOT EXISTS HBOPTYP (
 
 -- The fuel excise register's spoiler (IDFDocsV2.GetExciseRegLimitSum/GetExciseRegLimitVolume, as DFDocsMgrV2 reads
 -- them): the tax office's extracts of the tax sum limit (FJ1405501: its date N4 and A1, which the spoiler shows as the
--- sum) and of the remaining volume (FJ1405301: its date N4), answers of the queries to state bodies (GOVQRY, whose bin
--- mark INTRASH the queries read).
+-- sum) and of the remaining volume (FJ1405301: its date N4) with the volume's lines (FJ1402701_TAB1,
+-- GetExciseRegLimitVolumeDetail: TAB1_A2, TAB1_A3 of the extract's card), answers of the queries to state bodies (GOVQRY,
+-- whose bin mark INTRASH the queries read).
 CREATE TABLE IF NOT EXISTS FJ1405501_MAIN (
   CARDCODE bigint PRIMARY KEY,
   N4 timestamp,
@@ -3419,6 +3420,11 @@ CREATE TABLE IF NOT EXISTS FJ1405501_MAIN (
 CREATE TABLE IF NOT EXISTS FJ1405301_MAIN (
   CARDCODE bigint PRIMARY KEY,
   N4 timestamp
+);
+CREATE TABLE IF NOT EXISTS FJ1402701_TAB1 (
+  CARDCODE bigint,
+  TAB1_A2 varchar(250),
+  TAB1_A3 numeric(18,2)
 );
 ALTER TABLE GOVQRY ADD COLUMN IF NOT EXISTS INTRASH smallint;
 

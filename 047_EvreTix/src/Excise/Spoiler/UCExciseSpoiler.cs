@@ -47,6 +47,10 @@ namespace EvreTix.Excise.Spoiler
             //код документа нижней панели
             //дата документа нижней панели
             _isBottomWithData = GetExciseRegLimitVolume(ref _codeLastFj1405301, ref _dataLastFj1405301);
+            if (_isBottomWithData)
+            {
+                _dataTableVolumeDetail = GetExciseRegLimitVolumeDetail(_codeLastFj1405301);
+            }
 
             if (_isTopWithData)
             {
