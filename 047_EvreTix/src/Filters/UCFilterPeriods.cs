@@ -12,11 +12,25 @@ namespace EvreTix.Filters
     [DesignTimeVisible(true)]
     public partial class UCFilterPeriods : UserControl
     {
+        private bool _isVisibleButtonShow = true;
+
         [DefaultValue(true)]
-        public bool IsVisibleButtonShow { get; set; } = true;
+        public bool IsVisibleButtonShow
+        {
+            get
+            {
+                return _isVisibleButtonShow;
+            }
+            set
+            {
+                _isVisibleButtonShow = buttonShow.Visible = value;
+                if (value == false)
+                    buttonShow.IsAccessible = false;
+            }
+        }
 
 
-        private bool _isCheckBoxVisible;
+        private bool _isCheckBoxVisible = true;
 
         [DefaultValue(true)]
         public bool IsCheckBoxVisible
@@ -32,7 +46,7 @@ namespace EvreTix.Filters
             }
         }
 
-        private bool _isPeriosVisible;
+        private bool _isPeriosVisible = true;
 
         [DefaultValue(true)]
         public bool IsPeriodVisible
@@ -192,7 +206,13 @@ namespace EvreTix.Filters
             else
                 toDate.Value = DT_TO = DateTime.Now;
             if (GetConfigValue(SETK_PERIOD_PER, out temp))
-                DT_Period = Convert.ToDateTime(temp);
+            {
+                try
+                {
+                    DT_Period = Convert.ToDateTime(temp);
+                }
+                catch { DT_Period = DateTime.Now; }
+            }
             else DT_Period = DateTime.Now;
 
             if (GetConfigValue(SETK_PERIOD_TYPE, out temp))
@@ -265,7 +285,7 @@ namespace EvreTix.Filters
                     config.Add(paramName, value);
                 else
                     config[paramName] = value;
-                ZvitClientInterface.UserConfig.SaveConfig(GetType().Name, config);
+                ZvitClientInterface.UserConfig.SaveConfig(ParentForm.ActiveControl.ToString() + "." + GetType().Name, config);
             }
             catch { }
         }
