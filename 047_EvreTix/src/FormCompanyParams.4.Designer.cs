@@ -244,7 +244,7 @@ namespace EvreTix
             ultraTab47,
             ultraTab46});
             this.ultraTabCtrlNotify.MouseDown += new System.Windows.Forms.MouseEventHandler(this.edPassword_MouseDown);
-            this.ultraTabCtrlNotify.MouseMove += new System.Windows.Forms.MouseEventHandler(this.edPassword_MouseUp);
+            this.ultraTabCtrlNotify.MouseUp += new System.Windows.Forms.MouseEventHandler(this.edPassword_MouseUp);
             this.ultraTabCtrlNotify.TextChanged += new System.EventHandler(this.edPassword_TextChanged);
             resources.ApplyResources(this.ultraTabSharedControlsPage1, "ultraTabSharedControlsPage1");
             this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
