@@ -296,14 +296,15 @@ namespace EvreTix
 			try
 			{
                  // The token check is awaited synchronously on the UI thread, so the form stays
-                 // blocked until CheckToken finishes. The lambda reads control text from a pool
-                 // thread.
+                 // blocked until CheckToken finishes. Control values are read on the UI thread
+                 // before the lambda runs.
                  bool check = false;
+				// Azure and Google client settings are passed only when their switch is on;
+				// otherwise empty strings go through. The tenant id is always passed.
+				string popSrv = edPOPSrv.Text, eMail = edEMail.Text, azureAppId = UseAzureApp ? AzureAppId_Ute.Text : string.Empty, azureTenantId = AzureTenantId_Ute.Text, googleClientId = UseGoogleApp ? GoogleClientId_Ute.Text : string.Empty, googleClientSecret = UseGoogleApp ? GoogleClientSecret_Ute.Text : string.Empty;
                 Task.Run(async () =>
 				{
-					// Azure and Google client settings are passed only when their switch is on;
-					// otherwise empty strings go through. The tenant id is always passed.
-					var retCode = await Helper.CheckToken(edPOPSrv.Text, edEMail.Text, UseAzureApp ? AzureAppId_Ute.Text : string.Empty, AzureTenantId_Ute.Text, UseGoogleApp ? GoogleClientId_Ute.Text : string.Empty, UseGoogleApp ? GoogleClientSecret_Ute.Text : string.Empty, true);
+					var retCode = await Helper.CheckToken(popSrv, eMail, azureAppId, azureTenantId, googleClientId, googleClientSecret, true);
 					check = retCode;
 				}).GetAwaiter().GetResult();
 				if (check)
@@ -359,9 +360,10 @@ namespace EvreTix
 			if (ceOAuth2.Checked)
 			{
                 bool check = false;
+                string popSrv = edPOPSrv.Text, eMail = edEMail.Text, azureAppId = UseAzureApp ? AzureAppId_Ute.Text : string.Empty, azureTenantId = AzureTenantId_Ute.Text, googleClientId = UseGoogleApp ? GoogleClientId_Ute.Text : string.Empty, googleClientSecret = UseGoogleApp ? GoogleClientSecret_Ute.Text : string.Empty;
                 Task.Run(async () =>
                 {
-                    var retCode = await Helper.CheckToken(edPOPSrv.Text, edEMail.Text, UseAzureApp ? AzureAppId_Ute.Text : string.Empty, AzureTenantId_Ute.Text, UseGoogleApp ? GoogleClientId_Ute.Text : string.Empty, UseGoogleApp ? GoogleClientSecret_Ute.Text : string.Empty, true);
+                    var retCode = await Helper.CheckToken(popSrv, eMail, azureAppId, azureTenantId, googleClientId, googleClientSecret, true);
                     check = retCode;
                 }).GetAwaiter().GetResult();
 
