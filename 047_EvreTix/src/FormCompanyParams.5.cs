@@ -96,10 +96,10 @@ namespace EvreTix
                     if (heigth <= optionSetRect.Height)
                     {
                         // Free space is split into three gaps, for example area 50, buttons 16 and
-                        // 16 gives gap 6, so Y positions are 6 and 28.
+                        // 16 gives gap 6, so Y offsets from the area top are 6 and 28.
                         int optiontoOptionDist = (optionSetRect.Height - RCOptionTrue.Height - RCOptionFalse.Height) / 3;
-                        elOptionTrue.Rect = new Rectangle(RCOptionTrue.X, optiontoOptionDist, RCOptionTrue.Width, RCOptionTrue.Height);
-                        elOptionFalse.Rect = new Rectangle(RCOptionFalse.X, RCOptionTrue.Height + 2 * optiontoOptionDist, RCOptionFalse.Width, RCOptionFalse.Height);
+                        elOptionTrue.Rect = new Rectangle(RCOptionTrue.X, optionSetRect.Y + optiontoOptionDist, RCOptionTrue.Width, RCOptionTrue.Height);
+                        elOptionFalse.Rect = new Rectangle(RCOptionFalse.X, optionSetRect.Y + RCOptionTrue.Height + 2 * optiontoOptionDist, RCOptionFalse.Width, RCOptionFalse.Height);
                     }
                 }
 
