@@ -69,7 +69,7 @@ namespace EvreTix {
         uceRROCheckSigner.Checked=!param.IsRROSIGNERCHECKNull() && param.RROSIGNERCHECK!=0;
         cbSignStampStrong.Checked=!param.IsSIGNSTAMPSTRONGNull() && param.SIGNSTAMPSTRONG!=0;
 
-        PdfParams.Init(!param.IsAUTOEXPORTPDFNull(),param.AUTOEXPORTPDF);
+        PdfParams.Init(!param.IsAUTOEXPORTPDFNull(),param.IsAUTOEXPORTPDFNull() ? 0 : param.AUTOEXPORTPDF);
         PdfParams.PdfExpPath=param["PDFEXPPATH"].ToString();
         if(param.IsPDFEXPORTINTERVALNull() || param.PDFEXPORTINTERVAL<=0)
         {
@@ -159,14 +159,14 @@ namespace EvreTix {
           else
           {
             int idx=-1;
-            if(param.MAINORGXCHGSERT==param.LEADINDTAX)
+            if(!param.IsLEADINDTAXNull() && (param.MAINORGXCHGSERT==param.LEADINDTAX))
             {
               idx=0;
             }// if(param.MAINORGXCHGSERT==param.LEADINDTAX)
 
             if(!param.IsCHIEFACCINDTAXNull() && (param.MAINORGXCHGSERT==param.CHIEFACCINDTAX))
             {
-              idx=1;
+              idx=edMainXchgCert.Items.Count-1;
             }// if(!param.IsCHIEFACCINDTAXNull() && (param.MAINORGXCHGSERT==param.CHIEFACCINDTAX))
             edMainXchgCert.SelectedIndex=idx;
           }// if(param.IsMAINORGXCHGSERTNull()) ... else

@@ -176,6 +176,53 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>
+        /// Адміністрування → Параметри організації for an organisation whose automatic export was never set (ORG.AUTOEXPORTPDF
+        /// empty): the window opens with neither export checked (its load read the empty column and failed).
+        /// </summary>
+        [Fact]
+        public void TheWindowOpensForAnOrganisationWithoutAutomaticExport()
+        {
+            var boxes = new List<string>();
+            string config = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config");
+            var configFiles = System.IO.Directory.GetFiles(config).ToDictionary(f => f, System.IO.File.ReadAllBytes);
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            long userId = Globals.UserID;
+            try
+            {
+                using (ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, AUTOEXPORTPDF) VALUES (@code, '31800318', 'ТОВ Параметри', 'Параметри', NULL)", "code", Firm);
+                    using (var main = new FormMain())
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Globals.UserID = 0;
+                        Assert.True(main.SelectOrg(Firm));
+                        RunWithWindow(main, "mnuCompanyParams", form =>
+                        {
+                            var pdf = Field<global::EvreTix.Org.UCPDFParams>(form, "PdfParams");
+                            Assert.False(Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(pdf, "uceAutoExportPDF").Checked);
+                        }, boxes);
+                        Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                    }
+                }
+            }
+            finally
+            {
+                foreach (string file in System.IO.Directory.GetFiles(config))
+                    if (!configFiles.ContainsKey(file))
+                        System.IO.File.Delete(file);
+                foreach (var file in configFiles)
+                    System.IO.File.WriteAllBytes(file.Key, file.Value);
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                Globals.UserID = userId;
+                ZvData.DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE IDORG = @code", "code", Firm);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            }
+        }
+
         private static IEnumerable<Control> All(Control parent)
         {
             foreach (Control child in parent.Controls)
