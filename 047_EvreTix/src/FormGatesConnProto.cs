@@ -18,14 +18,15 @@ namespace EvreTix
 
         public static void CheckConnections(UserProxyDesc pxyDesc)
         {
-            // Only manually entered address-book entries are checked. With none at all, nothing is
-            // checked, not even the two servers or the bank, and no form is shown.
+            // Only manually entered address-book entries are checked. With none at all, the two
+            // servers, the bank and the signing service are still checked and the form is shown.
             MailAddrBookDS.ADDRBOOKDataTable addrBookTbl = ObjHelper.GetIMail.GetAddrListByType(MailAddrType.ManualAddr, 0L, string.Empty);
 
-            if (addrBookTbl == null || addrBookTbl.Rows.Count == 0)
-                return;
+            if (addrBookTbl == null)
+                addrBookTbl = new MailAddrBookDS.ADDRBOOKDataTable();
 
-            FormGatesConnProto frm = new FormGatesConnProto();
+            using (FormGatesConnProto frm = new FormGatesConnProto())
+            {
 
             // SHOW WAIT FORM
             object op = Client.Globals.MainWindow?.ShowWait("Перевірка з'єднання...");
@@ -196,6 +197,7 @@ namespace EvreTix
             // The dialog opens only after the wait form is hidden, so the two are never on screen
             // together.
             frm.ShowDialog();
+            }
         }
 
         private StringBuilder _protoBuilder = new StringBuilder();
