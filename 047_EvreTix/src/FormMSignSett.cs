@@ -47,7 +47,8 @@ namespace EvreTix
 
         public static bool Run(ref SignSetDS.AllSettingsDataTable signSettTable,out bool signStampStrong)
         {
-            var frm = new FormMSignSett(signSettTable);
+            using (var frm = new FormMSignSett(signSettTable))
+            {
         
             // signStampStrong is read whatever the result, so the caller gets the checkbox state
             // even after Cancel; only signSettTable is left unchanged when the dialog is not
@@ -60,6 +61,7 @@ namespace EvreTix
                 return true;
             }
             return false;
+            }
         }
 
         private void uButton_OK_Click(object sender, EventArgs e)
