@@ -226,9 +226,9 @@ namespace EvreTix
                     newDocParam.MoveType = movetype;
                     newDocParam.CrtUserId = Client.Globals.UserID;
                     long parentCode = RepManagerObject.CreateDocument(newDocParam);
-                    // The new bundle is opened, saved and closed straight away, before its code is
-                    // checked. CreateDocument failing with a code of 0 or less still reaches
-                    // OpenDocument.
+                    // The new bundle is opened, saved and closed straight away, only when
+                    // CreateDocument returned a code above 0.
+                    if (parentCode > 0)
                     using (ZDocumentImplData packDataImpl = RepManagerObject.OpenDocument(parentCode, false))
                     {
                         packDataImpl.SaveDocument(RepManagerObject);
@@ -545,7 +545,9 @@ namespace EvreTix
                 {
                     // The existing-bundle list is reloaded for the period now chosen in the
                     // combos, not the one passed in.
-                    dt = ObjHelper.GetReps.GetAllPacketsByPeriod(FormCode, PerDate, PerType, IDOrg, MoveType);
+                    dt = utochFormCode > 0
+                        ? ObjHelper.GetReps.GetAllPacketsByPeriod(FormCode, PerDate, PerType, IDOrg, MoveType, utochFormCode)
+                        : ObjHelper.GetReps.GetAllPacketsByPeriod(FormCode, PerDate, PerType, IDOrg, MoveType);
                     if (ugPackets.DisplayLayout.Bands[0].Columns.Exists("MODDATE"))
                         ugPackets.DisplayLayout.Bands[0].Columns["MODDATE"].Hidden = false;
 
