@@ -94,7 +94,7 @@ namespace EvreTix
 		// Оновити меню (кнопки панелі інструментів)
 		private void UpdateMenu()
 		{
-			btOK.Enabled = _Certif.Count > 0;
+			btOK.Enabled = _FilteredCertif.Count > 0;
 		}
 
 		private void ugCert_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
