@@ -87,7 +87,7 @@ namespace EvreTix
 					return false;
 			}
 
-            var f = new FormSelectReport(initialPart, perDate, ePeriodType, subSystem, false);
+            using (var f = new FormSelectReport(initialPart, perDate, ePeriodType, subSystem, false))
             if (f.ShowDialog() == DialogResult.OK)
             {
                 object state = Client.Globals.MainWindow.ShowWait(GalsaRix.WaitDocCrt);
@@ -126,7 +126,7 @@ namespace EvreTix
 					return false;
 			}
 
-			FormSelectReport f = new FormSelectReport(initialPart, perDate, ePeriodType, subSystem, false);
+			using (FormSelectReport f = new FormSelectReport(initialPart, perDate, ePeriodType, subSystem, false))
 			if (f.ShowDialog() == DialogResult.OK)
 			{
 				perDate = f.uc.PerCombos.PerDate;
@@ -150,7 +150,7 @@ namespace EvreTix
 					return null;
 			}
 
-			FormSelectReport f = new FormSelectReport(initialPart, perDate, ePeriodType, subSystem, false);
+			using (FormSelectReport f = new FormSelectReport(initialPart, perDate, ePeriodType, subSystem, false))
 			if (f.ShowDialog() == DialogResult.OK)
 			{
 				perDate = f.uc.PerCombos.PerDate;
@@ -313,20 +313,20 @@ namespace EvreTix
 
 					// Restricted forms are collected here and shown together once the loop ends;
 					// creation still goes ahead for them. The same CHARCODE can pass both checks
-					// below, and Dictionary.Add throws on a duplicate key.
+					// below; it is then listed only once.
 					if (drvSelectedRow["CHARCODE"] != DBNull.Value && this.perDate.Year == 2011)
 					{
 						if (this.ePeriodType == EPeriodType.NineMonths || this.ePeriodType == EPeriodType.Year || this.ePeriodType == EPeriodType.HalfYear)
 						{
 							if (NaklFunction.FormNotForOpen(drvSelectedRow["CHARCODE"].ToString()))
-								dictFormsNotForOpen.Add(drvSelectedRow["CHARCODE"].ToString(), drvSelectedRow["NAME"].ToString());
+								dictFormsNotForOpen[drvSelectedRow["CHARCODE"].ToString()] = drvSelectedRow["NAME"].ToString();
 						}
 					}
 
 					if (drvSelectedRow["CHARCODE"] != DBNull.Value && this.perDate.Year >= 2011 && this.ePeriodType == EPeriodType.Year)
 					{
 						if (NaklFunction.FormNotForOpenYear(drvSelectedRow["CHARCODE"].ToString()))
-							dictFormsNotForOpen.Add(drvSelectedRow["CHARCODE"].ToString(), drvSelectedRow["NAME"].ToString());
+							dictFormsNotForOpen[drvSelectedRow["CHARCODE"].ToString()] = drvSelectedRow["NAME"].ToString();
 					}
 
 					// A form may be created twice for one period only when CANDUPLICATE is 1.
