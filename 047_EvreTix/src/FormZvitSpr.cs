@@ -102,6 +102,7 @@ namespace EvreTix {
         form.presetFileter = presetFilter;
         form.dictID = dictId;
         form.ShowDialog();
+        form.Dispose();
 
         return form.SelectedRow;
     }
@@ -127,6 +128,7 @@ namespace EvreTix {
         form.dt = dt;
         form.dictID = dictId;
         form.ShowDialog();
+        form.Dispose();
 
         return form.SelectedRow;
     }
@@ -188,6 +190,7 @@ namespace EvreTix {
         }
         form.dictID = dictID;
         form.ShowDialog();
+        form.Dispose();
 
         return form.SelectedRow;
     }
@@ -210,6 +213,7 @@ namespace EvreTix {
         form.dateBegin = dateBegin;
         form.dateEnd = DateEnd;
         form.ShowDialog();
+        form.Dispose();
         if (dictID == (int)RefBookType.ShowChanges) {
             if (form.SelectedRow?.RowState == DataRowState.Detached) {
                 return null;
@@ -229,6 +233,7 @@ namespace EvreTix {
         form.dictID = dictID;
         form.filter = filter;
         form.ShowDialog();
+        form.Dispose();
 
         return form.SelectedRow;
     }
@@ -240,6 +245,7 @@ namespace EvreTix {
         form.dateEnd = DateEnd;
         form.filter = filterID;
         form.ShowDialog();
+        form.Dispose();
         // An empty dictionary, never null, is returned when nothing was picked or the window was
         // cancelled.
         if (form.dictionary.Count > 0) {
@@ -255,6 +261,7 @@ namespace EvreTix {
         form.dt = dt;
         form.lblDictName = lblDictName;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -266,6 +273,7 @@ namespace EvreTix {
         FormZvitSpr form = new FormZvitSpr();
         form.dictName = dictName;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -282,6 +290,7 @@ namespace EvreTix {
         form.dateEnd = DateEnd;
         form.filter = filterID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -297,6 +306,7 @@ namespace EvreTix {
         form.dictName = dictName;
 
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -315,6 +325,7 @@ namespace EvreTix {
         form.dateEnd = DateEnd;
         form.filter = filterID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -375,6 +386,7 @@ namespace EvreTix {
             isMultiSelect = true
         };
         form.ShowDialog();
+        form.Dispose();
 
         return form.dictionary;
     }
@@ -391,7 +403,9 @@ namespace EvreTix {
         form.isMultiSelect = true;
         // These multi-select overloads return null on cancel, while those that ignore the
         // DialogResult return the possibly empty list.
-        if (form.ShowDialog() != DialogResult.OK)
+        DialogResult result = form.ShowDialog();
+        form.Dispose();
+        if (result != DialogResult.OK)
             return null;
         return form.dictionary;
     }
@@ -400,7 +414,9 @@ namespace EvreTix {
         FormZvitSpr form = new FormZvitSpr(code);
         form.dictID = dictID;
         form.isMultiSelect = true;
-        if (form.ShowDialog() != DialogResult.OK)
+        DialogResult result = form.ShowDialog();
+        form.Dispose();
+        if (result != DialogResult.OK)
             return null;
         return form.dictionary;
     }
@@ -410,7 +426,9 @@ namespace EvreTix {
         form._DictParams = dictParams;
         form.dictID = dictID;
         form.isMultiSelect = true;
-        if (form.ShowDialog() != DialogResult.OK)
+        DialogResult result = form.ShowDialog();
+        form.Dispose();
+        if (result != DialogResult.OK)
             return null;
         return form.dictionary;
     }
@@ -422,7 +440,9 @@ namespace EvreTix {
         form.dt = dt;
         form.lblDictName = lblDictName;
         form.isMultiSelect = true;
-        if (form.ShowDialog() != DialogResult.OK)
+        DialogResult result = form.ShowDialog();
+        form.Dispose();
+        if (result != DialogResult.OK)
             return null;
         return form.dictionary;
     }
@@ -432,7 +452,9 @@ namespace EvreTix {
         form.colNumName = colNumName;
         form.dictID = dictID;
         form.isMultiSelect = true;
-        if (form.ShowDialog() != DialogResult.OK)
+        DialogResult result = form.ShowDialog();
+        form.Dispose();
+        if (result != DialogResult.OK)
             return null;
         return form.dictionary;
     }
@@ -442,7 +464,9 @@ namespace EvreTix {
         form.colNumName = colNumName;
         form.dictID = dictID;
         form.isMultiSelect = isMultiSelect;
-        if (form.ShowDialog() != DialogResult.OK)
+        DialogResult result = form.ShowDialog();
+        form.Dispose();
+        if (result != DialogResult.OK)
             return null;
         return form.dictionary;
     }
@@ -466,6 +490,7 @@ namespace EvreTix {
         form.dictName = dictName;
         form.colNumName = colNumName;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -482,6 +507,7 @@ namespace EvreTix {
         };
 
         form.ShowDialog();
+        form.Dispose();
         // The "CHbox" key is stripped so that callers get only the catalog's own fields.
         foreach (Dictionary<string, object> item in form.dictionary) {
             item.Remove("CHbox");
@@ -500,6 +526,7 @@ namespace EvreTix {
         };
 
         form.ShowDialog();
+        form.Dispose();
         foreach (Dictionary<string, object> item in form.dictionary) {
             item.Remove("CHbox");
         }
@@ -519,6 +546,7 @@ namespace EvreTix {
         form.dateEnd = DateEnd;
         form.filter = filterID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -530,6 +558,7 @@ namespace EvreTix {
         FormZvitSpr form = new FormZvitSpr();
         form.dictID = dictID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -546,6 +575,7 @@ namespace EvreTix {
         form.dateEnd = DateEnd;
         form.filter = filterID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -562,6 +592,7 @@ namespace EvreTix {
         });
         form.dictID = dictID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -578,6 +609,7 @@ namespace EvreTix {
         form.dateEnd = DateEnd;
         form.filter = filterID;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -598,6 +630,7 @@ namespace EvreTix {
         form.dictID = dictID;
         form.colNumName = colNumName;
         form.ShowDialog();
+        form.Dispose();
         if (form.dictionary.Count > 0) {
             return form.dictionary[0];
         }
@@ -641,7 +674,9 @@ namespace EvreTix {
         dictParam.Add("filter", null);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     public static Dictionary<string, object> GetSprRecord(int dictID, long code) {
@@ -669,7 +704,9 @@ namespace EvreTix {
         dictParam.Add("filter", null);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     public static Dictionary<string, object> GetSprRecord(string dictName, long code) {
@@ -697,7 +734,9 @@ namespace EvreTix {
         dictParam.Add("filter", null);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     public static Dictionary<string, object> GetSprRecord(string dictName, string num) {
@@ -729,7 +768,9 @@ namespace EvreTix {
         dictParam.Add("filter", null);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     //DictionaryId
@@ -758,7 +799,9 @@ namespace EvreTix {
         dictParam.Add("filter", filterID);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     //DictionaryId
@@ -791,7 +834,9 @@ namespace EvreTix {
         dictParam.Add("filter", filterID);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     //DictionaryId
@@ -824,7 +869,9 @@ namespace EvreTix {
         dictParam.Add("filter", filterID);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     public static Dictionary<string, object> GetSprRecord(string dictName, long code, DateTime? dateBegin, DateTime? DateEnd, object filterID) {
@@ -852,7 +899,9 @@ namespace EvreTix {
         dictParam.Add("filter", filterID);
         uc.InitSpr(dictParam);
 
-        return uc.GetSprRecord();
+        Dictionary<string, object> res = uc.GetSprRecord();
+        uc.Dispose();
+        return res;
     }
 
     /// <summary>
