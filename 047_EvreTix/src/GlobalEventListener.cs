@@ -290,9 +290,9 @@ namespace EvreTix
         cmbPer.Text = perText;
       }
       int cury = DateTime.Today.Year;
-      // Unlike the other overloads, this takes the earlier of WorkDateBeg and YearBegin, so the
+      // Like the other overloads, this takes the later of WorkDateBeg and YearBegin, so the
       // list starts one year before that.
-      int begY = Client.Globals.WorkDateBeg.Year < YearBegin ? Client.Globals.WorkDateBeg.Year : YearBegin;
+      int begY = Client.Globals.WorkDateBeg.Year >= YearBegin ? Client.Globals.WorkDateBeg.Year : YearBegin;
       // Extends the list so that a PerDate year beyond next year is still present. Example: today
       // 2024 and PerDate 2027 give years up to 2028.
       if (cury + 1 < Year)
