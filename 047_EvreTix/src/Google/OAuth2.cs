@@ -57,10 +57,10 @@ namespace Google
                         await client.AuthenticateAsync(oauth2);
                         auth = client.IsAuthenticated;
                         client.Disconnect(true);
-                        // Leaves the loop after one authentication attempt whatever its result, so
+                        // Returns after one authentication attempt whatever its result, so
                         // a failed login that throws nothing ends with false instead of asking the
                         // user again.
-                        break;
+                        return auth;
                     }
                 }
                 //Этого не должно произойти отсюда
@@ -132,10 +132,13 @@ namespace Google
                 TimeSpan ts = TimeSpan.FromMinutes(7);
                 // The whole browser sign-in and refresh must finish within 7 minutes (420000 ms);
                 // on timeout the cancellation is caught below and null is returned.
-                CancellationTokenSource cts = new CancellationTokenSource((int)ts.TotalMilliseconds);
-                UserCredential credential = await app.AuthorizeAsync(login, cts.Token);
-                if (credential.Token.IsStale)
-                    await credential.RefreshTokenAsync(cts.Token);
+                UserCredential credential;
+                using (CancellationTokenSource cts = new CancellationTokenSource((int)ts.TotalMilliseconds))
+                {
+                    credential = await app.AuthorizeAsync(login, cts.Token);
+                    if (credential.Token.IsStale)
+                        await credential.RefreshTokenAsync(cts.Token);
+                }
 
                 // A token is returned only if the cached user id matches the login ignoring case,
                 // so credentials stored under another account are not handed out.
