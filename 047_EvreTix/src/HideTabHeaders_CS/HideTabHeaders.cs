@@ -40,6 +40,7 @@ namespace HideTabHeaders_CS
 
 				// The line is 2 pixels high along the bottom edge of the header area, e.g. a
 				// header at Y=0 with Height=24 gives a line from Y=22 to Y=24.
+				tabHeaderAreaUIElement.ChildElements.Clear();
 				tabHeaderAreaUIElement.ChildElements.Add( tabLineUIElement );
 
 				// Return true signifying that the header area should not be created.
