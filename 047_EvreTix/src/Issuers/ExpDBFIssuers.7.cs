@@ -426,9 +426,12 @@ namespace EvreTix.Issuers
                 // to the data set by that name.
                 dsRes.DataSetName = "DS";
                 dbfE.Execute(new DataSet[] { dsRes }, Dir);
-                dbfE.Close();
             }
-            finally { if (file != null) file.Close(); }
+            finally
+            {
+                try { dbfE.Close(); }
+                finally { if (file != null) file.Close(); }
+            }
         }
 
         /// <summary>
