@@ -651,9 +651,8 @@ namespace EvreTix.Issuers
                             Int64.TryParse(dr["CODE"].ToString(), out code);
                             Int32 chk = 0;
                             Int32.TryParse(dr["CHK"].ToString(), out chk);
-                            // In this mode, a row with form E0301501 is fetched even when it is
-                            // not ticked.
-                            if (chk > 0 || form == "E0301501")
+                            // In this mode, only ticked rows are fetched.
+                            if (chk > 0)
                             {
                                 ZDocumentImplData doc = this.GetDoc(code);
                                 if (doc != null)
@@ -713,6 +712,10 @@ namespace EvreTix.Issuers
                                     else if (form == "E0301502")
                                     {
                                         SaveE0301502(Out, Edrpou.ToString(), doc);
+                                    }
+                                    else
+                                    {
+                                        doc.Dispose();
                                     }
                                 }
                             }
