@@ -160,11 +160,15 @@ namespace EvreTix.Issuers
                     {
                         byte[] issXml;
                         GetNakl.ExportIssuerXML(Client.Globals.CurrentFirm, param.PerDate, codesTbl, param.emitExpType, param.dictVals, out issXml);
-                        // When the export returns no bytes, no file is written and Exc stays null,
-                        // so the success message still names a file that does not exist.
+                        // When the export returns no bytes, no file is written and Exc is set,
+                        // so the user sees an error instead of a success message.
                         if (issXml != null && issXml.Length > 0)
                         {
                             File.WriteAllBytes(System.IO.Path.Combine(param.Dir, fileExpNM), issXml);
+                        }
+                        else
+                        {
+                            param.Exc = new Exception("Відсутні дані для експорту.");
                         }
                     }
                     catch (Exception ex)
