@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ezvit;
 using EvreTix.Issuers;
 using Tests.EvreTix;
 using Xunit;
+using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitPlusGUI;
 using ZvitShared.Helpers;
@@ -58,6 +61,52 @@ namespace Tests.ZvitPlusGUI
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = current;
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            }
+        }
+
+        /// <summary>
+        /// The issuers' settings of an annual report from 2014 on (FormDKCPFRSettings, whose option set has lost Банк there) with
+        /// Суб'єкт малого підприємництва saved before: it shows checked, and OK returns and saves its value 2 for the export.
+        /// </summary>
+        [Fact]
+        public void TheSavedSmallBusinessIssuerComesBackInTheAnnualSettings()
+        {
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // a user of its own, apart from any real settings
+            try
+            {
+                UserConfig.SaveConfig(nameof(FormDKCPFRSettings), new Dictionary<string, string> { { "E_OZN", "2" } });
+                Dictionary<string, int> vals;
+                using (var timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += delegate
+                    {
+                        Form form = Application.OpenForms.OfType<FormDKCPFRSettings>().FirstOrDefault(f => f.Visible);
+                        if (form == null) return;
+                        timer.Stop();
+                        try
+                        {
+                            typeof(FormDKCPFRSettings).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        }
+                        catch (TargetInvocationException)
+                        {
+                            form.Close();
+                        }
+                    };
+                    timer.Start();
+                    vals = FormDKCPFRSettings.CallFormDKCPFRSettings(true, new DateTime(2015, 12, 31));
+                }
+
+                Assert.True(vals.ContainsKey("E_OZN"));
+                Assert.Equal(2, vals["E_OZN"]);
+                Assert.Equal(2, FormDKCPFRSettings.GetExpParam()["E_OZN"]);
+            }
+            finally
+            {
+                string dir = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(dir))
+                    System.IO.Directory.Delete(dir, true);
+                Globals.UserID = user;
             }
         }
     }

@@ -85,16 +85,17 @@ namespace EvreTix.Issuers
         /// </summary>
         public static Dictionary<string, int> CallFormDKCPFRSettings(bool hideYearInfo, DateTime perDate)
         {
-            var f = new FormDKCPFRSettings()
+            using (var f = new FormDKCPFRSettings()
             {
                 isYear = hideYearInfo,
                 perDate = perDate
-            };
-
-            // The dialog result is not read here; the returned dictionary alone carries the
-            // outcome.
-            f.ShowDialog();
-            return f.dictVals;
+            })
+            {
+                // The dialog result is not read here; the returned dictionary alone carries the
+                // outcome.
+                f.ShowDialog();
+                return f.dictVals;
+            }
         }
 
         /// <summary>
@@ -217,12 +218,12 @@ namespace EvreTix.Issuers
                     // range is passed as is to CheckedIndex.
                     int ind = Convert.ToInt32(val);
 
-                    // A stored index of 1 is shown as the first item for quarterly periods from
-                    // 2014 on. That list has only two items by then, because the second designer
-                    // item was removed above.
-                    if (!isYear && perDate.Year >= 2014 && ind == 1)
+                    // A stored value of 1 or 2 is shown one item lower for periods from 2014 on.
+                    // That list has only two items by then, because the second designer item was
+                    // removed above.
+                    if (perDate.Year >= 2014 && ind >= 1)
                     {
-                        ind = 0;
+                        ind = ind - 1;
                     }
 
                     uosEmitent.CheckedIndex = ind;
@@ -479,17 +480,16 @@ namespace EvreTix.Issuers
             {
                 mfzSett[SETK_E_HKDCH] = ucheHoldTOV.Checked.ToString();
             }
-            // The first save of this key stores the option set's Value; later saves store
-            // CheckedIndex. Both are read back as an integer.
+            // Every save of this key stores the option set's Value. It is read back as an
+            // integer.
             if (!mfzSett.ContainsKey(SETK_E_OZN))
             {
                 mfzSett.Add(SETK_E_OZN, uosEmitent.Value.ToString());
             }
             else
             {
-                // Only the position in the option set is persisted here. After the 2014 removal,
-                // position and DataValue differ for the last item.
-                mfzSett[SETK_E_OZN] = uosEmitent.CheckedIndex.ToString();
+                // The DataValue of the checked item is persisted here, not its position.
+                mfzSett[SETK_E_OZN] = uosEmitent.Value.ToString();
             }
             if (!mfzSett.ContainsKey(SETK_E_PIDPR))
             {
