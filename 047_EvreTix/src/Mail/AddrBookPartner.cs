@@ -11,7 +11,7 @@ namespace EvreTix.Mail
 
         public static MailAddrBookDS.ADDRBOOKDataTable GetAddr(string partnerId)
         {
-            return (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZMail)) as IZMail).GetAddrListByType(MailAddrType.Partner, Globals.CurrentFirm, string.Empty);
+            return (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZMail)) as IZMail).GetAddrListByType(MailAddrType.Partner, Globals.CurrentFirm, partnerId);
 
         }
 
