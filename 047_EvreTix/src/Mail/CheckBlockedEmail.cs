@@ -42,7 +42,7 @@ namespace EvreTix.Mail
             if (!cfgStatus.ContainsKey(serial) || (cfgStatus.ContainsKey(serial) && status.ToString() != cfgStatus[serial]))
             {
                 cfgStatus[serial] = status.ToString();
-                cfgDate[serial] = DateTime.Now.Date.ToShortDateString();
+                cfgDate[serial] = DateTime.Now.Date.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }            
         }
 
@@ -56,8 +56,8 @@ namespace EvreTix.Mail
             {
                 needToCheck = false;
                 DateTime dt;
-                // Dates are written with the current culture's short date format but read back as
-                // dd.MM.yyyy; if parsing fails dt stays DateTime.MinValue, so the entry counts as
+                // Dates are written and read back as dd.MM.yyyy with the invariant culture; if
+                // parsing fails dt stays DateTime.MinValue, so the entry counts as
                 // expired and is checked again.
                 DateTime.TryParseExact(cfgDate[serial], "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt);
                 isValid = cfgStatus[serial] == "1" ? true : false;
@@ -81,7 +81,7 @@ namespace EvreTix.Mail
                 {
                     cfgStatus[serial] = "0";
                 }
-                cfgDate[serial] = DateTime.Now.Date.ToShortDateString();
+                cfgDate[serial] = DateTime.Now.Date.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return isValid;
