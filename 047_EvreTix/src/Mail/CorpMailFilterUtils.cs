@@ -140,10 +140,12 @@ namespace EvreTix.Mail
                     // asked to pick a certificate.
                     if (certSkeyInfoEncipher == null)
                     {
-                        FormSelectCert f = new FormSelectCert(DocSignState.Chief, encipherCerts);
-                        if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        using (FormSelectCert f = new FormSelectCert(DocSignState.Chief, encipherCerts))
                         {
-                            certSkeyInfoEncipher = f.CertSKeyInfo;
+                            if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            {
+                                certSkeyInfoEncipher = f.CertSKeyInfo;
+                            }
                         }
                     }
 
