@@ -59,7 +59,6 @@ namespace EvreTix.Mail
 
         public void AddStatusText(string text)
         {
-            InsertStatusText(text, _Labels.Count > 0 ? _Labels.Count : 0);
             if (text == null || String.IsNullOrEmpty(text))
             {
                 throw new ArgumentException("Parameter 'text' cannot be null");
@@ -172,7 +171,7 @@ namespace EvreTix.Mail
         /// <summary>
         /// Restacks the labels from the top margin with a 6-pixel gap and fits the form height to
         /// them. Example: two labels 14 high sit at Y 12 and 32 and pt.Y ends at 52. With the
-        /// 39-high footer the height becomes 52 + 39 + 6 = 97.
+        /// 39-high footer the client height becomes 52 + 39 + 6 = 97.
         /// </summary>
         private void ResizeLabelsContent()
         {
@@ -182,7 +181,8 @@ namespace EvreTix.Mail
                 lb.Location = pt;
                 pt = new Point(pt.X, lb.Location.Y + lb.Height + 6);
             }
-            this.Height = pt.Y + uPanelFooter.Height + 6;
+            this.MinimumSize = System.Drawing.Size.Empty;
+            this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, pt.Y + uPanelFooter.Height + 6);
             // The minimum size is pinned to the new size, so the window cannot be shrunk over the
             // status lines.
             this.MinimumSize = new System.Drawing.Size(this.Width, this.Height);
