@@ -62,12 +62,10 @@ namespace EvreTix.Mail
         }
 
         /// <summary>
-        /// Chains to the one-argument constructor, so Init has already run once before _LastMsg is
-        /// set. This body then runs Init again, and the controls from both passes go into the same
-        /// panel.
+        /// Chains to the private constructor, so Init runs only once, after _LastMsg is set.
         /// </summary>
         public FormMailProto(IMailReceivePrt prt, string lastMsg)
-            : this(prt)
+            : this()
         {
             _LastMsg = lastMsg;
             _Proto = prt;
@@ -127,8 +125,7 @@ namespace EvreTix.Mail
             for (int i = 0; i < _Proto.Items.Count; i++)
             {
                 // Runs once, at i = 101. It adds a footer that gives the total count and stops the
-                // loop. The number shown is i - 1, which is 100. That number counts indexes, not
-                // items that passed the filter.
+                // loop. The number shown counts the items that passed the filter.
                 if (i > MAX_SHOW_CNT)
                 {
                     Infragistics.Win.Misc.UltraLabel lbl = new Infragistics.Win.Misc.UltraLabel();
@@ -139,7 +136,7 @@ namespace EvreTix.Mail
                     lbl.AutoSize = true;
                     lbl.Appearance.ForeColor = Color.Navy;
                     lbl.Appearance.BackColor = Color.White;
-                    lbl.Text = string.Format("Загальна кількість прийнятих повідомлень - {0}, відображається - {1}", _Proto.Items.Count, i - 1);
+                    lbl.Text = string.Format("Загальна кількість прийнятих повідомлень - {0}, відображається - {1}", _Proto.Items.Count, _ShowMsgCnt);
                     lbl.BringToFront();
                     break;
                 }
@@ -293,6 +290,7 @@ namespace EvreTix.Mail
                     {
                         Client.Globals.MainWindow.SafeShowDialog(frm);
                     }
+                    Client.Globals.MainWindow.SafeDispose(frm);
                 }
                 else
                 {
@@ -461,6 +459,7 @@ namespace EvreTix.Mail
                 if (frm._ShowMsgCnt > 0)
                 {
                     Client.Globals.MainWindow.SafeShowDialog(frm);
+                    frm.Dispose();
                 }
                 else
                 {
@@ -572,11 +571,11 @@ namespace EvreTix.Mail
 
                     if (cardFull != null)
                     {
-                        isD2Form = NaklFunction.IsD2Form((long)cardFull.FORM) || NaklFunction.IsExciseUpdate((long)cardFull.FORM) || NaklFunction.IsFuelExciseInvoice((long)cardFull.FORM) || NaklFunction.IsAlcoExciseInvoice((long)cardFull.FORM);
-                        var isWaybill = NaklFunction.IsWaybill((long)cardFull.FORM);
+                        isD2Form = !cardFull.IsFORMNull() && (NaklFunction.IsD2Form((long)cardFull.FORM) || NaklFunction.IsExciseUpdate((long)cardFull.FORM) || NaklFunction.IsFuelExciseInvoice((long)cardFull.FORM) || NaklFunction.IsAlcoExciseInvoice((long)cardFull.FORM));
+                        var isWaybill = !cardFull.IsFORMNull() && NaklFunction.IsWaybill((long)cardFull.FORM);
                         // OPERTYPE 6 on an invoice form picks which receipt text is read from the
                         // journal text file.
-                        isNakl = NaklFunction.IsPNForm((long)cardFull.FORM) && !oper.IsOPERTYPENull() && oper.OPERTYPE == 6;
+                        isNakl = !cardFull.IsFORMNull() && NaklFunction.IsPNForm((long)cardFull.FORM) && !oper.IsOPERTYPENull() && oper.OPERTYPE == 6;
 
                         if (i.CheckForCrtModUser)
                         {
@@ -628,7 +627,7 @@ namespace EvreTix.Mail
 
                         // Period text is added only for report forms, meaning nonzero forms that
                         // are neither invoices nor excise forms.
-                        if (!cardFull.IsPERDATENull() && !cardFull.IsPERTYPENull() && !NaklFunction.IsNaklForm(Convert.ToInt64(cardFull.FORM)) && !NaklFunction.IsExciseForm(Convert.ToInt64(cardFull.FORM)) && cardFull.FORM != 0)
+                        if (!cardFull.IsPERDATENull() && !cardFull.IsPERTYPENull() && !cardFull.IsFORMNull() && !NaklFunction.IsNaklForm(Convert.ToInt64(cardFull.FORM)) && !NaklFunction.IsExciseForm(Convert.ToInt64(cardFull.FORM)) && cardFull.FORM != 0)
                         {
                             text += PeriodInfo.GetPeriodAnsiName(cardFull.PERDATE, (EPeriodType)Enum.Parse(typeof(EPeriodType), cardFull.PERTYPE.ToString()), true);
                             text += "\n\n";
@@ -827,7 +826,7 @@ namespace EvreTix.Mail
                                 {
                                     // A type 4 operation received by file is left without text
                                     // from this point on.
-                                    var isResp = oper.OPERTYPE == 4 && oper.RCVTYPE == (long)EDOC_RCV_TYPE.ReceivedByFile;
+                                    var isResp = oper.OPERTYPE == 4 && !oper.IsRCVTYPENull() && oper.RCVTYPE == (long)EDOC_RCV_TYPE.ReceivedByFile;
                                     if (!isResp)
                                     {
                                         fileText = MessageParsing.DocOpParser.ParseOpBlock(oper.DATAFILE);
@@ -969,7 +968,7 @@ namespace EvreTix.Mail
                     }
 
                     // The caption comes from the operation type even when fileText stayed empty.
-                    caption = Utils.GetReps.GetCardSttName((int)oper.OPERTYPE);
+                    caption = oper.IsOPERTYPENull() ? string.Empty : Utils.GetReps.GetCardSttName((int)oper.OPERTYPE);
 
                     if (!string.IsNullOrEmpty(i.Comment))
                     {
