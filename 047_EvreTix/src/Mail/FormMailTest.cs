@@ -47,10 +47,10 @@ namespace EvreTix.Mail
 			cbProto.Checked = c.MailTestMode;
 			edMail.Text = c.MailTestRcvAddr;
 			cbMail.Checked = !String.IsNullOrEmpty(edMail.Text);
-			// The slider is set only when logging is on; otherwise it keeps its designer value of
+			// The slider is set only when a stored level is on; otherwise it keeps its designer value of
 			// 1.
-			cbMailLog.Checked = c.MailLogLvl != TMLogLvl.Unknown;
-			if(cbMailLog.Checked)
+			cbMailLog.Checked = cbProto.Checked || c.MailLogLvl != TMLogLvl.Unknown;
+			if(c.MailLogLvl != TMLogLvl.Unknown)
 				trackbarMailLog.Value = (int)c.MailLogLvl;
 			ChangeMailLvlText();
 		}
@@ -279,7 +279,7 @@ namespace EvreTix.Mail
 			resources.ApplyResources(this.btShowProto, "btShowProto");
 			this.btShowProto.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("simpleButton1.Appearance.Font")));
 			this.btShowProto.Appearance.Options.UseFont = true;
-			this.btShowProto.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btShowProto.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.btShowProto.Name = "btShowProto";
 			this.btShowProto.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.True;
 			this.btShowProto.Click += new System.EventHandler(this.btShowProto_Click);
@@ -289,7 +289,7 @@ namespace EvreTix.Mail
 			resources.ApplyResources(this.btnClearMailLog, "btnClearMailLog");
 			this.btnClearMailLog.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("simpleButton2.Appearance.Font")));
 			this.btnClearMailLog.Appearance.Options.UseFont = true;
-			this.btnClearMailLog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnClearMailLog.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.btnClearMailLog.Name = "btnClearMailLog";
 			this.btnClearMailLog.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.True;
 			this.btnClearMailLog.Click += new System.EventHandler(this.btnClearMailLog_Click);
