@@ -132,6 +132,7 @@ namespace EvreTix.Mail
                 form.WindowState = FormWindowState.Maximized;
 
                 using (ZvitInterface.ZDocumentImplData reps_doc = rSc.OpenDocument(FDocCd, false))
+                using (form)
                 {
                     UCDocEdit docEdit = new UCDocEdit(reps_doc, 0, false, ZvitInterface.SubSystems.SubSys_Mail);
                     docEdit.Parent = form;
@@ -203,7 +204,7 @@ namespace EvreTix.Mail
                         // Only the outermost signer's code is kept. Inner signatures do not
                         // overwrite it.
                         if (outDataS == string.Empty) outDataS = signerInn;
-                        bufIn = bufOut;
+                        if (res == 0) bufIn = bufOut;
                         break;
 
                     case ZvitInterface.UniCrypt.VALRERELBuffType.ZIP:
