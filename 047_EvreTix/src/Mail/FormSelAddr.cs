@@ -35,10 +35,11 @@ namespace EvreTix.Mail
 
         private void UpdateMenu(int rowsCount, bool isGov)
         {
-            // Edit and delete need at least one row and a row that is not marked isGov. Add and
-            // the filter buttons are left as they are.
+            // Edit and delete need at least one row, a row that is not marked isGov and an enabled
+            // add button. Add and the filter buttons are left as they are.
             ultraToolbarsManager1.Tools["edit_rec"].SharedProps.Enabled =
-                ultraToolbarsManager1.Tools["del_rec"].SharedProps.Enabled = rowsCount != 0 && !isGov;
+                ultraToolbarsManager1.Tools["del_rec"].SharedProps.Enabled = rowsCount != 0 && !isGov &&
+                    ultraToolbarsManager1.Tools["add_rec"].SharedProps.Enabled;
         }
 
         public FormSelAddr()
@@ -162,7 +163,7 @@ namespace EvreTix.Mail
             IGlobalConfig config = MELVILIAEnvironment.GetObject<IGlobalConfig>();
             // Substitution happens only when test mode is on and a test address is set. Otherwise
             // the row is returned untouched, and a null row is passed through without being read.
-            if (config.MailTestMode && !string.IsNullOrEmpty(config.MailTestRcvAddr))
+            if (row != null && config.MailTestMode && !string.IsNullOrEmpty(config.MailTestRcvAddr))
             {
                 // The recipient e-mail is overwritten on the returned row itself, and
                 // AcceptChanges then marks the edit as unchanged. If the row belongs to the
@@ -199,7 +200,8 @@ namespace EvreTix.Mail
             // be called from a worker thread.
             Utils.RunInMainThread(delegate()
             {
-                FormSelAddr form = new FormSelAddr(addrType);
+                using (FormSelAddr form = new FormSelAddr(addrType))
+                {
                 // В адресной книге не всегда можно
                 // поменять адрес
                 form.EnableToolBar(
@@ -209,6 +211,7 @@ namespace EvreTix.Mail
                 {
                     isOK = true;
                     retVal = form.Row;
+                }
                 }
             });
             // isOK is set inside the main-thread delegate, so this check relies on RunInMainThread
@@ -227,7 +230,8 @@ namespace EvreTix.Mail
 
             Utils.RunInMainThread(delegate ()
             {
-                FormSelAddr form = new FormSelAddr(MailAddrType.PARTNERS, edrpouFilter);
+                using (FormSelAddr form = new FormSelAddr(MailAddrType.PARTNERS, edrpouFilter))
+                {
 
                 // Partner addresses are always editable, with the filter starting off.
                 form.EnableToolBar(true, false);
@@ -235,6 +239,7 @@ namespace EvreTix.Mail
                 {
                     isOK = true;
                     retVal = form.Row;
+                }
                 }
             });
             if (isOK)
@@ -260,7 +265,8 @@ namespace EvreTix.Mail
 
             Utils.RunInMainThread(delegate()
             {
-                FormSelAddr form = new FormSelAddr(addrType, partNum, isCertReq, formPrtGrp);
+                using (FormSelAddr form = new FormSelAddr(addrType, partNum, isCertReq, formPrtGrp))
+                {
 
                 // Редактировать можно для всех типов адресов кроме внешних
                 bool enableFilter = true;
@@ -301,6 +307,7 @@ namespace EvreTix.Mail
                         isOK = true;
                         retVal = form.Row;
                     }
+                }
                 }
             });
 
