@@ -335,7 +335,12 @@ namespace Tests.EvreTix
                     org.MailTable.Rows.Add(org.MailTable.NewRow());
                     ISheetSink page = new UCWOMailTest().CreateSheetSink(org, null);
                     page.Activate(wizard);
-                    page.NextSheet();
+                    // the send's protocol, shown when a send fails, is read and closed
+                    using (Timer answer = RegisterRun.Answering(f => { }, text => { }))
+                    {
+                        answer.Start();
+                        page.NextSheet();
+                    }
                     Assert.Contains(wizard.Controls.Cast<Control>(), c => c is UCWOFinal);
                     Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM DOCSIGN WHERE CARDCODE IS NULL AND SIGNTYPE = 3")));
                 }

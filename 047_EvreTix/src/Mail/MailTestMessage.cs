@@ -52,6 +52,7 @@ namespace EvreTix.Mail {
 
     public void Dispose() {
       _MailRow = null;
+      _PauseSendEvent.Close();
     }
 
     /// <summary>
@@ -385,6 +386,8 @@ namespace EvreTix.Mail {
         }
       } catch (Exception exc) {
         MELVILIA.Config.Logger.LogException(exc);
+        ((SendThParams)p).Ret = false;
+        ((SendThParams)p).ErrMsg += exc.Message;
       }
     }
 
