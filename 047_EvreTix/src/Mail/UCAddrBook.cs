@@ -730,7 +730,7 @@ namespace EvreTix.Mail
             // Only added, modified or deleted rows are sent. After a send the grid is always
             // reloaded so it shows the data as stored.
             DataTable dt = ((bsAddrBook.DataSource as MailAddrBookDS.ADDRBOOKDataTable).GetChanges());
-            if (dt.Rows.Count > 0)
+            if (dt != null && dt.Rows.Count > 0)
             {
                 // The partner code is sent only after EdrpouFilter has been set; otherwise an
                 // empty string is passed.
