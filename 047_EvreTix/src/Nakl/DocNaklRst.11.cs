@@ -457,14 +457,16 @@ namespace EvreTix.Nakl {
                 RepsIntf.SaveDocStatus(CurrCardCode, (Int32)DocStatus.IsNotChecked);
                 RepsIntf.SaveDocSTT(CurrCardCode, (Int32)DocSendStt.IsNew);
                 _isReadonly = false;
-                // In the modern view the cached DocData is updated in place to match the saved
-                // statuses, then the tab and the action list are rebuilt from it. Reversing this
-                // order would show the old status.
+                // In the modern view the cached DocData, when loaded, is updated in place to match
+                // the saved statuses, then the tab and the action list are rebuilt from it.
+                // Reversing this order would show the old status.
                 if (Globals.ModernView) {
-                    _PropsTabViewer.DocData.FDocSendStt = DocSendStt.IsNew;
-                    _PropsTabViewer.DocData.FStatus = DocStatus.IsNotChecked;
-                    _PropsTabViewer.DocData.FDocSignData = null;
-                    _PropsTabViewer.UpdatePropsTab();
+                    if (_PropsTabViewer.DocData != null) {
+                        _PropsTabViewer.DocData.FDocSendStt = DocSendStt.IsNew;
+                        _PropsTabViewer.DocData.FStatus = DocStatus.IsNotChecked;
+                        _PropsTabViewer.DocData.FDocSignData = null;
+                        _PropsTabViewer.UpdatePropsTab();
+                    }
                     FillNextActionTab();
                 }
                 // Raised after _isReadonly is cleared so that listeners receive the new value.
