@@ -363,6 +363,7 @@ namespace EvreTix.Nakl
                         {
                             Application.DoEvents();
                         }
+                        pdh.EndInvoke(async);
 
                         ZvitClientInterface.MsgBox.Show(ZvitShared.Resource.NaklResource.CopyRNNSuccessed,
                             System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -373,6 +374,7 @@ namespace EvreTix.Nakl
                     }
                     return true;
                 }
+                sel.Dispose();
             }
             return false;
         }
@@ -684,6 +686,7 @@ namespace EvreTix.Nakl
                 {
                     Application.DoEvents();
                 }
+                pdh.EndInvoke(async);
 
                 RefreshDS(false);
             }

@@ -481,8 +481,8 @@ namespace EvreTix.Nakl
         {
             if (!SubSystemAccess.IsAccess(_DocNaklRst._SubSystem, SettingsType.Write, false)) return;
 
-            // The view is refreshed after consolidation whatever the outcome. The main window is
-            // not refreshed here.
+            // The view is refreshed after consolidation, also when it is refused; a failed merge
+            // throws before it. The main window is not refreshed here.
             _DocNaklRst.ConsolidateKV_RNN(); CustomRefreshView(true);
         }
 
