@@ -420,7 +420,7 @@ namespace EvreTix.Nakl
                     }
                 }
             }
-            catch { }
+            catch { throw; }
             // Signer names are copied from the firm fields into FIZ and BUH for an individual, or
             // into RUK and BUH for a legal entity. A null firm field leaves the target untouched.
             if (!Client.Globals.IsCurrFirmJur)
