@@ -388,6 +388,7 @@ namespace EvreTix.Nakl
         {
             FormNaklSelect frm = new FormNaklSelect();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         internal long CopyNakl(List<long> cardCodes)
@@ -536,6 +537,7 @@ namespace EvreTix.Nakl
                 {
                     // Rethrows only the innermost exception, so callers see the root cause rather
                     // than wrapper exceptions.
+                    frm.Dispose();
                     throw ex.GetBaseException();
                 }
                 finally
