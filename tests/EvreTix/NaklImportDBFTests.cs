@@ -111,5 +111,61 @@ namespace Tests.EvreTix
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>A file named .dbf that is no DBF fails on the server's read: the import says so, not "Імпорт виконано вдало".</summary>
+        [Fact]
+        public void AFileThatIsNoDbfIsReportedAsAFailure()
+        {
+            var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(INakl), typeof(global::ZvitPublishedObjects.Server.Nakl).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IFiscalAcc), typeof(global::ZvitPublishedObjects.Server.FiscalAcc).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IUniImp), typeof(global::ZvitPublishedObjects.Server.UniImp).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IProgress), typeof(global::ZvitPublishedObjects.Server.Progress).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IDBFImport), typeof(global::ZvitPublishedObjects.Server.DBFImport).AssemblyQualifiedName, null, null, false);
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Action clean = () =>
+            {
+                System.Transactions.Transaction.Current = null;
+                global::ZvData.DB.ExecuteNC("DELETE FROM FJ1201501_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
+                global::ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+            };
+            clean();
+            string dir = Path.Combine(Path.GetTempPath(), "nakl-dbf-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "RNN.DBF"), "not a table");
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.OfType<global::EvreTix.Nakl.FormNaklSelPer>().Where(f => f.Visible).ToList())
+                {
+                    form.Controls.Find("rbCreateNewPortion", true).OfType<RadioButton>().Single().Checked = true;
+                    form.Controls.Find("ucCodePageDBF", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0;
+                    form.Controls.Find("btOK", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                }
+            };
+            Timer open = MailBoxTests.FileDialogAnswer("Open", name => Path.Combine(dir, "RNN.DBF"));
+            try
+            {
+                NaklImportAbsentTests.InRegister(Firm, month, new global::ZvitPublishedObjects.Server.Reps(), served => served, (main, view, rst, window) =>
+                {
+                    open.Start();
+                    answer.Start();
+                    view.GetType().GetMethod("DocNaklRst_ImpRstFromTxtDbf_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                    answer.Stop();
+
+                    window.Messages.RemoveAll(m => m == NaklResource.SaveDoc);
+                    Assert.NotEqual("Імпорт виконано вдало", Assert.Single(window.Messages));
+                });
+            }
+            finally
+            {
+                open.Dispose();
+                answer.Dispose();
+                clean();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

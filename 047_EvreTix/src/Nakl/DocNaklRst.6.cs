@@ -462,10 +462,10 @@ namespace EvreTix.Nakl
                 Guid at_id = prgParam.Id;
                 long CardCode = 0;
                 string Result_message = String.Empty;
+                bool importFailed = false;
                 // The import runs on a worker thread while this thread polls every second,
                 // refreshing progress and pumping messages so the window stays responsive.
-                // Exceptions inside are logged only, so CardCode may stay 0 and Result_message
-                // empty.
+                // Exceptions inside are logged and their message is reported to the user.
                 Thread thr = new Thread(() =>
                 {
                     try
@@ -478,6 +478,8 @@ namespace EvreTix.Nakl
                     catch (Exception e)
                     {
                         Logger.LogException(e);
+                        importFailed = true;
+                        Result_message = e.Message;
                     }
                 });
                 thr.Start();
@@ -490,8 +492,9 @@ namespace EvreTix.Nakl
                 }
                 this._IsntChecked = true;
                 // Runs after the worker has finished, so CardCode here is the value the import
-                // returned (0 if it threw).
-                NaklIntf.RegroupRNNPortion(CardCode, CardCode, true, false);
+                // returned; nothing is regrouped if it threw.
+                if (!importFailed)
+                    NaklIntf.RegroupRNNPortion(CardCode, CardCode, true, false);
                 
                 prg.DelProgressParam(at_id);
                 
@@ -499,9 +502,9 @@ namespace EvreTix.Nakl
                         prgParam.ProgressMax,
                         prgParam.ProgressCur);
 
-                // An empty message means success; an exception in the worker leaves it empty too,
-                // so a failed import can still report success.
-                if (Result_message == string.Empty)
+                // An empty message means success; an exception in the worker is reported as an
+                // error.
+                if (Result_message == string.Empty && !importFailed)
                 {
                     MsgBox.Show("Імпорт виконано вдало", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
