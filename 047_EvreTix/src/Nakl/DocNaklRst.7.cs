@@ -207,7 +207,7 @@ namespace EvreTix.Nakl
                     }
                     else
                     {
-                        if (tbExp1Small != null) tbExp1Small.SharedProps.Caption = "Скорочена п.11.29 (F0200205)";
+                        if (tbExp1Small != null) tbExp1Small.SharedProps.Caption = "Скорочена п.11.29 (J0202005)";
                     }
                 }
                 else
