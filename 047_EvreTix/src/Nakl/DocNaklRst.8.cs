@@ -734,10 +734,11 @@ namespace EvreTix.Nakl {
 
                 #region - Выбор папки -
 
-                System.Windows.Forms.FolderBrowserDialog dlg = new System.Windows.Forms.FolderBrowserDialog();
-                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-                    savePath = dlg.SelectedPath;
-                    execute = true;
+                using (System.Windows.Forms.FolderBrowserDialog dlg = new System.Windows.Forms.FolderBrowserDialog()) {
+                    if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+                        savePath = dlg.SelectedPath;
+                        execute = true;
+                    }
                 }
 
                 #endregion
@@ -761,9 +762,10 @@ namespace EvreTix.Nakl {
                             string fn = Path.Combine(savePath, "RNN" + System.DateTime.Now.ToString("HHmmssddMMyyyy") + ".xml");
                             // File.Create overwrites an existing file of the same name. The byte
                             // count is passed only as the buffer size.
-                            var fs = System.IO.File.Create(fn, binRes.Length);
-                            fs.Write(binRes, 0, binRes.Length);
-                            fs.Close();
+                            using (var fs = System.IO.File.Create(fn, binRes.Length)) {
+                                fs.Write(binRes, 0, binRes.Length);
+                                fs.Close();
+                            }
                         } else {
                             execute = false;
                         }
