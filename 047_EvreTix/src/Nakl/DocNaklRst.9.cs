@@ -323,8 +323,8 @@ namespace EvreTix.Nakl
                 (res, dt, errCnt, noerrCnt) = NaklIntf.CheckError(uid, checkErrOnly, dupA1s, dupA1sNoerr,
                                                                   ref dt, ref errCnt, ref noerrCnt, ref warCnt);
 
-                // warCnt is passed by ref and is never reset here, so each re-run adds its current
-                // value to warningCnt again.
+                // warCnt is passed by ref; each re-run resets it first, so warningCnt holds the
+                // count from the latest pass only.
                 warningCnt += warCnt;
 
                 if (!checkErrOnly)
@@ -338,11 +338,12 @@ namespace EvreTix.Nakl
                     {
                         oldErrCnt = errCnt;
                         oldNoerrCnt = noerrCnt;
+                        warCnt = 0;
 
                         (res, dt, errCnt, noerrCnt) = NaklIntf.CheckError(uid, false, dupA1s, dupA1sNoerr,
                                                                           ref dt, ref errCnt, ref noerrCnt, ref warCnt);
 
-                        warningCnt += warCnt;
+                        warningCnt = warCnt;
                     }
                 }
 
