@@ -411,6 +411,7 @@ namespace EvreTix.Nakl
             }
             catch (ConfigurationErrorsException ex) {
                 Logger.LogException("DocNaklRst", ex);
+                config = new Dictionary<string, string>();
             }
 
             if (Client.Globals.InteropMode == PrgInteropMode.NoInterop) CurrentView = CurrentViewKind.Table;
