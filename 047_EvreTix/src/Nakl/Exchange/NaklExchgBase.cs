@@ -102,6 +102,8 @@ namespace EvreTix.Nakl.Exchange
                             reps.SaveDocSTT(id, (int)stt.Value);
                             reps.SaveExchangeStatus(ExchangeStatus.Sent, id);
                         }
+                        if (rc != 0)
+                            okSt = false;
                     }
                 }
                 finally
