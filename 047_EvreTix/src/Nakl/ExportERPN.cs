@@ -178,7 +178,11 @@ namespace EvreTix.Nakl
                                 val = dt.ToString("dd.MM.yyyy");
                         }
                         else
+                        {
                             val = dataRow[colInfo].ToString().Replace("\n", "").Replace("\r", "");
+                            if (val.Contains(delimiter))
+                                val = "\"" + val.Replace("\"", "\"\"") + "\"";
+                        }
                         wr.Write(val);
                     }
                     wr.WriteLine();
@@ -220,6 +224,7 @@ namespace EvreTix.Nakl
 
                 //Закрываем объект
                 dbfexp.Close();
+                dbfexp = null;
                 if (File.Exists(fileOrg))
                 {
                     File.Delete(fileOrg);
@@ -242,6 +247,8 @@ namespace EvreTix.Nakl
             {
                 if (inFileSetup != null)
                     inFileSetup.Close();
+                if (dbfexp != null)
+                    dbfexp.Close();
                 // Only the undated .dbf is removed on failure; a .dbt written by the export stays
                 // in the folder.
                 if (File.Exists(fileName))
