@@ -78,11 +78,14 @@ namespace EvreTix.Nakl.FiscalAcc
             DateTime perDate, DateTime perDateByRstType, long[] skipForms)
         {
             object handle = null;
-            FormSelVATReports form = new FormSelVATReports(Mode.Create, vatKind, perType, perDate, perDateByRstType, skipForms);
+            FormSelVATReports form = null;
             try
             {
                 System.Windows.Forms.Application.DoEvents();
                 handle = Client.Globals.MainWindow.ShowWaitScreen();
+                form = new FormSelVATReports(Mode.Create, vatKind, perType, perDate, perDateByRstType, skipForms);
+                Client.Globals.MainWindow.HideWait(handle);
+                handle = null;
                 if (form.ShowDialog(Client.Globals.MainWindow.Win32Window) == System.Windows.Forms.DialogResult.OK)
                 {
                     return form._SelectedForms;
@@ -91,6 +94,7 @@ namespace EvreTix.Nakl.FiscalAcc
             finally
             {
                 if (handle != null) Client.Globals.MainWindow.HideWait(handle);
+                if (form != null) form.Dispose();
             }
 
             return null;
@@ -104,10 +108,12 @@ namespace EvreTix.Nakl.FiscalAcc
         public static List<long> ShowForSign(VATKind vatKind, ZvitInterface.EPeriodType perType,
             DateTime perDate, DateTime perDateByRstType)
         {
-            FormSelVATReports form = new FormSelVATReports(Mode.Sign, vatKind, perType, perDate, perDateByRstType, null);
-            if (form.ShowDialog(Client.Globals.MainWindow.Win32Window) == System.Windows.Forms.DialogResult.OK)
+            using (FormSelVATReports form = new FormSelVATReports(Mode.Sign, vatKind, perType, perDate, perDateByRstType, null))
             {
-                return form._SelectedForms;
+                if (form.ShowDialog(Client.Globals.MainWindow.Win32Window) == System.Windows.Forms.DialogResult.OK)
+                {
+                    return form._SelectedForms;
+                }
             }
 
             return null;
@@ -120,10 +126,12 @@ namespace EvreTix.Nakl.FiscalAcc
         public static List<long> ShowForSend(VATKind vatKind, ZvitInterface.EPeriodType perType,
             DateTime perDate, DateTime perDateByRstType)
         {
-            FormSelVATReports form = new FormSelVATReports(Mode.Send, vatKind, perType, perDate, perDateByRstType, null);
-            if (form.ShowDialog(Client.Globals.MainWindow.Win32Window) == System.Windows.Forms.DialogResult.OK)
+            using (FormSelVATReports form = new FormSelVATReports(Mode.Send, vatKind, perType, perDate, perDateByRstType, null))
             {
-                return form._SelectedForms;
+                if (form.ShowDialog(Client.Globals.MainWindow.Win32Window) == System.Windows.Forms.DialogResult.OK)
+                {
+                    return form._SelectedForms;
+                }
             }
 
             return null;
