@@ -83,8 +83,8 @@ namespace EvreTix.Nakl.FiscalAcc
         private bool _DisableActionTab;
 
         /// <summary>
-        /// Stays true for the whole life of the control, because nothing shown here clears it.
-        /// RefreshView therefore always takes its first-run branch.
+        /// Stays true until the first RefreshView has run. RefreshView therefore takes its
+        /// first-run branch only once.
         /// </summary>
         private bool _FirstRun = true;
 
@@ -727,6 +727,7 @@ namespace EvreTix.Nakl.FiscalAcc
             {
                 FillProps();
             }
+            _FirstRun = false;
         }
 
         /// <summary>
@@ -1307,6 +1308,7 @@ namespace EvreTix.Nakl.FiscalAcc
             {
                 _Doc.IsBlocked = ResourceLifeTimeManager.ClientLifeTimeResourceInstance.IsResourceExists(_Doc.DocResourceID);
             }
+            _FieldHelpPos.Clear();
             ResetRkWithAmounts();
         }
 
@@ -1664,8 +1666,13 @@ namespace EvreTix.Nakl.FiscalAcc
                                 txTextRet = null;
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            if (txTextRet != null)
+                            {
+                                txTextRet.Dispose();
+                            }
+                            MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                 }
@@ -2697,7 +2704,7 @@ namespace EvreTix.Nakl.FiscalAcc
                 _Doc.FDocSendStt = (DocSendStt)reps.GetDocSendStt(_Doc.FCardCode);
                 if (_DocEdit != null)
                 {
-                    _DocEdit.ReadOnly = (int)_Doc.FDocSendStt != 0;
+                    _DocEdit.ReadOnly = (_Doc.IsBlocked || (int)_Doc.FDocSendStt != 0 || !SubSystemAccess.IsAccess(_subSystem));
                     _DocEdit.RefreshDocument();
                 }
                 FillProps();
@@ -2854,7 +2861,7 @@ namespace EvreTix.Nakl.FiscalAcc
 
         private void view_doc_datasets_Execute(ToolBase tool)
         {
-            if (_DocEdit.Doc != null)
+            if (_DocEdit != null && _DocEdit.Doc != null)
             {
                 _DocEdit.Doc.vDocumentDS = null;
                 using (EvreTix.Doc.FormViewDocDatasets formViewDocDatasets = new EvreTix.Doc.FormViewDocDatasets(_DocEdit.Doc.GetDocumentDS()))
@@ -2972,7 +2979,10 @@ namespace EvreTix.Nakl.FiscalAcc
         /// </summary>
         public void SaveCurDoc(bool askBeforeSave)
         {
-            _DocEdit.SetFocus();
+            if (_DocEdit != null)
+            {
+                _DocEdit.SetFocus();
+            }
             if (rtNotesText.Focused)
             {
                 rtNotesText_Leave(rtNotesText, null);
