@@ -140,7 +140,7 @@ namespace EvreTix.Nakl.FiscalAcc
 			// Only elements inside a list view item are filtered; all others keep default drawing.
 			if (drawParams.Element.GetContext(typeof(UltraListViewItem)) == null)
 				return DrawPhase.None;
-			return DrawPhase.AfterDrawElement;
+			return DrawPhase.BeforeDrawForeground;
 		}
 		#endregion
 	}
