@@ -2067,7 +2067,13 @@ namespace EvreTix.Nakl.FiscalAcc
                 VATReports.LoadDocParams loadDocParams = new VATReports.LoadDocParams();
                 try
                 {
-                    Thread thread = new Thread(VATReports.LoadDod1);
+                    // LoadDod1 rethrows a failed fill; it is shown below, as a throw on this thread
+                    // would end the client.
+                    Thread thread = new Thread(p =>
+                    {
+                        try { VATReports.LoadDod1(p); }
+                        catch (Exception ex) { loadDocParams.ErrMsg = ex.Message; }
+                    });
                     IReps objObject2 = MELVILIAEnvironment.GetObject<IReps>();
                     loadDocParams.DocCardCode = _Doc.FCardCode;
                     // The store copy is closed before the worker opens the document itself.

@@ -174,6 +174,7 @@ namespace EvreTix.Nakl.FiscalAcc
       catch (Exception ex)
       {
         Logger.LogException(ex);
+        throw;
       }
     }
 
