@@ -236,7 +236,7 @@ namespace EvreTix.Nakl
             | System.Windows.Forms.AnchorStyles.Right)));
             this.utxtLIT3.Enabled = false;
             this.utxtLIT3.Location = new System.Drawing.Point(23, 22);
-            this.utxtLIT3.MaxLength = 1;
+            this.utxtLIT3.MaxLength = 2;
             this.utxtLIT3.Name = "utxtLIT3";
             this.utxtLIT3.Size = new System.Drawing.Size(349, 21);
             this.utxtLIT3.TabIndex = 2;
