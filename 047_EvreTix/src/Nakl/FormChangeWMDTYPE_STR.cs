@@ -248,12 +248,11 @@ public partial class FormChangeWMDTYPE_STR : FormZBase
 			else 
 			    isOutNakl = 3;
             
-			// An empty code field is sent as 0; Convert.ToInt64 throws if the text is not a whole
-			// number.
+			// An empty code field, or one that is not a whole number, is sent as 0.
 			if (isOutgoing) // Вихідні накладні 
-				strKOD = FormZvitSpr.GetRecord(84, string.IsNullOrEmpty(utxtKod.Text) ? 0 : Convert.ToInt64(utxtKod.Text), PerDate, PerDate, isOutNakl);
+				strKOD = FormZvitSpr.GetRecord(84, ParseKod(), PerDate, PerDate, isOutNakl);
 			else           // Вхідні накладні   
-				strKOD = FormZvitSpr.GetRecord(85, string.IsNullOrEmpty(utxtKod.Text) ? 0 : Convert.ToInt64(utxtKod.Text), PerDate, PerDate, isOutNakl);
+				strKOD = FormZvitSpr.GetRecord(85, ParseKod(), PerDate, PerDate, isOutNakl);
 			if (strKOD.Count > 1)
 				utxtKod.Text = strKOD["NUM"].ToString();
 		}
@@ -262,6 +261,14 @@ public partial class FormChangeWMDTYPE_STR : FormZBase
 			SetKODEmpty();
 			utxtKod.Text = String.Empty;
 		}
+	}
+
+	private long ParseKod()
+	{
+		long kod;
+		if (!long.TryParse(utxtKod.Text, out kod))
+			kod = 0;
+		return kod;
 	}
 
 	private void uceKM_ValueChanged(object sender, EventArgs e)
