@@ -32,8 +32,8 @@ namespace EvreTix.Nakl
             {
                 // A new form per call; with performActions false the caller must read Actions from
                 // this instance, which is not returned, so only the DialogResult escapes here.
-                FormCorrectDocRP form = new FormCorrectDocRP(naklItems, signerChecker, performActions);
-                res = form.ShowDialog();
+                using (FormCorrectDocRP form = new FormCorrectDocRP(naklItems, signerChecker, performActions))
+                    res = form.ShowDialog();
             });
 
             return res;
