@@ -77,8 +77,13 @@ namespace EvreTix.Nakl
                     return;
                 }
             }
-            // The range text is parsed and checked even when "all rows" is chosen, so stale text
-            // in the disabled box can still block OK.
+            // The range text is parsed and checked only when row numbers are typed; in "all rows"
+            // mode the text in the disabled box is ignored.
+            if (Convert.ToInt32(uosOptRng.Value) == 1)
+            {
+                _AllRows = true;
+                return;
+            }
             _RangeString = uteNumRng.Text.Trim();
             try
             {
