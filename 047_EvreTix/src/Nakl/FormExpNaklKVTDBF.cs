@@ -565,6 +565,10 @@ namespace EvreTix.Nakl
             {
                 return;
             }
+            if (!CheckCorrectTxtName(this.utxtOUT12))
+            {
+                return;
+            }
             if (!CheckCorrectTxtName(this.utxtIN51))
             {
                 return;
