@@ -324,7 +324,7 @@ namespace EvreTix.Nakl
             Boolean ret = false;
             FormSelecPeriodForDod2 f = new FormSelecPeriodForDod2();
 
-            if (f.ShowDialog() == DialogResult.OK)
+            if (f.ShowDialog() == DialogResult.OK && f.ucbYear.SelectedItem != null && f.ucbMonth.SelectedItem != null)
             {
                 // The result is always the first day of the chosen month.
                 PerDate = new DateTime(Convert.ToInt32(f.ucbYear.SelectedItem.DataValue), Convert.ToInt32(f.ucbMonth.SelectedItem.DataValue), 1);
@@ -380,6 +380,8 @@ namespace EvreTix.Nakl
         /// </summary>
         private void ucbYear_ValueChanged(object sender, EventArgs e)
         {
+            if (ucbYear.SelectedItem == null)
+                return;
             int year = Convert.ToInt32(ucbYear.SelectedItem.DataValue);
             ucbMonth.Items.Clear();
             if (year == curPeriod.Year)
