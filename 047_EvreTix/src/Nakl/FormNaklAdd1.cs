@@ -348,7 +348,7 @@ namespace EvreTix.Nakl
                 long cardCode = 0;
                 // Zero means no selection, and every caller treats values of zero or below as "do
                 // nothing".
-                if (dtbindingSource.Current != null && (dtbindingSource.Current as DataRowView)["CARDCODE"] != null)
+                if (dtbindingSource.Current != null && (dtbindingSource.Current as DataRowView)["CARDCODE"] != null && (dtbindingSource.Current as DataRowView)["CARDCODE"] != DBNull.Value)
                 {
                     cardCode = Convert.ToInt64((dtbindingSource.Current as DataRowView)["CARDCODE"]);
                 }
@@ -464,7 +464,7 @@ namespace EvreTix.Nakl
             resources.ApplyResources(buttonTool4.SharedPropsInternal, "buttonTool4.SharedPropsInternal");
             buttonTool4.ForceApplyResources = "SharedPropsInternal";
             resources.ApplyResources(buttonTool6.SharedPropsInternal, "buttonTool6.SharedPropsInternal");
-            buttonTool6.SharedPropsInternal.Visible = false;
+            buttonTool6.SharedPropsInternal.Visible = true;
             buttonTool6.ForceApplyResources = "SharedPropsInternal";
             resources.ApplyResources(buttonTool8.SharedPropsInternal, "buttonTool8.SharedPropsInternal");
             buttonTool8.ForceApplyResources = "SharedPropsInternal";
