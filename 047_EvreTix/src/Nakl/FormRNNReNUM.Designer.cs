@@ -93,6 +93,7 @@ namespace EvreTix.Nakl
             // 
             this.uneInNum.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.uneInNum.Location = new System.Drawing.Point(131, 135);
+            this.uneInNum.MinValue = 1;
             this.uneInNum.Name = "uneInNum";
             this.uneInNum.PromptChar = ' ';
             this.uneInNum.ReadOnly = true;
