@@ -99,6 +99,51 @@ namespace Tests.EvreTix
             }
         }
 
+        [Fact]
+        public void DatesLeftEmptyAskForTheInvoicesOfEveryDate()
+        {
+            var bounds = new List<object>();
+            IMainWindow oldWindow = Globals.MainWindow;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<FormRefreshERPNData>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
+                timer.Stop();
+                Editor(dialog, "udteFrom").Value = null;
+                Editor(dialog, "udteTo").Value = null;
+                typeof(FormRefreshERPNData).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<INakl>("GetERPNDataToRefresh", a =>
+                    {
+                        bounds.Add(a[1]);
+                        bounds.Add(a[2]);
+                        var table = new DataTable();
+                        table.Columns.Add("CARDCODE", typeof(long));
+                        table.Columns.Add("DATAFILE", typeof(byte[]));
+                        return table;
+                    }))
+                {
+                    timer.Start();
+                    RefreshERPNData.Run();
+                }
+
+                // No bound is asked for, rather than the first day of year 1.
+                Assert.NotEmpty(bounds);
+                Assert.All(bounds, Assert.Null);
+            }
+            finally
+            {
+                timer.Dispose();
+                Globals.MainWindow = oldWindow;
+            }
+        }
+
         private static UltraDateTimeEditor Editor(Form dialog, string name)
         {
             return (UltraDateTimeEditor)typeof(FormRefreshERPNData).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);

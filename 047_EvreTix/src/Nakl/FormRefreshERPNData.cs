@@ -28,13 +28,12 @@ namespace EvreTix.Nakl
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                // Convert.ToDateTime turns a null editor value into DateTime.MinValue, so the
-                // caller gets a date, never null.
+                // An empty editor value is passed back to the caller as null.
                 if (frm.udteFrom != null)
-                    dtFrom = Convert.ToDateTime(frm.udteFrom.Value);
+                    dtFrom = frm.udteFrom.Value != null ? Convert.ToDateTime(frm.udteFrom.Value) : (DateTime?)null;
 
                 if (frm.udteTo != null)
-                    dtTo = Convert.ToDateTime(frm.udteTo.Value);
+                    dtTo = frm.udteTo.Value != null ? Convert.ToDateTime(frm.udteTo.Value) : (DateTime?)null;
 
                 retval = true;
             }

@@ -96,7 +96,7 @@ namespace EvreTix.Nakl
 
             object[] arguments = e.Argument as object[];
             // RefreshData always passes this two-element array, so the failure message is reached
-            // only if the argument changes shape. After an OK dialog neither date is null.
+            // only if the argument changes shape. After an OK dialog an empty date is null.
             if (arguments != null && arguments.Length == 2)
             {
                 dtFrom = arguments[0] as DateTime?;
