@@ -177,11 +177,12 @@ namespace EvreTix.Nakl
                 }
             }
 
-            // Dod2 forms for a current period from 2012 on get one more option. The form and
+            // Dod2 forms for a current period from 2012 on get one more option when that form code
+            // is not already in the list. The form and
             // option set each grow by 20 px so the extra row fits under the 10 px item spacing.
             // When the period date is not 1 Jan 2011, the same form code is already in the list
             // before this step.
-            if (naklType == ZvitInterface.NaklType.nptDod2 && _CurrPerDate >= new DateTime(2012, 1, 1))
+            if (naklType == ZvitInterface.NaklType.nptDod2 && _CurrPerDate >= new DateTime(2012, 1, 1) && isJur && perDate == dt01_2011)
             {
                 this.Height = this.Height + 20;
                 this.uosDocType.Height = this.uosDocType.Height + 20;
