@@ -55,15 +55,20 @@ namespace EvreTix.Nakl
                 double d;
                 // Comma becomes a point so the invariant culture parses both separators, e.g.
                 // "12,5" reads as 12.5. A failed parse leaves d at 0.
-                double.TryParse(uteZeroPercent.Text.Trim().Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d);
-                // Zero and unparsable input are both skipped, so _ZeroPercentAmount keeps whatever
-                // the caller set before the dialog opened.
-                if (d != 0)
+                bool parsed = double.TryParse(uteZeroPercent.Text.Trim().Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d);
+                // An empty field gives null. Unparsable input is skipped, so _ZeroPercentAmount keeps
+                // whatever the caller set before the dialog opened.
+                if (uteZeroPercent.Text.Trim().Length == 0)
+                {
+                    _ZeroPercentAmount = null;
+                }
+                else if (parsed)
                 {
                     _ZeroPercentAmount = d;
                 }
 
                 _DKPP = uteDKPP.Text.Trim();
+                _InvoiceTag = uteInvoiceTag.Text.Trim();
                 _Agriculturial = uteAgriculturial.Text.Trim();
 
                 long i;
@@ -209,8 +214,8 @@ namespace EvreTix.Nakl
         }
 
         /// <summary>
-        /// Pushes the values preset through the properties into the editors. Agricultural code,
-        /// DKPP and invoice tag are not prefilled.
+        /// Pushes the values preset through the properties into the editors. Agricultural code
+        /// and DKPP are not prefilled.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -222,6 +227,7 @@ namespace EvreTix.Nakl
             }
             this.uteIPN.Text = _IPN;
             this.uteExemptionCode.Text = _ExemptionCode;
+            this.uteInvoiceTag.Text = _InvoiceTag;
         }
         #region "DirManager"
         // ПОИСК ИПН
@@ -285,9 +291,8 @@ namespace EvreTix.Nakl
             var record = FormZvitSpr.GetRecord(2093);
             if (record != null && record.ContainsKey("NUM"))
             {
-                // The tag is stored directly in the field as well as the editor, because
-                // FormClosing does not read uteInvoiceTag.
-                _InvoiceTag = uteInvoiceTag.Text = record["NUM"].ToString();
+                // The tag goes into the editor; FormClosing copies it to the field on OK.
+                uteInvoiceTag.Text = record["NUM"].ToString();
             }
         }
         #endregion
