@@ -29,14 +29,25 @@ namespace EvreTix.Nakl.ImportFromDBF
 			if (!File.Exists(FileName))
 				return null;
 			FileStream result = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).GetTmpFileStream();
-			FileStream fileStream = File.OpenRead(FileName);
-			int NumBytesToRead = 1048576;
-			byte[] b = new byte[NumBytesToRead];
-			int NumBytesRead = fileStream.Read(b, 0, NumBytesToRead);
-			while (NumBytesRead > 0)
+			FileStream fileStream = null;
+			try
 			{
-				result.Write(b, 0, NumBytesRead);
-				NumBytesRead = fileStream.Read(b, 0, NumBytesToRead);
+				fileStream = File.OpenRead(FileName);
+				int NumBytesToRead = 1048576;
+				byte[] b = new byte[NumBytesToRead];
+				int NumBytesRead = fileStream.Read(b, 0, NumBytesToRead);
+				while (NumBytesRead > 0)
+				{
+					result.Write(b, 0, NumBytesRead);
+					NumBytesRead = fileStream.Read(b, 0, NumBytesToRead);
+				}
+			}
+			catch
+			{
+				if (fileStream != null)
+					fileStream.Close();
+				(MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).DelTmpFileStream(result);
+				throw;
 			}
 			fileStream.Close();
 			fileStream.Dispose();
@@ -134,6 +145,7 @@ namespace EvreTix.Nakl.ImportFromDBF
 				par.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
 				par.CrtUserId = Client.Globals.UserID;
 				par._RtfDocPart = RTFDocPart.Doc;
+				string importError = null;
 				try
 				{
 					_IsProcessCancelled = false;
@@ -169,6 +181,7 @@ namespace EvreTix.Nakl.ImportFromDBF
 						catch (Exception e)
 						{
 							Logger.LogException(e);
+							importError = e.Message;
 						}
 
 					});
@@ -202,6 +215,11 @@ namespace EvreTix.Nakl.ImportFromDBF
 					// import throws. The results below are read from the local pp object.
 					Client.Globals.MainWindow.HideProgress(progressId);
 					serviceProgress.DelProgressParam(_ID);
+				}
+				if (!string.IsNullOrEmpty(importError))
+				{
+					MsgBox.Show(importError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
 				}
 				if (!string.IsNullOrEmpty(pp.Error))
 				{
