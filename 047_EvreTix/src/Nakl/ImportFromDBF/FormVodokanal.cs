@@ -32,24 +32,35 @@ namespace EvreTix.Nakl.ImportFromDBF
         public static FileStream SendFileToServer(string FileName)
         {
             FileStream ftp = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).GetTmpFileStream();
-            FileStream fs = File.OpenRead(FileName);
-            int BufSize = 1024 * 1024;  //1Mb 
-            byte[] buf = new byte[BufSize];
-            int l = fs.Read(buf, 0, BufSize);
-            while (l > 0)
+            FileStream fs = null;
+            try
             {
-                ftp.Write(buf, 0, l);
-                l = fs.Read(buf, 0, BufSize);
-                // Checked after each 1 MB write, so a cancelled copy returns a partial stream. Run
-                // then discards all streams through CloseDeleteFiles.
-                if (_IsProcessCancelled)//нажата кнопка отмены
-                    break;
+                fs = File.OpenRead(FileName);
+                int BufSize = 1024 * 1024;  //1Mb 
+                byte[] buf = new byte[BufSize];
+                int l = fs.Read(buf, 0, BufSize);
+                while (l > 0)
+                {
+                    ftp.Write(buf, 0, l);
+                    l = fs.Read(buf, 0, BufSize);
+                    // Checked after each 1 MB write, so a cancelled copy returns a partial stream. Run
+                    // then discards all streams through CloseDeleteFiles.
+                    if (_IsProcessCancelled)//нажата кнопка отмены
+                        break;
+                }
+                fs.Close(); fs.Dispose();
+                // Rewind so the reader starts at the first byte rather than at the end of what was
+                // written.
+                ftp.Position = 0;
+                return ftp;
             }
-            fs.Close(); fs.Dispose();
-            // Rewind so the reader starts at the first byte rather than at the end of what was
-            // written.
-            ftp.Position = 0;
-            return ftp;
+            catch
+            {
+                if (fs != null)
+                    fs.Dispose();
+                ftp.Dispose();
+                throw;
+            }
         }
 
         static void ThUploadDBF(object param)
@@ -84,7 +95,8 @@ namespace EvreTix.Nakl.ImportFromDBF
 
         public static void Run()
         {
-            FormVodokanal frm = new FormVodokanal();
+            using (FormVodokanal frm = new FormVodokanal())
+            {
             frm.LoadSettings();
             // The dialog is shown again after an incomplete file list. Only a finished import
             // (break) or an early return ends the loop.
@@ -127,8 +139,7 @@ namespace EvreTix.Nakl.ImportFromDBF
 
                 //фируем дату за какой период
                 DateTime PerDate = DateTime.Today;
-                // If the stored text fails to parse, TryParse leaves perDate at DateTime.MinValue,
-                // not today.
+                // If the stored text fails to parse, perDate falls back to today.
                 frm.LoadSettings(out PerDate);
                 if (!FormSelectMonPeriod.Run(PerDate))
                     return;
@@ -281,6 +292,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                     "Імпортовано " + param.DocumentsProcessed.ToString() + " документів Податкова накладна" + partnerinfo,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 break;
+            }
             }
         }
 
@@ -511,7 +523,8 @@ namespace EvreTix.Nakl.ImportFromDBF
             {
                 Dictionary<string, string> cfg = UserConfig.GetConfig(GetType().Name);
                 if (UserConfig.GetParam(cfg, "PERDATE", out v))
-                    DateTime.TryParse(v, out perDate);
+                    if (!DateTime.TryParse(v, out perDate))
+                        perDate = DateTime.Now.Date;
             }
             catch { }
         }
