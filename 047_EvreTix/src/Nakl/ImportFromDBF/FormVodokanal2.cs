@@ -59,7 +59,9 @@ namespace EvreTix.Nakl.ImportFromDBF {
         /// </summary>
         public static FileStream SendFileToServer(String FileName) {
             FileStream outStream = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IProgress)) as IProgress).GetTmpFileStream();
-            FileStream fileStr = System.IO.File.OpenRead(FileName);
+            FileStream fileStr = null;
+            try {
+            fileStr = System.IO.File.OpenRead(FileName);
             int bufSize = 1024 * 1024;
             byte[] buffer = new byte[bufSize];
             int bytesRead = fileStr.Read(buffer, 0, bufSize);
@@ -69,6 +71,12 @@ namespace EvreTix.Nakl.ImportFromDBF {
             }
             fileStr.Close();
             fileStr.Dispose();
+            }
+            catch {
+                if (fileStr != null) fileStr.Dispose();
+                (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IProgress)) as IProgress).DelTmpFileStream(outStream);
+                throw;
+            }
             outStream.Position = 0;
             return outStream;
         }
@@ -98,7 +106,7 @@ namespace EvreTix.Nakl.ImportFromDBF {
         }
 
         public static void Run() {
-            FormVodokanal2 frm = new FormVodokanal2();
+            using (FormVodokanal2 frm = new FormVodokanal2()) {
             frm.LoadSettings();
             // After a missing-file error the dialog is shown again. After one import the loop
             // ends. Lacking a name or NUM, or abandoning the period choice, leaves without
@@ -155,6 +163,7 @@ namespace EvreTix.Nakl.ImportFromDBF {
                 DocParam.PerType = EPeriodType.Month;
                 DocParam.PerDate = perDate;
                 DocParam.FormCode = 12867;
+                Exception importError = null;
                 try {
                     _IsProcessCancelled = false;
                     Thread th1 = new Thread(ThUploadDBF);
@@ -181,7 +190,7 @@ namespace EvreTix.Nakl.ImportFromDBF {
 								    thParam.UploadStreams.All[7], thParam.UploadStreams.All[9], thParam.UploadStreams.All[10], thParam.UploadStreams.All[11],
 								    thParam.UploadStreams.All[12], Globals.Ctx.GetBaseEdition(), frm.uCE_DelDoc.Checked);
                             }
-                            catch (Exception E) { Logger.LogException(E); }
+                            catch (Exception E) { Logger.LogException(E); importError = E; }
                         });
                         th2.Start();
                         int curStage = progressParam.Stage;
@@ -211,6 +220,10 @@ namespace EvreTix.Nakl.ImportFromDBF {
                     Globals.MainWindow.HideProgress(splash);
                     prg.DelProgressParam(_ID);
                 }
+                if (importError != null) {
+                    MsgBox.Show(importError.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                }
                 string partnersInfo = string.Empty;
                 if (progressParam.ExtInfo != null) {
                     PartnerProgressExtInfo pExtInfo = progressParam.ExtInfo as PartnerProgressExtInfo;
@@ -218,6 +231,7 @@ namespace EvreTix.Nakl.ImportFromDBF {
                 }
                 MsgBox.Show(string.Format("В процесі імпорту оброблено {0} записів документів\r\n", progressParam.ItemsProcessed) + "Імпортовано " + progressParam.DocumentsProcessed.ToString() + " документів Розрахунок коригувань до ПН" + partnersInfo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 break;
+            }
             }
         }
 
