@@ -35,18 +35,29 @@ namespace EvreTix.Nakl.ImportFromDBF
         {
             FileStream uploadStream = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).GetTmpFileStream();
             
-            FileStream file = File.OpenRead(FileName);
-            
-            int chunksize = 1048576;
-            byte[] buffer = new byte[chunksize]; // 1 Megabyte Chunks
-            int bytesread = file.Read(buffer, 0, chunksize);
-            while (bytesread > 0)
+            FileStream file = null;
+            try
             {
-                uploadStream.Write(buffer, 0, bytesread);
-                bytesread = file.Read(buffer, 0, chunksize);
+                file = File.OpenRead(FileName);
+                
+                int chunksize = 1048576;
+                byte[] buffer = new byte[chunksize]; // 1 Megabyte Chunks
+                int bytesread = file.Read(buffer, 0, chunksize);
+                while (bytesread > 0)
+                {
+                    uploadStream.Write(buffer, 0, bytesread);
+                    bytesread = file.Read(buffer, 0, chunksize);
+                }
+                file.Close();
+                file.Dispose();
             }
-            file.Close();
-            file.Dispose();
+            catch
+            {
+                if (file != null)
+                    file.Close();
+                uploadStream.Close();
+                throw;
+            }
             // The copy is rewound so the server reads it from the start. The caller owns the open
             // stream.
             uploadStream.Position = 0;
@@ -121,6 +132,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                 IProgress prg = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress;
                 IProgressParam progParam = prg.GetProgressParam();
                 Guid _ID = progParam.Id;
+                Exception importError = null;
 
                 RTFDocCrtParam par = new RTFDocCrtParam();
                 par.IsUserTmpl = false;
@@ -180,9 +192,10 @@ namespace EvreTix.Nakl.ImportFromDBF
                             }
                             catch (Exception e)
                             {
-                                // Exceptions here are only logged. The message shown to the user
-                                // comes from progParam.Error.
+                                // Exceptions here are logged and kept, so their message is shown
+                                // when progParam.Error stays empty.
                                 Logger.LogException(e);
+                                importError = e;
                             }
                         });
                         thProgress.Start();
@@ -215,6 +228,11 @@ namespace EvreTix.Nakl.ImportFromDBF
                     // or import throws.
                     Client.Globals.MainWindow.HideProgress(ProgressId);
                     prg.DelProgressParam(_ID);
+                }
+                if (importError != null && String.IsNullOrEmpty(progParam.Error))
+                {
+                    MsgBox.Show(importError.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
                 if (!String.IsNullOrEmpty(progParam.Error))
                 {
@@ -453,10 +471,11 @@ namespace EvreTix.Nakl.ImportFromDBF
                 Dictionary<string, string> dict = UserConfig.GetConfig(this.GetType().Name);
                 if (UserConfig.GetParam(dict, "PERDATE", out dtp))
                 {
-                    // If the stored text does not parse, TryParse sets perDate to
-                    // DateTime.MinValue, not today. Saving and parsing both use the current
-                    // culture.
-                    DateTime.TryParse(dtp, out perDate);
+                    // If the stored text does not parse, perDate stays today. Saving and parsing
+                    // both use the current culture.
+                    DateTime parsed;
+                    if (DateTime.TryParse(dtp, out parsed))
+                        perDate = parsed;
                 }
             }
             catch { }
