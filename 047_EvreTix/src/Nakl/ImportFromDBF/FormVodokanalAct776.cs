@@ -59,17 +59,27 @@ namespace EvreTix.Nakl.ImportFromDBF
     public static FileStream SendFileToServer(string FileName)
     {
       FileStream upldStream = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).GetTmpFileStream();
-      FileStream dnldStream = File.OpenRead(FileName);
-      int buffSize = 1024 * 1024;
-      byte[] buff = new byte[buffSize];
-      int read = dnldStream.Read(buff, 0, buffSize);
-      while (read > 0)
+      FileStream dnldStream = null;
+      try
       {
-        upldStream.Write(buff, 0, read);
-        read = dnldStream.Read(buff, 0, buffSize);
+        dnldStream = File.OpenRead(FileName);
+        int buffSize = 1024 * 1024;
+        byte[] buff = new byte[buffSize];
+        int read = dnldStream.Read(buff, 0, buffSize);
+        while (read > 0)
+        {
+          upldStream.Write(buff, 0, read);
+          read = dnldStream.Read(buff, 0, buffSize);
+        }
+        dnldStream.Close();
+        dnldStream.Dispose();
       }
-      dnldStream.Close();
-      dnldStream.Dispose();
+      catch
+      {
+        if (dnldStream != null) dnldStream.Dispose();
+        (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).DelTmpFileStream(upldStream);
+        throw;
+      }
       upldStream.Position = 0;
       return upldStream;
     }
@@ -105,6 +115,7 @@ namespace EvreTix.Nakl.ImportFromDBF
       FormVodokanalAct776 form = new FormVodokanalAct776();
       form.LoadSettings();
 
+      using (form)
       while (form.ShowDialog() == DialogResult.OK)
       {
         // Paths are saved before the check, so a partly filled dialog is remembered when it
@@ -147,6 +158,7 @@ namespace EvreTix.Nakl.ImportFromDBF
         par.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
         par.CrtUserId = Client.Globals.UserID;
         par._RtfDocPart = RTFDocPart.INV_SPOJ;
+        string importError = null;
 
         try
         {
@@ -181,6 +193,7 @@ namespace EvreTix.Nakl.ImportFromDBF
               catch (Exception e)
               {
                 Logger.LogException(e);
+                importError = e.Message;
               }
             });
 
@@ -216,6 +229,12 @@ namespace EvreTix.Nakl.ImportFromDBF
         {
           Client.Globals.MainWindow.HideProgress(dialog);
           progressServerObj.DelProgressParam(_ID);
+        }
+
+        if (!string.IsNullOrEmpty(importError))
+        {
+          MsgBox.Show(importError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          return;
         }
 
         if (!string.IsNullOrEmpty(progressParam.Error))
@@ -364,7 +383,9 @@ namespace EvreTix.Nakl.ImportFromDBF
 
         if (UserConfig.GetParam(cfg, "PERDATE", out val))
         {
-          DateTime.TryParse(val, out perDate);
+          DateTime parsed;
+          if (DateTime.TryParse(val, out parsed))
+            perDate = parsed;
         }
       }
       catch { }
