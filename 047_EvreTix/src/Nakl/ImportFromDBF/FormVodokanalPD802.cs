@@ -32,17 +32,25 @@ namespace EvreTix.Nakl.ImportFromDBF
         public static FileStream SendFileToServer(string FileName)
         {
             FileStream tmpStream = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).GetTmpFileStream();
-            using (FileStream srcStream = File.OpenRead(FileName))
+            try
             {
-                // This is a 1 MiB copy buffer (1024 * 1024 bytes).
-                int bufSize = 1048576;
-                byte[] buffer = new byte[bufSize];
-                int readCount = srcStream.Read(buffer, 0, bufSize);
-                while (readCount > 0)
+                using (FileStream srcStream = File.OpenRead(FileName))
                 {
-                    tmpStream.Write(buffer, 0, readCount);
-                    readCount = srcStream.Read(buffer, 0, bufSize);
+                    // This is a 1 MiB copy buffer (1024 * 1024 bytes).
+                    int bufSize = 1048576;
+                    byte[] buffer = new byte[bufSize];
+                    int readCount = srcStream.Read(buffer, 0, bufSize);
+                    while (readCount > 0)
+                    {
+                        tmpStream.Write(buffer, 0, readCount);
+                        readCount = srcStream.Read(buffer, 0, bufSize);
+                    }
                 }
+            }
+            catch
+            {
+                (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).DelTmpFileStream(tmpStream);
+                throw;
             }
             // The stream is rewound so the reader starts at the first byte. The caller owns the
             // returned stream.
@@ -81,6 +89,7 @@ namespace EvreTix.Nakl.ImportFromDBF
             Frm.LoadSettings();
             // Only a failed file check loops back to the dialog. Cancelling the month or limit
             // dialog ends Run, and so does finishing one import.
+            using (Frm)
             while (Frm.ShowDialog() == DialogResult.OK)
             {
                 // Paths are saved before validation, so even an incomplete selection is
@@ -118,6 +127,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                 IProgress progress = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress;
                 IProgressParam progressParam = progress.GetProgressParam();
                 Guid progressId = progressParam.Id;
+                string importError = null;
 
                 RTFDocCrtParam par = new RTFDocCrtParam();
                 par.IsUserTmpl = false;
@@ -156,9 +166,10 @@ namespace EvreTix.Nakl.ImportFromDBF
                             }
                             catch (Exception ex)
                             {
-                                // Import exceptions are only logged. The outcome is then read from
-                                // progressParam.Error and DocumentsProcessed.
+                                // Import exceptions are logged and their message is kept for the
+                                // outcome check, along with progressParam.Error and DocumentsProcessed.
                                 Logger.LogException(ex);
+                                importError = ex.Message;
                             }
                         }));
                         importThread.Start();
@@ -193,9 +204,9 @@ namespace EvreTix.Nakl.ImportFromDBF
                     progress.DelProgressParam(progressId);
                 }
 
-                if (!String.IsNullOrEmpty(progressParam.Error))
+                if (!String.IsNullOrEmpty(progressParam.Error) || importError != null)
                 {
-                    MsgBox.Show(progressParam.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MsgBox.Show(String.IsNullOrEmpty(progressParam.Error) ? importError : progressParam.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 MsgBox.Show("Імпортовано " + progressParam.DocumentsProcessed.ToString() + " документів", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -342,9 +353,9 @@ namespace EvreTix.Nakl.ImportFromDBF
                 Dictionary<String, String> config = UserConfig.GetConfig(this.GetType().Name);
                 if (UserConfig.GetParam(config, "PERDATE", out sDate))
                 {
-                    // If the stored text does not parse, TryParse sets perDate to
-                    // DateTime.MinValue instead of today.
-                    DateTime.TryParse(sDate, out perDate);
+                    // If the stored text does not parse, perDate falls back to today.
+                    if (!DateTime.TryParse(sDate, out perDate))
+                        perDate = DateTime.Now.Date;
                 }
             }
             catch { }
