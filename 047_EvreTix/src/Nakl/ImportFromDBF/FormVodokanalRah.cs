@@ -53,7 +53,10 @@ namespace EvreTix.Nakl.ImportFromDBF
         {
             //Отримуємо об'єкт 
             FileStream streamOut = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IProgress)) as IProgress).GetTmpFileStream();
-            FileStream streamIn = File.OpenRead(FileName);
+            FileStream streamIn = null;
+            try
+            {
+            streamIn = File.OpenRead(FileName);
 
             // The buffer is 1 MiB (1048576 bytes). Each read copies at most this many bytes.
             int BUF_LEN = 1048576; //1Mb
@@ -63,6 +66,14 @@ namespace EvreTix.Nakl.ImportFromDBF
             {
                 streamOut.Write(buffer, 0, cnt);
                 cnt = streamIn.Read(buffer, 0, BUF_LEN);
+            }
+            }
+            catch
+            {
+                if (streamIn != null)
+                    streamIn.Dispose();
+                (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IProgress)) as IProgress).DelTmpFileStream(streamOut);
+                throw;
             }
             streamIn.Close();
             streamIn.Dispose();
@@ -105,7 +116,8 @@ namespace EvreTix.Nakl.ImportFromDBF
         /// <summary>Запустити форму</summary>
         public static void Run()
         {
-            FormVodokanalRah form = new FormVodokanalRah();
+            using (FormVodokanalRah form = new FormVodokanalRah())
+            {
             form.LoadSettings();
 
             // A failed file check reopens the dialog. Cancelling the limit choice or finishing one
@@ -280,6 +292,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 break;
+            }
             }
         }
         
