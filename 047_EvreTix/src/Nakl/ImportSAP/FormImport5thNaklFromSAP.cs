@@ -68,6 +68,7 @@ namespace EvreTix.Nakl.ImportSAP
                     t = new Thread(new ThreadStart(delegate()
                         {
                             int countFiles = 0;
+                            int index = 0;
                             try
                             {
                                 foreach (String s in files)
@@ -75,7 +76,8 @@ namespace EvreTix.Nakl.ImportSAP
                                     // Files are read and imported one at a time in the order the
                                     // dialog returned them. Any exception, such as an unreadable
                                     // file, is caught below and ends the loop, so later files are
-                                    // skipped and the protocol ends at the last file handled.
+                                    // skipped; the protocol then names the failed file, the error
+                                    // and the files left unprocessed.
                                     byte[] bArr = File.ReadAllBytes(s);
 
                                     // 1. Import
@@ -128,10 +130,21 @@ namespace EvreTix.Nakl.ImportSAP
                                     // Progress is updated on the UI thread and counts files
                                     // handled, whether they imported, failed or were cancelled.
                                     Utils.RunInMainThread(delegate() { Client.Globals.MainWindow.UpdateProgress(wait, files.Length, ++countFiles); });
+                                    index++;
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                resText.AppendLine(String.Format(GalsaRix.ImportErrorMess, index < files.Length ? files[index] : string.Empty));
+                                resText.AppendLine(ex.Message);
+                                if (index + 1 < files.Length)
+                                {
+                                    resText.AppendLine("Не оброблено файли:");
+                                    for (int i = index + 1; i < files.Length; i++)
+                                    {
+                                        resText.AppendLine(files[i]);
+                                    }
+                                }
                             }
                         }));
                     t.Start();
@@ -187,11 +200,14 @@ namespace EvreTix.Nakl.ImportSAP
             get
             {
                 string[] parts = utxtFIO.Text.Split(new [] {' '}, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length < 2)
+                {
+                    return utxtFIO.Text.Trim();
+                }
 
                 // Takes the text as "surname name [patronymic]" split on spaces, e.g. "Shevchenko
                 // Taras Hryhorovych" gives "T.H. Shevchenko" and "Shevchenko Taras" gives "T.
-                // Shevchenko". A single word throws here, since parts[1] is read before the length
-                // is checked.
+                // Shevchenko". A single word is returned as it is.
                 string signer = parts[1][0] + ".";
 
                 if (parts.Length > 2)
