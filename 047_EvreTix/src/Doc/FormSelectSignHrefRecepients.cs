@@ -31,8 +31,7 @@ namespace EvreTix.Doc
         private DevExpress.XtraEditors.SimpleButton btOk;
 
         /// <summary>
-        /// Regex.IsMatch is unanchored with this pattern, so a matching substring anywhere passes;
-        /// the checks ignore case.
+        /// The checks match the whole field with this pattern and ignore case.
         /// </summary>
         private static string email_regexp = @"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?";
         private Infragistics.Win.UltraWinEditors.UltraTextEditor edPhoneSender;
@@ -184,14 +183,14 @@ namespace EvreTix.Doc
                 return;
             }
 
-            if (!Regex.IsMatch(Mail, email_regexp, RegexOptions.IgnoreCase))
+            if (!Regex.IsMatch(Mail, @"\A(?:" + email_regexp + @")\z", RegexOptions.IgnoreCase))
             {
                 MsgBox.Show("Неправильний формат електронної пошти отримувача");
                 e.Cancel = true;
                 return;
             }
 
-            if (!string.IsNullOrEmpty(SenderEmail) && !Regex.IsMatch(SenderEmail, email_regexp, RegexOptions.IgnoreCase))
+            if (!string.IsNullOrEmpty(SenderEmail) && !Regex.IsMatch(SenderEmail, @"\A(?:" + email_regexp + @")\z", RegexOptions.IgnoreCase))
             {
                 MsgBox.Show("Неправильний формат електронної пошти відправника");
                 e.Cancel = true;
