@@ -542,6 +542,7 @@ namespace EvreTix.Doc
                         docCrtParam.MoveType = dmt;
 
                         long docCode = RepManagerObject.CreateDocument(docCrtParam);
+                        if (docCode > 0)
                         using (ZDocumentImplData docData = RepManagerObject.OpenDocument(docCode, false))
                         {
                             docData.SaveDocument(RepManagerObject);
