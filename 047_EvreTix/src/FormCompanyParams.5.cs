@@ -163,6 +163,7 @@ namespace EvreTix
                     Rectangle r = new Rectangle(ta.Rect.X, ta.Rect.Y + ta.Rect.Height - 2, ta.Rect.Width, 2);
                     tle.Rect = r;
 
+                    ta.ChildElements.Clear();
                     ta.ChildElements.Add(tle);
                     // Returning true stops default child creation, so the line is the only child.
                     return true;
