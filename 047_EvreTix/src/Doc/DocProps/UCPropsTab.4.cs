@@ -128,7 +128,8 @@ public partial class UCPropsTab : UserControl, IPropsTabViewer, IPropsTabCustomT
             {
                 fileNameClear = array[0]["FILENAME"].ToString();
 
-                fileNameClear = fileNameClear.Remove(fileNameClear.Length - 4);
+                if (fileNameClear.Length >= 4)
+                    fileNameClear = fileNameClear.Remove(fileNameClear.Length - 4);
             }
 
             return fileNameClear;
