@@ -32,10 +32,11 @@ namespace EvreTix.Doc.DocProps {
 			if (_DocData != null && _DocData.IsArchivedDoc) {
 				jd = new ZvitData.DocJournalDS.CARDJOURNALOPERDataTable();
 				if (cardJournalDS != null && cardJournalDS.CARDJOURNALOPER != null && cardJournalDS.CARDJOURNALOPER.Rows.Count > 0) {
-					// RowCode is used as a row index here, not as a key; it must be within the
-					// CARDJOURNALOPER row range or the indexer throws.
-					ZvitData.DocJournalDS.CARDJOURNALOPERRow newRow = cardJournalDS.CARDJOURNALOPER[(int)tabData.ItemData.RowCode];
-					jd.ImportRow(newRow);
+					// RowCode is the journal row's CODE; the row is found by it, and a code that
+					// matches no row leaves jd empty.
+					System.Data.DataRow[] rows = cardJournalDS.CARDJOURNALOPER.Select(string.Format("CODE='{0}'", tabData.ItemData.RowCode));
+					if (rows.Length > 0)
+						jd.ImportRow(rows[0]);
 				}
 			}
 			else {
