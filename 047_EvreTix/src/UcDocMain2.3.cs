@@ -288,9 +288,11 @@ namespace EvreTix
                 jorTable = new CardJournalOperDataTable();
                 if (jorTotal != null && jorTotal.Rows.Count > 0)
                 {
-                    // In an archive, RowCode is used as a row index into the whole card journal.
+                    // In an archive, the row is found by its CODE in the whole card journal.
                     // The resulting table holds at most one row.
-                    jorTable.ImportRow(jorTotal[Convert.ToInt32(tabData.ItemData.RowCode)]);
+                    System.Data.DataRow[] rows = jorTotal.Select(string.Format("CODE='{0}'", tabData.ItemData.RowCode));
+                    if (rows.Length > 0)
+                        jorTable.ImportRow(rows[0]);
                 }
             }
             else
