@@ -155,7 +155,7 @@ namespace EvreTix.Spr
             Uri uri;
             // Only http and https links are passed to the shell. File URIs and other schemes are
             // ignored.
-            if (Uri.TryCreate(e.LinkText, UriKind.RelativeOrAbsolute, out uri) && !uri.IsFile)
+            if (Uri.TryCreate(e.LinkText, UriKind.Absolute, out uri) && !uri.IsFile)
             {
                 if (uri.Scheme == "http" || uri.Scheme == "https")
                 {
