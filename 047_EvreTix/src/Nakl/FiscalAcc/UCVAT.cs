@@ -2139,7 +2139,11 @@ namespace EvreTix.Nakl.FiscalAcc
                 VATReports.LoadDocParams loadDocParams = new VATReports.LoadDocParams();
                 try
                 {
-                    Thread thread = new Thread(VATReports.LoadDod6);
+                    Thread thread = new Thread(p =>
+                    {
+                        try { VATReports.LoadDod6(p); }
+                        catch (Exception ex) { loadDocParams.ErrMsg = ex.Message; }
+                    });
                     IReps objObject2 = MELVILIAEnvironment.GetObject<IReps>();
                     loadDocParams.DocCardCode = _Doc.FCardCode;
                     objObject2.CloseDocument(loadDocParams.DocCardCode);
@@ -2199,7 +2203,11 @@ namespace EvreTix.Nakl.FiscalAcc
                 VATReports.LoadDocParams loadDocParams = new VATReports.LoadDocParams();
                 try
                 {
-                    Thread thread = new Thread(VATReports.LoadDod8);
+                    Thread thread = new Thread(p =>
+                    {
+                        try { VATReports.LoadDod8(p); }
+                        catch (Exception ex) { loadDocParams.ErrMsg = ex.Message; }
+                    });
                     IReps objObject2 = MELVILIAEnvironment.GetObject<IReps>();
                     loadDocParams.DocCardCode = _Doc.FCardCode;
                     objObject2.CloseDocument(loadDocParams.DocCardCode);

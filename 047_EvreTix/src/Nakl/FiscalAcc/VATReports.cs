@@ -249,6 +249,7 @@ namespace EvreTix.Nakl.FiscalAcc
       catch (Exception ex)
       {
         Logger.LogException(ex);
+        throw;
       }
     }
 
@@ -280,6 +281,7 @@ namespace EvreTix.Nakl.FiscalAcc
       catch (Exception ex)
       {
         Logger.LogException(ex);
+        throw;
       }
     }
 
