@@ -385,10 +385,9 @@ namespace EvreTix.Nakl.ImportFromDBF {
             string strValue = string.Empty;
             try {
                 Dictionary<string, string> config = UserConfig.GetConfig(this.GetType().Name);
-                // If the stored text fails to parse, TryParse sets perDate to DateTime.MinValue
-                // rather than keeping today's date. SaveSettings(DateTime) writes the value with
-                // the current culture.
-                if (UserConfig.GetParam(config, "PERDATE", out strValue)) { DateTime.TryParse(strValue, out perDate); }
+                // If the stored text fails to parse, perDate falls back to today.
+                // SaveSettings(DateTime) writes the value with the current culture.
+                if (UserConfig.GetParam(config, "PERDATE", out strValue)) { if (!DateTime.TryParse(strValue, out perDate)) perDate = DateTime.Now.Date; }
             }
             catch { }
         }
