@@ -104,7 +104,7 @@ namespace EvreTix.Nakl.ImportFromDBF
 
 			DateTime _perDate;
 			// Without a stored PERDATE the period defaults to the first day of the current month.
-			// If the stored text does not parse, TryParse leaves DateTime.MinValue.
+			// If the stored text does not parse, that default is kept.
 			LoadSettings(out _perDate);
 
 			per_combo = new PerComboInfragistics();
@@ -418,7 +418,9 @@ namespace EvreTix.Nakl.ImportFromDBF
 			{
 				if (UserConfig.GetParam(UserConfig.GetConfig(this.GetType().Name), "PERDATE", out sVal))
 				{
-					DateTime.TryParse(sVal, out perDate);
+					DateTime parsed;
+					if (DateTime.TryParse(sVal, out parsed))
+						perDate = parsed;
 				}
 			}
 			catch
