@@ -122,6 +122,7 @@ namespace EvreTix.Nakl.ImportFromDBF
 			// Restores paths, dates and mode after the constructor has set the dates to today.
 			// Only empty path editors are filled.
 			frm.LoadSettings();
+			using (frm)
 			while (frm.ShowDialog() == DialogResult.OK)
 			{
 				// Settings are saved before the import, so the choices are kept even if the import
