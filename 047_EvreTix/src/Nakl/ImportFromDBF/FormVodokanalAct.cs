@@ -99,6 +99,7 @@ namespace EvreTix.Nakl.ImportFromDBF
             frm.LoadSettings();
             // The dialog is shown again when files are incomplete. Cancelling the period or limit
             // dialog leaves the loop, and a finished import ends it via break or return.
+            using (frm)
             while (frm.ShowDialog() == DialogResult.OK)
             {
                 frm.SaveSettings();
