@@ -166,6 +166,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                 par.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
                 par.CrtUserId = Client.Globals.UserID;
                 par._RtfDocPart = RTFDocPart.SHABLON_4;
+                string importError = null;
 
                 try
                 {
@@ -199,6 +200,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                                 // Exceptions are logged here because an unhandled exception on a
                                 // worker thread would end the process.
                                 Logger.LogException(ex);
+                                importError = ex.Message;
                             }
                         });
                         th.Start();
@@ -236,6 +238,11 @@ namespace EvreTix.Nakl.ImportFromDBF
                     ip.DelProgressParam(id);
                 }
 
+                if (!string.IsNullOrEmpty(importError))
+                {
+                    MsgBox.Show(importError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 if (!string.IsNullOrEmpty(ipar.Error))
                 {
                     MsgBox.Show(ipar.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
