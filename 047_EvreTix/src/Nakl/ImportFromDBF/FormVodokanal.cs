@@ -180,6 +180,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                 p.PerDate = PerDate;
 
                 p.FormCode = 16271;
+                Exception importError = null;
 
                 try
                 {
@@ -206,8 +207,8 @@ namespace EvreTix.Nakl.ImportFromDBF
                     }
                     else
                     {
-                        // Exceptions in the import are only logged. The summary below is still
-                        // shown, using whatever counters the progress param holds.
+                        // Exceptions in the import are logged and kept; their message is shown
+                        // below instead of the summary.
                         System.Threading.Thread thr = new Thread(
                            new System.Threading.ThreadStart(
                                () => { try {
@@ -235,6 +236,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                                       catch (Exception ex) 
                                     {
                                         Logger.LogException(ex);
+                                        importError = ex;
                                     }
                                }
                             )
@@ -274,6 +276,11 @@ namespace EvreTix.Nakl.ImportFromDBF
                     // server-side progress entry are always released.
                     Client.Globals.MainWindow.HideProgress(progressGUI);
                     ftp.DelProgressParam(Id);
+                }
+                if (importError != null)
+                {
+                    MsgBox.Show(importError.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
                 }
 
                 string partnerinfo = string.Empty;
