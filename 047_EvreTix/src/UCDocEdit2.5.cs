@@ -363,7 +363,7 @@ namespace EvreTix
             }
             NaklMainTableList lst = new NaklMainTableList();
             lst.Add(item);
-            FormCorrectDocRP frm = new FormCorrectDocRP(lst, checker, false);
+            using FormCorrectDocRP frm = new FormCorrectDocRP(lst, checker, false);
             if (frm.ShowDialog() != DialogResult.OK) { return false; }
 
             if (frm.Actions == null || frm.Actions.Count == 0) { return false; }
