@@ -794,7 +794,7 @@ public partial class UCDocEdit : UserControl, IDocumentOperation, ITabUserContro
                 }
 
                 var naklMainTableList = new NaklMainTableList { naklMainTableItem };
-                var formCorrectDocRp = new FormCorrectDocRP(naklMainTableList, SignerChecker, false);
+                using var formCorrectDocRp = new FormCorrectDocRP(naklMainTableList, SignerChecker, false);
                 if (formCorrectDocRp.ShowDialog() != DialogResult.OK)
                 {
                     return false;
