@@ -780,6 +780,11 @@ namespace EvreTix
             {
                 fileName = "doc.pdf";
             }
+            if (EvreTix.Ifrs.IfrsDocEditParams.IsExecutableExtension(fileName))
+            {
+                MsgBox.Show("Не вдалось відкрити документ", MessageBoxIcon.Error);
+                return;
+            }
 
             string tempPath;
 
