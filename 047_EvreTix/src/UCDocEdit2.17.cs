@@ -590,6 +590,11 @@ namespace EvreTix
                 fileName = Path.GetFileName(fileName);
             if (string.IsNullOrEmpty(fileName) || fileName.Trim().Trim('.').Length == 0)
                 fileName = "doc.pdf";
+            if (EvreTix.Ifrs.IfrsDocEditParams.IsExecutableExtension(fileName))
+            {
+                MsgBox.Show("Не вдалось відкрити документ", MessageBoxIcon.Error);
+                return;
+            }
 
             int i = 0;
             string newFile;
