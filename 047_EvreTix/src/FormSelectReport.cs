@@ -298,13 +298,14 @@ namespace EvreTix
 								packetDCP.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
 								packetDCP.CrtUserId = Client.Globals.UserID;
 								long newCode = ObjHelper.GetReps.CreateDocument(packetDCP);
+								if (newCode > 0)
 								using (ZDocumentImplData doc = ObjHelper.GetReps.OpenDocument(newCode, false))
 								{
 									doc.SaveDocument(ObjHelper.GetReps);
 									ObjHelper.GetReps.CloseDocument(newCode);
 								}
-								// The packet document is opened and saved before newCode is
-								// checked. The check only decides whether the child gets a parent.
+								// The packet document is opened and saved only when newCode is above
+								// 0. The check below decides whether the child gets a parent.
 								if (newCode > 0)
 									packetCode = newCode;
 							}
