@@ -1807,6 +1807,7 @@ namespace EvreTix.Doc
                                                                     docParam.OrgEDRPOU = ClientInterface.Client.Globals.CurrentFirmEDRPOU;
                                                                     docParam.CrtUserId = ClientInterface.Client.Globals.UserID;
                                                                     long packetDocCode = RepManagerObject.CreateDocument(docParam);
+                                                                    if (packetDocCode > 0)
                                                                     using (ZvitInterface.ZDocumentImplData docData = RepManagerObject.OpenDocument(packetDocCode, false))
                                                                     {
                                                                         docData.SaveDocument(RepManagerObject);
