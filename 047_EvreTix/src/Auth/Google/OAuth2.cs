@@ -236,7 +236,7 @@ public static async Task<string> GetToken(string login, string clientId, string 
 				try
 				{
 					// Інтерактивна авторизація в браузері, що відкривається:
-					var ctSource = new CancellationTokenSource(TimeSpan.FromMinutes(7)); // тайм-аут для інтерактивного входу
+					using (var ctSource = new CancellationTokenSource(TimeSpan.FromMinutes(7))) // тайм-аут для інтерактивного входу
 					// A sign-in not finished within seven minutes is cancelled and logged as a
 					// timeout.
 					credential = await flow.AuthorizeAsync(login, ctSource.Token);
