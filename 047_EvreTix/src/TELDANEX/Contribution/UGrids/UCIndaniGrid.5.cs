@@ -115,7 +115,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                                                 || !find["FIRSTNAME"].ToString().Equals(sbFirstName.ToString())
                                                 || (find["UKR_GROMAD"] != DBNull.Value && Convert.ToInt32(find["UKR_GROMAD"]) != city)
                                                 || ( find["MIDDLENAME"] != DBNull.Value && !find["MIDDLENAME"].ToString().Equals(sbMidleName.ToString()))
-                                                || (sex != null && (find["SEX"] == DBNull.Value || (find["SEX"] != DBNull.Value && Convert.ToInt32(find["SEX"]) != (sex!=null? (sex == 0 ? 1 : 0) : (int?)null)))))
+                                                || (sex != null && (find["SEX"] == DBNull.Value || (find["SEX"] != DBNull.Value && Convert.ToInt32(find["SEX"]) != (sex!=null? (sex == 1 ? 0 : 1) : (int?)null)))))
                                                )
                                             {
                                                 find["NAME"] = sbName.ToString();
