@@ -432,6 +432,7 @@ namespace EvreTix.Esv1Df.EForms {
                 }
             }
             ReCalcTable();
+            CalcTotals();
             // Clearing and re-adding the single sort column makes the grid sort again, which
             // places the new rows. Sorting on several columns is left untouched.
             if(uGridDocTable.DisplayLayout.Bands[0].SortedColumns.Count == 1)
