@@ -168,13 +168,13 @@ namespace EvreTix.Doc
                     IDocumentTable doc_table = visualDoc.GetTable("TAB1");
                     Int32 doc_row_count = doc_table.GetRowCount();
 
+                    bool posted = true;
                     this.BeginPostData();
 
                     // листаем все изменения
                     foreach (DataRow row in changes.Rows)
                     {
-                        // A failure on one row is swallowed, and the loop moves on to the next
-                        // row.
+                        // A failure on one row is noted, and the loop moves on to the next row.
                         try
                         {
                             // A RECNO with no document row yet gets a new document row appended at
@@ -203,11 +203,12 @@ namespace EvreTix.Doc
                                     doc_row.SetValue(p, row[col]);
                             }
                         }
-                        catch { }
+                        catch { posted = false; }
                     }
                     // Accepting here makes the next GetChanges return null, so an unchanged grid
-                    // posts nothing.
-                    TAB1.AcceptChanges();
+                    // posts nothing; after a failed row the changes stay for the next post.
+                    if (posted)
+                        TAB1.AcceptChanges();
                 }
                 finally
                 {
