@@ -728,8 +728,9 @@ namespace EvreTix.Doc
         public void CheckDocument()
         {
             int rows_cnt = TAB1.Rows.Count;
-            // A table with exactly one row is not checked.
-            if (rows_cnt == 1)
+            // A table whose single row is the blank placeholder is not checked.
+            if (rows_cnt == 1 && TAB1.Rows[0].RowState != DataRowState.Deleted
+                && string.IsNullOrEmpty(TAB1.Rows[0]["TAB1_A2"].ToString()))
                 return;
             // Пробегаем по таблице 1 и проверяем корректность ИНН,
             // если все хорошо, то ничего не делаем, иначе добавляем в таблицу ошибок
