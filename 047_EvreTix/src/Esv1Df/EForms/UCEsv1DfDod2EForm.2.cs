@@ -282,7 +282,7 @@ namespace EvreTix.Esv1Df.EForms
 		private void AutoSaveIfTotals()
 		{
 			bool needSave = false;
-			if (this.ReadOnly)
+			if (this.ReadOnly || FDocData.ReadOnly)
 			{
 				return;
 			}
