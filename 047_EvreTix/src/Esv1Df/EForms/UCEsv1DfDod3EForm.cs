@@ -377,7 +377,7 @@ namespace EvreTix.Esv1Df.EForms
         private void AutoSaveIfTotals()
         {
             bool save = false;
-            if(ReadOnly)
+            if(ReadOnly || FDocData.ReadOnly)
             {
                 return;
             }
