@@ -405,7 +405,7 @@ namespace EvreTix.Esv1Df.EForms
 			bool autoSave = false;
 			// A read-only form never rewrites totals or saves, even when the stored totals
 			// disagree with the grid sums.
-			if (ReadOnly) return;
+			if (ReadOnly || FDocData.ReadOnly) return;
 
 			decimal A3Sum = Convert.ToDecimal(GetSumValue("TAB1_A3SUM"));
 			decimal A31Sum = Convert.ToDecimal(GetSumValue("TAB1_A31SUM"));
