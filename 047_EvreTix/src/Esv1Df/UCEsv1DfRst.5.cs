@@ -198,8 +198,8 @@ namespace EvreTix.Esv1Df
 
             // The copy runs on a background thread while the UI thread pumps messages, which keeps
             // the window painting during a long copy. Exceptions are caught inside the thread and
-            // only shown as a message. The success message after the join therefore appears even
-            // when the copy failed.
+            // shown after the join in place of the success message.
+            Exception error = null;
             Thread thread = new Thread(new ThreadStart(() =>
             {
                 try
@@ -296,7 +296,7 @@ namespace EvreTix.Esv1Df
                 }
                 catch (Exception e)
                 {
-                    ZvitClientInterface.MsgBox.Show("Помилка: " + e.Message);
+                    error = e;
                 }
             }));
 
@@ -316,9 +316,12 @@ namespace EvreTix.Esv1Df
                 ZvitClientInterface.Client.Globals.MainWindow.HideWait(waitData);
             }
 
-            ZvitClientInterface.MsgBox.Show(
-                string.Format(EvreTix.Properties.MonthPers.CopiedDoc,
-                ZvitInterface.PeriodInfo.GetPeriodAnsiName(perDate, _PerCombos.PerType, true)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (error != null)
+                ZvitClientInterface.MsgBox.Show("Помилка: " + error.Message);
+            else
+                ZvitClientInterface.MsgBox.Show(
+                    string.Format(EvreTix.Properties.MonthPers.CopiedDoc,
+                    ZvitInterface.PeriodInfo.GetPeriodAnsiName(perDate, _PerCombos.PerType, true)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             RefreshView();
         }
 
@@ -397,6 +400,7 @@ namespace EvreTix.Esv1Df
                 }
             }
 
+            Exception error = null;
             Thread thread = new Thread(new ThreadStart(() =>
             {
                 try
@@ -422,7 +426,7 @@ namespace EvreTix.Esv1Df
                 }
                 catch (Exception e)
                 {
-                    ZvitClientInterface.MsgBox.Show("Помилка: " + e.Message);
+                    error = e;
                 }
             }));
 
@@ -439,6 +443,8 @@ namespace EvreTix.Esv1Df
             {
                 ZvitClientInterface.Client.Globals.MainWindow.HideWait(waitData);
             }
+            if (error != null)
+                ZvitClientInterface.MsgBox.Show("Помилка: " + error.Message);
         }
 
         /// <summary>
