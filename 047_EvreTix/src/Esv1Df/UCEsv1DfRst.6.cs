@@ -174,6 +174,7 @@ namespace EvreTix.Esv1Df
 
             var esvIntf = MELVILIAEnvironment.GetObject<IEsv1Df>();
             var wait = Client.Globals.MainWindow.ShowWait("Зачекайте...");
+            Exception error = null;
             try
             {
                 var perDate = _PerCombos.PerDate;
@@ -193,7 +194,7 @@ namespace EvreTix.Esv1Df
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.Show("Помилка: " + ex.Message);
+                        error = ex;
                     }
                 });
                 thr.Start();
@@ -204,6 +205,8 @@ namespace EvreTix.Esv1Df
             {
                 Client.Globals.MainWindow.HideWait(wait);
             }
+            if (error != null)
+                MsgBox.Show("Помилка: " + error.Message);
             // Runs after the wait window is hidden, and also when Consolidate failed, because that
             // exception is caught inside the thread.
             RefreshView();
