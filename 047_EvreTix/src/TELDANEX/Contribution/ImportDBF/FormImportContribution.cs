@@ -36,22 +36,24 @@ namespace EvreTix.TELDANEX.Contribution.ImportDBF
             // The array is always five entries long, in table order 5 to 9. An unused table gives
             // an empty string, not null.
             dbfPath = new string[5];
-            var fImp = new FormImportContribution();
-            fImp.PerDate = PerDate;
-            if (fImp.ShowDialog() == DialogResult.OK)
+            using (var fImp = new FormImportContribution())
             {
-                dbfPath[0] = fImp.GetPath(fImp.utxtTbl5.Text, fImp.utxtImportDir.Text);
-                dbfPath[1] = fImp.GetPath(fImp.utxtTbl6.Text, fImp.utxtImportDir.Text);
-                dbfPath[2] = fImp.GetPath(fImp.utxtTbl7.Text, fImp.utxtImportDir.Text);
-                dbfPath[3] = fImp.GetPath(fImp.utxtTbl8.Text, fImp.utxtImportDir.Text);
-                dbfPath[4] = fImp.GetPath(fImp.utxtTbl9.Text, fImp.utxtImportDir.Text);
-                // The combo item order (0, 1, 2) is cast straight to CodePage, so the list items
-                // and the enum values must stay in step.
+                fImp.PerDate = PerDate;
+                if (fImp.ShowDialog() == DialogResult.OK)
+                {
+                    dbfPath[0] = fImp.GetPath(fImp.utxtTbl5.Text, fImp.utxtImportDir.Text);
+                    dbfPath[1] = fImp.GetPath(fImp.utxtTbl6.Text, fImp.utxtImportDir.Text);
+                    dbfPath[2] = fImp.GetPath(fImp.utxtTbl7.Text, fImp.utxtImportDir.Text);
+                    dbfPath[3] = fImp.GetPath(fImp.utxtTbl8.Text, fImp.utxtImportDir.Text);
+                    dbfPath[4] = fImp.GetPath(fImp.utxtTbl9.Text, fImp.utxtImportDir.Text);
+                    // The combo item order (0, 1, 2) is cast straight to CodePage, so the list items
+                    // and the enum values must stay in step.
+                    codePage = (CodePage)fImp.uceCodePage.SelectedIndex;
+                    return true;
+                }
                 codePage = (CodePage)fImp.uceCodePage.SelectedIndex;
-                return true;
+                return false;
             }
-            codePage = (CodePage)fImp.uceCodePage.SelectedIndex;
-            return false;
         }
 
         /// <summary>
