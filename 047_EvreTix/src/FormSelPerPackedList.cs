@@ -545,9 +545,7 @@ namespace EvreTix
                 {
                     // The existing-bundle list is reloaded for the period now chosen in the
                     // combos, not the one passed in.
-                    dt = utochFormCode > 0
-                        ? ObjHelper.GetReps.GetAllPacketsByPeriod(FormCode, PerDate, PerType, IDOrg, MoveType, utochFormCode)
-                        : ObjHelper.GetReps.GetAllPacketsByPeriod(FormCode, PerDate, PerType, IDOrg, MoveType);
+                    dt = ObjHelper.GetReps.GetAllPacketsByPeriod(FormCode, PerDate, PerType, IDOrg, MoveType, utochFormCode);
                     if (ugPackets.DisplayLayout.Bands[0].Columns.Exists("MODDATE"))
                         ugPackets.DisplayLayout.Bands[0].Columns["MODDATE"].Hidden = false;
 

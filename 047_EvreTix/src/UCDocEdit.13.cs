@@ -780,7 +780,7 @@ namespace EvreTix
             {
                 fileName = "doc.pdf";
             }
-            if (EvreTix.Ifrs.IfrsDocEditParams.IsExecutableExtension(fileName))
+            if (!ZvitShared.Helpers.PDAppendixHelper.isCorrectFileExtension(System.IO.Path.GetExtension(fileName)))
             {
                 MsgBox.Show("Не вдалось відкрити документ", MessageBoxIcon.Error);
                 return;

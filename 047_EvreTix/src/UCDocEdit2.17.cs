@@ -590,7 +590,7 @@ namespace EvreTix
                 fileName = Path.GetFileName(fileName);
             if (string.IsNullOrEmpty(fileName) || fileName.Trim().Trim('.').Length == 0)
                 fileName = "doc.pdf";
-            if (EvreTix.Ifrs.IfrsDocEditParams.IsExecutableExtension(fileName))
+            if (!ZvitShared.Helpers.PDAppendixHelper.isCorrectFileExtension(System.IO.Path.GetExtension(fileName)))
             {
                 MsgBox.Show("Не вдалось відкрити документ", MessageBoxIcon.Error);
                 return;

@@ -105,7 +105,7 @@ namespace Tests.EvreTix
                         found.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
                     var args = new object[] { found, false, 0 };
                     global::ZvitClientInterface.IMainWindow shown = global::ZvitClientInterface.Client.Globals.MainWindow;
-                    global::ZvitClientInterface.Client.Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)new AnsweringYes(shown).GetTransparentProxy();
+                    global::ZvitClientInterface.Client.Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)new OrgCardTests.AnsweringYes(shown).GetTransparentProxy();
                     try { rst.GetType().GetMethod("CheckError", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rst, args); }
                     finally { global::ZvitClientInterface.Client.Globals.MainWindow = shown; }
                     Assert.Equal(1, (int)args[2]);
@@ -116,22 +116,6 @@ namespace Tests.EvreTix
                 restore();
                 clean();
                 global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
-            }
-        }
-
-        /// <summary>The main window whose questions are answered Yes.</summary>
-        private sealed class AnsweringYes : System.Runtime.Remoting.Proxies.RealProxy
-        {
-            private readonly global::ZvitClientInterface.IMainWindow _Main;
-            public AnsweringYes(global::ZvitClientInterface.IMainWindow main) : base(typeof(global::ZvitClientInterface.IMainWindow)) { _Main = main; }
-            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
-            {
-                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-                if (call.MethodName == "SafeMsgBox")
-                    return new System.Runtime.Remoting.Messaging.ReturnMessage(System.Windows.Forms.DialogResult.Yes, null, 0, call.LogicalCallContext, call);
-                object[] args = call.Args;
-                try { return new System.Runtime.Remoting.Messaging.ReturnMessage(((MethodInfo)call.MethodBase).Invoke(_Main, args), args, args.Length, call.LogicalCallContext, call); }
-                catch (TargetInvocationException e) { return new System.Runtime.Remoting.Messaging.ReturnMessage(e.InnerException, call); }
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Tests.EvreTix
     public class OrgCardTests
     {
         /// <summary>The main window as the card's messages see it: each question answered Yes and kept, the rest the window's own.</summary>
-        private sealed class AnsweringYes : RealProxy
+        internal sealed class AnsweringYes : RealProxy
         {
             private readonly IMainWindow _Main;
             public readonly List<string> Asked = new List<string>();

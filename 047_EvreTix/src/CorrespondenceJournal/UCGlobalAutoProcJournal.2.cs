@@ -919,16 +919,9 @@ namespace EvreTix.CorrespondenceJournal
                     var inactiveItems = new List<LogEnum>();
                     foreach (var x in inactiveItemsStr.Split(','))
                     {
-                        try
-                        {
-                            inactiveItems.Add((LogEnum)Enum.Parse(typeof(LogEnum), x));
-                        }
-                        catch (ArgumentException)
-                        {
-                        }
-                        catch (OverflowException)
-                        {
-                        }
+                        LogEnum item;
+                        if (Enum.TryParse(x, out item))
+                            inactiveItems.Add(item);
                     }
                     _InactiveItemsOrder = inactiveItems;
                 }

@@ -1216,10 +1216,7 @@ namespace EvreTix.Doc
                                     byte[] pzUnpackedFileBuff;
                                     using (MemoryStream pzEntryStream = new MemoryStream())
                                     {
-                                        byte[] pzChunk = new byte[4096];
-                                        int pzRead;
-                                        while ((pzRead = zs.Read(pzChunk, 0, pzChunk.Length)) > 0)
-                                            pzEntryStream.Write(pzChunk, 0, pzRead);
+                                        zs.CopyTo(pzEntryStream);
                                         pzUnpackedFileBuff = pzEntryStream.ToArray();
                                     }
 

@@ -239,11 +239,7 @@ namespace EvreTix.Doc
           }
           else if (!rw.IsIDPARENTNull() && rw.IDPARENT > 0)
           {
-            if (dictImpSuccessProtocol.ContainsKey((long) rw.IDPARENT))
-            {
-              cardCodeList.Remove(cardCode);
-            }
-            else if (!cardCodeList.Contains((long) rw.IDPARENT))
+            if (!cardCodeList.Contains((long) rw.IDPARENT))
             {
               AddParentAndChild((long) rw.IDPARENT, cardCodeList);
             }

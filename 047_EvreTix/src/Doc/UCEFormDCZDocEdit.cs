@@ -613,7 +613,6 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
             this.RecalcRows();
             foreach (DataRow dataRow5 in this.TAB1.Rows)
             {
-                int num = Convert.ToInt32(dataRow5["TAB1_AA"]);
                 // The row itself is matched, so the row that was edited stays dirty after a shift.
                 if (!list.Contains(dataRow5))
                 {

@@ -309,7 +309,7 @@ namespace EvreTix.EvalByUCGS {
                     { "ADD2", rdSg.UnwrapStatus(statusCodes, SDoc._10101, "FJ.NAKL_TYPE + 1") }
                 };
             } else {
-                filter.StatusStt = new EvalRstParams().StatusStt;
+                filter.StatusStt = null;
             }
 
             this.filter.UKTZED = this.uteUKTZED.Text;

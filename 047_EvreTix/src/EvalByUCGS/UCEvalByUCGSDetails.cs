@@ -196,7 +196,7 @@ namespace EvreTix.EvalByUCGS
             }
 
             if (loadError != null)
-                MessageBox.Show(loadError.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MsgBox.Show(loadError.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void GridExitEditMode()

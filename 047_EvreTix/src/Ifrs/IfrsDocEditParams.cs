@@ -80,7 +80,7 @@ private void ShowDocAttachment(IUCDocEdit ucDocEdit, ReportCell cell, int tableR
     {
         fileName = "doc.pdf";
     }
-    if (IsExecutableExtension(fileName))
+    if (!ZvitShared.Helpers.PDAppendixHelper.isCorrectFileExtension(System.IO.Path.GetExtension(fileName)))
     {
         ZvitClientInterface.MsgBox.Show("Не вдалось відкрити документ",
             System.Windows.Forms.MessageBoxIcon.Error);
@@ -175,28 +175,6 @@ private void ShowDocAttachment(IUCDocEdit ucDocEdit, ReportCell cell, int tableR
     {
         ZvitClientInterface.MsgBox.Show("Помилка: " + ex.Message);
     }
-}
-
-private static readonly string[] ExecutableExtensions = new string[]
-{
-    ".exe", ".com", ".bat", ".cmd", ".scr", ".pif", ".vbs", ".vbe", ".vb", ".js", ".jse",
-    ".wsf", ".wsh", ".ws", ".wsc", ".sct", ".ps1", ".psm1", ".msi", ".msp", ".mst", ".hta", ".cpl",
-    ".lnk", ".reg", ".jar", ".dll", ".url", ".inf", ".scf", ".msc", ".chm", ".application",
-    ".appref-ms", ".gadget", ".shs", ".sys", ".drv", ".ocx"
-};
-
-internal static bool IsExecutableExtension(string fileName)
-{
-    // Windows отбрасывает завершающие точки и пробелы в имени файла
-    string ext = System.IO.Path.GetExtension(fileName.TrimEnd('.', ' '));
-    foreach (string bad in ExecutableExtensions)
-    {
-        if (string.Equals(ext, bad, StringComparison.OrdinalIgnoreCase))
-        {
-            return true;
-        }
-    }
-    return false;
 }
 	}
 }

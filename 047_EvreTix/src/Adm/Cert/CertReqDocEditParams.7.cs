@@ -175,7 +175,7 @@ namespace EvreTix.Adm.Cert
 
 
                                                 if (cerStore is null || cerStore.Rows.Count == 0)
-                                                    cerStore = ZvitInterface.ObjHelper.GetCert.GetCertBySerial(nextKeyIfo.keyId,
+                                                    cerStore = ZvitInterface.ObjHelper.GetCert.GetCertBySerial(ZvitInterface.CertUtils.TrimPublicKeyId(nextKeyIfo.keyId),
                                                         ZvitInterface.CertAppointment.Auth);
 
                                                 // A key whose certificate ends today still counts as

@@ -355,8 +355,8 @@ namespace EvreTix.Adm.Cert
 
 		public bool CloseQuery()
 		{
-			// Dates are stored as dd.MM.yyyy and read back with Convert.ToDateTime, so the two
-			// formats must stay compatible.
+			// Dates are stored as dd.MM.yyyy; from and to are read back with Convert.ToDateTime and
+			// the period with ParseExact, so the formats must stay compatible.
 			SetConfigValue(SETK_PERIOD_FROM, fromDate.DateTime.ToString("dd.MM.yyyy"));
 			SetConfigValue(SETK_PERIOD_TO, toDate.DateTime.ToString("dd.MM.yyyy"));
 			SetConfigValue(SETK_PERIOD_PER, this.DT_Period.ToString("dd.MM.yyyy"));

@@ -342,7 +342,7 @@ namespace EvreTix.Adm.Cert
 				string text6 = vDoc.GetStringValue(propertyInfoByName3) ?? string.Empty;
 				// Any form with ORG_EMAIL gets the pattern check, Z0200107 included. An empty
 				// address is skipped here because the required check covers it.
-				if (!string.IsNullOrEmpty(text6) && !new Regex(_RegexEmailPattern).IsMatch(text6))
+				if (!string.IsNullOrEmpty(text6) && !new Regex(@"\A(?:" + _RegexEmailPattern + @")\z").IsMatch(text6))
 				{
 					vDoc.ErrorInfoList.Add(new MELVILIA.Report.Document.ErorrInfo("ORG_EMAIL", Properties.Resources.CertReqWrongEmail));
 				}

@@ -100,12 +100,8 @@ namespace EvreTix.CorrespondenceJournal.Settings
 				guid = saved;
 				// If the dialog is cancelled, the previously saved ERPGuid is kept and shown;
 				// without a valid saved one, guid stays empty and the caller shows the prompt.
-				if (!FormSelectObjFactory.SelectObjFactory(connections, ref modify, ref guid))
-				{
-					guid = saved;
-					if (guid == Guid.Empty)
-						return;
-				}
+				if (!FormSelectObjFactory.SelectObjFactory(connections, ref modify, ref guid) && guid == Guid.Empty)
+					return;
 			}
 			else if (connections.Count == 1)
 			{

@@ -58,7 +58,7 @@ namespace EvreTix.Nakl.ImportFromDBF
             {
                 if (fs != null)
                     fs.Dispose();
-                ftp.Dispose();
+                (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).DelTmpFileStream(ftp);
                 throw;
             }
         }

@@ -55,7 +55,7 @@ namespace EvreTix.Nakl.ImportFromDBF
             {
                 if (file != null)
                     file.Close();
-                uploadStream.Close();
+                (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IProgress)) as IProgress).DelTmpFileStream(uploadStream);
                 throw;
             }
             // The copy is rewound so the server reads it from the start. The caller owns the open
