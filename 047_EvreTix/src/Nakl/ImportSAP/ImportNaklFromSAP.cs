@@ -309,23 +309,29 @@ namespace EvreTix.Nakl.ImportSAP
             Guid retVal = ObjHelper.Progress.GetTmpFileId();
 
             FileStream fs = File.OpenRead(FileName);
-            // 1 MiB (1,048,576 bytes) per chunk. A 2.5 MiB file is sent as 1 MiB, 1 MiB and 0.5
-            // MiB.
-            int readsize = 1*1024*1024;
-
-            byte[] buffer = new byte[readsize];
-            int readed = fs.Read(buffer, 0, readsize);
-
-            // Read may return fewer bytes than the buffer holds, so only `readed` bytes are
-            // written, and none of the previous chunk's tail. Zero means end of file. An empty
-            // file writes nothing but still returns an id.
-            while (readed > 0)
+            try
             {
-                ObjHelper.Progress.WriteBufferToTempFile(retVal, buffer, readed);
-                readed = fs.Read(buffer, 0, readsize);
+                // 1 MiB (1,048,576 bytes) per chunk. A 2.5 MiB file is sent as 1 MiB, 1 MiB and 0.5
+                // MiB.
+                int readsize = 1*1024*1024;
+
+                byte[] buffer = new byte[readsize];
+                int readed = fs.Read(buffer, 0, readsize);
+
+                // Read may return fewer bytes than the buffer holds, so only `readed` bytes are
+                // written, and none of the previous chunk's tail. Zero means end of file. An empty
+                // file writes nothing but still returns an id.
+                while (readed > 0)
+                {
+                    ObjHelper.Progress.WriteBufferToTempFile(retVal, buffer, readed);
+                    readed = fs.Read(buffer, 0, readsize);
+                }
             }
-            fs.Close();
-            fs.Dispose();
+            finally
+            {
+                fs.Close();
+                fs.Dispose();
+            }
 
             // Rewinds the temp file so the server reads it from the start.
             ObjHelper.Progress.SeekToBegin(retVal);
