@@ -106,10 +106,10 @@ namespace EvreTix.Nakl
                                     // later row in the loop. That changes the "ipn == 0" branch of
                                     // the re-creation check below.
                                     isNewPartner = true;
-                                    // Both calls pass the edrpou, even the one named ByIPN.
+                                    // The certificate is attached by IPN and by edrpou.
                                     // Failures are swallowed so that a certificate problem does
                                     // not stop the address-book step.
-                                    ObjHelper.GetIPartner.UpdateCertificateByIPN(row["edrpou"].ToString(), row["certificate"].ToString());
+                                    ObjHelper.GetIPartner.UpdateCertificateByIPN(row["ipn"].ToString(), row["certificate"].ToString());
                                     ObjHelper.GetIPartner.UpdateCertificateByEdrpou(row["edrpou"].ToString(), row["certificate"].ToString());
 
                                 }
@@ -195,7 +195,7 @@ namespace EvreTix.Nakl
                                         }
                                         try
                                         {
-                                            ObjHelper.GetIPartner.UpdateCertificateByIPN(row["edrpou"].ToString(), row["certificate"].ToString());
+                                            ObjHelper.GetIPartner.UpdateCertificateByIPN(row["ipn"].ToString(), row["certificate"].ToString());
                                             ObjHelper.GetIPartner.UpdateCertificateByEdrpou(row["edrpou"].ToString(), row["certificate"].ToString());
                                             ObjHelper.GetIPartner.UpdateAddressByIPN(row["ipn"].ToString(), row["address"].ToString());
                                         }
@@ -289,11 +289,9 @@ namespace EvreTix.Nakl
                                         //Сертификат обновили из расширенной инфы
 
                                         UACertInfo certInfo = new UACertInfo();
-                                        // certData here is still what GetCert returned, even
-                                        // though that call failed. UpdatePartnerCert does not
-                                        // refresh this local, so parsing works on that value and
-                                        // serial may be unset.
-                                        if (UniCryptWrapper.UCL_Cert_GetStructB(certData, ref certInfo) == 0)
+                                        // certData and serial are read again from the address book
+                                        // after the update.
+                                        if (PartnerCertHelper.GetCert(row["edrpou"].ToString(), isBackground, out serial, out altSerial, out certData) && UniCryptWrapper.UCL_Cert_GetStructB(certData, ref certInfo) == 0)
                                         {
                                             string edrpou = row["edrpou"].ToString();
                                             string ipn = row["ipn"].ToString();
