@@ -472,9 +472,9 @@ namespace EvreTix.Nakl
 							)
 						{
 							rp.SaveDocSTT(currentDocToParner.CardCode, (int)currentDocToParner.SendStt);
-							// SEND_PERSON.Value is read without a HasValue check, so a null value
-							// throws here.
-							nakls.SetNaklSendStatus(currentDocToParner.CardCode, currentDocToParner.FormCode, (NaklStatus)currentDocToParner.SEND_PERSON.Value);
+							// The partner send status is restored only when SEND_PERSON has a value.
+							if (currentDocToParner.SEND_PERSON.HasValue)
+								nakls.SetNaklSendStatus(currentDocToParner.CardCode, currentDocToParner.FormCode, (NaklStatus)currentDocToParner.SEND_PERSON.Value);
 						}
 					}
 				}
@@ -1233,10 +1233,9 @@ namespace EvreTix.Nakl
 				if (!isD2Form)
 				{
 					// For non-D2 forms, forms 11306 and 11327 have no table dates from
-					// NaklFunction.Date01012015 onward. This line reads DocDate.Value unguarded,
-					// so it assumes that when only SetDynTablesDatePN is set, DocDate is still
-					// present.
-					existsDatesDynTables = copyEventArgs.DocDate.Value < NaklFunction.Date01012015 ||
+					// NaklFunction.Date01012015 onward. Without a new DocDate those two forms
+					// get no table dates.
+					existsDatesDynTables = (copyEventArgs.DocDate.HasValue && copyEventArgs.DocDate.Value < NaklFunction.Date01012015) ||
 						zDoc.FormCode != 11306 && zDoc.FormCode != 11327;
 				}
 				if (existsDatesDynTables)
@@ -1330,11 +1329,17 @@ namespace EvreTix.Nakl
 			try
 			{
 				MELVILIA.Document.VisualDocument doc = ObjHelper.GetReps.OpenDocument(currentCardCode, true).GetDocumentInstance();
-				string adres = ((AbstractDocumentRow)doc).GetValue("N5").ToString();
-				string certificate = ((AbstractDocumentRow)doc).GetValue("N7").ToString();
-				MessageBox.Show("адрес- " + adres + "свидетельство -" + certificate);
-				ObjHelper.GetIPartner.UpdateAddressAndCertificate(currentEdrpou, adres, certificate);
-				ObjHelper.GetReps.CloseDocument(currentCardCode);
+				try
+				{
+					string adres = ((AbstractDocumentRow)doc).GetValue("N5").ToString();
+					string certificate = ((AbstractDocumentRow)doc).GetValue("N7").ToString();
+					MessageBox.Show("адрес- " + adres + "свидетельство -" + certificate);
+					ObjHelper.GetIPartner.UpdateAddressAndCertificate(currentEdrpou, adres, certificate);
+				}
+				finally
+				{
+					ObjHelper.GetReps.CloseDocument(currentCardCode);
+				}
 			}
 			catch
 			{ }
@@ -1350,8 +1355,14 @@ namespace EvreTix.Nakl
 			try
 			{
 				MELVILIA.Document.VisualDocument doc = ObjHelper.GetReps.OpenDocument(currentCardCode, true).GetDocumentInstance();
-				certificate = ((AbstractDocumentRow)doc).GetValue("N7").ToString();
-				ObjHelper.GetReps.CloseDocument(currentCardCode);
+				try
+				{
+					certificate = ((AbstractDocumentRow)doc).GetValue("N7").ToString();
+				}
+				finally
+				{
+					ObjHelper.GetReps.CloseDocument(currentCardCode);
+				}
 			}
 			catch
 			{ }
@@ -1368,8 +1379,14 @@ namespace EvreTix.Nakl
 			try
 			{
 				MELVILIA.Document.VisualDocument doc = ObjHelper.GetReps.OpenDocument(currentCardCode, true).GetDocumentInstance();
-				address = ((AbstractDocumentRow)doc).GetValue("N5").ToString();
-				ObjHelper.GetReps.CloseDocument(currentCardCode);
+				try
+				{
+					address = ((AbstractDocumentRow)doc).GetValue("N5").ToString();
+				}
+				finally
+				{
+					ObjHelper.GetReps.CloseDocument(currentCardCode);
+				}
 			}
 			catch
 			{ }
@@ -1386,8 +1403,14 @@ namespace EvreTix.Nakl
 			try
 			{
 				MELVILIA.Document.VisualDocument doc = ObjHelper.GetReps.OpenDocument(currentCardCode, true).GetDocumentInstance();
-				edrpou = ((AbstractDocumentRow)doc).GetValue("EDR_POK").ToString();
-				ObjHelper.GetReps.CloseDocument(currentCardCode);
+				try
+				{
+					edrpou = ((AbstractDocumentRow)doc).GetValue("EDR_POK").ToString();
+				}
+				finally
+				{
+					ObjHelper.GetReps.CloseDocument(currentCardCode);
+				}
 			}
 			catch
 			{ }
@@ -1404,8 +1427,14 @@ namespace EvreTix.Nakl
 			try
 			{
 				MELVILIA.Document.VisualDocument doc = ObjHelper.GetReps.OpenDocument(currentCardCode, true).GetDocumentInstance();
-				phoneNumber = ((AbstractDocumentRow)doc).GetValue("SIDE_TEL_K").ToString();
-				ObjHelper.GetReps.CloseDocument(currentCardCode);
+				try
+				{
+					phoneNumber = ((AbstractDocumentRow)doc).GetValue("SIDE_TEL_K").ToString();
+				}
+				finally
+				{
+					ObjHelper.GetReps.CloseDocument(currentCardCode);
+				}
 			}
 			catch
 			{
