@@ -71,6 +71,8 @@ namespace EvreTix.Nakl
                 // during the load.
                 while (!th.Join(10))
                     Application.DoEvents();
+                if (prms.Failed)
+                    return;
                 // Saves again after the worker returns so the register holds the documents it
                 // loaded; the first save happens before the load starts.
                 naklRst.DocSave(naklRst.RstType, perType, perDate);
@@ -116,6 +118,7 @@ namespace EvreTix.Nakl
             }
             catch(Exception exc)
             {
+                ((LoadDocsThParams)prms).Failed = true;
                 MsgBox.Show(exc.ToString());
             }
         }
@@ -130,6 +133,7 @@ namespace EvreTix.Nakl
             public DateTime PerDate;
             public long RstCardCode;
             public List<long> IdOrgList;
+            public bool Failed;
         }
 
     }
