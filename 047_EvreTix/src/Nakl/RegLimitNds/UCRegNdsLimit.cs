@@ -286,13 +286,27 @@ namespace EvreTix.Nakl.RegLimitNds
 			{
 				// The fill runs on a worker thread; joining in 100 ms slices with DoEvents keeps
 				// the window painting until it ends.
-				System.Threading.Thread trd = new System.Threading.Thread(() => ZvitInterface.ObjHelper.GetNakl.NdsRegLimitFillData(Client.Globals.CurrentFirm));
+				Exception fillEx = null;
+				System.Threading.Thread trd = new System.Threading.Thread(() =>
+				{
+					try
+					{
+						ZvitInterface.ObjHelper.GetNakl.NdsRegLimitFillData(Client.Globals.CurrentFirm);
+					}
+					catch (Exception ex)
+					{
+						fillEx = ex;
+					}
+				});
 				trd.Start();
 
 				while (!trd.Join(100))				
 				{					
 					Application.DoEvents();
 				}
+
+				if (fillEx != null)
+					throw fillEx;
 
                 if (_UCDetailRegLimit != null)
                 {
