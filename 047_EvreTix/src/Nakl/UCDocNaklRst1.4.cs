@@ -408,6 +408,22 @@ namespace EvreTix.Nakl
                 if (S1.SummaryType != SummaryType.Custom) S1.SummaryType = SummaryType.Custom;
                 S1.CustomSummaryCalculator = new CustomSummary((double)A1_83);
 
+                S1 = TB.Summaries["A91_SUM"];
+                if (S1.SummaryType != SummaryType.Custom) S1.SummaryType = SummaryType.Custom;
+                S1.CustomSummaryCalculator = new CustomSummary((double)A1_91);
+
+                S1 = TB.Summaries["A101_SUM"];
+                if (S1.SummaryType != SummaryType.Custom) S1.SummaryType = SummaryType.Custom;
+                S1.CustomSummaryCalculator = new CustomSummary((double)A1_101);
+
+                S1 = TB.Summaries["A111_SUM"];
+                if (S1.SummaryType != SummaryType.Custom) S1.SummaryType = SummaryType.Custom;
+                S1.CustomSummaryCalculator = new CustomSummary((double)A1_111);
+
+                S1 = TB.Summaries["A121_SUM"];
+                if (S1.SummaryType != SummaryType.Custom) S1.SummaryType = SummaryType.Custom;
+                S1.CustomSummaryCalculator = new CustomSummary((double)A1_121);
+
                 // Rows can be added only on the last page of a document that is neither blocked
                 // nor read-only. Every other page gets no add row and no empty filler rows, so new
                 // records always go after the existing ones.
