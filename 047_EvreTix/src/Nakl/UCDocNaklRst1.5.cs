@@ -538,11 +538,11 @@ namespace EvreTix.Nakl
                 while (grid.Selected.Rows.Count > 0)
                     grid.Selected.Rows[0].Delete(false);
             }
-            // Once the selected rows are gone, the active row, if any, is offered for deletion as
-            // well. This always asks, even when withQuestion is false.
-            if (grid.ActiveRow != null)
+            // When no rows are selected, the active row, if any, is offered for deletion
+            // instead. It asks only when withQuestion is true.
+            else if (grid.ActiveRow != null)
             {
-                if (MsgBox.Show(
+                if (!withQuestion || MsgBox.Show(
                 NaklResource.delrows,
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) == DialogResult.Yes)
