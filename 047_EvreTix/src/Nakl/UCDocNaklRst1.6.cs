@@ -273,7 +273,8 @@ namespace EvreTix.Nakl
             // the footer unchanged.
             if (key == "TAB1_A6" || key == "TAB1_A7" || key == "TAB1_A8" || key == "TAB1_A9" || key == "TAB1_A10" ||
                 key == "TAB1_A11" || key == "TAB1_A12" || key == "TAB1_A13" || key == "TAB1_A14" || key == "TAB1_A71" ||
-                key == "TAB1_A81" || key == "TAB1_A73" || key == "TAB1_A83" || key == "TAB1_A72" || key == "TAB1_A82")
+                key == "TAB1_A81" || key == "TAB1_A73" || key == "TAB1_A83" || key == "TAB1_A72" || key == "TAB1_A82" ||
+                key == "TAB1_A91" || key == "TAB1_A101" || key == "TAB1_A111" || key == "TAB1_A121")
             {
                 NaklDS.FJ1201501_TAB1Row row = ((e.Cell.Row.ListObject as System.Data.DataRowView).Row as NaklDS.FJ1201501_TAB1Row);
 
