@@ -84,7 +84,16 @@ namespace EvreTix.Nakl
                     case "PZOB":
                         // код должен быть числом
                         if (e.Cell.Value != DBNull.Value && !string.IsNullOrEmpty(e.Cell.Value.ToString()))
-                            Convert.ToInt32(e.Cell.Value);
+                        {
+                            try
+                            {
+                                Convert.ToInt32(e.Cell.Value);
+                            }
+                            catch (FormatException)
+                            {
+                                e.Cell.Value = DBNull.Value;
+                            }
+                        }
                         break;
 
                     case "TAB2_A7":
@@ -206,8 +215,7 @@ namespace EvreTix.Nakl
 
                 // Every handled edit ends by recomputing TAB2_A6. For example, TAB2_A7 = 1000 and
                 // TAB2_A8 = 200 with all other total columns empty gives 1200. An exception in any
-                // case above, such as a non-numeric PZOB, falls into the empty catch and skips
-                // this step.
+                // case above falls into the empty catch and skips this step.
                 double total = GetRowTotal(row);
                 CurrCellUpdated = "TAB2_A6";
                 row.Cells["TAB2_A6"].Value = Math.Round(total, 2, MidpointRounding.AwayFromZero);
@@ -438,7 +446,9 @@ namespace EvreTix.Nakl
             if (cell.Column.Key == "PZOB")
             {
                 // The code is read from the cell. An empty cell looks up with 0.
-                long code = cell.Value == DBNull.Value ? 0L : Convert.ToInt64(e.Cell.Value);
+                long code;
+                if (cell.Value == DBNull.Value || !long.TryParse(cell.Value.ToString(), out code))
+                    code = 0L;
                 // From the cutoff date onward, the reference lookup is filtered by an extra
                 // argument of 2.
                 if (dateBeg >= new DateTime(2011, 3, 1))
