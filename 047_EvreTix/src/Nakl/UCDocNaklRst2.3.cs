@@ -183,6 +183,8 @@ namespace EvreTix.Nakl
             {
                 RemoveSummariesItem("TAB2_A71", ref band);
                 RemoveSummariesItem("TAB2_A81", ref band);
+                RemoveSummariesItem("TAB2_A73", ref band);
+                RemoveSummariesItem("TAB2_A83", ref band);
                 RemoveSummariesItem("TAB2_A14", ref band);
             }
         }
