@@ -313,6 +313,30 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// A line added on the issued invoices' tab, numbered automatically, while lines hold the counter's value (1) and
+        /// the next one (2): it gets a RECNO that no other line has.
+        /// </summary>
+        [Fact]
+        public void ALineAddedWhileTheNextRecnosAreTakenGetsAFreeOne()
+        {
+            InRegister(new DateTime(2014, 12, 1), Template(("N3", TypeProperty.typeText)), (main, view, rst, window) =>
+            {
+                System.Transactions.Transaction.Current = null;
+                var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+                using (var con = db.NewConnect())
+                    db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (@card, 2, '2', 'ТОВ Покупець 2')", "card", Rst);
+                view.GetType().GetMethod("refresh_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                object issued = view.GetType().GetField("_DocNaklRst2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                issued.GetType().GetField("RowCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(issued, 1);
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)issued.GetType().GetField("uGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(issued);
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.AddNew));
+                var recnos = grid.Rows.Select(r => Convert.ToInt64(r.Cells["RECNO"].Value)).ToList();
+                Assert.Equal(3, recnos.Count);
+                Assert.Equal(recnos.Count, recnos.Distinct().Count());
+            });
+        }
+
+        /// <summary>
         /// A received tax invoice of the month (NAKL_TYPE 0) that no line holds: listed on the register's tab of absent
         /// documents with its seller, ticked and imported (imp_rec, the period's dialog FormNaklSelPer answered OK,
         /// DocNaklRst.ImportNakl, INakl.ConvertDocNaklToLine) it becomes the register's received line (INaklData2.AddNakl's

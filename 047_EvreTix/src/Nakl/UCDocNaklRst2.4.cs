@@ -199,12 +199,18 @@ namespace EvreTix.Nakl
                             max = val;
                     }
                 }
-                // RowCount is raised by one only when a collision was found; a single step does
-                // not check that the next value is free, so two used RECNO values in a row still
-                // give a duplicate.
-                if (error)
+                // RowCount is raised while it collides with a used RECNO, rechecking every row
+                // after each step, so the new row gets a free value.
+                while (error)
                 {
                     this.RowCount++;
+                    error = false;
+                    for (int j = 0; j < this.uGrid.Rows.Count; j++)
+                    {
+                        object usedrec = this.uGrid.Rows[j].Cells["RECNO"].Value;
+                        if (usedrec != System.DBNull.Value && Convert.ToInt64(usedrec) == this.RowCount)
+                            error = true;
+                    }
                 }
                 rc = this.RowCount;
                 // task 457845 - черновики документов с галкой "Авто" получают одинаковый номер
@@ -520,12 +526,13 @@ namespace EvreTix.Nakl
                 // shrinks the collection.
                 while (tempGrid.Selected.Rows.Count > 0)
                     tempGrid.Selected.Rows[0].Delete(false);
+                return;
             }
             if (tempGrid.ActiveRow == null)
                 return;
-            // After deleting the selection the active row is still asked about separately, even
-            // when withQuestion is false.
-            if (MsgBox.Show(NaklResource.delrows, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            // With no selection the active row is deleted, asking first only when withQuestion
+            // is true.
+            if (!withQuestion || MsgBox.Show(NaklResource.delrows, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 tempGrid.ActiveRow.Delete(false);
         }
 
