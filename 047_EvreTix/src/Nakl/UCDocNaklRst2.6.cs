@@ -211,7 +211,7 @@ namespace EvreTix.Nakl
 						mainRow["A2_73"] = totalA73;
 						totalA83 = ((mainRow["A2_83"] == DBNull.Value) ? 0.0 : Convert.ToDouble(mainRow["A2_83"]));
 						totalA83 -= rowA83;
-						band.Summaries["A81_SUM"].CustomSummaryCalculator = new CustomSummary(totalA83);
+						band.Summaries["A83_SUM"].CustomSummaryCalculator = new CustomSummary(totalA83);
 						mainRow["A2_83"] = totalA83;
 						totalA14 = ((mainRow["A2_14"] == DBNull.Value) ? 0.0 : Convert.ToDouble(mainRow["A2_14"]));
 						totalA14 -= rowA14;
@@ -613,6 +613,11 @@ namespace EvreTix.Nakl
 				this.FDocNaklRst = null;
 			}
 			this.PerCombos.Dispose();
+			if (this._DelayTimer != null)
+			{
+				this._DelayTimer.Dispose();
+				this._DelayTimer = null;
+			}
 			if (disposing && this.components != null)
 			{
 				UltraCheckEditor ultraCheckEditor = this.ts.Control as UltraCheckEditor;
