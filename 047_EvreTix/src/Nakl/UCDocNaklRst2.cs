@@ -290,6 +290,7 @@ namespace EvreTix.Nakl
 				this.uGrid.DisplayLayout.EmptyRowSettings.ShowEmptyRows = false;
 				this.uGrid.DisplayLayout.Bands[0].Override.AllowUpdate = DefaultableBoolean.False;
 				this.uGrid.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.False;
+				this.uGrid.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
 				this.FDocNaklRst.EnableMenuItems(false, ZvitInterface.MenuEnableType.etEdit);
 			}
 			else
