@@ -271,6 +271,8 @@ namespace EvreTix.Nakl
       if (this._LockCheck)
         return;
       this._LockCheck = true;
+      try
+      {
       // The old error panel is hidden before the check so that results from an earlier run are not
       // left on screen.
       if (!ZvitClientInterface.Client.Globals.ModernView)
@@ -366,12 +368,17 @@ namespace EvreTix.Nakl
               this._DocNaklRst.NaklStatusEvent("Статус: " + this._DocNaklRst.GetStatusName(this._DocNaklRst.DocumentStatus));
           }
         }
-        catch
+        catch (Exception ex)
         {
+          ZvitClientInterface.MsgBox.Show(ex.Message);
         }
       }
-      // The guard is released once the check has finished, whatever its result.
-      this._LockCheck = false;
+      }
+      finally
+      {
+        // The guard is released once the check has finished, whatever its result.
+        this._LockCheck = false;
+      }
     }
 
     /// <summary>
