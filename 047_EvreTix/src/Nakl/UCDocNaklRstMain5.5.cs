@@ -532,14 +532,16 @@ namespace EvreTix.Nakl {
             richTBox.Clear();
             richTBox.AppendText(sb.ToString());
 
+            using (richTBox)
             using (SaveFileDialog saveFileDialog = new SaveFileDialog()) {
                 saveFileDialog.Filter = @"Word|*.rtf";
 
                 if (saveFileDialog.ShowDialog(this) == DialogResult.OK && saveFileDialog.FileName.Length > 0) {
                     try {
-                        // A save error is swallowed and the user is not told.
+                        // A save error is shown to the user.
                         richTBox.SaveFile(saveFileDialog.FileName);
-                    } catch (Exception) {
+                    } catch (Exception ex) {
+                        MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                 }
