@@ -349,7 +349,7 @@ namespace EvreTix.Nakl
                         // position map is reloaded and the lookup is tried once more.
                         _FieldHelpPos.Clear();
                         _FieldHelpPos = objReps.GetHelpFieldsPos((int)FormCode);
-                        buffer = objReps.GetDataHelpFieldsFromPos((int)FormCode, _FieldHelpPos[colKey]);
+                        buffer = _FieldHelpPos.ContainsKey(colKey) ? objReps.GetDataHelpFieldsFromPos((int)FormCode, _FieldHelpPos[colKey]) : null;
                     }
                 }
 
