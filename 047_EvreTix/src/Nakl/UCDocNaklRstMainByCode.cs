@@ -161,7 +161,7 @@ namespace EvreTix.Nakl
         private void SetOrgInfo(long Cardcode)
         {
             Dictionary<string, object> dic = ObjHelper.GetReps.GetCardFieldsData(Cardcode, new string[] { "IDORG" });
-            if (dic.Count > 0)
+            if (dic.Count > 0 && dic["IDORG"] != null && dic["IDORG"] != DBNull.Value)
                 idorg = Convert.ToInt64(dic["IDORG"]);
 
             // idorg stays 0 when the card has no organisation. In that case both labels stay empty
@@ -441,6 +441,7 @@ namespace EvreTix.Nakl
                     control = c as UCDocNaklRstMainByCode;
                     c = c.Parent;
                 } while (control == null && c != null);
+                if (control != null) break;
             }
             return control;
         }
