@@ -111,7 +111,7 @@ namespace EvreTix.Org
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["LEADTELW"].ToString());
           writer.WriteElementString("LEADTELH", ((DataRow)orgDS.ORG.Rows[0])["LEADTELH"] == DBNull.Value ?
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["LEADTELH"].ToString());
-          writer.WriteElementString("LEADTELADD", ((DataRow)orgDS.ORG.Rows[0])["NAME"] == DBNull.Value ?
+          writer.WriteElementString("LEADTELADD", ((DataRow)orgDS.ORG.Rows[0])["LEADTELADD"] == DBNull.Value ?
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["LEADTELADD"].ToString());
           writer.WriteElementString("LEADPOS", ((DataRow)orgDS.ORG.Rows[0])["LEADPOS"] == DBNull.Value ?
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["LEADPOS"].ToString());
@@ -231,7 +231,7 @@ namespace EvreTix.Org
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["WATER"].ToString());
           writer.WriteElementString("ISSUENAME", ((DataRow)orgDS.ORG.Rows[0])["ISSUENAME"] == DBNull.Value ?
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["ISSUENAME"].ToString());
-          writer.WriteElementString("KVEDNUM", ((DataRow)orgDS.ORG.Rows[0])["NAME"] == DBNull.Value ?
+          writer.WriteElementString("KVEDNUM", ((DataRow)orgDS.ORG.Rows[0])["KVEDNUM"] == DBNull.Value ?
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["KVEDNUM"].ToString());
           writer.WriteElementString("KVEDNAME", ((DataRow)orgDS.ORG.Rows[0])["KVEDNAME"] == DBNull.Value ?
                                           "" : ((DataRow)orgDS.ORG.Rows[0])["KVEDNAME"].ToString());
