@@ -38,10 +38,16 @@ namespace EvreTix.Org
 			{
 				try
 				{
-					// Errors from EndEdit are swallowed, so OK still returns true.
+					// An error from EndEdit means the row was not saved, so the edit is undone and false is returned.
 					dataRowView.EndEdit();
 				}
-				catch{}
+				catch
+				{
+					if(isNew) dataRowView.Delete();
+					else dataRowView.CancelEdit();
+					uf.Dispose();
+					return false;
+				}
 				uf.Dispose();
 				return true;
 			}
