@@ -62,7 +62,12 @@ namespace EvreTix.Org
                     // disposed.
                     frm.dtbindingSource.EndEdit();
                 }
-                catch { }
+                catch
+                {
+                    frm.dtbindingSource.CancelEdit();
+                    frm.Dispose();
+                    return false;
+                }
                 frm.Dispose();
                 return true;
             }
