@@ -71,14 +71,14 @@ namespace EvreTix.Org
 			UltraTextEditor ute = (UltraTextEditor)sender;
 			int carret = ute.SelectionStart;
 			string txt = ute.Text;
-			// Backspace (char 8) is always let through, and a caret at the end of the text skips
-			// the check.
-			if (carret >= 0 && carret < txt.Length && e.KeyChar != (char)8)
+			// Backspace (char 8) is always let through; at the end of the text only the character
+			// before the caret is checked.
+			if (carret >= 0 && carret <= txt.Length && e.KeyChar != (char)8)
 			{
 				// A separator is refused when either neighbour of the caret is already a
 				// separator, so typing never produces a doubled space; pasted text is not filtered
 				// here and is collapsed on save.
-				if ((carret > 0 && char.IsSeparator(txt[carret - 1])) || char.IsSeparator(txt[carret]))
+				if ((carret > 0 && char.IsSeparator(txt[carret - 1])) || (carret < txt.Length && char.IsSeparator(txt[carret])))
 				{
 					if (char.IsSeparator(e.KeyChar))
 					{
@@ -178,6 +178,7 @@ namespace EvreTix.Org
 				org_history_rec_edit.orgHistoryBS.Position = ind;
 			}
 			bool edit_success = org_history_rec_edit.ShowDialog() == DialogResult.OK;
+			org_history_rec_edit.Dispose();
 			return edit_success;
 		}
 
