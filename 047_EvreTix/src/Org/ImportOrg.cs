@@ -114,7 +114,7 @@ namespace EvreTix.Org
                     bool aIsOld = false;
                     bool aIsNew = false;
 
-                    using (FileStream fs = new FileStream(aLoadFileName, FileMode.Open))
+                    using (FileStream fs = new FileStream(aLoadFileName, FileMode.Open, FileAccess.Read))
                     {
                         fileBody = new byte[fs.Length];
                         fs.Read(fileBody, 0, (int)fs.Length);
