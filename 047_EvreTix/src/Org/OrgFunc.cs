@@ -124,7 +124,7 @@ namespace EvreTix.Org
 
         public static bool EMailCheck(string str)
         {
-            return Regex.IsMatch(str, patternEmail) && EmailSymbolCheck(str);
+            return Regex.IsMatch(str, patternEmail) && str.All(c => EmailSymbolCheck(c.ToString()));
         }
         public static bool EMailCheckEx(string ctrlEmailText, string charVal = null, bool isKeyPresMode = false)
         {
