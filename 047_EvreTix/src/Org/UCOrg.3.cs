@@ -156,17 +156,17 @@ namespace EvreTix.Org
                             // opened.
                             if (iOrg == null)
                                 return;
-                            // This reads ORGADR[0], not the row matched by "JUR = 1", so it uses
-                            // the first address row whatever its type.
-                            if (!orgOneDS.ORGADR[0].IsLOCALITYNull())
+                            // This reads the row matched by "JUR = 1", the legal address.
+                            System.Data.DataRow jurAdr = orgOneDS.ORGADR.Select("JUR = 1")[0];
+                            if (!jurAdr.IsNull("LOCALITY"))
                                 currentRegion = iOrg.GetRegionInLocality(
-                                       Convert.ToInt32(orgOneDS.ORGADR[0].LOCALITY));
+                                       Convert.ToInt32(jurAdr["LOCALITY"]));
                             // A missing or non-positive region from the locality falls back to the
-                            // region column of the first address row. The HasValue test is placed
+                            // region column of the legal address row. The HasValue test is placed
                             // second, but a lifted comparison with null is already false, so the
                             // order does not matter.
                             if (currentRegion < 1 || !currentRegion.HasValue)
-                                currentRegion = Convert.ToInt64(orgOneDS.ORGADR[0].REGION);
+                                currentRegion = Convert.ToInt64(jurAdr["REGION"]);
                         }
                         catch { /* некритична помилка */ }
                     }
