@@ -727,10 +727,10 @@ namespace EvreTix.Org
 
                 long? city = null;
 
-                // The region filter comes from ORGADR[0], which is not necessarily the legal
-                // address found by the Select. Errors while reading it are ignored, and the search
-                // then runs without a region.
-                if (this.orgOneDS.ORGADR.Select("JUR = 1").Length > 0)
+                // The region filter comes from the legal address found by the Select. Errors while
+                // reading it are ignored, and the search then runs without a region.
+                var jurRows = this.orgOneDS.ORGADR.Select("JUR = 1");
+                if (jurRows.Length > 0)
                 {
                     try
                     {
@@ -739,17 +739,18 @@ namespace EvreTix.Org
                             return;
                         }
 
-                        if (!this.orgOneDS.ORGADR[0].IsREGIONNull())
+                        var jurAdr = (OrgDS.ORGADRRow)jurRows[0];
+                        if (!jurAdr.IsREGIONNull())
                         {
-                            city = Convert.ToInt64(this.orgOneDS.ORGADR[0].REGION);
+                            city = Convert.ToInt64(jurAdr.REGION);
                         }
 
                         // When the region is missing or less than 1, a locality named "КИЇВ" maps
                         // to region 26.
-                        if (((city is null) || (city < 1)) && !this.orgOneDS.ORGADR[0].IsLOCALITYNAMENull())
+                        if (((city is null) || (city < 1)) && !jurAdr.IsLOCALITYNAMENull())
                         {
                             // хоть б так помогло
-                            if (this.orgOneDS.ORGADR[0].LOCALITYNAME == "КИЇВ")
+                            if (jurAdr.LOCALITYNAME == "КИЇВ")
                             {
                                 city = 26;
                             }
