@@ -410,7 +410,7 @@ namespace EvreTix.Org.UserControls
                 else if (combo.Visible)
                 {
                     cell.Row.Cells[this.GridFieldCode].Value = combo.Code;
-                    cell.Row.Cells[this.GridFieldName].Value = combo.Text;
+                    cell.Row.Cells[this.GridFieldName].Value = combo.GoverningBodyNameText;
                     combo.Visible = false;
                 }
             }
@@ -434,7 +434,7 @@ namespace EvreTix.Org.UserControls
                     // only once even if Leave and Enter both fire.
                     combo.Tag = null;
                     cell.Row.Cells[this.GridFieldCode].Value = combo.Code;
-                    cell.Row.Cells[this.GridFieldName].Value = combo.Text;
+                    cell.Row.Cells[this.GridFieldName].Value = combo.GoverningBodyNameText;
                     combo.Visible = false;
                 }
             }
@@ -457,7 +457,7 @@ namespace EvreTix.Org.UserControls
             if (cell == null) return;
             combo.Tag = null;
             cell.Row.Cells[this.GridFieldCode].Value = combo.Code;
-            cell.Row.Cells[this.GridFieldName].Value = combo.Text;
+            cell.Row.Cells[this.GridFieldName].Value = combo.GoverningBodyNameText;
             // A row with a negative index has no place in the grid's rows collection yet. A real
             // row is added through the binding source and then located in the grid so it can be
             // made active.
@@ -469,7 +469,7 @@ namespace EvreTix.Org.UserControls
                 if (rowView != null)
                 {
                     rowView.Row[this.GridFieldCode] = combo.Code;
-                    rowView.Row[this.GridFieldName] = combo.Text;
+                    rowView.Row[this.GridFieldName] = combo.GoverningBodyNameText;
 
                     // The table must have a primary key. Only its first column is used, and the
                     // match compares values as strings.
