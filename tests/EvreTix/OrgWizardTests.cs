@@ -353,6 +353,19 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>The e-mail page's more settings (FormMoreMailSettings) keep the saved ports of SSL servers on OK: the SSL boxes, loaded last, reset them to 995 and 465.</summary>
+        [Fact]
+        public void TheMoreMailSettingsKeepTheSavedPortsOfSslServers()
+        {
+            var settings = new FormMoreMailSettings.MoreMailSettings { POPSrv = "pop.mail.example", POPPort = 1995, POPssl = true, SMTPSrv = "smtp.mail.example", SMTPPort = 2465, SMTPssl = true };
+            using (Timer answer = RegisterRun.Answering(f => { if (f is FormMoreMailSettings) Field<IButtonControl>(f, "btOk").PerformClick(); }, text => { }))
+            {
+                answer.Start();
+                Assert.Equal(DialogResult.OK, FormMoreMailSettings.ShowForm(ref settings));
+            }
+            Assert.Equal(new[] { 1995, 2465 }, new int[] { settings.POPPort, settings.SMTPPort });
+        }
+
         /// <summary>A new address (the wizard's legal address, its "..." button) defaults to Ukraine: its code in the fresh install's countries' book.</summary>
         [Fact]
         public void ANewAddressTakesUkraineFromTheCountriesBook()

@@ -86,6 +86,9 @@ namespace EvreTix.Org.Wizard
             // port loaded below then overwrites that default.
             cbProto.SelectedIndex = settings.Proto != MailProto.pop ? 1 : 0;
             cbProto.Enabled = settings.POPSrv == null || !settings.POPSrv.EndsWith(ukr_net);
+            // A change of check state here runs SetDefaultPOPPort, and the saved port loaded below
+            // replaces that default.
+            cbPOPssl.Checked = settings.POPssl;
             // Setting the text runs edPOPSrv_TextChanged. For a ukr.net host, that handler forces
             // the protocol to item 1 and resets the port, which the next line then replaces with
             // the saved value.
@@ -93,16 +96,13 @@ namespace EvreTix.Org.Wizard
             edPOPPort.Value = settings.POPPort;
             edPOPLogin.Text = settings.POPLogin;
             edPOPPasw.Text = settings.POPPasw;
-            // A change of check state here runs SetDefaultPOPPort, which rewrites the port just
-            // loaded.
-            cbPOPssl.Checked = settings.POPssl;
             cbPOPAuth.Checked = settings.POPAuth;
 
             edSMTPSrv.Text = settings.SMTPSrv;
+            cbSMTPssl.Checked = settings.SMTPssl;
             edSMTPPort.Value = settings.SMTPPort;
             edSMTPLogin.Text = settings.SMTPLogin;
             edSMTPPasw.Text = settings.SMTPPasw;
-            cbSMTPssl.Checked = settings.SMTPssl;
             cbSMTPAuth.Checked = settings.SMTPAuth;
         }
 
@@ -142,8 +142,10 @@ namespace EvreTix.Org.Wizard
 
         public static DialogResult ShowForm(ref FormMoreMailSettings.MoreMailSettings settings)
         {
-            FormMoreMailSettings dlg = new FormMoreMailSettings(settings);
-            return dlg.ShowDialog(ref settings);
+            using (FormMoreMailSettings dlg = new FormMoreMailSettings(settings))
+            {
+                return dlg.ShowDialog(ref settings);
+            }
         }
 
         MailProto GetMailProto()
@@ -410,7 +412,7 @@ namespace EvreTix.Org.Wizard
             // 
             // cbProto
             // 
-            this.cbProto.DropDownStyle = DropDownStyle.DropDown;
+            this.cbProto.DropDownStyle = DropDownStyle.DropDownList;
             valueListItem7.DataValue = 0;
             resources.ApplyResources(valueListItem7, "valueListItem7");
             valueListItem7.ForceApplyResources = "";
