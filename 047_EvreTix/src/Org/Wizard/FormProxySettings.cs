@@ -217,8 +217,10 @@ namespace EvreTix.Org.Wizard
         /// </summary>
         public static DialogResult ShowForm(ref UserProxyDesc settings)
         {
-            FormProxySettings frm = new FormProxySettings(settings);
-            return frm.ShowDialog(ref settings);
+            using (FormProxySettings frm = new FormProxySettings(settings))
+            {
+                return frm.ShowDialog(ref settings);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -304,7 +306,7 @@ namespace EvreTix.Org.Wizard
                 var url = utEdProxyUrl.Text;
                 var startStr = "http://";
                 url = url.Replace(startStr, string.Empty);
-                if (!string.IsNullOrEmpty(url) && (int)unEdProxyPort.Value > 0)
+                if (!string.IsNullOrEmpty(url) && Convert.ToInt32(unEdProxyPort.Value) > 0)
                 {
                     if (Regex.IsMatch(url, VALIDHOSTNAMEREGEX) || Regex.IsMatch(url, VALIDIPADDRESSREGEX))
                         return true;
