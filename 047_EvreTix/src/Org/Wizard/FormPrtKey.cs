@@ -45,7 +45,7 @@ namespace EvreTix.Org.Wizard
             if (rc == 0)
             {
                 if (this.Form.HasValue && o.Form.HasValue)
-                    rc = (int)(this.Form.Value - o.Form.Value);
+                    rc = this.Form.Value.CompareTo(o.Form.Value);
                 else if (this.Form.HasValue && !o.Form.HasValue)
                     rc = +1;
                 else if (!this.Form.HasValue && o.Form.HasValue)
