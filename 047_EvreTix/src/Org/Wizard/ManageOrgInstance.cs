@@ -390,6 +390,7 @@ namespace EvreTix.Org.Wizard
                 org_lic_key = null;
             }
             manageOrgInstance.IsJur = Client.Globals.IsCurrFirmJur;
+            manageOrgInstance.IsFiz = !Client.Globals.IsCurrFirmJur;
             if (!String.IsNullOrEmpty(org_lic_key))
             {
                 DateTime licFisDate, licJurDate;
@@ -410,7 +411,7 @@ namespace EvreTix.Org.Wizard
             {
                 orgType = OrgType.Jur;
             }
-            // IsFiz is never set on this instance, so orgType ends up Jur for both firm types.
+            // IsFiz is set from the current firm, so orgType ends up Fiz for an individual entrepreneur.
             if (manageOrgInstance.IsFiz)
             {
                 orgType = OrgType.Fiz;
@@ -626,6 +627,7 @@ namespace EvreTix.Org.Wizard
             f.Text = Properties.Resources.ManageOrgBlanks;
             f.OrgInstance = new ManageOrgInstance(Client.Globals.CurrentFirm);
             f.OrgInstance.IsJur = Client.Globals.IsCurrFirmJur;
+            f.OrgInstance.IsFiz = !Client.Globals.IsCurrFirmJur;
             if (!String.IsNullOrEmpty(org_lic_key))
             {
                 DateTime licFisDate, licJurDate;
@@ -883,6 +885,7 @@ namespace EvreTix.Org.Wizard
             ZvitData.OrgDS.ORGRow r = f.OrgInstance.orgOneDS.ORG[0];
             // A null JUR or a value below 1 means the firm is not a legal entity.
             f.OrgInstance.IsJur = (r.IsJURNull() || (r.JUR < 1)) ? false : true;
+            f.OrgInstance.IsFiz = !f.OrgInstance.IsJur;
             string edrpouCode = r.EDRPOU;
 
             OrgType orgType = OrgType.Jur;
@@ -999,16 +1002,16 @@ namespace EvreTix.Org.Wizard
 
             xm.WriteStartElement("DECLARBODY");
             bool hastel = false;
-            // The NAME element opened here is not ended before the next block. So when both leader
-            // and accountant have phones, the second NAME and the CHARCODE elements are written
-            // inside the first NAME. The two WriteEndElement calls below close them in the order
-            // they were opened.
+            // Each NAME element is ended before the next block, so the NAME and CHARCODE elements
+            // are siblings inside DECLARBODY. The two WriteEndElement calls below close
+            // DECLARBODY and DECLAR.
             if (!String.IsNullOrEmpty(orgRow.LEADTELADD))
             {
                 xm.WriteStartElement("NAME");
                 xm.WriteAttributeString("POS", orgRow.LEADPOS);
                 xm.WriteAttributeString("TEL", orgRow.LEADTELADD);
                 xm.WriteValue(orgRow.LEADFIO);
+                xm.WriteEndElement();
                 hastel = true;
             }
             if (!String.IsNullOrEmpty(orgRow.CHIEFACCTELADD))
@@ -1017,6 +1020,7 @@ namespace EvreTix.Org.Wizard
                 xm.WriteAttributeString("POS", orgRow.CHIEFACCPOS);
                 xm.WriteAttributeString("TEL", orgRow.CHIEFACCTELADD);
                 xm.WriteValue(orgRow.CHIEFACCFIO);
+                xm.WriteEndElement();
                 hastel = true;
             }
 
