@@ -115,7 +115,7 @@ namespace EvreTix.Org.Wizard
             }
             // Null is passed instead of the firm list when that list is empty or the file is of
             // type Bak.
-            if (!Backup.CheckConnectedOrg((_Firms.Count == 0 || bft == BackupFileType.Bak) ? null : _Firms,
+            if (!Backup.CheckConnectedOrg((_Firms == null || _Firms.Count == 0 || bft == BackupFileType.Bak) ? null : _Firms,
                 out connected_org))
             {
                 // A failed check with no connected names returned does not stop the restore.
