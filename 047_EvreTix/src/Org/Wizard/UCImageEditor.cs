@@ -140,10 +140,12 @@ namespace EvreTix.Org.Wizard
             _Bmp = new Bitmap(_FileData == null ? new MemoryStream(File.ReadAllBytes(_FileName)) : new MemoryStream(_FileData));
             _BmpOrig = _Bmp;
             _Binarize = new ImageBinarizeUtil(_Bmp);
-            Bitmap bmpTmp = new Bitmap(1, 1);
-            // DrawImage at a point scales by the bitmap's DPI. Giving it the DPI of a fresh bitmap
-            // makes one picture pixel draw as one unit.
-            _Bmp.SetResolution(bmpTmp.HorizontalResolution, bmpTmp.VerticalResolution); //important for proper drawing with scalling
+            using (Bitmap bmpTmp = new Bitmap(1, 1))
+            {
+                // DrawImage at a point scales by the bitmap's DPI. Giving it the DPI of a fresh bitmap
+                // makes one picture pixel draw as one unit.
+                _Bmp.SetResolution(bmpTmp.HorizontalResolution, bmpTmp.VerticalResolution); //important for proper drawing with scalling
+            }
             int top = 10;
             for (int i = 0; i < _SelectableRegions.Length; i++)
             {
@@ -324,12 +326,14 @@ namespace EvreTix.Org.Wizard
                 }
                 else
                 {
-                    ImageAttributes ia = new ImageAttributes();
-                    ia.ClearColorMatrix();
-                    ColorMatrix cm = new ColorMatrix(_ColorMatrix);
-                    ia.SetColorMatrix(cm);
-                    Rectangle rct = new Rectangle(-_Bmp.Width / 2, -_Bmp.Height / 2, _Bmp.Width, _Bmp.Height);
-                    g.DrawImage(_Bmp, rct, 0, 0, _Bmp.Width, _Bmp.Height, GraphicsUnit.Pixel, ia);
+                    using (ImageAttributes ia = new ImageAttributes())
+                    {
+                        ia.ClearColorMatrix();
+                        ColorMatrix cm = new ColorMatrix(_ColorMatrix);
+                        ia.SetColorMatrix(cm);
+                        Rectangle rct = new Rectangle(-_Bmp.Width / 2, -_Bmp.Height / 2, _Bmp.Width, _Bmp.Height);
+                        g.DrawImage(_Bmp, rct, 0, 0, _Bmp.Width, _Bmp.Height, GraphicsUnit.Pixel, ia);
+                    }
                 }
             }
             finally
@@ -354,11 +358,11 @@ namespace EvreTix.Org.Wizard
         {
             List<Bitmap> result = new List<Bitmap>();
             
-            // Canvas in picture pixels. At Zoom 1 this matches _RotImgSize up to rounding. Areas
+            // Canvas in picture pixels, sized as _RotImgSize. Areas
             // not covered by the rotated picture stay transparent, because a new ARGB bitmap
             // starts fully transparent.
-            Bitmap outbmp = new Bitmap((int)Math.Ceiling(this.Size.Width / _FitZoom),
-                (int)Math.Ceiling(this.Size.Height / _FitZoom), PixelFormat.Format32bppArgb);
+            Bitmap outbmp = new Bitmap(_RotImgSize.Width,
+                _RotImgSize.Height, PixelFormat.Format32bppArgb);
             try
             {
                 using (var g = Graphics.FromImage(outbmp))
@@ -418,6 +422,7 @@ namespace EvreTix.Org.Wizard
             List<byte[]> result = new List<byte[]>();
             foreach (var bmp in bmpLst)
             {
+                using (bmp)
                 using (var memstrm = new MemoryStream())
                 {
                     // One PNG per frame, in frame order.
