@@ -74,8 +74,14 @@ public class UCImgWay : UserControl, ISheetSinkProvider, ISheetSink
         p.OrgEDRPOU = Globals.CurrentFirmEDRPOU;
         p.CrtUserId = Globals.UserID;
         long id_doc = r.CreateDocument(p);
-        DocManager.PrintDocumentList(new List<long>{id_doc}, SubSystems.SB_ACC);
-        r.DeleteDocument(id_doc);
+        try
+        {
+          DocManager.PrintDocumentList(new List<long>{id_doc}, SubSystems.SB_ACC);
+        }
+        finally
+        {
+          r.DeleteDocument(id_doc);
+        }
 
         // Both the print and the load choices lead to UCImgLoad with this page as its previous
         // sheet, so Back returns here.
