@@ -408,11 +408,12 @@ namespace EvreTix.Org.Wizard
 					timerRefresh.Start();
 			}
 
-			if (lwCopies.Items.Count > 0)
+			if (lwCopies.Items.Count > 0
+				&& (!lwCopies.Items.Exists(lastActiveItem) || lwCopies.SelectedItems.Count == 0))
 			{
 				lwCopies.SelectedItems.Clear();
 
-				// After a rescan, focus returns to the item that was active before, so a timer
+				// The user's selection is kept while the active file is still listed, so a timer
 				// tick does not move the user's choice; if that file is gone, the newest-sorted
 				// first item is taken.
 				if (lwCopies.Items.Exists(lastActiveItem))
