@@ -192,8 +192,8 @@ public class UCWOBoss : UserControl, ISheetSinkProvider, ISheetSink {
             return;
         }
 
-        // Any exception while writing the row is caught and ignored, and the next step still
-        // opens.
+        // Any exception while writing the row is shown to the user, and the next step does not
+        // open.
         try{
             // Упаковуємо данні в таблицю
             this.orgBS.EndEdit();
@@ -214,7 +214,9 @@ public class UCWOBoss : UserControl, ISheetSinkProvider, ISheetSink {
             }else{
                 orgInstance.OrgDataTable[0].CHIEFACCFIO = utxtLastnameAcc.Text + " " + utxtNameAcc.Text + " " +  utxtPatronymAcc.Text;
             }
-        }catch{
+        }catch(Exception ex){
+            MsgBox.Show(ex.Message, Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return;
         }
 
         UCWORstDoc UCWORstDocShhet = new UCWORstDoc();
