@@ -37,9 +37,9 @@ namespace EvreTix.Org.Wizard
 
 		private void timer_Tick(object sender, EventArgs e)
 		{
-			// Finishing before the deadline re-enables the wizard buttons and presses Next on the
+			// Finishing re-enables the wizard buttons and presses Next on the
 			// user's behalf.
-			if (!_loadThreadAction.IsAlive && DateTime.Now <= endThreadExecutionDate)
+			if (!_loadThreadAction.IsAlive)
 			{
 				timer.Stop();
 				(this.Parent as FormSheetMain).SetEnableOperation(true, true);
