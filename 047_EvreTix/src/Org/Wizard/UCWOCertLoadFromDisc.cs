@@ -147,7 +147,10 @@ namespace EvreTix.Org.Wizard
             #endregion Проверка - не выбраны ли все сертификаты для физ. лица
 
             if (errBuff.ToString().Length > 0)
+            {
                 FormTextPrm.CallFormTextPrm(0, "Обраний(і) сертифікат(и) не пройшли перевірку кореневими сертифікатами і не можуть бути додані в програму: \n" + errBuff.ToString(), "Виявлено помилки");
+                return;
+            }
 
             #region Разбор данных сертификата и попытка определения ЕДRPОУ, EMAIL, адреса.
 
