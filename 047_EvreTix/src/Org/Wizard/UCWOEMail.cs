@@ -289,8 +289,12 @@ namespace EvreTix.Org.Wizard
 			_MoreSettings.SMTPPasw = mailSrvRow.IsSMTP_PASSNull() ? string.Empty : XOREncoding.Decode(mailSrvRow.SMTP_PASS, "<SMTP_PASS_XOR_KEY>");
 			_MoreSettings.SMTPssl = !mailSrvRow.IsSMTP_SSLNull() && mailSrvRow.SMTP_SSL != 0;
 			_MoreSettings.SMTPAuth = !mailSrvRow.IsSMTP_AUTHNull() && mailSrvRow.SMTP_AUTH != 0;
+			edEMail.TextChanged -= this.edEMail_TextChanged;
 			edEMail.Text = mailSrvRow.IsEMAILNull() ? string.Empty : mailSrvRow.EMAIL;
+			edEMail.TextChanged += this.edEMail_TextChanged;
 			edPass.Text = _MoreSettings.POPPasw;
+			btnCheckMail.Enabled = GetValChange();
+			parent_form.SetEnableOperation(edEMail.Text.Length > 0, true);
 		}
 
 		private void edPOPSrv_ValueChanged(object sender, EventArgs e)
@@ -373,10 +377,11 @@ namespace EvreTix.Org.Wizard
 					}
 				}
 			}
-			if (string.IsNullOrEmpty(edPass.Text))
+			if (!string.IsNullOrEmpty(edPass.Text))
 			{
 				_MoreSettings.POPPasw = _MoreSettings.SMTPPasw = edPass.Text;
 			}
+			btnCheckMail.Enabled = GetValChange();
 			parent_form.SetEnableOperation(edEMail.Text.Length > 0, true);
 		}
 
@@ -385,6 +390,7 @@ namespace EvreTix.Org.Wizard
 			if (FormMoreMailSettings.ShowForm(ref _MoreSettings) == DialogResult.OK)
 			{
 				edPass.Text = _MoreSettings.POPPasw;
+				btnCheckMail.Enabled = GetValChange();
 			}
 		}
 
