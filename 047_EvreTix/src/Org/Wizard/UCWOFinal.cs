@@ -14,6 +14,8 @@ namespace EvreTix.Org.Wizard
         private ManageOrgInstance orgInstance = null;
         private FormSheetMain _ParentForm = null;
         private string _StrBackupErrorStr = null;
+        // The box keeps the font it is given, so the two heading styles are made once and freed in ReleaseResource.
+        private System.Drawing.Font _BoldFont, _RegularFont;
 
         public UCWOFinal()
         {
@@ -142,6 +144,8 @@ namespace EvreTix.Org.Wizard
             orgInstance = null;
             _ParentForm = null;
             this.Dispose();
+            _BoldFont?.Dispose();
+            _RegularFont?.Dispose();
         }
 
         /// <summary>
@@ -152,12 +156,12 @@ namespace EvreTix.Org.Wizard
         private void SelectCenter()
         {
             rtbResult.SelectionAlignment = HorizontalAlignment.Center;
-            rtbResult.SelectionFont = new System.Drawing.Font(rtbResult.SelectionFont, System.Drawing.FontStyle.Bold);
+            rtbResult.SelectionFont = _BoldFont ?? (_BoldFont = new System.Drawing.Font(rtbResult.SelectionFont, System.Drawing.FontStyle.Bold));
         }
         private void SelectBullet()
         {
             rtbResult.SelectionAlignment = HorizontalAlignment.Left;
-            rtbResult.SelectionFont = new System.Drawing.Font(rtbResult.SelectionFont, System.Drawing.FontStyle.Regular);
+            rtbResult.SelectionFont = _RegularFont ?? (_RegularFont = new System.Drawing.Font(rtbResult.SelectionFont, System.Drawing.FontStyle.Regular));
         }
         private void GetFinalList()
         {
