@@ -276,6 +276,7 @@ namespace EvreTix.Org.Wizard
             {
                 IReps repsObj = MELVILIAEnvironment.GetObject<IReps>();
 
+                twParts.Nodes.Clear();
                 long part = -1;
                 UltraTreeNode partNode = null;
                 UltraTreeNode groupNode = null;
@@ -667,7 +668,8 @@ namespace EvreTix.Org.Wizard
                     // otherwise a new entry is inserted before the first entry with a larger key,
                     // so the order holds. With entries (1,1),(1,3) and a returned (1,2), the new
                     // entry goes in at index 1.
-                    for (int i = 0; i < _SelInfo.Count; ++i)
+                    int i = 0;
+                    for (; i < _SelInfo.Count; ++i)
                     {
                         SelFormsCountInfo forms = _SelInfo[i];
                         if (forms.Part == dbForms.Part)
@@ -702,6 +704,16 @@ namespace EvreTix.Org.Wizard
                             _SelInfo.Insert(i, forms);
                             break;
                         }
+                    }
+                    if (i == _SelInfo.Count)
+                    {
+                        SelFormsCountInfo added = new SelFormsCountInfo();
+                        added.Part = dbForms.Part;
+                        added.Grp = dbForms.Grp;
+                        added.CountAll = dbForms.Selected.Count;
+                        added.CountSelected = dbForms.Selected.Count;
+                        added.Selected = dbForms.Selected;
+                        _SelInfo.Add(added);
                     }
                 }
             }
@@ -1042,6 +1054,9 @@ namespace EvreTix.Org.Wizard
         private void btSelOnlyActive_Click(object sender, EventArgs e)
         {
             DateTime cur = DateTime.Now.Date;
+            _LockLoadGrid++;
+            try
+            {
             foreach (UltraGridRow r in ugData.Rows)
             {
                 if (r.IsDataRow)
@@ -1059,6 +1074,11 @@ namespace EvreTix.Org.Wizard
                         }
                     }
                 }
+            }
+            }
+            finally
+            {
+                _LockLoadGrid--;
             }
         }
 
