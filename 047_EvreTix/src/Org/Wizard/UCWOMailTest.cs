@@ -189,7 +189,8 @@ namespace EvreTix.Org.Wizard
       }
       finally
       {
-        _TestMessage.Dispose();
+        if (_TestMessage != null)
+          _TestMessage.Dispose();
         _TestMessage = null;
       }
       // The bar is filled whether the run finished or was stopped.
