@@ -104,5 +104,30 @@ namespace Tests.EvreTix
                 Assert.IsType<UCWOCertLoadFromDisc>(Next(wizard, query));
             }
         }
+
+        /// <summary>
+        /// Юридична та фактична адреси співпадають ticked on the organisation's sheet (UCWOOrg): the legal address is
+        /// copied as the fact address with its phones; they were looked up under the copy's new key, so it had none.
+        /// </summary>
+        [Fact]
+        public void TheMatchedFactAddressTakesTheLegalAddressPhones()
+        {
+            var org = new ManageOrgInstance();
+            org.OrgDataTable.Rows.Add(org.OrgDataTable.NewRow());
+            var jur = org.OrgAdrDataTable.NewORGADRRow();
+            jur["JUR"] = 1;
+            jur["ZIP"] = "01001";
+            jur["STREETNAME"] = "Хрещатик";
+            org.OrgAdrDataTable.Rows.Add(jur);
+            org.OrgAdrTelDataTable.Rows.Add(jur["CODE"], null, null, "2345678");
+            var sheet = new UCWOOrg();
+            using (var wizard = new FormSheetMain())
+            {
+                ((ISheetSinkProvider)sheet).CreateSheetSink(org, null).Activate(wizard);
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)sheet.GetType().GetField("ucheMatchAdr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sheet)).Checked = true;
+                System.Data.DataRow fact = Assert.Single(org.OrgAdrDataTable.Select("JUR = 0"));
+                Assert.Equal("2345678", Assert.Single(org.OrgAdrTelDataTable.Select("ORGADR = " + fact["CODE"]))["TELNUM"]);
+            }
+        }
     }
 }

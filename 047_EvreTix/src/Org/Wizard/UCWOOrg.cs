@@ -280,7 +280,7 @@ namespace EvreTix.Org.Wizard
 			newdrAdr["JUR"]=isJur==true?1:0;
 			this.orgInstance.OrgAdrDataTable.Rows.Add(newdrAdr);
 
-			DataRow[] dr=this.orgInstance.OrgAdrTelDataTable.Select("ORGADR = "+newdrAdr["CODE"].ToString());
+			DataRow[] dr=this.orgInstance.OrgAdrTelDataTable.Select("ORGADR = "+drFrom["CODE"].ToString());
 			for(int i = 0; i < dr.Length; i++)
 			{
 				DataRow newdrTel=this.orgInstance.OrgAdrTelDataTable.NewORGADRTELRow();
@@ -289,6 +289,7 @@ namespace EvreTix.Org.Wizard
 					if(col.ColumnName!="CODE")
 						newdrTel[col]=dr[i][col];
 				}
+				newdrTel["ORGADR"]=newdrAdr["CODE"];
 				this.orgInstance.OrgAdrTelDataTable.Rows.Add(newdrTel);
 			}
 		}
@@ -448,7 +449,7 @@ namespace EvreTix.Org.Wizard
 					if(sourseRows.Length>0)
 					{
 						DeleteOrgAdr(sourseRows[0]);
-						this.utxtFactAdr.Text=string.Empty;
+						this.utxtJurAdr.Text=string.Empty;
 					}
 						
 					isJur=true;
