@@ -169,24 +169,26 @@ namespace EvreTix.Org.Wizard
                 inspNum = cur_row["TAXINSPNUM"].ToString();
 
             long? cReg = null;
-            // Region lookup runs only when a row with JUR = 1 exists, but the region and locality
-            // are read from the first address row. Any exception leaves cReg at whatever it had
+            // Region lookup runs only when a row with JUR = 1 exists, and the region and locality
+            // are read from that row. Any exception leaves cReg at whatever it had
             // reached, usually null.
-            if (orgInstance.OrgAdrDataTable.Select("JUR = 1").Length > 0)
+            DataRow[] jurRows = orgInstance.OrgAdrDataTable.Select("JUR = 1");
+            if (jurRows.Length > 0)
             {
+                DataRow jurRow = jurRows[0];
                 try
                 {
                     MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IOrg));
-                    if (!orgInstance.OrgAdrDataTable[0].IsREGIONNull())
+                    if (!jurRow.IsNull("REGION"))
                     {
-                        cReg = Convert.ToInt64(orgInstance.OrgAdrDataTable[0].REGION);
+                        cReg = Convert.ToInt64(jurRow["REGION"]);
                     }
                     // cReg < 1 is false when cReg is null, so the locality fallback runs for a
                     // region below 1, or for a missing region with a locality name. Only the name
                     // "КИЇВ" maps to region 26; any other name leaves cReg as it was.
-                    if (cReg < 1 || (cReg == null && orgInstance.OrgAdrDataTable[0].IsLOCALITYNAMENull() == false))
+                    if (cReg < 1 || (cReg == null && jurRow.IsNull("LOCALITYNAME") == false))
                     {
-                        if (orgInstance.OrgAdrDataTable[0].LOCALITYNAME == "КИЇВ")
+                        if (jurRow["LOCALITYNAME"] as string == "КИЇВ")
                             cReg = 26;
                     }
                 }
