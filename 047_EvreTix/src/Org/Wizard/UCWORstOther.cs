@@ -436,14 +436,15 @@ namespace EvreTix.Org.Wizard
             if (dataRowView["TAXINSPNUMFIN"] != DBNull.Value)
                 Code = dataRowView["TAXINSPNUMFIN"].ToString();
             long? nullable = new long?();
-            if (this.orgInstance.OrgAdrDataTable.Select("JUR = 1").Length != 0)
+            DataRow[] jurRows = this.orgInstance.OrgAdrDataTable.Select("JUR = 1");
+            if (jurRows.Length != 0)
             {
                 try
                 {
                     IOrg org = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IOrg)) as IOrg;
-                    if (!this.orgInstance.OrgAdrDataTable[0].IsLOCALITYNull())
-                        nullable = new long?((long)org.GetRegionInLocality(Convert.ToInt32(this.orgInstance.OrgAdrDataTable[0].LOCALITY)));
-                    if (!this.orgInstance.OrgAdrDataTable[0].IsREGIONNull())
+                    if (!jurRows[0].IsNull("LOCALITY"))
+                        nullable = new long?((long)org.GetRegionInLocality(Convert.ToInt32(jurRows[0]["LOCALITY"])));
+                    if (!jurRows[0].IsNull("REGION"))
                     {
                         long? nullable1 = nullable;
                         // The region is taken from the locality first. It falls back to the REGION
@@ -451,7 +452,7 @@ namespace EvreTix.Org.Wizard
                         // leaves it null, so the filter then has no region.
                         long num = 1;
                         if ((nullable1.GetValueOrDefault() < num ? 1 : (!nullable1.HasValue ? 1 : 0)) != 0)
-                            nullable = new long?(Convert.ToInt64(this.orgInstance.OrgAdrDataTable[0].REGION));
+                            nullable = new long?(Convert.ToInt64(jurRows[0]["REGION"]));
                     }
                 }
                 catch
