@@ -408,6 +408,7 @@ namespace EvreTix.Org.Wizard
                 utxtPFUOGU.Appearance.BackColor = profRiskFillingCheckEnabled ? Color.Cornsilk : Color.Empty;
             }
 
+            if (parent_form == null) return;
             if (CheckReqTxt()) {
                 parent_form.SetEnableOperation(true, true);
             } else {
