@@ -319,28 +319,19 @@ namespace EvreTix.Org.Wizard
                         if (ucheMatchAdr.Checked)
                         {
                               DataRow[] drs;
+                              DataRow[] drsDelete;
                               bool JurDelete = false;
 
                               if (String.IsNullOrEmpty(utxtJurAdr.Text))
                               {
                                     drs = orgInstance.OrgAdrDataTable.Select("JUR = 0 OR JUR IS NULL");
-                                    DataRow[] drsDelete = orgInstance.OrgAdrDataTable.Select("JUR = 1");
-                                    if (drsDelete.Length > 0)
-                                    {
-                                          DeleteOrgAdr(drsDelete[0]);
-                                          utxtFactAdr.Text = String.Empty;
-                                    }
+                                    drsDelete = orgInstance.OrgAdrDataTable.Select("JUR = 1");
                                     JurDelete = true;
                               }
                               else
                               {
                                     drs = orgInstance.OrgAdrDataTable.Select("JUR = 1");
-                                    DataRow[] drsDelete = orgInstance.OrgAdrDataTable.Select("JUR = 0 OR JUR IS NULL");
-                                    if (drsDelete.Length > 0)
-                                    {
-                                          DeleteOrgAdr(drsDelete[0]);
-                                          utxtFactAdr.Text = String.Empty;
-                                    }
+                                    drsDelete = orgInstance.OrgAdrDataTable.Select("JUR = 0 OR JUR IS NULL");
                               }
 
                               if (drs.Length > 0)
@@ -367,6 +358,15 @@ namespace EvreTix.Org.Wizard
                                           MsgBox.Show("Необхідно ввести E-mail", Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                           ucheMatchAdr.Checked = false;
                                           return;
+                                    }
+
+                                    if (drsDelete.Length > 0)
+                                    {
+                                          DeleteOrgAdr(drsDelete[0]);
+                                          if (JurDelete)
+                                                utxtJurAdr.Text = String.Empty;
+                                          else
+                                                utxtFactAdr.Text = String.Empty;
                                     }
 
                                     // JurDelete means the fact address was the source, so the copy
@@ -430,7 +430,8 @@ namespace EvreTix.Org.Wizard
                         {
                               // Drops the ", " left by the previous part so the letter joins the
                               // building number. For example, "12, " becomes "12/А, ".
-                              res.Remove(res.ToString().LastIndexOf(","), 2);
+                              if (!String.IsNullOrEmpty(drv["BUILDNUM"].ToString()))
+                                    res.Remove(res.ToString().LastIndexOf(","), 2);
                               res.Append("/" + drv["BUILDLETTER"].ToString() + ", ");
                         }
 
@@ -574,7 +575,7 @@ namespace EvreTix.Org.Wizard
                   orgInstance.OrgAdrDataTable.Rows.Add(drAdr);
 
                   // Телефоны
-                  DataRow[] drsTel = orgInstance.OrgAdrTelDataTable.Select("ORGADR = " + drAdr["CODE"].ToString());
+                  DataRow[] drsTel = orgInstance.OrgAdrTelDataTable.Select("ORGADR = " + drFrom["CODE"].ToString());
                   for (int i = 0; i < drsTel.Length; i++)
                   {
                         DataRow drAdrTel = orgInstance.OrgAdrTelDataTable.NewORGADRTELRow();
@@ -582,8 +583,9 @@ namespace EvreTix.Org.Wizard
                         foreach (DataColumn dc in orgInstance.OrgAdrTelDataTable.Columns)
                               if (dc.ColumnName != "CODE")
                               {
-                                    drAdrTel[dc] = drsTel[0][dc];
+                                    drAdrTel[dc] = drsTel[i][dc];
                               }
+                        drAdrTel["ORGADR"] = drAdr["CODE"];
                         orgInstance.OrgAdrTelDataTable.Rows.Add(drAdrTel);
                   }
             }
