@@ -228,6 +228,8 @@ namespace EvreTix.Org.Wizard
                             orgInstance.QuGroupCodeList.Add(_key, qulist);
                     }
                 }
+                else
+                    orgInstance.QuGroupCodeList.Remove(Convert.ToInt32(item.Key));
             }
         }
 
@@ -265,22 +267,22 @@ namespace EvreTix.Org.Wizard
                         // two, both in the list and in the model.
                         if (Convert.ToInt32(item.Key) == 3)
                         {
-                            ultraListViewQu.Items["4"].CheckState = CheckState.Unchecked;
-                            ultraListViewQu.Items["5"].CheckState = CheckState.Unchecked;
+                            UncheckListItem("4");
+                            UncheckListItem("5");
                             SetQuNumItemIsSelected(4, false);
                             SetQuNumItemIsSelected(5, false);
                         }
                         else if (Convert.ToInt32(item.Key) == 4)
                         {
-                            ultraListViewQu.Items["3"].CheckState = CheckState.Unchecked;
-                            ultraListViewQu.Items["5"].CheckState = CheckState.Unchecked;
+                            UncheckListItem("3");
+                            UncheckListItem("5");
                             SetQuNumItemIsSelected(3, false);
                             SetQuNumItemIsSelected(5, false);
                         }
                         else if (Convert.ToInt32(item.Key) == 5)
                         {
-                            ultraListViewQu.Items["3"].CheckState = CheckState.Unchecked;
-                            ultraListViewQu.Items["4"].CheckState = CheckState.Unchecked;
+                            UncheckListItem("3");
+                            UncheckListItem("4");
                             SetQuNumItemIsSelected(3, false);
                             SetQuNumItemIsSelected(4, false);
                         }
@@ -288,6 +290,15 @@ namespace EvreTix.Org.Wizard
                     else
                         it.IsSelected = false;
                 }
+            }
+        }
+
+        private void UncheckListItem(string key)
+        {
+            foreach (Infragistics.Win.UltraWinListView.UltraListViewItem li in ultraListViewQu.Items)
+            {
+                if (li.Key == key)
+                    li.CheckState = CheckState.Unchecked;
             }
         }
 
