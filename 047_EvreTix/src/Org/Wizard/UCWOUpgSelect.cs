@@ -62,8 +62,8 @@ namespace EvreTix.Org.Wizard
 		{
             if (!this.cbManualSel.Checked)
             {
-                // The active item's position is used as the index into _ZvitDirs.
-                ZvitDir zd = this._ZvitDirs[this.lwZvits.ActiveItem.Index];
+                // The active item carries its entry from _ZvitDirs.
+                ZvitDir zd = (ZvitDir)this.lwZvits.ActiveItem.Tag;
 
                 Version zdVer = ParceVersion(zd.Version);
 
@@ -101,7 +101,7 @@ namespace EvreTix.Org.Wizard
             }
             else
             {
-                PrgDir = this._ZvitDirs[this.lwZvits.ActiveItem.Index].Dir;
+                PrgDir = ((ZvitDir)this.lwZvits.ActiveItem.Tag).Dir;
             }
 
 
@@ -167,12 +167,14 @@ namespace EvreTix.Org.Wizard
 
 			foreach(ZvitDir zd in this._ZvitDirs){
 
-                if (this._IsCorp && Char.GetNumericValue(zd.Version[0]) < 7)
+                if (this._IsCorp && zd.Version.Length > 0 && Char.GetNumericValue(zd.Version[0]) < 7)
                 {
                     continue; // в корпорации не может быть моложе 7ой версии
                 }
 
-				this.lwZvits.Items.Add(new UltraListViewItem(String.Format("БЕСТ-ЗВІТ {0} - {1}", zd.Version, zd.Dir), null));
+				UltraListViewItem item = new UltraListViewItem(String.Format("БЕСТ-ЗВІТ {0} - {1}", zd.Version, zd.Dir), null);
+				item.Tag = zd;
+				this.lwZvits.Items.Add(item);
 			};
 
 			// удалим из формы лист предыдущей формы, если есть
@@ -224,6 +226,7 @@ namespace EvreTix.Org.Wizard
                     if (currKey == null) continue;
 
                     string path = currKey.GetValue("Path", string.Empty) as string;
+                    currKey.Close();
 
                     if (!Directory.Exists(path)) continue;
 
@@ -252,6 +255,7 @@ namespace EvreTix.Org.Wizard
                 }
                 catch { }
             }
+            zvitData.Close();
 		}
 
         /// <summary>
