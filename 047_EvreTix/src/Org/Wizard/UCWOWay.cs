@@ -175,7 +175,10 @@ namespace EvreTix.Org.Wizard
                 FolderBrowserDialog fbd = new FolderBrowserDialog();
                 fbd.RootFolder = Environment.SpecialFolder.MyComputer;
                 if (fbd.ShowDialog() != DialogResult.OK)
+                {
+                    fbd.Dispose();
                     return;
+                }
                 string path = fbd.SelectedPath;
                 fbd.Dispose();
                 // Despite its name, this holds the path of the Firebird database file. If the file
