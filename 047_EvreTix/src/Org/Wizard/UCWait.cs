@@ -171,6 +171,12 @@ namespace EvreTix.Org.Wizard
 				{
 					components.Dispose();
 				}
+
+				if (_bmp != null)
+				{
+					_bmp.Dispose();
+					_bmp = null;
+				}
 			}
 
 			base.Dispose(disposing);
