@@ -200,7 +200,7 @@ namespace EvreTix.Planner
 				else // Дата більша, плануємо завдання на дату яку обрали.
 				{
 					// Автозавдання OL може запускатись після часу обраного користувачем тому робимо дату яка встановлює завдання на сьогодні
-					double days = Convert.ToDouble(DateTime.Now.Day - uDT_WAIT.DateTime.Day);
+					double days = (DateTime.Now.Date - uDT_WAIT.DateTime.Date).TotalDays;
 					if (days > 0)
 					{
 						DateTime now = uDT_WAIT.DateTime.AddDays(Convert.ToInt64(Math.Ceiling(days)));
@@ -215,7 +215,7 @@ namespace EvreTix.Planner
 				{
 					// Weekly dates in the past move forward by whole weeks, keeping the weekday,
 					// e.g. 10 days late gives ceil(10/7)=2, so 14 days are added.
-					double number = Convert.ToDouble((DateTime.Now - uDT_WAIT.DateTime).Days);
+					double number = (DateTime.Now - uDT_WAIT.DateTime).TotalDays;
 					_PlannerItem.DateWait = uDT_WAIT.DateTime.AddDays(Convert.ToInt64(Math.Ceiling(number / 7)) * 7);
 				}
 				else
@@ -597,7 +597,7 @@ namespace EvreTix.Planner
 			this.btOk.Appearance.Font = new System.Drawing.Font("Arial", 9F);
 			this.btOk.Appearance.Options.UseFont = true;
 			this.btOk.AutoWidthInLayoutControl = true;
-			this.btOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btOk.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.btOk.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.btOk.Location = new System.Drawing.Point(448, 6);
 			this.btOk.Name = "btOk";
