@@ -100,9 +100,9 @@ namespace EvreTix.Planner
                 //Add to the first.
                 if (ps == position.begin)
                 {
-                    // The new line goes at the end of the existing text, and the snippet is then
+                    // The new line goes at the end of the snippet, and the snippet is then
                     // inserted at position zero, ahead of all existing content.
-                    richTextBox.AppendText("\n");
+                    addText.AppendText("\n");
                     richTextBox.SelectionStart = 0;
                 }
 
@@ -112,9 +112,9 @@ namespace EvreTix.Planner
                     // Here the line break is added to the snippet itself, so text added at the end
                     // is followed by a new line.
                     addText.AppendText("\n");
-                    // One character before the end, so the insertion lands before the final
-                    // character of the existing text rather than after it.
-                    richTextBox.SelectionStart = richTextBox.TextLength - 1;
+                    // At the end, so the insertion lands after the final character of the
+                    // existing text.
+                    richTextBox.SelectionStart = richTextBox.TextLength;
                 }
             }
             catch { }
@@ -173,6 +173,7 @@ namespace EvreTix.Planner
         public void AddRTF(string rtf, position ps)
         {
             // A fresh box per call keeps formatting from an earlier snippet out of this one.
+            if (addText != null) addText.Dispose();
             addText = new RichTextBox();
             // Setting Rtf expects well-formed rich text; plain text should go through AddText
             // instead.
@@ -191,6 +192,7 @@ namespace EvreTix.Planner
         /// </remarks>
         public void AddText(string text, position ps)
         {
+            if (addText != null) addText.Dispose();
             addText = new RichTextBox();
             addText.Text = text;
             AddrichTextBox(ps);
@@ -216,6 +218,7 @@ namespace EvreTix.Planner
         /// </remarks>
         public void AddText(string text, position ps, Font font, Color color)
         {
+            if (addText != null) addText.Dispose();
             addText = new RichTextBox();
             addText.Text = text;
             // Styling is applied inside the snippet box before insertion, so the existing content
