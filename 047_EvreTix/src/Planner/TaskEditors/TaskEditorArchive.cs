@@ -132,12 +132,14 @@ namespace EvreTix.Planner.TaskEditors
           if (!Directory.Exists(sPath))
             Directory.CreateDirectory(sPath);
         }
-        FolderBrowserDialog dlg = new FolderBrowserDialog();
-        dlg.Description = "Виберіть папку для резервної копії";
-        dlg.SelectedPath = sPath;
-        if (dlg.ShowDialog() == DialogResult.OK)
+        using (FolderBrowserDialog dlg = new FolderBrowserDialog())
         {
-          ultraTextEditor1.Text = dlg.SelectedPath;                     
+          dlg.Description = "Виберіть папку для резервної копії";
+          dlg.SelectedPath = sPath;
+          if (dlg.ShowDialog() == DialogResult.OK)
+          {
+            ultraTextEditor1.Text = dlg.SelectedPath;                     
+          }
         }
       }
       else
