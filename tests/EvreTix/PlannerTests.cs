@@ -135,6 +135,31 @@ namespace Tests.EvreTix
 			}
 		}
 
+		/// <summary>
+		/// A full backup task added in the task form while the server keeps two backups (a count below the 3..45 its
+		/// editor's spinner takes): the editor opens, its spinner at the nearest count it takes.
+		/// </summary>
+		[Fact]
+		public void AFullBackupTaskOpensWithTwoBackupsKept()
+		{
+			string globalXml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "global.xml");
+			string oldGlobal = File.ReadAllText(globalXml);
+			try
+			{
+				new ZvitPublishedObjects.Server.Planner().SaveConfigParam("BackupCount", "2");
+				using (var form = new FmWork())
+				{
+					Get<UltraComboEditor>(form, "uCb_NAME_OPER").Value = TaskType.BACK_FULL;
+					TaskEditorFullBackup editor = Assert.IsType<TaskEditorFullBackup>(form.TaskView);
+					Assert.Equal(3m, Get<System.Windows.Forms.NumericUpDown>(editor, "uneCountStor").Value);
+				}
+			}
+			finally
+			{
+				File.WriteAllText(globalXml, oldGlobal);
+			}
+		}
+
 		private static T Get<T>(object owner, string field)
 		{
 			return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

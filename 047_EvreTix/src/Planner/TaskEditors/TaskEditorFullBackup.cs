@@ -50,13 +50,13 @@ namespace EvreTix.Planner.TaskEditors
               BackupPath =  TaskSettings.BackupDir;
             utePathToBackUps.Text = BackupPath;
             // A count of 0 or less leaves the checkbox unchecked. The spinner accepts only 3 to
-            // 45, and NumericUpDown throws for a value outside that range.
+            // 45, so a count outside that range is brought to the nearest end.
             if (BackupCount > 0)
             {
               // Setting Checked and Value here fires their change handlers, which write the count
               // back to the planner at once.
               uceSaveOnly.Checked = true;
-              uneCountStor.Value = BackupCount;
+              uneCountStor.Value = Math.Max(uneCountStor.Minimum, Math.Min(uneCountStor.Maximum, BackupCount));
             }
             #endregion
 
@@ -126,13 +126,15 @@ namespace EvreTix.Planner.TaskEditors
 
     private void utePathToBackUps_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
     {
-        FolderBrowserDialog dlg = new FolderBrowserDialog();
+        using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+        {
             dlg.Description = "Вибір директорії розташування резервних копій";
             if (Directory.Exists(utePathToBackUps.Text))
                 dlg.SelectedPath = utePathToBackUps.Text;
         if (dlg.ShowDialog() != DialogResult.OK)
           return;
         utePathToBackUps.Text = dlg.SelectedPath;
+        }
     }
 
     private void uceSaveOnly_CheckedChanged(object sender, EventArgs e)
