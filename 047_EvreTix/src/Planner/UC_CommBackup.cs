@@ -30,12 +30,12 @@ namespace EvreTix.Planner
 
             string path = UCPlanner.GetArchivePath();
 
-            // With no stored archive path, the editor shows a fixed relative placeholder and is
-            // disabled.
+            // With no stored archive path, the editor shows a fixed relative placeholder and stays
+            // enabled so a folder can be chosen.
             if (String.IsNullOrEmpty(path))
             {
                 uteDir.Text = "../BACKUP";
-                uteDir.Enabled = false;
+                uteDir.Enabled = true;
                 pn.Visible = true;
             }
                 
@@ -79,6 +79,7 @@ namespace EvreTix.Planner
                     zbi.SaveConfigParam("BackupPath", folderBrowserDialog1.SelectedPath);
                     uteDir.Text = folderBrowserDialog1.SelectedPath;
                 }
+                folderBrowserDialog1.Dispose();
             }
             else
             {
