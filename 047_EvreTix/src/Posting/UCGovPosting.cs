@@ -164,8 +164,8 @@ namespace EvreTix.Posting
             }
             else
             {
-                FormShowPost f = new FormShowPost(fileName);
-                f.ShowDialog();
+                using (FormShowPost f = new FormShowPost(fileName))
+                    f.ShowDialog();
             }
         }
 
