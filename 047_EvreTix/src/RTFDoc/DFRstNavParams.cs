@@ -485,11 +485,11 @@ namespace EvreTix.RTFDoc
                             item.Value.SendStts.Add(DocSendStt.AcceptedForSendByKeeper);
                             break;
                         }
-                    // DocSended is listed both here and under KVOPassed by default. The sign queue
-                    // logic later picks one owner per document type.
+                    // By default this tab holds the status-received state, and DocSended stays
+                    // under KVOPassed. The sign queue logic later picks one owner per document type.
                     case PDRstFilter.DspReceiveError:
                         {
-                            item.Value.SendStts.Add(DocSendStt.DocSended);
+                            item.Value.SendStts.Add(DocSendStt.StatusReceived);
                             break;
                         }
                     case PDRstFilter.SendingError:
