@@ -476,7 +476,7 @@ namespace EvreTix.RTFDoc
                 _RTFDocTmplData.TmplDS.RDTEMPLATE[0].PARTCODE = _RTFDocTmplData.FormPart;
 
             }
-            else
+            else if (_ShowPartList.Count > 0)
             {
                 _RTFDocTmplData.FormPart = (int)_ShowPartList[0];
                 _RTFDocTmplData.TmplDS.RDTEMPLATE[0].PARTCODE = _RTFDocTmplData.FormPart;
