@@ -24,6 +24,7 @@ namespace EvreTix.RTFDoc
             FormRepPer repPer = new FormRepPer();
             if (repPer.ShowDialog() != System.Windows.Forms.DialogResult.Yes)
             {
+                repPer.Dispose();
                 DialogResult = System.Windows.Forms.DialogResult.Cancel;
                 return;
             }
@@ -32,6 +33,7 @@ namespace EvreTix.RTFDoc
 
             System.DateTime dtStart = repPer.GetStart();
             System.DateTime dtEnd = repPer.GetEnd();
+            repPer.Dispose();
 
             lblCaption.Text = string.Format("{0:dd.MM.yyyy} - {1:dd.MM.yyyy}", dtStart, dtEnd);
 
