@@ -183,6 +183,7 @@ namespace EvreTix.RTFDoc
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                this.Visible = true;
             }
         }
 
@@ -328,7 +329,7 @@ namespace EvreTix.RTFDoc
 
         private void ReSign()
         {
-            if (dictCCNew.Count == 0) return;
+            if (dictCCNew.Count == 0) { this.Visible = true; return; }
 
             PDRstUtils.DocInfoList docInfoListToSend = new PDRstUtils.DocInfoList();
             foreach (var cc in dictCCNew.Keys)
@@ -366,9 +367,16 @@ namespace EvreTix.RTFDoc
                         delegate { BtnRefresh_Click(null, null); }
                     );
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Logger.LogException(ex);
+                    this.Visible = true;
+                    MsgBox.Show(ex.Message);
                 }
+            }
+            else
+            {
+                this.Visible = true;
             }
         }
 
