@@ -235,6 +235,7 @@ namespace EvreTix.RTFDoc {
 			this.utePath.Size = new System.Drawing.Size(711, 21);
 			this.utePath.TabIndex = 2;
 			this.utePath.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utePath_EditorButtonClick);
+			this.utePath.TextChanged += new System.EventHandler(this.utePath_TextChanged);
 			// 
 			// ultraLabel1
 			// 
