@@ -304,16 +304,13 @@ namespace EvreTix.RTFDoc
             var errIdxs = new List<string>();
             // A row is reported only when its contract cell is empty and column A holds something.
             // Rows with an empty column A count as unused and are ignored. A cell missing entirely
-            // arrives as null and is skipped too, so such rows are not reported.
+            // arrives as null and is treated as empty.
             Action<int, ICell> action = (int rowIdx, ICell cell) =>
             {
-                if (cell is null)
-                    return;
-
-                if (cell.CellType == CellType.Blank || cell.ToString().Trim().IsEmpty())
+                if (cell is null || cell.CellType == CellType.Blank || cell.ToString().Trim().IsEmpty())
                 {
                     // Empty check row
-                    var checkCell = cell.Row.GetCell(0);
+                    var checkCell = sheet.GetRow(rowIdx).GetCell(0);
                     if (checkCell is null ||
                         checkCell.CellType == CellType.Blank ||
                         checkCell.CellType == CellType.Unknown ||
@@ -409,8 +406,10 @@ namespace EvreTix.RTFDoc
                 {
                     // The corrected copy sits beside the source with "_1" before the extension,
                     // e.g. "Akt.XLSX" becomes "akt_1.XLSX"; the name part is lower-cased and the
-                    // extension kept as typed. An existing file of that name is overwritten.
+                    // extension kept as typed. If that name is taken, a higher number is used.
                     var newPath = Path.Combine(fi.DirectoryName, fi.Name.ToLower().TrimEnd(fi.Extension.ToLower(), StringComparison.CurrentCulture) + "_1" + fi.Extension);
+                    for (int n = 2; File.Exists(newPath); n++)
+                        newPath = Path.Combine(fi.DirectoryName, fi.Name.ToLower().TrimEnd(fi.Extension.ToLower(), StringComparison.CurrentCulture) + "_" + n + fi.Extension);
                     using (var filestream = File.Create(newPath))
                     {
                         try
@@ -495,21 +494,18 @@ namespace EvreTix.RTFDoc
 
         /// <summary>
         /// Returns the position of the first header cell whose trimmed text equals cellText,
-        /// ignoring case, or -1. The position counts the cells present in the row, not the Excel
-        /// column index, so a header row with gaps before the match gives a smaller number than the
-        /// real column.
+        /// ignoring case, or -1. The result is the cell's sheet column index, so gaps in the
+        /// header row do not shift it.
         /// </summary>
         private int GetXLSColumnIndexByRowCellText(IRow row, string cellText)
         {
             int columnIndex = -1;
-            int idx = -1;
             foreach (ICell cell in row.Cells)
             {
-                idx++;
                 if (cell.CellType != CellType.Blank &&
                     cell.ToString().Trim().Equals(cellText, StringComparison.OrdinalIgnoreCase))
                 {
-                    columnIndex = idx;
+                    columnIndex = cell.ColumnIndex;
                     break;
                 }
             }
