@@ -81,11 +81,13 @@ namespace EvreTix.RTFDoc
       {
         byte[] data;
         // ReadWrite sharing lets the file be read while another program, such as Excel, still has
-        // it open. A single Read is assumed to fill the buffer.
+        // it open. Reads repeat until the buffer is full or the stream ends.
         using (var fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
         {
           data = new byte[fs.Length];
-          fs.Read(data, 0, data.Length);
+          int read = 0, n;
+          while (read < data.Length && (n = fs.Read(data, read, data.Length - read)) > 0)
+            read += n;
         }
         var impSense = MELVILIAEnvironment.GetObject<ZvitInterface.IImpSenseBank>();
         var prgsPrm = progress.GetProgressParam();
@@ -102,9 +104,17 @@ namespace EvreTix.RTFDoc
 
         // The import runs off the UI thread. proto is written there and is read only after Join
         // returns true, so the read sees the final value.
+        Exception importError = null;
         var myThreadDelegate = new System.Threading.ThreadStart(() =>
         {
-          proto = impSense.ImportExcel(prgsId, data, par, fileName);
+          try
+          {
+            proto = impSense.ImportExcel(prgsId, data, par, fileName);
+          }
+          catch (Exception ex)
+          {
+            importError = ex;
+          }
         });
 
         System.Threading.Thread myThread = new System.Threading.Thread(myThreadDelegate);
@@ -118,6 +128,8 @@ namespace EvreTix.RTFDoc
         }
         // One last update after the thread ends shows the final counters.
         Globals.MainWindow.UpdateProgress(formProgress, prgsPrm.ProgressMax, prgsPrm.ProgressCur);
+        if (importError != null)
+          System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(importError).Throw();
       }
       finally
       {
