@@ -139,70 +139,29 @@ namespace EvreTix.RTFDoc
             // as 1 MiB, 1 MiB and 0.5 MiB.
             byte[] buf = new byte[1048576];
 
-            MELVILIAEnvironment.GetObject<IProgress>();
-
-            if (File.Exists(ActFileName))
+            try
             {
-                using (FileStream FileTmp = File.OpenRead(ActFileName))
+                MELVILIAEnvironment.GetObject<IProgress>();
+
+                if (File.Exists(ActFileName))
                 {
-                    TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
-                    readByte = 0;
-                    while ((readByte = FileTmp.Read(buf, 0, buf.Length)) > 0)
+                    using (FileStream FileTmp = File.OpenRead(ActFileName))
                     {
-                        ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
+                        TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
+                        readByte = 0;
+                        while ((readByte = FileTmp.Read(buf, 0, buf.Length)) > 0)
+                        {
+                            ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
+                        }
+                        // Rewinds the server stream so the import reads the file from its start.
+                        ObjHelper.Progress.SeekToBegin(TmpFileGuid);
+                        retVal.ActGuid = TmpFileGuid;
                     }
-                    // Rewinds the server stream so the import reads the file from its start.
-                    ObjHelper.Progress.SeekToBegin(TmpFileGuid);
-                    retVal.ActGuid = TmpFileGuid;
-                }
-            }
-
-            if (File.Exists(DetailsFileName))
-            {
-                using (FileStream FileTmp = File.OpenRead(DetailsFileName))
-                {
-                    TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
-                    readByte = 0;
-                    while ((readByte = FileTmp.Read(buf, 0, buf.Length)) > 0)
-                    {
-                        ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
-                    }
-                    ObjHelper.Progress.SeekToBegin(TmpFileGuid);
-                    retVal.DetailsGuid = TmpFileGuid;
-                }
-            }
-
-            if (File.Exists(BillAddFileName))
-            {
-                using (FileStream FileTmp = File.OpenRead(BillAddFileName))
-                {
-                    TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
-                    readByte = 0;
-                    while ((readByte = FileTmp.Read(buf, 0, buf.Length)) > 0)
-                    {
-                        ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
-                    }
-                    ObjHelper.Progress.SeekToBegin(TmpFileGuid);
-                    retVal.BillGuid = TmpFileGuid;
-                }
-            }
-
-            if (Directory.Exists(InvoiceDirectory))
-            {
-                retVal.TmpFileNames = new List<string>();
-
-                if (retVal.InvoiceGuids == null)
-                {
-                    retVal.InvoiceGuids = new List<Guid>();
                 }
 
-                // Only the top level of the folder is searched. An empty folder gives an empty,
-                // non-null InvoiceGuids list.
-                var tmpFileNames = Directory.GetFiles(InvoiceDirectory, "*.xml");
-
-                foreach (var tmpFileName in tmpFileNames)
+                if (File.Exists(DetailsFileName))
                 {
-                    using (FileStream FileTmp = File.OpenRead(tmpFileName))
+                    using (FileStream FileTmp = File.OpenRead(DetailsFileName))
                     {
                         TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
                         readByte = 0;
@@ -211,14 +170,77 @@ namespace EvreTix.RTFDoc
                             ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
                         }
                         ObjHelper.Progress.SeekToBegin(TmpFileGuid);
-                        // There is one server temp file per invoice, in the order
-                        // Directory.GetFiles returns them.
-                        retVal.InvoiceGuids.Add(TmpFileGuid);
+                        retVal.DetailsGuid = TmpFileGuid;
                     }
                 }
-            }
 
-            return retVal;
+                if (File.Exists(BillAddFileName))
+                {
+                    using (FileStream FileTmp = File.OpenRead(BillAddFileName))
+                    {
+                        TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
+                        readByte = 0;
+                        while ((readByte = FileTmp.Read(buf, 0, buf.Length)) > 0)
+                        {
+                            ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
+                        }
+                        ObjHelper.Progress.SeekToBegin(TmpFileGuid);
+                        retVal.BillGuid = TmpFileGuid;
+                    }
+                }
+
+                if (Directory.Exists(InvoiceDirectory))
+                {
+                    retVal.TmpFileNames = new List<string>();
+
+                    if (retVal.InvoiceGuids == null)
+                    {
+                        retVal.InvoiceGuids = new List<Guid>();
+                    }
+
+                    // Only the top level of the folder is searched. An empty folder gives an empty,
+                    // non-null InvoiceGuids list.
+                    var tmpFileNames = Directory.GetFiles(InvoiceDirectory, "*.xml");
+
+                    foreach (var tmpFileName in tmpFileNames)
+                    {
+                        using (FileStream FileTmp = File.OpenRead(tmpFileName))
+                        {
+                            TmpFileGuid = ObjHelper.Progress.CreateEmptyServerFileStream();
+                            readByte = 0;
+                            while ((readByte = FileTmp.Read(buf, 0, buf.Length)) > 0)
+                            {
+                                ObjHelper.Progress.WriteBufferToTempFile(TmpFileGuid, buf, readByte);
+                            }
+                            ObjHelper.Progress.SeekToBegin(TmpFileGuid);
+                            // There is one server temp file per invoice, in the order
+                            // Directory.GetFiles returns them.
+                            retVal.InvoiceGuids.Add(TmpFileGuid);
+                        }
+                    }
+                }
+
+                return retVal;
+            }
+            catch
+            {
+                // Server temp files created before the failure are removed.
+                var progress = MELVILIAEnvironment.GetObject<IProgress>();
+                var created = new HashSet<Guid> { retVal.ActGuid, retVal.DetailsGuid, retVal.BillGuid, TmpFileGuid };
+                if (retVal.InvoiceGuids != null)
+                {
+                    foreach (var invoiceGuid in retVal.InvoiceGuids)
+                    {
+                        created.Add(invoiceGuid);
+                    }
+                }
+                created.Remove(Guid.Empty);
+                foreach (var tmpGuid in created)
+                {
+                    progress.DeleteTempFile(tmpGuid);
+                }
+                throw;
+            }
         }
 
         /// <summary>
@@ -273,6 +295,7 @@ namespace EvreTix.RTFDoc
                 }
                 // Join has returned here, so guids is fully assigned before it is read.
                 Globals.MainWindow.HideWait(objWait);
+                if (guids == null) return;
 
                 var objProgressTempFileDataset = MELVILIAEnvironment.GetObject<IProgress>();
 
