@@ -69,7 +69,7 @@ namespace EvreTix.RTFDoc
         public static FormInput Run(string docName, string formCaption, bool showPossibleAnswers, string partnerEdrpou, bool showOptions = true)
         {
             FormInput ret = new FormInput();
-            ret.ultraTextEditor.Visible = showPossibleAnswers;
+            showOptions = showOptions && showPossibleAnswers;
             ret.ubOptions.Visible = showOptions;
             Run(docName, formCaption, ret);
             return ret;
