@@ -140,12 +140,16 @@ namespace EvreTix.RTFDoc
             Dictionary<string, string> cfg = UserConfig.GetConfig(codeForm);
             UserConfig.SetParam(cfg, SETK_IS_ACTIVATE, uChkActive.Checked);
             UserConfig.SetParam(cfg, SETK_IS_ADD_EDRPOU, uChkEDRPOU.Checked);
-            // An empty prefix or suffix is not written, so an older non-empty value stays in the
-            // config and is restored by FillForm.
+            // An empty prefix or suffix is not written; its older value is removed from the
+            // config, so FillForm does not restore it.
             if (uTePref.Text != String.Empty)
                 UserConfig.SetParam(cfg, SETK_IS_PREFIKS, uTePref.Text);
+            else
+                cfg.Remove(SETK_IS_PREFIKS);
             if (uTeSyf.Text != String.Empty)
                 UserConfig.SetParam(cfg, SETK_IS_SUFIKS, uTeSyf.Text);
+            else
+                cfg.Remove(SETK_IS_SUFIKS);
             string recordCount = String.Empty;
             UserConfig.GetParam(cfg, SETK_RECORD_COUNT, out recordCount);
             // Old "name1".."nameN" keys are removed using the count saved last time before the new
