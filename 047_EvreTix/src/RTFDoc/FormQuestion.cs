@@ -48,9 +48,13 @@ namespace EvreTix.RTFDoc
             // Returns Yes for the OK button, No for "Ні" and Cancel for the third button. Closing
             // the window with its close box also gives Cancel, so callers cannot tell it from the
             // third button.
-            var frmQuestion = new FormQuestion();
-            frmQuestion.lblText.Text = text;
-            return frmQuestion.ShowDialog();
+            using (var frmQuestion = new FormQuestion())
+            {
+                frmQuestion.lblText.Text = text;
+                var result = frmQuestion.ShowDialog();
+                frmQuestion.pbIco.Image.Dispose();
+                return result;
+            }
         }
 
         /// <summary>
