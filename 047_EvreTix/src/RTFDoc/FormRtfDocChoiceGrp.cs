@@ -37,14 +37,16 @@ namespace EvreTix.RTFDoc
     public static bool Edit(int partCode, string charCode, string docName, out int grpCode)
     {
       grpCode = 0;
-      var f = new FormRtfDocChoiceGrp(partCode, charCode, docName);
-      if (f.ShowDialog() == DialogResult.OK)
+      using (var f = new FormRtfDocChoiceGrp(partCode, charCode, docName))
       {
-        grpCode = f.SelectedGroup;
-        // True only for OK with a group; grpCode is -1 if nothing was selected, 0 on cancel.
-        return grpCode > -1;
+        if (f.ShowDialog() == DialogResult.OK)
+        {
+          grpCode = f.SelectedGroup;
+          // True only for OK with a group; grpCode is -1 if nothing was selected, 0 on cancel.
+          return grpCode > -1;
+        }
+        else return false;
       }
-      else return false;
     }
 
     private void FormRtfDocChoiceGrp_Load(object sender, EventArgs e)
@@ -58,7 +60,7 @@ namespace EvreTix.RTFDoc
     {
       get
       {
-        if (uTree.SelectedNodes != null)
+        if (uTree.SelectedNodes != null && uTree.SelectedNodes.Count > 0)
           return Convert.ToInt32(Utils.GetTreeSelection(uTree)[0].Tag);
         return -1;
       }
