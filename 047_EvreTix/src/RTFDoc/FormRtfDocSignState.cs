@@ -342,14 +342,15 @@ namespace EvreTix.RTFDoc
            
 
             // The flag is applied after construction, and mapFlag is written back only on OK.
-            var f = new FormRtfDocSignState(inSignQueue, inSignQueueReciever) { Mapflag = mapFlag };
-            
-            if (f.ShowDialog() == DialogResult.OK)
+            using (var f = new FormRtfDocSignState(inSignQueue, inSignQueueReciever) { Mapflag = mapFlag })
             {
-                outSignState = f.GetSignersForType(RTFDocumentSignersSide.Sender);
-                outSignStateReciever = f.GetSignersForType(RTFDocumentSignersSide.Reciever);
-                mapFlag = f.Mapflag;
-                return true;
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    outSignState = f.GetSignersForType(RTFDocumentSignersSide.Sender);
+                    outSignStateReciever = f.GetSignersForType(RTFDocumentSignersSide.Reciever);
+                    mapFlag = f.Mapflag;
+                    return true;
+                }
             }
 
             return false;
