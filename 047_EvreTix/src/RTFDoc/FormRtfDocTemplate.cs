@@ -95,6 +95,7 @@ namespace EvreTix.RTFDoc
         {
             FormRtfDocTemplate f = new FormRtfDocTemplate(w, runTp);
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void FormRtfDocTemplate_Load(object sender, EventArgs e)
@@ -142,7 +143,10 @@ namespace EvreTix.RTFDoc
                 f.SelectdPart = f._ucRtfDocTmpl.Part;
                 return f;
             }else
+            {
+                f.Dispose();
                 return null;
+            }
         }
 
 
@@ -204,6 +208,7 @@ namespace EvreTix.RTFDoc
                     f.SelectdPart = f._ucRtfDocTmpl.Part;
                     return f;
                 }
+                f.Dispose();
             }
             return null;
         }
@@ -235,7 +240,10 @@ namespace EvreTix.RTFDoc
                 return f;
             }
             else
+            {
+                f.Dispose();
                 return null;
+            }
         }
         /// <summary>
         /// Метод отображения формы для подбора шаблона
@@ -263,7 +271,10 @@ namespace EvreTix.RTFDoc
                 return f;
             }
             else
+            {
+                f.Dispose();
                 return null;
+            }
         }
         private void FormRtfDocTemplate_FormClosing(object sender, FormClosingEventArgs e)
         {
