@@ -19,6 +19,8 @@ namespace EvreTix.RTFDoc
         /// </summary>
 		public static void Run(IWin32Window owner, ZRTFTemplateImplData pRTFDocTmplData)
         {
+            bool hadCancelGuid = pRTFDocTmplData.RtfDocTmpl.Attributes.ContainsKey("doc_cancelTemplateGuid");
+            string cancelGuid = hadCancelGuid ? pRTFDocTmplData.RtfDocTmpl.Attributes["doc_cancelTemplateGuid"] : null;
             using (FormRtfDocTemplatesAttr theDialog = new FormRtfDocTemplatesAttr(pRTFDocTmplData))
             {
                 int sides = 1;
@@ -50,7 +52,7 @@ namespace EvreTix.RTFDoc
 
                 // ubOk_Click runs before ShowDialog returns, because ubOk carries DialogResult.OK.
                 // Edits to doc_cancelTemplateGuid are made on the template as they happen, so
-                // Cancel does not undo them.
+                // Cancel restores the value saved before the dialog was created.
                 if (theDialog.ShowDialog(owner) == DialogResult.OK)
                 {
                     foreach (var aAttr in dAttrs)
@@ -59,6 +61,12 @@ namespace EvreTix.RTFDoc
                         // absent before.
                         pRTFDocTmplData.RtfDocTmpl.Attributes[aAttr.Key] = aAttr.Value.Checked ? "1" : "0";
                     }
+                }
+                else
+                {
+                    pRTFDocTmplData.RtfDocTmpl.Attributes.Remove("doc_cancelTemplateGuid");
+                    if (hadCancelGuid)
+                        pRTFDocTmplData.RtfDocTmpl.Attributes["doc_cancelTemplateGuid"] = cancelGuid;
                 }
             }
         }
@@ -198,9 +206,11 @@ namespace EvreTix.RTFDoc
                 }
                 else
                 {
-                    // Unchecking removes the firm's default cancel template even if it pointed to
-                    // another template.
-                    ObjHelper.GetRTFTmpl.RemoveDefaultCancelTmpl(Client.Globals.CurrentFirmEDRPOU);
+                    // Unchecking removes the firm's default cancel template only when it points to
+                    // this template.
+                    if (ObjHelper.GetRTFTmpl.FindDefaultCancelTmplIdentifier(Client.Globals.CurrentFirmEDRPOU, out string charCode, out string ownerEDRPOU) &&
+                        charCode == _pRTFDocTmplData.CharCode && ownerEDRPOU == (!string.IsNullOrEmpty(_pRTFDocTmplData.OwnerEDRPOU) ? _pRTFDocTmplData.OwnerEDRPOU : Client.Globals.CurrentFirmEDRPOU))
+                        ObjHelper.GetRTFTmpl.RemoveDefaultCancelTmpl(Client.Globals.CurrentFirmEDRPOU);
                 }
             }
             #endregion
