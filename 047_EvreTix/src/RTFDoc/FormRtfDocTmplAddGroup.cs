@@ -51,7 +51,7 @@ namespace EvreTix.RTFDoc
         {
             // Closing with OK is cancelled when the chosen parent is a child of the edited group,
             // which prevents a cycle in the hierarchy.
-            if (DialogResult == DialogResult.OK && ObjHelper.GetRTFTmpl.CheckIsGrpChild(_IdGrp, this.GetParentId))
+            if (DialogResult == DialogResult.OK && !_addTmpl && ObjHelper.GetRTFTmpl.CheckIsGrpChild(_IdGrp, this.GetParentId))
             {
                 MsgBox.Show("Помилка! У якості дочірньої групи не може бути вказано батьківську.",
                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -100,8 +100,8 @@ namespace EvreTix.RTFDoc
             else
             {
                 // In edit mode the edited group is removed so it cannot be picked as its own
-                // parent. If _IdGrp is not in foundRows, idx equals the row count and RemoveAt
-                // throws.
+                // parent. If _IdGrp is not in foundRows, idx equals the row count and nothing is
+                // removed.
                 int idx = 0;
                 foreach (DataRow row in foundRows)
                 {
@@ -115,7 +115,8 @@ namespace EvreTix.RTFDoc
                     ++idx;
                 }
 
-                gt.Rows.RemoveAt(idx);
+                if (idx < gt.Rows.Count)
+                    gt.Rows.RemoveAt(idx);
                 SetCaption("Редагування групи");
             }
 
