@@ -261,9 +261,14 @@ namespace EvreTix.RTFDoc
         {
             // The closing handler has already checked that both names are non-empty, but
             // GetFieldInfo can still return null for a name missing from the template, and the
-            // dereferences below would then throw.
+            // user is then asked to pick the fields again.
             var mainProp = GetFieldInfo(edMainFld.Text, MainTmpl);
             var childProp = GetFieldInfo(edChildFld.Text, ChildTmpl);
+            if (mainProp == null || childProp == null)
+            {
+                MsgBox.Show("Оберіть два поля з документів");
+                return false;
+            }
 
             // A dictionary field is compared by the type of its dictionary values, not as a
             // dictionary.
@@ -308,6 +313,11 @@ namespace EvreTix.RTFDoc
 
             foreach (ZvitData.RdFldTransferDS.RDFLDTRANSFERFRow row in FldTable)
             {
+                if (row.RowState == System.Data.DataRowState.Deleted)
+                {
+                    continue;
+                }
+
                 // Only the first saved link whose main field sits in the same main table is taken,
                 // so a main table is treated as paired with at most one child table.
                 if (childMainTable == null && GetFieldTable(row.MAINFLD, MainTmpl) == mainTable)
