@@ -104,7 +104,7 @@ namespace EvreTix.RTFDoc
                 {
                     foreach (MELVILIA.Document.MetaInfo.PropertyInfo field in item.PropertyTable)
                     {
-                        if (filter.BinarySearch(item.Name) < 0)
+                        if (filter.BinarySearch(field.Name) < 0)
                         {
                             flds.Add(new Fld()
                             {
