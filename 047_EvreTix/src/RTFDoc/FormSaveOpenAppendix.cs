@@ -127,13 +127,14 @@ namespace EvreTix.RTFDoc {
                 return;
             }
             // сохраняем вложение в папку Мои документы по умолчанию
-            FolderBrowserDialog bse = new FolderBrowserDialog();
-            // The folder browser starts in the user's Documents folder.
-            bse.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            if (bse.ShowDialog() != DialogResult.OK) {
-                return;
+            using (FolderBrowserDialog bse = new FolderBrowserDialog()) {
+                // The folder browser starts in the user's Documents folder.
+                bse.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                if (bse.ShowDialog() != DialogResult.OK) {
+                    return;
+                }
+                SavePath = bse.SelectedPath;
             }
-            SavePath = bse.SelectedPath;
         }
 
         private void ubOpen_Click(object sender, EventArgs e) {
