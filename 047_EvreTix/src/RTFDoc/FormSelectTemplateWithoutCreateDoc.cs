@@ -202,7 +202,10 @@ namespace EvreTix.RTFDoc
 
             object[] rows = GridController.GetSelectedRows(ugRep, false);
             if (rows == null || rows.Length == 0)
+            {
+                e.Cancel = true;
                 return;
+            }
 
             // Runs only for OK. A row that is not a data row is skipped, and if no selected row
             // yields a parameter the close is cancelled so the caller never receives OK with an
