@@ -352,7 +352,10 @@ namespace EvreTix.RTFDoc
          // leave entries from the earlier attempt.
          var rows = GridController.GetSelectedRows(ugRep, false);
          if(rows == null || rows.Length == 0)
+         {
+            e.Cancel = true;
             return;
+         }
 
          foreach(UltraGridRow row in rows)
          {
@@ -988,7 +991,7 @@ namespace EvreTix.RTFDoc
          // 
          // FormSelectTemplates
          // 
-         this.AcceptButton = this.ubtnCancel;
+         this.AcceptButton = this.ubtnCreate;
          this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
          this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
          this.ClientSize = new System.Drawing.Size(648, 496);
