@@ -262,13 +262,16 @@ namespace EvreTix.RTFDoc {
             GovBudgetExport export = new GovBudgetExport(fileName, govItems);
             try {
 
-                // Exceptions on the worker thread are only logged. Failures reach the user through
-                // ErrorText.
+                // Exceptions on the worker thread are logged, and one that left ErrorText empty
+                // gives it its message, so failures reach the user through ErrorText.
                 Thread expThread = new Thread(() => {
                     try {
                         export.ExportExcel();
                     } catch (Exception ex) {
                         Logger.LogException(ex);
+                        if (string.IsNullOrEmpty(export.ErrorText)) {
+                            export.ErrorText = ex.Message;
+                        }
                     }
                 });
                 expThread.Start();
