@@ -44,9 +44,9 @@ namespace EvreTix.RTFDoc
                 ofd.Filter = "Файл MS Excel (*.xls)|*.xls;*.xlsx";
 
                 // Points the dialog at the last used folder by changing the process working
-                // directory. The original directory is saved in dir and restored in the finally
-                // block.
-                if (settings != null && settings.ContainsKey("selectedFilePath"))
+                // directory. The original directory is saved in dir and restored once the dialog
+                // closes.
+                if (settings != null && settings.ContainsKey("selectedFilePath") && Directory.Exists(settings["selectedFilePath"]))
                     System.Environment.CurrentDirectory = settings["selectedFilePath"];
 
                 if (ofd.ShowDialog() == DialogResult.OK)
@@ -55,6 +55,8 @@ namespace EvreTix.RTFDoc
                     SaveSettings(new FileInfo(fileName).DirectoryName);
                 }
             }
+
+            System.Environment.CurrentDirectory = dir;
 
             // A cancelled dialog leaves fileName null and ends here without showing any report.
             if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName))
@@ -112,11 +114,13 @@ namespace EvreTix.RTFDoc
 
             var waitForm = Client.Globals.MainWindow.ShowWait($"Зачекайте, триває обробка файлу \"{fileName}\" ...");
             (waitForm as System.Windows.Forms.UserControl).Refresh();
+            bool uploaded = false;
             try
             {
                 // The local file is uploaded first and the list is replaced with the server-side
                 // names. These are the names DeleteFiles later removes.
                 impUnitPrm.LstFileNames = EvreTix.UniImport.UniversalImportHelper.GoFilesOnServer(impUnitPrm.LstFileNames);
+                uploaded = true;
 
                 impUnitPrm = ZvitInterface.ObjHelper.GetRTFs.Import_ELSATEC(impUnitPrm);
 
@@ -165,13 +169,24 @@ namespace EvreTix.RTFDoc
                     }
                 }
 
-                // Not reached if an exception is thrown, so the uploaded files are then left on
-                // the server.
+                // Not reached if an exception is thrown; the catch block then removes the
+                // uploaded files.
+                uploaded = false;
                 ZvitInterface.ObjHelper.UniImp.DeleteFiles(impUnitPrm.LstFileNames);
             }
             catch (Exception ex)
             {
                 WriteProtoLine($"\nПомилка обробки файла: {ex.Message}");
+                if (uploaded)
+                {
+                    try
+                    {
+                        ZvitInterface.ObjHelper.UniImp.DeleteFiles(impUnitPrm.LstFileNames);
+                    }
+                    catch
+                    {
+                    }
+                }
             }
             finally
             {
