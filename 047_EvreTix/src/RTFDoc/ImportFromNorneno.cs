@@ -166,15 +166,21 @@ namespace EvreTix.RTFDoc
                 CrtUserId = Client.Globals.UserID,
                 OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU
             };
-            SendMessageProtoItem imp = GetRTFs.Import_Norneno(serverStreamGuid, paramDoc);
-            userMsg = imp.Message;
-            if (imp.Failed)
+            try
             {
-                logMsg = imp.Message;
+                SendMessageProtoItem imp = GetRTFs.Import_Norneno(serverStreamGuid, paramDoc);
+                userMsg = imp.Message;
+                if (imp.Failed)
+                {
+                    logMsg = imp.Message;
+                }
             }
-            // Not reached when the upload throws, since the method returns early there; an
-            // exception from the import call also skips it.
-            Progress.DeleteTempFile(serverStreamGuid);
+            finally
+            {
+                // Not reached when the upload throws, since the method returns early there; an
+                // exception from the import call still reaches it.
+                Progress.DeleteTempFile(serverStreamGuid);
+            }
         }
 
         /// <summary>
