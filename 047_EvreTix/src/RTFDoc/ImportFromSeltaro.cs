@@ -71,6 +71,7 @@ namespace EvreTix.RTFDoc
            catch (Exception ex)
            {
                Logger.LogException(ex);
+               importProto.AppendLine("Сталася помилка при імпорті файлу \"" + file + "\": " + ex.Message);
            }
        });
                 tread.Start();
@@ -118,30 +119,36 @@ namespace EvreTix.RTFDoc
                 OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
                 _RtfDocPart = RTFDocPart.RTFType
             };
-            string resultMsg = GetRTFs.Import_Seltaro(serverStreamGuid, paramDoc);
-            if (string.IsNullOrEmpty(resultMsg))
+            try
             {
-                message = string.Format("Успішно імпортовано файл - {0}", fileName);
-                success = true;
-            }
-            else
-            {
-                // A non-empty server result starts with a status character: '0' means success with
-                // remarks, anything else means failure; the rest is the text shown, e.g.
-                // "0Warnings" gives success with "Warnings".
-                char _idmsg = resultMsg[0];
-                resultMsg = resultMsg.Substring(1);
-                if (_idmsg == '0')
+                string resultMsg = GetRTFs.Import_Seltaro(serverStreamGuid, paramDoc);
+                if (string.IsNullOrEmpty(resultMsg))
                 {
-                    message = string.Format("Успішно імпортовано файл {0}:\n{1}", fileName, resultMsg);
+                    message = string.Format("Успішно імпортовано файл - {0}", fileName);
                     success = true;
                 }
                 else
                 {
-                    message = string.Format("Сталася помилка при імпорті файлу {0}:\n{1}", fileName, resultMsg);
+                    // A non-empty server result starts with a status character: '0' means success with
+                    // remarks, anything else means failure; the rest is the text shown, e.g.
+                    // "0Warnings" gives success with "Warnings".
+                    char _idmsg = resultMsg[0];
+                    resultMsg = resultMsg.Substring(1);
+                    if (_idmsg == '0')
+                    {
+                        message = string.Format("Успішно імпортовано файл {0}:\n{1}", fileName, resultMsg);
+                        success = true;
+                    }
+                    else
+                    {
+                        message = string.Format("Сталася помилка при імпорті файлу {0}:\n{1}", fileName, resultMsg);
+                    }
                 }
             }
-            Progress.DeleteTempFile(serverStreamGuid);
+            finally
+            {
+                Progress.DeleteTempFile(serverStreamGuid);
+            }
             if (success && File.Exists(fileName))
             {
                 string folder = Path.Combine(Path.GetDirectoryName(fileName), "SuccessFiles");
