@@ -51,13 +51,16 @@ namespace EvreTix.RTFDoc
                             Thread tread = new Thread(() =>
                     {
                         string message = string.Empty;
-                        // Exceptions thrown here are not caught on the worker thread; the
-                        // surrounding catch covers only starting and joining it.
-                        bool success = HelperImport.ImportXmlFromWinner(Client.Globals.Ctx, file, ref message);
-                        importProto.AppendLine(message);
-                        if (success)
+                        // Exceptions thrown here are caught on the worker thread and recorded
+                        // for this file; the surrounding catch covers starting and joining it.
+                        try
                         {
-                            countProgress++;
+                            HelperImport.ImportXmlFromWinner(Client.Globals.Ctx, file, ref message);
+                            importProto.AppendLine(message);
+                        }
+                        catch (Exception ex)
+                        {
+                            importProto.AppendLine("Сталася глобальна помилка імпорту файлу: " + file + " Error: " + ex.Message);
                         }
                     });
                             tread.Start();
@@ -72,8 +75,7 @@ namespace EvreTix.RTFDoc
                         }
                         finally
                         {
-                            // The counter is incremented here as well as on success inside the
-                            // thread, so a successful file advances it by two.
+                            // The counter is incremented here once per processed file.
                             Client.Globals.MainWindow.UpdateProgress(loader, files.Length, ++countProgress);
                         }
                     }
