@@ -54,11 +54,10 @@ namespace EvreTix.RTFDoc
                     continue;
                 }
                 opRow.DATAFILE = GetReps.GetCardJournalData(opRow.CODE);
-                // An operation with no data ends the whole scan. Entries collected so far are
-                // returned, and later operations are not read.
-                if (opRow.DATAFILE == null || opRow.DATAFILE.Length == 0)
+                // An operation with no data is skipped, and the scan goes on with later operations.
+                if (opRow.IsDATAFILENull() || opRow.DATAFILE.Length == 0)
                 {
-                    return retList;
+                    continue;
                 }
 
                 MailHeader msgHdr = new MailHeader();

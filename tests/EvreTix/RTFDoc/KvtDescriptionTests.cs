@@ -57,6 +57,36 @@ namespace Tests.EvreTix.RTFDoc
             }
         }
 
+        /// <summary>A receipt operation with no stored data is passed over; the receipts after it are still described.</summary>
+        [Fact]
+        public void AReceiptAfterOneWithoutDataIsStillDescribed()
+        {
+            CARDJOURNALOPERDataTable journal = new CARDJOURNALOPERDataTable();
+            foreach (long code in new[] { 10L, 11L })
+            {
+                CARDJOURNALOPERRow receipt = journal.NewCARDJOURNALOPERRow();
+                receipt["CODE"] = code;
+                receipt["OPERTYPE"] = 7;
+                journal.AddCARDJOURNALOPERRow(receipt);
+            }
+            CARDSENDSTTDataTable names = new CARDSENDSTTDataTable();
+            System.Data.DataRow name = names.NewRow();
+            name["CODE"] = 7L;
+            name["NAME"] = "Receipt 1";
+            names.Rows.Add(name);
+            byte[] xml = Encoding.GetEncoding(1251).GetBytes("<?xml version=\"1.0\"?><KVT><RESULT>ACCEPTED</RESULT></KVT>");
+
+            using (new ServedObjects()
+                .Serve<IReps>("GetCardJournalWithoutDataLite", a => journal)
+                .Serve<IReps>("GetCardSttNames", a => names)
+                .Serve<IReps>("GetCardJournalData", a => (long)a[0] == 11L ? xml : null)
+                .Serve<IReps>("GetFormCodeByCardCode", a => 5L))
+            using (RichTextBox box = new RichTextBox())
+            {
+                Assert.Equal("Receipt 1", Assert.Single(new KvtDescriptionBuilder(box).GetDescriptions(100)).Key);
+            }
+        }
+
         /// <summary>A receipt whose text is RTF is shown in the journal's box as that text (DocPropsHelper.FillOper).</summary>
         [Fact]
         public void AnRtfReceiptIsShownAsItsText()
