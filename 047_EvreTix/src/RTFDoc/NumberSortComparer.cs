@@ -30,9 +30,28 @@ namespace EvreTix.RTFDoc
 
             // Convert.ToInt32 turns a null value into 0, parses numeric strings, and rounds
             // fractional values to the nearest integer.
-            int val1 = System.Convert.ToInt32(cellX.Value);
-            int val2 = System.Convert.ToInt32(cellY.Value);
+            int val1 = ToNumber(cellX.Value);
+            int val2 = ToNumber(cellY.Value);
             return val1 - val2;
+        }
+
+        /// <summary>
+        /// Converts a cell value to an integer; values that are not numeric sort as 0.
+        /// </summary>
+        private static int ToNumber(object value)
+        {
+            try
+            {
+                return System.Convert.ToInt32(value);
+            }
+            catch (FormatException)
+            {
+                return 0;
+            }
+            catch (InvalidCastException)
+            {
+                return 0;
+            }
         }
 
         #endregion interface IComparer
