@@ -350,8 +350,8 @@ namespace EvreTix.RTFDoc
             {
                 message = "Відправка документа неможлива, оскільки для контрагента, вказаного в документі, заборонено відправку повідомлень.";
             }
-            FormAbsentIPN frmAbsentIpn = new FormAbsentIPN(new List<string> { cardName }, message);
-            frmAbsentIpn.ShowDialog();
+            using (FormAbsentIPN frmAbsentIpn = new FormAbsentIPN(new List<string> { cardName }, message))
+                frmAbsentIpn.ShowDialog();
         }
         /// <summary>
         /// Marks the partner as failed and adds its card code and EDRPOU to the lists only once
