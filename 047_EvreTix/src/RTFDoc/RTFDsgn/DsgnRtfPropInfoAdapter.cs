@@ -254,6 +254,10 @@ public class DsgnRtfPropInfoAdapter : IDisposable
             {
                 ctrl.TextChanged += ctrl_TextChanged;
             }
+            if (ctrl is UltraCheckEditor)
+            {
+                (ctrl as UltraCheckEditor).CheckedChanged += ctrl_TextChanged;
+            }
         }
 
         cbType.Items.Add(TypeProperty.string_, RTFDsg.DTStr);
@@ -659,6 +663,10 @@ public class DsgnRtfPropInfoAdapter : IDisposable
                 {
                     _PropInfoCopy.Digits = System.Convert.ToInt16(edMT.Value);
                 }
+                else
+                {
+                    _PropInfoCopy.Digits = -1;
+                }
             }
             // Only date and time write CustomDateFormat. Time always uses HH:mm:ss. Other types
             // keep whatever format was stored before.
@@ -737,6 +745,11 @@ public class DsgnRtfPropInfoAdapter : IDisposable
         if ((TypeProperty)cbType.SelectedItem.DataValue == TypeProperty.money)
         {
             uLMaxLength.Text = "Кількість знаків після коми";
+            if (!_OnlyViewMode)
+            {
+                uChEditorNumStr.Enabled = true;
+                uChEditorTriads.Enabled = true;
+            }
             edMT.MaxValue = 6;
             edMT.MinValue = 0;
             if (edMT.Value != DBNull.Value && System.Convert.ToInt16(edMT.Value) > System.Convert.ToInt16(edMT.MaxValue))
@@ -746,8 +759,8 @@ public class DsgnRtfPropInfoAdapter : IDisposable
         }
         else
         {
-            // The money checkboxes are disabled here for non-money types. Nothing in this handler
-            // enables them again for money.
+            // The money checkboxes are disabled here for non-money types. The money branch above
+            // enables them again unless in view-only mode.
             uChEditorNumStr.Enabled = false;
             uChEditorTriads.Enabled = false;
             uLMaxLength.Text = "Розмір";
@@ -776,6 +789,10 @@ public class DsgnRtfPropInfoAdapter : IDisposable
             if (ctrl is UltraLabel == false)
             {
                 ctrl.TextChanged -= ctrl_TextChanged;
+            }
+            if (ctrl is UltraCheckEditor)
+            {
+                (ctrl as UltraCheckEditor).CheckedChanged -= ctrl_TextChanged;
             }
         }
 
