@@ -148,6 +148,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
           _PropProvider.Save(this);
           _PropProvider.ReInitEvent -= PropProvider_ReInitEvent;
           _PropProvider.Dispose();
+          _PropProvider = null;
         }
 
         ClearPropContent();
@@ -459,6 +460,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         _PropProvider.Dispose();
 
       _PropProvider          = null;
+      _BlackPen.Dispose();
     }
 
     //********************************** GetNewPropInfo 
