@@ -137,6 +137,9 @@ namespace EvreTix.RTFDoc.RTFDsgn
             try
             {
                 var ds = _ITransformDesc.GetProviderDocs(CurProvider);
+                cmbDocType.ValueChanged -= cmbDocType_ValueChanged;
+                cmbDocType.Items.Clear();
+                cmbDocType.ValueChanged += cmbDocType_ValueChanged;
                 // The empty first item stands for "no document"; choosing it removes this
                 // provider's entry from the mapping. Because of it the count below is always at
                 // least one.
@@ -252,6 +255,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
 
                         // Додаємо поля табличної частини
+                        if (cur_doc.Tables != null)
                         foreach (EDITransformTable tab in cur_doc.Tables)
                         {
                             // Field bindings inside a table are checked against the columns of the
