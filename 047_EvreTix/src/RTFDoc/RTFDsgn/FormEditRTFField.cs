@@ -214,7 +214,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         private void ToProperty()
         {
             _PropInfo.Description = this.edName.Text;
-            TypeProperty newType = (TypeProperty)(this.cbType.SelectedItem.DataValue);
+            TypeProperty newType = this.cbType.SelectedItem != null ? (TypeProperty)(this.cbType.SelectedItem.DataValue) : _PropInfo.Type;
 
             // The raw editor text is stored here, not the normalized form used in CheckValues.
             SetterPropertyInfo.SetParam(_PropInfo, "name", this.edID.Text);
@@ -236,7 +236,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             // Types other than date and time keep whatever CustomDateFormat they had.
             if (newType == TypeProperty.XDate)
             {
-                _PropInfo.CustomDateFormat = this.cbDateFormat.SelectedItem.DataValue.ToString();
+                _PropInfo.CustomDateFormat = (this.cbDateFormat.SelectedItem != null ? this.cbDateFormat.SelectedItem : this.cbDateFormat.Items[0]).DataValue.ToString();
             }
             else if (newType == TypeProperty.XTime)
             {
@@ -309,6 +309,9 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
             this.ulDateFormat.Visible = false;
             this.cbDateFormat.Visible = false;
+
+            if (cbType.SelectedItem == null)
+                return;
 
             if ((TypeProperty)cbType.SelectedItem.DataValue == TypeProperty.XDate)          //VS 3868
             {
