@@ -13,8 +13,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
 	public class FormEditRTFSpr : FormZBase
 	{
         /// <summary>
-        /// Stays 0 until a directory is chosen through the editor button, since only that handler
-        /// assigns it.
+        /// Holds the code passed to the constructor until a directory is chosen through the editor
+        /// button.
         /// </summary>
         private int _sprCd = 0;
         private System.ComponentModel.IContainer components;
@@ -31,6 +31,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+
+            _sprCd = sprCd;
 
             if (Client.Globals.InteropMode != ZvitInterface.PrgInteropMode.Server)
             {
