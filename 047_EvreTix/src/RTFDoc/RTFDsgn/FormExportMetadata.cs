@@ -142,6 +142,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
 				// Charcode is read when the folder is picked. For example, "C:\Out" and "J01" give
 				// "C:\Out\Опис формату XML для імпорту J01.doc". A null Charcode adds nothing.
 				FileNameDoc = SelectedFolder + "\\Опис формату XML для імпорту " + Charcode + ".doc";
+				chPDF_CheckedChanged(this, EventArgs.Empty);
+				chExcel_CheckedChanged(this, EventArgs.Empty);
 			}
 		}
 
@@ -154,7 +156,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 		{
 			if (chPDF.Checked)
 			{
-				// The path is fixed when the box is checked. It is not rebuilt if the folder
+				// The path is built when the box is checked and rebuilt when the folder
 				// changes later.
 				FileNamePDF = SelectedFolder + "\\Розташування полів шаблону " + Charcode + ".pdf";
 			}
