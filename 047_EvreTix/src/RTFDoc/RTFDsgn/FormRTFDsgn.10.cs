@@ -166,10 +166,20 @@ namespace EvreTix.RTFDoc.RTFDsgn
       // Scripts are enabled for the preview whatever their earlier setting was.
       if (zvitDocumentImplData.GetDocumentInstance().Script != null)
         zvitDocumentImplData.GetDocumentInstance().Script.isScriptAllow = true;
+      UCRtfDocDebugView oldDebugView = (UCRtfDocDebugView) null;
       foreach (Control control in (ArrangedElementCollection) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls)
       {
+        if (control is UCRtfDocDebugView)
+          oldDebugView = control as UCRtfDocDebugView;
         if (!(control.Name == this._UCRtfDocDsgnContainer.EdVBScript.Name) && !(control.Name == this._UCMOriented.Name) && !(control.Name == this._UCRtfDocDsgnContainer.TxTC.Name) && !(control.Name == this._UCRtfDocDsgnContainer.OperationContainer.Name) && !(control.Name == this._UCRTFXSDSchema.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelShemaStruct.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelReestrShemaStruct.Name))
           control.Visible = false;
+      }
+      if (oldDebugView != null)
+      {
+        oldDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
+        ClearDocData(oldDebugView.InputControl.Controller.DocImpl);
+        ((Component) oldDebugView).Dispose();
+        this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) oldDebugView);
       }
       // The handler is attached only after BuildReport, so selection changes raised while the
       // report is built do not reach the form.
@@ -203,6 +213,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
       }
+      else if (currentView == ViewKind.Script)
+        this.PostScript(false);
       else if (currentView != ViewKind.Script && currentView == ViewKind.Operation)
       {
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
@@ -279,10 +291,19 @@ namespace EvreTix.RTFDoc.RTFDsgn
       ((Control) this._UCRtfDocDsgnContainer.TxTC).SendToBack();
       ((Control) this._UCRtfDocDsgnContainer.OperationContainer).SendToBack();
       ((Control) this._UCMOriented).SendToBack();
+      UCRtfDocDebugView docDebugView = (UCRtfDocDebugView) null;
       foreach (Control control in (ArrangedElementCollection) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls)
       {
+        if (control is UCRtfDocDebugView)
+          docDebugView = control as UCRtfDocDebugView;
         if (!(control.Name == this._UCRtfDocDsgnContainer.EdVBScript.Name) && !(control.Name == this._UCMOriented.Name) && !(control.Name == this._UCRtfDocDsgnContainer.TxTC.Name) && !(control.Name == this._UCRtfDocDsgnContainer.OperationContainer.Name) && !(control.Name == this._UCRTFXSDSchema.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelShemaStruct.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelReestrShemaStruct.Name))
           control.Visible = false;
+      }
+      if (docDebugView != null)
+      {
+        docDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
+        ((Component) docDebugView).Dispose();
+        this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) docDebugView);
       }
       this._UCRTFXSDSchema.Visible = true;
       // The schema is built from the parent template and the current content of the text control.
