@@ -77,9 +77,9 @@ namespace EvreTix.RTFDoc.RTFDsgn
                         tbManager.Tools[TOOL_TEXT].SharedProps.Enabled = true;
                         ((StateButtonTool)tbManager.Tools[TOOL_TEXT]).Checked = false;
 
-                        // TOOL_MORIENTED stays enabled here even though it is the checked button
-                        // of this stage.
-                        tbManager.Tools[TOOL_MORIENTED].SharedProps.Enabled = true;
+                        // TOOL_SCRIPT is enabled here, since Stage4 leaves it disabled
+                        // as the checked button of that stage.
+                        tbManager.Tools[TOOL_SCRIPT].SharedProps.Enabled = true;
 
                         tbManager.Tools[TOOL_STRUCT].SharedProps.Enabled = true;
                         ((StateButtonTool)tbManager.Tools[TOOL_STRUCT]).Checked = false;
