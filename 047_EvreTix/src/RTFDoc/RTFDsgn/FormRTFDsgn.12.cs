@@ -158,6 +158,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
                 formOps.Process();
             }
+            ops.Dispose();
         }
                 
         /// <summary>
@@ -174,7 +175,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                     "|Tagged Image Format(.TIF) (*.tif)|*.tif" +
                     "|Windows Metafile(.WMF) (*.wmf)|*.wmf" +
                     "|Portable Network Graphics(.PNG) (*.png)|*.png" +
-                    "|JPEG File Interchange Format(.JPG, .JPEG) (*.jpg)|*.jpg,*.jpeg" +
+                    "|JPEG File Interchange Format(.JPG, .JPEG) (*.jpg)|*.jpg;*.jpeg" +
                     "|Graphics Interchange Format(.GIF) (*.gif)|*.gif" +
                     "|Всі графічні файли (*.bmp,*.tif,*.wmf,*.png,*.jpg,*.jpeg,*.gif)" +
                     "|*.bmp;*.tif;*.wmf;*.png;*.jpg;*.jpeg;*.gif";
@@ -322,9 +323,10 @@ namespace EvreTix.RTFDoc.RTFDsgn
             List<HypertextLink> removeLinks = new List<HypertextLink>();
             foreach (HypertextLink inLink in _UCRtfDocDsgnContainer.TxTC.HypertextLinks)
             {
-                // Only links that lie strictly inside the selection are removed; a link that
-                // touches or crosses either edge of the selection stays.
-                if (inLink.Start > start && (inLink.Start + inLink.Length) < (start + length))
+                // Only links that lie wholly inside the selection, edges included, are removed; a
+                // link that crosses either edge of the selection stays. A link's Start counts from
+                // 1, the selection's from 0.
+                if (inLink.Start > start && (inLink.Start + inLink.Length) <= (start + length + 1))
                 {
                     removeLinks.Add(inLink);
                 }
