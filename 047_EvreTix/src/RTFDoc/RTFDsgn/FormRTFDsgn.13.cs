@@ -513,9 +513,12 @@ namespace EvreTix.RTFDoc.RTFDsgn
                             IDocumentTable tbl = ActualRtfDoc.GetTable(pp.Name);
                             if (tbl != null)
                             {
-                                pInfo = tbl.GetPropertyByName(pName);
-                                if (pInfo != null)
+                                PropertyInfo tblInfo = tbl.GetPropertyByName(pName);
+                                if (tblInfo != null)
+                                {
+                                    pInfo = tblInfo;
                                     break;
+                                }
                             }
                         }
                     }
@@ -725,11 +728,10 @@ namespace EvreTix.RTFDoc.RTFDsgn
                         r.SetIndicator(ii.Number);
                     }
                     string msg = string.Format("Функція {0} - містить помилки.\r\nДетальний опис помилки:\r\n {1}.\r\n Зберегти програму? ", funcName, allMsg);
-                    // Yes keeps the edited text, which is still the stripped version loaded above,
-                    // and reinitialises it; No restores the script text that was in place before
-                    // the edit.
+                    // Yes installs the full edited text, message boxes included, and reinitialises
+                    // it; No restores the script text that was in place before the edit.
                     if (MsgBox.Show(msg, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
-                        ActualRtfDoc.ReInitScript();
+                        SetNewSript(curScriptTxt);
                     else
                         SetNewSript(oldScriptTxt);
                     return;
