@@ -396,13 +396,13 @@ namespace EvreTix.RTFDoc.RTFDsgn
                         TXTextControl.DocumentTarget documentTarget = null;
                         documentTarget = new TXTextControl.DocumentTarget(key);
                         documentTarget.Deleteable = false;
+                        this._UCRtfDocDsgnContainer.TxTC.DocumentTargets.Add(documentTarget);
                         // Locks the text field behind the target so it cannot be edited or
                         // double-clicked.
                         var txField = this._UCRtfDocDsgnContainer.TxTC.TextFields.GetItem(documentTarget.ID);
                         txField.DoubleClickEvent = false;
                         txField.DoubledInputPosition = false;
                         txField.Editable = false;
-                        this._UCRtfDocDsgnContainer.TxTC.DocumentTargets.Add(documentTarget);
 
 
                         var clauseItem = new UltraListViewItem(EMPTY_PARAGRAPH + clauseName);
@@ -812,7 +812,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 tx.Selection.Start = start + length - 1;
                 tx.Selection.Length = 1;
                 tx.Selection.ForeColor = System.Drawing.Color.Black;
-                tx.Selection.Underline = FontUnderlineStyle.ThickSingle | FontUnderlineStyle.HairlineAA;
+                tx.Selection.Underline = FontUnderlineStyle.None;
 
                 tx.Selection.Start = startSel;
                 tx.Selection.Length = lenSel;
