@@ -139,7 +139,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 				stringBuilder.Append(ZvitShared.Resource.RTFDsg.DTStr);
 			else if (pi.Type == TypeProperty.TT_FLOAT)
 				stringBuilder.Append(ZvitShared.Resource.RTFDsg.DTNum);
-			else if (pi.Type == TypeProperty.TT_DATE || pi.Type == TypeProperty.TT_DATETIME || pi.Type == TypeProperty.TT_DATEVR)
+			else if (pi.Type == TypeProperty.TT_DATE || pi.Type == TypeProperty.TT_DATETIME)
 				stringBuilder.Append(ZvitShared.Resource.RTFDsg.DTDate);
 			else if (pi.Type == TypeProperty.TT_DATEVR)
 				stringBuilder.Append(ZvitShared.Resource.RTFDsg.DTTime);
