@@ -123,10 +123,9 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
           if (rtfTemplData.isCopied)
           {
-            // For a copied template the duplicate error is raised only if PrevCharCode and
-            // CharCode are both empty. CharCode was already rejected as empty above, so this
-            // branch cannot report a duplicate.
-            if (ObjHelper.GetRTFTmpl.IsDuplCharcode(rtfTemplData.CharCode, Globals.CurrentFirm, null) && rtfTemplData.PrevCharCode == rtfTemplData.CharCode && rtfTemplData.PrevCharCode == "") //iteration with empty charcode after uploading template
+            // For a copied template the duplicate error is raised whenever the code already
+            // exists for the firm.
+            if (ObjHelper.GetRTFTmpl.IsDuplCharcode(rtfTemplData.CharCode, Globals.CurrentFirm, null))
             {
               MsgBox.Show(ZvitInterface.Doc.DocEdit.CharcodeDupl, Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
               return DialogResult.Cancel;
@@ -191,13 +190,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
           if (_IsCopy || !otherAtrr.ContainsKey("doc_guid") || hashDoc != rtfchecksum)
           {
             var newGuid = Guid.NewGuid().ToString();
-            // The old GUID's signer rows are removed before the GUID is replaced, so they do not
-            // stay attached to a GUID the template no longer uses.
-            if (!ParentRtfTmpl.TmplDS.RDTEMPLATE[0].IsGUIDNull())
-            {
-              // delete from TMPLSIGNMPL
-              ObjHelper.GetRTFs.DeleteFromTMPLSIGNMPL(ParentRtfTmpl.TmplDS.RDTEMPLATE[0].GUID);
-            }
+            var oldGuid = ParentRtfTmpl.TmplDS.RDTEMPLATE[0].IsGUIDNull() ? null : ParentRtfTmpl.TmplDS.RDTEMPLATE[0].GUID;
             ParentRtfTmpl.TmplDS.RDTEMPLATE[0].GUID = newGuid;
             ParentRtfTmpl.RtfDocTmpl.SetAttribute("doc_guid", newGuid);
 
@@ -208,9 +201,27 @@ namespace EvreTix.RTFDoc.RTFDsgn
               ParentRtfTmpl.TmplDS.RDTEMPLATE[0].CODE = -1;
 
               PushTemplateToServer();
+              if (!_pushSucceeded)
+              {
+                if (oldGuid != null)
+                {
+                  ParentRtfTmpl.TmplDS.RDTEMPLATE[0].GUID = oldGuid;
+                  ParentRtfTmpl.RtfDocTmpl.SetAttribute("doc_guid", oldGuid);
+                }
+                else
+                  ParentRtfTmpl.TmplDS.RDTEMPLATE[0].SetGUIDNull();
+                return DialogResult.Cancel;
+              }
             }
             else
               rtfchecksum = GetHashDoc(Encoding.GetEncoding(1251).GetBytes(ParentRtfTmpl.RtfDocTmpl.ToBinaryString())); // we need to update checksum only for global templates
+            // The old GUID's signer rows are removed once the new version is kept, so they do not
+            // stay attached to a GUID the template no longer uses.
+            if (oldGuid != null)
+            {
+              // delete from TMPLSIGNMPL
+              ObjHelper.GetRTFs.DeleteFromTMPLSIGNMPL(oldGuid);
+            }
           }
 
         if (Globals.InZvit)
@@ -256,6 +267,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
       return RtfXSDSchemaGenerator.GenerateSchema();
     }
 
+    private bool _pushSucceeded;
+
     private void PushTemplateToServer()
     {
       // upload template
@@ -264,10 +277,11 @@ namespace EvreTix.RTFDoc.RTFDsgn
       {
         {"TEMPLATE", tempRtfDoc}
       };
-      // The stored XSD and PDF are read by GUID. If either is missing, it is left out of the
-      // signed blob set and passed as null in the item.
-      byte[] tempXsdDoc = ObjHelper.GetRTFs.GetRTFXSDByGuid(ParentRtfTmpl.TmplDS.RDTEMPLATE[0].GUID);
-      byte[] tempPdfDoc = ObjHelper.GetRTFs.GetRTFPDFByGuid(ParentRtfTmpl.TmplDS.RDTEMPLATE[0].GUID);
+      // The XSD and PDF are generated from the current design. If either is missing, it is left
+      // out of the signed blob set and passed as null in the item.
+      byte[] tempXsdDoc = Encoding.GetEncoding(1251).GetBytes(getXSDString());
+      byte[] tempPdfDoc;
+      _UCRtfDocDsgnContainer.TxTC.Save(out tempPdfDoc, TXTextControl.BinaryStreamType.AdobePDF);
       if (tempXsdDoc != null)
       {
         blobList.Add("TEMPLATEXSD", tempXsdDoc);
@@ -312,6 +326,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         if (!string.IsNullOrEmpty(errorStr))
           MsgBox.Show(errorStr, MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
+      _pushSucceeded = success;
       // On success the form closes without asking again, so the header is reloaded with the
       // published template.
       if (success) // if there is no signers then upload is success too - no reaason to close and reload template but when we close it theheader with charcode is reloaded
