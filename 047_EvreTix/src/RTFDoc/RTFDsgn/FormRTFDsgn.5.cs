@@ -648,10 +648,10 @@ namespace EvreTix.RTFDoc.RTFDsgn
             //Додаємо колонку у таблицю
             table.Columns.Add(pos);
 
-            // The new column is looked up at a column number next to tblCol, chosen by the insert
-            // direction. If it reports width 0, its width is taken from the gap to the following
-            // column.
-            TableColumn newcol = table.Columns.GetItem((tblCol + (pos == TableAddPosition.After ? -1 : 1))); //Созданная колонка
+            // The new column is looked up at tblCol or the column number after it, chosen by the
+            // insert direction. If it reports width 0, its width is taken from the gap to the
+            // following column.
+            TableColumn newcol = table.Columns.GetItem((tblCol + (pos == TableAddPosition.After ? 1 : 0))); //Созданная колонка
 
             int newcol_w = newcol.Width;
 
