@@ -261,12 +261,16 @@ namespace EvreTix.RTFDoc.RTFDsgn
             return true;
         }
 
+        private Dictionary<int, int> mapSprIdToGroupIdx = new Dictionary<int, int>();
+
         /// <summary>
         /// Registers every column of the MAIN system schema as a document field, then each other
         /// table of the system dataset as a system table. The descriptor is reset once at the end.
         /// </summary>
         private void LoadRtfFields()
         {
+            mapSprIdToGroupIdx.Clear();
+
             foreach (DataColumn coll in _RTFSysFldShema.Columns)
             {
                 HandleSystemField(coll, null);
@@ -277,6 +281,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 if (dataTable.TableName == "MAIN")
                     continue;
 
+                // Columns of one code share a group only within MAIN or within one table.
+                mapSprIdToGroupIdx.Clear();
                 NewSysTable(dataTable);
             }
 
@@ -290,8 +296,6 @@ namespace EvreTix.RTFDoc.RTFDsgn
         /// </summary>
         private void HandleSystemField(DataColumn coll, PropertyInfo parent)
         {
-            Dictionary<int, int> mapSprIdToGroupIdx = new Dictionary<int, int>();
-
             PropertyXInfo propertyToChange = ActualRtfDoc.GetPropertyInfoByName(coll.ColumnName) as PropertyXInfo;
 
             if (propertyToChange != null)
