@@ -82,8 +82,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
             PropertyXInfo propInfo = null, connectInfo = null;
 
             // A table node is looked up by its own data key in the document class and gets no
-            // property name check; if the class has no such property, propProvider stays null
-            // here.
+            // property name check; if the class has no such property, it falls back to the group
+            // schema provider.
             if (kind == RTFTreeNodeKind.TreeTable)
             {
                 var clsDoc = ((MELVILIA.Document.Document)ActualRtfDoc).Class;
@@ -94,6 +94,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
                         new DsgnRtfPropInfoProvider(prInfo, null, node,
                             _SelectedMode == DsgnMode.DebugMode, kind, ActualRtfDoc, ActualRtfTmpl.RTFPart, _RTFSysFldShema, _UCRtfDocDsgnContainer.GetControlPane("DockPropPanel"));
                 }
+                else
+                    propProvider = new DsgnRtfGrpShemaPropInfoProvider(node);
             }
 
             else if (String.IsNullOrEmpty(propName))
@@ -116,8 +118,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                     propInfo = clsDoc.GetPropertyByName(propName) as PropertyXInfo;
                 }
                 // A node whose name is not a property of the class (a group or schema node) falls
-                // back to the group schema provider, so a provider is set on every path except the
-                // table case above.
+                // back to the group schema provider, so a provider is set on every path.
                 if (propInfo == null)
                 {
                     propProvider = new DsgnRtfGrpShemaPropInfoProvider(node);
@@ -608,7 +609,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 {
                     SetterVisualDocument.SetParam(ActualRtfDoc, "mshema", _UCMOriented.GenerateMOShema());
                 }
-                else if (_CurrentView == ViewKind.Operation)
+                else if (prevView == ViewKind.Operation)
                 {
                     SetterVisualDocument.SetParam(ActualRtfDoc, "opshema", _UCOpPlanning.GenerateOpShema());
                 }
