@@ -178,7 +178,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                                         foreach (TextField
                                                  textField in
                                                  _UCRtfDocDsgnContainer.TxTC
-                                                                       .TextFields)
+                                                                       .TextFields.Cast<TextField>().ToList())
                                             if (textField.Text ==
                                                 RtfFieldsHelper.AddLeftAndRightCharField(fieldName))
                                                 _UCRtfDocDsgnContainer.TxTC
@@ -239,7 +239,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
                                 foreach (TextField textField in
                                          _UCRtfDocDsgnContainer.TxTC
-                                                               .TextFields)
+                                                               .TextFields.Cast<TextField>().ToList())
                                     if (textField.Text ==
                                         RtfFieldsHelper.AddLeftAndRightCharField(fieldName))
                                         _UCRtfDocDsgnContainer.TxTC
@@ -542,8 +542,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
             newSprGrpNode = null;
             _DataModified = true;
 
-            // Unlike the other overload, the maximum is not incremented here. DictionaryInfo
-            // stores the maximum itself, while each property gets the maximum + 1.
+            // The maximum is read without the increment; DictionaryInfo and each property get the
+            // maximum + 1, as in the other overload.
             int maxGroupIndex = ActualRtfDoc.GetMaxGrpIndex();
 
             System.Data.DataTable
@@ -559,7 +559,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 new RTFTreeNodeData
                 (RTFTreeNodeKind.GroupSpr,
                  new DictionaryInfo
-                     (sprCd, maxGroupIndex, sprName));
+                     (sprCd, maxGroupIndex + 1, sprName));
 
             newSprGrpNode = grpNode;
 
