@@ -308,11 +308,12 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 // Later display changes are not picked up.
                 if (!_PrDpi.HasValue)
                 {
-                    // The bitmap made here is never disposed. Only the Graphics object is
-                    // released.
-                    Graphics g = Graphics.FromImage(new Bitmap(1, 1));
+                    // The bitmap made here and the Graphics object are both released after use.
+                    Bitmap bmp = new Bitmap(1, 1);
+                    Graphics g = Graphics.FromImage(bmp);
                     _PrDpi = (int)g.DpiX;
                     g.Dispose();
+                    bmp.Dispose();
                 }
                 return _PrDpi.Value;
             }
