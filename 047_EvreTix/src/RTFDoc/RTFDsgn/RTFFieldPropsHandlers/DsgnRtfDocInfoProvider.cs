@@ -814,7 +814,7 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
 
     /// <summary>
     /// Only the fields whose change should mark the template modified are watched; the comment is
-    /// not among them.
+    /// among them.
     /// </summary>
     public override void SubscribeToEvents(string propItemDescriptorName, Control control)
 
@@ -823,6 +823,8 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
       if (propItemDescriptorName == CHARCODE_DESCRIPTOR ||
 
             propItemDescriptorName == NAME_DESCRIPTOR ||
+
+            propItemDescriptorName == COMMENT_DESCRIPTOR ||
 
             propItemDescriptorName == SDOCTYPE_DESCRIPTOR ||
 
