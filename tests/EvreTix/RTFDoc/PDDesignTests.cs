@@ -286,5 +286,23 @@ namespace Tests.EvreTix.RTFDoc
                 Execute("DELETE FROM ORG WHERE CODE = @firm");
             }
         }
+
+        /// <summary>
+        /// A number field's format chosen in the designer's field properties (DsgnRtfPropInfoProvider) is kept under the
+        /// key the panel reads it back by and its save copies ("floatfrmt"), not under the descriptor's name.
+        /// </summary>
+        [Fact]
+        public void ANumberFieldsChosenFormatIsShownAgain()
+        {
+            var field = new MELVILIA.Document.MetaInfo.PropertyXInfo { Description = "SUMA" };
+            MELVILIA.Document.Setter.SetterPropertyInfo.SetParam(field, "name", "SUMA");
+            MELVILIA.Document.Setter.SetterPropertyInfo.SetParam(field, "type", MELVILIA.Document.MetaInfo.TypeProperty.typeFloat);
+            var provider = (global::EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers.DsgnPropProviderBase)Activator.CreateInstance(
+                typeof(FormRTFDsgn).Assembly.GetType("EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers.DsgnRtfPropInfoProvider"),
+                BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new object[] { field, null, null, false, global::ZvitShared.TextControl.RTFTreeNodeKind.RTFField, new RTFDocument(true), RTFDocPart.Doc, null, null }, null);
+            provider.SetPropertyValue("floatformat", RtfFloatFormat.Int);
+            Assert.Equal(RtfFloatFormat.Int, provider.GetPropertyValue("floatformat"));
+        }
     }
 }

@@ -916,23 +916,23 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
                         // be boxed as RtfFloatFormat.
                         if (val == null || val == DBNull.Value || (RtfFloatFormat)val == RtfFloatFormat.Int_Fract)
                         {
-                            if (!_NewPropInfo.ExtendedProperties.Contains(itemName))
+                            if (!_NewPropInfo.ExtendedProperties.Contains("floatfrmt"))
                             {
                                 break;
                             }
-                            _NewPropInfo.ExtendedProperties.Remove(itemName);
+                            _NewPropInfo.ExtendedProperties.Remove("floatfrmt");
                             return;
                         }
-                        _NewPropInfo.ExtendedProperties[itemName] = val.ToString();
+                        _NewPropInfo.ExtendedProperties["floatfrmt"] = val.ToString();
                         return;
                     }
                     else
                     {
-                        if (!_NewPropInfo.ExtendedProperties.Contains(itemName))
+                        if (!_NewPropInfo.ExtendedProperties.Contains("floatfrmt"))
                         {
                             break;
                         }
-                        _NewPropInfo.ExtendedProperties.Remove(itemName);
+                        _NewPropInfo.ExtendedProperties.Remove("floatfrmt");
                         return;
                     }
                 case INEFORM_DESCRIPTOR:
