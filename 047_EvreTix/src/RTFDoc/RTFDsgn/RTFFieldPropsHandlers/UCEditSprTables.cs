@@ -113,12 +113,22 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
             FormEditRTFSpr frmEditSpr = new FormEditRTFSpr(0, newId);
 
             if (frmEditSpr.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                frmEditSpr.Dispose();
                 return;
+            }
 
             var classId = frmEditSpr.SprCd;
+            var sprId = frmEditSpr.ID;
+            frmEditSpr.Dispose();
 
             string errMes;
             var cls = ZvitInterface.ObjHelper.GetRefBook.GetSpr(classId, ZvitClientInterface.Client.Globals.CurrentFirm, true, false, out errMes);
+            if (cls == null)
+            {
+                MsgBox.Show(errMes);
+                return;
+            }
 
             // Every field created for this reference book shares one new group index, one above
             // the current maximum. The load handler matches on both dictionary id and group, so
@@ -130,7 +140,7 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
                 // Field names use the ID returned by the dialog, not the proposed prefix. A
                 // clashing name gets a numeric suffix from the same counter, so suffixes continue
                 // from where the prefix probe stopped.
-                string sField = string.Format("{0}_{1}", frmEditSpr.ID, col.ColumnName);
+                string sField = string.Format("{0}_{1}", sprId, col.ColumnName);
                 while (_RTFDocument.FieldExists(sField))
                     sField = sField + (++i).ToString();
 
