@@ -490,7 +490,6 @@ namespace EvreTix.RTFDoc.RTFDsgn {
 		}
 
 		private SortedDictionary<int, List<TXTextControl.TextField>> GetGroupedList(RTFDocument rtfDoc, List<TXTextControl.TextField> txTextFldColl) {
-			int maxGrpIndex = rtfDoc.GetMaxGrpIndex();
 			SortedDictionary<int, List<TXTextControl.TextField>> res = new SortedDictionary<int, List<TXTextControl.TextField>>();
 			Dictionary<string, int> grTable = new Dictionary<string, int>();
 			foreach (var item in txTextFldColl) {
@@ -503,13 +502,12 @@ namespace EvreTix.RTFDoc.RTFDsgn {
 					// a SortedDictionary, that group is emitted before all numbered groups.
 					var curValGrIndx = (propertyXInfo.GroupIdx == null) ? -1 : (int)propertyXInfo.GroupIdx;
 					if (propertyTableXInfo != null) {
-						// The first field of a table is placed by its own GroupIdx, and only the
-						// table's later fields use the stored key maxGrpIndex + 1. Every table
-						// gets that same value.
+						// The first field of a table is placed by its own GroupIdx, and the
+						// table's later fields use that same stored key.
 						if (grTable.ContainsKey(propertyTableXInfo.Name)) {
 							curValGrIndx = grTable[propertyTableXInfo.Name];
 						} else {
-							grTable.Add(propertyTableXInfo.Name, maxGrpIndex + 1);                            
+							grTable.Add(propertyTableXInfo.Name, curValGrIndx);                            
 						}
 					}
 					if (!res.ContainsKey(curValGrIndx)) {
