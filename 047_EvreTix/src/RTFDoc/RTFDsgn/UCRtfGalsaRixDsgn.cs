@@ -1431,6 +1431,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             // A new adapter is created on every entry into this view. The other Switch* methods
             // remove it.
             var tcAdapter = new TXTextDesktopControlAdapter(Client.Globals.Ctx, tmplData);
+            TXTextDesktopControlAdapter oldAdapter = null;
 
             foreach (Control ctrl in uPanelContainer.ClientArea.Controls)
             {
@@ -1438,7 +1439,15 @@ namespace EvreTix.RTFDoc.RTFDsgn
                     || (ctrl.Name == _UCMOriented.Name) || (ctrl.Name == _TxTC.Name) || (ctrl.Name == _UCOpPlanning.Name)
                     || (ctrl.Name == uPanelToolboxAndStruct.Name) || (ctrl.Name == ultraPanel3.Name))
                     continue;
+                if (ctrl is TXTextDesktopControlAdapter)
+                    oldAdapter = ctrl as TXTextDesktopControlAdapter;
                 ctrl.Visible = false;
+            }
+            if (oldAdapter != null)
+            {
+                FormRTFDsgn.ClearDocData(oldAdapter.Controller.DocImpl);
+                oldAdapter.Dispose();
+                uPanelContainer.ClientArea.Controls.Remove(oldAdapter);
             }
             uPanelContainer.ClientArea.Controls.Add(tcAdapter);
             tcAdapter.Location = uPanelContainer.Location;
@@ -1741,9 +1750,12 @@ namespace EvreTix.RTFDoc.RTFDsgn
                         IDocumentTable doct = ActualRtfDoc.GetTable(doc.Name);
                         if (doct != null)
                         {
-                            pi = doct.GetPropertyByName(name);
-                            if (pi != null)
+                            var tablePi = doct.GetPropertyByName(name);
+                            if (tablePi != null)
+                            {
+                                pi = tablePi;
                                 break;
+                            }
                         }
                     }
                 }
