@@ -85,12 +85,12 @@ namespace EvreTix.RTFDoc.RTFView.BankDoc
                 _DocData.FirmName = _VDoc?.GetStringValue("FIRM_NAME");
                 _DocData.DocDate = _VDoc?.GetDateTimeValue("DOCDATE");
                 _DocData.Num = _VDoc?.GetStringValue("NUM");
-                _DocData.Route1Edrpou = _VDoc.GetStringValue("SIDE_EDRPOU_K");
-                _DocData.Route1Name = _VDoc.GetStringValue("SIDE_CD_K");
+                _DocData.Route1Edrpou = _VDoc?.GetStringValue("SIDE_EDRPOU_K");
+                _DocData.Route1Name = _VDoc?.GetStringValue("SIDE_CD_K");
 
                 // Recipient fields are editable only when the document does not mark SIDE_EDRPOU_K
                 // as view-only.
-                bool doFill = _VDoc.GetPropertyInfoByName("SIDE_EDRPOU_K").IsEditable != MELVILIA.Report.Info.EEditableValue.OnlyView;
+                bool doFill = _VDoc?.GetPropertyInfoByName("SIDE_EDRPOU_K").IsEditable != MELVILIA.Report.Info.EEditableValue.OnlyView;
 
                 edFirmRout1.Enabled = doFill;
                 edFirmRout1Name.Enabled = doFill;
