@@ -100,6 +100,8 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
             List<ZvitShared.Mechanics.PDFExport.TransferPDFFile> ret = new List<ZvitShared.Mechanics.PDFExport.TransferPDFFile>();
             // Dispatch is by the runtime type name, so renaming either template class silently
             // moves documents to the default branch and returns an empty list.
+            try
+            {
             switch (docImplData.FTmpl.GetType().Name)
             {
                 case "ZRTFTemplateImplData":
@@ -133,7 +135,11 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                     break;
             }
 
-            ObjHelper.GetReps.CloseDocument(cardCode);
+            }
+            finally
+            {
+                ObjHelper.GetReps.CloseDocument(cardCode);
+            }
             return ret;
         }
 
@@ -273,7 +279,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                             PdfExporesOpt.PdfACompatibility = PdfACompatibility.PdfA2b;
                             documentServerActual.CreateNewDocument();
                             documentServerActual.Text = kvtText;
-                            using (FileStream fs = new FileStream(Path.GetTempFileName(), FileMode.Create))
+                            using (FileStream fs = new FileStream(Path.GetTempFileName(), FileMode.Create, FileAccess.ReadWrite, FileShare.None, 4096, FileOptions.DeleteOnClose))
                             using (var stream = new MemoryStream())
                             {
 
@@ -379,7 +385,8 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                                                 using (FileStream fs = new FileStream(pathToKvtFile, FileMode.Create))
 
                                                     documentServerActual.ExportToPdf(fs, PdfExporesOpt);
-                                                processor.AppendDocument(pathToKvtFile);
+                                                processor.AppendDocument(new MemoryStream(File.ReadAllBytes(pathToKvtFile)));
+                                                File.Delete(pathToKvtFile);
                                             }
 
 
