@@ -573,6 +573,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                                 DocPropsHelper.FillOper(rtb, _docImplData.FCardCode, new DocEditParams(), _docImplData, currRow, ptd);
                                 //Добавляем к уже собранной информации.
                                 text += rtb.Text;
+                                rtb.Dispose();
                             }
                         }
                         if (!String.IsNullOrEmpty(text))
@@ -721,7 +722,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                     _ExportBody = arr;
                 }
        
-                if (exportWithKvt)
+                if (exportWithKvt && fileName != null)
                 {
                     var reportAddInfo = PrintingBase.Create(Client.Globals.Ctx).GetReportAddInfo(DocImplData.FCardCode, ZvitShared.Helpers.PdfKvtPrintType.Real);
                     if (reportAddInfo != null && reportAddInfo.Sections.Count > 0)
