@@ -319,7 +319,7 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
           this._VDoc?.SetValue("EXECUTANT", (object) this._DocData.Executant);
           break;
         case "ReceiverName":
-          this._VDoc?.SetValue("NAMERCV", (object) this._DocData.Executant);
+          this._VDoc?.SetValue("NAMERCV", (object) this._DocData.ReceiverName);
           break;
         case "ReceiverRN":
           this._VDoc?.SetValue("REGNUMRCV", (object) this._DocData.ReceiverRN);
