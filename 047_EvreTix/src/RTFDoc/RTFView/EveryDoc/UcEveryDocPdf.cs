@@ -227,11 +227,20 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                 // Example: "a\n\n\nb" becomes "a\n\nb".
                 rds.Text = _SignInfo.Replace("\n\n", "\n"); //$Текст по финальному стампу
                 string fileName = Path.GetTempFileName();
-                using (FileStream fs = new FileStream(fileName, FileMode.Create))
+                byte[] signPdf;
+                try
                 {
-                    rds.ExportToPdf(fs, options);
+                    using (FileStream fs = new FileStream(fileName, FileMode.Create))
+                    {
+                        rds.ExportToPdf(fs, options);
+                    }
+                    signPdf = File.ReadAllBytes(fileName);
                 }
-                processor.AppendDocument(fileName);
+                finally
+                {
+                    File.Delete(fileName);
+                }
+                processor.AppendDocument(new MemoryStream(signPdf));
             }
         }
 
@@ -270,7 +279,7 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                     graph.DrawImage((DevExpress.Drawing.DXImage)img, imageRectangle);
                     graph.AddToPageForeground(firstPage, DrawingDpi, DrawingDpi);
 
-                    position.Y += img.Size.Height;
+                    position.Y += newSize.Height;
 
                 }                                                
             }
@@ -464,7 +473,8 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                         case ".txt":
                         case ".rtf":
                         case ".docx":
-                            var rs = new RichEditDocumentServer();
+                            using (var rs = new RichEditDocumentServer())
+                            {
                             rs.LoadDocument(data);
 
                             var options = new PdfExportOptions();
@@ -473,10 +483,12 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                             options.ImageQuality = PdfJpegImageQuality.Highest;
 
                             rs.ExportToPdf(outMS, docExportOptions);
+                            }
                             break;
                         case ".xls":
                         case ".xlsx":
-                            DevExpress.Spreadsheet.Workbook workbook = new DevExpress.Spreadsheet.Workbook();
+                            using (DevExpress.Spreadsheet.Workbook workbook = new DevExpress.Spreadsheet.Workbook())
+                            {
                             workbook.LoadDocument(data);
                             // A workbook with no non-empty cell value gets one blank Letter page
                             // instead of an export. The stamp and QR steps index the last page and
@@ -521,6 +533,7 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                             }
 
                             workbook.ExportToPdf(outMS, docExportOptions);
+                            }
 
                             break;
                         case ".pdf":
@@ -664,20 +677,49 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                         case ".txt":
                         case ".rtf":
                         case ".docx":
-                            var rs = new RichEditDocumentServer();
+                            using (var rs = new RichEditDocumentServer())
+                            {
                             rs.LoadDocument(data);
                             var ppo = new PdfExportOptions();
                             ppo.DocumentOptions.Author = "Ivan Petrenko";
                             ppo.Compressed = false;
                             ppo.ImageQuality = PdfJpegImageQuality.Highest;
                             rs.ExportToPdf(outMS, options);
+                            }
 
                             break;
                         case ".xls":
                         case ".xlsx":
-                            DevExpress.Spreadsheet.Workbook workbook = new DevExpress.Spreadsheet.Workbook();
-                            workbook.LoadDocument(data);
-                            workbook.ExportToPdf(outMS, options);
+                            using (DevExpress.Spreadsheet.Workbook workbook = new DevExpress.Spreadsheet.Workbook())
+                            {
+                                workbook.LoadDocument(data);
+                                bool isEmpty = true;
+                                foreach (DevExpress.Spreadsheet.Worksheet worksheet in workbook.Worksheets)
+                                {
+                                    try
+                                    {
+                                        if (worksheet.GetExistingCells().Any(c => !c.Value.IsEmpty))
+                                        {
+                                            isEmpty = false;
+                                            break;
+                                        }
+                                    }
+                                    catch
+                                    {
+                                    }
+                                }
+                                if (isEmpty)
+                                {
+                                    using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
+                                    {
+                                        processor.CreateEmptyDocument();
+                                        processor.RenderNewPage(PdfPaperSize.Letter, processor.CreateGraphics());
+                                        processor.SaveDocument(outMS);
+                                    }
+                                }
+                                else
+                                    workbook.ExportToPdf(outMS, options);
+                            }
 
                             break;
                         case ".pdf":
