@@ -82,10 +82,10 @@ namespace EvreTix.RTFDoc.RTFView
         /// <param name="e">Параметры события</param>
         private void btOk_Click(object sender, EventArgs e)
         {
-            if (!this.ValidateChildren())
+            if (!this.ValidateChildren() || this.uCEdChoose.SelectedItem == null)
             {
                 // btOk has DialogResult OK, so resetting it to None keeps the dialog open when
-                // validation fails.
+                // validation fails or no listed type is selected.
                 this.DialogResult = DialogResult.None;
                 return;
             }
