@@ -153,6 +153,7 @@ namespace EvreTix.RTFDoc.RTFView
             // Иначе присвоение не выполняем
 
             Dictionary<PrimaryDocInfo,string> docDept = new Dictionary<PrimaryDocInfo, string>();
+            _AddAddrInfo.Rows.Clear();
             foreach (UltraGridRow row in ugPartnDept.Rows)
             {
                 if (row.IsDataRow)
@@ -216,6 +217,10 @@ namespace EvreTix.RTFDoc.RTFView
                         docDeptKeys[i].Dept = partnDeptCode;
                 }
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
 
@@ -229,8 +234,8 @@ namespace EvreTix.RTFDoc.RTFView
         /// <returns>True - пользователь подтвердил выбор филиалов, False - выбор отменен</returns>
         public static bool Run(Dictionary<PrimaryDocInfo, List<string>> docDeptCorr, Dictionary<PrimaryDocInfo, List<PrimaryDocInfo>> partnAssocDocs)
         {
-            FormChoosePartnDept f = new FormChoosePartnDept(docDeptCorr, partnAssocDocs);
-            return f.ShowDialog() == DialogResult.OK;
+            using (FormChoosePartnDept f = new FormChoosePartnDept(docDeptCorr, partnAssocDocs))
+                return f.ShowDialog() == DialogResult.OK;
         }
         #endregion
 
