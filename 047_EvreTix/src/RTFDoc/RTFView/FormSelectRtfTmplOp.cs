@@ -109,6 +109,7 @@ namespace EvreTix.RTFDoc.RTFView
                 }
             }
 
+            frmTmplOpSelect.Dispose();
             return opDocData;
         }
 
@@ -233,7 +234,7 @@ namespace EvreTix.RTFDoc.RTFView
                             // Cтановим прапорці для Одиночної або Періодичної операції
                             if ((tmplOpRow.INTERVALTYPE == (int)RTFOperIntervalType.itSingle) && (opDoc.GetPropertyInfoByName("FL2") != null))
                                 opDoc.SetValue("FL2", "X");
-                            else if (opDoc.GetPropertyInfoByName("FL1") != null)
+                            else if ((tmplOpRow.INTERVALTYPE != (int)RTFOperIntervalType.itSingle) && (opDoc.GetPropertyInfoByName("FL1") != null))
                                 opDoc.SetValue("FL1", "X");
 
                             // A DataRow cell cannot take a CLR null, so a missing contract value
