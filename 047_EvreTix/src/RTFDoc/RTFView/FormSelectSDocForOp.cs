@@ -128,6 +128,7 @@ namespace EvreTix.RTFDoc.RTFView
                     selSDocTypeTable.Add(node.Tag as DataRow);
                 }
             }
+            formSelectSDocForOp.Dispose();
             return dlgRes == DialogResult.OK;
         }
 
