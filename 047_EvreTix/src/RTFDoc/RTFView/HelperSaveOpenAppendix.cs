@@ -144,11 +144,13 @@ namespace EvreTix.RTFDoc.RTFView
             // SaveApp is set before the dialog so a cancelled dialog can be told apart from the
             // open path.
             SaveApp = true;
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
-            fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            if (fbd.ShowDialog() != DialogResult.OK)
-                return;
-            SavePath = fbd.SelectedPath;
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+            {
+                fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                if (fbd.ShowDialog() != DialogResult.OK)
+                    return;
+                SavePath = fbd.SelectedPath;
+            }
         }
 
         public void ubOpen_Click(object sender, EventArgs e)
