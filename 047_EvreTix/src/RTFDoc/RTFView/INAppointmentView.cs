@@ -147,11 +147,11 @@ namespace EvreTix.RTFDoc.RTFView
             {
                 if (DisplayStyle != AppointmentTextDisplayStyle.Default
                     && parent is TextUIElement
-                    && parent.GetAncestor(typeof(Infragistics.Win.UltraWinSchedule.MonthViewSingle.AppointmentUIElement)) != null)
+                    && parent.GetAncestor(typeof(Infragistics.Win.UltraWinSchedule.WeekView.AppointmentUIElement)) != null)
                 {
                     // Here the existing children are discarded and replaced by one text element
                     // that fills the area inside the borders, so only the composed text is drawn.
-                    Infragistics.Win.UltraWinSchedule.MonthViewSingle.AppointmentUIElement aptElement = parent.GetAncestor(typeof(Infragistics.Win.UltraWinSchedule.MonthViewSingle.AppointmentUIElement)) as Infragistics.Win.UltraWinSchedule.MonthViewSingle.AppointmentUIElement;
+                    Infragistics.Win.UltraWinSchedule.WeekView.AppointmentUIElement aptElement = parent.GetAncestor(typeof(Infragistics.Win.UltraWinSchedule.WeekView.AppointmentUIElement)) as Infragistics.Win.UltraWinSchedule.WeekView.AppointmentUIElement;
                     appt = aptElement?.GetContext(typeof(Appointment)) as Appointment;
                     aptElement.ChildElements.Clear();
                     textElement = new TextUIElement(aptElement, string.Empty);
