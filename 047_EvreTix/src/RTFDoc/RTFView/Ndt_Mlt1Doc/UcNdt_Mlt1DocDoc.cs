@@ -421,6 +421,7 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                         if (IsFileIncludedInAppendixFiles(file, existingFiles) == false)
                         {
                             availableFiles.Add(file);
+                            existingFiles.Add(new FileInfo(file).Name);
                         }
                         else
                         {
