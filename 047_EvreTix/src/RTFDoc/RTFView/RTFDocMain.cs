@@ -470,9 +470,9 @@ namespace EvreTix.RTFDoc.RTFView
                     // Если свойство является таблицей
                     if (ppi.Type == MELVILIA.Document.MetaInfo.TypeProperty.Table)
                     {
-                        // Only the operation's table is checked here. The primary table with the
-                        // same name is used as found.
-                        if (dstOpDoc.GetTable(ppi.Name) != null)
+                        // Both the operation's table and the primary table with the same name
+                        // must exist.
+                        if (dstOpDoc.GetTable(ppi.Name) != null && primaryDoc.GetTable(ppi.Name) != null)
                         {
                             IDocumentTable dstOpDocTable = dstOpDoc.GetTable(ppi.Name);
                             IDocumentTable primaryDocTable = primaryDoc.GetTable(ppi.Name);
@@ -626,7 +626,7 @@ namespace EvreTix.RTFDoc.RTFView
                                 // is left as it is.
                                 if (distrTable != null && distrTable.GetRowCount() < 2)
                                 {
-                                    IDocumentRow distrRow = distrTable.GetRow(0);
+                                    IDocumentRow distrRow = distrTable.GetRowCount() == 0 ? distrTable.GetRow(distrTable.NewRow()) : distrTable.GetRow(0);
 
                                     object val3Obj = distrRow.GetValue("TAB1_A6");
                                     object val4Obj = distrRow.GetValue("TAB1_A7");
