@@ -361,10 +361,13 @@ namespace EvreTix.RTFDoc.RTFView
                         g.DrawImage(image, dX, resultImage.Height - image.Height, image.Width, image.Height);
                         dX += image.Width;
                         image.Dispose();
+                        origImage.Dispose();
                     }
                 }
                 return resultImage;
             }
+            foreach (var unusedImage in images)
+                unusedImage.Dispose();
             return null;
         }
 
@@ -436,8 +439,6 @@ namespace EvreTix.RTFDoc.RTFView
             }
             else
                 curApp.FileName = approw["FILENAME"].ToString();
-
-            curApp.FileName = approw["FILENAME"].ToString();
 
             curApp.CadesUsed = !approw.IsNull("CADES") && Convert.ToInt32(approw["CADES"]) != 0;
             return curApp;
@@ -794,7 +795,7 @@ namespace EvreTix.RTFDoc.RTFView
             if (ActiveAppendixies?.Any() != true)
                 return;
 
-            foreach (RtfAppendixe activeAppendix in ActiveAppendixies)
+            foreach (RtfAppendixe activeAppendix in ActiveAppendixies.ToList())
             {
                 // Choosing No for one file stops the whole loop, so the remaining selected files
                 // are not deleted.
@@ -999,7 +1000,7 @@ namespace EvreTix.RTFDoc.RTFView
 
                 string fileNameWihtoutExt = item.FileName;
 
-                if (fileNameWihtoutExt.Contains(extension))
+                if (extension.Length > 0 && fileNameWihtoutExt.Contains(extension))
                     fileNameWihtoutExt = fileNameWihtoutExt.Replace(extension, "");
 
             }
@@ -1028,8 +1029,8 @@ namespace EvreTix.RTFDoc.RTFView
 
                     string extention = Path.GetExtension(item.FileName);
 
-                    if (fileName.Contains(extention))
-                        fileName = fileName.Replace(extention, "");
+                    if (extention.Length > 0 && fileName.EndsWith(extention, StringComparison.Ordinal))
+                        fileName = fileName.Substring(0, fileName.Length - extention.Length);
 
                     fileName = RemoveInvalidChars(fileName);
 
