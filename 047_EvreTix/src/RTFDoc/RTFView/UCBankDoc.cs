@@ -203,13 +203,11 @@ namespace EvreTix.RTFDoc.RTFView
 									Batch = appx.Batch
 								};
 								_BankAppendixItems.Add(appx.Batch, item);
-							}
 
-							// This runs even when the batch already exists, so a batch with
-							// several Document appendixes adds the same key to the list more than
-							// once.
-							UltraListViewItem lwItem = lwFiles.Items.Add(item.Batch.ToString(), item.Name);
-							lwItem.Tag = item;
+								// Runs only for a new batch, so each batch appears once in the list.
+								UltraListViewItem lwItem = lwFiles.Items.Add(item.Batch.ToString(), item.Name);
+								lwItem.Tag = item;
+							}
 						}
 					}
 				}
@@ -511,6 +509,7 @@ namespace EvreTix.RTFDoc.RTFView
 				Globals.MainWindow.RefreshView(true);
 			}
 
+			_AppendixView?.Dispose();
 			_AppendixView = new UCBankAppendixView(item.zDocument)
 			{
 				Parent = pnlView,
