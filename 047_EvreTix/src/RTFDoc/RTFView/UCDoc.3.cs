@@ -257,7 +257,7 @@ namespace EvreTix.RTFDoc.RTFView
                     {
                         RtfRstManager.CheckDocument(data, document);
                         // data.ErrorInfo may be null here while the info or error lists are not
-                        // empty. AddRange then receives null.
+                        // empty. Only a non-null list is then added.
                         if (data.ErrorInfo?.Count > 0 || document.InfoList.Count > 0 || document.ErrorInfoList.Count > 0)
                         {
                             if (data.SendSttPrepare)
@@ -265,7 +265,8 @@ namespace EvreTix.RTFDoc.RTFView
                             md.FStatus = DocStatus.Error;
                             if (md.ErrorInfo == null)
                                 md.ErrorInfo = new DocErrorInfoList();
-                            md.ErrorInfo.AddRange(data.ErrorInfo);
+                            if (data.ErrorInfo != null)
+                                md.ErrorInfo.AddRange(data.ErrorInfo);
                         }
                         document.ErrorInfoList.Clear();
                     }
