@@ -30,6 +30,11 @@ namespace EvreTix.RTFDoc.RTFView
         private void SetContextMenu()
         {
             if (Client.Globals.InteropMode == PrgInteropMode.Ribbon) return;
+            if (_TBManager != null)
+            {
+                _TBManager.ToolClick -= TbManager_ToolClick;
+                _TBManager.Dispose();
+            }
             _TBManager = new UltraToolbarsManager();
             _TBManager.ToolClick += TbManager_ToolClick;
             _TBManager.DockWithinContainer = this;
@@ -51,7 +56,7 @@ namespace EvreTix.RTFDoc.RTFView
             _TBManager.ToolbarSettings.ToolDisplayStyle = ToolDisplayStyle.ImageAndText;
             _TBManager.ImageSizeLarge = new Size(36, 36);
             _TBManager.ImageSizeSmall = new Size(36, 36);
-            var bigFont = new Font("Verdana", 12F, FontStyle.Regular);
+            using var bigFont = new Font("Verdana", 12F, FontStyle.Regular);
             var fontColor = Color.Black;
             var backColor = Color.White;
             // Основний стиль елементів тулбара
