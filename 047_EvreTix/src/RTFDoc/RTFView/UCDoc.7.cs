@@ -272,7 +272,7 @@ namespace EvreTix.RTFDoc.RTFView
                     UpdateImages();
                     CreateOpEventByAction(ParentNavControl);
 
-                    if (SDocType == SDocTypes.Cancellation)
+                    if (resultSend && SDocType == SDocTypes.Cancellation)
                     {
                         //Встановити для початкового документа статус НЕ_АНУЛЬОВАНИЙ_ ДОЧІРНІЙ_
                         rtfs.SetInitialDocStatusFromCancelationDoc(nav.NavDocData, docSendStt,
