@@ -150,7 +150,7 @@ namespace EvreTix.RTFDoc.RTFView
                         {
                             ZvitInterface.ObjHelper.GetRtfDoc.CheckDocForExistingLinks(code, ref isCreateOk, ref isAccessed);
                             System.Windows.Forms.DialogResult dlRes = System.Windows.Forms.DialogResult.OK;
-                            if (!isCreateOk && !isAccessed || this.CurrNavControl.LinkedDocs.Select($"DSTCODE = {code}").Length == 0)
+                            if (this.CurrNavControl.LinkedDocs.Select($"DSTCODE = {code}").Length == 0)
                             {
                                 if (isCreateOk)
                                     dlRes = MsgBox.Show(ZvitShared.Resource.DocResource.LinkDocWarning1,
@@ -252,7 +252,7 @@ namespace EvreTix.RTFDoc.RTFView
                                 string tempPath = path;
                                 while (File.Exists(tempPath))
                                 {
-                                    tempPath = path + "_" + i.ToString();
+                                    tempPath = Path.Combine(res, Path.GetFileNameWithoutExtension(path) + "_" + i.ToString() + Path.GetExtension(path));
                                     i++;
                                 }
                                 path = tempPath;
@@ -263,6 +263,7 @@ namespace EvreTix.RTFDoc.RTFView
                             {
                                 Process fileProcess = new Process();
                                 fileProcess.StartInfo.FileName = path;
+                                fileProcess.SynchronizingObject = this;
                                 fileProcess.EnableRaisingEvents = true;
                                 fileProcess.Exited += process_Exited;
                                 fileProcess.Start();
@@ -329,7 +330,7 @@ namespace EvreTix.RTFDoc.RTFView
             long? currentId = null;
             foreach (KeyValuePair<long, Process> element in FileResLinkDictionary)
             {
-                if (element.Value.Id == currentProcess.Id)
+                if (element.Value == currentProcess)
                     currentId = element.Key;
             }
             if (currentId.HasValue)
@@ -366,8 +367,9 @@ namespace EvreTix.RTFDoc.RTFView
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MsgBox.Show(ex.Message, Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
