@@ -69,6 +69,7 @@ namespace EvreTix.RTFDoc.RTFView
                     if (prevUCKvt != null)
                     {
                         prevUCKvt.Hide();
+                        prevUCKvt.Dispose();
                     }
                     ucKvt.Dock = DockStyle.Fill;
                     ucKvt.Show();
