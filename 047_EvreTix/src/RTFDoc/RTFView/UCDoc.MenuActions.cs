@@ -450,7 +450,7 @@ namespace EvreTix.RTFDoc.RTFView
 
                 // An archived copy gets its new date by reopening it and saving it again, since it
                 // was created outside this method.
-                if (frm.SetMainTableDate)
+                if (frm.SetMainTableDate && newCardCode > 0)
                 {
                     using (ZvitInterface.ZDocumentImplData data = ZvitInterface.ObjHelper.GetReps.OpenDocument(newCardCode, false))
                     {
