@@ -293,7 +293,7 @@ namespace EvreTix.RTFDoc.RTFView
                                     if (string.IsNullOrEmpty(cp.CustomDateFormat)) column.Format = "dd.MM.yyyy"; else column.Format = cp.CustomDateFormat;
                                     break;
                                 case TypeProperty.BOOL:
-                                    column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Time;
+                                    column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                                     break;
                             }
                             // Dictionary-bound and LIST columns get an edit button instead of the
@@ -354,7 +354,7 @@ namespace EvreTix.RTFDoc.RTFView
         str.ContainsKey(p.DicFieldName.ToUpper())
         )
                         {
-                            e.Cell.Value = str[p.DicFieldName.ToUpper()];
+                            e.Cell.Row.Cells[p.Name].Value = str[p.DicFieldName.ToUpper()];
                             // Update commits the edited cell to the data source at once, instead
                             // of waiting for the row to lose focus.
                             e.Cell.Row.Update();
@@ -535,6 +535,7 @@ namespace EvreTix.RTFDoc.RTFView
                     LocFields.Remove(TitleField);
                     //Створення ноди 
                     AddControls(Y, TitleField, rootNode, true, out UltraLabel, out edValue);
+                    Y += UltraLabel.Height;
                     EditorButton EditorButton = new EditorButton();
                     EditorButton.Text = "…";
                     edValue.ButtonsRight.Add(EditorButton);
@@ -825,8 +826,8 @@ namespace EvreTix.RTFDoc.RTFView
 
             Dictionary<string, object> value = FormZvitSpr.GetRecord(
                 Convert.ToInt32(ctg.FieldInfo.Dictionary), null, null, Client.Globals.CurrentFirm);
-            // The record is applied only when it has more than one entry.
-            if (value.Count > 1)
+            // The record is applied only when one was chosen and it has entries.
+            if (value != null && value.Count > 0)
             {
                 SetValueSprField(value, ctg);
                 this.Invalidate(true);
@@ -1319,23 +1320,30 @@ namespace EvreTix.RTFDoc.RTFView
                 if (bindingTableList.ContainsKey(tab.Key))
                 {
                     var grid = bindingTableList[tab.Key];
+                    var indexes = new List<int>();
                     if (grid.ActiveRow != null)
                     {
-                        (grid.DataSource as DocumentTable).RemoveAt(grid.ActiveRow.Index);
+                        indexes.Add(grid.ActiveRow.Index);
                     }
                     if (grid.Selected.Rows != null && grid.Selected.Rows.Count > 0)
                     {
                         foreach (UltraGridRow row in grid.Selected.Rows)
                         {
-                            (grid.DataSource as DocumentTable).RemoveAt(row.Index);
+                            if (!indexes.Contains(row.Index)) indexes.Add(row.Index);
                         }
                     }
                     if (grid.Selected.Cells != null && grid.Selected.Cells.Count > 0)
                     {
                         foreach (UltraGridCell cell in grid.Selected.Cells)
                         {
-                            (grid.DataSource as DocumentTable).RemoveAt(cell.Row.Index);
+                            if (!indexes.Contains(cell.Row.Index)) indexes.Add(cell.Row.Index);
                         }
+                    }
+                    indexes.Sort();
+                    indexes.Reverse();
+                    foreach (int index in indexes)
+                    {
+                        (grid.DataSource as DocumentTable).RemoveAt(index);
                     }
 
                     this.UpdateMenu();
