@@ -304,5 +304,36 @@ namespace Tests.EvreTix.RTFDoc
             provider.SetPropertyValue("floatformat", RtfFloatFormat.Int);
             Assert.Equal(RtfFloatFormat.Int, provider.GetPropertyValue("floatformat"));
         }
+
+        /// <summary>
+        /// The designer saves a template's fixed schema as its machine-oriented view writes it back
+        /// (UCMOriented.GenerateMOShema): a field at the top level stays in it, and a group's document ID
+        /// is written once, not once more on every load.
+        /// </summary>
+        [Fact]
+        public void TheFixedSchemaKeepsItsTopLevelFieldAndOneDocumentId()
+        {
+            var doc = new RTFDocument(true);
+            MELVILIA.Document.Setter.SetterVisualDocument.SetParam(doc, "class", new MELVILIA.Document.MetaInfo.ClassInfo(true));
+            foreach (string name in new[] { "NUMBER", "EXDOCID" })
+            {
+                var field = new MELVILIA.Document.MetaInfo.PropertyXInfo { Description = name };
+                MELVILIA.Document.Setter.SetterPropertyInfo.SetParam(field, "name", name);
+                MELVILIA.Document.Setter.SetterPropertyInfo.SetParam(field, "type", MELVILIA.Document.MetaInfo.TypeProperty.typeText);
+                MELVILIA.Document.Setter.SetterClassInfo.AddPropertyInfo(doc.Class, field);
+            }
+            doc.InitNewDoc();
+            MELVILIA.Document.Setter.SetterVisualDocument.SetParam(doc, "mshema", "<Shema><Item Kind=\"Strip\" Name=\"NUMBER\" Description=\"NUMBER\" />"
+                + "<Item Kind=\"Group\" Description=\"Картка\"><Item Kind=\"Strip\" Name=\"EXDOCID\" Description=\"EXDOCID\" /></Item></Shema>");
+            using (var form = new Form())
+            {
+                var view = new global::EvreTix.RTFDoc.RTFView.UCMOriented(doc, global::EvreTix.RTFDoc.RTFView.UCMOrientedBase.Mode.ReadOnlyMode, false, true) { Dock = DockStyle.Fill, Parent = form };
+                form.Show();
+                var shema = new System.Xml.XmlDocument();
+                shema.LoadXml(view.GenerateMOShema());
+                Assert.Equal(1, shema.SelectNodes("/Shema/Item[@Name='NUMBER']").Count);
+                Assert.Equal(1, shema.SelectNodes("//Item[@Name='EXDOCID']").Count);
+            }
+        }
     }
 }

@@ -483,7 +483,14 @@ namespace EvreTix.RTFDoc.RTFView
         // Необходимо для того чтобы всегда показывать знчения ID документа
         string key = "EXDOCID";
         PropertyXInfo propInfo = this._RtfDocImpl.GetPropertyInfoByName(key) as PropertyXInfo;
-        if (propInfo != null)
+        bool hasDocId = false;
+        foreach (Control c in GetGroupBoxPanel(groupBox).Controls)
+        {
+          ItemData d = c.Tag as ItemData;
+          if (propInfo != null && d != null && d.FieldInfo != null && d.FieldInfo.Name == propInfo.Name)
+            hasDocId = true;
+        }
+        if (propInfo != null && !hasDocId)
         {
           UltraPanel strip;
           CreateStripe(ref Y, propInfo, propInfo.MaxLength, GetGroupBoxPanel(groupBox), out strip);
@@ -852,7 +859,7 @@ namespace EvreTix.RTFDoc.RTFView
           case TypeProperty.tpDateTime:
             col.Style = ColumnStyle.Date;
             if (string.IsNullOrEmpty(pInfo.CustomDateFormat))
-              col.Format = "dd.MM.YYYY";
+              col.Format = "dd.MM.yyyy";
             else
               col.Format = pInfo.CustomDateFormat;
             break;
@@ -1486,23 +1493,31 @@ namespace EvreTix.RTFDoc.RTFView
 
         if (bindingTableList.ContainsKey(dTable.Name))
         {
+          List<int> indices = new List<int>();
           if (grid.ActiveRow != null)
           {
-            (dTable as DocumentTable).RemoveAt(grid.ActiveRow.Index);
+            indices.Add(grid.ActiveRow.Index);
           }
           if ((grid.Selected.Rows != null) && (grid.Selected.Rows.Count > 0))
           {
             foreach (UltraGridRow row in grid.Selected.Rows)
             {
-              (dTable as DocumentTable).RemoveAt(row.Index);
+              if (!indices.Contains(row.Index))
+                indices.Add(row.Index);
             }
           }
           if ((grid.Selected.Cells != null) && (grid.Selected.Cells.Count > 0))
           {
             foreach (UltraGridCell cell in grid.Selected.Cells)
             {
-              (dTable as DocumentTable).RemoveAt(cell.Row.Index);
+              if (!indices.Contains(cell.Row.Index))
+                indices.Add(cell.Row.Index);
             }
+          }
+          indices.Sort();
+          for (int i = indices.Count - 1; i >= 0; i--)
+          {
+            (dTable as DocumentTable).RemoveAt(indices[i]);
           }
           // Deleting the last row immediately adds a blank one, keeping the rule that a shown
           // table always has at least one row.
@@ -2609,7 +2624,7 @@ namespace EvreTix.RTFDoc.RTFView
             colInfo.Style = ColumnStyle.Date;
 
             if (string.IsNullOrEmpty(pInfo.CustomDateFormat))
-              colInfo.Format = "dd.MM.YYYY";
+              colInfo.Format = "dd.MM.yyyy";
             else
               colInfo.Format = pInfo.CustomDateFormat;
             break;
@@ -2753,6 +2768,14 @@ namespace EvreTix.RTFDoc.RTFView
                 {
                   txtWriter.WriteStartElement("Item");
                   txtWriter.WriteAttributeString("Kind", "Separator");
+                  txtWriter.WriteEndElement();
+                }
+                else if (data.Kind == ItemKind.Strip)
+                {
+                  txtWriter.WriteStartElement("Item");
+                  txtWriter.WriteAttributeString("Kind", "Strip");
+                  txtWriter.WriteAttributeString("Name", data.FieldInfo.Name);
+                  txtWriter.WriteAttributeString("Description", data.Label.Text.Trim());
                   txtWriter.WriteEndElement();
                 }
                 else if (data.Kind == ItemKind.Table)
