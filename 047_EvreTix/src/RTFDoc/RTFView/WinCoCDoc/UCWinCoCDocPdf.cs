@@ -238,14 +238,15 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                 // line written as "\r\n\r\n" holds no "\n\n" and is kept.
                 richbox.Text = _SignInfo.Replace("\n\n", "\n");
 
-                // The signer text is exported as PDF/A-2b to a temp file and appended from its
-                // path, so it follows all existing pages.
+                // The signer text is exported as PDF/A-2b to a temp file, read back into memory and
+                // appended, so it follows all existing pages.
                 string tempFilePath = System.IO.Path.GetTempFileName();
                 using (FileStream fs = new FileStream(tempFilePath, FileMode.Create))
                 {
                     richbox.ExportToPdf(fs, exportOptions);
                 }
-                processor.AppendDocument(tempFilePath);
+                processor.AppendDocument(new MemoryStream(System.IO.File.ReadAllBytes(tempFilePath)));
+                System.IO.File.Delete(tempFilePath);
             }
         }
         private void AddSignInformationQR(PdfDocumentProcessor processor)
@@ -285,7 +286,7 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                     newPageGraphics.DrawImage((DevExpress.Drawing.DXImage)img, rect);
                     newPageGraphics.AddToPageForeground(newPage, PdfGraphicsDpi, PdfGraphicsDpi);
 
-                    location.Y = location.Y + img.Size.Height;
+                    location.Y = location.Y + size.Height;
 
                 }
             }
@@ -389,6 +390,23 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                 default:
                     return new SizeF(cropBoxWidth, cropBoxHeight);
             }
+        }
+
+        private static bool IsWorkbookEmpty(Workbook excel)
+        {
+            foreach (var sheet in excel.Worksheets)
+            {
+                try
+                {
+                    foreach (var cell in sheet.GetExistingCells())
+                        if (!cell.Value.IsEmpty)
+                            return false;
+                }
+                catch
+                {
+                }
+            }
+            return true;
         }
 
         public void SetData(string fileName, byte[] data)
@@ -501,6 +519,7 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                             pdfOptions.ImageQuality = PdfJpegImageQuality.Highest;
 
                             rtf.ExportToPdf(outputStream, options);
+                            rtf.Dispose();
                             break;
 
                         case ".xls":
@@ -544,9 +563,11 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                                     processor.RenderNewPage(PdfPaperSize.Letter, processor.CreateGraphics());
                                     processor.SaveDocument(outputStream);
                                 }
+                                excel.Dispose();
                                 break;
                             }
                             excel.ExportToPdf(outputStream, options);
+                            excel.Dispose();
                             break;
 
                         case ".pdf":
@@ -705,13 +726,26 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                             pdfOptions.ImageQuality = PdfJpegImageQuality.Highest;
 
                             rtf.ExportToPdf(outputStream, options);
+                            rtf.Dispose();
                             break;
 
                         case ".xls":
                         case ".xlsx":
                             Workbook excel = new Workbook();
                             excel.LoadDocument(data);
-                            excel.ExportToPdf(outputStream, options);
+                            if (IsWorkbookEmpty(excel))
+                            {
+                                using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
+                                {
+                                    processor.CreateEmptyDocument();
+                                    using (PdfGraphics graphics = processor.CreateGraphics())
+                                        processor.RenderNewPage(PdfPaperSize.Letter, graphics);
+                                    processor.SaveDocument(outputStream);
+                                }
+                            }
+                            else
+                                excel.ExportToPdf(outputStream, options);
+                            excel.Dispose();
                             break;
 
                         case ".pdf":
