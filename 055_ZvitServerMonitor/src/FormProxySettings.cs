@@ -158,8 +158,8 @@ namespace ZvitServerMonitor
 
         public static DialogResult ShowForm(UserProxyDesc settings)
         {
-            var form = new FormProxySettings(settings);
-           return form.ShowDialog(settings);
+            using (var form = new FormProxySettings(settings))
+                return form.ShowDialog(settings);
         }
 
         private void CheckProxyEnabled()
