@@ -32,6 +32,7 @@ namespace EvreTix.Org
         private RichTextBox rtbResult;
         private DevExpress.XtraEditors.SimpleButton uBtnPrint;
         private DevExpress.XtraEditors.SimpleButton uBtnCancel;
+        private Font boldFont, regularFont;
 
         public FormOrgCardPrintPreview()
         {
@@ -51,13 +52,13 @@ namespace EvreTix.Org
         private void SelectCenter()
         {
             rtbResult.SelectionAlignment = HorizontalAlignment.Center;
-            rtbResult.SelectionFont = new Font(rtbResult.SelectionFont, FontStyle.Bold);
+            rtbResult.SelectionFont = boldFont ?? (boldFont = new Font(rtbResult.SelectionFont, FontStyle.Bold));
         }
 
         private void SelectBullet()
         {
             rtbResult.SelectionAlignment = HorizontalAlignment.Left;
-            rtbResult.SelectionFont = new Font(rtbResult.SelectionFont, FontStyle.Regular);
+            rtbResult.SelectionFont = regularFont ?? (regularFont = new Font(rtbResult.SelectionFont, FontStyle.Regular));
         }
 
         /// <summary>
@@ -309,6 +310,11 @@ namespace EvreTix.Org
                 components.Dispose();
 
             base.Dispose(disposing);
+            if (disposing)
+            {
+                boldFont?.Dispose();
+                regularFont?.Dispose();
+            }
         }
 
         #endregion
