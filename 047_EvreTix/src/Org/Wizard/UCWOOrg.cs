@@ -440,29 +440,19 @@ namespace EvreTix.Org.Wizard
 			if(ucheMatchAdr.Checked==true)
 			{
 				DataRow[] rows;
+				DataRow[] sourseRows;
 				bool isJur=false;
 								
 				if(string.IsNullOrEmpty(this.utxtJurAdr.Text))
 				{
 					rows=this.orgInstance.OrgAdrDataTable.Select("JUR = 0 OR JUR IS NULL");
-					DataRow[] sourseRows=this.orgInstance.OrgAdrDataTable.Select("JUR = 1");
-					if(sourseRows.Length>0)
-					{
-						DeleteOrgAdr(sourseRows[0]);
-						this.utxtJurAdr.Text=string.Empty;
-					}
-						
+					sourseRows=this.orgInstance.OrgAdrDataTable.Select("JUR = 1");
 					isJur=true;
 				}
 				else
 				{
 					rows=this.orgInstance.OrgAdrDataTable.Select("JUR = 1");
-					DataRow[] sourseRows=this.orgInstance.OrgAdrDataTable.Select("JUR = 0 OR JUR IS NULL");
-					if(sourseRows.Length>0)
-					{
-						DeleteOrgAdr(sourseRows[0]);
-						this.utxtFactAdr.Text=string.Empty;
-					}
+					sourseRows=this.orgInstance.OrgAdrDataTable.Select("JUR = 0 OR JUR IS NULL");
 				}
 				if(rows.Length>0)
 				{
@@ -477,6 +467,14 @@ namespace EvreTix.Org.Wizard
 						MsgBox.Show("Необхідно ввести Вулицю",Client.Globals.PrgName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 						this.ucheMatchAdr.Checked=false;
 						return;
+					}
+					if(sourseRows.Length>0)
+					{
+						DeleteOrgAdr(sourseRows[0]);
+						if(isJur)
+							this.utxtJurAdr.Text=string.Empty;
+						else
+							this.utxtFactAdr.Text=string.Empty;
 					}
 					if(isJur)
 					{
