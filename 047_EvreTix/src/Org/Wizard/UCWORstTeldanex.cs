@@ -197,14 +197,15 @@ namespace EvreTix.Org.Wizard
                     // The region is read from LOCALITY first, with REGION used only when that
                     // gives nothing or a value below 1. Any exception is swallowed, and reg keeps
                     // whatever was found before it.
-                    if (orgInstance.OrgAdrDataTable.Select("JUR = 1").Length > 0) // ZVIT_ORG_ADR: Юр. адреса
+                    DataRow[] jurRows = orgInstance.OrgAdrDataTable.Select("JUR = 1");
+                    if (jurRows.Length > 0) // ZVIT_ORG_ADR: Юр. адреса
                         try {
                             IOrg org = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IOrg)) as IOrg;
-                            if (!orgInstance.OrgAdrDataTable[0].IsLOCALITYNull())
-                                reg = org.GetRegionInLocality(Convert.ToInt32(orgInstance.OrgAdrDataTable[0].LOCALITY));
-                            if (!orgInstance.OrgAdrDataTable[0].IsREGIONNull())
+                            if (!jurRows[0].IsNull("LOCALITY"))
+                                reg = org.GetRegionInLocality(Convert.ToInt32(jurRows[0]["LOCALITY"]));
+                            if (!jurRows[0].IsNull("REGION"))
                                 if (reg == null || reg < 1)
-                                  reg = Convert.ToInt64(orgInstance.OrgAdrDataTable[0].REGION);
+                                  reg = Convert.ToInt64(jurRows[0]["REGION"]);
                         } catch { }
                     // A region of 0 is passed on to the lookup as null, the same as no region.
                     reg = (reg == 0) ? null : reg;
