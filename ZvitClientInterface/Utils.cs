@@ -186,7 +186,8 @@ namespace ZvitClientInterface
                     res.Append(row["BUILDNUM"].ToString() + ", ");
                 if (!string.IsNullOrEmpty(row["BUILDLETTER"].ToString()))
                 {
-                    res.Remove(res.ToString().LastIndexOf(","), 2);
+                    if (!string.IsNullOrEmpty(row["BUILDNUM"].ToString()))
+                        res.Remove(res.ToString().LastIndexOf(","), 2);
                     res.Append("/" + row["BUILDLETTER"].ToString() + ", ");
                 }
                 if (!string.IsNullOrEmpty(row["CORPSNUM"].ToString()))
