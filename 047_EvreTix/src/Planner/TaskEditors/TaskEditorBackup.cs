@@ -122,13 +122,13 @@ namespace EvreTix.Planner.TaskEditors
                     
                     utePathToBackUps.Text = backupPath;
 
-                    // uneCountStor accepts only 3..45, so a stored count outside that range throws
-                    // here. Setting Checked and Value both fire handlers that write the count back
-                    // through SetBackupCount.
+                    // uneCountStor accepts only 3..45, so a stored count outside that range is
+                    // brought to the nearest end. Setting Checked and Value both fire handlers that
+                    // write the count back through SetBackupCount.
                     if (saveOnly > 0)
                     {
                         uceSaveOnly.Checked = true;
-                        uneCountStor.Value = saveOnly;
+                        uneCountStor.Value = Math.Max(uneCountStor.Minimum, Math.Min(uneCountStor.Maximum, saveOnly));
                     }
 
                     RefreshEditor();
@@ -223,16 +223,18 @@ namespace EvreTix.Planner.TaskEditors
 
         private void utePathToBackUps_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            folderBrowserDialog.Description = "Вибір директорії розташування резервних копій";
-            // Preselects the current path only if it exists; cancelling leaves the text unchanged.
-            if (Directory.Exists(utePathToBackUps.Text))
-                folderBrowserDialog.SelectedPath = utePathToBackUps.Text;
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+            {
+                folderBrowserDialog.Description = "Вибір директорії розташування резервних копій";
+                // Preselects the current path only if it exists; cancelling leaves the text unchanged.
+                if (Directory.Exists(utePathToBackUps.Text))
+                    folderBrowserDialog.SelectedPath = utePathToBackUps.Text;
 
-            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
-                return;
+                if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+                    return;
 
-            utePathToBackUps.Text = folderBrowserDialog.SelectedPath;
+                utePathToBackUps.Text = folderBrowserDialog.SelectedPath;
+            }
         }
 
         private void uceSaveOnly_CheckedChanged(object sender, EventArgs e)
