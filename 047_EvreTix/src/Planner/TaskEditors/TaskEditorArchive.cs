@@ -49,7 +49,7 @@ namespace EvreTix.Planner.TaskEditors
       {
         uceSaveOnly.Checked = true;
         if (Convert.ToInt32(sArchiveCount) > 0)
-          uneCountStor.Value = Convert.ToInt32(sArchiveCount);
+          uneCountStor.Value = Math.Max(uneCountStor.Minimum, Math.Min(uneCountStor.Maximum, Convert.ToInt32(sArchiveCount)));
       }
     }
 
