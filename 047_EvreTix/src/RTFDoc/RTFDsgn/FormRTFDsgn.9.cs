@@ -604,6 +604,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             {
                 if (prevView == ViewKind.Script)
                 {
+                    PostScript(false);
                 }
                 else if (prevView == ViewKind.MOriented)
                 {
