@@ -228,9 +228,11 @@ namespace EvreTix.RTFDoc.RTFDsgn
             else
             {
                 _PropInfo.MaxLength = 0;
-                // An empty digits editor leaves the previous Digits value in place.
+                // An empty digits editor stores negative digits.
                 if (this.edMT.Value != DBNull.Value)
                     _PropInfo.Digits = Convert.ToInt16(this.edMT.Value);
+                else
+                    _PropInfo.Digits = -1;
             }
 
             // Types other than date and time keep whatever CustomDateFormat they had.
