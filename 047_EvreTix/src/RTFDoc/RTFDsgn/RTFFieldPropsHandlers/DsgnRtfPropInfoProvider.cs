@@ -886,8 +886,9 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
                 case DIGIT_DESCRIPTOR:
                     if (val == null || val == DBNull.Value)
                     {
-                        // An empty digit editor leaves the stored Digits unchanged.
-                        break;
+                        // An empty digit editor stores negative digits, shown as empty again.
+                        _NewPropInfo.Digits = -1;
+                        return;
                     }
                     _NewPropInfo.Digits = Convert.ToInt16(val);
                     return;
