@@ -698,9 +698,11 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                 // Computed once per instance from a 1x1 bitmap's vertical DPI, then cached.
                 if (!prDpi.HasValue)
                 {
-                    Graphics g = Graphics.FromImage(new Bitmap(1, 1));
+                    Bitmap bmp = new Bitmap(1, 1);
+                    Graphics g = Graphics.FromImage(bmp);
                     prDpi = (int)g.DpiY;
                     g.Dispose();
+                    bmp.Dispose();
                 }
                 return prDpi.Value;
             }
