@@ -590,9 +590,11 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
             {
                 if (prDpi == null)
                 {
-                    Graphics gr = System.Drawing.Graphics.FromImage(new Bitmap(1, 1));
+                    Bitmap bmp = new Bitmap(1, 1);
+                    Graphics gr = System.Drawing.Graphics.FromImage(bmp);
                     prDpi = (int)gr.DpiY;
                     gr.Dispose();
+                    bmp.Dispose();
                 }
                 return prDpi.Value;
             }
