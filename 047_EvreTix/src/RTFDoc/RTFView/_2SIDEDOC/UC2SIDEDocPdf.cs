@@ -219,14 +219,15 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                 // One pass collapses doubled line breaks; "\n\n\n\n" becomes "\n\n".
                 server.Text = _SignInfo.Replace("\n\n", "\n");
 
-                // The text is exported to a PDF/A-2b temp file and appended after the existing
-                // pages.
+                // The text is exported to a PDF/A-2b temp file, read back into memory and appended
+                // after the existing pages.
                 string path = Path.GetTempFileName();
                 using (FileStream temp = new FileStream(path, FileMode.Create))
                 {
                     server.ExportToPdf(temp, options);
                 }
-                processor.AppendDocument(path);
+                processor.AppendDocument(new MemoryStream(File.ReadAllBytes(path)));
+                File.Delete(path);
             }
         }
 
@@ -270,7 +271,7 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                     gr.AddToPageForeground(page, dpi, dpi);
                     // Images stack downward from (5,5); each one wider than the page is scaled to
                     // the page width.
-                    TopLeft.Y = TopLeft.Y + img.Size.Height;
+                    TopLeft.Y = TopLeft.Y + imgSize.Height;
                 }
             }
 
@@ -475,6 +476,7 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                             opt.Compressed = false;
                             opt.ImageQuality = PdfJpegImageQuality.Highest;
                             server.ExportToPdf(pdfData, options);
+                            server.Dispose();
                             break;
                         case ".xls":
                         case ".xlsx":
@@ -511,10 +513,12 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                                     doc.RenderNewPage(PdfPaperSize.Letter, doc.CreateGraphics());
                                     doc.SaveDocument(pdfData);
                                 }
+                                ssControl.Dispose();
                                 break;
                             }
 
                             ssControl.ExportToPdf(pdfData, options);
+                            ssControl.Dispose();
                             break;
                         case ".pdf":
                             // PDF input is copied unchanged and only stamped.
@@ -669,12 +673,24 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                             opt.Compressed = false;
                             opt.ImageQuality = PdfJpegImageQuality.Highest;
                             server.ExportToPdf(pdfData, options);
+                            server.Dispose();
                             break;
                         case ".xls":
                         case ".xlsx":
                             DevExpress.Spreadsheet.Workbook ssControl = new Workbook();
                             ssControl.LoadDocument(data);
-                            ssControl.ExportToPdf(pdfData, options);
+                            if (IsWorkbookEmpty(ssControl))
+                            {
+                                using (var doc = new PdfDocumentProcessor())
+                                {
+                                    doc.CreateEmptyDocument();
+                                    doc.RenderNewPage(PdfPaperSize.Letter, doc.CreateGraphics());
+                                    doc.SaveDocument(pdfData);
+                                }
+                            }
+                            else
+                                ssControl.ExportToPdf(pdfData, options);
+                            ssControl.Dispose();
                             break;
                         case ".pdf":
                             pdfData.Write(data, 0, data.Length);
@@ -715,6 +731,22 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                 }
                 return;
             }
+        }
+
+        private static bool IsWorkbookEmpty(Workbook workbook)
+        {
+            foreach (var page in workbook.Worksheets)
+            {
+                try
+                {
+                    foreach (var item in page.GetExistingCells())
+                        if (!item.Value.IsEmpty) { return false; }
+                }
+                catch
+                {
+                }
+            }
+            return true;
         }
 
         private void UcEveryDocPdf_Load(object sender, EventArgs e)
