@@ -267,6 +267,23 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
             return outMS;
         }
 
+        private static bool IsWorkbookEmpty(Workbook book)
+        {
+            foreach (var item in book.Worksheets)
+            {
+                try
+                {
+                    foreach (var i in item.GetExistingCells())
+                        if (!i.Value.IsEmpty)
+                            return false;
+                }
+                catch
+                {
+                }
+            }
+            return true;
+        }
+
         private void AddSignInformationText(PdfDocumentProcessor processor)
         {
             using (RichEditDocumentServer server = new RichEditDocumentServer())
@@ -286,9 +303,10 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                     server.ExportToPdf(file, OptionsPDF);
                 }
 
-                // The signer text becomes its own PDF/A-2b document, written to a temporary file
-                // and appended after the existing pages.
-                processor.AppendDocument(tempFile);
+                // The signer text becomes its own PDF/A-2b document, written to a temporary file,
+                // read back into memory and appended after the existing pages.
+                processor.AppendDocument(new MemoryStream(File.ReadAllBytes(tempFile)));
+                File.Delete(tempFile);
             }
         }
 
@@ -338,7 +356,7 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                     graphics.AddToPageForeground(newPage, pdfResolution, pdfResolution);
 
                     // Move to next position
-                    point.Y += image.Size.Height;
+                    point.Y += различ.Height;
                 }
             }
         }
@@ -584,6 +602,7 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                             Options.ImageQuality = PdfJpegImageQuality.Highest;
 
                             serverDOC.ExportToPdf(PdfMS, OptionsPDF);
+                            serverDOC.Dispose();
                             break;
 
                         case ".xls":
@@ -625,7 +644,7 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                             }
                             // A workbook with no values anywhere gets a single blank Letter page
                             // instead of its own export, so a PDF always exists for the stamp
-                            // step. Print exports the workbook without this check.
+                            // step. Print does the same through IsWorkbookEmpty.
                             if (isEmpty)
                             {
                                 // Create a new PDF processor instance
@@ -638,10 +657,12 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                                     // Save the resulting PDF document with a sample empty page to a stream
                                     documentProcessor.SaveDocument(PdfMS);
                                 }
+                                book.Dispose();
                                 break;
                             }
 
                             book.ExportToPdf(PdfMS, OptionsPDF);
+                            book.Dispose();
                             break;
 
                         case ".pdf":
@@ -830,13 +851,25 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                             Options.ImageQuality = PdfJpegImageQuality.Highest;
 
                             serverDOC.ExportToPdf(PdfMS, OptionsPDF);
+                            serverDOC.Dispose();
                             break;
 
                         case ".xls":
                         case ".xlsx":
                             Workbook book = new Workbook();
                             book.LoadDocument(data);
-                            book.ExportToPdf(PdfMS, OptionsPDF);
+                            if (IsWorkbookEmpty(book))
+                            {
+                                using (PdfDocumentProcessor documentProcessor = new PdfDocumentProcessor())
+                                {
+                                    documentProcessor.CreateEmptyDocument();
+                                    documentProcessor.RenderNewPage(PdfPaperSize.Letter, documentProcessor.CreateGraphics());
+                                    documentProcessor.SaveDocument(PdfMS);
+                                }
+                            }
+                            else
+                                book.ExportToPdf(PdfMS, OptionsPDF);
+                            book.Dispose();
                             break;
 
                         case ".pdf":
