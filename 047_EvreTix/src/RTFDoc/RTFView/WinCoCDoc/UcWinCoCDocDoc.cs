@@ -485,6 +485,7 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc {
 					if (!IsFileIncludedInAppendixFiles(path, existingAppendixFileNames))
 					{
 						paths.Add(path);
+						existingAppendixFileNames.Add(new System.IO.FileInfo(path).Name);
 					}
 					else
 					{
