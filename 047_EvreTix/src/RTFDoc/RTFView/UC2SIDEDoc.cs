@@ -1230,9 +1230,8 @@ namespace EvreTix.RTFDoc.RTFView
                     {
                         if (!IsFileIncludedInAppendixFiles(item, appendixFileNames))
                         {
-                            // Loose files are not added to the name list, so two dropped loose
-                            // files with the same name are both accepted.
                             filteredFiles.Add(item);
+                            appendixFileNames.Add(new FileInfo(item).Name);
                         }
                         else
                         {
