@@ -320,6 +320,7 @@ namespace EvreTix.Nakl {
                 uGrid.DisplayLayout.EmptyRowSettings.ShowEmptyRows = false;
                 uGrid.DisplayLayout.Bands[0].Override.AllowUpdate = DefaultableBoolean.False;
                 uGrid.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.False;
+                uGrid.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
                 // The second argument selects which menu items are switched, and the same value is
                 // used in both modes.
                 FDocNaklRst.EnableMenuItems(false, 1);
