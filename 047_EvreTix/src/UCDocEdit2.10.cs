@@ -55,16 +55,22 @@ namespace EvreTix
         #region Operations with doc
         private void FillAddresAndCertificate(long currentCardCode, string currentEdrpou)
         {
-            // The source document is opened for this read and closed after the partner update; an
-            // exception in between leaves it open.
+            // The source document is opened for this read and closed after the partner update,
+            // also when the read throws.
             ZvitInterface.ZDocumentImplData docData = ObjHelper.GetReps.OpenDocument(currentCardCode, true);
-            VisualDocument docFrom = docData.GetDocumentInstance();
-            // ToString throws if either field value is null, and in that case the partner is not
-            // updated.
-            string mailAddres = docFrom.GetValue("N5").ToString();
-            string certificate = docFrom.GetValue("N7").ToString();
-            ObjHelper.GetIPartner.UpdateAddressAndCertificate(currentEdrpou, mailAddres, certificate);
-            ObjHelper.GetReps.CloseDocument(currentCardCode);
+            try
+            {
+                VisualDocument docFrom = docData.GetDocumentInstance();
+                // ToString throws if either field value is null, and in that case the partner is not
+                // updated.
+                string mailAddres = docFrom.GetValue("N5").ToString();
+                string certificate = docFrom.GetValue("N7").ToString();
+                ObjHelper.GetIPartner.UpdateAddressAndCertificate(currentEdrpou, mailAddres, certificate);
+            }
+            finally
+            {
+                ObjHelper.GetReps.CloseDocument(currentCardCode);
+            }
         }
 
         // метод определяет, есть ли контрагент уже в базе (по кодам еси кода - с такими адресами как в документе)
