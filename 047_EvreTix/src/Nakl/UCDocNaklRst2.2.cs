@@ -447,7 +447,7 @@ namespace EvreTix.Nakl
             {
                 // The code is read from the cell. An empty cell looks up with 0.
                 long code;
-                if (cell.Value == DBNull.Value || !long.TryParse(cell.Value.ToString(), out code))
+                if (!long.TryParse(Convert.ToString(cell.Value), out code))
                     code = 0L;
                 // From the cutoff date onward, the reference lookup is filtered by an extra
                 // argument of 2.

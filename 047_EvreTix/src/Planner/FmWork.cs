@@ -198,16 +198,7 @@ namespace EvreTix.Planner
 				if (uDT_WAIT.DateTime < DateTime.Now)
 					_PlannerItem.DateWait = uDT_WAIT.DateTime.AddDays(1.0);	// Якщо вибрана дата раніше ніж теперішня дата, плануємо завдання на завтра.
 				else // Дата більша, плануємо завдання на дату яку обрали.
-				{
-					// Автозавдання OL може запускатись після часу обраного користувачем тому робимо дату яка встановлює завдання на сьогодні
-					double days = (DateTime.Now.Date - uDT_WAIT.DateTime.Date).TotalDays;
-					if (days > 0)
-					{
-						DateTime now = uDT_WAIT.DateTime.AddDays(Convert.ToInt64(Math.Ceiling(days)));
-						uDT_WAIT.DateTime = now;
-					}
 					_PlannerItem.DateWait = uDT_WAIT.DateTime;
-				}
 			}
 			else if (_PlannerItem.RepeatType == Repeat.WEEKLY)
 			{

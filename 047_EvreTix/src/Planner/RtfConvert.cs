@@ -109,7 +109,7 @@ namespace EvreTix.Planner
                 //Add to the end.
                 if (ps == position.end)
                 {
-                    // Here the line break is added to the snippet itself, so text added at the end
+                    // As at the beginning, the line break is added to the snippet, so text added at the end
                     // is followed by a new line.
                     addText.AppendText("\n");
                     // At the end, so the insertion lands after the final character of the

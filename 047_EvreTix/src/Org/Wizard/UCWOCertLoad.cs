@@ -49,7 +49,7 @@ namespace EvreTix.Org.Wizard
 			{
 				// On timeout the load is aborted, the progress bar is rolled back and the buttons
 				// stay disabled.
-				if(_loadThreadAction.IsAlive && DateTime.Now > endThreadExecutionDate)
+				if(DateTime.Now > endThreadExecutionDate)
 				{
 					_loadThreadAction.Abort();
 

@@ -1057,24 +1057,24 @@ namespace EvreTix.Org.Wizard
             _LockLoadGrid++;
             try
             {
-            foreach (UltraGridRow r in ugData.Rows)
-            {
-                if (r.IsDataRow)
+                foreach (UltraGridRow r in ugData.Rows)
                 {
-                    DataRowView dr = r.ListObject as DataRowView;
-                    if (dr != null)
+                    if (r.IsDataRow)
                     {
-                        FORMPRTJOINRow frr = dr.Row as FORMPRTJOINRow;
-                        // This only unticks, never ticks, and only affects rows in the current
-                        // grid. Rows with no end date stay as they are, and an end date equal to
-                        // today counts as still in force.
-                        if (frr != null && !frr.IsDATEENDNull() && !(frr.DATEEND >= cur))
+                        DataRowView dr = r.ListObject as DataRowView;
+                        if (dr != null)
                         {
-                            SetGridChecked(r, false);
+                            FORMPRTJOINRow frr = dr.Row as FORMPRTJOINRow;
+                            // This only unticks, never ticks, and only affects rows in the current
+                            // grid. Rows with no end date stay as they are, and an end date equal to
+                            // today counts as still in force.
+                            if (frr != null && !frr.IsDATEENDNull() && !(frr.DATEEND >= cur))
+                            {
+                                SetGridChecked(r, false);
+                            }
                         }
                     }
                 }
-            }
             }
             finally
             {

@@ -131,9 +131,9 @@ namespace EvreTix.Planner.TaskEditors
             dlg.Description = "Вибір директорії розташування резервних копій";
             if (Directory.Exists(utePathToBackUps.Text))
                 dlg.SelectedPath = utePathToBackUps.Text;
-        if (dlg.ShowDialog() != DialogResult.OK)
-          return;
-        utePathToBackUps.Text = dlg.SelectedPath;
+            if (dlg.ShowDialog() != DialogResult.OK)
+              return;
+            utePathToBackUps.Text = dlg.SelectedPath;
         }
     }
 

@@ -133,6 +133,23 @@ namespace EvreTix.RTFDoc.RTFDsgn
       ((Control) this._UCMOriented).SendToBack();
       ((Control) this._UCRtfDocDsgnContainer.OperationContainer).SendToBack();
       ((Control) this._UCRTFXSDSchema).SendToBack();
+      // The previous preview clears the document it shares with this one, so it goes before the
+      // system fields are written.
+      UCRtfDocDebugView oldDebugView = (UCRtfDocDebugView) null;
+      foreach (Control control in (ArrangedElementCollection) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls)
+      {
+        if (control is UCRtfDocDebugView)
+          oldDebugView = control as UCRtfDocDebugView;
+        if (!(control.Name == this._UCRtfDocDsgnContainer.EdVBScript.Name) && !(control.Name == this._UCMOriented.Name) && !(control.Name == this._UCRtfDocDsgnContainer.TxTC.Name) && !(control.Name == this._UCRtfDocDsgnContainer.OperationContainer.Name) && !(control.Name == this._UCRTFXSDSchema.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelShemaStruct.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelReestrShemaStruct.Name))
+          control.Visible = false;
+      }
+      if (oldDebugView != null)
+      {
+        oldDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
+        ClearDocData(oldDebugView.InputControl.Controller.DocImpl);
+        ((Component) oldDebugView).Dispose();
+        this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) oldDebugView);
+      }
       // System fields for the current firm fill the preview. When the table is null or has no
       // rows, this step is skipped. Only the first row is used.
       DataTable dataTable = ObjHelper.GetReps.FillSysFields(Client.Globals.CurrentFirm);
@@ -166,21 +183,6 @@ namespace EvreTix.RTFDoc.RTFDsgn
       // Scripts are enabled for the preview whatever their earlier setting was.
       if (zvitDocumentImplData.GetDocumentInstance().Script != null)
         zvitDocumentImplData.GetDocumentInstance().Script.isScriptAllow = true;
-      UCRtfDocDebugView oldDebugView = (UCRtfDocDebugView) null;
-      foreach (Control control in (ArrangedElementCollection) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls)
-      {
-        if (control is UCRtfDocDebugView)
-          oldDebugView = control as UCRtfDocDebugView;
-        if (!(control.Name == this._UCRtfDocDsgnContainer.EdVBScript.Name) && !(control.Name == this._UCMOriented.Name) && !(control.Name == this._UCRtfDocDsgnContainer.TxTC.Name) && !(control.Name == this._UCRtfDocDsgnContainer.OperationContainer.Name) && !(control.Name == this._UCRTFXSDSchema.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelShemaStruct.Name) && !(control.Name == this._UCRtfDocDsgnContainer.PanelReestrShemaStruct.Name))
-          control.Visible = false;
-      }
-      if (oldDebugView != null)
-      {
-        oldDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
-        ClearDocData(oldDebugView.InputControl.Controller.DocImpl);
-        ((Component) oldDebugView).Dispose();
-        this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) oldDebugView);
-      }
       // The handler is attached only after BuildReport, so selection changes raised while the
       // report is built do not reach the form.
       desktopControlAdapter.Controller.BuildReport();

@@ -90,7 +90,7 @@ namespace EvreTix.RTFDoc.RTFView.BankDoc
 
                 // Recipient fields are editable only when the document does not mark SIDE_EDRPOU_K
                 // as view-only.
-                bool doFill = _VDoc?.GetPropertyInfoByName("SIDE_EDRPOU_K").IsEditable != MELVILIA.Report.Info.EEditableValue.OnlyView;
+                bool doFill = _VDoc != null && _VDoc.GetPropertyInfoByName("SIDE_EDRPOU_K").IsEditable != MELVILIA.Report.Info.EEditableValue.OnlyView;
 
                 edFirmRout1.Enabled = doFill;
                 edFirmRout1Name.Enabled = doFill;
