@@ -273,106 +273,106 @@ namespace EvreTix.Nakl
       this._LockCheck = true;
       try
       {
-      // The old error panel is hidden before the check so that results from an earlier run are not
-      // left on screen.
-      if (!ZvitClientInterface.Client.Globals.ModernView)
-        this.panelOper.Visible = false;
-      int num1 = 0;
-      if (((DataTable)this._DocNaklRst.DS.FJ1201501_MAIN).Rows.Count > 0)
-      {
-        object waitControl = (object)null;
-        // The document is saved first so the check runs on the data as it stands now.
-        this._DocNaklRst.SaveExecute();
-        // CheckError fills this table. TXT is displayed, and LINE, TAB and COLNAME locate the
-        // cell; MSGTYPE is kept in the table but hidden in the grid.
-        DataTable checkErrors = new DataTable();
-        checkErrors.Columns.Add("TXT", typeof (string));
-        checkErrors.Columns.Add("LINE", typeof (int));
-        checkErrors.Columns.Add("TAB", typeof (int));
-        checkErrors.Columns.Add("COLNAME", typeof (string));
-        checkErrors.Columns.Add("MSGTYPE", typeof(int));
-        bool flag = false;
-        try
+        // The old error panel is hidden before the check so that results from an earlier run are not
+        // left on screen.
+        if (!ZvitClientInterface.Client.Globals.ModernView)
+          this.panelOper.Visible = false;
+        int num1 = 0;
+        if (((DataTable)this._DocNaklRst.DS.FJ1201501_MAIN).Rows.Count > 0)
         {
-          waitControl = (object)ZvitClientInterface.Client.Globals.MainWindow.ShowWait(ZvitShared.Resource.NaklResource.Waiting);
-          (waitControl as UserControl).Refresh();
-          if (this._DocNaklRst != null)
-            flag = this._DocNaklRst.CheckError(ref checkErrors, false, out num1);
-        }
-        finally
-        {
-          ZvitClientInterface.Client.Globals.MainWindow.HideWait(waitControl);
-        }
-        try
-        {
-          if (flag)
+          object waitControl = (object)null;
+          // The document is saved first so the check runs on the data as it stands now.
+          this._DocNaklRst.SaveExecute();
+          // CheckError fills this table. TXT is displayed, and LINE, TAB and COLNAME locate the
+          // cell; MSGTYPE is kept in the table but hidden in the grid.
+          DataTable checkErrors = new DataTable();
+          checkErrors.Columns.Add("TXT", typeof (string));
+          checkErrors.Columns.Add("LINE", typeof (int));
+          checkErrors.Columns.Add("TAB", typeof (int));
+          checkErrors.Columns.Add("COLNAME", typeof (string));
+          checkErrors.Columns.Add("MSGTYPE", typeof(int));
+          bool flag = false;
+          try
           {
-            if (!ZvitClientInterface.Client.Globals.ModernView)
+            waitControl = (object)ZvitClientInterface.Client.Globals.MainWindow.ShowWait(ZvitShared.Resource.NaklResource.Waiting);
+            (waitControl as UserControl).Refresh();
+            if (this._DocNaklRst != null)
+              flag = this._DocNaklRst.CheckError(ref checkErrors, false, out num1);
+          }
+          finally
+          {
+            ZvitClientInterface.Client.Globals.MainWindow.HideWait(waitControl);
+          }
+          try
+          {
+            if (flag)
             {
-              // In the classic view, only the message text is shown, read-only; the location
-              // columns stay hidden.
-              this.ugCheckNDS.DataSource = (object)checkErrors;
-              ((HeaderBase)this.ugCheckNDS.DisplayLayout.Bands[0].Columns["TXT"].Header).Caption = "Текст помилки";
-              this.ugCheckNDS.DisplayLayout.Bands[0].Columns["TXT"].CellActivation = Activation.NoEdit;
-              this.ugCheckNDS.DisplayLayout.Bands[0].Columns["TAB"].Hidden = true;
-              this.ugCheckNDS.DisplayLayout.Bands[0].Columns["LINE"].Hidden = true;
-              this.ugCheckNDS.DisplayLayout.Bands[0].Columns["COLNAME"].Hidden = true;
-              this.ugCheckNDS.DisplayLayout.Bands[0].Columns["MSGTYPE"].Hidden = true;
-              this.panelOper.Visible = true;
-              this.ChangePanelError(true);
+              if (!ZvitClientInterface.Client.Globals.ModernView)
+              {
+                // In the classic view, only the message text is shown, read-only; the location
+                // columns stay hidden.
+                this.ugCheckNDS.DataSource = (object)checkErrors;
+                ((HeaderBase)this.ugCheckNDS.DisplayLayout.Bands[0].Columns["TXT"].Header).Caption = "Текст помилки";
+                this.ugCheckNDS.DisplayLayout.Bands[0].Columns["TXT"].CellActivation = Activation.NoEdit;
+                this.ugCheckNDS.DisplayLayout.Bands[0].Columns["TAB"].Hidden = true;
+                this.ugCheckNDS.DisplayLayout.Bands[0].Columns["LINE"].Hidden = true;
+                this.ugCheckNDS.DisplayLayout.Bands[0].Columns["COLNAME"].Hidden = true;
+                this.ugCheckNDS.DisplayLayout.Bands[0].Columns["MSGTYPE"].Hidden = true;
+                this.panelOper.Visible = true;
+                this.ChangePanelError(true);
+              }
+              this._DocNaklRst2.ReSetFillParams();
+              this._DocNaklRst1.ReSetFillParams();
+              this._DocNaklRst1.gridController.Grid.BeforeRowFilterChanged -= new BeforeRowFilterChangedEventHandler(this.activeGrid_BeforeRowFilterChanged);
+              this._DocNaklRst1.gridController.Grid.BeforeRowFilterDropDown -= new BeforeRowFilterDropDownEventHandler(this.Grid_BeforeRowFilterDropDown);
+              this._DocNaklRst2.gridController.Grid.BeforeRowFilterChanged -= new BeforeRowFilterChangedEventHandler(this.activeGrid_BeforeRowFilterChanged);
+              this._DocNaklRst2.gridController.Grid.BeforeRowFilterDropDown -= new BeforeRowFilterDropDownEventHandler(this.Grid_BeforeRowFilterDropDown);
+              ZvitClientInterface.Client.Globals.MainWindow.RefreshView(true);
+              CustomRefreshView(true);
+              IReps objectTypeRecord = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
+              // Status is dsSupportOK when every returned row is counted in num1. If any row falls
+              // outside that count, status is dsWithError. The status is then stored for the card.
+              if (checkErrors.Rows.Count == num1)
+                this._DocNaklRst.DocumentStatus = DocStatus.dsSupportOK;
+              else
+                this._DocNaklRst.DocumentStatus = DocStatus.dsWithError;
+              objectTypeRecord.SaveDocStatus(this._DocNaklRst.DS.FJ1201501_MAIN[0].CARDCODE, (int)this._DocNaklRst.DocumentStatus);
+              // NaklStatusEvent is optional; the status caption is raised only if a handler is
+              // attached.
+              if (this._DocNaklRst.NaklStatusEvent != null)
+                this._DocNaklRst.NaklStatusEvent("Статус: " + this._DocNaklRst.GetStatusName(this._DocNaklRst.DocumentStatus));
+              // In the modern view, errors go to the error tabs of the properties viewer instead of
+              // the grid panel.
+              if (ZvitClientInterface.Client.Globals.ModernView)
+              {
+                this._DocNaklRst.FillErrorTabs(checkErrors);
+                this._DocNaklRst._PropsTabViewer.RefreshErrorTab();
+                this._DocNaklRst._PropsTabViewer.ShowErrorsTab();
+              }
             }
-            this._DocNaklRst2.ReSetFillParams();
-            this._DocNaklRst1.ReSetFillParams();
-            this._DocNaklRst1.gridController.Grid.BeforeRowFilterChanged -= new BeforeRowFilterChangedEventHandler(this.activeGrid_BeforeRowFilterChanged);
-            this._DocNaklRst1.gridController.Grid.BeforeRowFilterDropDown -= new BeforeRowFilterDropDownEventHandler(this.Grid_BeforeRowFilterDropDown);
-            this._DocNaklRst2.gridController.Grid.BeforeRowFilterChanged -= new BeforeRowFilterChangedEventHandler(this.activeGrid_BeforeRowFilterChanged);
-            this._DocNaklRst2.gridController.Grid.BeforeRowFilterDropDown -= new BeforeRowFilterDropDownEventHandler(this.Grid_BeforeRowFilterDropDown);
-            ZvitClientInterface.Client.Globals.MainWindow.RefreshView(true);
-            CustomRefreshView(true);
-            IReps objectTypeRecord = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
-            // Status is dsSupportOK when every returned row is counted in num1. If any row falls
-            // outside that count, status is dsWithError. The status is then stored for the card.
-            if (checkErrors.Rows.Count == num1)
-              this._DocNaklRst.DocumentStatus = DocStatus.dsSupportOK;
             else
-              this._DocNaklRst.DocumentStatus = DocStatus.dsWithError;
-            objectTypeRecord.SaveDocStatus(this._DocNaklRst.DS.FJ1201501_MAIN[0].CARDCODE, (int)this._DocNaklRst.DocumentStatus);
-            // NaklStatusEvent is optional; the status caption is raised only if a handler is
-            // attached.
-            if (this._DocNaklRst.NaklStatusEvent != null)
-              this._DocNaklRst.NaklStatusEvent("Статус: " + this._DocNaklRst.GetStatusName(this._DocNaklRst.DocumentStatus));
-            // In the modern view, errors go to the error tabs of the properties viewer instead of
-            // the grid panel.
-            if (ZvitClientInterface.Client.Globals.ModernView)
             {
-              this._DocNaklRst.FillErrorTabs(checkErrors);
-              this._DocNaklRst._PropsTabViewer.RefreshErrorTab();
-              this._DocNaklRst._PropsTabViewer.ShowErrorsTab();
+              // No rows came back, so the status is set to dsSupportOK and saved for the card.
+              ZvitClientInterface.MsgBox.Show(ZvitShared.Resource.NaklResource.NoError, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+              if (!ZvitClientInterface.Client.Globals.ModernView)
+                this.panelOper.Visible = false;
+              else if (this._DocNaklRst._PropsTabViewer != null && this._DocNaklRst._PropsTabViewer.DocData != null && this._DocNaklRst._PropsTabViewer.DocData.ErrorInfo != null)
+              {
+                this._DocNaklRst._PropsTabViewer.DocData.ErrorInfo = (DocErrorInfoList) null;
+                this._DocNaklRst._PropsTabViewer.RefreshErrorTab();
+              }
+              IReps objectTypeRecord = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
+              this._DocNaklRst.DocumentStatus = DocStatus.dsSupportOK;
+              objectTypeRecord.SaveDocStatus(this._DocNaklRst.DS.FJ1201501_MAIN[0].CARDCODE, (int)this._DocNaklRst.DocumentStatus);
+              if (this._DocNaklRst.NaklStatusEvent != null)
+                this._DocNaklRst.NaklStatusEvent("Статус: " + this._DocNaklRst.GetStatusName(this._DocNaklRst.DocumentStatus));
             }
           }
-          else
+          catch (Exception ex)
           {
-            // No rows came back, so the status is set to dsSupportOK and saved for the card.
-            ZvitClientInterface.MsgBox.Show(ZvitShared.Resource.NaklResource.NoError, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            if (!ZvitClientInterface.Client.Globals.ModernView)
-              this.panelOper.Visible = false;
-            else if (this._DocNaklRst._PropsTabViewer != null && this._DocNaklRst._PropsTabViewer.DocData != null && this._DocNaklRst._PropsTabViewer.DocData.ErrorInfo != null)
-            {
-              this._DocNaklRst._PropsTabViewer.DocData.ErrorInfo = (DocErrorInfoList) null;
-              this._DocNaklRst._PropsTabViewer.RefreshErrorTab();
-            }
-            IReps objectTypeRecord = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
-            this._DocNaklRst.DocumentStatus = DocStatus.dsSupportOK;
-            objectTypeRecord.SaveDocStatus(this._DocNaklRst.DS.FJ1201501_MAIN[0].CARDCODE, (int)this._DocNaklRst.DocumentStatus);
-            if (this._DocNaklRst.NaklStatusEvent != null)
-              this._DocNaklRst.NaklStatusEvent("Статус: " + this._DocNaklRst.GetStatusName(this._DocNaklRst.DocumentStatus));
+            ZvitClientInterface.MsgBox.Show(ex.Message);
           }
         }
-        catch (Exception ex)
-        {
-          ZvitClientInterface.MsgBox.Show(ex.Message);
-        }
-      }
       }
       finally
       {

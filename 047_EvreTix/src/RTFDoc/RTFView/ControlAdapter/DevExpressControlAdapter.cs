@@ -102,39 +102,38 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
             // moves documents to the default branch and returns an empty list.
             try
             {
-            switch (docImplData.FTmpl.GetType().Name)
-            {
-                case "ZRTFTemplateImplData":
-                    ret = PDFExport.ExportWithAppendixesToPDF(cardCode, Client.Globals.CurrentFirm, false, false, Client.Globals.FillSigner, docImplData, Client.Globals.Ctx, uIConfigValue);
-                    break;
-                case "ZTemplateImplData":
-                    // The editor control is built on the UI thread; the returned list is only
-                    // filled if RunInMainThread waits for the delegate to finish before the
-                    // document is closed below.
-                    Utils.RunInMainThread(() =>
-                    {
-                        try
+                switch (docImplData.FTmpl.GetType().Name)
+                {
+                    case "ZRTFTemplateImplData":
+                        ret = PDFExport.ExportWithAppendixesToPDF(cardCode, Client.Globals.CurrentFirm, false, false, Client.Globals.FillSigner, docImplData, Client.Globals.Ctx, uIConfigValue);
+                        break;
+                    case "ZTemplateImplData":
+                        // The editor control is built on the UI thread; the returned list is only
+                        // filled if RunInMainThread waits for the delegate to finish before the
+                        // document is closed below.
+                        Utils.RunInMainThread(() =>
                         {
+                            try
+                            {
 
-                            UCDocEdit2 docEdit = new UCDocEdit2(docImplData); ;
-                            ObjHelper.GetNakl.GetMainTableDataList(new List<long>() { cardCode });
-                            ZvitShared.Mechanics.PDFExport.TransferPDFFile file = new ZvitShared.Mechanics.PDFExport.TransferPDFFile();
-                            file.Data = docEdit.ConvertToPDF(out file.FileName);
-                            ret.Add(file);
-                        }
-                        catch (Exception e)
-                        {
-                            // Failures are only logged, so the caller gets an empty list rather
-                            // than an exception.
-                            Logger.LogError("ExportToPDF", e.Message);
-                        }
-                    });
-                    break;
-                default:
-                    Logger.LogInfo("ExportToPDF", "unexpected document format");
-                    break;
-            }
-
+                                UCDocEdit2 docEdit = new UCDocEdit2(docImplData); ;
+                                ObjHelper.GetNakl.GetMainTableDataList(new List<long>() { cardCode });
+                                ZvitShared.Mechanics.PDFExport.TransferPDFFile file = new ZvitShared.Mechanics.PDFExport.TransferPDFFile();
+                                file.Data = docEdit.ConvertToPDF(out file.FileName);
+                                ret.Add(file);
+                            }
+                            catch (Exception e)
+                            {
+                                // Failures are only logged, so the caller gets an empty list rather
+                                // than an exception.
+                                Logger.LogError("ExportToPDF", e.Message);
+                            }
+                        });
+                        break;
+                    default:
+                        Logger.LogInfo("ExportToPDF", "unexpected document format");
+                        break;
+                }
             }
             finally
             {

@@ -475,64 +475,64 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                         case ".docx":
                             using (var rs = new RichEditDocumentServer())
                             {
-                            rs.LoadDocument(data);
+                                rs.LoadDocument(data);
 
-                            var options = new PdfExportOptions();
-                            options.DocumentOptions.Author = "Ivan Petrenko";
-                            options.Compressed = false;
-                            options.ImageQuality = PdfJpegImageQuality.Highest;
+                                var options = new PdfExportOptions();
+                                options.DocumentOptions.Author = "Ivan Petrenko";
+                                options.Compressed = false;
+                                options.ImageQuality = PdfJpegImageQuality.Highest;
 
-                            rs.ExportToPdf(outMS, docExportOptions);
+                                rs.ExportToPdf(outMS, docExportOptions);
                             }
                             break;
                         case ".xls":
                         case ".xlsx":
                             using (DevExpress.Spreadsheet.Workbook workbook = new DevExpress.Spreadsheet.Workbook())
                             {
-                            workbook.LoadDocument(data);
-                            // A workbook with no non-empty cell value gets one blank Letter page
-                            // instead of an export. The stamp and QR steps index the last page and
-                            // need at least one. A sheet that throws while being read counts as
-                            // empty, and the scan moves on.
-                            bool isEmpty = true;
-                            foreach (DevExpress.Spreadsheet.Worksheet worksheet in workbook.Worksheets)
-                            {
-                                try
+                                workbook.LoadDocument(data);
+                                // A workbook with no non-empty cell value gets one blank Letter page
+                                // instead of an export. The stamp and QR steps index the last page and
+                                // need at least one. A sheet that throws while being read counts as
+                                // empty, and the scan moves on.
+                                bool isEmpty = true;
+                                foreach (DevExpress.Spreadsheet.Worksheet worksheet in workbook.Worksheets)
                                 {
-                                    IEnumerable<Cell> cells = worksheet.GetExistingCells();
-                                    if (cells.Count() == 0)
-                                        continue;
-                                    foreach (Cell c in cells)
+                                    try
                                     {
-                                        if (!c.Value.IsEmpty)
+                                        IEnumerable<Cell> cells = worksheet.GetExistingCells();
+                                        if (cells.Count() == 0)
+                                            continue;
+                                        foreach (Cell c in cells)
                                         {
-                                            isEmpty = false;
-                                            break;
+                                            if (!c.Value.IsEmpty)
+                                            {
+                                                isEmpty = false;
+                                                break;
+                                            }
                                         }
+                                        if (!isEmpty)
+                                            break;
                                     }
-                                    if (!isEmpty)
+                                    catch
+                                    {
+                                        isEmpty = true;
+                                    }
+                                }
+
+                                if (isEmpty)
+                                {
+                                    using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
+                                    {
+                                        processor.CreateEmptyDocument();
+                                        processor.RenderNewPage(PdfPaperSize.Letter, processor.CreateGraphics());
+                                        processor.SaveDocument(outMS);
+                                        // Leaves the switch after the processor is disposed, so the
+                                        // workbook export below is skipped.
                                         break;
+                                    }
                                 }
-                                catch
-                                {
-                                    isEmpty = true;
-                                }
-                            }
 
-                            if (isEmpty)
-                            {
-                                using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
-                                {
-                                    processor.CreateEmptyDocument();
-                                    processor.RenderNewPage(PdfPaperSize.Letter, processor.CreateGraphics());
-                                    processor.SaveDocument(outMS);
-                                    // Leaves the switch after the processor is disposed, so the
-                                    // workbook export below is skipped.
-                                    break;
-                                }
-                            }
-
-                            workbook.ExportToPdf(outMS, docExportOptions);
+                                workbook.ExportToPdf(outMS, docExportOptions);
                             }
 
                             break;
@@ -681,12 +681,12 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                         case ".docx":
                             using (var rs = new RichEditDocumentServer())
                             {
-                            rs.LoadDocument(data);
-                            var ppo = new PdfExportOptions();
-                            ppo.DocumentOptions.Author = "Ivan Petrenko";
-                            ppo.Compressed = false;
-                            ppo.ImageQuality = PdfJpegImageQuality.Highest;
-                            rs.ExportToPdf(outMS, options);
+                                rs.LoadDocument(data);
+                                var ppo = new PdfExportOptions();
+                                ppo.DocumentOptions.Author = "Ivan Petrenko";
+                                ppo.Compressed = false;
+                                ppo.ImageQuality = PdfJpegImageQuality.Highest;
+                                rs.ExportToPdf(outMS, options);
                             }
 
                             break;
