@@ -134,6 +134,15 @@ namespace Tests.EvreTix
                         Assert.Equal(1, address.Count);
                         // a bank account, as the page's add (TsbtnAddRrClick) and the account's editor fill it
                         var accounts = (System.Windows.Forms.BindingSource)typeof(UCOrg).GetField("bnkbindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                        // a new account's form cancelled (the page's Додати, then Скасувати): the card keeps no account
+                        using (var timer = new Timer { Interval = 300 })
+                        {
+                            timer.Tick += delegate { foreach (Form f in Application.OpenForms.OfType<FormOrgBnkEdit>().ToList()) f.Close(); };
+                            timer.Start();
+                            typeof(UCOrg).GetMethod("TsbtnAddRrClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { null, System.EventArgs.Empty });
+                            timer.Stop();
+                        }
+                        Assert.Equal(0, accounts.Count);
                         var account = (System.Data.DataRowView)accounts.AddNew();
                         account["ORG"] = firm;
                         account["MAIN"] = 0;

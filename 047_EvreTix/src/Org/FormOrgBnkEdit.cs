@@ -64,7 +64,7 @@ namespace EvreTix.Org
                 }
                 catch
                 {
-                    frm.dtbindingSource.CancelEdit();
+                    drv.CancelEdit();
                     frm.Dispose();
                     return false;
                 }
@@ -75,7 +75,7 @@ namespace EvreTix.Org
             {
                 // Rolls back the row edit, which also discards ids written directly by the lookup
                 // handlers below.
-                frm.dtbindingSource.CancelEdit();
+                drv.CancelEdit();
                 frm.Dispose();
                 return false;
             }
