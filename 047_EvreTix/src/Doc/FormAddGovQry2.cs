@@ -283,9 +283,9 @@ namespace EvreTix.Doc
                 var row = GetActiveDataRow();
                 if (row != null)
                 {
-                    // A DBNull form code is taken as 0, as FormCode does; a form code of -1 shows
-                    // no blank.
-                    int formcode = row["FORMCODE"] == DBNull.Value ? 0 : Convert.ToInt32(row["FORMCODE"]);
+                    // The form code is read through FormCode (DBNull gives 0); a form code of -1
+                    // shows no blank.
+                    int formcode = (int)FormCode;
                     if (formcode != -1)
                     {
                         Blnk.FormBlankView.ShowBlank(formcode);

@@ -96,7 +96,7 @@ namespace EvreTix.Doc
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message, _Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ZvitClientInterface.MsgBox.Show(ex.Message, _Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {

@@ -136,7 +136,7 @@ namespace EvreTix.Doc
                                     if (!card_journal_oper_row.IsDATAFILENull())
                                     {
                                         //заново получаем данные квитанции, так как CARDCODE мог поменяться
-                                        msgText = DocOpParser.ParseOpBlock(card_data);
+                                        msgText = DocOpParser.ParseOpBlock(card_journal_oper_row.DATAFILE);
                                     }
                                 }
                                 else
@@ -304,7 +304,7 @@ namespace EvreTix.Doc
                                 if (!card_journal_oper_row.IsDATAFILENull())
                                 {
                                     //заново получаем данные квитанции, так как CARDCODE мог поменяться
-                                    msgText = DocOpParser.ParseOpBlock(card_data);
+                                    msgText = DocOpParser.ParseOpBlock(card_journal_oper_row.DATAFILE);
                                 }
                             }
                             else

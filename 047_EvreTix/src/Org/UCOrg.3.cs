@@ -147,7 +147,8 @@ namespace EvreTix.Org
 
                     long? currentRegion = null;
                     // The region filter is attempted only when a legal address row exists.
-                    if (orgOneDS.ORGADR.Select("JUR = 1").Length > 0)//є юр адреса
+                    System.Data.DataRow[] jurRows = orgOneDS.ORGADR.Select("JUR = 1");
+                    if (jurRows.Length > 0)//є юр адреса
                     {
                         try
                         {
@@ -157,7 +158,7 @@ namespace EvreTix.Org
                             if (iOrg == null)
                                 return;
                             // This reads the row matched by "JUR = 1", the legal address.
-                            System.Data.DataRow jurAdr = orgOneDS.ORGADR.Select("JUR = 1")[0];
+                            System.Data.DataRow jurAdr = jurRows[0];
                             if (!jurAdr.IsNull("LOCALITY"))
                                 currentRegion = iOrg.GetRegionInLocality(
                                        Convert.ToInt32(jurAdr["LOCALITY"]));

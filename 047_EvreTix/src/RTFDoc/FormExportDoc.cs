@@ -153,8 +153,6 @@ namespace EvreTix.RTFDoc {
 			using (FolderBrowserDialog dialog = new FolderBrowserDialog()) {
 				if (dialog.ShowDialog() == DialogResult.OK) {
 					utePath.Text = dialog.SelectedPath;
-					// Re-checks the chosen folder at once, so OK reflects the new path.
-					utePath_TextChanged(null, null);
 				}
 			}
 		}

@@ -295,7 +295,11 @@ namespace EvreTix.RTFDoc
                 }
                 // Join has returned here, so guids is fully assigned before it is read.
                 Globals.MainWindow.HideWait(objWait);
-                if (guids == null) return;
+                if (guids == null)
+                {
+                    MsgBox.Show("Не вдалося передати файли на сервер", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 var objProgressTempFileDataset = MELVILIAEnvironment.GetObject<IProgress>();
 

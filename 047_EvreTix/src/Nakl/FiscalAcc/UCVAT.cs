@@ -2072,7 +2072,7 @@ namespace EvreTix.Nakl.FiscalAcc
                     Thread thread = new Thread(p =>
                     {
                         try { VATReports.LoadDod1(p); }
-                        catch (Exception ex) { loadDocParams.ErrMsg = ex.Message; }
+                        catch (Exception ex) { loadDocParams.DocData = null; loadDocParams.ErrMsg = ex.Message; }
                     });
                     IReps objObject2 = MELVILIAEnvironment.GetObject<IReps>();
                     loadDocParams.DocCardCode = _Doc.FCardCode;
@@ -2142,7 +2142,7 @@ namespace EvreTix.Nakl.FiscalAcc
                     Thread thread = new Thread(p =>
                     {
                         try { VATReports.LoadDod6(p); }
-                        catch (Exception ex) { loadDocParams.ErrMsg = ex.Message; }
+                        catch (Exception ex) { loadDocParams.DocData = null; loadDocParams.ErrMsg = ex.Message; }
                     });
                     IReps objObject2 = MELVILIAEnvironment.GetObject<IReps>();
                     loadDocParams.DocCardCode = _Doc.FCardCode;
@@ -2206,7 +2206,7 @@ namespace EvreTix.Nakl.FiscalAcc
                     Thread thread = new Thread(p =>
                     {
                         try { VATReports.LoadDod8(p); }
-                        catch (Exception ex) { loadDocParams.ErrMsg = ex.Message; }
+                        catch (Exception ex) { loadDocParams.DocData = null; loadDocParams.ErrMsg = ex.Message; }
                     });
                     IReps objObject2 = MELVILIAEnvironment.GetObject<IReps>();
                     loadDocParams.DocCardCode = _Doc.FCardCode;

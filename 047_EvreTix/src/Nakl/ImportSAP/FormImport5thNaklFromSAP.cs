@@ -68,7 +68,6 @@ namespace EvreTix.Nakl.ImportSAP
                     t = new Thread(new ThreadStart(delegate()
                         {
                             int countFiles = 0;
-                            int index = 0;
                             try
                             {
                                 foreach (String s in files)
@@ -130,17 +129,16 @@ namespace EvreTix.Nakl.ImportSAP
                                     // Progress is updated on the UI thread and counts files
                                     // handled, whether they imported, failed or were cancelled.
                                     Utils.RunInMainThread(delegate() { Client.Globals.MainWindow.UpdateProgress(wait, files.Length, ++countFiles); });
-                                    index++;
                                 }
                             }
                             catch (Exception ex)
                             {
-                                resText.AppendLine(String.Format(GalsaRix.ImportErrorMess, index < files.Length ? files[index] : string.Empty));
+                                resText.AppendLine(String.Format(GalsaRix.ImportErrorMess, files[countFiles]));
                                 resText.AppendLine(ex.Message);
-                                if (index + 1 < files.Length)
+                                if (countFiles + 1 < files.Length)
                                 {
                                     resText.AppendLine("Не оброблено файли:");
-                                    for (int i = index + 1; i < files.Length; i++)
+                                    for (int i = countFiles + 1; i < files.Length; i++)
                                     {
                                         resText.AppendLine(files[i]);
                                     }

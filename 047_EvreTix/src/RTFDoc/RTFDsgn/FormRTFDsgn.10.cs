@@ -304,6 +304,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (docDebugView != null)
       {
         docDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
+        ClearDocData(docDebugView.InputControl.Controller.DocImpl);
         ((Component) docDebugView).Dispose();
         this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) docDebugView);
       }

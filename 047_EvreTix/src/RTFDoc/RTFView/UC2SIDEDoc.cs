@@ -366,8 +366,6 @@ namespace EvreTix.RTFDoc.RTFView
                 }
                 return resultImage;
             }
-            foreach (var unusedImage in images)
-                unusedImage.Dispose();
             return null;
         }
 
@@ -997,11 +995,6 @@ namespace EvreTix.RTFDoc.RTFView
                     e.Cancel = true;
                     return;
                 }
-
-                string fileNameWihtoutExt = item.FileName;
-
-                if (extension.Length > 0 && fileNameWihtoutExt.Contains(extension))
-                    fileNameWihtoutExt = fileNameWihtoutExt.Replace(extension, "");
 
             }
         }

@@ -827,7 +827,7 @@ namespace EvreTix.RTFDoc.RTFView
             Dictionary<string, object> value = FormZvitSpr.GetRecord(
                 Convert.ToInt32(ctg.FieldInfo.Dictionary), null, null, Client.Globals.CurrentFirm);
             // The record is applied only when one was chosen and it has entries.
-            if (value != null && value.Count > 0)
+            if (value.Count > 0)
             {
                 SetValueSprField(value, ctg);
                 this.Invalidate(true);

@@ -266,8 +266,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                     var kvtFileName = Path.GetFileNameWithoutExtension(fileName);
                     byte[] kvtBytes = null;
 
-                    // The receipt page is rendered from plain text as PDF/A-2b in memory; the temp
-                    // file opened here is not written to.
+                    // The receipt page is rendered from plain text as PDF/A-2b in memory.
                     if (exportWithKvt && !String.IsNullOrEmpty(kvtText))
                     {
 
@@ -278,7 +277,6 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                             PdfExporesOpt.PdfACompatibility = PdfACompatibility.PdfA2b;
                             documentServerActual.CreateNewDocument();
                             documentServerActual.Text = kvtText;
-                            using (FileStream fs = new FileStream(Path.GetTempFileName(), FileMode.Create, FileAccess.ReadWrite, FileShare.None, 4096, FileOptions.DeleteOnClose))
                             using (var stream = new MemoryStream())
                             {
 

@@ -494,30 +494,7 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                                 // instead of an export. The stamp and QR steps index the last page and
                                 // need at least one. A sheet that throws while being read counts as
                                 // empty, and the scan moves on.
-                                bool isEmpty = true;
-                                foreach (DevExpress.Spreadsheet.Worksheet worksheet in workbook.Worksheets)
-                                {
-                                    try
-                                    {
-                                        IEnumerable<Cell> cells = worksheet.GetExistingCells();
-                                        if (cells.Count() == 0)
-                                            continue;
-                                        foreach (Cell c in cells)
-                                        {
-                                            if (!c.Value.IsEmpty)
-                                            {
-                                                isEmpty = false;
-                                                break;
-                                            }
-                                        }
-                                        if (!isEmpty)
-                                            break;
-                                    }
-                                    catch
-                                    {
-                                        isEmpty = true;
-                                    }
-                                }
+                                bool isEmpty = WinCoCDoc.UCWinCoCDocPdf.IsWorkbookEmpty(workbook);
 
                                 if (isEmpty)
                                 {
@@ -695,21 +672,7 @@ namespace EvreTix.RTFDoc.RTFView.EveryDoc
                             using (DevExpress.Spreadsheet.Workbook workbook = new DevExpress.Spreadsheet.Workbook())
                             {
                                 workbook.LoadDocument(data);
-                                bool isEmpty = true;
-                                foreach (DevExpress.Spreadsheet.Worksheet worksheet in workbook.Worksheets)
-                                {
-                                    try
-                                    {
-                                        if (worksheet.GetExistingCells().Any(c => !c.Value.IsEmpty))
-                                        {
-                                            isEmpty = false;
-                                            break;
-                                        }
-                                    }
-                                    catch
-                                    {
-                                    }
-                                }
+                                bool isEmpty = WinCoCDoc.UCWinCoCDocPdf.IsWorkbookEmpty(workbook);
                                 if (isEmpty)
                                 {
                                     using (PdfDocumentProcessor processor = new PdfDocumentProcessor())

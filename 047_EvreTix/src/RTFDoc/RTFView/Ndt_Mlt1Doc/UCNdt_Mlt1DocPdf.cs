@@ -267,23 +267,6 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
             return outMS;
         }
 
-        private static bool IsWorkbookEmpty(Workbook book)
-        {
-            foreach (var item in book.Worksheets)
-            {
-                try
-                {
-                    foreach (var i in item.GetExistingCells())
-                        if (!i.Value.IsEmpty)
-                            return false;
-                }
-                catch
-                {
-                }
-            }
-            return true;
-        }
-
         private void AddSignInformationText(PdfDocumentProcessor processor)
         {
             using (RichEditDocumentServer server = new RichEditDocumentServer())
@@ -609,42 +592,13 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                         case ".xlsx":
                             Workbook book = new Workbook();
                             book.LoadDocument(data);
-                            bool isEmpty = true;
-                            // The loop stops at the first non-empty cell in any sheet. Sheets with
+                            // The scan stops at the first non-empty cell in any sheet. Sheets with
                             // no existing cells are skipped. An exception while reading a sheet
                             // leaves that sheet counted as empty.
-                            foreach (var item in book.Worksheets)
-                            {
-                                try
-                                {
-                                    var cells = item.GetExistingCells();
-
-                                    if (cells.Count() == 0)
-                                    {
-                                        continue;
-                                    }
-
-                                    foreach (var i in cells)
-                                    {
-                                        if (!i.Value.IsEmpty)
-                                        {
-                                            isEmpty = false;
-                                            break;
-                                        }
-                                    }
-                                    if (!isEmpty)
-                                    {
-                                        break;
-                                    }
-                                }
-                                catch
-                                {
-                                    isEmpty = true;
-                                }
-                            }
+                            bool isEmpty = WinCoCDoc.UCWinCoCDocPdf.IsWorkbookEmpty(book);
                             // A workbook with no values anywhere gets a single blank Letter page
                             // instead of its own export, so a PDF always exists for the stamp
-                            // step. Print does the same through IsWorkbookEmpty.
+                            // step. Print does the same.
                             if (isEmpty)
                             {
                                 // Create a new PDF processor instance
@@ -858,7 +812,7 @@ namespace EvreTix.RTFDoc.RTFView.Ndt_Mlt1Doc
                         case ".xlsx":
                             Workbook book = new Workbook();
                             book.LoadDocument(data);
-                            if (IsWorkbookEmpty(book))
+                            if (WinCoCDoc.UCWinCoCDocPdf.IsWorkbookEmpty(book))
                             {
                                 using (PdfDocumentProcessor documentProcessor = new PdfDocumentProcessor())
                                 {

@@ -392,7 +392,7 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
             }
         }
 
-        private static bool IsWorkbookEmpty(Workbook excel)
+        internal static bool IsWorkbookEmpty(Workbook excel)
         {
             foreach (var sheet in excel.Worksheets)
             {
@@ -529,30 +529,7 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc
                             // A workbook counts as empty unless some sheet holds a cell with a
                             // non-empty value. Scanning stops at the first such cell, and a sheet
                             // whose cells cannot be read counts as empty.
-                            bool bIsEmpty = true;
-                            foreach (var sheet in excel.Worksheets)
-                            {
-                                try
-                                {
-                                    var cells = sheet.GetExistingCells();
-                                    if (cells.Count() == 0)
-                                        continue;
-                                    foreach (var cell in cells)
-                                    {
-                                        if (!cell.Value.IsEmpty)
-                                        {
-                                            bIsEmpty = false;
-                                            break;
-                                        }
-                                    }
-                                    if (!bIsEmpty)
-                                        break;
-                                }
-                                catch
-                                {
-                                    bIsEmpty = true;
-                                }
-                            }
+                            bool bIsEmpty = IsWorkbookEmpty(excel);
                             // An empty workbook becomes one blank Letter page, so the stamping
                             // step still finds a first and a last page.
                             if (bIsEmpty)

@@ -482,26 +482,7 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                         case ".xlsx":
                             DevExpress.Spreadsheet.Workbook ssControl = new Workbook();
                             ssControl.LoadDocument(data);
-                            bool empty = true;
-                            foreach (var page in ssControl.Worksheets)
-                            {
-                                try
-                                {
-                                    var cells = page.GetExistingCells();
-                                    if (cells.Count() == 0) { continue; }
-                                    foreach (var item in cells)
-                                    {
-
-                                        if (!item.Value.IsEmpty) { empty = false; break; }
-                                    }
-
-                                    if (!empty) { break; }
-                                }
-                                catch
-                                {
-                                    empty = true;
-                                }
-                            }
+                            bool empty = WinCoCDoc.UCWinCoCDocPdf.IsWorkbookEmpty(ssControl);
                             // A workbook with no non-empty value becomes one blank Letter page, so
                             // the stamp and QR steps, which index the last page, always have a
                             // page to use.
@@ -679,7 +660,7 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                         case ".xlsx":
                             DevExpress.Spreadsheet.Workbook ssControl = new Workbook();
                             ssControl.LoadDocument(data);
-                            if (IsWorkbookEmpty(ssControl))
+                            if (WinCoCDoc.UCWinCoCDocPdf.IsWorkbookEmpty(ssControl))
                             {
                                 using (var doc = new PdfDocumentProcessor())
                                 {
@@ -731,22 +712,6 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
                 }
                 return;
             }
-        }
-
-        private static bool IsWorkbookEmpty(Workbook workbook)
-        {
-            foreach (var page in workbook.Worksheets)
-            {
-                try
-                {
-                    foreach (var item in page.GetExistingCells())
-                        if (!item.Value.IsEmpty) { return false; }
-                }
-                catch
-                {
-                }
-            }
-            return true;
         }
 
         private void UcEveryDocPdf_Load(object sender, EventArgs e)
