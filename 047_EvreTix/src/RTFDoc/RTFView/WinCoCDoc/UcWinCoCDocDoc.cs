@@ -235,11 +235,14 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc {
 				_DocData.FirmName = _VDoc?.GetStringValue("FIRM_NAME");
 				_DocData.DocDate = _VDoc?.GetDateTimeValue("DOCDATE");
 				_DocData.Num = _VDoc?.GetStringValue("NUM");
-				// DocSum is assigned only when DOCSUM holds a value. Otherwise it keeps whatever
-				// the previous load left in it.
+				// DocSum is read only when DOCSUM holds a value. Otherwise it is cleared.
 				if (_VDoc?.GetValue("DOCSUM") != null)
 				{
 					_DocData.DocSum = _VDoc?.GetDecimalValue("DOCSUM");
+				}
+				else
+				{
+					_DocData.DocSum = null;
 				}
 				_DocData.OrderNum = _VDoc?.GetStringValue("ORDER_NUM");
 				_DocData.Email = _VDoc?.GetStringValue("EMAIL");
@@ -281,14 +284,14 @@ namespace EvreTix.RTFDoc.RTFView.WinCoCDoc {
                 imgStatusDoc.Visible = imgStatus != null;
                 imgStatusDoc.Image = imgStatus;
             } finally {
-				_LockDataChanged--;
-				// These run after the counter is decremented, so changed route values raise
-				// PropertyChanged and are written to SIDE_EDRPOU_K, SIDE_SHORTNAME_K and
+				// These run before the counter is decremented, so route values are only shown
+				// and are not written to SIDE_EDRPOU_K, SIDE_SHORTNAME_K and
 				// SIDE_DEPT_K. FirmRoutCode is first loaded from SIDE_DEPT_K above and is then
 				// replaced here by the route row's DOCROUTE_DEPT.
 				_DocData.Route1Edrpou = routEdrpou1;
 				_DocData.Route1Name = route1Name;
 				_DocData.FirmRoutCode = firmRoutCode;
+				_LockDataChanged--;
 			}
 		}
 
