@@ -51,7 +51,7 @@ namespace EvreTix.RTFDoc
 			// Cancelling returns true when there is no conflicting code (resolved stays null) and
 			// false when there is one to settle.
 			if ( Client.Globals.MainWindow.SafeShowDialog( fs ) != DialogResult.OK )
-				return hasError;	// If user still not selected partner, but there is an error that needs to be cancelled
+				return !hasError;	// If user still not selected partner, but there is an error that needs to be cancelled
 			
 			foreach ( PartnerInfo pinfo in pInfoStored )
 				if ( fs.Code == pinfo.PartnerId ) { resolved = pinfo; break; }
