@@ -247,7 +247,7 @@ namespace EvreTix.RTFDoc
             if (clear)
             {
                 _LinkedRst = new ZvitData.RTFDocDS.RDLINKSRSTDataTable();
-                bsDocs.DataSource = _LinkedRst;
+                _GridDataSet.Clear();
             }
             else
             {

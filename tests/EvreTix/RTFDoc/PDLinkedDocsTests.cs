@@ -56,6 +56,25 @@ namespace Tests.EvreTix.RTFDoc
             });
         }
 
+        /// <summary>A refresh that clears the list, then one that loads it again: the grid shows the reloaded linked
+        /// documents, as it did before the clearing.</summary>
+        [Fact]
+        public void AfterAClearingRefreshTheGridShowsTheReloadedLinkedDocuments()
+        {
+            InView(view =>
+            {
+                var linked = new UCLinkedDocs();
+                linked.DocData = view.ParentNavControl.NavDocData;
+                var shown = Field<BindingSource>(linked, "bsDocs");
+                int count = shown.Count;
+                Assert.True(count > 0);
+
+                linked.Refresh(true);
+                linked.Refresh(false);
+                Assert.Equal(count, shown.Count);
+            });
+        }
+
         /// <summary>The main window's refresh reaches the view's own (UCDoc's ITabUserControl.RefreshView): the versions
         /// are in the panel's Версії tab, not over its tab strip, and the panel's journal lists the linked documents.</summary>
         [Fact]
