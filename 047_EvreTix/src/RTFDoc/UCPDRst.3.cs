@@ -558,10 +558,9 @@ namespace EvreTix.RTFDoc
                         tbBase.SharedProps.Enabled = true;
                     }
                 }
-                // The export tool is always hidden and disabled at the end, after the branches
-                // above set it.
-                IsUserAccessible(SettingsType.PtnCard1CData);
-                if (tbBase != null)
+                // Without access the export tool is hidden and disabled at the end, after the
+                // branches above set it.
+                if (tbBase != null && !IsUserAccessible(SettingsType.PtnCard1CData))
                 {
                     tbBase.SharedProps.Visible = false;
                     tbBase.SharedProps.Enabled = false;
@@ -789,15 +788,15 @@ namespace EvreTix.RTFDoc
 
         public void exportKVT1RTF_Execute(ToolBase tb)
         {
-            var rows = ugRst.Rows;
-            if (rows == null || rows.Count == 0)
+            var rows = ugRst.Rows.GetAllNonGroupByRows();
+            if (rows == null || rows.Length == 0)
                 return;
             var lst = new List<ExpDocInfo>();
-            for (int i = 0; i < rows.Count; i++)
+            for (int i = 0; i < rows.Length; i++)
             {
                 RDRSTRow row = (rows[i].ListObject as DataRowView)?.Row as RDRSTRow;
                 // Rows missing type, card code, number or date are left out of the export.
-                if (!row.IsSDOCTYPENull() && !row.IsCARDCODENull() && !row.IsNUMNull() && !row.IsDOCDATENull())
+                if (row != null && !row.IsSDOCTYPENull() && !row.IsCARDCODENull() && !row.IsNUMNull() && !row.IsDOCDATENull())
                 {
                     lst.Add(new ExpDocInfo(row.CARDCODE, row.SDOCTYPE, row.NUM, row.DOCDATE));
                 }
