@@ -106,7 +106,7 @@ namespace EvreTix.RTFDoc
               }
             }
 
-            string compString = tn.CompareValue.ToString();
+            string compString = tn.CompareValue?.ToString();
             if (comprator == CustomFilterComparisionOperator.EndsWith || comprator == CustomFilterComparisionOperator.NotEndsWith)
               compString = string.Format("{0}*", tn.CompareValue);
             else if (comprator == CustomFilterComparisionOperator.StartsWith || comprator == CustomFilterComparisionOperator.NotStartsWith)
@@ -338,7 +338,7 @@ namespace EvreTix.RTFDoc
               tt.SharedProps.Visible = set;
           }
           else if ((branch != null && branch.Key == orderByCommonGroupsAdd[0]) ||
-            (Array.IndexOf(orderByCommonGroups, tool.Key) >= 0))
+            (Array.IndexOf(orderByCommonGroupsAdd, tool.Key) >= 0))
           {
             bool set = false;
             for (int i = 1; i < orderByCommonGroupsAdd.Length; i++)
