@@ -138,7 +138,7 @@ namespace EvreTix.RTFDoc
         #endregion
 
         #region constructors
-        static long _IdOrg = 0;
+        long _IdOrg = 0;
         public UCPDRst()
         {
             InitializeComponent();
@@ -354,8 +354,8 @@ namespace EvreTix.RTFDoc
         {
             get
             {
-                // The rights are cached per firm in the static _IdOrg, which is shared by every
-                // instance, so switching the current firm makes the next read load them again.
+                // The rights are cached per firm in _IdOrg, so switching the current firm makes
+                // the next read load them again.
                 if (_AccessSettings == null || _IdOrg != Client.Globals.CurrentFirm)
                 {
                     _AccessSettings = ObjHelper.GetManageRolesData.GetSubSystemSettingsByUserId(Client.Globals.UserID, Client.Globals.CurrentFirm, 28673L);
@@ -494,9 +494,9 @@ namespace EvreTix.RTFDoc
             tb = Client.Globals.MainWindow.GetMenuItemByName("restore_from_trash");
             if (tb != null)
                 tb.SharedProps.Enabled = dataExists && isInRecycle;
-            // This runs even when the "restore_from_trash" item was not found, so it relies on
-            // that item existing whenever the user lacks delete rights.
-            if (!delAllowed)
+            // The "restore_from_trash" item, when found, is hidden if the user lacks delete
+            // rights.
+            if (!delAllowed && tb != null)
                 tb.SharedProps.Visible = false;
             tb = Client.Globals.MainWindow.GetMenuItemByName("edit");
             if (tb != null)
@@ -520,19 +520,21 @@ namespace EvreTix.RTFDoc
             if (tb != null)
             {
                 tb.SharedProps.Visible = tb.SharedProps.Enabled = IsUserAccessible(SettingsType.COC_Print_Op);
-                // The handler is added on every call with no removal, so each call adds one more
-                // subscription and the page-number setting gets saved once per subscription on
-                // each click.
+                // The handler is removed before it is added, so only one subscription is kept
+                // and the page-number setting gets saved once on each click.
                 if(tb is StateButtonTool)
+                {
+                    (tb as StateButtonTool).ToolClick -=UCPDRst_ToolClick;
                     (tb as StateButtonTool).ToolClick +=UCPDRst_ToolClick; 
+                }
             }
 
             tb = Client.Globals.MainWindow.GetMenuItemByName("sendPrimary");
             if (tb != null)
                 tb.SharedProps.Enabled = dataExists;
 
-            // tb here still refers to "sendPrimary" and is used without a null check.
-            if (Client.Globals.InteropMode == PrgInteropMode.Secondary && !dataExists)
+            // tb here still refers to "sendPrimary".
+            if (Client.Globals.InteropMode == PrgInteropMode.Secondary && !dataExists && tb != null)
             {
                 tb.SharedProps.Visible = false;
             }
@@ -614,8 +616,11 @@ namespace EvreTix.RTFDoc
                 }
                 tb = Client.Globals.MainWindow.GetMenuItemByName("refresh_sysfld");
                 bool adminAllowed = IsUserAccessible(SettingsType.FILEEXPORT_uda);
-                tb.SharedProps.Visible = enabled2 && dataExists && adminAllowed;
-                tb.SharedProps.Enabled = enabled2 && dataExists && adminAllowed;
+                if (tb != null)
+                {
+                    tb.SharedProps.Visible = enabled2 && dataExists && adminAllowed;
+                    tb.SharedProps.Enabled = enabled2 && dataExists && adminAllowed;
+                }
 
                 tb = Client.Globals.MainWindow.GetButtonToolByName("save_crypt_doc");
                 if (tb != null)
