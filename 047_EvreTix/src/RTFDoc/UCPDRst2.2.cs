@@ -354,7 +354,7 @@ namespace EvreTix.RTFDoc {
             if (ugRst.ActiveRow == null || ugRst.ActiveRow.Cells["CARDCODE"].Value == DBNull.Value)
                 return;
 
-            Int64 docCode = Convert.ToInt32(ugRst.ActiveRow.Cells["CARDCODE"].Value);
+            Int64 docCode = Convert.ToInt64(ugRst.ActiveRow.Cells["CARDCODE"].Value);
             if (docCode <= 0)
                 return;
             ZDocumentImplData docData = ZvitInterface.ObjHelper.GetReps.OpenDocument(docCode, false);
@@ -370,18 +370,24 @@ namespace EvreTix.RTFDoc {
 #if !DevPratsa
             System.DateTime tmpDate = new System.DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 
-            if (!EvreTix.Nakl.FormSelecPeriodForDod2.CallFormSelecPeriodForDod2(ref tmpDate))
+            if (!EvreTix.Nakl.FormSelecPeriodForDod2.CallFormSelecPeriodForDod2(ref tmpDate)) {
+                docData.Dispose();
                 return;
+            }
 #endif
             DocCrtParam param = new DocCrtParam();
             param.FormCode = EvreTix.RTFDoc.RTFView.RTFDocMain.GetNewFormCodeForNakl((System.DateTime)(docData.FCardData.PERDATE), true);
-            if (param.FormCode <= 0) return;
+            if (param.FormCode <= 0) {
+                docData.Dispose();
+                return;
+            }
             param.PerDate = tmpDate;
             param.PerType = EPeriodType.Year;
             param.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
             param.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
             param.CrtUserId = ZvitClientInterface.Client.Globals.UserID;
             Int64 newCode = ObjHelper.GetReps.CreateDocument(param);
+            if (newCode <= 0) docData.Dispose();
             ZDocumentImplData newDataDoc = null;
             if (newCode > 0) {
                 List<String> copiedN = new List<string>() { "N2_13", "N2_11", "N2_12", "N10", "N3", "N4", "N5", "N6", "N7", "N8", "N81", "N82", "N9", "PZOB", "PKRED", "EDR_POK", "PHON" };
