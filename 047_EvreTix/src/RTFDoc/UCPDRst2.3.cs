@@ -466,6 +466,7 @@ namespace EvreTix.RTFDoc {
                         row.PERDATE = zdi.FCardData.PERDATE;
                         row.SENDSTTNAME = 0;
                         row.FORM = (long) zdi.FormCode;
+                        zdi.Dispose();
                         if (!this.IsNaklDoc(dr)) {
                             listOtherModule.Add(row);
                         }
