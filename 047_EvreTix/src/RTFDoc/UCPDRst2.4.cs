@@ -81,7 +81,7 @@ namespace EvreTix.RTFDoc
                     {
                         for (int j = 0; j < row.ChildBands[0].Rows[i1].Cells.Count; j++)
                         {
-                            if (row.ChildBands[0].Rows[i1].Cells[j].Selected || row == ug.ActiveRow || row.ChildBands[0].Rows[i1].Cells[j] == ug.ActiveCell)
+                            if (row.ChildBands[0].Rows[i1].Cells[j].Selected || row.ChildBands[0].Rows[i1] == ug.ActiveRow || row.ChildBands[0].Rows[i1].Cells[j] == ug.ActiveCell)
                             {
                                 lst.Add(row.ChildBands[0].Rows[i1]);
                                 break;
@@ -564,6 +564,7 @@ namespace EvreTix.RTFDoc
                 string tabKey = e.Tab.Key;
                 control.SelectedTab = e.Tab;
 
+                _lockFilterStage3++;
                 try
                 {
                     var currentRows = CurRow;
@@ -587,7 +588,6 @@ namespace EvreTix.RTFDoc
                         }
                     }
 
-                    _lockFilterStage3++;
                     PerformFilterStage1(true);
                     SetPropsDocData(_CurDocData);
                 }
