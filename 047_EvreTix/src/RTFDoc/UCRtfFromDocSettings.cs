@@ -196,8 +196,8 @@ namespace EvreTix.RTFDoc
 			if (!Save())
 				return false;
 
-			_MainTmpl = null;
-            _ChildTmpl = null;
+			MainTmpl = null;
+            ChildTmpl = null;
 
             return true;
 		}
@@ -1025,7 +1025,7 @@ namespace EvreTix.RTFDoc
 							foreach (PropertyInfo personalProp in prop.PropertyTable)
 							{
 								RdFldTransferDS.RDFLDTRANSFERFRow row = _Ds.RDFLDTRANSFERF.NewRDFLDTRANSFERFRow();
-								row.CODE = id - 1;
+								row.CODE = --id;
 								row.PARENTID = ChildRow.CODE;
 								row.MAINFLD = personalProp.Name;
 								row.MAINFLDDESC = personalProp.Description;
@@ -1037,7 +1037,7 @@ namespace EvreTix.RTFDoc
 						else
 						{
 							RdFldTransferDS.RDFLDTRANSFERFRow row = _Ds.RDFLDTRANSFERF.NewRDFLDTRANSFERFRow();
-							row.CODE = id - 1;
+							row.CODE = --id;
 							row.PARENTID = ChildRow.CODE;
 							row.MAINFLD = prop.Name;
 							row.MAINFLDDESC = prop.Description;
