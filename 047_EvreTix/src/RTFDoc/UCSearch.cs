@@ -220,7 +220,7 @@ namespace EvreTix.RTFDoc
                 return true;
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keydata);
 		}
 
         #endregion
@@ -468,7 +468,7 @@ namespace EvreTix.RTFDoc
 
         private void uGr_DoubleClick(object sender, EventArgs e)
         {
-            if (this.uGr.Rows.Count != 0)
+            if (this.uGr.Rows.Count != 0 && uGr.ActiveRow != null && !(uGr.ActiveRow is UltraGridGroupByRow))
                 OpenDoc((long)uGr.ActiveRow.Cells["CARDCODE"].Value);
         }
 

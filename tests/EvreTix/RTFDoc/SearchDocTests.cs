@@ -35,7 +35,18 @@ namespace Tests.EvreTix.RTFDoc
             FindsTheDocument(DateTime.Today, true);
         }
 
-        private static void FindsTheDocument(DateTime date, bool onDates)
+        /// <summary>A double-click on the found list while none of its rows is active opens nothing and does not fail.</summary>
+        [Fact]
+        public void ADoubleClickOnTheListWithNoActiveRowDoesNotFail()
+        {
+            FindsTheDocument(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1).AddDays(4), false, (search, grid) =>
+            {
+                grid.ActiveRow = null;
+                typeof(global::EvreTix.RTFDoc.UCSearch).GetMethod("uGr_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { grid, EventArgs.Empty });
+            });
+        }
+
+        private static void FindsTheDocument(DateTime date, bool onDates, Action<global::EvreTix.RTFDoc.UCSearch, UltraGrid> then = null)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -78,6 +89,7 @@ namespace Tests.EvreTix.RTFDoc
                 Assert.Equal(Org, Convert.ToInt64(found.Cells["CARDCODE"].Value));
                 Assert.Equal("Будівельник", found.Cells["PNAME"].Value);
                 Assert.Empty(window.Messages);
+                then?.Invoke(search, grid);
             }
             finally
             {
