@@ -96,10 +96,7 @@ namespace EvreTix.RTFDoc.UnifiedImport
                     continue;
                 }
 
-                foreach (Control c2 in c.Controls)
-                {
-                    ClearControls(c2);
-                }
+                ClearControls(c);
             }
         }
 
@@ -311,6 +308,7 @@ namespace EvreTix.RTFDoc.UnifiedImport
 
             if (fi.ShowDialog() != DialogResult.OK)
             {
+                fi.Dispose();
                 return false;
             }
 
@@ -375,6 +373,7 @@ namespace EvreTix.RTFDoc.UnifiedImport
             finally
             {
                 if (progressWin != null) ZvitClientInterface.Client.Globals.MainWindow.HideWait(progressWin);
+                fi.Dispose();
                 // The progress parameter is removed even if the worker failed, because pGuid was
                 // captured before the thread started.
                 progressObj.DelProgressParam(pGuid);
@@ -382,9 +381,10 @@ namespace EvreTix.RTFDoc.UnifiedImport
 
             if (param.ImportException != null && param.ImportException is IOException)
             {
-                // Assumes the IOException message quotes the file path; Split('"')[1] takes the
-                // text between the first pair of quotes.
-                param.Protocol += $"Помилка! Файл\r\n{param.ImportException.Message.Split('"')[1]}\r\nзайнятий іншим процесом.";
+                // If the IOException message quotes the file path, Split('"')[1] takes the
+                // text between the first pair of quotes; otherwise the whole message is used.
+                string[] msgParts = param.ImportException.Message.Split('"');
+                param.Protocol += $"Помилка! Файл\r\n{(msgParts.Length > 1 ? msgParts[1] : param.ImportException.Message)}\r\nзайнятий іншим процесом.";
             }
             
             if (!string.IsNullOrEmpty(param.Protocol))
