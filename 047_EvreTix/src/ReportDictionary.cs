@@ -118,7 +118,7 @@ namespace EvreTix
                         object repPerDate = args["REP_PERDAT"] != null ? args["REP_PERDAT"].Value : null;
                         // Returns false without opening the list when the period is empty or is
                         // the marker "NONE".
-                        if (string.IsNullOrEmpty(repPerDate.ToString()) || repPerDate.ToString() == "NONE")
+                        if (repPerDate == null || string.IsNullOrEmpty(repPerDate.ToString()) || repPerDate.ToString() == "NONE")
                             return false;
                         countDate = Convert.ToDateTime(repPerDate);
                         repPerYear = countDate.Year;
@@ -287,9 +287,9 @@ namespace EvreTix
             else
                 if (args.IsDicMultiSelect)//если вызван множественный выбор из списка
                 {
-                    // Throws if value is null. The string is split on commas into the initial
+                    // A null value gives an empty string. The string is split on commas into the initial
                     // selection.
-                    string iniMultiStr = value.ToString();
+                    string iniMultiStr = value != null ? value.ToString() : string.Empty;
                     string[] iniMultiArr = iniMultiStr.Split(',');
                     List<string> iniMultiList = new List<string>();
                     // Only code 401 seeds the pre-selection, using numbers rather than codes. For
@@ -373,11 +373,10 @@ namespace EvreTix
                     System.Xml.XmlAttribute extDataType = xmlDocValue.CreateAttribute("type");
                     extDataType.Value = "string";
                     System.Xml.XmlAttribute extDataName = xmlDocValue.CreateAttribute("name");
-                    // These reassign the main node's name and value to the same strings, so the
-                    // field element keeps empty name and value attributes.
-                    name.Value = valueName;
+                    // The field element gets the same name and value strings as the main node.
+                    extDataName.Value = valueName;
                     System.Xml.XmlAttribute extDataValue = xmlDocValue.CreateAttribute("value");
-                    valueAttr.Value = valueNum;
+                    extDataValue.Value = valueNum;
                     System.Xml.XmlElement extDataField = xmlDocValue.CreateElement("field");
                     extDataField.Attributes.Append(extDataName);
                     extDataField.Attributes.Append(extDataValue);
@@ -418,9 +417,9 @@ namespace EvreTix
                                 System.Xml.XmlAttribute extDataType = xmlDocValue.CreateAttribute("type");
                                 extDataType.Value = "string";
                                 System.Xml.XmlAttribute extDataName = xmlDocValue.CreateAttribute("name");
-                                name.Value = valueName;
+                                extDataName.Value = valueName;
                                 System.Xml.XmlAttribute extDataValue = xmlDocValue.CreateAttribute("value");
-                                valueAttr.Value = valueNum;
+                                extDataValue.Value = valueNum;
                                 System.Xml.XmlElement extDataField = xmlDocValue.CreateElement("field");
                                 extDataField.Attributes.Append(extDataName);
                                 extDataField.Attributes.Append(extDataValue);
@@ -540,9 +539,9 @@ namespace EvreTix
                                 System.Xml.XmlAttribute extDataType = xmlDocValue.CreateAttribute("type");
                                 extDataType.Value = "string";
                                 System.Xml.XmlAttribute extDataName = xmlDocValue.CreateAttribute("name");
-                                name.Value = valueName;
+                                extDataName.Value = valueName;
                                 System.Xml.XmlAttribute extDataValue = xmlDocValue.CreateAttribute("value");
-                                valueAttr.Value = valueNum;
+                                extDataValue.Value = valueNum;
                                 System.Xml.XmlElement extDataField = xmlDocValue.CreateElement("field");
                                 extDataField.Attributes.Append(extDataName);
                                 extDataField.Attributes.Append(extDataValue);
@@ -677,19 +676,19 @@ namespace EvreTix
                                 {
                                     long v = 0;
                                     // Numeric list types look up by the numeric code. A value that
-                                    // does not parse falls through to a string lookup. Throws if
-                                    // value is null.
+                                    // does not parse falls through to a string lookup. A null
+                                    // value is looked up as an empty string.
                                     if ((new_dic_cell_info.cellInfo.DicType == "INT" || new_dic_cell_info.cellInfo.DicType == "LONG")
-                                        && long.TryParse(value.ToString(), out v))//значит число
+                                        && long.TryParse(Convert.ToString(value), out v))//значит число
                                     {
                                         selectedRow = FormZvitSpr.GetRecordRow(code, value == null || value.ToString() == "" ? 0 : Convert.ToInt64(value), dtPerDate, dtPerDate);
                                     }
                                     else
                                     {
                                         if (existsGbl_0001 && args != null && !string.IsNullOrEmpty(args.Filter))
-                                            selectedRow = FormZvitSpr.GetRecordRow(code, value.ToString(), args.Filter);
+                                            selectedRow = FormZvitSpr.GetRecordRow(code, Convert.ToString(value), args.Filter);
                                         else
-                                            selectedRow = FormZvitSpr.GetRecordRow(code, value.ToString(), dtPerDate, dtPerDate);
+                                            selectedRow = FormZvitSpr.GetRecordRow(code, Convert.ToString(value), dtPerDate, dtPerDate);
                                     }
                                 }
                                 else
@@ -809,7 +808,7 @@ namespace EvreTix
 
         /// <summary>
         /// The dictionary counterpart of the row overload. The type comes from the runtime value,
-        /// so a null entry throws on GetType.
+        /// and a null entry is written with the DBNull type and an empty value.
         /// </summary>
         public void BuildExtensionData(Dictionary<string, object> dicRow, System.Xml.XmlElement xml_main_elem)
         {
@@ -825,15 +824,15 @@ namespace EvreTix
                     object val = dataColumn.Value;
 
                     System.Xml.XmlAttribute extDataType = xmlDocValue.CreateAttribute("type");
-                    extDataType.Value = val.GetType().ToString();
+                    extDataType.Value = val != null ? val.GetType().ToString() : typeof(System.DBNull).ToString();
                     System.Xml.XmlAttribute extDataValue = xmlDocValue.CreateAttribute("value");
-                    if (val.GetType() == typeof(System.Byte[]))
+                    if (val is System.Byte[])
                     {
                         if (val != null && val != System.DBNull.Value)
                             extDataValue.Value = System.Text.Encoding.GetEncoding("cp866").GetString(val as System.Byte[]);
                     }
                     else
-                        extDataValue.Value = val.ToString();
+                        extDataValue.Value = Convert.ToString(val);
 
                     System.Xml.XmlElement extDataField = xmlDocValue.CreateElement("field");
                     extDataField.Attributes.Append(extDataName);
@@ -950,23 +949,23 @@ namespace EvreTix
             if (sprShemaTable.Columns[fieldName].MaxLength > 0 && sprShemaTable.Columns[fieldName].MaxLength < fieldValue.Length)
                 fieldValue = fieldValue.Substring(0, sprShemaTable.Columns[fieldName].MaxLength);
 
+            bool isNumeric = dataType == typeof(short) || dataType == typeof(int) || dataType == typeof(long)
+                || dataType == typeof(double) || dataType == typeof(float) || dataType == typeof(decimal);
             // Single quotes are doubled so the value stays inside the string literal.
-            if (dataType == typeof(string) && fieldValue.Contains("'"))
+            if (!isNumeric && fieldValue.Contains("'"))
                 fieldValue = fieldValue.Replace("'", "''");
             // A decimal comma becomes a point, so "12,5" parses under invariant culture.
             if (dataType == typeof(double) || dataType == typeof(float) || dataType == typeof(decimal))
                 if (fieldValue.Contains(","))
                     fieldValue = fieldValue.Replace(",", ".");
 
-            bool isNumeric = dataType == typeof(short) || dataType == typeof(int) || dataType == typeof(long)
-                || dataType == typeof(double) || dataType == typeof(float) || dataType == typeof(decimal);
             if (isNumeric && !double.TryParse(fieldValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double numericValue))
                 return null;
 
-            // String columns are compared to a quoted value, and other types use the raw value.
+            // Non-numeric columns are compared to a quoted value, and numeric types use the raw value.
             // For example, NUM 'X' becomes  "num" = 'X'  or  num = 'X'  depending on the database.
             filter = filter + (filter_empty ? "" : " AND ")
-                + string.Format(dataType == typeof(string) ? " {0} = '{1}' " : " {0} = {1} ", Quote(fieldName), fieldValue);
+                + string.Format(!isNumeric ? " {0} = '{1}' " : " {0} = {1} ", Quote(fieldName), fieldValue);
             Dictionary<string, object> dr = r.GetRecordByFilter(code, filter);
 
             if (dr == null || dr.Count == 0)
