@@ -1286,9 +1286,9 @@ namespace EvreTix.Signing
                         bool notDec = false;
                         // When state_id is nonzero and the user chose a signed copy, the stored
                         // bytes are written as they are. Otherwise the signature wrapper is
-                        // stripped when ParseOpBlock finds signers. state_id is read from the
-                        // active row.
-                        if (Convert.ToInt32(uGrSignFile_M.ActiveRow.Cells["state_id"].Value) != 0)
+                        // stripped when ParseOpBlock finds signers. state_id is read from each
+                        // document's own row.
+                        if (Convert.ToInt32(gridrow.Cells["state_id"].Value) != 0)
                         {
                             if (isSigning)
                                 notDec = true;
@@ -1880,8 +1880,8 @@ namespace EvreTix.Signing
                             {
                                 // For these two providers the user is offered the matching help
                                 // topic instead of the raw error.
-                                bool isMailUkr = (sParams.MailSettings.POP3_SERVER.ToLower().Contains("ukr.net") || sParams.MailSettings.SMTP_SERVER.ToLower().Contains("ukr.net"));
-                                bool isGmail = (sParams.MailSettings.POP3_SERVER.ToLower().Contains("gmail.com") || sParams.MailSettings.SMTP_SERVER.ToLower().Contains("gmail.com"));
+                                bool isMailUkr = (sParams.MailSettings?.POP3_SERVER?.ToLower().Contains("ukr.net") == true || sParams.MailSettings?.SMTP_SERVER?.ToLower().Contains("ukr.net") == true);
+                                bool isGmail = (sParams.MailSettings?.POP3_SERVER?.ToLower().Contains("gmail.com") == true || sParams.MailSettings?.SMTP_SERVER?.ToLower().Contains("gmail.com") == true);
                                 if (isMailUkr || isGmail)
                                 {
 
@@ -2067,7 +2067,9 @@ namespace EvreTix.Signing
                                         int id = Convert.ToInt32(file["signfile_d_id"]);
 
                                         bool cades = iSignFile.GetP7S(id).Rows.Count > 0;
-                                        bool bMsg = !cades && idm == 1;
+                                        byte[] fileBuf = iSignFile.LoadByteFile(id);
+                                        VALRERELBuffType fileType = fileBuf == null ? VALRERELBuffType.UnknownType : UniCryptWrapper.Buffer_GetType(fileBuf);
+                                        bool bMsg = !cades && (fileType == VALRERELBuffType.CadesType || fileType == VALRERELBuffType.SignedType || fileType == VALRERELBuffType.P7SType || fileType == VALRERELBuffType.P7S_F_Type);
                                         // Если в параметрах программы выбран формат P7S, а файл уже подписан в ДСТУ или наоборот, то выдаём предупреждение
                                         if ((!use_sign_format_p7s && cades) || (use_sign_format_p7s && bMsg))
                                         {
@@ -2079,7 +2081,7 @@ namespace EvreTix.Signing
                                             return;
                                         }
 
-                                        byte[] buf = iSignFile.LoadByteFile(Convert.ToInt32(file["signfile_d_id"].ToString()));
+                                        byte[] buf = fileBuf;
 
 
                                         if (buf != null)
@@ -2087,8 +2089,8 @@ namespace EvreTix.Signing
                                             byte[] bufTmp = null;
                                             if (use_sign_format_p7s)
                                             {
-                                                // The CAdES result is split by P7SFromCades, and the
-                                                // first item of its list is stored. A TSP or OCSP
+                                                // The CAdES result is split by P7SFromCades, and its
+                                                // detached p7s output is stored. A TSP or OCSP
                                                 // connection error is shown, but nothing is stored
                                                 // unless the code is 0.
                                                 int retValue = UniCryptWrapper.MakeSign(buf, out bufTmp, dlg.SelSKeyBuffer, dlg.TokenId, dlg.SelCertBuffer,
@@ -2100,7 +2102,7 @@ namespace EvreTix.Signing
                                                 if (retValue == 0 && UniCryptWrapper.P7SFromCades(bufTmp, out p7s, out certs) == 0 && certs.Count > 0)
                                                 {
                                                     iSignFile.UpdateState(Convert.ToInt32(file["signfile_d_id"]), 1);
-                                                    iSignFile.AddP7S(Convert.ToInt32(file["signfile_d_id"]), certs[0]);
+                                                    iSignFile.AddP7S(Convert.ToInt32(file["signfile_d_id"]), p7s);
                                                 }
                                             }
                                             else
@@ -2620,7 +2622,11 @@ namespace EvreTix.Signing
                     {
                         mess.SaveFile(saveFileDialog.FileName);
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MsgBox.Show(string.Format(DocEdit.SaveFileErrorMsg, saveFileDialog.FileName, ex.Message),
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
@@ -2760,8 +2766,9 @@ namespace EvreTix.Signing
           if (rcvPrt != null)
             FormMailProto.ShowProtoEx(rcvPrt);
         }
-        catch
+        catch (Exception ex)
         {
+          MsgBox.Show(ex.Message, ClientGlobals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
           return;
         }
         finally
