@@ -56,7 +56,7 @@ namespace EvreTix.Signing
         {
             // Ranges are checked only while protection is on. With it off, out-of-range fields
             // still pass.
-            if (param.IsSecureSign)
+            if (param != null && param.IsSecureSign)
             if (!uTEMinLengthValidating() || !utEExpireValidateng())
                  return false;
             return true;
@@ -112,6 +112,8 @@ namespace EvreTix.Signing
             // values.
             SomethingChanges();  //Регистрация событий для сохранения настроек на форме с параметрами
             ultraGroupBox1.Enabled = uChESecure.Checked;  //Галка отвечает за разрешение или запрет элементов на панели
+            if (param == null)
+                return;
             param.IsSecureSign = uChESecure.Checked;
             param.IsComplexPass = uChEComplex.Checked;
         }
@@ -124,9 +126,12 @@ namespace EvreTix.Signing
         private void uTEMinLength_TextChanged(object sender, EventArgs e)
         {
             SomethingChanges(); //Регистрация событий для сохранения настроек на форме с параметрами
-            // Empty text would not parse, so the minimum is stored instead.
-            if (!string.IsNullOrEmpty(uTEMinLength.Text))
-                param.MinLength = Convert.ToInt32(uTEMinLength.Text);
+            if (param == null)
+                return;
+            // Empty or non-numeric text would not parse, so the minimum is stored instead.
+            int minLength;
+            if (int.TryParse(uTEMinLength.Text, out minLength))
+                param.MinLength = minLength;
             else
                 param.SetminMinLength(); //Установить минимальное значение длины
         }
@@ -139,9 +144,12 @@ namespace EvreTix.Signing
         private void uTEExpire_TextChanged(object sender, EventArgs e)
         {
             SomethingChanges(); //Регистрация событий для сохранения настроек на форме с параметрами
+            if (param == null)
+                return;
 
-            if (!string.IsNullOrEmpty(uTEExpire.Text))
-                param.PassExpire = Convert.ToInt32(uTEExpire.Text);
+            int passExpire;
+            if (int.TryParse(uTEExpire.Text, out passExpire))
+                param.PassExpire = passExpire;
             else
                 param.SetminPassExpire(); //Установить минимальный срок действия пароля
         }
