@@ -120,6 +120,52 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Codes chosen while the grid has no active row are read from the chosen rows (their read went through the active
+        /// row, of which there was none: NullReferenceException).
+        /// </summary>
+        [Fact]
+        public void TheChosenCodesAreReadWithoutAnActiveRow()
+        {
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM REPCODE WHERE IDCLASSIF IN (900000001, 900000002)");
+            ZvData.DB.ExecuteNC("DELETE FROM CLASSIF WHERE CODE IN (900000001, 900000002, 900000003)");
+            ZvData.DB.ExecuteNC("INSERT INTO CLASSIF (CODE, NAME, IDHBTYPE) VALUES (900000001, 'КОПФГ', NULL)");
+            ZvData.DB.ExecuteNC("INSERT INTO REPCODE (CODE, NUM, NAME, IDCLASSIF) VALUES (900000011, '110', 'Приватне підприємство', 900000001),"
+                + " (900000012, '140', 'Державне підприємство', 900000001)");
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IManageRolesData))
+                .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()));
+            try
+            {
+                UCClassif.Run(Globals.MainWindow);
+                var view = (UCClassif)window.Tabs.Single();
+                var list = (UltraListView)typeof(UCClassif).GetField("ulClassif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "КОПФГ");
+                typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var ucCls = (UCCls)typeof(UCClassif).GetField("ucCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(UCCls).GetField("ufCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
+                grid.ActiveRow = null;
+                grid.Selected.Rows.Add(grid.Rows[1]);
+                Assert.Null(grid.ActiveRow);
+                Assert.Equal(new[] { "140" }, ucCls.GetSprRecords().Select(r => r["NUM"].ToString()));
+                view.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
+        /// <summary>
         /// Довідники → Класифікатори on a fresh database, which holds no classifications: the book's tab comes back after
         /// another's, and its tools, set again, offer nothing to add to, edit or delete (the menu's update read the chosen
         /// classifier, of which there is none, and the station ended).

@@ -350,7 +350,7 @@ namespace EvreTix.Spr.Classif
             foreach (UltraGridRow selectedRow in ufCls.Selected.Rows)
             {
                 Dictionary<string, object> record = new Dictionary<string, object>();
-                for (int i = 0; i < ufCls.ActiveRow.Cells.Count; i++)
+                for (int i = 0; i < selectedRow.Cells.Count; i++)
                 {
                     record.Add(selectedRow.Cells[i].Column.Key, selectedRow.Cells[i].Value);
                 }
