@@ -424,12 +424,13 @@ namespace EvreTix.Spr.EconomicUnits
 			//Вид підстави використання
 			if (CurrentView["LAWTYPE"] != DBNull.Value)
 			{
-				// The raw code is shown only until the name looked up from the reference book
+				// The raw code is shown unless a name looked up from the reference book
 				// replaces it on the next line.
 				utxtLAWTYPE.Text = CurrentView["LAWTYPE"].ToString();
 				var row = provider.GetSpr(2353, Globals.MainOrg, true, true, out _)
 					.Select("CODE = " + CurrentView["LAWTYPE"].ToString());
-				utxtLAWTYPE.Text =  row[0]["NAME"].ToString();
+				if (row.Length > 0)
+					utxtLAWTYPE.Text =  row[0]["NAME"].ToString();
 			}
 		}
 
@@ -482,7 +483,7 @@ namespace EvreTix.Spr.EconomicUnits
 			// An empty ZIP is allowed; only entered text is checked.
 			if (!string.IsNullOrEmpty(utxtzip.Text))
 			{
-				const string pattern = "[0-9]{5}";
+				const string pattern = @"^[0-9]{5}\z";
 				if (!Regex.IsMatch(utxtzip.Text, pattern))
 				{
 					MsgBox.Show("Необхідно внести  5 цифр індекса адресата.", Globals.PrgName, 
