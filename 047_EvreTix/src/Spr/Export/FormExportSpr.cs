@@ -205,54 +205,64 @@ namespace EvreTix.Spr.Export
                 strSql.Append(fieldsSql);
                 strSql.Append(valuesSql);
                 con.Open();
-                cmd.CommandText = strSql.ToString();
-                foreach (DataRow dr in dt.Rows)
+                try
                 {
-                    foreach (DataColumn dc in dt.Columns)
+                    cmd.CommandText = strSql.ToString();
+                    foreach (DataRow dr in dt.Rows)
                     {
-                        // DBF fields get non-null defaults for missing values: empty string, -1
-                        // for numbers, 1900-01-01 for dates; a DBNull in any other type keeps the
-                        // value from the previous row.
-                        if(dr[dc] != DBNull.Value)
+                        foreach (DataColumn dc in dt.Columns)
                         {
-                            cmd.Parameters[dc.ColumnName].Value = dr[dc];
+                            // DBF fields get non-null defaults for missing values: empty string, -1
+                            // for numbers, 1900-01-01 for dates; a DBNull in any other type is passed
+                            // on as DBNull.
+                            if(dr[dc] != DBNull.Value)
+                            {
+                                cmd.Parameters[dc.ColumnName].Value = dr[dc];
+                            }
+                            else
+                            {
+                                if(dc.DataType == typeof(string))
+                                {
+                                    cmd.Parameters[dc.ColumnName].Value = "";
+                                }
+                                else if(dc.DataType == typeof(int) ||
+                                        dc.DataType == typeof(short) ||
+                                        dc.DataType == typeof(float) ||
+                                        dc.DataType == typeof(decimal) ||
+                                        dc.DataType == typeof(double) ||
+                                        dc.DataType == typeof(long))
+                                {
+                                    cmd.Parameters[dc.ColumnName].Value = -1;
+                                }
+                                else if(dc.DataType == typeof(DateTime))
+                                {
+                                    cmd.Parameters[dc.ColumnName].Value = new DateTime(1900, 1, 1);
+                                }
+                                else if(dc.DataType == typeof(byte[])) // blob fox
+                                {
+                                    cmd.Parameters[dc.ColumnName].Value = null;
+                                }
+                                else
+                                {
+                                    cmd.Parameters[dc.ColumnName].Value = DBNull.Value;
+                                }
+                            }
                         }
-                        else
+                        try
                         {
-                            if(dc.DataType == typeof(string))
-                            {
-                                cmd.Parameters[dc.ColumnName].Value = "";
-                            }
-                            else if(dc.DataType == typeof(int) ||
-                                    dc.DataType == typeof(short) ||
-                                    dc.DataType == typeof(float) ||
-                                    dc.DataType == typeof(decimal) ||
-                                    dc.DataType == typeof(double) ||
-                                    dc.DataType == typeof(long))
-                            {
-                                cmd.Parameters[dc.ColumnName].Value = -1;
-                            }
-                            else if(dc.DataType == typeof(DateTime))
-                            {
-                                cmd.Parameters[dc.ColumnName].Value = new DateTime(1900, 1, 1);
-                            }
-                            else if(dc.DataType == typeof(byte[])) // blob fox
-                            {
-                                cmd.Parameters[dc.ColumnName].Value = null;
-                            }
+                            cmd.ExecuteNonQuery();
+                            exportedRows++;
                         }
-                    }
-                    try
-                    {
-                        cmd.ExecuteNonQuery();
-                        exportedRows++;
-                    }
-                    catch (System.Data.Common.DbException)
-                    {
-                        notExportedRows++;
+                        catch (System.Data.Common.DbException)
+                        {
+                            notExportedRows++;
+                        }
                     }
                 }
-                con.Close();
+                finally
+                {
+                    con.Close();
+                }
             }
             return fileName;
         }
