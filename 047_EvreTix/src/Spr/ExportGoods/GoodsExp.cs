@@ -87,17 +87,16 @@ namespace EvreTix.Spr.ExportGoods
                 dt = null;
                 if (!ExportWithOutShowDialog)
                 {
-                    // No report is shown when there are no rows, since this branch is reached only
-                    // with rows present.
+                    // This branch is reached only with rows present; the no-rows case is reported below.
                     if (Directory.Exists(Dir))
                     {
                         FormTextPrm.CallFormTextPrm((int)TextPrm.TextView, sb.ToString(), "Результат експорту");
                     }
-                    else
-                    {
-                        MsgBox.Show("Відсутні дані для експорту.");
-                    }
                 }
+            }
+            else if (!ExportWithOutShowDialog)
+            {
+                MsgBox.Show("Відсутні дані для експорту.");
             }
         }
     }
