@@ -45,9 +45,13 @@ namespace EvreTix.Spr.ExportPartner
                                 };
                             }
 
-                            // When dlg.Path is empty dirName stays null and
-                            // Directory.CreateDirectory throws ArgumentNullException, which the
-                            // UnauthorizedAccessException handler does not catch.
+                            // When dlg.Path is empty dirName stays null and the export is refused
+                            // before Directory.CreateDirectory is called.
+                            if (string.IsNullOrEmpty(dirName))
+                            {
+                                MsgBox.Show("Не вказано каталог для експорту", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
                             if (!Directory.Exists(dirName))
                             {
                                 Directory.CreateDirectory(dirName);
@@ -93,31 +97,33 @@ namespace EvreTix.Spr.ExportPartner
         public void ExportToXML(List<long> lst)
         {
             string dirName = string.Empty;
-            FormExportPath dlg = Client.Globals.MainWindow.CreateForm<FormExportPath>();
-            if (Client.Globals.MainWindow.SafeShowDialog(dlg) == DialogResult.OK)
+            using (FormExportPath dlg = Client.Globals.MainWindow.CreateForm<FormExportPath>())
             {
-                ZSprExportResult res = ObjHelper.GetPartner.Export(PartnerExpType.XML,
-                    Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU,
-                    !dlg.IsSelectedOnly, lst, false);
-
-                if (res != null)
+                if (Client.Globals.MainWindow.SafeShowDialog(dlg) == DialogResult.OK)
                 {
-                    try
-                    {
-                        dirName = dlg.SelectedDirName;
-                        SaveExportedItems(res, dirName);
+                    ZSprExportResult res = ObjHelper.GetPartner.Export(PartnerExpType.XML,
+                        Client.Globals.CurrentFirm, Client.Globals.CurrentFirmEDRPOU,
+                        !dlg.IsSelectedOnly, lst, false);
 
-                    }
-                    catch (UnauthorizedAccessException)
+                    if (res != null)
                     {
-                        MsgBox.Show("Помилка експорту: \r\n" + GalsaRix.FileAccessDenied, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
-                    }
-                    // The protocol is shown only after all files were saved; an access error
-                    // returns before it.
-                    if (res.Protocol != null)
-                    {
-                        FormTextPrm.CallFormTextPrm((int)TextPrm.TextView, res.Protocol, "Результат експорту");
+                        try
+                        {
+                            dirName = dlg.SelectedDirName;
+                            SaveExportedItems(res, dirName);
+
+                        }
+                        catch (UnauthorizedAccessException)
+                        {
+                            MsgBox.Show("Помилка експорту: \r\n" + GalsaRix.FileAccessDenied, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+                        // The protocol is shown only after all files were saved; an access error
+                        // returns before it.
+                        if (res.Protocol != null)
+                        {
+                            FormTextPrm.CallFormTextPrm((int)TextPrm.TextView, res.Protocol, "Результат експорту");
+                        }
                     }
                 }
             }
