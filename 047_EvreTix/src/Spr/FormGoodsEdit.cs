@@ -163,9 +163,10 @@ namespace EvreTix.Spr
         }
         else if (e.Button.Key.Equals("del"))
         {
-          // The display name is cleared through the editor text, because the editor is bound to
+          // The display name is cleared both in the row and in the editor text, which is bound to
           // NUMHBUMEASURENAME.
           drv.Row["NUMHBUMEASURE"] = DBNull.Value;
+          drv.Row["NUMHBUMEASURENAME"] = DBNull.Value;
           utxtMeasure.Text = string.Empty;
           drv.Row["CHARCODEUMEASURE"] = DBNull.Value;
         }
