@@ -225,6 +225,7 @@ namespace EvreTix.Spr.HBSIURSpr
                 // Reloaded rows are ticked only outside manual mode.
                 row["CHECKED"] = !IsManual;
             }
+            EnableOK();
         }
 
         private void utbOK_Click(object sender, EventArgs e)
