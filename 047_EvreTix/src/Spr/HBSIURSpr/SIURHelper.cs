@@ -62,10 +62,9 @@ namespace EvreTix.Spr.HBSIURSpr
 
 
                     // Takes the last recorded date from the tank states, or from the pump states
-                    // when a warehouse has no tank rows. With neither it indexes -1 and throws
-                    // before anything is saved, but the finally block still closes the created
-                    // document.
-                    var last = rows.Length != 0 ? rows[rows.Length - 1].DTCLIENT.Date : hBPUMPSTATERows[hBPUMPSTATERows.Length - 1].DTCLIENT.Date;
+                    // when a warehouse has no tank rows. With neither it falls back to the
+                    // document date.
+                    var last = rows.Length != 0 ? rows[rows.Length - 1].DTCLIENT.Date : hBPUMPSTATERows.Length != 0 ? hBPUMPSTATERows[hBPUMPSTATERows.Length - 1].DTCLIENT.Date : date.Date;
                     document.SetValue("N1", perType == EPeriodType.Day ? last.ToString("dd.MM.yyy") : date.ToString("dd.MM.yyy"));
                     document.SetValue("N2", "00:00:00");
                     document.SetValue("N3", perType == EPeriodType.Day ? last.ToString("dd.MM.yyy") : (new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)).ToString("dd.MM.yyy")));
@@ -73,10 +72,10 @@ namespace EvreTix.Spr.HBSIURSpr
 
                     document.SetValue("REL1", item);
 
-                    // The tank tables and the TAB2/TAB5 totals are filled only when there are at
-                    // least two tank states, so a single state leaves TAB1, TAB2 and TAB5
+                    // The tank tables and the TAB2/TAB5 totals are filled only when there is at
+                    // least one tank state, so no state leaves TAB1, TAB2 and TAB5
                     // untouched.
-                    if (rows.Length > 1)
+                    if (rows.Length != 0)
                     {
                         var first = rows[0].DTCLIENT.Date;
 
