@@ -181,7 +181,7 @@ namespace EvreTix.Spr.HBShareholders
         private void ubntAddPerson_Click(object sender, EventArgs e)
         {
             if (dtbindingSource.Current == null) return;
-            if (Convert.ToInt32((dtbindingSource.Current as DataRowView)["CODE"]) == -1)
+            if ((dtbindingSource.Current as DataRowView)["CODE"] == DBNull.Value || Convert.ToInt32((dtbindingSource.Current as DataRowView)["CODE"]) == -1)
             {
                 hasChanges = true;
             }
@@ -207,6 +207,8 @@ namespace EvreTix.Spr.HBShareholders
                 // Reset after rebinding so the new blank record does not count as edited.
                 hasChanges = false;
                 isSave = false;
+                old_tn = 0;
+                old_tin = string.Empty;
             }
         }
 
@@ -409,9 +411,9 @@ namespace EvreTix.Spr.HBShareholders
                 }
 
             }
-            // Only 10-character numbers get the checksum, birth date and sex checks; other
+            // Only 10-digit numbers get the checksum, birth date and sex checks; other
             // accepted formats stop here.
-            if (Tin.Length == 10 && !CheckINNFormat(Tin))
+            if (Tin.Length == 10 && !getTagins[3] && !CheckINNFormat(Tin))
             {
                 return false;
             }
