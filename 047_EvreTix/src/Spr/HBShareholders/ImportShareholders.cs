@@ -118,14 +118,13 @@ namespace EvreTix.Spr.HBShareholders
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // An exception thrown in DoWork arrives here rather than propagating, so its message
-            // becomes the protocol text; reading e.Result would rethrow it, and the null check
-            // reads it anyway when Error is set.
+            // becomes the protocol text; reading e.Result would rethrow it, so the result is
+            // read only when Error is not set.
             if (e.Error != null)
             {
                 sb.Append(e.Error.Message);
             }
-
-            if (e.Result != null)
+            else if (e.Result != null)
             {
                 ImpPersInfoResult ret = e.Result as ImpPersInfoResult;
                 if (ret != null)
