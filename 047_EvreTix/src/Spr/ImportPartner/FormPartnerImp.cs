@@ -72,7 +72,7 @@ namespace EvreTix.Spr.ImportPartner {
 
         /// <summary>
         /// Folder last confirmed in the folder dialog. It seeds the initial directory of every file
-        /// dialog and is the base for the OK check. Only the folder dialog sets it.
+        /// dialog. Only the folder dialog sets it.
         /// </summary>
         private string expPath = string.Empty;
 
@@ -113,36 +113,37 @@ namespace EvreTix.Spr.ImportPartner {
             // nine entries stay null.
             dbfPath = new string[9];
 
-            FormPartnerImp uform = new FormPartnerImp();
+            using (FormPartnerImp uform = new FormPartnerImp()) {
 
-            DialogResult dlgResult = uform.ShowDialog();
+                DialogResult dlgResult = uform.ShowDialog();
 
-            if (dlgResult == DialogResult.OK) {
-                dbfPath[0] = uform.GetPath(uform.utxtPartner.Text, uform.utxtImportDir.Text);
-                dbfPath[1] = uform.GetPath(uform.utxtAdr.Text, uform.utxtImportDir.Text);
-                dbfPath[2] = uform.GetPath(uform.utxtTel.Text, uform.utxtImportDir.Text);
-                dbfPath[3] = uform.GetPath(uform.utxtBnk.Text, uform.utxtImportDir.Text);
-                dbfPath[4] = uform.GetPath(uform.utxtHistory.Text, uform.utxtImportDir.Text);
-                dbfPath[5] = uform.GetPath(uform.uteExtData.Text, uform.utxtImportDir.Text);
-                dbfPath[6] = uform.GetPath(uform.uteContacts.Text, uform.utxtImportDir.Text);
-                dbfPath[7] = uform.GetPath(uform.uteContactsTel.Text, uform.utxtImportDir.Text);
-                dbfPath[8] = uform.GetPath(uform.uteContactsEmail.Text, uform.utxtImportDir.Text);
-                // Combo index to code page: 0 gives 866, 1 gives 1251, 2 gives -1. Any other index
-                // falls back to 1251. The items are defined in InitializeComponent, so reordering
-                // them there changes this mapping.
-                switch(Convert.ToInt32(uform.uceCP.SelectedIndex)) {
-                    case 0: codepage = 866; break;
-                    case 1: codepage = 1251; break;
-                    case 2: codepage = -1; break;
-                    default:codepage = 1251; break;
+                if (dlgResult == DialogResult.OK) {
+                    dbfPath[0] = uform.GetPath(uform.utxtPartner.Text, uform.utxtImportDir.Text);
+                    dbfPath[1] = uform.GetPath(uform.utxtAdr.Text, uform.utxtImportDir.Text);
+                    dbfPath[2] = uform.GetPath(uform.utxtTel.Text, uform.utxtImportDir.Text);
+                    dbfPath[3] = uform.GetPath(uform.utxtBnk.Text, uform.utxtImportDir.Text);
+                    dbfPath[4] = uform.GetPath(uform.utxtHistory.Text, uform.utxtImportDir.Text);
+                    dbfPath[5] = uform.GetPath(uform.uteExtData.Text, uform.utxtImportDir.Text);
+                    dbfPath[6] = uform.GetPath(uform.uteContacts.Text, uform.utxtImportDir.Text);
+                    dbfPath[7] = uform.GetPath(uform.uteContactsTel.Text, uform.utxtImportDir.Text);
+                    dbfPath[8] = uform.GetPath(uform.uteContactsEmail.Text, uform.utxtImportDir.Text);
+                    // Combo index to code page: 0 gives 866, 1 gives 1251, 2 gives -1. Any other index
+                    // falls back to 1251. The items are defined in InitializeComponent, so reordering
+                    // them there changes this mapping.
+                    switch(Convert.ToInt32(uform.uceCP.SelectedIndex)) {
+                        case 0: codepage = 866; break;
+                        case 1: codepage = 1251; break;
+                        case 2: codepage = -1; break;
+                        default:codepage = 1251; break;
+                    }
+
+                    return true;
                 }
-
-                return true;
-            }
-            else {
-                // A cancelled dialog reports -1, the same value as the third combo item.
-                codepage = -1;
-                return false;
+                else {
+                    // A cancelled dialog reports -1, the same value as the third combo item.
+                    codepage = -1;
+                    return false;
+                }
             }
         }/* CallFormPartnerImp() */
 
@@ -278,7 +279,7 @@ namespace EvreTix.Spr.ImportPartner {
                     // an existing path. Auto-filled bare names hit the first test and dialog picks
                     // (full paths) hit the second. Empty fields are skipped, so every file except
                     // the partner file is optional.
-                    if (!string.IsNullOrEmpty(ute.Text) && (!(System.IO.File.Exists(this.expPath + "\\" + ute.Text) || System.IO.File.Exists(ute.Text)))) {
+                    if (!string.IsNullOrEmpty(ute.Text) && (!(System.IO.File.Exists(this.GetPath(ute.Text, this.utxtImportDir.Text)) || System.IO.File.Exists(ute.Text)))) {
 
                         MsgBox.Show(this, Properties.MonthPers.FileNotFind, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         ute.Focus();
@@ -320,16 +321,16 @@ namespace EvreTix.Spr.ImportPartner {
 
                         this.utxtImportDir.Text = this.expPath = fbd.SelectedPath;
                     }
+                    else
+                        break;
 
                     // Bare names are filled in, not full paths; GetPath and the OK check resolve
-                    // them against expPath. The position of each name must match the dbfPath index
-                    // of the same file.
+                    // them against the folder field. The position of each name must match the
+                    // dbfPath index of the same file.
                     string[] files = new string[] { "PARTNER.DBF", "PARTNADR.DBF", "PARTNTEL.DBF", "PARTNBNK.DBF", "PHISTORY.DBF", "PEXT.DBF","PARTNCONTACT.DBF","PARTNCONTACTTEL.DBF","PARTNCONTACTEMAIL.DBF" };
 
-                    // This lookup also runs when the folder dialog is cancelled. In that case it
-                    // re-fills fields from the current expPath without clearing them first, and
-                    // with an empty expPath the names are looked up relative to the working
-                    // directory.
+                    // This lookup runs only after a new folder is confirmed, on the fields
+                    // cleared above.
                     string file = System.IO.Path.Combine(this.expPath, files[0]);
                     if (System.IO.File.Exists(file))
                         this.utxtPartner.Text = files[0];
@@ -367,8 +368,7 @@ namespace EvreTix.Spr.ImportPartner {
                         this.uteContactsEmail.Text = files[8];
 
                     break;
-                // Clears the texts but not expPath, so file dialogs still open in the old folder
-                // and the OK check still looks there.
+                // Clears the texts but not expPath, so file dialogs still open in the old folder.
                 case "btnDel":
                     this.utxtImportDir.Text = string.Empty;
                     this.utxtPartner.Text = string.Empty;
