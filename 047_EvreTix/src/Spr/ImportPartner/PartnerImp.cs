@@ -206,10 +206,17 @@ namespace EvreTix.Spr.ImportPartner
                 // only after Join returns.
                 Thread th = new Thread(() =>
                 {
-                    var temp = dbfImport.ImportPartnerDBF(_srvFiles, _ID, currentGrpCode, Globals.CurrentFirm, _CodePage, tableCnt, ref _DuplicatesCount, ref Result_message, ref _lstDuplicates, Globals.UserID, Globals.CanUseBankStatementsFeatures);
-                    _DuplicatesCount = temp.Item1;
-                    Result_message = temp.Item2;
-                    _lstDuplicates = temp.Item3;
+                    try
+                    {
+                        var temp = dbfImport.ImportPartnerDBF(_srvFiles, _ID, currentGrpCode, Globals.CurrentFirm, _CodePage, tableCnt, ref _DuplicatesCount, ref Result_message, ref _lstDuplicates, Globals.UserID, Globals.CanUseBankStatementsFeatures);
+                        _DuplicatesCount = temp.Item1;
+                        Result_message = temp.Item2;
+                        _lstDuplicates = temp.Item3;
+                    }
+                    catch (Exception ex)
+                    {
+                        Result_message = "Помилка імпорту даних:" + Environment.NewLine + ex.GetBaseException().Message;
+                    }
                     }
                 );
                 th.Start();
@@ -309,7 +316,7 @@ namespace EvreTix.Spr.ImportPartner
                     errText += Environment.NewLine;
                     byte[] fileData = null;
 
-                    using (FileStream fs = new FileStream(s, FileMode.Open))
+                    using (FileStream fs = new FileStream(s, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                          // A single Read may return fewer bytes than requested, and the count it
                          // returns is not checked. A file over int.MaxValue bytes overflows the
@@ -344,14 +351,14 @@ namespace EvreTix.Spr.ImportPartner
                         }
                         if (isp.Ex != null)
                         {
-                            // The exception branch assigns rather than appends, so text logged for
-                            // earlier files is replaced.
+                            // The exception branch appends, so text logged for earlier files is
+                            // kept.
                             if (isp.Ex is IOException)
-                                errText = "Помилка доступу до файла:" + Environment.NewLine + isp.Ex.GetBaseException().Message;
+                                errText += "Помилка доступу до файла:" + Environment.NewLine + isp.Ex.GetBaseException().Message;
                             else if (isp.Ex is System.Xml.XmlException)
-                                errText = "Помилка синтаксичного розбору файла:" + Environment.NewLine + isp.Ex.GetBaseException().Message;
+                                errText += "Помилка синтаксичного розбору файла:" + Environment.NewLine + isp.Ex.GetBaseException().Message;
                             else
-                                errText = "Помилка розбору файла:" + Environment.NewLine + isp.Ex.GetBaseException().Message;
+                                errText += "Помилка розбору файла:" + Environment.NewLine + isp.Ex.GetBaseException().Message;
                             errText +=Environment.NewLine+Path.GetFileName(s)+
                             Environment.NewLine + Environment.NewLine;
                         }
