@@ -316,7 +316,14 @@ namespace EvreTix.Spr.Partner
                 }
             }
 
-            txText.Save( sfd.FileName, StreamType.RichTextFormat );
+            try
+            {
+                txText.Save( sfd.FileName, StreamType.RichTextFormat );
+            }
+            catch( Exception exc )
+            {
+                MsgBox.Show( "Під час збереження виникла помилка\n" + exc.Message, MessageBoxButtons.OK, MessageBoxIcon.Error );
+            }
 
             txText.Dispose( );
             txText = null;
