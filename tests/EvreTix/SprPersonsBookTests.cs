@@ -129,5 +129,62 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
             }
         }
+
+        /// <summary>
+        /// The card opened on a stored person, its Додати запис pressed and the same tax number typed for the new person:
+        /// OK refuses it as a duplicate (the number last loaded was kept as the baseline, the uniqueness check was skipped
+        /// and a second person with that number was saved).
+        /// </summary>
+        [Fact]
+        public void ANewPersonAfterAddNewIsRefusedTheStoredPersonsTaxNumber()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, LASTNAME, FIRSTNAME, SEX) VALUES (@org, '123456780', 'Шевченко Тарас', 'Шевченко', 'Тарас', 0)", "org", Firm);
+            var server = new ZvitPublishedObjects.Server.PersonSpr();
+            long firm = Globals.CurrentFirm;
+            IMainWindow mainWindow = Globals.MainWindow;
+            var window = new MainWindowSayingOk();
+            var served = new ServedObjects();
+            foreach (MethodInfo method in typeof(IPersonSpr).GetMethods())
+                served.Serve<IPersonSpr>(method.Name, a => typeof(ZvitPublishedObjects.Server.PersonSpr).GetMethods()
+                    .First(m => m.Name == method.Name && m.GetParameters().Length == a.Length).Invoke(server, a));
+            EventHandler fill = null;
+            fill = (s, e) =>
+            {
+                PersonEdit card = Application.OpenForms.OfType<PersonEdit>().FirstOrDefault();
+                if (card == null || !card.Visible) return;
+                Application.Idle -= fill;
+                typeof(PersonEdit).GetMethod("ubntAddPerson_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { card, EventArgs.Empty });
+                foreach (var typed in new[] { Tuple.Create("utxtINN", "123456780"), Tuple.Create("utxtLName", "Франко"), Tuple.Create("utxtFName", "Іван") })
+                {
+                    Control box = Field<Control>(card, typed.Item1);
+                    box.Focus();
+                    box.Text = typed.Item2;
+                    Field<Control>(card, "utxtMName").Focus();
+                }
+                object sex = Field<object>(card, "uceSex");
+                sex.GetType().GetProperty("SelectedIndex").SetValue(sex, 0);
+                typeof(PersonEdit).GetMethod("ubtnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { card, EventArgs.Empty });
+                if (card.Visible) card.DialogResult = DialogResult.Cancel;
+            };
+            Globals.CurrentFirm = Firm;
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            try
+            {
+                DataTable persons = server.GetPersons(Firm);
+                Application.Idle += fill;
+                PersonEdit.CallPersonEdit(persons.DefaultView[0], true);
+                Assert.Contains("ІПН з кодом 123456780 вже існує", window.Said);
+                Assert.Equal(new[] { "Шевченко Тарас" }, server.GetPersons(Firm).Select("NUM = '123456780'").Select(r => r["NAME"].ToString().Trim()));
+            }
+            finally
+            {
+                Application.Idle -= fill;
+                served.Dispose();
+                Globals.CurrentFirm = firm;
+                Globals.MainWindow = mainWindow;
+                ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
+            }
+        }
     }
 }

@@ -332,6 +332,8 @@ namespace EvreTix.Spr.Persons
                 newview["DATEDOC"] = DBNull.Value;
                 newview["UKR_GROMAD"] = 1;
                 dtbindingSource.DataSource = newview;
+                dt.Clear();
+                old_tin = string.Empty;
             }
         }
 
@@ -753,11 +755,12 @@ namespace EvreTix.Spr.Persons
                 }
 
                 string unzr;
-                // A failed record-number check blocks the save only when err is non-empty and the
-                // user chooses to correct it; otherwise the save goes on.
+                // A failed record-number check blocks the save when err is empty (the user already
+                // chose to correct the sex) or when the user chooses to correct it; otherwise the
+                // save goes on.
                 if (IsIDcard && !CheckUnzr(utxtUnzr.Text, out unzr))
                 {
-                    if (!string.IsNullOrEmpty(unzr) && ZvitClientInterface.MsgBox.Show(
+                    if (string.IsNullOrEmpty(unzr) || ZvitClientInterface.MsgBox.Show(
                                     "Для ID-паспорт поле \"Запис №\",\nвведене в особовому рахунку, не вiдповiдає вимогам:\n" +
                                     unzr +
                                     System.Environment.NewLine +
@@ -1121,6 +1124,7 @@ namespace EvreTix.Spr.Persons
                 var id1 = Convert.ToInt32((dtbindingSource.Current as DataRowView)["CODE"]);
 
                 provider.SavePersonImg(id1, _ImageData, _ImageDataBinarized);
+                _ImageUpdated = false;
             }
         }
 
@@ -1131,9 +1135,10 @@ namespace EvreTix.Spr.Persons
         /// </summary>
         private void ProcessChooseImage()
         {
-            _ImageData = FormCropImage.ChooseFileForEdit();
-            if (_ImageData != null)
+            var chosenData = FormCropImage.ChooseFileForEdit();
+            if (chosenData != null)
             {
+                _ImageData = chosenData;
                 Bitmap bmpCropped;
                 using (var bmp = new Bitmap(new System.IO.MemoryStream(_ImageData)))
                 {
@@ -1148,8 +1153,13 @@ namespace EvreTix.Spr.Persons
                             _ImageDataBinarized = ms.ToArray();
                         }
                     }
+                    bmpCropped.Dispose();
                     bmpCropped = bmp.Clone() as Bitmap;
                     uPictureBoxSign.Image = bmpCropped as System.Drawing.Image;
+                    if (_SignImage != null)
+                    {
+                        _SignImage.Dispose();
+                    }
                     _SignImage = bmpCropped;
                 }
                 _ImageUpdated = true;
@@ -1262,8 +1272,8 @@ namespace EvreTix.Spr.Persons
                 if ((int)char.GetNumericValue(buff[buff.Length - 1]) != revChsum) throw new Exception("Не співпадає контрольна сума");
                 // The second-to-last digit carries the sex, odd for male (index 0) and even for
                 // female (index 1). An empty message is thrown when the user chooses to correct
-                // it. CheckTin only shows the message when err is non-empty, so the focus and
-                // refusal there are skipped on this path.
+                // it. CheckTin shows no second message when err is empty and goes straight to the
+                // focus and refusal.
                 if (uceSex.SelectedIndex == 0 && (int)char.GetNumericValue(buff[buff.Length - 2]) % 2 != 1
                     && ZvitClientInterface.MsgBox.Show("Стать, введена в особовому рахунку, не вiдповiдає \n" +
                                     "введеному значенню в полі \"Запис №\"!\n" +
