@@ -119,7 +119,7 @@ namespace EvreTix.Spr.PersonsVO
                         drv["EMAIL"] = row["EMAIL"];
                         // The directory's column is NUMTEL while this row's column is TELNUM.
                         drv["TELNUM"] = row["NUMTEL"];
-                        utxtINN.Text = row["NUM"].ToString();
+                        utxtINN.Text = row["NUM"].ToString().Trim();
                         utxtLastname.Text = row["LASTNAME"].ToString();
                         utxtMiddleName.Text = row["MIDDLENAME"].ToString();
                         utxtFirstname.Text = row["FIRSTNAME"].ToString();
