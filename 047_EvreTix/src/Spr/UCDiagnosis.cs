@@ -272,7 +272,7 @@ namespace EvreTix.Spr
             }
             if (_numParamList != null && _numParamList.Count > 0)
             {
-                string findTExt = _numParamList[0].Replace("'", "\\'").ToUpper();
+                string findTExt = _numParamList[0].ToUpper();
                 var indexNAME = dsTree.Tables[1].Columns.IndexOf("NAME");
                 foreach (DataRow row in dsTree.Tables[1].Rows)
                 {
