@@ -397,6 +397,33 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// A partner with no group (HBPARTNER.IDPARTNERGRP empty), its card opened by its code, the name changed, Зберегти: the
+        /// name is saved and the save reports success (the journal's text took the empty group for a code and threw
+        /// InvalidCastException).
+        /// </summary>
+        [Fact]
+        public void APartnerWithNoGroupIsSavedInItsCard()
+        {
+            Open((view, partners) =>
+            {
+                try
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO HBPARTNER (NUM, NAME) VALUES ('33333333', 'ТОВ Третій')");
+                    UCPartner.Run(Globals.MainWindow, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM HBPARTNER WHERE NUM = '33333333'")));
+                    UCPartner card = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCPartner>());
+                    card.Controls.Find("NAME_ultraTextEditor", true).Single().Text = "ТОВ Третій плюс";
+                    card.ValidateChildren();
+                    Assert.True(card.SaveData());
+                    Assert.Equal("ТОВ Третій плюс", ZvData.DB.ExecuteScalarNC("SELECT NAME FROM HBPARTNER WHERE NUM = '33333333'"));
+                }
+                finally
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE NUM = '33333333'");
+                }
+            });
+        }
+
+        /// <summary>
         /// A group added on the list (Додати with the groups in front) is written to HBPARTNERGRP with its code, so that a
         /// partner can then be added to it (the server's DataSetUpdate left the groups' rows out: the new group had no code).
         /// </summary>

@@ -177,7 +177,7 @@ namespace EvreTix.Spr
       {
         var data = ds.HBPARTNERONE[0];
         var gId = data["IDPARTNERGRP"];
-        if (gId != null)
+        if (gId != null && gId != DBNull.Value)
         {
           var partnerGrp = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPartner)) as IPartner;
           var gData = partnerGrp.GetPartnerGrpDT(Convert.ToInt32(gId));
@@ -238,7 +238,11 @@ namespace EvreTix.Spr
         return;
 
       this.PartnerOneDS.HBPARTNERONE.Rows[0].Delete();
-      DataSetUpdate(false, false, false);
+      if (!DataSetUpdate(false, false, false))
+      {
+        this.PartnerOneDS.HBPARTNERONE.Rows[0].RejectChanges();
+        return;
+      }
       if (_MainWindow != null)
       {
         foreach (UserControl uc in _MainWindow.TabUserControls)
@@ -362,12 +366,9 @@ namespace EvreTix.Spr
           }
         }
 
-        if (!isDigit)
-          return true;
-
         // "0", 9, 10, 11 or 12 digits, or two Cyrillic letters plus six digits, e.g. "АБ123456".
         indTaxNumPattern = @"^([0-9]{9}|[0-9]{10}|[0-9]{12}|[0-9]{11}|0|[а-яА-Я]{2}[0-9]{6})$";
-        if (!Regex.IsMatch(INDTAXNUM_ultraTextEditor.Text, indTaxNumPattern))
+        if (isDigit && !Regex.IsMatch(INDTAXNUM_ultraTextEditor.Text, indTaxNumPattern))
         {
           // tab 1
           this.tabPages.SelectedTab = this.tabPages.Tabs[0];
