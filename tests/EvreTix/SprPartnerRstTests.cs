@@ -424,6 +424,22 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// A partner's card opened by its code after the partner was deleted (by another station): the card opens, empty (the
+        /// card took the first row of its empty data set and threw).
+        /// </summary>
+        [Fact]
+        public void ACardOpensForAPartnerDeletedMeanwhile()
+        {
+            Open((view, partners) =>
+            {
+                long code = Scalar("SELECT MIN(P.CODE) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org");
+                ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE CODE = @code", "code", code);
+                UCPartner.Run(Globals.MainWindow, code);
+                Assert.Equal(code, Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCPartner>()).GetPartnerCode);
+            });
+        }
+
+        /// <summary>
         /// A group added on the list (Додати with the groups in front) is written to HBPARTNERGRP with its code, so that a
         /// partner can then be added to it (the server's DataSetUpdate left the groups' rows out: the new group had no code).
         /// </summary>

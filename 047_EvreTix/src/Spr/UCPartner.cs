@@ -314,9 +314,8 @@ namespace EvreTix.Spr
                 {
                     UltraTextEditor ed = c as UltraTextEditor;
                     // Keeps NUM editable on a record built from a passed-in PartnerDS.
-                    if (c == NUM_ultraTextEditor && _FakeRecord)
-                        enabled = true;
-                    if (enabled)
+                    bool edEnabled = enabled || (c == NUM_ultraTextEditor && _FakeRecord);
+                    if (edEnabled)
                     {
                         ed.ReadOnly = false;
                         ed.DrawFilter = null;
@@ -343,7 +342,7 @@ namespace EvreTix.Spr
                     // itself.
                     foreach (var b in ed.ButtonsRight)
                     {
-                        b.Enabled = enabled;
+                        b.Enabled = edEnabled;
                     }
 
                 }
@@ -426,7 +425,7 @@ namespace EvreTix.Spr
             // Ctrl alone, Ctrl+C and the arrow keys pass without a warning, so a locked value can
             // still be selected and copied.
             if (e.KeyData == Keys.ControlKey
-               || (e.KeyData & Keys.ShiftKey) != Keys.None
+               || (e.KeyData & Keys.Shift) != Keys.None
                || e.KeyData == (Keys.Control | Keys.C)
                || e.KeyData == Keys.Left
                || e.KeyData == Keys.Right)
@@ -604,10 +603,12 @@ namespace EvreTix.Spr
                 // the loaded partner. Merge preserves existing changes.
                 PartnerOneDS.Clear();
                 PartnerOneDS.Merge(merged, true);
-                if (PartnerOneDS.HBPARTNERONE.Rows.Count < 1)
+                if (PartnerOneDS.HBPARTNERONE.Rows.Count > 0)
+                {
                     PartnerOneDS.HBPARTNERONE.Rows[0].BeginEdit();
-                // Requires HBPARTNER_bSource to have a current row after the merge.
-                _EDRPOU = ((DataRowView)HBPARTNER_bSource.Current).Row["NUM"].ToString();
+                    // Requires HBPARTNER_bSource to have a current row after the merge.
+                    _EDRPOU = ((DataRowView)HBPARTNER_bSource.Current).Row["NUM"].ToString();
+                }
             }
             // Resets the save button before tracking is switched on in the next line.
             isModified = false;
