@@ -110,7 +110,7 @@ namespace EvreTix.Spr
             {
                 ((DataRowView) bsPartner[0]).Delete();
             }
-            Cursor.Current = Cursors.WaitCursor;
+            Cursor.Current = Cursors.Default;
 
             // AcceptChanges on HBPARTNER drops the pending partner deletions from the change set,
             // so the partner rows are only cleared locally. DataSetUpdate(false) then sends the
