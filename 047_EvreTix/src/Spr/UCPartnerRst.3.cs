@@ -283,7 +283,7 @@ namespace EvreTix.Spr
             else if (ugGroup.Focused) // если в мастер - то все записи
             {
                 // With the group grid focused, the action applies to every partner row.
-                rows = ugPartner.Rows.All as UltraGridRow[];
+                rows = ugPartner.Rows.Cast<UltraGridRow>().ToArray();
             }
             return rows;
         }
@@ -425,12 +425,12 @@ namespace EvreTix.Spr
 
         #region private String GetPartnersString
         /// <summary>
-        /// Picks the singular caption when the number ends in 1, except 11. For example, 1, 21 and
+        /// Picks the singular caption when the number ends in 1, except those ending in 11. For example, 1, 21 and
         /// 101 take LblPartner, while 11, 2 and 5 take LblPartner2.
         /// </summary>
         private String GetPartnersString(int n)
         {
-            return n % 10 == 1 && n != 11 ? SprRes.LblPartner : SprRes.LblPartner2;
+            return n % 10 == 1 && n % 100 != 11 ? SprRes.LblPartner : SprRes.LblPartner2;
         }
         #endregion
 
