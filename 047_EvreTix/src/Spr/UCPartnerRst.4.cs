@@ -150,7 +150,7 @@ namespace EvreTix.Spr
             // Otherwise the dialog decides between all rows and the selected ones.
             if (!ugGroup.Focused)
             {
-                Spr.Partner.FormChPartnerInfoUpd dlg = new Spr.Partner.FormChPartnerInfoUpd(true);
+                using Spr.Partner.FormChPartnerInfoUpd dlg = new Spr.Partner.FormChPartnerInfoUpd(true);
                 
                 if (dlg.ShowDialog() == DialogResult.Cancel)
                     return;
