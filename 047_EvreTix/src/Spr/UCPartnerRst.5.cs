@@ -347,6 +347,7 @@ namespace EvreTix.Spr
         }
 
         PartnerImp PartImp = new PartnerImp();
+        PartImp.CodePage = CodePage;
         // With no active group, none of the group fields are set and the import runs without a
         // target group and without asking how to merge.
         if (this.ugGroup.ActiveRow != null)
@@ -356,7 +357,6 @@ namespace EvreTix.Spr
           PartImp.currentGrpCode = int.Parse(this.ugGroup.ActiveRow.Cells[0].Value.ToString());
           PartImp.currentGrpIdOrg = int.Parse(this.ugGroup.ActiveRow.Cells[1].Value.ToString());
           PartImp.currentGrpNum = int.Parse(this.ugGroup.ActiveRow.Cells[2].Value.ToString());
-          PartImp.CodePage = CodePage;
           PartImp.currentGrpName = this.ugGroup.ActiveRow.Cells[3].Value.ToString();
           // A non-empty group makes the user choose between adding to it and replacing it.
           // Cancelling stops the import. Replacing clears the group before the DBF is imported.
@@ -598,6 +598,10 @@ namespace EvreTix.Spr
       {
         // Only the first code decides which group and partner are preselected; the whole list is
         // used for multi-select marks.
+        if (clsPartner == null)
+        {
+          return;
+        }
         var dtPartner = clsPartner.GetPartnerByCodes(new List<long>() { this.CodeList[0] });
         if (dtPartner.Rows.Count < 1)
         {
