@@ -327,12 +327,13 @@ namespace EvreTix.Spr
                 // These set only Enabled. Visible, possibly cleared by the access checks above, is
                 // left as it is.
                 bool fEnable = ugPartner.Rows.Count > 0;
+                bool fExport = fEnable && SubSystemAccess.IsAccess(SubSystems.SPR_PARTN, SettingsType.PARTNER_EXPORT, false);
                 bt = (ButtonTool)_MainWindow.GetButtonToolByName("export");
                 if (bt != null)
-                    bt.SharedProps.Enabled = fEnable;
+                    bt.SharedProps.Enabled = fExport;
                 bt = (ButtonTool)_MainWindow.GetButtonToolByName("exportXML");
                 if (bt != null)
-                    bt.SharedProps.Enabled = fEnable;
+                    bt.SharedProps.Enabled = fExport;
                 // кнопка перевірки контрагентів
                 bt = (ButtonTool)_MainWindow.GetButtonToolByName("check_contragent");
                 if (bt != null)
@@ -438,11 +439,18 @@ namespace EvreTix.Spr
             try
             {
                 if (Globals.MainWindow == null) return;
-                // The try encloses the whole loop, so an exception from one tab is discarded and
-                // the remaining tabs are not refreshed.
+                // Each tab is refreshed in its own try, so an exception from one tab is reported
+                // and the remaining tabs are still refreshed.
                 foreach (UserControl C in Globals.MainWindow.TabUserControls)
                 {
-                    if ((C) is UCPartnerRst) ((UCPartnerRst)C).ExternRefreshDS(); 
+                    try
+                    {
+                        if ((C) is UCPartnerRst) ((UCPartnerRst)C).ExternRefreshDS(); 
+                    }
+                    catch (System.Exception exc)
+                    {
+                        MsgBox.Show("Сталася помилка: " + exc.Message);
+                    }
                 }
             }
             catch { }
