@@ -245,13 +245,13 @@ namespace EvreTix.Spr
                 _FilterMgr.SwitchPanelFilterButtons(false, true);
             }
 
-            // These display columns are hidden again after LoadView, because the restored layout
-            // can make them visible regardless of the PAR1 setting applied earlier.
-            if (ugPartner.DisplayLayout.Bands[0].Columns.Exists("LASTLICDATE_DISP"))
+            // These display columns are hidden again after LoadView when PAR1 asks for it, because
+            // the restored layout can make them visible regardless of the PAR1 setting applied earlier.
+            if ((strpar == null || strpar == "true") && ugPartner.DisplayLayout.Bands[0].Columns.Exists("LASTLICDATE_DISP"))
             {
                 ugPartner.DisplayLayout.Bands[0].Columns["LASTLICDATE_DISP"].Hidden = true;
             }
-            if (ugPartner.DisplayLayout.Bands[0].Columns.Exists("CERTSTT_DISP"))
+            if ((strpar == null || strpar == "true") && ugPartner.DisplayLayout.Bands[0].Columns.Exists("CERTSTT_DISP"))
             {
                 ugPartner.DisplayLayout.Bands[0].Columns["CERTSTT_DISP"].Hidden = true;
             }
@@ -377,7 +377,7 @@ namespace EvreTix.Spr
                 // itself. That counts as a row change, which DataSetUpdate will later send.
                 DataRow dataRow = (e.Row.ListObject as DataRowView).Row;
                 //Просроченная банковская лицензия сбрасывается
-                if (!dataRow.IsNull("LICBANK") && !dataRow.IsNull("LICBANKDATE") && Convert.ToDateTime(dataRow["LICBANKDATE"]) < DateTime.Today)
+                if (!dataRow.IsNull("LICBANK") && Convert.ToInt32(dataRow["LICBANK"]) != 0 && !dataRow.IsNull("LICBANKDATE") && Convert.ToDateTime(dataRow["LICBANKDATE"]) < DateTime.Today)
                 {
                     dataRow["LICBANK"] = 0;
                 }
@@ -505,10 +505,11 @@ namespace EvreTix.Spr
                         partnerDS1.HBPARTNER.Merge(dataSet.HBPARTNER);
                      }
                   }
+                  // Changes are accepted only once the server update returns a result, so unsent
+                  // edits stay pending.
+                  if (dataSet != null)
+                     partnerDS1.AcceptChanges();
                }
-               // Changes are accepted even when no IPartner provider is available, so unsent edits
-               // are dropped and not retried.
-               partnerDS1.AcceptChanges();
             }
         }
         /// <summary>
@@ -549,11 +550,20 @@ namespace EvreTix.Spr
                         // about.
                         if (MsgBox.Show(EvreTix.Properties.Resources.NoEDRPOU, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                           // The row is looked up by its own NUM, which is empty or null here, so
-                           // the first row with the same empty value is the one activated.
-                           int serchEdrpou = bsPartner.Find("NUM", partnerRow["NUM"]);
+                           // The row is looked up by its own data row, and the grid row with the
+                           // matching list index is the one activated.
+                           int serchEdrpou = -1;
+                           for (int i = 0; i < bsPartner.Count; i++)
+                           {
+                              DataRowView rowView = bsPartner[i] as DataRowView;
+                              if (rowView != null && rowView.Row == partnerRow) { serchEdrpou = i; break; }
+                           }
                            if (serchEdrpou > -1)
-                              ugPartner.Rows[serchEdrpou].Activate();
+                           {
+                              UltraGridRow gridRow = ugPartner.Rows.GetRowWithListIndex(serchEdrpou);
+                              if (gridRow != null)
+                                 gridRow.Activate();
+                           }
                            return false;
                         }
                         break;
