@@ -313,10 +313,10 @@ namespace EvreTix.Spr
     {
       Dictionary<string, object> dictRecord = new Dictionary<string, object>();
 
-      // Every column of the current row is copied, keyed by column name. There is no active node
-      // check here.
+      // Every column of the current row is copied, keyed by column name. With no active node the
+      // dictionary is returned empty.
       DataRow selectedRow = GetCurrentRow();        
-      for (int i = 0; i < selectedRow.Table.Columns.Count; i++)
+      for (int i = 0; selectedRow != null && i < selectedRow.Table.Columns.Count; i++)
       {
         dictRecord.Add(selectedRow.Table.Columns[i].ColumnName, selectedRow[i]);
       }
@@ -428,7 +428,7 @@ namespace EvreTix.Spr
       // row's ID and then its NAME. The first row that matches is opened.
       if (_numParamList != null && _numParamList.Count > 0)
       {
-        string attrValue = _numParamList[0].Replace("'", @"\'").ToUpper();
+        string attrValue = _numParamList[0].ToUpper();
         int idColIdx = dsTree.Tables[1].Columns.IndexOf("ID");
         int nameColIdx = dsTree.Tables[1].Columns.IndexOf("NAME");
         foreach (DataRow dataRow in dsTree.Tables[1].Rows)
@@ -923,7 +923,7 @@ namespace EvreTix.Spr
           i = rowIdx;
         //отображаем первый результат поиска и раскрываем его дочерние узлы
         OpenNode(rowIdx, count1 == 1);
-        if (count1 > MaxExpandSearchResultNode)
+        if (count1 >= MaxExpandSearchResultNode)
           break;
       }
 
