@@ -193,9 +193,8 @@ namespace EvreTix.Spr
             finally
             {
                 Globals.MainWindow.HideWait(wait);
+                isRowActivate = false;
             }
-
-            isRowActivate = false;
         }
 
         #region Save
@@ -335,7 +334,7 @@ namespace EvreTix.Spr
             }
             else
             {
-                var bt = _MainWindow.GetButtonToolByName("find");
+                var bt = _MainWindow.GetButtonToolByName("save");
                 if (bt != null)
                 {
                     bt.SharedProps.Enabled = true;
