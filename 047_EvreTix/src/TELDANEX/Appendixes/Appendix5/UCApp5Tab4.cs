@@ -244,7 +244,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
                     d.DisabledMenuItemsList = new List<string>();
 
                 d.DisabledMenuItemsList.AddRange(new string[] { "load_doc_data", "set_sign_reestr", "export", "del", "copy", "add", "save_crypt_doc" });
-                d.EnableOp = EnableOperations.OnlyReadOnly;
+                d.EnableOp = EnableOperations.OnlyDeleteEnabled;
                 d.ReadOnly = _ReadOnly;
 
                 DocEditParams p = new DocEditParams();
