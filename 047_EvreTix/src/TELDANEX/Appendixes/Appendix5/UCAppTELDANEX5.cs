@@ -1460,6 +1460,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
                     ((tab as DocumentTable)[0]).SetValue("PK", 0);
                     ((tab as DocumentTable)[0]).SetValue("TAB1_FORM_TYPE", 3);
                     doc.SaveDocument(ObjHelper.GetReps);
+                    ObjHelper.GetReps.CloseDocument(doc.FCardCode);
 
                     CreateYrlAndDoc(FORMCODE, false, true, PerDate, PerType, ref shortCutCode, out docCode);
 
@@ -1615,10 +1616,9 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
                     CreateYrlAndDoc(0, true, false, PerDate, PerType, ref yrlCode1, out cardCode1);
                 }
 
-                // When an earlier package is kept, its positive code is passed by ref, so
-                // CreateYrlAndDoc creates nothing and cardCode only echoes that code. When the
-                // code is 0, the document below is created with package code 0.
-                if (lastE05Yrl > 0)
+                // A new liquidation package of the liquidation package form is created only when
+                // no earlier package is reused; the document below goes into that package.
+                if (lastE05Yrl < 1)
                 {
                     long cardCode;
                     CreateYrlAndDoc(yrlFormCode, false, false, PerDate, PerType, ref lastE05Yrl, out cardCode);
