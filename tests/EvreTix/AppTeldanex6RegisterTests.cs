@@ -84,6 +84,34 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>
+        /// A firm with no appendix of the year: Експорт with no row of the list has no appendix to export and does nothing (it
+        /// threw NullReferenceException).
+        /// </summary>
+        [Fact]
+        public void TheExportWithNoAppendixDoesNothing()
+        {
+            const long empty = Org + 1;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", empty);
+            using (var run = new RegisterRun(empty, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IGovQry))
+                .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX())), modern: true))
+            {
+                global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6>(run.Window.Tabs.Single());
+                using (register)
+                {
+                    register.RefreshView();
+                    View.GetMethod("export_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.Empty(run.Window.Messages);
+                }
+            }
+        }
+
         /// <summary>Table 1's card made under the appendix, its editor opened.</summary>
         private static void Table1Added(ReportEditorOpenTests.MainWindow window, long made)
         {

@@ -1151,17 +1151,19 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                     // KVT1, KVT2 and KVT3.
                     if (_Row.OPERTYPE == 6 || _Row.OPERTYPE == 7 || _Row.OPERTYPE == 8)
                     {
-                        Personification.FormKVT fKVT = new EvreTix.TELDANEX.Personification.FormKVT();
-                        Doc.USKVT uskvt = Doc.USKVT.CreateKvtInstance(_Row, true);
-
-                        if (uskvt == null)
+                        using (Personification.FormKVT fKVT = new EvreTix.TELDANEX.Personification.FormKVT())
                         {
-                            return;
-                        }
+                            Doc.USKVT uskvt = Doc.USKVT.CreateKvtInstance(_Row, true);
 
-                        uskvt.Dock = DockStyle.Fill;
-                        fKVT.Controls.Add(uskvt);
-                        fKVT.ShowDialog();
+                            if (uskvt == null)
+                            {
+                                return;
+                            }
+
+                            uskvt.Dock = DockStyle.Fill;
+                            fKVT.Controls.Add(uskvt);
+                            fKVT.ShowDialog();
+                        }
                     }
                 }
             }
@@ -1458,8 +1460,8 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                 {
                     _FormCode = Convert.ToInt32(dr["FORMCODE"]);
                     if (PerDate == ZMonthPersValidate.Date12_2012 && _FormCode != 8927 ||
-                        PerDate == ZMonthPersValidate.Date12_2013 && _FormCode != 9711 ||
-                            PerDate == ZMonthPersValidate.Date12_2013 && _FormCode != 9933)
+                        PerDate == ZMonthPersValidate.Date12_2013 && _FormCode != 9711 &&
+                            _FormCode != 9933)
                             {
                                 emptydata = true;
                             }
@@ -2800,8 +2802,8 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
             }
         }
         /// <summary>
-        /// For export, NoRoyalties counts as valid, unlike the crypted branch of save. The package
-        /// row must exist, because its children are listed unconditionally.
+        /// For export, NoRoyalties counts as valid, unlike the crypted branch of save. Without a
+        /// package row nothing is exported.
         /// </summary>
         private void export_Execute(ToolBase tool)
         {
@@ -2853,6 +2855,10 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                 }
             }
 
+            if (MainUgr == null)
+            {
+                return;
+            }
             List<DataRow> rowArray = new List<DataRow>();
             #region Формирование Перечня Дочерних документов
             REPRST2DataTable _ReportInformation = new REPRST2DataTable();
