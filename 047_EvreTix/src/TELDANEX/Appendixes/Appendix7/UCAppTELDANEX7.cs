@@ -1196,15 +1196,17 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix7
 					// nothing opens when no receipt control can be built.
 					if (kvtRow.OPERTYPE == 6 || kvtRow.OPERTYPE == 7 || kvtRow.OPERTYPE == 8)
 					{
-						FormKVT f = new FormKVT();
 						USKVT kvtUC = USKVT.CreateKvtInstance(kvtRow, true);
 
 						if (kvtUC == null) return;
+
+						FormKVT f = new FormKVT();
 
 						kvtUC.Dock = DockStyle.Fill;
 
 						f.Controls.Add(kvtUC);
 						f.ShowDialog();
+						f.Dispose();
 					}
 				}
 			}
@@ -3189,7 +3191,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix7
 		private void FillListAccessDisabledButton()
 		{
 			// Collects menu items hidden by missing access rights. The field takes this list only
-			// when it is not empty. The final "del" is then added to that same list object.
+			// when it is not empty.
 			List<string> AccListDisabledBotton = new List<string>();
 			if (!AccEditDocument)
 			{
@@ -3219,8 +3221,6 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix7
 					this.AccListDisabledBotton = new List<string>();
 				this.AccListDisabledBotton = AccListDisabledBotton;
 			}
-
-			AccListDisabledBotton.Add("del");
 		}
 
 		// Оновлення видимості меню згідно прав доступу
