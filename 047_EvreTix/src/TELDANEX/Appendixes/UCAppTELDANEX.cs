@@ -916,9 +916,10 @@ namespace EvreTix.TELDANEX.Appendixes {
                             // If no stamp key is already loaded, the user picks one. Cancelling
                             // the choice ends the export.
                             if (certSKeyInfo == null) {
-                                FormSelectCert formSelectCert = new FormSelectCert(DocSignState.OrgPrint2, certTable);
-                                if (formSelectCert.ShowDialog() == DialogResult.OK)
-                                    certSKeyInfo = formSelectCert.CertSKeyInfo;
+                                using (FormSelectCert formSelectCert = new FormSelectCert(DocSignState.OrgPrint2, certTable)) {
+                                    if (formSelectCert.ShowDialog() == DialogResult.OK)
+                                        certSKeyInfo = formSelectCert.CertSKeyInfo;
+                                }
                             }
 
                             if (certSKeyInfo == null)
@@ -1744,6 +1745,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 					formP0701CrtParam2.OrgEDRPOU = ZC.Client.Globals.CurrentFirmEDRPOU;
 					formP0701CrtParam2.IDParent = formP0702RetiredCardCode;
 					formP0701CrtParam2.CtrlSum = -1;
+					formP0701CrtParam2.CrtUserId = (int)ZC.Client.Globals.UserID;
 					long formP0701CardCode2 = Reps.CreateDocument(formP0701CrtParam2);
 					//Открытие документа
 					using (ZvitInterface.ZDocumentImplData cardP0701 = Reps.OpenDocument(formP0701CardCode2, false)) {
@@ -2024,13 +2026,14 @@ namespace EvreTix.TELDANEX.Appendixes {
 					if (historyRow.OPERTYPE == (decimal)LogEnum.ReciveFromEnum ||
 							historyRow.OPERTYPE == (decimal)LogEnum.SendToEnum ||
 							historyRow.OPERTYPE == (decimal)LogEnum.ErrorsEnum) {
-						TELDANEX.Personification.FormKVT frmKvt = new TELDANEX.Personification.FormKVT();
-						EvreTix.Doc.USKVT ucKvt = EvreTix.Doc.USKVT.CreateKvtInstance(historyRow, true);
-						if (ucKvt == null)
-							return;
-						ucKvt.Dock = DockStyle.Fill;
-						frmKvt.Controls.Add(ucKvt);
-						frmKvt.ShowDialog();
+						using (TELDANEX.Personification.FormKVT frmKvt = new TELDANEX.Personification.FormKVT()) {
+							EvreTix.Doc.USKVT ucKvt = EvreTix.Doc.USKVT.CreateKvtInstance(historyRow, true);
+							if (ucKvt == null)
+								return;
+							ucKvt.Dock = DockStyle.Fill;
+							frmKvt.Controls.Add(ucKvt);
+							frmKvt.ShowDialog();
+						}
 					}
 				}
 			}
