@@ -579,7 +579,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 						// Unwraps up to two levels of InnerException so that an
 						// ExportZDocXMlException wrapped by lower layers reaches the catch below.
 						// Other exceptions still leave the method.
-						throw (ex?.InnerException?.InnerException ?? ex);
+						throw ((ex?.InnerException as ExportZDocXMlException) ?? ex?.InnerException?.InnerException ?? ex);
 					}
 				}
 				catch (ExportZDocXMlException ex)
@@ -2662,13 +2662,15 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 					// Only receipt operations 6–8 open the receipt form.
 					if (cardOperRow.OPERTYPE == 6 || cardOperRow.OPERTYPE == 7 || cardOperRow.OPERTYPE == 8)
 					{						
-						FormKVT formKVT = new FormKVT();
-						USKVT kvt = USKVT.CreateKvtInstance(cardOperRow, true);
-						if (kvt == null)
-							return;
-						kvt.Dock = DockStyle.Fill;
-						formKVT.Controls.Add(kvt);
-						formKVT.ShowDialog();
+						using (FormKVT formKVT = new FormKVT())
+						{
+							USKVT kvt = USKVT.CreateKvtInstance(cardOperRow, true);
+							if (kvt == null)
+								return;
+							kvt.Dock = DockStyle.Fill;
+							formKVT.Controls.Add(kvt);
+							formKVT.ShowDialog();
+						}
 					}
 
 				}
