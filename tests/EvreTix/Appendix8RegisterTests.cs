@@ -64,6 +64,29 @@ namespace Tests.EvreTix
             }, modern: false);
         }
 
+        /// <summary>Копіювати рядок in the classic view: the copy goes into the document too, and a later change of it
+        /// changes that document row, once.</summary>
+        [Fact]
+        public void ACopiedRowIsInTheDocumentOnce()
+        {
+            InRegister((register, grid, window) =>
+            {
+                Add(register, grid);
+                global::EvreTix.UCDocEdit editor = Assert.IsType<global::EvreTix.UCDocMain>(window.Tabs.Last()).CurDoc;
+                var table = Assert.IsType<Tab1>(typeof(global::EvreTix.UCDocEdit)
+                    .GetField("eForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor));
+                var rows = (UltraGrid)typeof(Tab1).GetField("uGridDocTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table);
+                var document = (MELVILIA.Document.VisualDocument)typeof(Tab1).GetField("visualDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table);
+                rows.ActiveRow = rows.Rows[0];
+                table.CopyTableRows();
+                Assert.Equal(2, table.TAB1.Rows.Count);
+                Assert.Equal(2, document.GetTable("TAB1").GetRowCount());
+                table.TAB1.Rows[1]["CD"] = 3;
+                Assert.Equal(2, document.GetTable("TAB1").GetRowCount());
+                Assert.Equal(3, Convert.ToInt32(document.GetTable("TAB1").GetRow(1).GetValue("CD")));
+            }, modern: false);
+        }
+
         [Fact]
         public void AnInitialTableIsOpenedAgainForEditingBeforeThePacketIsSigned()
         {

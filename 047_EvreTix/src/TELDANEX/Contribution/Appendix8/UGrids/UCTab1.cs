@@ -193,10 +193,10 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
                 var objConvertor = new VisualDocDSConverter(visualDoc);
                 objConvertor.SetDS("MAIN", docDS);
             }
-            // The pending grid row is committed, then edit mode is left, so the last typed value
+            // Edit mode is left, then the pending grid row is committed, so the last typed value
             // reaches TAB1 before the save.
-            uGridDocTable.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.CommitRow);
             uGridDocTable.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+            uGridDocTable.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.CommitRow);
         }
 
         public void RefreshSysFields(DataSet ds)
@@ -385,7 +385,6 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
                 {
                     try
                     {
-                        TAB1.RowChanged -= TAB1_RowChanged;
                         DataRow currow = ((DataRowView)this.uGridDocTable.ActiveRow.ListObject).Row;
                         DataRow newRow = TAB1.NewRow();
                         foreach (DataColumn c in currow.Table.Columns)
@@ -397,11 +396,13 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
                         // The copy goes directly after the source row in TAB1 order, whatever the
                         // grid's sort.
                         TAB1.Rows.InsertAt(newRow, TAB1.Rows.IndexOf(currow) + 1);
+                        TAB1.RowChanged -= TAB1_RowChanged;
                         ReCalcTable();
                     }
                     finally
                     {
                         this.uGridDocTable.DataBind();
+                        TAB1.RowChanged -= TAB1_RowChanged;
                         TAB1.RowChanged += TAB1_RowChanged;
                     }
                 }
@@ -896,12 +897,12 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
             fm.FDocData = doc_data;
             fm.visualDoc = doc_data.GetDocumentInstance();
             var docTable = fm.visualDoc.GetTable("TAB1");
-            // A document row without RECNO gets 0 so the value is set before rows are matched by
-            // RECNO.
+            // A document row without RECNO gets its row index so the value is set before rows are
+            // matched by RECNO.
             for (int i = 0; i < docTable.GetRowCount(); i++)
             {
                 IDocumentRow docRow = docTable.GetRow(i);
-                if (docRow.GetValue("RECNO") == null) docRow.SetValue("RECNO", 0);
+                if (docRow.GetValue("RECNO") == null) docRow.SetValue("RECNO", i);
             }
             fm.docDS = doc_data.GetDocumentDS();
             fm.docDS.AcceptChanges(); // the rows as saved: SaveDoc sends only what the grid changes
