@@ -50,7 +50,7 @@ namespace EvreTix.TELDANEX.Contribution
                 int form8_4 = ContibutionFunc.GetTab8_4ByPeriod(ucDocEdit.Doc.FCardData.PERDATE, Globals.IsCurrFirmJur);
                 long tab8_4_code = GetContribution.GetCardCodeByFormAndIDParent(form8_4, ucDocEdit.Doc.FCardData.IDPARENT);
 
-                if (tab8_4_code > 0)
+                if (tab8_4_code <= 0)
                 {
                     tab8_4_code = GetContribution.GetCardCodeByFormAndIDParent(13431, ucDocEdit.Doc.FCardData.IDPARENT);
                 }
@@ -68,7 +68,7 @@ namespace EvreTix.TELDANEX.Contribution
                 int form9_4 = ContibutionFunc.GetTab9_4ByPeriod(ucDocEdit.Doc.FCardData.PERDATE, Globals.IsCurrFirmJur);
                 long tab9_4_code = GetContribution.GetCardCodeByFormAndIDParent(form9_4, ucDocEdit.Doc.FCardData.IDPARENT);
 
-                if (tab9_4_code > 0)
+                if (tab9_4_code <= 0)
                 {
                     tab9_4_code = GetContribution.GetCardCodeByFormAndIDParent(13432, ucDocEdit.Doc.FCardData.IDPARENT);
                 }
