@@ -368,9 +368,9 @@ namespace EvreTix.TELDANEX.Contribution
             // PERTYPE, DOCNAME and FORM.
             if (dic == null)
                 dic = ObjHelper.GetReps.GetCardFieldsData(CARDCODE, new string[] { "PERDATE", "PERTYPE", "DOCNAME", "FORM" });
-            // Reading DOCNAME happens before the Count check, so a dictionary without that key
-            // throws here rather than being skipped below.
-            if (Convert.ToString(dic["DOCNAME"]) == string.Empty)
+            // DOCNAME is only read from a non-empty dictionary, so an empty one is skipped here
+            // and below.
+            if (dic.Count > 0 && Convert.ToString(dic["DOCNAME"]) == string.Empty)
             {
                 // Remove then Add replaces an empty document name with the fixed Appendix 4 title.
                 dic.Remove("DOCNAME");
