@@ -458,8 +458,8 @@ namespace EvreTix.TELDANEX.Contribution
                     rowchx["RECNO"] = 0;
                     tablechx.Rows.Add(rowchx);
 
-                    iContribution.UpdateTable(lLong, tablex, "FE0407C01_MAIN", true);
-                    iContribution.UpdateTable(lLong, tablechx, "FE0407C01_TAB1", true);
+                    iContribution.UpdateTable(lNewCardCode, tablex, "FE0407C01_MAIN", true);
+                    iContribution.UpdateTable(lNewCardCode, tablechx, "FE0407C01_TAB1", true);
 
                     tablex.Dispose();
                     tablex = null;
