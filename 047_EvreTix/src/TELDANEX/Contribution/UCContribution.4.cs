@@ -45,8 +45,8 @@ namespace EvreTix.TELDANEX.Contribution
                 (waitObj as UserControl).Refresh();
                 long shortCut = 0;
                 // The card code comes from the active cell's row if there is one, and otherwise
-                // from the active row. If neither has a value it stays 0, and SortTAB6 and the
-                // status saves below still run with code 0.
+                // from the active row. If neither has a value it stays 0, and nothing is sorted
+                // or saved.
                 if (ugDocTree.ActiveCell != null)
                 {
                     if (ugDocTree.ActiveCell.Row.Cells["CARDCODE"].Value != DBNull.Value)
@@ -58,6 +58,9 @@ namespace EvreTix.TELDANEX.Contribution
                         if (ugDocTree.ActiveRow.Cells["CARDCODE"].Value != DBNull.Value)
                             shortCut = Convert.ToInt64(ugDocTree.ActiveRow.Cells["CARDCODE"].Value);
                 }
+
+                if (shortCut == 0)
+                    return;
 
                 iContribution.SortTAB6(shortCut);
 
