@@ -95,13 +95,16 @@ namespace EvreTix.TELDANEX.Contribution {
 						}
 					}
 					catch(IOException ex) {
-						// Only the message text in English is matched here. Any other IOException
-						// during upload is swallowed, and that entry keeps whatever server name it
-						// had.
+						// Only the message text in English is matched here for the lock message.
+						// Any other IOException shows its own text. In both cases an empty list is
+						// returned, so nothing is imported.
 						if(ex.Message.StartsWith("The process cannot access the file")) {
 							MessageBox.Show("Файл використовується іншим процесом.", "Помилка",
 							MessageBoxButtons.OK, MessageBoxIcon.Error);
+						} else {
+							ZvitClientInterface.MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
+						return new List<FileNamesSrv>();
 					}
 					nFlSize++;
 				}else{
@@ -165,6 +168,7 @@ namespace EvreTix.TELDANEX.Contribution {
 				CodePage CurrCodePage = CodePage.Default;			
 				if(FormAddRows.CallFormAddRows(ref sFileName, ref CurrCodePage) && !string.IsNullOrEmpty(sFileName)){					
 					object objWait = null;
+					DateTime dtStart = DateTime.Now;
 					Stopwatch sWatch = Stopwatch.StartNew();
 					StringBuilder sbMsg = new StringBuilder();
 					try {
@@ -200,7 +204,7 @@ namespace EvreTix.TELDANEX.Contribution {
 					// The inserts run in reverse, because each Insert(0, …) goes before the one
 					// already there. The final order is title, rule, blank line, start time, then
 					// the log.
-					sbMsg.Insert(0, DateTime.Now.ToString() + " Початок імпорту даних" + System.Environment.NewLine + System.Environment.NewLine);
+					sbMsg.Insert(0, dtStart.ToString() + " Початок імпорту даних" + System.Environment.NewLine + System.Environment.NewLine);
 					sbMsg.Insert(0, "===============================" + System.Environment.NewLine + System.Environment.NewLine);
 					sbMsg.Insert(0, "Протокол імпорту даних" + System.Environment.NewLine);
 					sbMsg.Insert(0, "===============================" + System.Environment.NewLine);
@@ -212,14 +216,13 @@ namespace EvreTix.TELDANEX.Contribution {
 					long nCardCodeParent = 0;
 					if(this.ugDocTree.ActiveCell != null) {
 						// The parent card is read from the parent row of the imported row. A
-						// top-level row has no parent, so this path assumes the import was run on
-						// a child row.
-						if(this.ugDocTree.ActiveCell.Row.ParentRow.Cells["CARDCODE"].Value != DBNull.Value){
+						// top-level row has no parent, and then no parent is updated.
+						if(this.ugDocTree.ActiveCell.Row.ParentRow != null && this.ugDocTree.ActiveCell.Row.ParentRow.Cells["CARDCODE"].Value != DBNull.Value){
 							nCardCodeParent = Convert.ToInt64(this.ugDocTree.ActiveCell.Row.ParentRow.Cells["CARDCODE"].Value);
 						}
 					} else {
 						if(this.ugDocTree.ActiveRow != null){
-							if(this.ugDocTree.ActiveRow.ParentRow.Cells["CARDCODE"].Value != DBNull.Value){
+							if(this.ugDocTree.ActiveRow.ParentRow != null && this.ugDocTree.ActiveRow.ParentRow.Cells["CARDCODE"].Value != DBNull.Value){
 								nCardCodeParent = Convert.ToInt64(this.ugDocTree.ActiveRow.ParentRow.Cells["CARDCODE"].Value);
 							}							
 						}
@@ -251,252 +254,259 @@ namespace EvreTix.TELDANEX.Contribution {
 		/// </summary>
 		private void AddRowsFromDBF(object data){
 			AddRowsDBFParams param = data as AddRowsDBFParams;
-			// The null check is on data, not on param. Any other object type would give a null
-			// param and throw on param.CardCode.
-			if(data != null && param.CardCode > 0) {				
-				IReps REPS = MELVILIAEnvironment.GetObject<IReps>();
-				ZDocumentImplData ziDoc = REPS.OpenDocumentWithoutData(param.CardCode, false);
-				System.Data.DataSet ds = ziDoc.GetDocumentDS();
-				System.Data.DataTable dtTab1 = ds.Tables["TAB1"];
-				if(!dtTab1.Columns.Contains("CODE")) {
-					dtTab1.Columns.Add("CODE", typeof(long));
-				}
-				if(!dtTab1.Columns.Contains("CARDCODE")) {
-					dtTab1.Columns.Add("CARDCODE", typeof(long));
-				}
-				if(!dtTab1.Columns.Contains("RECNO")) {
-					dtTab1.Columns.Add("RECNO", typeof(long));
-				}
-				// Existing rows are dropped, so the import replaces TAB1 and does not append to
-				// it.
-				dtTab1.Rows.Clear();
-				// автонумерация
-				// автоматическая нумерация строк(для добавления новых строк)
-				dtTab1.Columns["CODE"].AutoIncrement = true;
-				// New rows get negative CODE values (-1, -2, …), so they cannot collide with
-				// positive keys that already exist in the database.
-				dtTab1.Columns["CODE"].AutoIncrementSeed = -1;
-				dtTab1.Columns["CODE"].AutoIncrementStep = -1;
-				dtTab1.PrimaryKey = new System.Data.DataColumn[] { dtTab1.Columns["CODE"] };
+			try {
+				// The null check is on data, not on param. Any other object type would give a null
+				// param and throw on param.CardCode.
+				if(data != null && param.CardCode > 0) {				
+					IReps REPS = MELVILIAEnvironment.GetObject<IReps>();
+					ZDocumentImplData ziDoc = REPS.OpenDocumentWithoutData(param.CardCode, false);
+					System.Data.DataSet ds = ziDoc.GetDocumentDS();
+					System.Data.DataTable dtTab1 = ds.Tables["TAB1"];
+					if(!dtTab1.Columns.Contains("CODE")) {
+						dtTab1.Columns.Add("CODE", typeof(long));
+					}
+					if(!dtTab1.Columns.Contains("CARDCODE")) {
+						dtTab1.Columns.Add("CARDCODE", typeof(long));
+					}
+					if(!dtTab1.Columns.Contains("RECNO")) {
+						dtTab1.Columns.Add("RECNO", typeof(long));
+					}
+					// Existing rows are dropped, so the import replaces TAB1 and does not append to
+					// it.
+					dtTab1.Rows.Clear();
+					// автонумерация
+					// автоматическая нумерация строк(для добавления новых строк)
+					dtTab1.Columns["CODE"].AutoIncrement = true;
+					// New rows get negative CODE values (-1, -2, …), so they cannot collide with
+					// positive keys that already exist in the database.
+					dtTab1.Columns["CODE"].AutoIncrementSeed = -1;
+					dtTab1.Columns["CODE"].AutoIncrementStep = -1;
+					dtTab1.PrimaryKey = new System.Data.DataColumn[] { dtTab1.Columns["CODE"] };
 
-				string sServerFile = string.Empty;
-				List<FileNamesSrv> lstFiles = new List<FileNamesSrv>();
-				ZvitInterface.FileNamesSrv srvf = new ZvitInterface.FileNamesSrv();
-				srvf.clientFileName = param.FileName;
-				srvf.serverFileName = "";
-				lstFiles.Add(srvf);
-				// GoFilesOnServer shows its own message box and returns an empty list on failure.
-				// That returns early without disposing ds or ziDoc.
-				lstFiles = this.GoFilesOnServer(lstFiles);
-				if(lstFiles.Count == 0) {
-					return;
-				}
-				IDBFImport dbf = MELVILIAEnvironment.GetObject<IDBFImport>();
-				(System.Data.DataTable, string) dbfResult = dbf.GetDBFTable(lstFiles[0].serverFileName, param.CurrCodePage, ref sServerFile, true);
-				System.Data.DataTable dtDBF = dbfResult.Item1;
-				sServerFile = dbfResult.Item2;
-				List<string> ltFileds = null;
-				#region TAB7
-				// Exactly one branch runs, chosen by form code. The first check that matches wins.
-				if(ContibutionFunc.IsTab7Contribution4(param.FormCode)) {
-					ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","C_PID","START_DT","STOP_DT","DAYS","NORMZ","HH","MM","NORMA","NUM_NAK","DT_NAK","SEAZON"};
-					foreach(string fl in ltFileds){
-						if(!dtDBF.Columns.Contains(fl)){
-							// SEASON is accepted in place of SEAZON. Any other missing TAB7 field
-							// is ignored here, and only SEAZON is reported.
-							if(fl == "SEAZON" && !dtDBF.Columns.Contains("SEASON")){
-								param.SB.AppendLine(string.Format(ZvitInterface.Properties.MonthPers.Tab07WrongDbfFile, fl));
-							}							
-						}
+					string sServerFile = string.Empty;
+					List<FileNamesSrv> lstFiles = new List<FileNamesSrv>();
+					ZvitInterface.FileNamesSrv srvf = new ZvitInterface.FileNamesSrv();
+					srvf.clientFileName = param.FileName;
+					srvf.serverFileName = "";
+					lstFiles.Add(srvf);
+					// GoFilesOnServer shows its own message box and returns an empty list on failure.
+					// That returns early after disposing ds and ziDoc.
+					lstFiles = this.GoFilesOnServer(lstFiles);
+					if(lstFiles.Count == 0) {
+						ds.Dispose();
+						ziDoc.Dispose();
+						return;
 					}
-					if(!dtTab1.Columns.Contains("NORMZ")){
-						dtTab1.Columns.Add("NORMZ", typeof(string));
-					}
-					dtTab1 = dbf.Import7_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
-					// Zero imported rows saves nothing and leaves the document status unchanged.
-					if(dtTab1.Rows.Count > 0){
-						StringBuilder sbError = new StringBuilder();
-						foreach(DataRow dr in dtTab1.Rows){
-							// Stops at the first NUMIDENT longer than 10 characters. Any single
-							// violation blocks saving the whole table.
-							if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
-								sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
-								break;
+					IDBFImport dbf = MELVILIAEnvironment.GetObject<IDBFImport>();
+					(System.Data.DataTable, string) dbfResult = dbf.GetDBFTable(lstFiles[0].serverFileName, param.CurrCodePage, ref sServerFile, true);
+					System.Data.DataTable dtDBF = dbfResult.Item1;
+					sServerFile = dbfResult.Item2;
+					List<string> ltFileds = null;
+					#region TAB7
+					// Exactly one branch runs, chosen by form code. The first check that matches wins.
+					if(ContibutionFunc.IsTab7Contribution4(param.FormCode)) {
+						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","C_PID","START_DT","STOP_DT","DAYS","NORMZ","HH","MM","NORMA","NUM_NAK","DT_NAK","SEAZON"};
+						foreach(string fl in ltFileds){
+							if(!dtDBF.Columns.Contains(fl)){
+								// SEASON is accepted in place of SEAZON. Any other missing TAB7 field
+								// is ignored here, and only SEAZON is reported.
+								if(fl == "SEAZON" && !dtDBF.Columns.Contains("SEASON")){
+									param.SB.AppendLine(string.Format(ZvitInterface.Properties.MonthPers.Tab07WrongDbfFile, fl));
+								}							
 							}
 						}
-						if(sbError.Length > 0){
-							param.SB.Append(sbError.ToString());
-						}else{
-							// The status is saved as Ready, and the error info is cleared, only
-							// after the table update succeeds.
-							this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0407C01_TAB1", true);					
-							REPS.SaveDocErrorInfo(param.CardCode, null);
-							REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
-						}						
-					}
-				} else 
-					#endregion					
-				#region TAB6
-				if(ContibutionFunc.IsTab6Contribution4(param.FormCode)) {
-					// The newest period is checked first. Each earlier cutoff adds fewer required
-					// fields, so the comparisons must stay in descending date order.
-					if(param.perDate >= ZMonthPersValidate.Date05_2015) {
-						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","KD_PTV","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP","NRM","KD_VP",
-						"SUM_DIFF","SUM_NARAH","NRC"};								
-					} else                     
-					if(param.perDate >= ZMonthPersValidate.Date09_2013) {
-						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","KD_PTV","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP","NRM","KD_VP"};
-					} else
-					if(param.perDate >= ZMonthPersValidate.Date01_2013) {
-						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","KD_PTV","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP","NRM"};
-					} else
-					if(param.perDate >= ContibutionFunc.DTContributionFrom09_11) {
-						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP"};
-					} else {
-						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP"};
-					}
-					foreach(string fl in ltFileds){
-						// For TAB6 every listed field is required, including ROWNUM. A missing
-						// field is only logged, and the import still runs.
-						if(!dtDBF.Columns.Contains(fl)){
-							param.SB.AppendLine(string.Format(ZvitInterface.Properties.MonthPers.Tab06WrongDbfFile, fl));
+						if(!dtTab1.Columns.Contains("NORMZ")){
+							dtTab1.Columns.Add("NORMZ", typeof(string));
 						}
-					}
-					if(!dtTab1.Columns.Contains("KD_NZP")){
-						dtTab1.Columns.Add("KD_NZP", typeof(int));
-					}
-					if(!dtTab1.Columns.Contains("KD_NP")){
-						dtTab1.Columns.Add("KD_NP", typeof(int));
-					}
-					dtTab1 = dbf.Import6_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
-					if(dtTab1.Rows.Count > 0){
-						StringBuilder sbError = new StringBuilder();
-						foreach(DataRow dr in dtTab1.Rows){
-							if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
-								sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
-								break;
+						dtTab1 = dbf.Import7_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
+						// Zero imported rows saves nothing and leaves the document status unchanged.
+						if(dtTab1.Rows.Count > 0){
+							StringBuilder sbError = new StringBuilder();
+							foreach(DataRow dr in dtTab1.Rows){
+								// Stops at the first NUMIDENT longer than 10 characters. Any single
+								// violation blocks saving the whole table.
+								if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
+									sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
+									break;
+								}
 							}
+							if(sbError.Length > 0){
+								param.SB.Append(sbError.ToString());
+							}else{
+								// The status is saved as Ready, and the error info is cleared, only
+								// after the table update succeeds.
+								this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0407C01_TAB1", true);					
+								REPS.SaveDocErrorInfo(param.CardCode, null);
+								REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
+							}						
 						}
-						if(sbError.Length > 0){
-							param.SB.Append(sbError.ToString());
-						}else{
-							this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0406C01_TAB1", true);					
-							REPS.SaveDocErrorInfo(param.CardCode, null);
-							REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
-						}
-					}
-				} else 
-					#endregion
-				#region TAB9
-				if(ContibutionFunc.IsTab9Contribution4(param.FormCode)) {						
-					ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","NUMIDENT","LN","NM","FTN","ZO","START_DT","STOP_DT","PAY_MNTH","PAY_YEAR","SUM_MIN","SUM_VN"};
-					foreach(string fl in ltFileds){
-						// ROWNUM is optional in TAB9, TAB8 and TAB5 DBFs.
-						if(fl != "ROWNUM" && !dtDBF.Columns.Contains(fl)){
-							param.SB.Append(string.Format(ZvitInterface.Properties.MonthPers.Tab09WrongDbfFile, fl));
-						}
-					}
-					dtTab1 = dbf.Import9_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);		
-					if(dtTab1.Rows.Count > 0){
-						StringBuilder sbError = new StringBuilder();
-						foreach(DataRow dr in dtTab1.Rows){
-							if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
-								sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
-								break;
-							}
-						}
-						if(sbError.Length > 0){
-							param.SB.Append(sbError.ToString());
-						}else{
-							this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0409C01_TAB1", true);					
-							REPS.SaveDocErrorInfo(param.CardCode, null);
-							REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
-						}
-					}
-				} else
-					#endregion
-				#region TAB8
-				if(ContibutionFunc.IsTab8Contribution4(param.FormCode)) {					
-					ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","ZO","START_DT","STOP_DT","PAY_MNTH","PAY_YEAR","SUM_TOTAL","SUM_MAX","SUM_INS"};
-					foreach(string fl in ltFileds){
-						if(fl != "ROWNUM" && !dtDBF.Columns.Contains(fl)){
-							param.SB.Append(string.Format(ZvitInterface.Properties.MonthPers.Tab08WrongDbfFile, fl));
-						}
-					}
-					dtTab1 = dbf.Import8_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
-					if(dtTab1.Rows.Count > 0){
-						StringBuilder sbError = new StringBuilder();
-						foreach(DataRow dr in dtTab1.Rows){
-							if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
-								sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
-								break;
-							}
-						}
-						if(sbError.Length > 0){
-							param.SB.Append(sbError.ToString());
-						}else{
-							this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0408C01_TAB1", true);
-							REPS.SaveDocErrorInfo(param.CardCode, null);
-							REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
-						}
-					}
-				} else 
-					#endregion
-				#region TAB5
-				if(ContibutionFunc.IsTab5Contribution4(param.FormCode)) {
-					if(param.perDate >= ZMonthPersValidate.Date09_2013) {
-						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","DOG_CPH","NUMIDENT","LN","NM","FTN","START_DT","END_DT","ZO","NRM_DT","PID_ZV"};
-					} else {
+					} else 
+						#endregion					
+					#region TAB6
+					if(ContibutionFunc.IsTab6Contribution4(param.FormCode)) {
+						// The newest period is checked first. Each earlier cutoff adds fewer required
+						// fields, so the comparisons must stay in descending date order.
+						if(param.perDate >= ZMonthPersValidate.Date05_2015) {
+							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","KD_PTV","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP","NRM","KD_VP",
+							"SUM_DIFF","SUM_NARAH","NRC"};								
+						} else                     
+						if(param.perDate >= ZMonthPersValidate.Date09_2013) {
+							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","KD_PTV","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP","NRM","KD_VP"};
+						} else
 						if(param.perDate >= ZMonthPersValidate.Date01_2013) {
-							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","START_DT","END_DT","ZO","NRM_DT","PID_ZV"};
+							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","KD_PTV","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP","NRM"};
+						} else
+						if(param.perDate >= ContibutionFunc.DTContributionFrom09_11) {
+							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP","KD_NP","KD_NZP"};
 						} else {
-							if(param.perDate >= ContibutionFunc.DTContributionFrom09_11) {
-								ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","START_DT","END_DT","ZO","PID_ZV"};
+							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","ST","NUMIDENT","LN","NM","FTN","ZO","PAY_TP","PAY_MNTH","PAY_YEAR","SUM_TOTAL","SUM_MAX","SUM_INS","OTK","EXP"};
+						}
+						foreach(string fl in ltFileds){
+							// For TAB6 every listed field is required, including ROWNUM. A missing
+							// field is only logged, and the import still runs.
+							if(!dtDBF.Columns.Contains(fl)){
+								param.SB.AppendLine(string.Format(ZvitInterface.Properties.MonthPers.Tab06WrongDbfFile, fl));
+							}
+						}
+						if(!dtTab1.Columns.Contains("KD_NZP")){
+							dtTab1.Columns.Add("KD_NZP", typeof(int));
+						}
+						if(!dtTab1.Columns.Contains("KD_NP")){
+							dtTab1.Columns.Add("KD_NP", typeof(int));
+						}
+						dtTab1 = dbf.Import6_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
+						if(dtTab1.Rows.Count > 0){
+							StringBuilder sbError = new StringBuilder();
+							foreach(DataRow dr in dtTab1.Rows){
+								if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
+									sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
+									break;
+								}
+							}
+							if(sbError.Length > 0){
+								param.SB.Append(sbError.ToString());
+							}else{
+								this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0406C01_TAB1", true);					
+								REPS.SaveDocErrorInfo(param.CardCode, null);
+								REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
+							}
+						}
+					} else 
+						#endregion
+					#region TAB9
+					if(ContibutionFunc.IsTab9Contribution4(param.FormCode)) {						
+						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","NUMIDENT","LN","NM","FTN","ZO","START_DT","STOP_DT","PAY_MNTH","PAY_YEAR","SUM_MIN","SUM_VN"};
+						foreach(string fl in ltFileds){
+							// ROWNUM is optional in TAB9, TAB8 and TAB5 DBFs.
+							if(fl != "ROWNUM" && !dtDBF.Columns.Contains(fl)){
+								param.SB.Append(string.Format(ZvitInterface.Properties.MonthPers.Tab09WrongDbfFile, fl));
+							}
+						}
+						dtTab1 = dbf.Import9_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);		
+						if(dtTab1.Rows.Count > 0){
+							StringBuilder sbError = new StringBuilder();
+							foreach(DataRow dr in dtTab1.Rows){
+								if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
+									sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
+									break;
+								}
+							}
+							if(sbError.Length > 0){
+								param.SB.Append(sbError.ToString());
+							}else{
+								this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0409C01_TAB1", true);					
+								REPS.SaveDocErrorInfo(param.CardCode, null);
+								REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
+							}
+						}
+					} else
+						#endregion
+					#region TAB8
+					if(ContibutionFunc.IsTab8Contribution4(param.FormCode)) {					
+						ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","ZO","START_DT","STOP_DT","PAY_MNTH","PAY_YEAR","SUM_TOTAL","SUM_MAX","SUM_INS"};
+						foreach(string fl in ltFileds){
+							if(fl != "ROWNUM" && !dtDBF.Columns.Contains(fl)){
+								param.SB.Append(string.Format(ZvitInterface.Properties.MonthPers.Tab08WrongDbfFile, fl));
+							}
+						}
+						dtTab1 = dbf.Import8_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
+						if(dtTab1.Rows.Count > 0){
+							StringBuilder sbError = new StringBuilder();
+							foreach(DataRow dr in dtTab1.Rows){
+								if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
+									sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
+									break;
+								}
+							}
+							if(sbError.Length > 0){
+								param.SB.Append(sbError.ToString());
+							}else{
+								this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0408C01_TAB1", true);
+								REPS.SaveDocErrorInfo(param.CardCode, null);
+								REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
+							}
+						}
+					} else 
+						#endregion
+					#region TAB5
+					if(ContibutionFunc.IsTab5Contribution4(param.FormCode)) {
+						if(param.perDate >= ZMonthPersValidate.Date09_2013) {
+							ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","DOG_CPH","NUMIDENT","LN","NM","FTN","START_DT","END_DT","ZO","NRM_DT","PID_ZV"};
+						} else {
+							if(param.perDate >= ZMonthPersValidate.Date01_2013) {
+								ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","START_DT","END_DT","ZO","NRM_DT","PID_ZV"};
 							} else {
-								ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","START_DT","END_DT"};
+								if(param.perDate >= ContibutionFunc.DTContributionFrom09_11) {
+									ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","START_DT","END_DT","ZO","PID_ZV"};
+								} else {
+									ltFileds = new List<string>(){"PERIOD_M", "PERIOD_Y", "ROWNUM","UKR_GROMAD","NUMIDENT","LN","NM","FTN","START_DT","END_DT"};
+								}
+							}
+						}
+						foreach(string fl in ltFileds){
+							if(fl != "ROWNUM" && !dtDBF.Columns.Contains(fl)){							
+								param.SB.AppendLine(string.Format(ZvitInterface.Properties.MonthPers.Tab05WrongDbfFile, fl));
+							}
+						}
+						dtTab1 = dbf.Import5_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
+						if(dtTab1.Rows.Count > 0){
+							StringBuilder sbError = new StringBuilder();
+							foreach(DataRow dr in dtTab1.Rows){
+								if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
+									sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
+									break;
+								}
+								// TAB5 also limits PROF to 6 characters. The first violation of either
+								// rule ends the scan.
+								if(dtTab1.Columns.Contains("PROF") && dr["PROF"] != DBNull.Value && dr["PROF"] != null && dr["PROF"].ToString().Length > 6){								
+									sbError.Append("Поле 'PROF' перевищує встановлену довжину 6 знаків");
+									break;
+								}
+							}
+							if(sbError.Length > 0){
+								param.SB.Append(sbError.ToString());
+							}else{
+								this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0405C01_TAB1", true);					
+								REPS.SaveDocErrorInfo(param.CardCode, null);
+								REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
 							}
 						}
 					}
-					foreach(string fl in ltFileds){
-						if(fl != "ROWNUM" && !dtDBF.Columns.Contains(fl)){							
-							param.SB.AppendLine(string.Format(ZvitInterface.Properties.MonthPers.Tab05WrongDbfFile, fl));
-						}
-					}
-					dtTab1 = dbf.Import5_TAB1(param.CardCode, dtDBF, param.SB, dtTab1);
-					if(dtTab1.Rows.Count > 0){
-						StringBuilder sbError = new StringBuilder();
-						foreach(DataRow dr in dtTab1.Rows){
-							if(dtTab1.Columns.Contains("NUMIDENT") && dr["NUMIDENT"] != DBNull.Value && dr["NUMIDENT"] != null && dr["NUMIDENT"].ToString().Length > 10){								
-								sbError.Append("Поле 'NUMIDENT' перевищує встановлену довжину 10 знаків");
-								break;
-							}
-							// TAB5 also limits PROF to 6 characters. The first violation of either
-							// rule ends the scan.
-							if(dtTab1.Columns.Contains("PROF") && dr["PROF"] != DBNull.Value && dr["PROF"] != null && dr["PROF"].ToString().Length > 6){								
-								sbError.Append("Поле 'PROF' перевищує встановлену довжину 6 знаків");
-								break;
-							}
-						}
-						if(sbError.Length > 0){
-							param.SB.Append(sbError.ToString());
-						}else{
-							this.iContribution.UpdateTable(param.CardCode, dtTab1, "FE0405C01_TAB1", true);					
-							REPS.SaveDocErrorInfo(param.CardCode, null);
-							REPS.SaveDocStatus(param.CardCode, (byte)DocState.Ready);
-						}
-					}
+					#endregion
+					// The table, the dataset and the document are released on every branch.
+					dtTab1.Dispose();
+					dtTab1 = null;
+
+					ds.Dispose();
+					ds = null;
+
+					ziDoc.Dispose();
+					ziDoc = null;
 				}
-				#endregion
-				// The table, the dataset and the document are released on every branch except the
-				// early upload-failure return.
-				dtTab1.Dispose();
-				dtTab1 = null;
-
-				ds.Dispose();
-				ds = null;
-
-				ziDoc.Dispose();
-				ziDoc = null;
+			} catch(Exception ex) {
+				if(param != null) {
+					param.SB.AppendLine(ex.Message);
+				}
 			}
 		}
 		#endregion addrowsFromDBFMonthPers_Execute
