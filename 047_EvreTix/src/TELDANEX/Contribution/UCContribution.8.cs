@@ -335,30 +335,36 @@ namespace EvreTix.TELDANEX.Contribution
                             cardcode = Reps.CreateDocument(cr);
                         }
                         var DocSrc = Reps.OpenDocument(cardcode, false);
-                        // Only forms created in this run get FORM_TYPE = 1 and the draft state.
-                        // Forms that already existed keep their stored values.
-                        if (isNew)
+                        try
                         {
-                            if (ContibutionFunc.IsTab5Contribution4(kvi.Key) 
-                                || ContibutionFunc.IsTab6Contribution4(kvi.Key)
-                                || ContibutionFunc.IsTab7Contribution4(kvi.Key)
-                                || ContibutionFunc.IsTab8Contribution4(kvi.Key)
-                                || ContibutionFunc.IsTab9Contribution4(kvi.Key))
+                            // Only forms created in this run get FORM_TYPE = 1 and the draft state.
+                            // Forms that already existed keep their stored values.
+                            if (isNew)
                             {
+                                if (ContibutionFunc.IsTab5Contribution4(kvi.Key) 
+                                    || ContibutionFunc.IsTab6Contribution4(kvi.Key)
+                                    || ContibutionFunc.IsTab7Contribution4(kvi.Key)
+                                    || ContibutionFunc.IsTab8Contribution4(kvi.Key)
+                                    || ContibutionFunc.IsTab9Contribution4(kvi.Key))
+                                {
 
-                                DocSrc.GetDocumentInstance().SetValue("FORM_TYPE", 1);//Отчет без рекв. обмена
-                                // docState is 1 here, the value marked as "in development" in its
-                                // declaration comment.
-                                DocSrc.FCtrlSum = docState;
+                                    DocSrc.GetDocumentInstance().SetValue("FORM_TYPE", 1);//Отчет без рекв. обмена
+                                    // docState is 1 here, the value marked as "in development" in its
+                                    // declaration comment.
+                                    DocSrc.FCtrlSum = docState;
+                                }
                             }
+                            Client.Globals.MainWindow.Interop1C.LoadDocument(DocSrc);
+                            // The form is saved before it is disposed. Each form is opened, loaded,
+                            // saved and released one at a time, so only one document instance is held
+                            // at once.
+                            DocSrc.SaveDocument(Reps);
                         }
-                        Client.Globals.MainWindow.Interop1C.LoadDocument(DocSrc);
-                        // The form is saved before it is disposed. Each form is opened, loaded,
-                        // saved and released one at a time, so only one document instance is held
-                        // at once.
-                        DocSrc.SaveDocument(Reps);
-                        DocSrc.Dispose();
-                        DocSrc = null;
+                        finally
+                        {
+                            DocSrc.Dispose();
+                            DocSrc = null;
+                        }
                     }
                 }
                 finally
