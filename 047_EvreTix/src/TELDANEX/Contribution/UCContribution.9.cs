@@ -815,8 +815,8 @@ namespace EvreTix.TELDANEX.Contribution
         private void ShowErrMsgWrongDocE04D01()
         {
             // The check runs only for periods on or after DTContributionFrom01_12. One message is
-            // shown at most, on the first child row with form 7335 or 7336. Child FORMCODE is
-            // converted without a DBNull check.
+            // shown at most, on the first child row with form 7335 or 7336. Child rows with an
+            // empty FORMCODE are skipped.
             if (PerDate >= ContibutionFunc.DTContributionFrom01_12)
             {
                 bool isError = false;
@@ -826,8 +826,9 @@ namespace EvreTix.TELDANEX.Contribution
                     {
                         foreach (UltraGridRow yrlRow in row.ChildBands[0].Rows)
                         {
-                            if (Convert.ToInt32(yrlRow.Cells["FORMCODE"].Value) == 7335 ||
-                                Convert.ToInt32(yrlRow.Cells["FORMCODE"].Value) == 7336)
+                            if (yrlRow.Cells["FORMCODE"].Value != DBNull.Value &&
+                                (Convert.ToInt32(yrlRow.Cells["FORMCODE"].Value) == 7335 ||
+                                Convert.ToInt32(yrlRow.Cells["FORMCODE"].Value) == 7336))
                             {
                                 isError = true;
                                 break;
