@@ -315,7 +315,7 @@ namespace EvreTix.TELDANEX.Contribution
 
                 if (PerDate >= ContibutionFunc.DTContributionFrom09_11)
                 {
-                    s = "pens-auto-calc_E0403C01";
+                    s = "pens-auto-calc_E0403D01";
                 }
 
                 string targetForm = string.Empty;
@@ -870,11 +870,12 @@ namespace EvreTix.TELDANEX.Contribution
 
             DocSigner.BeginCryptoTrans(false);
             ZDocumentImplData Doc = null;
+            List<ZDocumentImplData> childDocs = new List<ZDocumentImplData>();
             try
             {
                 // Unlike SendCorp, this opens the parent card again as a separate read-write
                 // instance. That instance, not DocYrl, is what gets sent, and the finally block
-                // disposes it. Child documents opened in the loop are not disposed here.
+                // disposes it, along with the child documents opened in the loop.
                 Doc = Reps.OpenDocument(DocYrl.FCardCode, true);
 
                 List<ZDocumentImplData> DocsReps = new List<ZDocumentImplData>() { Doc };
@@ -901,7 +902,10 @@ namespace EvreTix.TELDANEX.Contribution
                                     ZDocumentImplData DocRepChild = Reps.OpenDocument(ccode, true);
 
                                     if (DocRepChild != null)
+                                    {
                                         DocsReps.Add(DocRepChild);
+                                        childDocs.Add(DocRepChild);
+                                    }
                                 }
                             }
                         }
@@ -928,6 +932,9 @@ namespace EvreTix.TELDANEX.Contribution
                     Doc.Dispose();
                     Doc = null;
                 }
+
+                foreach (ZDocumentImplData child in childDocs)
+                    child.Dispose();
             }
         }
 
