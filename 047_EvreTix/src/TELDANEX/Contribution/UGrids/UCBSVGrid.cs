@@ -650,6 +650,8 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                 // The reused row is already in the grid, so the later activation index shifts back
                 // by one.
                 activeRowBeforeAdd--;
+                expCount++;
+                added = true;
                 continue;
               }
 
@@ -1890,6 +1892,12 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
         foreach (UltraGridRow row in this.uGridDocTable.Rows)
         {
           dtTab1.ImportRow(((DataRowView)row.ListObject).Row);
+        }
+
+        foreach (DataRow delRow in this.TAB1.Rows)
+        {
+          if (delRow.RowState == DataRowState.Deleted)
+            dtTab1.ImportRow(delRow);
         }
 
         this.TAB1.Clear();
