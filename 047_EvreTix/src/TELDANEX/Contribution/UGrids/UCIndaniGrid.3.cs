@@ -489,6 +489,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                 }
                 finally
                 {
+                    TAB1.RowChanged -= TAB1_RowChanged;
                     RefreshReportView();
                     uGridDocTable.DataBind();
                     TAB1.RowChanged += TAB1_RowChanged;
