@@ -153,7 +153,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                                             newRow.NOTUSED = 0;
                                             newRow.SPD = 0;
 
-                                            if (loadRow["ST"] == DBNull.Value)
+                                            if (!loadRow.Table.Columns.Contains("ST") || loadRow["ST"] == DBNull.Value)
                                                 newRow.SetSEXNull();
                                             else
                                                 newRow.SEX = Convert.ToInt32(loadRow["ST"]) == 1 ? 0 : 1;
