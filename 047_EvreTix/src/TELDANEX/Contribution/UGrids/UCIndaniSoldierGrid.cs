@@ -96,14 +96,23 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
 
             var doc_table = instance.visualDoc.GetTable("TAB1");
             int doc_row_count = doc_table.GetRowCount();
-            // Document rows without RECNO get 0, so every row carries a number that
-            // Convert.ToInt32 and the RECNO lookup can use.
+            // Document rows without RECNO get the next unused number, so every row carries a
+            // distinct number that Convert.ToInt32 and the RECNO lookup can use.
+            int next_rec_no = 0;
+            for (int i = 0; i < doc_row_count; i++)
+            {
+                var rec_no_value = doc_table.GetRow(i).GetValue("RECNO");
+                if (rec_no_value != null && Convert.ToInt32(rec_no_value) >= next_rec_no)
+                {
+                    next_rec_no = Convert.ToInt32(rec_no_value) + 1;
+                }
+            }
             for (int i = 0; i < doc_row_count; i++)
             {
                 var doc_row = doc_table.GetRow(i);
                 if (doc_row.GetValue("RECNO") == null)
                 {
-                    doc_row.SetValue("RECNO", 0);
+                    doc_row.SetValue("RECNO", next_rec_no++);
                 }
             }
             instance.docDS = doc_data.GetDocumentDS();
@@ -360,6 +369,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                     doc_table.InsertRow(doc_row_count);
                     doc_row_count = doc_row_count + 1;
                     doc_row = doc_table.GetRow(doc_row_count - 1);
+                    doc_row.SetValue("RECNO", rec_no);
                 }
                 // ROWNUM is skipped because ReCalcTable owns the page numbering in the document.
                 foreach (DataColumn col in TAB1.Columns)
@@ -803,6 +813,8 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
             PropertyInfo roww = doc_table.GetPropertyByName("ROWNUM");
             if (roww == null)
             {
+                visualDoc.Script.isScriptAllow = scriptAllow;
+                visualDoc.StartTraceChanges();
                 return;
             }
             int visPos = 1;
