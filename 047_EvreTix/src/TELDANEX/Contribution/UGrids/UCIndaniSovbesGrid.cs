@@ -84,12 +84,18 @@ public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {
         int cnt, i;
         IDocumentRow curRow;
         cnt = tab1.GetRowCount();
-        // Document rows without RECNO get 0 before the DataSet is taken. This way LastPosition,
-        // the RECNO lookups and the conversions of RECNO meet a number rather than a null.
+        // Document rows without RECNO get the next free number before the DataSet is taken. This
+        // way LastPosition, the RECNO lookups and the conversions of RECNO meet a number rather
+        // than a null.
+        int maxRecno = -1;
+        for (i = 0; i < cnt; i++) {
+            object curRecno = tab1.GetRow(i).GetValue("RECNO");
+            if (curRecno != null && Convert.ToInt32(curRecno) > maxRecno) maxRecno = Convert.ToInt32(curRecno);
+        }
         for (i = 0; i < cnt; i++) {
             curRow = tab1.GetRow(i);
             if (curRow.GetValue("RECNO") == null) {
-                curRow.SetValue("RECNO", 0);
+                curRow.SetValue("RECNO", ++maxRecno);
             }
         }
 
@@ -384,8 +390,8 @@ public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {
             foreach (DataRow row in TAB1.Rows) {
                 if (row.RowState == DataRowState.Deleted)
                     continue;
-                // A null RECNO here would make Convert.ToInt32 throw. CreateEForm writes 0 into
-                // document rows that have none.
+                // A null RECNO here would make Convert.ToInt32 throw. CreateEForm gives document rows
+                // that have none the next free number.
                 int cur_pos = Convert.ToInt32(row["RECNO"]);
                 if (cur_pos > position)
                     position = cur_pos;
@@ -465,16 +471,16 @@ public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {
     }
 
     /// <summary>
-    /// MAIN goes to the document only when its first row is Modified. The grid then leaves edit
+    /// MAIN goes to the document only when its first row is Modified. The grid first leaves edit
     /// mode and commits the pending row, so TAB1 holds the last typed value.
     /// </summary>
     public void PostDocumentData() {
+        uGridDocTable.PerformAction(UltraGridAction.ExitEditMode);
+        uGridDocTable.PerformAction(UltraGridAction.SaveRowCellUpdate);
+
         if (MAIN.Rows[0].RowState == DataRowState.Modified) {
             new ZvitInterface.VisualDocDSConverter(visualDoc).SetDS("MAIN", docDS);
         }
-
-        uGridDocTable.PerformAction(UltraGridAction.ExitEditMode);
-        uGridDocTable.PerformAction(UltraGridAction.SaveRowCellUpdate);
     }
 
     /// <summary>
@@ -1852,14 +1858,20 @@ public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {
     }
 
     /// <summary>
-    /// This runs again when a row's data changes, so the colours are reset to black before PAY_TP 2
-    /// or 4 turns the three sums red.
+    /// This runs again when a row's data changes, so the colours are reset to black, and the active
+    /// and selected colours to default, before PAY_TP 2 or 4 turns the three sums red.
     /// </summary>
     private void uGridDocTable_InitializeRow(object sender, InitializeRowEventArgs e) {
         
         e.Row.Cells["SUM_INS"].Appearance.ForeColor = Color.Black;
         e.Row.Cells["SUM_MAX"].Appearance.ForeColor = Color.Black;
         e.Row.Cells["SUM_TOTAL"].Appearance.ForeColor = Color.Black;
+        e.Row.Cells["SUM_INS"].ActiveAppearance.ForeColor = Color.Empty;
+        e.Row.Cells["SUM_MAX"].ActiveAppearance.ForeColor = Color.Empty;
+        e.Row.Cells["SUM_TOTAL"].ActiveAppearance.ForeColor = Color.Empty;
+        e.Row.Cells["SUM_INS"].SelectedAppearance.ForeColor = Color.Empty;
+        e.Row.Cells["SUM_MAX"].SelectedAppearance.ForeColor = Color.Empty;
+        e.Row.Cells["SUM_TOTAL"].SelectedAppearance.ForeColor = Color.Empty;
 
         var value = e.Row.Cells["PAY_TP"].Value;
         if(value != null && value!=System.DBNull.Value){
