@@ -1497,7 +1497,11 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
             int rowsOnPage = visualDoc.Report.PageRowsCount;
             MELVILIA.Document.MetaInfo.PropertyInfo rownum = table_doc.GetPropertyByName("ROWNUM");
             if (rownum == null)
+            {
+                visualDoc.Script.isScriptAllow = isAllow;
+                visualDoc.StartTraceChanges();
                 return;
+            }
             // ROWNUM restarts at 1 after each full page. With 3 rows per page, 7 rows get 1, 2, 3,
             // 1, 2, 3, 1. With a page size of 1 or less, the numbering runs on as 1, 2, 3 and so
             // on.
