@@ -180,12 +180,16 @@ namespace EvreTix.TELDANEX.Import
             }
 
             // If the folder dialog is dismissed, teldanexPath keeps its previous value, and the scan
-            // below still runs against that folder.
+            // below still runs against that folder when one was confirmed before.
             if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK)
             {
                 // teldanexPath is shared: the file pickers open in it, and the OK check resolves bare
                 // names against it. It changes only when a folder is confirmed here.
                 utxtImportDir.Text = teldanexPath = folderBrowserDialog.SelectedPath;
+            }
+            else if (string.IsNullOrEmpty(teldanexPath))
+            {
+                return;
             }
 
             // The archive and table names are matched by index: 0 goes to the employees list, 1 to
