@@ -135,7 +135,7 @@ namespace EvreTix.TELDANEX.Import
             {
                 if (strlen != 8)
                     throw new Exception("Помилковий формат дати: " + sDate);
-                return sDate.Substring(7, 2) + "/" + sDate.Substring(5, 2) + "/" + sDate.Substring(1, 4);
+                return sDate.Substring(6, 2) + "/" + sDate.Substring(4, 2) + "/" + sDate.Substring(0, 4);
             }
             return sDate;
         }
@@ -183,10 +183,10 @@ namespace EvreTix.TELDANEX.Import
 
             LogAll = ATextLine;
             bool NoAdds = false; bool QuoteStart = true;
-            // Reading starts at index 0, so an empty line throws IndexOutOfRangeException instead
-            // of returning an empty string.
+            // Reading starts at index 0. An empty line skips the loop and returns an empty
+            // string.
             int i1 = 0;
-            while (true)
+            while (LogAll.Length > 0)
             {
                 // NoAdds is true while inside a quoted field. A separator there does not advance
                 // the field counter, so a quoted value may contain commas or pipes.
@@ -326,14 +326,15 @@ namespace EvreTix.TELDANEX.Import
 
                     addPhysPerson = false;
                 }
-                // Any error from saving is swallowed, and the log still reports success with the
-                // count of lines read.
+                // An error from saving is written to the log, and the method then returns false.
                 try
                 {
                     personSprServer.UpdatePersons(MainDt);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    protocol.Append("ПОМИЛКА ІМПОРТУ: " + ex.Message + Environment.NewLine);
+                    return false;
                 }
             }
 
@@ -887,7 +888,7 @@ namespace EvreTix.TELDANEX.Import
                     break;
             }
 
-            for (int index1 = 1; index1 <= 11; index1++)
+            for (int index1 = 1; index1 <= 12; index1++)
             {
                 string ind1 = index1.ToString();
                 if (SetValDouble(findaniRow["C" + ind1]) > SetValDouble(findaniRow["A" + ind1]))
@@ -1073,7 +1074,7 @@ namespace EvreTix.TELDANEX.Import
                     }
                 }
             }
-            if (postyp != 9 || postyp != 10 || postyp != 11 || postyp != 15)
+            if (postyp != 9 && postyp != 10 && postyp != 11 && postyp != 15)
             {
                 for (int index1 = 14; index1 <= 17; index1++)
                 {
@@ -1177,10 +1178,10 @@ namespace EvreTix.TELDANEX.Import
             if (string.IsNullOrEmpty(path))
                 return false;
 
-            // Counts per report year, indexed by year minus 1995, so only 1995 to 2014 fit. A year
-            // outside that range throws when its record is counted, which ends the whole import
-            // through the catch.
-            int MaxRepYears = 20;
+            // Counts per report year, indexed by year minus 1995, so only 1995 to the current year
+            // fit. A year outside that range throws when its record is counted, which ends the
+            // whole import through the catch.
+            int MaxRepYears = PERS_YEAR - 1995 + 1;
             int[] iRecords = new int[MaxRepYears];
 
             for (int i = 0; i < MaxRepYears; i++)
@@ -1350,11 +1351,10 @@ namespace EvreTix.TELDANEX.Import
                         }
 
                         string strD14 = GetTextValue(logAll, 85);
-                        int RNOKPPavail = -1;
-                        int.TryParse(strD14, out RNOKPPavail);
+                        int RNOKPPavail;
                         // A non-numeric D14 is stored as null instead of the raw text. An empty
                         // D14 is left as copied above.
-                        if (!string.IsNullOrEmpty(strD14) && RNOKPPavail == -1)
+                        if (!string.IsNullOrEmpty(strD14) && !int.TryParse(strD14, out RNOKPPavail))
                             MainRow["D14"] = System.DBNull.Value;
 
                         string From = GetTextValue(logAll, 78);
@@ -1511,7 +1511,7 @@ namespace EvreTix.TELDANEX.Import
 
                 for (int i = 0; i < MaxRepYears; i++)
                 {
-                    if (iRecords[i] == 0)
+                    if (iRecords[i] >= 1)
                     {
                         protocol.Append("  Період: " + (i + 1995) + " рік" + Environment.NewLine);
                         protocol.Append("    Імпортовано рядків: " + iRecords[i].ToString() + Environment.NewLine);
@@ -1551,15 +1551,15 @@ namespace EvreTix.TELDANEX.Import
         }
 
         /// <summary>
-        /// Reads the file in code page 866. Returns null when the file does not exist, and callers
-        /// then treat it as having no lines.
+        /// Reads the file in code page 866, leaving out blank lines. Returns null when the file
+        /// does not exist, and callers then treat it as having no lines.
         /// </summary>
         private string[] LoadFromFile(string path)
         {
             string[] logAllLines = null;
             if (File.Exists(path))
             {
-                logAllLines = File.ReadAllLines(path, Encoding.GetEncoding(866));
+                logAllLines = Array.FindAll(File.ReadAllLines(path, Encoding.GetEncoding(866)), line => line.Trim().Length > 0);
             }
             return logAllLines;
         }
@@ -1622,8 +1622,8 @@ namespace EvreTix.TELDANEX.Import
                         continue;
                     }
 
-                    // As in the text import, years outside 1995 to 2014 throw when the record is
-                    // counted and abort the import.
+                    // Years outside 1995 to 2014 throw when the record is counted and abort the
+                    // import.
                     int iYearIndex = YEAR - 1995;
 
                     DateTime Rep_date = new DateTime(YEAR, 12, 1);
@@ -1839,7 +1839,7 @@ namespace EvreTix.TELDANEX.Import
 
                 for (int i = 0; i < MaxRepYears; i++)
                 {
-                    if (iRecords[i] == 0)
+                    if (iRecords[i] >= 1)
                     {
                         protocol.Append("  Період: " + (i + 1995) + " рік" + Environment.NewLine);
                         protocol.Append("    Імпортовано рядків: " + iRecords[i].ToString() + Environment.NewLine);
@@ -1913,9 +1913,9 @@ namespace EvreTix.TELDANEX.Import
 
             string[] logAllLines = LoadFromFile(path);
 
-            // Twenty-one slots, indexed by year minus 1995, cover 1995 to 2015. Earlier years are
-            // counted under 1995.
-            int LogYears = 21;
+            // One slot per year, indexed by year minus 1995, covers 1995 to the current year.
+            // Earlier years are counted under 1995.
+            int LogYears = PERS_YEAR - 1995 + 1;
             int[] iRecords = new int[LogYears];
 
             //по порядку t1
