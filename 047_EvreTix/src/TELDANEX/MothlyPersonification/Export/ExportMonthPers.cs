@@ -76,7 +76,6 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Export
             // PerDate is stored before any export, because ReplaceNullValue reads it during
             // ExportTable.
             this.PerDate = PerDate;
-            ZOleDbConnection cn = null;
             try
             {
                 string fName = string.Empty;
@@ -302,11 +301,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Export
             }
             catch (TargetInvocationException ex)
             {
-                // This exception is taken to mean the Visual FoxPro OLE DB provider is missing.
-                // When Source is null, nothing is shown.
-                if (ex.Source != null && cn == null)
-                    MessageBox.Show("Не встановлено необхідне програмне забезпечення. " +
-                        "Запустіть файл VFPOLEDBSetup.msi з каталогу Install встановленої програми", "Увага!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // The real error is shown. A missing Visual FoxPro OLE DB provider is a possible
+                // cause, so the install hint follows the error text.
+                Exception inner = ex.InnerException ?? ex;
+                MsgBox.Show(inner.Message + "\n\nМожливо, не встановлено необхідне програмне забезпечення. " +
+                    "Запустіть файл VFPOLEDBSetup.msi з каталогу Install встановленої програми", "Увага!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
