@@ -37,11 +37,13 @@ namespace EvreTix.TELDANEX.MothlyPersonification.INDANI
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 form.bsIndani.EndEdit();
+                form.Dispose();
                 return true;
             }
             else
             {
                 form.bsIndani.CancelEdit();
+                form.Dispose();
                 return false;
             }
         }
