@@ -110,12 +110,14 @@ namespace EvreTix.TELDANEX.MothlyPersonification.INDANI
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 frm.bsIndani.EndEdit();
+                frm.Dispose();
 
                 return true;
             }
             else
             {
                 frm.bsIndani.CancelEdit();
+                frm.Dispose();
 
                 return false;
             }            
@@ -764,7 +766,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.INDANI
             this.utxtTypeProfit.Location = new System.Drawing.Point(61, 19);
             this.utxtTypeProfit.MaxLength = 1000;
             this.utxtTypeProfit.Name = "utxtTypeProfit";
-            this.utxtTypeProfit.ReadOnly = true;
+            this.utxtTypeProfit.ReadOnly = false;
             this.utxtTypeProfit.Size = new System.Drawing.Size(295, 21);
             this.utxtTypeProfit.TabIndex = 0;
             // 
