@@ -36,22 +36,24 @@ namespace EvreTix.TELDANEX.MothlyPersonification.INDANI
         /// </summary>
         public static bool CallFormIndaniSoldier(DataRowView drv, DataRow[] drs, bool isCanceled)
         {
-            FormIndaniSoldier frm = new FormIndaniSoldier();
-            frm.bsIndani.DataSource = drv;
-            frm.isCanceled = isCanceled;
-            frm.drs = drs;
-            // EndEdit commits the edits into the passed row view only on OK; any other result
-            // reverts them with CancelEdit, so the caller's row keeps its old values.
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (FormIndaniSoldier frm = new FormIndaniSoldier())
             {
-                frm.bsIndani.EndEdit();
+                frm.bsIndani.DataSource = drv;
+                frm.isCanceled = isCanceled;
+                frm.drs = drs;
+                // EndEdit commits the edits into the passed row view only on OK; any other result
+                // reverts them with CancelEdit, so the caller's row keeps its old values.
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    frm.bsIndani.EndEdit();
 
-                return true;
-            }
-            else
-            {
-                frm.bsIndani.CancelEdit();
-                return false;
+                    return true;
+                }
+                else
+                {
+                    frm.bsIndani.CancelEdit();
+                    return false;
+                }
             }
 
 
