@@ -81,24 +81,26 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
             // The array is allocated before the dialog is shown, so on cancel the caller still
             // gets six null entries rather than a null array.
             dbfPath = new string[6];
-            FormImportMonthPers import = new FormImportMonthPers();
-            if (import.ShowDialog() == DialogResult.OK)
+            using (FormImportMonthPers import = new FormImportMonthPers())
             {
-                dbfPath[0] = import.GetPath(import.utxtTbl5.Text, import.utxtImportDir.Text);
-                dbfPath[1] = import.GetPath(import.utxtTbl6.Text, import.utxtImportDir.Text);
-                dbfPath[2] = import.GetPath(import.utxtTbl7.Text, import.utxtImportDir.Text);
-                dbfPath[3] = import.GetPath(import.utxtTbl8.Text, import.utxtImportDir.Text);
-                dbfPath[4] = import.GetPath(import.utxtTbl9.Text, import.utxtImportDir.Text);
-                dbfPath[5] = import.GetPath(import.utxtTbl10.Text, import.utxtImportDir.Text);
-                // The encoding is taken from the list position, so the item order in the combo (0
-                // for WIN 1251, 1 for DOS 866) must match the CodePage values.
-                codePage = (CodePage)import.uceCodePage.SelectedIndex;
-                return true;
-            }
-            else
-            {
-                codePage = (CodePage)import.uceCodePage.SelectedIndex;
-                return false;
+                if (import.ShowDialog() == DialogResult.OK)
+                {
+                    dbfPath[0] = import.GetPath(import.utxtTbl5.Text, import.utxtImportDir.Text);
+                    dbfPath[1] = import.GetPath(import.utxtTbl6.Text, import.utxtImportDir.Text);
+                    dbfPath[2] = import.GetPath(import.utxtTbl7.Text, import.utxtImportDir.Text);
+                    dbfPath[3] = import.GetPath(import.utxtTbl8.Text, import.utxtImportDir.Text);
+                    dbfPath[4] = import.GetPath(import.utxtTbl9.Text, import.utxtImportDir.Text);
+                    dbfPath[5] = import.GetPath(import.utxtTbl10.Text, import.utxtImportDir.Text);
+                    // The encoding is taken from the list position, so the item order in the combo (0
+                    // for WIN 1251, 1 for DOS 866) must match the CodePage values.
+                    codePage = (CodePage)import.uceCodePage.SelectedIndex;
+                    return true;
+                }
+                else
+                {
+                    codePage = (CodePage)import.uceCodePage.SelectedIndex;
+                    return false;
+                }
             }
         }
 
@@ -142,7 +144,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                     // typed, so both bare names from the folder scan and full paths from the file
                     // pickers are accepted. Only text editors inside the table group box are
                     // checked, so the folder box itself is never tested here.
-                    if (!string.IsNullOrEmpty(editor.Text) && !File.Exists(teldanexPath + "\\" + editor.Text) && !File.Exists(editor.Text))
+                    if (!string.IsNullOrEmpty(editor.Text) && !File.Exists(Path.Combine(this.utxtImportDir.Text, editor.Text)) && !File.Exists(editor.Text))
                     {
                         MsgBox.Show(MonthPers.FileNotFind, Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         editor.Focus();
@@ -547,7 +549,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
             this.ultraGroupBox3.TabIndex = 0;
             this.ultraGroupBox3.Text = "Кодування";
             // uceCodePage
-            this.uceCodePage.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.uceCodePage.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             valueListItem1.DataValue = ((object)(0));
             valueListItem1.DisplayText = "WIN 1251";
             valueListItem2.DataValue = ((object)(1));
