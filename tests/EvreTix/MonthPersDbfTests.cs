@@ -126,5 +126,54 @@ namespace Tests.EvreTix
             Assert.Equal(Rows6, tab1);
             Assert.Equal(new[] { "1|38005860" }, main);
         }
+
+        /// <summary>
+        /// The tool "import from DBF" with the file of table 6 given as table 5's too, which lacks table 5's START_DT: the
+        /// protocol names the column, table 6 is stored, and table 5's document, made before its columns are checked, is
+        /// deleted again.
+        /// </summary>
+        [Fact]
+        public void ATableFileLackingAColumnLeavesNoDocumentOfThatTable()
+        {
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, PFUDEPT) VALUES (@org, '38005860', 'ТОВ Пачка', '2601')", "org", Org);
+            string dir = RegisterRun.PersonsDbf("monthpers-dbf", "TAB6", new[] { "ROWNUM", "ZO", "ZIC", "SUM_TOTAL", "SUM_INS", "SUM_MAX", "OTK", "EXP" },
+                new object[] { "1234567899", "Шевченко", "Тарас", "Григорович", 1m, 1m, null, 1000m, 220m, null, null, null });
+            string protocol = null;
+            var answer = RegisterRun.Answering(form =>
+            {
+                if (form is global::EvreTix.TELDANEX.MothlyPersonification.Import.FormImportMonthPers)
+                {
+                    form.Controls.Find("utxtTbl5", true).Single().Text = Path.Combine(dir, "TAB6.DBF");
+                    form.Controls.Find("utxtTbl6", true).Single().Text = Path.Combine(dir, "TAB6.DBF");
+                    form.Controls.Find("ubtnOk", true).OfType<Button>().Single().PerformClick();
+                }
+            }, text => protocol = text);
+            Type view = typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers);
+            using (var run = MonthPersRegisterTests.Served(Org, RegisterRun.Templates(null, null, null)))
+            try
+            {
+                global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
+                answer.Start();
+                view.GetMethod("importMonthPersDBF_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(run.Window.Tabs.Single(), new object[] { null });
+                answer.Stop();
+
+                Assert.Contains("START_DT", protocol);
+                Func<int, long> cards = form => Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = " + form, "org", Org));
+                Assert.Equal(1L, cards(5860));
+                Assert.Equal(0L, cards(5859));
+            }
+            finally
+            {
+                answer.Dispose();
+                foreach (Control tab in run.Window.Tabs.ToList())
+                    tab.Dispose();
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -133,11 +133,10 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
             // An empty protocol means no table reported anything, so the shortcut update runs only
             // after a fully clean import. A single warning for any table skips the update, even
             // when other tables were stored.
-            if (sb.Length == 0)
+            if (sb.Length == 0 && oneSheetLoaded)
             {
                 sb.Append("Імпорт виконано вдало.");
-                // This runs even when oneSheetLoaded is false, in which case the parent was just
-                // deleted. One example is a batch whose paths were all empty.
+                // This runs only when at least one table was stored, so the parent still exists.
                 MonthPers.UpdateShortCutForPerson(yrlCardCode, AutoCalcTab1);
             }
             // The header is built by inserting at position 0, so the lines appear in the reverse
@@ -155,9 +154,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
 
         /// <summary>
         /// Creates the child document under yrlCardCode and sends the file to the importer for its
-        /// form code. Each ImportTabNN deletes its own child document when nothing is stored. The
-        /// only exception is a missing column: that early return leaves the child document in
-        /// place.
+        /// form code. Each ImportTabNN deletes its own child document when nothing is stored. This
+        /// includes the early return for a missing column.
         /// </summary>
         private bool ImportDBFTable(string DbfFileName, long yrlCardCode, int formcode, ref System.Text.StringBuilder sb)
         {
@@ -237,6 +235,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                 if (!dbf.Columns.Contains(column))
                 {
                     protocol.Append(string.Format(Properties.MonthPers.WrongDbfFile, column));
+                    Reps.DeleteDocument(CardCode);
                     return false;
                 }
             }
@@ -403,6 +402,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                 if (!dbf.Columns.Contains(column))
                 {
                     protocol.Append(string.Format(Properties.MonthPers.WrongDbfFile, column));
+                    Reps.DeleteDocument(CardCode);
                     return false;
                 }
             }
@@ -553,6 +553,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                 if (!dbf.Columns.Contains(column))
                 {
                     protocol.Append(string.Format(Properties.MonthPers.WrongDbfFile, column));
+                    Reps.DeleteDocument(CardCode);
                     return false;
                 }
             }
@@ -706,6 +707,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                 if (!dbf.Columns.Contains(column))
                 {
                     protocol.Append(string.Format(Properties.MonthPers.WrongDbfFile, column));
+                    Reps.DeleteDocument(CardCode);
                     return false;
                 }
             }
@@ -900,6 +902,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                 if (!dbf.Columns.Contains(column))
                 {
                     protocol.Append(string.Format(Properties.MonthPers.WrongDbfFile, column));
+                    Reps.DeleteDocument(CardCode);
                     return false;
                 }
             }
@@ -1047,6 +1050,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
                 if (!dbf.Columns.Contains(column))
                 {
                     protocol.Append(string.Format(Properties.MonthPers.WrongDbfFile, column));
+                    Reps.DeleteDocument(CardCode);
                     return false;
                 }
             }
@@ -1213,8 +1217,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
             {
                 // When the file cannot be read, the user sees a message box and an empty table
                 // comes back. The caller's column check then fails on "ROWNUM" and reports the
-                // file as malformed. The child document is left behind, because that early return
-                // never deletes it.
+                // file as malformed. That early return deletes the child document.
                 ZvitClientInterface.MsgBox.Show(string.Format("{0}{1}{2}", string.Format(GalsaRix.ImportErrorMess, System.IO.Path.GetFileName(pathToDBF)), "\n", ex.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return dt;
             }
