@@ -1442,10 +1442,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification
 
                     FolderBrowserDialog d = new FolderBrowserDialog();
                     d.Description = EvreTix.Properties.MonthPers.SelectDir;
-                    if (d.ShowDialog() == DialogResult.OK)
+                    DialogResult dlgResult = d.ShowDialog();
+                    path = d.SelectedPath;
+                    d.Dispose();
+                    if (dlgResult == DialogResult.OK)
                     {
-                        path = d.SelectedPath;
-                        d.Dispose();
 
                         object waitControlMonthPersMain1 = null;
                         try
@@ -1832,7 +1833,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification
                         waitControlMonthPersMain1 = Globals.MainWindow.ShowWait(EvreTix.Properties.MonthPers.WaitingExportDBF);
                         (waitControlMonthPersMain1 as UserControl).Refresh();
                         ExportMonthPers em = new ExportMonthPers();
-                        em.ExportToDBF(curcardcode, "P0400B01", this.perDate);
+                        em.ExportToDBF(curcardcode, "P0400B01", this.PerDate);
                     }
                     finally
                     {
@@ -2468,11 +2469,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification
             // programmatic activation and reacts only to user navigation.
             this.RefreshGrd = true;
             // The saved indexes come from the grid before it was rebound, so the packet index is
-            // checked against the new row count. The child index is not checked: the same packet
-            // may now have fewer child rows. Example: packet 2, child 4 was active and the refresh
+            // checked against the new row count. The child index is checked as well, because the
+            // same packet may now have fewer child rows. Example: packet 2, child 4 was active and the refresh
             // returns three packets. Then Rows[2].ChildBands[0].Rows[4] is activated only if that
             // packet still has five or more children.
-            if (packetIndex <= this.ugDocTree.Rows.Count- 1)
+            if (packetIndex <= this.ugDocTree.Rows.Count- 1 && childIndex < this.ugDocTree.Rows[packetIndex].ChildBands[0].Rows.Count)
             {
                 this.ugDocTree.Rows[packetIndex].ChildBands[0].Rows[childIndex].Activate();//remeber what row was focused in order to activate it later
                 if (this.ugDocTree.ActiveRow != null)
@@ -3227,6 +3228,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification
                                 break;
                             }
                     }
+                    docData.Dispose();
                 }
                 return docState;
             }
