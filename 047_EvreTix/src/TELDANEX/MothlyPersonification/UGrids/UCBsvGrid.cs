@@ -278,6 +278,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                     docTB.InsertRow(rowCount);
                     rowCount++;
                     docRow = docTB.GetRow(rowCount - 1);
+                    docRow.SetValue("RECNO", rec_num);
                 }
                 foreach (DataColumn colmn in TAB1.Columns)
                 {
@@ -594,6 +595,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                     }
                                 }
                                 ins_pos--;
+                                counter++;
                                 // continue goes to the loop condition; man_row is dropped without
                                 // ever entering TAB1.
                                 continue;
@@ -1609,8 +1611,9 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
         public void ClearDocument()
         {
             // Очистка формы документа.
-            foreach (DataRow row in TAB1.Rows)
+            for (int i = TAB1.Rows.Count - 1; i >= 0; i--)
             {
+                DataRow row = TAB1.Rows[i];
                 // Deleting raises RowChanged with an action TAB1_RowChanged ignores, so the
                 // document table is not touched here.
                 row.Delete();
