@@ -77,5 +77,55 @@ namespace Tests.EvreTix
                 }
             }
         }
+
+        /// <summary>
+        /// Table 6 opened so in its grid (UCIndaniGrid): the user types a surname and then a name into the blank row and
+        /// leaves the row; both reach the grid's document row.
+        /// </summary>
+        [Fact]
+        public void TwoCellsTypedIntoARowBothReachTheDocument()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime period = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
+            ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            IReps reps = RegisterRun.Templates(null, null, null);
+            reps.UnloadTemplateByCode(5860);
+            reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
+
+            Type view = typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers);
+            Type indani = typeof(global::EvreTix.TELDANEX.MothlyPersonification.UGrids.UCIndaniGrid);
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            using (var run = MonthPersRegisterTests.Served(Org, reps))
+            try
+            {
+                Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org }; // the editor's load reads it
+                global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
+                var register = run.Window.Tabs.Single();
+                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single().ChildBands[0].Rows.Cast<UltraGridRow>()
+                    .Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5860);
+                view.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                var tab = Assert.IsType<global::EvreTix.UCDocMain2>(run.Window.Tabs[1]);
+                object form = typeof(global::EvreTix.UCDocEdit2).GetField("eForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tab.CurDoc);
+                var rows = (UltraGrid)indani.GetField("uGridDocTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                run.Window.Messages.Clear();
+
+                UltraGridRow row = rows.Rows[0];
+                row.Cells["TAB1_LN"].Value = "ШЕВЧЕНКО";
+                row.Cells["TAB1_NM"].Value = "ТАРАС";
+                row.Update(); // the row left
+
+                var document = (MELVILIA.Document.VisualDocument)indani.GetField("visualDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                MELVILIA.Document.Data.IDocumentRow docRow = document.GetTable("TAB1").GetRow(0);
+                Assert.Equal("ШЕВЧЕНКО|ТАРАС", docRow.GetValue("TAB1_LN") + "|" + docRow.GetValue("TAB1_NM"));
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                foreach (System.Windows.Forms.Control tab in run.Window.Tabs.ToList())
+                    tab.Dispose();
+                ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            }
+        }
     }
 }

@@ -89,13 +89,20 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 			grid.visualDoc = doc_data.GetDocumentInstance();
 			var tab1_table = grid.visualDoc.GetTable("TAB1");
 			int rowCount = tab1_table.GetRowCount();
+			int next_recno = 0;
+			for (int i = 0; i < rowCount; i++)
+			{
+				var recno_val = tab1_table.GetRow(i).GetLongValue("RECNO");
+				if (recno_val != null && Convert.ToInt32(recno_val) >= next_recno)
+					next_recno = Convert.ToInt32(recno_val) + 1;
+			}
 			for (int i = 0; i < rowCount; i++)
 			{
 				var row = tab1_table.GetRow(i);
-				// Rows without RECNO get 0 so GetDocumentRow, which matches on RECNO, can still
-				// find them.
+				// Rows without RECNO get distinct numbers above the highest one present so
+				// GetDocumentRow, which matches on RECNO, can still find each of them.
 				if (row.GetValue("RECNO") == null)
-					row.SetValue("RECNO", 0);
+					row.SetValue("RECNO", next_recno++);
 			}
 			grid.docDS = doc_data.GetDocumentDS();
 			grid.uGridDocTable.DataSource = grid.TAB1;
@@ -208,6 +215,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 					doc_table.InsertRow(doc_row_count);
 					doc_row_count++;
 					doc_row = doc_table.GetRow(doc_row_count - 1);
+					doc_row.SetValue("RECNO", recno);
 				}
 				foreach (System.Data.DataColumn dcol in TAB1.Columns)
 				{
@@ -453,7 +461,10 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 			if (idx_field == null)
 				idx_field = doc_table.GetPropertyByName("TAB1_A1");
 			if (idx_field == null)
+			{
+				visualDoc.Script.isScriptAllow = script_allow; visualDoc.StartTraceChanges();
 				return;
+			}
 			int idx_value = 1;
 			int doc_table_row_count = doc_table.GetRowCount();
 			for (int i = 0; i < doc_table_row_count; i++)
@@ -1036,7 +1047,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 		}
 		private void uGridDocTable_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
-			currentCollName = e.Cell.Column.Key;
+			currentCollName = null;
 		}
 		public void ReleaseAllEvent()
 		{
