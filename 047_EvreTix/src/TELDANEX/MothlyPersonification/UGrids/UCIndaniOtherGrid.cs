@@ -131,17 +131,27 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
             //Визуальный документ - без него данные документа не имеют смысла
             ucMD.visualDoc = doc_data.GetDocumentInstance();
 
-            // Rows without a RECNO get 0 before the DataSet is taken, so every DataTable row
-            // carries a RECNO that Convert.ToInt32 can read in the sync handlers.
+            // Rows without a RECNO get an unused number before the DataSet is taken, so every
+            // DataTable row carries a distinct RECNO that Convert.ToInt32 can read in the sync
+            // handlers.
             IDocumentTable doc_table = ucMD.visualDoc.GetTable("TAB1");
             int doc_row_count = doc_table.GetRowCount();
+            int next_recno = 0;
+            for (int i = 0; i < doc_row_count; i++)
+            {
+                object recno_obj = doc_table.GetRow(i).GetValue("RECNO");
+                if (recno_obj != null && Convert.ToInt32(recno_obj) >= next_recno)
+                {
+                    next_recno = Convert.ToInt32(recno_obj) + 1;
+                }
+            }
             for (int i = 0; i < doc_row_count; i++)
             {
                 IDocumentRow doc_row = doc_table.GetRow(i);
 
                 if (doc_row.GetValue("RECNO") == null)
                 {
-                    doc_row.SetValue("RECNO", 0);
+                    doc_row.SetValue("RECNO", next_recno++);
                 }
             }
             
@@ -1372,7 +1382,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                 MsgBox.Show("Для типу нарахувань 4, 5, 6 можна заповнювати лише позитивні значення у графах \"Cумма\"", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 uGridDocTable.ActiveCell.Row.Cells["TAB1_SUM_MAX"].Value = DBNull.Value;
 
-                                currentCollName = uGridDocTable.ActiveCell.Row.Cells["TAB1_SUM_INS"].Column.Key;
+                                currentCollName = uGridDocTable.ActiveCell.Row.Cells["TAB1_SUM_MAX"].Column.Key;
                                 ((DataRowView)uGridDocTable.ActiveCell.Row.ListObject).EndEdit();
                                 return;
                             }
@@ -1385,7 +1395,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                 MsgBox.Show("Для типу нарахувань 4, 5, 6 можна заповнювати лише позитивні значення у графах \"Cумма\"", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 uGridDocTable.ActiveCell.Row.Cells["TAB1_SUM_TOTAL"].Value = DBNull.Value;
 
-                                currentCollName = uGridDocTable.ActiveCell.Row.Cells["TAB1_SUM_INS"].Column.Key;
+                                currentCollName = uGridDocTable.ActiveCell.Row.Cells["TAB1_SUM_TOTAL"].Column.Key;
                                 ((DataRowView)uGridDocTable.ActiveCell.Row.ListObject).EndEdit();
                                 return;
                             }
