@@ -81,14 +81,20 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
             MELVILIA.Document.Data.IDocumentTable docTable = reper.visualDoc.GetTable("TAB1");
 
             int rowsCount = docTable.GetRowCount();
+            int maxRecno = -1;
+            for (int i = 0; i < rowsCount; i++)
+            {
+                object recno = docTable.GetRow(i).GetValue("RECNO");
+                if (recno != null && Convert.ToInt32(recno) > maxRecno)
+                    maxRecno = Convert.ToInt32(recno);
+            }
             for (int i = 0; i < rowsCount; i++)
             {
                 MELVILIA.Document.Data.IDocumentRow docRow = docTable.GetRow(i);
 
-                // Every row that lacks RECNO becomes 0, so several such rows share one RECNO until
-                // it is set otherwise.
+                // Every row that lacks RECNO gets the next number above the highest RECNO present.
                 if (docRow.GetValue("RECNO") == null)
-                    docRow.SetValue("RECNO", 0); //нужно работать с числами, а не строками. иначе начинаются проблемы при поиске строк для удаления
+                    docRow.SetValue("RECNO", ++maxRecno); //нужно работать с числами, а не строками. иначе начинаются проблемы при поиске строк для удаления
             }
 
             // The TAB1 and MAIN properties read docDS, so it must be assigned before the grid is
@@ -605,7 +611,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                 propInfo = docTable.GetPropertyByName("TAB1_A1");
 
             if (propInfo == null)
+            {
+                this.visualDoc.Script.isScriptAllow = beganState;
+                visualDoc.StartTraceChanges();
                 return;
+            }
 
             int num = 1;
 
@@ -1364,7 +1374,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
         /// </summary>
         public void ClearDocument()
         {
-            foreach (DataRow r in TAB1.Rows)
+            foreach (DataRow r in TAB1.Select())
                 r.Delete();
             if (MAIN.Rows.Count > 0)
             {
