@@ -74,13 +74,20 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
                 ucform.visualDoc = doc_data.GetDocumentInstance();
                 IDocumentTable doc_table = ucform.visualDoc.GetTable("TAB1");
                 int doc_row_count = doc_table.GetRowCount();
+                int max_recno = -1;
+                for (int i = 0; i < doc_row_count; i++) {
+                    object recno = doc_table.GetRow(i).GetValue("RECNO");
+                    if (recno != null && Convert.ToInt32(recno) > max_recno) {
+                        max_recno = Convert.ToInt32(recno);
+                    }
+                }
                 for (int i = 0; i < doc_row_count; i++) {
                     IDocumentRow doc_row = doc_table.GetRow(i);
                     // RowChanged, GetDocumentRow and DeleteTableRow read RECNO through
-                    // Convert.ToInt32, which throws on a missing value. So rows without one get 0
-                    // before the DataSet is taken from the document.
+                    // Convert.ToInt32, which throws on a missing value. So rows without one get the
+                    // next unused number before the DataSet is taken from the document.
                     if (doc_row.GetValue("RECNO") == null) {
-                        doc_row.SetValue("RECNO", 0);
+                        doc_row.SetValue("RECNO", ++max_recno);
                     }
                 }
                 ucform.docDS = doc_data.GetDocumentDS();
@@ -179,6 +186,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
                     doc_table.InsertRow(doc_row_count);
                     ++doc_row_count;
                     doc_row = doc_table.GetRow(doc_row_count - 1);
+                    doc_row.SetValue("RECNO", pos);
                 }
 
                 foreach (DataColumn column in TAB1.Columns) {
@@ -214,10 +222,9 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
         }
 
         /// <summary>
-        /// Returns -1 for an empty table, so the first row gets RECNO 0, the same value CreateEForm
-        /// gives document rows that had none. If every row is deleted, the loop finds nothing and
-        /// returns 0, so the next RECNO is 1. The maximum starts at 0, so negative RECNOs never
-        /// raise it.
+        /// Returns -1 for an empty table, so the first row gets RECNO 0. If every row is deleted,
+        /// the loop finds nothing and returns 0, so the next RECNO is 1. The maximum starts at 0, so
+        /// negative RECNOs never raise it.
         /// </summary>
         private int LastPosition {
             get {
@@ -409,6 +416,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
                                 if (!col.ColumnName.Equals("RECNO") &&
                                     !col.ColumnName.Equals("CARDCODE") &&
                                     !col.ColumnName.Equals("TAB1_ROWNUM") &&
+                                    !col.ColumnName.Equals("CODE") &&
                                     row1[col] != DBNull.Value) {
                                     rowsFilled = true;
                                     break;
@@ -423,7 +431,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
                                 foreach (DataColumn col in TAB1.Columns) {
                                     if (!col.ColumnName.Equals("RECNO") &&
                                         !col.ColumnName.Equals("CARDCODE") &&
-                                        !col.ColumnName.Equals("TAB1_ROWNUM")) {
+                                        !col.ColumnName.Equals("TAB1_ROWNUM") &&
+                                        !col.ColumnName.Equals("CODE")) {
                                         // Set before each write, so RowChanged mirrors exactly
                                         // this column.
                                         currentCollName = col.ColumnName;
@@ -558,6 +567,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
                 propRowNum = doc_table.GetPropertyByName("TAB1_A1");
             }
             if (propRowNum == null) {
+                ((MELVILIA.Document.Document)visualDoc).Script.isScriptAllow = oldAllowScr;
+                ((MELVILIA.Document.Document)visualDoc).StartTraceChanges();
                 return;
             }
             int curNum = 1;
