@@ -81,12 +81,19 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
       MELVILIA.Document.Data.IDocumentTable docTable = usp.visualDoc.GetTable("TAB1");
       // Every document row gets a RECNO before the DataSet is taken and bound. GetDocumentRow
       // finds document rows by it, and LastPosition converts it to int.
+      int maxRecNo = 0;
+      for (int i = 0, count = docTable.GetRowCount(); i < count; i++)
+      {
+        object recNo = docTable.GetRow(i).GetLongValue("RECNO");
+        if (recNo != null && Convert.ToInt32(recNo) > maxRecNo)
+          maxRecNo = Convert.ToInt32(recNo);
+      }
       for (int i = 0, count = docTable.GetRowCount(); i < count; i++)
       {
         MELVILIA.Document.Data.IDocumentRow row = docTable.GetRow(i);
         if (row.GetValue("RECNO") == null)
         {
-          row.SetValue("RECNO", 0);
+          row.SetValue("RECNO", ++maxRecNo);
         }
       }
       usp.docDS = doc_data.GetDocumentDS();
@@ -1269,7 +1276,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
     /// </summary>
     public void ClearDocument()
     {
-      foreach (DataRow row in TAB1.Rows)
+      foreach (DataRow row in TAB1.Select())
       {
         row.Delete();
       }
