@@ -148,6 +148,7 @@ namespace EvreTix.TELDANEX.Package
             int psum = 0;
             TELDANEXStartNum n = null;
             int Reg_Num;
+            int closedAt = 0;
             DataTable dtEDRPOUInfo;
             DataTable tSPP = null;
 
@@ -268,6 +269,41 @@ namespace EvreTix.TELDANEX.Package
                         src["Tab1_A6"].ToString().Length > 0 &&
                         src["Tab1_A7"].ToString().Length > 0)
                     {
+                        // A batch is closed when the next accepted row arrives after every 40, so no
+                        // batch is left empty. The last batch is closed after the loop so it carries
+                        // the final row count.
+                        if (Reg_Num > closedAt && Reg_Num % 40 == 0)
+                        {
+                            closedAt = Reg_Num;
+                            if (dtEDRPOUInfo.Rows.Count > 0)
+                            {
+                                mr["FIRM_RUK"] = dtEDRPOUInfo.Rows[0]["LEADFIO"];
+                                mr["FIRM_EDRPOU"] = dtEDRPOUInfo.Rows[0]["EDRPOU"];
+                            }
+
+                            mr["REP_PERDAT"] = CurrentPeriod;
+                            mr["REP_PERTYP"] = currentPeriodType;
+                            mr["CARDCODE"] = spp_crd;
+                            mr["PN"] = necw_spp;
+                            fm.AddFSPP_MAINRow(mr);
+                            IntTELDANEX.UpdateFSPP_MAIN(fm);
+                            FormYRLDoc(899, "PLG_LST.TXT", necw_spp, 2, 40, Start, spp_crd);
+                            fm = new PFUDS.FSPP_MAINDataTable();
+                            mr = fm.NewFSPP_MAINRow();
+
+                            ++necw_spp;
+                            t.FormCode = 899;
+                            t.PerDate = new DateTime(CurrentYear, 12, 1);
+                            t.PerType = (ZvitInterface.EPeriodType)perType;
+                            t.IDOrg = Client.Globals.CurrentFirm;
+                            t.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
+                            t.CtrlSum = -1;
+                            t.CrtUserId = Client.Globals.UserID;
+                            spp_crd = Reps.CreateDocument(t);
+                            if (spp_crd < 1)
+                                return false;
+                        }
+
                         PFUDS.FSPP_TAB1Row tr = (PFUDS.FSPP_TAB1Row)f1.NewFSPP_TAB1Row();
 
                         tr["Tab1_A2"] = src["Tab1_A2"];
@@ -290,37 +326,6 @@ namespace EvreTix.TELDANEX.Package
                         ++Reg_Num;
                         IntTELDANEX.UpdateFSSP_SRCPNByCode(necw_spp, Convert.ToInt64(src["CODE"]));
                     }
-                    // A batch is closed only after every 40 accepted rows, and only while more
-                    // source rows remain. The last batch is closed after the loop so it carries
-                    // the final row count.
-                    if (i + 1 < tSPP.Rows.Count && Reg_Num % 40 == 0)
-                    {
-                        FormYRLDoc(899, "PLG_LST.TXT", necw_spp, 2, 40, Start, spp_crd);
-                        if (dtEDRPOUInfo.Rows.Count > 0)
-                        {
-                            mr["FIRM_RUK"] = dtEDRPOUInfo.Rows[0]["LEADFIO"];
-                            mr["FIRM_EDRPOU"] = dtEDRPOUInfo.Rows[0]["EDRPOU"];
-                        }
-
-                        mr["REP_PERDAT"] = CurrentPeriod;
-                        mr["REP_PERTYP"] = currentPeriodType;
-                        mr["CARDCODE"] = spp_crd;
-                        mr["PN"] = necw_spp;
-                        fm.AddFSPP_MAINRow(mr);
-                        mr = fm.NewFSPP_MAINRow();
-
-                        ++necw_spp;
-                        t.FormCode = 899;
-                        t.PerDate = new DateTime(CurrentYear, 12, 1);
-                        t.PerType = (ZvitInterface.EPeriodType)perType;
-                        t.IDOrg = Client.Globals.CurrentFirm;
-                        t.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
-                        t.CtrlSum = -1;
-                        t.CrtUserId = Client.Globals.UserID;
-                        spp_crd = Reps.CreateDocument(t);
-                        if (spp_crd < 1)
-                            return false;
-                    }
                 }
 
                 IntTELDANEX.UpdateFSPP_TAB1(f1);
@@ -340,11 +345,11 @@ namespace EvreTix.TELDANEX.Package
                 IntTELDANEX.UpdateFSPP_MAIN(fm);
             }
 
-            // Leftover rows that do not fill 40 get their own label, reported as a single page.
-            // Reg_Num is 0 when the staff-basis table was empty, so no label is made in that case.
-            if (Reg_Num % 40 > 0)
+            // The rows of the last batch get their own label, reported as a single page unless
+            // they fill 40. No label is made when the last batch holds no rows.
+            if (Reg_Num > closedAt)
             {
-                FormYRLDoc(899, "PLG_LST.TXT", necw_spp, 1, Reg_Num % 40, Start, spp_crd);
+                FormYRLDoc(899, "PLG_LST.TXT", necw_spp, 1 + (Reg_Num - closedAt) / 40, Reg_Num - closedAt, Start, spp_crd);
             }
 
             DataTable tINDANI = IntTELDANEX.GetFINDANIPNIsNotNull(perType, CurrentPeriod, Client.Globals.CurrentFirm);
@@ -576,8 +581,8 @@ namespace EvreTix.TELDANEX.Package
             if (spCount % 100 > 0)
             {
                 // A partial batch gets one page per started 25 rows. For example, 60 leftover rows
-                // give 1 + 60 / 25 = 3 pages.
-                FormYRLDoc(947, "SPP.TXT", necw_ipn24, 1 + spCount % 100 / 25, spCount % 100, Start, cardcode);
+                // give (60 + 24) / 25 = 3 pages.
+                FormYRLDoc(947, "SPP.TXT", necw_ipn24, (spCount % 100 + 24) / 25, spCount % 100, Start, cardcode);
             }
 
             DataTable t652groupByIPNNotNull = IntTELDANEX.GetFFPEN6_TAB1PNIsNull(perType, CurrentPeriod, Client.Globals.CurrentFirm);
@@ -673,22 +678,22 @@ namespace EvreTix.TELDANEX.Package
                 message = "Сформовано\n";
                 if (Reg_Num > 0)
                 {
-                    // Batch and label counts are derived as 1 + rows / limit. For example, 85 rows
-                    // with a limit of 40 give 3 batches. The same pattern applies with 100, 300
-                    // and 25 below.
-                    message = message + " (СПП) Список підстав: \n   кількість рядків " + Reg_Num.ToString() + "\n   кількість пачок " + (1 + Reg_Num / 40).ToString() + "\n   кількість ярликів " + (1 + Reg_Num / 40).ToString() + "\n";
+                    // Batch and label counts are derived as (rows + limit - 1) / limit. For example,
+                    // 85 rows with a limit of 40 give 3 batches. The same pattern applies with 100,
+                    // 300 and 25 below.
+                    message = message + " (СПП) Список підстав: \n   кількість рядків " + Reg_Num.ToString() + "\n   кількість пачок " + ((Reg_Num + 39) / 40).ToString() + "\n   кількість ярликів " + ((Reg_Num + 39) / 40).ToString() + "\n";
                 }
                 if (spCount > 0)
                 {
-                    message = message + " СПИСОК ПРАЦЮЮЧИХ: \n   кількість рядків " + spCount.ToString() + "\n   кількість пачок " + (1 + spCount / 100).ToString() + "\n   кількість ярликів " + (1 + spCount / 100).ToString() + "\n";
+                    message = message + " СПИСОК ПРАЦЮЮЧИХ: \n   кількість рядків " + spCount.ToString() + "\n   кількість пачок " + ((spCount + 99) / 100).ToString() + "\n   кількість ярликів " + ((spCount + 99) / 100).ToString() + "\n";
                 }
                 if (bsvCount > 0)
                 {
-                    message = message + " БСВ: \n   кількість рядків " + bsvCount.ToString() + "\n   кількість пачок " + (1 + bsvCount / 300).ToString() + "\n   кількість ярликів " + (1 + bsvCount / 300).ToString() + "\n";
+                    message = message + " БСВ: \n   кількість рядків " + bsvCount.ToString() + "\n   кількість пачок " + ((bsvCount + 299) / 300).ToString() + "\n   кількість ярликів " + ((bsvCount + 299) / 300).ToString() + "\n";
                 }
                 if (indaniCount > 0)
                 {
-                    message = message + " IНД.ВIДОМОСТI: \n   кількість звітів " + indaniCount.ToString() + "\n   кількість пачок " + (1 + indaniCount / 25).ToString() + "\n   кількість ярликів " + (1 + indaniCount / 25).ToString() + "\n";
+                    message = message + " IНД.ВIДОМОСТI: \n   кількість звітів " + indaniCount.ToString() + "\n   кількість пачок " + ((indaniCount + 24) / 25).ToString() + "\n   кількість ярликів " + ((indaniCount + 24) / 25).ToString() + "\n";
                 }
                 if (fsum > 0)
                 {
@@ -1064,15 +1069,21 @@ namespace EvreTix.TELDANEX.Package
                                         // INDANI.TXT. The temporary folder is deleted after
                                         // zipping so the next run starts empty.
                                         System.IO.FileStream pen4TxtAppend = System.IO.File.Open(indaniFilename, System.IO.FileMode.Append, System.IO.FileAccess.Write);
-                                        foreach (DataRow dr1 in tINDANI.Rows)
+                                        try
                                         {
-                                            ++totRecCnt;
-                                            k = Convert.ToInt32(dr1["CARDCODE"]);
-                                            ExportPEN4Txt(k, prnf, pen4TxtAppend);
-                                            ++errors;
+                                            foreach (DataRow dr1 in tINDANI.Rows)
+                                            {
+                                                ++totRecCnt;
+                                                k = Convert.ToInt32(dr1["CARDCODE"]);
+                                                ExportPEN4Txt(k, prnf, pen4TxtAppend);
+                                                ++errors;
+                                            }
+                                            pen4TxtAppend.Flush();
                                         }
-                                        pen4TxtAppend.Flush();
-                                        pen4TxtAppend.Close();
+                                        finally
+                                        {
+                                            pen4TxtAppend.Close();
+                                        }
                                         FormYRL(r.CardCode, "LAB_IND.TXT");
                                         IntTELDANEX.UpdatePackageFileSizeByCardcode(r.CardCode, GetFileSize(indaniFilename));
                                     }
@@ -1381,7 +1392,13 @@ namespace EvreTix.TELDANEX.Package
                                         Directory.Delete(zipTemPath, true);
                                         return res;
                                     }
+                                    Directory.Delete(zipTemPath, true);
                                 }
+                            }
+                            else
+                            {
+                                Directory.Delete(zipTemPath, true);
+                                return false;
                             }
                         }
                         else
@@ -1397,6 +1414,16 @@ namespace EvreTix.TELDANEX.Package
                     }
                     catch (System.Exception x)
                     {
+                        if (Directory.Exists(TempPath))
+                        {
+                            try
+                            {
+                                Directory.Delete(TempPath, true);
+                            }
+                            catch (IOException)
+                            {
+                            }
+                        }
                         MsgBox.Show("Під час експорту сталася помилка." + Environment.NewLine + Environment.NewLine + x.Message, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
                     }
@@ -1585,7 +1612,7 @@ namespace EvreTix.TELDANEX.Package
 				{
 					s = "0";
 				}
-				if (nullIfZero == 4 && s == "0.00")
+				if (nullIfZero == 4 && (s == "0.00" || s == "0"))
 				{
 					s = string.Empty;
 				}
@@ -1896,13 +1923,13 @@ namespace EvreTix.TELDANEX.Package
 		
 		private bool ExportPEN6Txt(int DocCd, List<string> prnf)
 		{
-			System.IO.FileStream outf = System.IO.File.Open(System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), expPath), "IND_BSV.TXT"), System.IO.FileMode.Append, System.IO.FileAccess.Write);
 			// The batch number starts from the main record's PN and may grow when a card spans
 			// several batches.
 			DataRow r = IntTELDANEX.GetFFPEN6_MAINByCode(DocCd)[0];
 			int Num_Reg = Convert.ToInt32(r["PN"]);
 			int page = 1;
 			PFUDS.FFPEN6_TAB1DataTable dt = IntTELDANEX.GetFFPEN6_TAB1ByCode(DocCd);
+			System.IO.FileStream outf = System.IO.File.Open(System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), expPath), "IND_BSV.TXT"), System.IO.FileMode.Append, System.IO.FileAccess.Write);
 			if (dt.Rows.Count == 0)
 			{
 				outf.Close();
