@@ -264,9 +264,9 @@ namespace EvreTix.TELDANEX.Personification
                   drv["TAB1_A6"] = n_1;
                   drv["TAB1_A7"] = n_2;
                   drv["TAB1_A8"] = n_5;
-                  // With a 7-character NUM the part is left as it was in the row, so a part from
-                  // an earlier pick survives; the text box is then refreshed from the row below.
-                  if (string.IsNullOrEmpty(n_4) == false) drv["TAB1_A9"] = n_4;
+                  // With a 7-character NUM the part is cleared in the row; the text box is then
+                  // refreshed from the row below.
+                  drv["TAB1_A9"] = string.IsNullOrEmpty(n_4) ? (object)DBNull.Value : n_4;
 
                   // The editors are read-only and bound to the row, so their text is set from the
                   // row right after the write to show the new values at once.
