@@ -387,6 +387,31 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Список підстав (СПП) → Видалити запис with two grounds selected, the current one free and the other in a
+        /// packet: the packet's lock is told and neither is deleted (only the current one's was checked).</summary>
+        [Fact]
+        public void AGroundInAPacketSelectedBesideTheCurrentOneIsNotDeleted()
+        {
+            InRegister((register, window) =>
+            {
+                foreach (string pn in new[] { "NULL", "1" })
+                    ZvData.DB.ExecuteNC("INSERT INTO FSPP_SRC (IDORG, REPYEAR, PN, TAB1_A2, TAB1_A3, TAB1_A8) VALUES (@org, 2009, " + pn + ", 'ЗУ1058', '60', 'Довідка')", "org", Org);
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                tabs.SelectedTab = tabs.Tabs[2]; // the list of grounds
+                View.GetMethod("UpdateSpp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, null); // the tab's list
+                var spp = (BindingSource)View.GetField("sppBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                spp.Position = spp.Cast<DataRowView>().ToList().FindIndex(r => r["PN"] == DBNull.Value); // the free one current
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)View.GetField("ugSPP", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grid.Rows)
+                    row.Cells["TAB1_A2"].Selected = true;
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Equal("Запис сформовано в пачку, його неможливо видалити", window.Messages.Last());
+                window.Messages.Clear();
+                Assert.Equal(2L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FSPP_SRC WHERE IDORG = @org", "org", Org)));
+            });
+        }
+
         /// <summary>БСВ → Змінити запис: the record's header is read (GetFFPEN6_MAINByCode) and the line changed in its form (FormBSV) is saved.</summary>
         [Fact]
         public void AnInsuranceRecordIsChanged()

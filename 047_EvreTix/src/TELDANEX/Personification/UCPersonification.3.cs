@@ -800,8 +800,8 @@ namespace EvreTix.TELDANEX.Personification
                 case 2://СПП
                     if (sppBS.Current != null)
                     {
-                        // A row with PN filled in is locked, so only the current row's PN is
-                        // checked before any selected rows are deleted.
+                        // A row with PN filled in is locked, so the current row's PN and those of
+                        // the selected rows are checked before any rows are deleted.
                         if ((sppBS.Current as DataRowView)["PN"] != DBNull.Value)
                         {
                             MsgBox.Show(errPN, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -814,6 +814,15 @@ namespace EvreTix.TELDANEX.Personification
                                 List<UltraGridRow> selectedRows = GetSelectedRows(ugSPP);
                                 if (selectedRows.Count > 0)
                                 {
+                                    foreach (UltraGridRow row in selectedRows)
+                                    {
+                                        DataRowView drv = row.ListObject as DataRowView;
+                                        if (drv != null && drv["PN"] != DBNull.Value)
+                                        {
+                                            MsgBox.Show(errPN, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            return;
+                                        }
+                                    }
                                     for (int i = 0; i < selectedRows.Count; i++)
                                     {
                                         selectedRows[i].Delete(false);
