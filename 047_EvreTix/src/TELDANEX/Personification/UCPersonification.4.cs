@@ -574,7 +574,7 @@ namespace EvreTix.TELDANEX.Personification
 					// Other types are ignored.
 					if (kvtRow.OPERTYPE == 6 || kvtRow.OPERTYPE == 7 || kvtRow.OPERTYPE == 8)
 					{
-						FormKVT fr = new FormKVT();
+						using FormKVT fr = new FormKVT();
 						USKVT kvtCtrl = USKVT.CreateKvtInstance(kvtRow, true);
 						if (kvtCtrl == null) return;
 						kvtCtrl.Dock = DockStyle.Fill;
