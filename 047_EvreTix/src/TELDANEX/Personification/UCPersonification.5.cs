@@ -60,7 +60,7 @@ namespace EvreTix.TELDANEX.Personification
                     switch (iStatus)
                     {
                         case 2:
-                            drawParams.Graphics.DrawImage(EvreTix.Properties.Resources.chk, (cell.Rect.X + ((cell.Rect.Width - EvreTix.Properties.Resources.excl.Width) / 2)), (cell.Rect.Y + ((cell.Rect.Height - EvreTix.Properties.Resources.chk.Height) / 2)), EvreTix.Properties.Resources.chk.Width, EvreTix.Properties.Resources.chk.Height);
+                            drawParams.Graphics.DrawImage(EvreTix.Properties.Resources.chk, (cell.Rect.X + ((cell.Rect.Width - EvreTix.Properties.Resources.chk.Width) / 2)), (cell.Rect.Y + ((cell.Rect.Height - EvreTix.Properties.Resources.chk.Height) / 2)), EvreTix.Properties.Resources.chk.Width, EvreTix.Properties.Resources.chk.Height);
                             return true;
                         case 3:
                             drawParams.Graphics.DrawImage(EvreTix.Properties.Resources.excl, (cell.Rect.X + ((cell.Rect.Width - EvreTix.Properties.Resources.excl.Width) / 2)), (cell.Rect.Y + ((cell.Rect.Height - EvreTix.Properties.Resources.excl.Height) / 2)), EvreTix.Properties.Resources.excl.Width, EvreTix.Properties.Resources.excl.Height);
