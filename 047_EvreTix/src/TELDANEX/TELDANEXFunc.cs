@@ -140,12 +140,13 @@ namespace EvreTix.TELDANEX
             {
                 long parentid = 0;
                 bool isError = false;
+                int importedCount = 0;
                 // This relies on the dictionary returning entries in insertion order, which holds
                 // here because nothing is removed before enumeration. The first created document
                 // becomes parentid and is attached as IDParent to all the rest.
                 foreach (var cs in cardcodes)
                 {
-                    // Source forms with no entry in dictForm are skipped silently but are still
+                    // Source forms with no entry in dictForm are skipped silently and are not
                     // counted in the final message.
                     if (dictForm.ContainsKey(cs.Value))
                     {
@@ -164,16 +165,24 @@ namespace EvreTix.TELDANEX
                         if (parentid == 0)
                             parentid = cardcode;
 
-                        // Both documents are opened before the try block, so a failure while
-                        // opening escapes without the error message and without disposing the
-                        // first one.
+                        // The new document is opened before the try block; a failure while
+                        // opening the source is reported and the new document is still disposed.
                         var doc1 = ObjHelper.GetReps.OpenDocument(cardcode, true);
-                        var doc2 = ObjHelper.GetReps.OpenDocument(cs.Key, true);
                         try
                         {
-                            var ds = doc2.GetDocumentDS();
-                            doc1.SetDocumentDS(ds);
-                            doc1.SaveDocument(ObjHelper.GetReps);
+                            var doc2 = ObjHelper.GetReps.OpenDocument(cs.Key, true);
+                            try
+                            {
+                                var ds = doc2.GetDocumentDS();
+                                doc1.SetDocumentDS(ds);
+                                doc1.SaveDocument(ObjHelper.GetReps);
+                                importedCount++;
+                            }
+                            finally
+                            {
+                                doc2.Dispose();
+                                doc2 = null;
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -187,14 +196,12 @@ namespace EvreTix.TELDANEX
                         {
                             doc1.Dispose();
                             doc1 = null;
-                            doc2.Dispose();
-                            doc2 = null;
                         }
                     }
                 }
                 if (!isError)
                 {
-                    MsgBox.Show(string.Format("Імпортовано до періоду \"{0}\" - {1} {2}", PeriodInfo.GetPeriodAnsiName(PerDate, PerType), cardcodes.Count, cardcodes.Count == 1 ? "звіт" : "звітів"));
+                    MsgBox.Show(string.Format("Імпортовано до періоду \"{0}\" - {1} {2}", PeriodInfo.GetPeriodAnsiName(PerDate, PerType), importedCount, importedCount == 1 ? "звіт" : "звітів"));
                 }
             }
         }
@@ -256,16 +263,11 @@ namespace EvreTix.TELDANEX
 
                 isLocked = (userInfo != null);
 
-                // This line overrides the result of the remote user lookup just above, so a remote
-                // lock alone never makes this method report the document as locked; only the local
-                // tab check below can.
-                isLocked = false;
-
 
             }
 
-            // Reached both when no remote resource was found and after the override above, so a
-            // document open in a tab of this window is reported as locked.
+            // Reached when no remote lock was confirmed, so a document open in a tab of this
+            // window is reported as locked.
             if (!isLocked)
             {
                 isLocked = CheckForLocalBlocking(cd);
