@@ -65,9 +65,9 @@ namespace EvreTix
                         }
                         else
                         {
-                            // Collection items are dumped at the same depth rather than depth + 1,
-                            // so nested collections do not use up the depth limit.
-                            DumpObjectToLog(log, item, depth);
+                            // Collection items are dumped at depth + 1, so nested collections
+                            // count toward the depth limit.
+                            DumpObjectToLog(log, item, depth + 1);
                         }
                     }
                 }
