@@ -560,6 +560,10 @@ namespace EvreTix
                     (ZvitInterface.EPeriodType)FDocData.FCardData.PERTYPE
                     );
                 }
+                else
+                {
+                    packDropDwnBtn.Hide();
+                }
             }
             else
             {
