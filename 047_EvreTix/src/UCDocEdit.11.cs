@@ -83,15 +83,18 @@ namespace EvreTix
 
       Graphics graphics = System.Drawing.Graphics.FromImage(img);
       float dpi = ((ReportView)viewVisualDocument).Report.PrDpi;
+      System.Drawing.Image srcImg = img;
+      StringFormat drawFormat = null;
+      System.Drawing.Font drawFont = null;
       try
       {
         graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
         float textHeight = 0;
         int textWidth = img.Width;
-        StringFormat drawFormat = new StringFormat();
+        drawFormat = new StringFormat();
         drawFormat.LineAlignment = StringAlignment.Center;
         drawFormat.FormatFlags = StringFormatFlags.NoClip;
-        System.Drawing.Font drawFont = new System.Drawing.Font("Arial", 8, FontStyle.Italic);
+        drawFont = new System.Drawing.Font("Arial", 8, FontStyle.Italic);
         // The measured height is divided by the report's print DPI so that it can be compared with
         // the row height in the same units. Later code multiplies by the DPI again to get pixels.
         textHeight = graphics.MeasureString(signOwnerName, drawFont, textWidth, drawFormat).Height / dpi;
@@ -165,6 +168,19 @@ namespace EvreTix
         {
           graphics.Dispose();
         }
+        if (drawFont != null)
+        {
+          drawFont.Dispose();
+        }
+        if (drawFormat != null)
+        {
+          drawFormat.Dispose();
+        }
+        if (img != srcImg)
+        {
+          img.Dispose();
+        }
+        srcImg.Dispose();
       }
     }
     #region Обработка команд
