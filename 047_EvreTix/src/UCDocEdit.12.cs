@@ -799,7 +799,7 @@ namespace EvreTix
                 RestoreDirectory = true,
                 InitialDirectory = Client.Globals.MyDocuments,
                 FileName = System.IO.Path.Combine(Client.Globals.MyDocuments, fileName),
-                DefaultExt = fileName
+                DefaultExt = "txt"
             };
             if (pOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -808,9 +808,15 @@ namespace EvreTix
                 // was written.
                 if ((stream = pOpenFileDialog.OpenFile()) != null)
                 {
-                    stream.Write(data, 0, data.Length);
-                    stream.Flush();
-                    stream.Close();
+                    try
+                    {
+                        stream.Write(data, 0, data.Length);
+                        stream.Flush();
+                    }
+                    finally
+                    {
+                        stream.Close();
+                    }
                 }
                 MsgBox.Show(ZvitInterface.Doc.DocEdit.SaveFileMess, Client.Globals.PrgName);
             }
