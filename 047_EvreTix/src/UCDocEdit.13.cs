@@ -199,7 +199,8 @@ namespace EvreTix
                         }
                     }
 
-                    Doc.FDocumentName = visualDoc.GetTranslatedName(Doc.FTmpl.FTmplData.NAME);
+                    if (visualDoc != null)
+                        Doc.FDocumentName = visualDoc.GetTranslatedName(Doc.FTmpl.FTmplData.NAME);
                     Client.Globals.MainWindow.ReloadCurrentCaption();
                 }
             }
@@ -691,7 +692,7 @@ namespace EvreTix
 
         public void RestoreScroll()
         {
-            if ((viewVisualDocument != null && PreVScroll != -1) || PreHScroll != -1)
+            if (viewVisualDocument != null && (PreVScroll != -1 || PreHScroll != -1))
             {
                 viewVisualDocument.VScrollValue = PreVScroll;
                 viewVisualDocument.HScrollValue = PreHScroll;
