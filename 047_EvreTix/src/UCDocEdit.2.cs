@@ -138,7 +138,7 @@ namespace EvreTix
                 {
                     if(Client.Globals.InteropMode == PrgInteropMode.ZvitCorp)
                     {
-                        if (_IsNaklForm && FDocData.FDocSendStt == DocSendStt.NotSend)
+                        if (NaklFunction.IsNaklForm(FDocData.FormCode) && FDocData.FDocSendStt == DocSendStt.NotSend)
                             this.ReadOnly = false;
                         else
                         {
@@ -353,8 +353,8 @@ namespace EvreTix
             _IsPacketForm = ObjHelper.GetReps.CheckIsDPAPacketForm(FDocData.FormCode, PacketFormType.DeclarationAndOtherSignedByOther);
             _IsNaklForm = NaklFunction.IsNaklForm(FDocData.FormCode);
             packDropDwnBtn = new PacketDropDownBtn();
-            // _IsNaklForm is set only here, after the read-only decision above used it, so that
-            // corporate-mode exception sees the field's earlier value.
+            // _IsNaklForm is set only here; the read-only decision above checks the form code
+            // directly for the corporate-mode exception.
             EnableNativeAutoInc(false);
 
             LogEvent(LogEnum.Open);
