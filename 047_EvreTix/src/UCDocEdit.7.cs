@@ -289,7 +289,7 @@ namespace EvreTix
                     if (item != FDocData.FCardCode)
                     {
                         ObjHelper.GetReps.CloseDocument(item);
-                        doc.Dispose();
+                        doc?.Dispose();
                         doc = null;
                     }
                 }
