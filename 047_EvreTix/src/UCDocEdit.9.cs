@@ -47,7 +47,7 @@ namespace EvreTix
 				}
 				else
 				{
-					partnerEDRPOU = VisualDoc.GetValue("EDRPOUBUY").ToString();
+					partnerEDRPOU = VisualDoc.GetValue("EDRPOUBUY") == null ? string.Empty : VisualDoc.GetValue("EDRPOUBUY").ToString();
 
 				}
 			}
@@ -386,10 +386,9 @@ namespace EvreTix
 					ZvitInterface.UniCrypt.UniCryptWrapper.Crypt_ThrdTerm();
 				}
 
-				// A Cancel or Error result ends the method before the status is refreshed at the
+				// A Cancel result ends the method before the status is refreshed at the
 				// end.
-				if (result.ContainsValue(ZvitShared.Mechanics.Mailer.SendResult.Cancel) ||
-					result.ContainsValue(ZvitShared.Mechanics.Mailer.SendResult.Error))
+				if (result.ContainsValue(ZvitShared.Mechanics.Mailer.SendResult.Cancel))
 				{ //Операция прервана, ничего не делаем
 					return;
 				}
