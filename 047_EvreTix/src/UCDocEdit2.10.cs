@@ -410,7 +410,7 @@ namespace EvreTix
                     this.eForm.RefreshEFormMenu();
                 }
 
-                if (this.Doc != null && NaklFunction.IsNaklForm(this.Doc.FormCode))
+                if (this.Doc != null && _EditParams != null && NaklFunction.IsNaklForm(this.Doc.FormCode))
                 {
                     // Проверяем наличие прав на скачку zip
                     AccessSettingsEventArgs eCAArgs = new AccessSettingsEventArgs();
@@ -813,6 +813,7 @@ namespace EvreTix
                 if (datePicker.DialogResult == DialogResult.OK)
                     for (int i = 0; i < tab.Count(); i++)
                         tab.GetRow(i).SetValue("TAB1_A8", datePicker.selectedDate);
+                datePicker.Dispose();
                 RefreshDocument();
             }
         }
