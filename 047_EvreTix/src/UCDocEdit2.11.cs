@@ -27,6 +27,11 @@ public partial class UCDocEdit2: UserControl, IDocumentOperation, ITabUserContro
     {
         // A new manager is built on every call, and SetDefaultActionLabels calls this each time
         // the action labels are refreshed.
+        if (_TBManager != null)
+        {
+            _TBManager.ToolClick -= TbManager_ToolClick;
+            _TBManager.Dispose();
+        }
         _TBManager = new UltraToolbarsManager();
 
         _TBManager.ToolClick += TbManager_ToolClick;
@@ -51,7 +56,7 @@ public partial class UCDocEdit2: UserControl, IDocumentOperation, ITabUserContro
         _TBManager.ImageSizeSmall = new Size(36, 36);
 
         // Шрифт і кольори
-        var globalFont = new Font("Verdana", 12, FontStyle.Regular);
+        using var globalFont = new Font("Verdana", 12, FontStyle.Regular);
         var greenColor = Color.Black;
         var appBackColor = Color.White;
         _TBManager.Appearance.FontData.Name = globalFont.Name;
@@ -261,7 +266,7 @@ public partial class UCDocEdit2: UserControl, IDocumentOperation, ITabUserContro
         ultraLabelDocState.Text = head;
         // Cards whose CHARCODE starts with C11001 get three extra actions, each on its own line
         // after the first.
-        if (FDocData.FCardData.CHARCODE.StartsWith("C11001"))
+        if (!FDocData.FCardData.IsCHARCODENull() && FDocData.FCardData.CHARCODE.StartsWith("C11001"))
         {
             actions = actions + DocEditAction.DOT + DocEditAction.FillC1100101Dod;
             actions = actions + DocEditAction.BR + DocEditAction.DOT + DocEditAction.ExpC1100101ToJSON;
@@ -515,7 +520,8 @@ public partial class UCDocEdit2: UserControl, IDocumentOperation, ITabUserContro
         _ = ZvitClientInterface.Client.Globals.MainWindow;
         SetActionLabels();
         //Відразу при відкритті картки треба наносити QR
-        PrintingBase.SetDocInfoQR(ZvitClientInterface.Client.Globals.Ctx, Doc, viewVisualDocument.VisualDocument);
+        if (viewVisualDocument != null)
+            PrintingBase.SetDocInfoQR(ZvitClientInterface.Client.Globals.Ctx, Doc, viewVisualDocument.VisualDocument);
         PrintingBase.FillSigners(ZvitClientInterface.Client.Globals.Ctx, true, Doc, RebuildReport, false);
         if (viewVisualDocument != null)
         {
