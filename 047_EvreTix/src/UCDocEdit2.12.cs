@@ -101,7 +101,8 @@ namespace EvreTix
                 else
                 {
                     string v;
-                    if (GetConfigValue("user-cardcode-auto-calc_" + ZvitClientInterface.Client.Globals.UserID.ToString() + "_" + FDocData.FTmpl.FTmplData.CHARCODE, out v))
+                    if (FDocData != null && FDocData.FTmpl.FTmplData != null
+                        && GetConfigValue("user-cardcode-auto-calc_" + ZvitClientInterface.Client.Globals.UserID.ToString() + "_" + FDocData.FTmpl.FTmplData.CHARCODE, out v))
                     {
                         if (at is Infragistics.Win.UltraWinToolbars.StateButtonTool)
                         {
@@ -173,8 +174,8 @@ namespace EvreTix
                 ((DocumentChanged
                 && (FDocData.FDocState == DocState.Canceled 
                     || FDocData.FDocState == DocState.New 
-                    || (_SubSystem != ZvitInterface.SubSystems.ModuleApprovalPJ && ((MELVILIA.Report.Control.ReportView)this.viewVisualDocument).PartialEditMode)
-                    || (_SubSystem != ZvitInterface.SubSystems.ModuleJournals && ((MELVILIA.Report.Control.ReportView)this.viewVisualDocument).PartialEditMode)
+                    || (_SubSystem != ZvitInterface.SubSystems.ModuleApprovalPJ && _SubSystem != ZvitInterface.SubSystems.ModuleJournals
+                        && ((MELVILIA.Report.Control.ReportView)this.viewVisualDocument).PartialEditMode)
                     ))
                 || _NeedToSaveErrorList
                 || IsFirstTimeOpen))
