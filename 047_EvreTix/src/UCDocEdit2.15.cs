@@ -99,8 +99,9 @@ namespace EvreTix
                         return;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MsgBox.Show(ex.Message, MessageBoxIcon.Error);
                     return;
                 }
 
