@@ -60,6 +60,7 @@ namespace EvreTix
             try
             {
                 var filename = dialog.FileName;
+                dialog.Dispose();
                 try
                 {
                     XmlNodeList nodeList = MELVILIA.Config.XmlUtils.Load(filename).DocumentElement.SelectNodes("Rows/Row");
@@ -77,8 +78,7 @@ namespace EvreTix
                     foreach (XmlNode node in nodeList)
                     {
                         // A non-numeric WIC_CD throws FormatException, and a missing element
-                        // throws NullReferenceException. Neither is handled by the XmlException
-                        // catch below.
+                        // throws NullReferenceException. Both are handled by the catch below.
                         var wic_cd = Convert.ToInt32(node.SelectSingleNode("WIC_CD").InnerText);
                         // Each record goes to exactly one table by WIC_CD: codes in this list go
                         // to TAB1, 2 and 8 go to TAB6, 11 and 12 go to TAB3. Any other code is
@@ -129,7 +129,7 @@ namespace EvreTix
                         }
                     }
                 }
-                catch (XmlException)
+                catch (Exception ex) when (ex is XmlException || ex is FormatException || ex is NullReferenceException)
                 {
                     ZvitClientInterface.MsgBox.Show("Некорректна структура файлу", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
