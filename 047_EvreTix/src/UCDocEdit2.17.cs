@@ -314,6 +314,7 @@ namespace EvreTix
                 catch (DocOperationException caught)
                 {
                     MsgBox.Show(caught.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 if (lookDoc != null)
