@@ -92,7 +92,7 @@ namespace EvreTix
 
             #region «Пакет документов» доступен для Многофункционального документа и «РАСЧЕТ страховых взносов на обязательное государственное социальное страхование на случай травматизма на производстве и профессиональных заболеваний» (ЕСППЗЗТ...)
             // GRPCODE is checked for null first because reading a null typed-dataset column
-            // throws; the check further down reads GRPCODE without that guard.
+            // throws.
             if (!FDocData.FTmpl.FTmplData.IsGRPCODENull() && FDocData.FTmpl.FTmplData.GRPCODE == "PD0101") {
                 if (FDocData.DisabledMenuItemsList == null)
                     FDocData.DisabledMenuItemsList = new List<string>();
@@ -112,7 +112,7 @@ namespace EvreTix
             #region «Рассчитать дату начала страхового случая» доступен только для документов с кодом «С11002».
             // Any group code other than C11002, including a null one, disables the insured-event
             // start-date fill action.
-            if (FDocData.FTmpl.FTmplData.GRPCODE != "C11002") {
+            if (FDocData.FTmpl.FTmplData.IsGRPCODENull() || FDocData.FTmpl.FTmplData.GRPCODE != "C11002") {
                 if (FDocData.DisabledMenuItemsList == null)
                     FDocData.DisabledMenuItemsList = new List<string>();
                 FDocData.DisabledMenuItemsList.Add("Fill_C1100201_Date_Group");
