@@ -170,7 +170,7 @@ namespace EvreTix
           if (!isAccess2)
               this.FDocData.DisabledMenuItemsList.Add("del");
           if (!isAccess3)
-              this.FDocData.DisabledMenuItemsList.Add("del");
+              this.FDocData.DisabledMenuItemsList.Add("copy");
           if (!isAccess4)
           {
               this.FDocData.DisabledMenuItemsList.Add("print");
