@@ -309,9 +309,9 @@ namespace EvreTix
             frm.Visible = true;
 
             this.viewVisualDocument.ActivePage.SetFirstFocusCtrl();
-            // Wrap-around restarts at row 0; cellnumber is left as it was, so on row 0 cells up to
-            // the old cell index are still skipped.
+            // Wrap-around restarts at row 0 and cell 0, so every cell on row 0 is searched again.
             LastFindedCell.rownumber = 0;
+            LastFindedCell.cellnumber = 0;
             SearchFromCurr2();
         }
 
