@@ -81,10 +81,9 @@ namespace EvreTix
                     if (cardCode == FDocData.FCardCode) { docData = FDocData; }
                     else { docData = ObjHelper.GetReps.OpenDocument(cardCode, false); }
 
-                    // The excise check uses the edited document's card code, not the loop's
-                    // cardCode, so once it passes, every document in the packet is skipped and
-                    // counted as ready without any checks.
-                    if (ObjHelper.GetNakl.CanSendDPAIncomingExciseInvoice(FDocData.FCardCode))
+                    // A packet document that passes the excise check is skipped and counted as
+                    // ready without any further checks.
+                    if (ObjHelper.GetNakl.CanSendDPAIncomingExciseInvoice(cardCode))
                     {
                         selectedDocReady = true;
                         continue;
@@ -225,11 +224,11 @@ namespace EvreTix
                 {
                     // Only documents opened inside this loop are closed and disposed; the edited
                     // document (FDocData) stays owned by the panel. If OpenDocument throws,
-                    // docData is still null here and Dispose will throw a NullReferenceException.
+                    // docData is still null here and there is nothing to dispose.
                     if (cardCode != FDocData.FCardCode) 
                     { 
                         ObjHelper.GetReps.CloseDocument(cardCode); 
-                        docData.Dispose(); 
+                        docData?.Dispose(); 
                         docData = null; 
                     }
                 }
