@@ -58,508 +58,518 @@ namespace EvreTix
             DocStatus oldStatus = FDocData.FStatus;
             int errCount = FDocData.ErrorInfo == null ? 0 : FDocData.ErrorInfo.Count;
             // Auto-calculation stays off while the check runs, so that posting and restoring data
-            // does not recalculate. It is switched back to the user's setting at the end. The
-            // early returns above happen before it is turned off.
+            // does not recalculate. It is switched back to the user's setting in the finally block,
+            // also when the check throws. The early returns above happen before it is turned off.
             this.visualDoc.AutoCalcEnabled = false;
-            List<ErorrInfo> dsComparisonError = new List<ErorrInfo>();
-            // Recalculation comparison runs for form part 24, and for form part 3 unless the
-            // template's form group is 108.
-            if (FDocData.FTmpl.FormPart == 24 ||
-                (FDocData.FTmpl.FormPart == 3 &&
-                    (RepManagerObject.GetFormGroup((long)FDocData.FTmpl.FTmplData.CODE) != 108)))
-            {
-                try
-                {
-                    PostDocumentData();
-                    VisualDocDSConverter docDSConverter = new VisualDocDSConverter(this.visualDoc, false, true);
-                    // Snapshot of the values as they stand before the script recalculates.
-                    // FillSysErrorList treats it as the reference and the post-calculation data
-                    // set as the computed side.
-                    DataSet calculatedDS = docDSConverter.GetDS();
-                    if (VisualDoc.Script.GlobalVarList != null)
-                    {
-                        // Scripts can read CheckDoc to tell a check run from a normal
-                        // recalculation. It is set to 1 only for the duration of
-                        // CalculateDocument.
-                        if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
-                        {
-                            VisualDoc.Script.GlobalVarList["CheckDoc"] = 1;
-                        }
-                        else
-                        {
-                            VisualDoc.Script.GlobalVarList.Add("CheckDoc", 1);
-                        }
-                    }
-                    VisualDoc.Script.CalculateDocument();
-                    // Each field whose stored value differs from the recalculated one becomes an
-                    // error here. For example, a stored 100 against a computed 120 gives one entry
-                    // for that field.
-                    FillSysErrorList(dsComparisonError, calculatedDS, docDSConverter.GetDS());
-                    // The recalculation has already overwritten the form, so the user's values are
-                    // written back from the snapshot. Scripts are switched off during SetDS so
-                    // that writing them back does not trigger another recalculation.
-                    if (dsComparisonError.Count > 0)
-                    {
-                        bool lastDSChangable = VisualDoc.Script.isScriptAllow;
-                        try
-                        {
-                            VisualDoc.Script.isScriptAllow = false;
-                            docDSConverter.SetDS(calculatedDS);
-                        }
-                        finally
-                        {
-                            // Restored in finally so that a failing SetDS cannot leave scripts
-                            // disabled for the rest of the session.
-                            VisualDoc.Script.isScriptAllow = lastDSChangable;
-                        }
-                    }
-                }
-                finally
-                {
-                    if (VisualDoc.Script.GlobalVarList != null)
-                    {
-                        if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
-                        {
-                            VisualDoc.Script.GlobalVarList["CheckDoc"] = 0;
-                        }
-                        else
-                        {
-                            VisualDoc.Script.GlobalVarList.Add("CheckDoc", 0);
-                        }
-                    }
-                }
-            }
-
-            List<ErorrInfo> dsWarningList = new List<ErorrInfo>();
-            // Same compare-and-restore cycle as above, but for Holdings the differences are
-            // collected as warnings, not errors. They are appended to WarningList near the end.
-            if (this._SubSystem == SubSystems.Holdings)
-            {
-                try
-                {
-                    PostDocumentData();
-                    VisualDocDSConverter docDSConverter = new VisualDocDSConverter(this.visualDoc, false, true);
-                    DataSet calculatedDS = docDSConverter.GetDS();
-                    int st = 1;
-                    if (VisualDoc.Script.GlobalVarList != null)
-                    {
-                        if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
-                        {
-                            VisualDoc.Script.GlobalVarList["CheckDoc"] = st;
-                        }
-                        else
-                        {
-                            VisualDoc.Script.GlobalVarList.Add("CheckDoc", st);
-                        }
-                    }
-                    VisualDoc.Script.CalculateDocument();
-                    // The comparison runs against a fresh GetDS taken after CalculateDocument. The
-                    // first snapshot stays untouched for the restore.
-                    FillSysErrorList(dsWarningList, calculatedDS, docDSConverter.GetDS());
-                    if (dsWarningList.Count > 0)
-                    {
-                        bool lastDSChangable = VisualDoc.Script.isScriptAllow;
-                        try
-                        {
-                            VisualDoc.Script.isScriptAllow = false;
-                            docDSConverter.SetDS(calculatedDS);
-                        }
-                        finally
-                        {
-                            VisualDoc.Script.isScriptAllow = lastDSChangable;
-                        }
-                    }
-                }
-                finally
-                {
-                    if (VisualDoc.Script.GlobalVarList != null)
-                    {
-                        if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
-                        {
-                            VisualDoc.Script.GlobalVarList["CheckDoc"] = 0;
-                        }
-                        else
-                        {
-                            VisualDoc.Script.GlobalVarList.Add("CheckDoc", 0);
-                        }
-                    }
-                }
-            }
-            // выполняем проверки на уровне MELVILIA (описанные в EDIT)
             try
             {
-                VisualDoc.Check();
-            }
-            catch
-            {
-                VisualDoc.Check();
-            }
-
-            bool isPNForm = NaklFunction.IsPNForm(this.Doc.FormCode) || NaklFunction.IsD2Form(this.Doc.FormCode);
-            if (!isPNForm)
-            {
-                if (RepManagerObject.NeedToValidate())
+                List<ErorrInfo> dsComparisonError = new List<ErorrInfo>();
+                // Recalculation comparison runs for form part 24, and for form part 3 unless the
+                // template's form group is 108.
+                if (FDocData.FTmpl.FormPart == 24 ||
+                    (FDocData.FTmpl.FormPart == 3 &&
+                        (RepManagerObject.GetFormGroup((long)FDocData.FTmpl.FTmplData.CODE) != 108)))
                 {
-                    // XSD validation is skipped in e-form mode except for group codes starting
-                    // with J or F. It is also skipped for form part 27.
-                    if (!this.IsEFormMode || FDocData.FTmpl.FTmplData.GRPCODE.StartsWith("J") || FDocData.FTmpl.FTmplData.GRPCODE.StartsWith("F"))
-                        if (FDocData.FTmpl.FormPart != 27) // Это не PDV Service для тех. поддержки
-                        {
-                            ZDocExpItem item = null;
-                            try
-                            {
-                                // A failing validation call is swallowed and item stays null, so
-                                // no schema errors are added.
-                                item = ObjHelper.GetReps.ValidateDocAccordingXSD(FDocData.FCardCode, this.VisualDoc);
-                            }
-                            catch
-                            {
-                            }
-                            if (item != null)
-                            {
-                                if (item.ValidationException != null && item.ValidationException.ErrorCollection != null)
-                                {
-
-                                    foreach (string error in item.ValidationException.ErrorCollection)
-                                    {
-                                        // Validator messages are split on '^' as
-                                        // field^line^message or field^message. Anything else is
-                                        // taken whole as the message. For example, "R01G3^2^text"
-                                        // gives field R01G3, line 2 and message text.
-                                        string[] errArray = error.Split(new char[] { '^' }, StringSplitOptions.RemoveEmptyEntries);
-                                        string field = string.Empty;
-                                        int? line = null;
-                                        string errorMsg = string.Empty;
-                                        if (errArray.Length == 3)
-                                        {
-                                            field = errArray[0];
-                                            field = this.VisualDoc.GetPropertyInfo(field).Name;
-                                            try
-                                            {
-                                                // An unparseable line number leaves line null. The
-                                                // error is still added without a row.
-                                                line = Convert.ToInt32(errArray[1]);
-                                            }
-                                            catch { }
-                                            errorMsg = errArray[2];
-                                        }
-                                        else if (errArray.Length == 2)
-                                        {
-                                            field = errArray[0];
-                                            field = this.VisualDoc.GetPropertyInfo(field).Name;
-                                            errorMsg = errArray[1];
-                                        }
-                                        else
-                                        {
-                                            errorMsg = errArray[0];
-                                        }
-                                        ErorrInfo tmpErr = new ErorrInfo(field, errorMsg, line);
-                                        // The schema's nil-related message is replaced by a prompt
-                                        // to fill in the person who drew up the invoice.
-                                        if (tmpErr.errorMessage.Contains("nillable") && tmpErr.errorMessage.Contains("nil"))
-                                            tmpErr.errorMessage = "Заповніть поле особи, яка склала податкову накладну";
-                                        this.visualDoc.ErrorInfoList.Add(tmpErr);
-                                    }
-                                }
-                            }
-
-                        }
-                }
-            }
-
-
-
-            if (isPNForm || IsExciseForm)
-            {
-                if (Client.Globals.NNCheckSigner)
-                {
-                    string respPersFieldName = isPNForm ? NaklFunction.RespPersonField : NaklFunction.RespPersonFieldExcise;
-
-                    // A failed signer check adds one error on the responsible-person field.
-                    // AddSignerCheckError does nothing if that field already has an error.
-                    bool signerCheckPassed = CheckNaklSigner(false);
-                    if (!signerCheckPassed)
-                        AddSignerCheckError(respPersFieldName);
-                }
-            }
-
-            //RROGrpSignerCheck
-            if (NaklFunction.IsRROGrpSignerCheck(this._GrpCode) && Client.Globals.RROCheckSigner)
-            {
-                bool signerCheckPassed = this.CheckDocumentSigner(false);
-                if (!signerCheckPassed)
-                    AddSignerCheckError(NaklFunction.RespPersonFieldExcise);
-            }
-
-            if (isPNForm && _NeedCheckPartner)
-            {
-                // The registry check runs only when the document has no errors at all at this
-                // point, so schema and signer errors suppress it.
-                if (this.visualDoc.ErrorInfoList == null || this.visualDoc.ErrorInfoList.Count == 0)
-                {
-                    // Documents whose N4 value is in conditionalIPNs are not sent to the registry.
-                    if (!PDRstUtils.EDKChecksDisabled && !conditionalIPNs.Contains(visualDoc.GetStringValue("N4")))
+                    try
                     {
-                        PartnerInfo partner = new PartnerInfo();
-                        partner.CardCode = FDocData.FCardCode;
-                        partner.EDRPOU = visualDoc.GetStringValue("EDR_POK");
-                        partner.Dept = visualDoc.GetStringValue("DEPT_POK");
-                        partner.IPN = visualDoc.GetStringValue("N4");
-                        partner[PartnerField.A1] = visualDoc.GetStringValue("N3");
-                        partner[PartnerField.Name] = visualDoc.GetStringValue("N5");
-                        partner[PartnerField.Address] = visualDoc.GetStringValue("N6");
-                        partner.DocDate = NaklFunction.IsPNForm(FDocData.FormCode) ? visualDoc.GetDateValue("N11") : visualDoc.GetDateValue("N15");
-                        partner.FormCode = this.Doc.FormCode;
-
-                        DocEDKCheckHelper checkHelper = new DocEDKCheckHelper(Client.Globals.Ctx, true);
-                        List<PartnerInfo> partners = new List<PartnerInfo>() { partner };
-                        checkHelper.CheckPartner(partners);
-                        // The resolution dialog opens only for a completed check with a few
-                        // mismatches. A failed check skips straight to the status block below.
-                        if (!partners[0].IsFailed && partners[0].DocCheckResult == PartnerCheckDocResult.FewMismatch)
+                        PostDocumentData();
+                        VisualDocDSConverter docDSConverter = new VisualDocDSConverter(this.visualDoc, false, true);
+                        // Snapshot of the values as they stand before the script recalculates.
+                        // FillSysErrorList treats it as the reference and the post-calculation data
+                        // set as the computed side.
+                        DataSet calculatedDS = docDSConverter.GetDS();
+                        if (VisualDoc.Script.GlobalVarList != null)
                         {
-                            if (checkHelper.SyncResult == PartnerSyncResult.NoConnection && partners[0].IsNotUpdated)
-                                partners[0].SyncStatus = PartnerSyncResult.NoConnection;
-
-                            ResolvePartnerFormParams resolveParams = new ResolvePartnerFormParams()
+                            // Scripts can read CheckDoc to tell a check run from a normal
+                            // recalculation. It is set to 1 only for the duration of
+                            // CalculateDocument.
+                            if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
                             {
-                                PartnersInfo = partners,
-                            };
-                            FormResolveFewPartnerMismatch.Show(resolveParams);
-                            // Whether the registry returned DateFrom decides which answer from the
-                            // dialog applies, OutOptionsPresent or OutOptionsAbsent.
-                            if (partners[0].DateFrom.HasValue)
-                            {
-                                switch (resolveParams.OutOptionsPresent)
-                                {
-                                    case ResolveMismatchOptions.UpdateDocToCentralRefBook:
-                                        checkHelper.UpdateDocument(partners[0], FDocData);
-                                        RefreshDocument();
-                                        if (!partners[0].IsMissingCentralRefBookInfo())
-                                        {
-                                            // CHECKCONTR is 1 when registry info is present after
-                                            // updating the document. It is 3 when info is missing
-                                            // and there was no connection, and 0 otherwise.
-                                            visualDoc.SetValue("CHECKCONTR", 1);
-                                        }
-                                        else if (partners[0].SyncStatus == PartnerSyncResult.NoConnection)
-                                        {
-                                            visualDoc.SetValue("CHECKCONTR", 3);
-                                        }
-                                        else
-                                        {
-                                            visualDoc.SetValue("CHECKCONTR", 0);
-                                        }
-                                        break;
-                                    default:
-                                        if (!partners[0].IsMissingCentralRefBookInfo())
-                                        {
-                                            // The user kept the mismatch. The flag is stored both
-                                            // in the document and through
-                                            // UpdateCentralRefBookCheckFlag.
-                                            visualDoc.SetValue("CHECKCONTR", 2);
-                                            ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
-                                                FDocData.FCardCode, FDocData.FormCode,
-                                                PartnerCheckDocResult.FewMismatch);
-                                        }
-                                        else if (partners[0].SyncStatus == PartnerSyncResult.NoConnection)
-                                        {
-                                            visualDoc.SetValue("CHECKCONTR", 3);
-                                            ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
-                                                FDocData.FCardCode, FDocData.FormCode,
-                                                PartnerCheckDocResult.NoConnection);
-                                        }
-                                        else
-                                        {
-                                            visualDoc.SetValue("CHECKCONTR", 0);
-                                            ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
-                                                FDocData.FCardCode, FDocData.FormCode,
-                                                PartnerCheckDocResult.Undefined);
-                                        }
-                                        break;
-                                }
+                                VisualDoc.Script.GlobalVarList["CheckDoc"] = 1;
                             }
                             else
                             {
-                                switch (resolveParams.OutOptionsAbsent)
+                                VisualDoc.Script.GlobalVarList.Add("CheckDoc", 1);
+                            }
+                        }
+                        VisualDoc.Script.CalculateDocument();
+                        // Each field whose stored value differs from the recalculated one becomes an
+                        // error here. For example, a stored 100 against a computed 120 gives one entry
+                        // for that field.
+                        FillSysErrorList(dsComparisonError, calculatedDS, docDSConverter.GetDS());
+                        // The recalculation has already overwritten the form, so the user's values are
+                        // written back from the snapshot. Scripts are switched off during SetDS so
+                        // that writing them back does not trigger another recalculation.
+                        if (dsComparisonError.Count > 0)
+                        {
+                            bool lastDSChangable = VisualDoc.Script.isScriptAllow;
+                            try
+                            {
+                                VisualDoc.Script.isScriptAllow = false;
+                                docDSConverter.SetDS(calculatedDS);
+                            }
+                            finally
+                            {
+                                // Restored in finally so that a failing SetDS cannot leave scripts
+                                // disabled for the rest of the session.
+                                VisualDoc.Script.isScriptAllow = lastDSChangable;
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (VisualDoc.Script.GlobalVarList != null)
+                        {
+                            if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
+                            {
+                                VisualDoc.Script.GlobalVarList["CheckDoc"] = 0;
+                            }
+                            else
+                            {
+                                VisualDoc.Script.GlobalVarList.Add("CheckDoc", 0);
+                            }
+                        }
+                    }
+                }
+
+                List<ErorrInfo> dsWarningList = new List<ErorrInfo>();
+                // Same compare-and-restore cycle as above, but for Holdings the differences are
+                // collected as warnings, not errors. They are appended to WarningList near the end.
+                if (this._SubSystem == SubSystems.Holdings)
+                {
+                    try
+                    {
+                        PostDocumentData();
+                        VisualDocDSConverter docDSConverter = new VisualDocDSConverter(this.visualDoc, false, true);
+                        DataSet calculatedDS = docDSConverter.GetDS();
+                        int st = 1;
+                        if (VisualDoc.Script.GlobalVarList != null)
+                        {
+                            if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
+                            {
+                                VisualDoc.Script.GlobalVarList["CheckDoc"] = st;
+                            }
+                            else
+                            {
+                                VisualDoc.Script.GlobalVarList.Add("CheckDoc", st);
+                            }
+                        }
+                        VisualDoc.Script.CalculateDocument();
+                        // The comparison runs against a fresh GetDS taken after CalculateDocument. The
+                        // first snapshot stays untouched for the restore.
+                        FillSysErrorList(dsWarningList, calculatedDS, docDSConverter.GetDS());
+                        if (dsWarningList.Count > 0)
+                        {
+                            bool lastDSChangable = VisualDoc.Script.isScriptAllow;
+                            try
+                            {
+                                VisualDoc.Script.isScriptAllow = false;
+                                docDSConverter.SetDS(calculatedDS);
+                            }
+                            finally
+                            {
+                                VisualDoc.Script.isScriptAllow = lastDSChangable;
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (VisualDoc.Script.GlobalVarList != null)
+                        {
+                            if (VisualDoc.Script.GlobalVarList.ContainsKey("CheckDoc"))
+                            {
+                                VisualDoc.Script.GlobalVarList["CheckDoc"] = 0;
+                            }
+                            else
+                            {
+                                VisualDoc.Script.GlobalVarList.Add("CheckDoc", 0);
+                            }
+                        }
+                    }
+                }
+                // выполняем проверки на уровне MELVILIA (описанные в EDIT)
+                try
+                {
+                    VisualDoc.Check();
+                }
+                catch
+                {
+                    VisualDoc.Check();
+                }
+
+                bool isPNForm = NaklFunction.IsPNForm(this.Doc.FormCode) || NaklFunction.IsD2Form(this.Doc.FormCode);
+                if (!isPNForm)
+                {
+                    if (RepManagerObject.NeedToValidate())
+                    {
+                        // XSD validation is skipped in e-form mode except for group codes starting
+                        // with J or F. It is also skipped for form part 27.
+                        if (!this.IsEFormMode || FDocData.FTmpl.FTmplData.GRPCODE.StartsWith("J") || FDocData.FTmpl.FTmplData.GRPCODE.StartsWith("F"))
+                            if (FDocData.FTmpl.FormPart != 27) // Это не PDV Service для тех. поддержки
+                            {
+                                ZDocExpItem item = null;
+                                try
                                 {
-                                    case ResolveMismatchOptions.UpdateDocToCentralRefBook:
-                                        checkHelper.UpdateDocument(partners[0], FDocData);
-                                        RefreshDocument();
-                                        break;
-                                    case ResolveMismatchOptions.UpdateCentralRefBookByDoc:
-                                        checkHelper.UpdateRefBook(partners[0]);
-                                        break;
-                                    default:
-                                        if (checkHelper.SyncResult == PartnerSyncResult.NoConnection)
-                                        {
-                                            ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
-                                                FDocData.FCardCode, FDocData.FormCode,
-                                                PartnerCheckDocResult.NoConnection);
-                                        }
-                                        else
-                                        {
-                                            ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
-                                                FDocData.FCardCode, FDocData.FormCode,
-                                                PartnerCheckDocResult.Undefined);
-                                        }
-                                        break;
+                                    // A failing validation call is swallowed and item stays null, so
+                                    // no schema errors are added.
+                                    item = ObjHelper.GetReps.ValidateDocAccordingXSD(FDocData.FCardCode, this.VisualDoc);
                                 }
-                                // This branch runs after the switch, so its CHECKCONTR value
-                                // replaces any the chosen option might imply.
-                                if (checkHelper.SyncResult == PartnerSyncResult.NoConnection && partners[0].IsNotUpdated)
+                                catch
                                 {
-                                    // #LORVAREN_217011 РПО не зберігаються у ВЕД - устанавливаем любой статус, кроме неактуальных документов с несоответствием - в "Связь с сервером отсутствовала во время проверки" (3) 
-                                    visualDoc.SetValue("CHECKCONTR", 3);
+                                }
+                                if (item != null)
+                                {
+                                    if (item.ValidationException != null && item.ValidationException.ErrorCollection != null)
+                                    {
+
+                                        foreach (string error in item.ValidationException.ErrorCollection)
+                                        {
+                                            // Validator messages are split on '^' as
+                                            // field^line^message or field^message. Anything else is
+                                            // taken whole as the message. For example, "R01G3^2^text"
+                                            // gives field R01G3, line 2 and message text.
+                                            string[] errArray = error.Split(new char[] { '^' }, StringSplitOptions.RemoveEmptyEntries);
+                                            string field = string.Empty;
+                                            int? line = null;
+                                            string errorMsg = string.Empty;
+                                            if (errArray.Length == 3)
+                                            {
+                                                field = errArray[0];
+                                                PropertyInfo fieldInfo = this.VisualDoc.GetPropertyInfo(field);
+                                                if (fieldInfo != null)
+                                                    field = fieldInfo.Name;
+                                                try
+                                                {
+                                                    // An unparseable line number leaves line null. The
+                                                    // error is still added without a row.
+                                                    line = Convert.ToInt32(errArray[1]);
+                                                }
+                                                catch { }
+                                                errorMsg = errArray[2];
+                                            }
+                                            else if (errArray.Length == 2)
+                                            {
+                                                field = errArray[0];
+                                                PropertyInfo fieldInfo = this.VisualDoc.GetPropertyInfo(field);
+                                                if (fieldInfo != null)
+                                                    field = fieldInfo.Name;
+                                                errorMsg = errArray[1];
+                                            }
+                                            else
+                                            {
+                                                errorMsg = errArray[0];
+                                            }
+                                            ErorrInfo tmpErr = new ErorrInfo(field, errorMsg, line);
+                                            // The schema's nil-related message is replaced by a prompt
+                                            // to fill in the person who drew up the invoice.
+                                            if (tmpErr.errorMessage.Contains("nillable") && tmpErr.errorMessage.Contains("nil"))
+                                                tmpErr.errorMessage = "Заповніть поле особи, яка склала податкову накладну";
+                                            this.visualDoc.ErrorInfoList.Add(tmpErr);
+                                        }
+                                    }
+                                }
+
+                            }
+                    }
+                }
+
+
+
+                if (isPNForm || IsExciseForm)
+                {
+                    if (Client.Globals.NNCheckSigner)
+                    {
+                        string respPersFieldName = isPNForm ? NaklFunction.RespPersonField : NaklFunction.RespPersonFieldExcise;
+
+                        // A failed signer check adds one error on the responsible-person field.
+                        // AddSignerCheckError does nothing if that field already has an error.
+                        bool signerCheckPassed = CheckNaklSigner(false);
+                        if (!signerCheckPassed)
+                            AddSignerCheckError(respPersFieldName);
+                    }
+                }
+
+                //RROGrpSignerCheck
+                if (NaklFunction.IsRROGrpSignerCheck(this._GrpCode) && Client.Globals.RROCheckSigner)
+                {
+                    bool signerCheckPassed = this.CheckDocumentSigner(false);
+                    if (!signerCheckPassed)
+                        AddSignerCheckError(NaklFunction.RespPersonFieldExcise);
+                }
+
+                if (isPNForm && _NeedCheckPartner)
+                {
+                    // The registry check runs only when the document has no errors at all at this
+                    // point, so schema and signer errors suppress it.
+                    if (this.visualDoc.ErrorInfoList == null || this.visualDoc.ErrorInfoList.Count == 0)
+                    {
+                        // Documents whose N4 value is in conditionalIPNs are not sent to the registry.
+                        if (!PDRstUtils.EDKChecksDisabled && !conditionalIPNs.Contains(visualDoc.GetStringValue("N4")))
+                        {
+                            PartnerInfo partner = new PartnerInfo();
+                            partner.CardCode = FDocData.FCardCode;
+                            partner.EDRPOU = visualDoc.GetStringValue("EDR_POK");
+                            partner.Dept = visualDoc.GetStringValue("DEPT_POK");
+                            partner.IPN = visualDoc.GetStringValue("N4");
+                            partner[PartnerField.A1] = visualDoc.GetStringValue("N3");
+                            partner[PartnerField.Name] = visualDoc.GetStringValue("N5");
+                            partner[PartnerField.Address] = visualDoc.GetStringValue("N6");
+                            partner.DocDate = NaklFunction.IsPNForm(FDocData.FormCode) ? visualDoc.GetDateValue("N11") : visualDoc.GetDateValue("N15");
+                            partner.FormCode = this.Doc.FormCode;
+
+                            DocEDKCheckHelper checkHelper = new DocEDKCheckHelper(Client.Globals.Ctx, true);
+                            List<PartnerInfo> partners = new List<PartnerInfo>() { partner };
+                            checkHelper.CheckPartner(partners);
+                            // The resolution dialog opens only for a completed check with a few
+                            // mismatches. A failed check skips straight to the status block below.
+                            if (!partners[0].IsFailed && partners[0].DocCheckResult == PartnerCheckDocResult.FewMismatch)
+                            {
+                                if (checkHelper.SyncResult == PartnerSyncResult.NoConnection && partners[0].IsNotUpdated)
+                                    partners[0].SyncStatus = PartnerSyncResult.NoConnection;
+
+                                ResolvePartnerFormParams resolveParams = new ResolvePartnerFormParams()
+                                {
+                                    PartnersInfo = partners,
+                                };
+                                FormResolveFewPartnerMismatch.Show(resolveParams);
+                                // Whether the registry returned DateFrom decides which answer from the
+                                // dialog applies, OutOptionsPresent or OutOptionsAbsent.
+                                if (partners[0].DateFrom.HasValue)
+                                {
+                                    switch (resolveParams.OutOptionsPresent)
+                                    {
+                                        case ResolveMismatchOptions.UpdateDocToCentralRefBook:
+                                            checkHelper.UpdateDocument(partners[0], FDocData);
+                                            RefreshDocument();
+                                            if (!partners[0].IsMissingCentralRefBookInfo())
+                                            {
+                                                // CHECKCONTR is 1 when registry info is present after
+                                                // updating the document. It is 3 when info is missing
+                                                // and there was no connection, and 0 otherwise.
+                                                visualDoc.SetValue("CHECKCONTR", 1);
+                                            }
+                                            else if (partners[0].SyncStatus == PartnerSyncResult.NoConnection)
+                                            {
+                                                visualDoc.SetValue("CHECKCONTR", 3);
+                                            }
+                                            else
+                                            {
+                                                visualDoc.SetValue("CHECKCONTR", 0);
+                                            }
+                                            break;
+                                        default:
+                                            if (!partners[0].IsMissingCentralRefBookInfo())
+                                            {
+                                                // The user kept the mismatch. The flag is stored both
+                                                // in the document and through
+                                                // UpdateCentralRefBookCheckFlag.
+                                                visualDoc.SetValue("CHECKCONTR", 2);
+                                                ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
+                                                    FDocData.FCardCode, FDocData.FormCode,
+                                                    PartnerCheckDocResult.FewMismatch);
+                                            }
+                                            else if (partners[0].SyncStatus == PartnerSyncResult.NoConnection)
+                                            {
+                                                visualDoc.SetValue("CHECKCONTR", 3);
+                                                ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
+                                                    FDocData.FCardCode, FDocData.FormCode,
+                                                    PartnerCheckDocResult.NoConnection);
+                                            }
+                                            else
+                                            {
+                                                visualDoc.SetValue("CHECKCONTR", 0);
+                                                ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
+                                                    FDocData.FCardCode, FDocData.FormCode,
+                                                    PartnerCheckDocResult.Undefined);
+                                            }
+                                            break;
+                                    }
                                 }
                                 else
                                 {
+                                    switch (resolveParams.OutOptionsAbsent)
+                                    {
+                                        case ResolveMismatchOptions.UpdateDocToCentralRefBook:
+                                            checkHelper.UpdateDocument(partners[0], FDocData);
+                                            RefreshDocument();
+                                            break;
+                                        case ResolveMismatchOptions.UpdateCentralRefBookByDoc:
+                                            checkHelper.UpdateRefBook(partners[0]);
+                                            break;
+                                        default:
+                                            if (checkHelper.SyncResult == PartnerSyncResult.NoConnection)
+                                            {
+                                                ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
+                                                    FDocData.FCardCode, FDocData.FormCode,
+                                                    PartnerCheckDocResult.NoConnection);
+                                            }
+                                            else
+                                            {
+                                                ObjHelper.GetRTFs.UpdateCentralRefBookCheckFlag(
+                                                    FDocData.FCardCode, FDocData.FormCode,
+                                                    PartnerCheckDocResult.Undefined);
+                                            }
+                                            break;
+                                    }
+                                    // This branch runs after the switch, so its CHECKCONTR value
+                                    // replaces any the chosen option might imply.
+                                    if (checkHelper.SyncResult == PartnerSyncResult.NoConnection && partners[0].IsNotUpdated)
+                                    {
+                                        // #LORVAREN_217011 РПО не зберігаються у ВЕД - устанавливаем любой статус, кроме неактуальных документов с несоответствием - в "Связь с сервером отсутствовала во время проверки" (3) 
+                                        visualDoc.SetValue("CHECKCONTR", 3);
+                                    }
+                                    else
+                                    {
+                                        visualDoc.SetValue("CHECKCONTR", 0);
+                                    }
+                                }
+                            }
+                            // This runs after the dialog handling and overrides CHECKCONTR with 3
+                            // whenever there was no connection. The message is shown only when no
+                            // mismatch dialog appeared.
+                            if (checkHelper.SyncResult == PartnerSyncResult.NoConnection)
+                            {
+                                visualDoc.SetValue("CHECKCONTR", 3);
+                                if (partners[0].DocCheckResult != PartnerCheckDocResult.FewMismatch)
+                                    ZvitClientInterface.MsgBox.Show("Помилки відсутні.\r\nЗ'єднання з ЄДК відсутнє", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            }
+                            else if (partners[0].DateFrom.HasValue && partners[0].DocCheckResult == PartnerCheckDocResult.Ok)
+                            {
+                                if (partners[0].IsMissingCentralRefBookInfo())
+                                {
+                                    visualDoc.SetValue("CHECKCONTR", 0);
+                                }
+                                else
+                                {
+                                    visualDoc.SetValue("CHECKCONTR", 1);
+                                }
+                            }
+                            else if (!partners[0].DateFrom.HasValue)
+                            {
+                                // A failed check with an empty IPN resets CHECKCONTR to null. Per the
+                                // comment below, null means the document has not been checked yet.
+                                if (partners[0].IsFailed && String.IsNullOrEmpty(partner.IPN))
+                                {
+                                    // #LORVAREN_217011 РПО не зберігаються у ВЕД - ЕСЛИ произошла ошибка проверки - ставим Проверка документа еще не осуществлялась
+                                    visualDoc.SetValue("CHECKCONTR", null);
+                                }
+                                else
+                                {
+                                    // #LORVAREN_217011 РПО не зберігаються у ВЕД - ЕСЛИ произошла ошибка проверки - ставим Документ не найден в БД ЕДР
                                     visualDoc.SetValue("CHECKCONTR", 0);
                                 }
                             }
-                        }
-                        // This runs after the dialog handling and overrides CHECKCONTR with 3
-                        // whenever there was no connection. The message is shown only when no
-                        // mismatch dialog appeared.
-                        if (checkHelper.SyncResult == PartnerSyncResult.NoConnection)
-                        {
-                            visualDoc.SetValue("CHECKCONTR", 3);
-                            if (partners[0].DocCheckResult != PartnerCheckDocResult.FewMismatch)
-                                ZvitClientInterface.MsgBox.Show("Помилки відсутні.\r\nЗ'єднання з ЄДК відсутнє", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        }
-                        else if (partners[0].DateFrom.HasValue && partners[0].DocCheckResult == PartnerCheckDocResult.Ok)
-                        {
-                            if (partners[0].IsMissingCentralRefBookInfo())
-                            {
-                                visualDoc.SetValue("CHECKCONTR", 0);
-                            }
-                            else
-                            {
-                                visualDoc.SetValue("CHECKCONTR", 1);
-                            }
-                        }
-                        else if (!partners[0].DateFrom.HasValue)
-                        {
-                            // A failed check with an empty IPN resets CHECKCONTR to null. Per the
-                            // comment below, null means the document has not been checked yet.
-                            if (partners[0].IsFailed && String.IsNullOrEmpty(partner.IPN))
-                            {
-                                // #LORVAREN_217011 РПО не зберігаються у ВЕД - ЕСЛИ произошла ошибка проверки - ставим Проверка документа еще не осуществлялась
-                                visualDoc.SetValue("CHECKCONTR", null);
-                            }
-                            else
-                            {
-                                // #LORVAREN_217011 РПО не зберігаються у ВЕД - ЕСЛИ произошла ошибка проверки - ставим Документ не найден в БД ЕДР
-                                visualDoc.SetValue("CHECKCONTR", 0);
-                            }
-                        }
 
-                        // Marks the counterparty check as current for the document's present
-                        // content.
-                        _NaklDocChangedAfterCheck = false;
+                            // Marks the counterparty check as current for the document's present
+                            // content.
+                            _NaklDocChangedAfterCheck = false;
+                        }
+                        else
+                        {
+                            // Errors present or checks disabled clear CHECKCONTR, so a stale registry
+                            // result never stays on a document with errors.
+                            visualDoc.SetValue("CHECKCONTR", null);
+                        }
                     }
                     else
                     {
-                        // Errors present or checks disabled clear CHECKCONTR, so a stale registry
-                        // result never stays on a document with errors.
                         visualDoc.SetValue("CHECKCONTR", null);
                     }
+                    // The journal is refreshed only when registry checks are enabled, so that it shows
+                    // the new check flag.
+                    if (USDOCMAIN != null)
+                    {
+                        if (!PDRstUtils.EDKChecksDisabled)
+                            USDOCMAIN.UpdateCardJournal();
+                    }
                 }
-                else
+
+                if (IsEFormMode)
                 {
-                    visualDoc.SetValue("CHECKCONTR", null);
+                    eForm.CheckDocument();
                 }
-                // The journal is refreshed only when registry checks are enabled, so that it shows
-                // the new check flag.
-                if (USDOCMAIN != null)
+
+                // Recalculation errors are appended only now, after the partner check. That check
+                // therefore ignores them when testing for an empty error list.
+                if (dsComparisonError.Count > 0)
                 {
-                    if (!PDRstUtils.EDKChecksDisabled)
-                        USDOCMAIN.UpdateCardJournal();
+                    this.visualDoc.ErrorInfoList.AddRange(dsComparisonError.ToArray());
                 }
-            }
-
-            if (IsEFormMode)
-            {
-                eForm.CheckDocument();
-            }
-
-            // Recalculation errors are appended only now, after the partner check. That check
-            // therefore ignores them when testing for an empty error list.
-            if (dsComparisonError.Count > 0)
-            {
-                this.visualDoc.ErrorInfoList.AddRange(dsComparisonError.ToArray());
-            }
-            if (dsWarningList.Count > 0)
-            {
-                this.visualDoc.WarningList.AddRange(dsWarningList.ToArray());
-            }
-
-            if (EditParams != null)
-                EditParams.OnPostCheckDocument(this, new EventArgs());
-
-            // A document that was in error and now has none is redrawn before the status flips, so
-            // that earlier error highlighting is cleared.
-            if (FDocData.FStatus == DocStatus.Error && this.visualDoc.ErrorInfoList.Count == 0)
-                RefreshDocument();
-
-            if (this.visualDoc.ErrorInfoList.Count > 0)
-                FDocData.FStatus = DocStatus.Error;
-            else
-                FDocData.FStatus = DocStatus.Correct;
-
-            if (oldStatus != FDocData.FStatus)
-                _NeedToSaveErrorList = true;
-
-            // The stored ErrorInfo holds errors and warnings together, so the comparison uses the
-            // combined count.
-            int count = (this.visualDoc.ErrorInfoList == null ? 0 : this.visualDoc.ErrorInfoList.Count) +
-                        (this.visualDoc.WarningList == null ? 0 : this.visualDoc.WarningList.Count);
-
-            // With equal counts, the content must still match. Any difference triggers a rebuild
-            // of the stored list and a save.
-            if (errCount != count || (!CompareVDocZDocErrorLists(this.visualDoc)))
-            {
-                _NeedToSaveErrorList = true;
-                if (this.visualDoc.ErrorInfoList.Count == 0 && this.visualDoc.WarningList.Count == 0)
-                    FDocData.ErrorInfo = null;
-                else
+                if (dsWarningList.Count > 0)
                 {
-                    FDocData.ErrorInfo = new DocErrorInfoList();
-                    foreach (ErorrInfo err in this.visualDoc.ErrorInfoList)
-                        FDocData.ErrorInfo.Add(new ErorrInfoImpl(ErrorInfoKind.Error, err.filedName, err.errorMessage, err.line));
-                    foreach (ErorrInfo err in this.visualDoc.WarningList)
-                        FDocData.ErrorInfo.Add(new ErorrInfoImpl(ErrorInfoKind.Warning, err.filedName, err.errorMessage, err.line));
+                    this.visualDoc.WarningList.AddRange(dsWarningList.ToArray());
                 }
-            }
 
-            if (view_error)
-            {
-                if (OnClearErrorList != null)
-                    OnClearErrorList();
-                if (OnAddRangeErrorInfo != null)
-                {
-                    OnAddRangeErrorInfo(this.visualDoc.ErrorInfoList.ToArray(), MessType.Error);
-                    OnAddRangeErrorInfo(this.visualDoc.WarningList.ToArray(), MessType.Warning);
-                    // Info entries are shown as warnings.
-                    OnAddRangeErrorInfo(this.visualDoc.InfoList.ToArray(), MessType.Warning);
-                }
-                // The document is redrawn only when there is something to highlight.
-                if (this.visualDoc.ErrorInfoList.Count != 0 || this.visualDoc.WarningList.Count != 0 || this.visualDoc.InfoList.Count != 0)
+                if (EditParams != null)
+                    EditParams.OnPostCheckDocument(this, new EventArgs());
+
+                // A document that was in error and now has none is redrawn before the status flips, so
+                // that earlier error highlighting is cleared.
+                if (FDocData.FStatus == DocStatus.Error && this.visualDoc.ErrorInfoList.Count == 0)
                     RefreshDocument();
 
-                if (OnUpdateErrorInfoView != null)
-                    OnUpdateErrorInfoView(callFromSave);
-            }
+                if (this.visualDoc.ErrorInfoList.Count > 0)
+                    FDocData.FStatus = DocStatus.Error;
+                else
+                    FDocData.FStatus = DocStatus.Correct;
 
-            // Status and errors are persisted only when FCtrlSum is set. Otherwise
-            // _NeedToSaveErrorList stays raised for a later save.
-            if (FDocData.FCtrlSum != null)
-            {
-                RepManagerObject.SaveDocStatus(FDocData.FCardCode, (int)FDocData.FStatus);
-                ObjHelper.GetReps.SaveDocErrorInfo(FDocData.FCardCode, FDocData.ErrorInfo);
-                _NeedToSaveErrorList = false;
+                if (oldStatus != FDocData.FStatus)
+                    _NeedToSaveErrorList = true;
+
+                // The stored ErrorInfo holds errors and warnings together, so the comparison uses the
+                // combined count.
+                int count = (this.visualDoc.ErrorInfoList == null ? 0 : this.visualDoc.ErrorInfoList.Count) +
+                            (this.visualDoc.WarningList == null ? 0 : this.visualDoc.WarningList.Count);
+
+                // With equal counts, the content must still match. Any difference triggers a rebuild
+                // of the stored list and a save.
+                if (errCount != count || (!CompareVDocZDocErrorLists(this.visualDoc)))
+                {
+                    _NeedToSaveErrorList = true;
+                    if (this.visualDoc.ErrorInfoList.Count == 0 && this.visualDoc.WarningList.Count == 0)
+                        FDocData.ErrorInfo = null;
+                    else
+                    {
+                        FDocData.ErrorInfo = new DocErrorInfoList();
+                        foreach (ErorrInfo err in this.visualDoc.ErrorInfoList)
+                            FDocData.ErrorInfo.Add(new ErorrInfoImpl(ErrorInfoKind.Error, err.filedName, err.errorMessage, err.line));
+                        foreach (ErorrInfo err in this.visualDoc.WarningList)
+                            FDocData.ErrorInfo.Add(new ErorrInfoImpl(ErrorInfoKind.Warning, err.filedName, err.errorMessage, err.line));
+                    }
+                }
+
+                if (view_error)
+                {
+                    if (OnClearErrorList != null)
+                        OnClearErrorList();
+                    if (OnAddRangeErrorInfo != null)
+                    {
+                        OnAddRangeErrorInfo(this.visualDoc.ErrorInfoList.ToArray(), MessType.Error);
+                        OnAddRangeErrorInfo(this.visualDoc.WarningList.ToArray(), MessType.Warning);
+                        // Info entries are shown as warnings.
+                        OnAddRangeErrorInfo(this.visualDoc.InfoList.ToArray(), MessType.Warning);
+                    }
+                    // The document is redrawn only when there is something to highlight.
+                    if (this.visualDoc.ErrorInfoList.Count != 0 || this.visualDoc.WarningList.Count != 0 || this.visualDoc.InfoList.Count != 0)
+                        RefreshDocument();
+
+                    if (OnUpdateErrorInfoView != null)
+                        OnUpdateErrorInfoView(callFromSave);
+                }
+
+                // Status and errors are persisted only when FCtrlSum is set. Otherwise
+                // _NeedToSaveErrorList stays raised for a later save.
+                if (FDocData.FCtrlSum != null)
+                {
+                    RepManagerObject.SaveDocStatus(FDocData.FCardCode, (int)FDocData.FStatus);
+                    ObjHelper.GetReps.SaveDocErrorInfo(FDocData.FCardCode, FDocData.ErrorInfo);
+                    _NeedToSaveErrorList = false;
+                }
             }
-            this.visualDoc.AutoCalcEnabled = this.AutoCalcChecked;
+            finally
+            {
+                this.visualDoc.AutoCalcEnabled = this.AutoCalcChecked;
+            }
         }
 
         /// <summary>
