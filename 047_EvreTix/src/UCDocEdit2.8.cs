@@ -240,10 +240,10 @@ namespace EvreTix
             }
             else if (Doc.FCardData.CHARCODE == "J0110203")
             {
-                string NAME = visualDoc.GetField("NAME", false);
-                string A0311 = visualDoc.GetField("A0311", false);
-                string A06424 = visualDoc.GetField("A06424", false);
-                // NAME, A0311 and A06424 are not null-checked here, unlike the other branches.
+                string NAME = visualDoc.GetField("NAME", false) ?? string.Empty;
+                string A0311 = visualDoc.GetField("A0311", false) ?? string.Empty;
+                string A06424 = visualDoc.GetField("A06424", false) ?? string.Empty;
+                // NAME, A0311 and A06424 default to empty strings, as in the other branches.
                 return NAME + (A0311.Length == 0 ? string.Empty : " Доходи " + A0311) +
                   (A06424.Length == 0 ? string.Empty : " Витрати " + A06424);
             }
@@ -699,9 +699,10 @@ namespace EvreTix
             catch (DocOperationException ex)
             {
                 MsgBox.Show(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
-            // The classifier card is removed only for forms listed in the classifier, and this
-            // runs even when the delete failed with a shown message.
+            // The classifier card is removed only for forms listed in the classifier, and only
+            // after the delete succeeded.
             var formInClassif = repM.GetFormCLASSIF(formCode);
             if (formInClassif.HasValue)
                 repM.DeleteClassifCard(Client.Globals.CurrentFirm, perType, perDate, formCode, DocMoveType.Del);
