@@ -50,12 +50,12 @@ namespace EvreTix
             bool sendMainToHead = ((AbstractDocumentRow)VisualDoc).GetDecimalValue("NAKL_TYPE") == 0;
 
             // The recipient code comes from different fields for the new excise form and the older
-            // forms. EDRPOUBUY is read with no null check. For the older non-head case EDR_POK is
+            // forms. A missing EDRPOUBUY gives an empty code. For the older non-head case EDR_POK is
             // tried first and EDRPOU is the fallback.
             var edrpou = IsNewExciseForm
                 ? sendMainToHead
                     ? ((AbstractDocumentRow)VisualDoc).GetValue("EDRPOU") is null ? string.Empty : ((AbstractDocumentRow)VisualDoc).GetValue("EDRPOU").ToString()
-                    : ((AbstractDocumentRow)VisualDoc).GetValue("EDRPOUBUY").ToString()
+                    : ((AbstractDocumentRow)VisualDoc).GetValue("EDRPOUBUY")?.ToString() ?? string.Empty
                 : sendMainToHead
                     ? ((AbstractDocumentRow)VisualDoc).GetValue("FIRM_EDRPOU") is null ? string.Empty : ((AbstractDocumentRow)VisualDoc).GetValue("FIRM_EDRPOU").ToString()
                     : ((AbstractDocumentRow) VisualDoc).GetValue("EDR_POK") is not null
