@@ -205,7 +205,7 @@ public partial class UCDocEdit2
         if (trDelRecTB != null)
         {
             trDelRecTB.SharedProps.Visible = true;
-            trDelRecTB.SharedProps.Enabled = true;
+            trDelRecTB.SharedProps.Enabled = false;
         }
 
         if (trsortRecTB != null)
@@ -216,10 +216,9 @@ public partial class UCDocEdit2
 
         if (trCopyTB != null)
         {
-            // Acts on the menu item trCopyMI while testing the toolbar button trCopyTB, so it
-            // needs the "copy_rec" menu item to exist whenever the button does.
-            trCopyMI.SharedProps.Visible = !IsEFormMode;
-            trCopyMI.SharedProps.Enabled = false;
+            // The toolbar button follows the same rule as the "copy_rec" menu item.
+            trCopyTB.SharedProps.Visible = !IsEFormMode;
+            trCopyTB.SharedProps.Enabled = false;
         }
 
         if (checkDocMI != null)
@@ -397,11 +396,11 @@ public partial class UCDocEdit2
             trAddPrTI4.SharedProps.Visible = trAddPrTI4.SharedProps.Enabled = access;
             copy.SharedProps.Visible = copy.SharedProps.Enabled = access;
         }
-        // The && binds tighter than ||. The two old-excise checks therefore run even when Doc is
-        // null, and the "addexcise" item is used without a null test.
-        if (Doc != null && NaklFunction.IsFuelExciseForm(Doc.FormCode)
+        // The Doc null test covers all three form checks, and the "addexcise" item is used
+        // without a null test.
+        if (Doc != null && (NaklFunction.IsFuelExciseForm(Doc.FormCode)
             || NaklFunction.IsOldExciseInvoice(Doc.FormCode)
-            || NaklFunction.IsOldExciseUpdate(Doc.FormCode))
+            || NaklFunction.IsOldExciseUpdate(Doc.FormCode)))
         {
 
             foreach (var item in new string[] { "add_rec", "edit_rec", "del_rec", "move", "add" })
@@ -785,8 +784,8 @@ public partial class UCDocEdit2
         }
 
         // These card codes hide all record-editing and recalculation buttons.
-        if (FDocData.FCardData.CHARCODE == "Z0200103" || FDocData.FCardData.CHARCODE == "Z0200201" ||
-            FDocData.FCardData.CHARCODE == "Z0200106" || FDocData.FCardData.CHARCODE == "Z0200108")
+        if (!FDocData.FCardData.IsCHARCODENull() && (FDocData.FCardData.CHARCODE == "Z0200103" || FDocData.FCardData.CHARCODE == "Z0200201" ||
+            FDocData.FCardData.CHARCODE == "Z0200106" || FDocData.FCardData.CHARCODE == "Z0200108"))
         {
             IMainWindow mw1 = Client.Globals.MainWindow;
 
