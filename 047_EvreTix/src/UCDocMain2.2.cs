@@ -125,9 +125,9 @@ namespace EvreTix
 		#region btCloseTracePanel_Paint
 		private void btCloseTracePanel_Paint(object sender, PaintEventArgs e)
 		{
-			Rectangle activeRectangle = e.ClipRectangle;
-			// The cross is drawn in a square taken from the top-left of the clip area, 6 px in
-			// from each side. For example, a 40x24 clip becomes 24x24, and then a 12x12 cross.
+			Rectangle activeRectangle = ((Control)sender).ClientRectangle;
+			// The cross is drawn in a square taken from the top-left of the client area, 6 px in
+			// from each side. For example, a 40x24 area becomes 24x24, and then a 12x12 cross.
 			if (activeRectangle.Width < activeRectangle.Height)
 			{
 				activeRectangle.Height = activeRectangle.Width;
@@ -587,7 +587,7 @@ namespace EvreTix
 						foreach (UltraListViewItem ui in lwProps.Items)
 						{
 							int itemlen = (int)g.MeasureString(ui.Text, f).Width;
-							if (propInfo.MaxCaptionLength < itemlen)
+							if (propInfo.MaxCaptionLength < (int)(maxItemLenFactor * itemlen))
 							{
 								propInfo.MaxCaptionLength = (int)(maxItemLenFactor * itemlen);
 							}
@@ -600,7 +600,7 @@ namespace EvreTix
 									propInfo.MaxValLength = (int)(maxItemLenFactor * itemlen);
 								}
 								itemlen = (int)g.MeasureString(pinfo.Comment, lwProps.Font).Width;
-								if (propInfo.MaxCommentLength < itemlen)
+								if (propInfo.MaxCommentLength < (int)(maxItemLenFactor * itemlen))
 								{
 									propInfo.MaxCommentLength = (int)(maxItemLenFactor * itemlen);
 								}
