@@ -243,6 +243,7 @@ namespace EvreTix
 
                         }
                         rtfRet = null;
+                        return true;
                     }
                 }
             }
