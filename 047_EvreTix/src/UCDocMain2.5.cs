@@ -259,7 +259,7 @@ public partial class UCDocMain2 : UserControl, ITabUserControl3, ITabUserControl
                 // Start is placed 6 characters before the end, on the trailing word of the
                 // caption.
                 linkHelpText.Links[0].Start = text.Length - 6;
-                linkHelpText.Links[0].Length = text.Length;
+                linkHelpText.Links[0].Length = 6;
                 tabHelpFields.TabPage.Controls.Add(linkHelpText);
             }
             textControl = new TXTextControl.TextControl();
