@@ -466,6 +466,7 @@ namespace EvreTix
 
                 // Auto-fit is off while binding and sorting and is restored after.
                 ugSign.DisplayLayout.AutoFitStyle = AutoFitStyle.None;
+                _AlreadyInitializedValueListForSubsystems.Clear();
                 try
                 {
                     ugSign.DataSource = grdDataSet;              
@@ -831,7 +832,7 @@ string.Format(@"( SIGNER = {0} OR SIGNER <> 2 AND {0} = 6 OR SIGNER = 6 AND {0} 
                 }
 
                 bool isSigner = true;
-                string oldDRFO = null, oldDEPT = null;
+                HashSet<Tuple<string, string>> seenHolders = new HashSet<Tuple<string, string>>();
                
                 // A plain signer kind gets a single row with null DRFO. CheckError treats that as
                 // an unfilled position until a holder is chosen.
@@ -865,13 +866,10 @@ string.Format(@"( SIGNER = {0} OR SIGNER <> 2 AND {0} = 6 OR SIGNER = 6 AND {0} 
                             string group = crow.IsISNAMENull() ? string.Empty : crow.ISNAME;
                             string drfo = crow.IsDRFONull() ? string.Empty : crow.DRFO;
                             string dept = crow.IsDEPTNull() ? string.Empty : crow.DEPT;
-                            // A certificate adds a row only if its DRFO or DEPT differs from the
-                            // one added just before it. The view is ordered by FORCRYPT only.
-                            if ( drfo != oldDRFO || dept != oldDEPT )
+                            // A certificate adds a row only if its DRFO and DEPT pair has not been
+                            // added for this position yet. The view is ordered by FORCRYPT only.
+                            if ( seenHolders.Add( Tuple.Create( drfo, dept ) ) )
                             {
-                                oldDRFO = drfo;
-                                oldDEPT = dept;
-
                                 dtblSIGN.LoadDataRow( new object[]
                                 {
                                     ( int )indexOfNode,
