@@ -92,7 +92,7 @@ namespace EvreTix
             this.uTEresponse.Name = "uTEresponse";
             this.uTEresponse.Size = new System.Drawing.Size(402, 152);
             this.uTEresponse.TabIndex = 7;
-            this.uTEresponse.ValueChanged += new System.EventHandler(this.uTEresponse_ValueChanged);
+            this.ultraButton1.Click += new System.EventHandler(this.uTEresponse_ValueChanged);
             // 
             // uTErequest
             // 
