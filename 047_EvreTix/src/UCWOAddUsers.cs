@@ -89,32 +89,37 @@ namespace EvreTix
           {
             return;
           }
-          if (OrgFunc.ContainsDigitAndLatinChar(utxtFio1.Text))
+          if (this.ucheAddUsers.Checked && OrgFunc.ContainsDigitAndLatinChar(utxtFio1.Text))
           {
             ShowErrMsg(utxtFio1);
+            return;
           }
-          if (OrgFunc.ContainsDigitAndLatinChar(utxtFio2.Text))
+          if (this.ucheAddUsers.Checked && OrgFunc.ContainsDigitAndLatinChar(utxtFio2.Text))
           {
             ShowErrMsg(utxtFio2);
+            return;
           }
-          if (OrgFunc.ContainsDigitAndLatinChar(utxtFio3.Text))
+          if (this.ucheAddUsers.Checked && OrgFunc.ContainsDigitAndLatinChar(utxtFio3.Text))
           {
             ShowErrMsg(utxtFio3);
+            return;
           }
-          if (OrgFunc.ContainsDigitAndLatinChar(utxtFio4.Text))
+          if (this.ucheAddUsers.Checked && OrgFunc.ContainsDigitAndLatinChar(utxtFio4.Text))
           {
             ShowErrMsg(utxtFio4);
+            return;
           }
-          if (OrgFunc.ContainsDigitAndLatinChar(utxtFio5.Text))
+          if (this.ucheAddUsers.Checked && OrgFunc.ContainsDigitAndLatinChar(utxtFio5.Text))
           {
             ShowErrMsg(utxtFio5);
+            return;
           }
           // i maps to the control suffix i + 1. A row is added only when its password slot has
           // entries, even if a name was typed.
           for (int i = 0; i < 5; i++)//від 0-4
           {
             //якщо є пароль то 
-            if (pswd[i].Count > 0)
+            if (this.ucheAddUsers.Checked && pswd[i].Count > 0)
             {
               UsersDS.UserRow user = this.orgInstance.UserDT.NewUserRow();
               user.PASSWD = pswd[i]["pswd"];
@@ -129,8 +134,8 @@ namespace EvreTix
               ctrl = this.Controls.Find("ucPosition" + (i + 1).ToString(), false);
               if (ctrl.Length != 0)
               {
-                // The position is stored as the display text of the selected list item.
-                user.JOB = (ctrl[0] as UltraComboEditor).SelectedItem.DisplayText;
+                // The position is stored as the text shown in the combo.
+                user.JOB = (ctrl[0] as UltraComboEditor).Text;
               }
               this.orgInstance.UserDT.Rows.Add(user);
             }
