@@ -378,8 +378,7 @@ namespace EvreTix.RTFDoc
 
     /// <summary>
     /// Recurses through nested group-by rows. A data row is collected when one of its cells is
-    /// selected or active. If the group row itself is the active row, every data row directly under
-    /// it is collected.
+    /// selected or active, or when it is the active row.
     /// </summary>
     void AddSelectedRows(UltraGridRow row, UltraGrid ug, List<UltraGridRow> lst)
     {
@@ -389,7 +388,7 @@ namespace EvreTix.RTFDoc
             AddSelectedRows(row.ChildBands[0].Rows[v1], ug, lst);
           else
             for (int v2 = 0; v2 < row.ChildBands[0].Rows[v1].Cells.Count; v2++)
-              if (row.ChildBands[0].Rows[v1].Cells[v2].Selected || row == ug.ActiveRow || row.ChildBands[0].Rows[v1].Cells[v2] == ug.ActiveCell)
+              if (row.ChildBands[0].Rows[v1].Cells[v2].Selected || row.ChildBands[0].Rows[v1] == ug.ActiveRow || row.ChildBands[0].Rows[v1].Cells[v2] == ug.ActiveCell)
               {
                 lst.Add(row.ChildBands[0].Rows[v1]);
                 break;
