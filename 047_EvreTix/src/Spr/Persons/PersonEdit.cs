@@ -588,7 +588,7 @@ namespace EvreTix.Spr.Persons
 
                 // The identifier may be 9 or 10 digits, 2 or 3 Cyrillic letters followed by 6
                 // digits, or F followed by 9 letters or digits. Later checks only apply the
-                // checksum, date and sex rules when the trimmed length is exactly 10.
+                // checksum, date and sex rules to 10 characters that are not the F format.
                 if (!Regex.IsMatch(id, @"^[0-9]{10}$") && !Regex.IsMatch(id, @"^[0-9]{9}$") &&
                     !Regex.IsMatch(id, @"^[а-яА-ЯІіЇїЄє]{3}[0-9]{6}$") &&
                     !Regex.IsMatch(id, @"^[а-яА-яІіЇїЄє]{2}[0-9]{6}$") &&
@@ -630,11 +630,10 @@ namespace EvreTix.Spr.Persons
                     }
                 }
 
-                if (id.Trim().Length == 10)
+                if (id.Trim().Length == 10 && !Regex.IsMatch(id, @"^F[а-яА-ЯІіЇїЄєa-zA-Z0-9]{9}$"))
                 {
                     // Only the first nine characters are weighted. A character that is not a digit
-                    // counts as 0 because TryParse leaves val1 at 0, so a letter-prefixed number
-                    // of length 10 still reaches this loop.
+                    // counts as 0 because TryParse leaves val1 at 0.
                     for (int i = 0; i < id.Length - 1; i++)
                     {
                         int val1 = 0;
