@@ -674,9 +674,8 @@ namespace EvreTix.Spr
         //Разворачиваем узлы, отображаем первый найденный результат
         private void ExpandFirstSearchResult()
         {
-            // Opens at most MaxExpandSearchResultNode + 1 hits, because the counter is checked
-            // after opening; with 50, the 51st hit is the last one opened. Only the first is
-            // scrolled into view while opening.
+            // Opens at most MaxExpandSearchResultNode hits; with 50, the 50th hit is the last one
+            // opened. Only the first is scrolled into view while opening.
             int count = 0;
             int searchRowNumFirst = -1;
             foreach (var rowIndex in searchResultRowNum)
@@ -685,7 +684,7 @@ namespace EvreTix.Spr
                 if (count == 1)
                     searchRowNumFirst = rowIndex;
                 OpenNode(rowIndex, count == 1);
-                if (count > MaxExpandSearchResultNode)
+                if (count >= MaxExpandSearchResultNode)
                     break;
             }
             // Each OpenNode makes its node active, so the first hit is opened again last to leave
