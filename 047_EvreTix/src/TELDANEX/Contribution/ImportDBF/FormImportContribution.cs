@@ -96,9 +96,9 @@ namespace EvreTix.TELDANEX.Contribution.ImportDBF
                 if (_cl is Infragistics.Win.UltraWinEditors.UltraTextEditor)
                 {
                     Infragistics.Win.UltraWinEditors.UltraTextEditor utxt = _cl as Infragistics.Win.UltraWinEditors.UltraTextEditor;
-                    // A non-empty box passes if the file exists either in the import folder or at
-                    // the text as typed. These are the two forms GetPath produces.
-                    if (!string.IsNullOrEmpty(utxt.Text) && !File.Exists(Path.Combine(teldanexPath, utxt.Text)) && !File.Exists(utxt.Text))
+                    // A non-empty box passes if the file exists at the path that GetPath produces
+                    // for it.
+                    if (!string.IsNullOrEmpty(utxt.Text) && !File.Exists(GetPath(utxt.Text, utxtImportDir.Text)))
                     {
                         MsgBox.Show(Properties.MonthPers.FileNotFind, Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         utxt.Focus();
