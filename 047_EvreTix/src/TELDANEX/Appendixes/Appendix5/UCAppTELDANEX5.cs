@@ -3671,8 +3671,8 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             if (logEnum != LogEnum.logEventDeleteDocAppendix5)
                 dic = ObjHelper.GetReps.GetCardFieldsData(CARDCODE, "PERDATE", "PERTYPE", "DOCNAME", "FORM");
             // An empty document name is replaced by the fixed appendix title before the log line
-            // is built.
-            if (Convert.ToString(dic["DOCNAME"]) == string.Empty)
+            // is built. DOCNAME is only read from a non-empty dictionary.
+            if (dic.Count > 0 && Convert.ToString(dic["DOCNAME"]) == string.Empty)
             {
                 dic.Remove("DOCNAME");
                 dic.Add("DOCNAME", "Додаток 5 Звіт про суми нарахованого доходу застрахованих осіб та суми нарахованого єдиного внеску");
