@@ -917,12 +917,13 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
                         Kvt.OPERTYPE == (decimal)(EPFUKindDoc.EPFU_KVT_SK) ||
                         Kvt.OPERTYPE == (decimal)(EPFUKindDoc.EPFU_KVT_PK))
                     {
-                        FormKVT kvtForm = new FormKVT();
                         USKVT userControl = USKVT.CreateKvtInstance(Kvt, true);
                         if (userControl == null) return;
+                        FormKVT kvtForm = new FormKVT();
                         userControl.Dock = DockStyle.Fill;
                         kvtForm.Controls.Add(userControl);
                         kvtForm.ShowDialog();
+                        kvtForm.Dispose();
                     }
                 }
             }
