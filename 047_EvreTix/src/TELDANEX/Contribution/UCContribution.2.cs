@@ -362,16 +362,17 @@ namespace EvreTix.TELDANEX.Contribution
                     // operation types are ignored.
                     if (rowKVT.OPERTYPE == 6 || rowKVT.OPERTYPE == 7 || rowKVT.OPERTYPE == 8)
                     {
-                        FormKVT frmKvt = new FormKVT();
                         EvreTix.Doc.USKVT ctlKvt = Doc.USKVT.CreateKvtInstance(rowKVT, true);
 
                         if (ctlKvt == null)
                             return;
+                        FormKVT frmKvt = new FormKVT();
 
                         ctlKvt.Dock = DockStyle.Fill;
                         frmKvt.Controls.Add(ctlKvt);
 
                         frmKvt.ShowDialog();
+                        frmKvt.Dispose();
                     }
                 }
             }
