@@ -799,7 +799,12 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
       MELVILIA.Document.Data.IDocumentTable iDoctable = this.visualDoc.GetTable("TAB1");
       int pageLines = this.visualDoc.Report.PageRowsCount;
       PropertyInfo prop = iDoctable.GetPropertyByName("ROWNUM");
-      if (prop == null) return;
+      if (prop == null)
+      {
+        this.visualDoc.Script.isScriptAllow = scriptAllow;
+        this.visualDoc.StartTraceChanges();
+        return;
+      }
       int v1 = 1;
       int rowCount = iDoctable.GetRowCount();
 
