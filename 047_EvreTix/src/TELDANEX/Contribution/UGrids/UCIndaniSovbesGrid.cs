@@ -728,8 +728,11 @@ public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {
         IDocumentTable doc_table = visualDoc.GetTable("TAB1");
         int rowlim = visualDoc.Report.PageRowsCount;
         MELVILIA.Document.MetaInfo.PropertyInfo rownum_col = doc_table.GetPropertyByName("ROWNUM");
-        if (rownum_col == null)
+        if (rownum_col == null) {
+            visualDoc.Script.isScriptAllow = calcFlag;
+            visualDoc.StartTraceChanges();
             return;
+        }
 
         int rownum = 1;
         int cnt = doc_table.GetRowCount();
