@@ -566,9 +566,13 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
             PropertyInfo recnoInfo = Tab1.GetPropertyByName("RECNO");
 
             // If either property is missing the method returns at once. In that case tracing and
-            // the script flag are not restored, and the DataTable is not renumbered.
-            if (rownumInfo == null) { return; }
-            if (recnoInfo == null) { return; }
+            // the script flag are restored, and the DataTable is not renumbered.
+            if (rownumInfo == null || recnoInfo == null)
+            {
+                visualDoc.Script.isScriptAllow = FScriptAllow;
+                visualDoc.StartTraceChanges();
+                return;
+            }
 
             // ROWNUM counts 1..PageLinesCount and then restarts at 1, one run per printed page.
             // For example, with 3 lines per page the rows get 1,2,3,1,2. When PageLinesCount is 1
