@@ -853,6 +853,15 @@ namespace EvreTix.TELDANEX.Personification
                                 long code = Convert.ToInt64((bsvBS.Current as DataRowView)["CODE"]);
                                 List<long> cardCodes = new List<long>();
                                 List<UltraGridRow> selectedRows = GetSelectedRows(ugBSV);
+                                foreach (UltraGridRow row in selectedRows)
+                                {
+                                    DataRowView drv = row.ListObject as DataRowView;
+                                    if (drv != null && drv["PN"] != DBNull.Value)
+                                    {
+                                        MsgBox.Show(errPN, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        return;
+                                    }
+                                }
                                 // With several rows selected, each row is deleted on its own and
                                 // only rows with CODE of 1 or more are removed; the rest stay in
                                 // the grid and their cards are kept.
