@@ -1570,7 +1570,7 @@ namespace EvreTix.TELDANEX.Import
         /// </summary>
         public bool ImportINDANIFromDBF(string path, ref StringBuilder protocol)
         {
-            int MaxRepYears = 20;
+            int MaxRepYears = PERS_YEAR - 1995 + 1;
             int[] iRecords = new int[MaxRepYears];
             string sep = "X";
             FINDANIDataTable MainDt = new FINDANIDataTable();
@@ -1622,8 +1622,8 @@ namespace EvreTix.TELDANEX.Import
                         continue;
                     }
 
-                    // Years outside 1995 to 2014 throw when the record is counted and abort the
-                    // import.
+                    // As in the text import, years outside 1995 to the current year throw when the
+                    // record is counted and abort the import.
                     int iYearIndex = YEAR - 1995;
 
                     DateTime Rep_date = new DateTime(YEAR, 12, 1);
