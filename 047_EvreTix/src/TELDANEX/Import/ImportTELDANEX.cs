@@ -2121,16 +2121,19 @@ namespace EvreTix.TELDANEX.Import
             FFPEN6_TAB1DataTable PFEN6Tab1Dt = new FFPEN6_TAB1DataTable();
             FFPEN6_MAINDataTable PFEN6MainDt = new FFPEN6_MAINDataTable();
 
-            // Twenty slots cover 1995 to 2014. A later year throws when counted and is caught
-            // below.
-            int LogYears = 20;
+            // One slot per year covers 1995 to the current year. A later year throws when counted
+            // and is caught below.
+            int LogYears = PERS_YEAR - 1995 + 1;
             int[] iRecords = new int[LogYears];
 
             //по порядку t1
-            int[] iRecordsTAB1 = new int[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+            int[] iRecordsTAB1 = new int[LogYears];
 
             for (int i = 0; i < LogYears; i++)
+            {
                 iRecords[i] = 0;
+                iRecordsTAB1[i] = 1;
+            }
 
             int StartSeconds = System.Environment.TickCount;
 
