@@ -76,15 +76,23 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
 
       {
         int iRowCount = iDoctable.GetRowCount();
+        int nextRecNo = 0;
+
+        for (int i = 0; i < iRowCount; i++)
+        {
+          object recNo = iDoctable.GetRow(i).GetValue("RECNO");
+          if (recNo != null && Convert.ToInt32(recNo) >= nextRecNo)
+            nextRecNo = Convert.ToInt32(recNo) + 1;
+        }
 
         for (int i = 0; i < iRowCount; i++)
         {
           MELVILIA.Document.Data.IDocumentRow row = iDoctable.GetRow(i);
 
-          // Document rows without RECNO get 0 so the RECNO lookup in GetDocumentRow can find them.
-          // The DataSet rows get the same below.
+          // Document rows without RECNO get the next unused number so the RECNO lookup in
+          // GetDocumentRow can find each of them. DataSet rows still without RECNO get 0 below.
           if (row.GetValue("RECNO") == null)
-            row.SetValue("RECNO", 0);
+            row.SetValue("RECNO", nextRecNo++);
         }
       }
 
