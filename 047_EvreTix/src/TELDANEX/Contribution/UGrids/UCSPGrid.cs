@@ -127,15 +127,22 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
             MELVILIA.Document.MetaInfo.PropertyInfo recno1 = doc_tab1.GetPropertyByName("DOG_CPH");
             MELVILIA.Document.MetaInfo.PropertyInfo pir1 = doc_tab1.GetPropertyByName("PIR");
             MELVILIA.Document.MetaInfo.PropertyInfo vs1 = doc_tab1.GetPropertyByName("VS");
+            int nextRecNo = 0;
+            for (int i = 0; i < num_rows1; i++)
+            {
+                object recNo = doc_tab1.GetRow(i).GetValue("RECNO");
+                if (recNo != null && Convert.ToInt32(recNo) >= nextRecNo)
+                    nextRecNo = Convert.ToInt32(recNo) + 1;
+            }
             for (int i = 0; i < num_rows1; i++)
             {
                 MELVILIA.Document.Data.IDocumentRow row = doc_tab1.GetRow(i);
-                // Null RECNO and null flag values become 0 in the document before the DataSet is
-                // fetched below. The flag properties may be missing from the table, hence the null
-                // checks on them. RECNO is read with no such check.
+                // Null RECNO gets the next unused number and null flag values become 0 in the
+                // document before the DataSet is fetched below. The flag properties may be missing
+                // from the table, hence the null checks on them. RECNO is read with no such check.
                 if (row.GetValue("RECNO") == null)
                 {
-                    row.SetValue("RECNO", 0);
+                    row.SetValue("RECNO", nextRecNo++);
                 }
                 if (recno1 != null && row.GetValue(recno1) == null)
                 {
