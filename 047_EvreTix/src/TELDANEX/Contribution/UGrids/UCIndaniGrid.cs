@@ -184,7 +184,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
     }
 
     /// <summary>
-    /// The steps run in order: blank RECNO values are set to 0 before the DataSet is bound, and the
+    /// The steps run in order: blank RECNO values get the next unused number before the DataSet is bound, and the
     /// event handlers are attached only after the grid is bound and laid out.
     /// </summary>
     public static UCIndaniGrid CreateEForm(ZDocumentImplData doc_data)
@@ -204,14 +204,23 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
       var SGTable = form.visualDoc.GetTable("TAB1");
 
       var cnt = SGTable.GetRowCount();
+      int nextRecNo = 0;
+
+      for (int i = 0; i < cnt; i++)
+      {
+        object recNo = SGTable.GetRow(i).GetValue("RECNO");
+        if (recNo != null && Convert.ToInt32(recNo) >= nextRecNo)
+          nextRecNo = Convert.ToInt32(recNo) + 1;
+      }
 
       for (int i = 0; i < cnt; i++)
       {
         var row = SGTable.GetRow(i);
 
-        // Rows without a row number get 0 so every row in TAB1 has a RECNO before it is shown.
+        // Rows without a row number get the next unused one so every row in TAB1 has its own
+        // RECNO before it is shown.
         if (row.GetValue("RECNO") == null)
-          row.SetValue("RECNO", 0);
+          row.SetValue("RECNO", nextRecNo++);
       }
   
       form.docDS = doc_data.GetDocumentDS();
