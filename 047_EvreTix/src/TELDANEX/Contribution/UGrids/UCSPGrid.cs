@@ -564,6 +564,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                 {
                     doc_tab1.InsertRow(docRowCount++);
                     doc_row = doc_tab1.GetRow(docRowCount - 1);
+                    doc_row.SetValue("RECNO", recno);
                 }
 
                 foreach (DataColumn col in TAB1.Columns)
