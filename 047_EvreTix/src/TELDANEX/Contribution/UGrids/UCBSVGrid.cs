@@ -307,6 +307,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
           iDoctable.InsertRow(count);
           count++;
           docrow = iDoctable.GetRow(count - 1);
+          docrow.SetValue("RECNO", recno);
         }
 
         foreach (DataColumn dc in TAB1.Columns)
