@@ -350,6 +350,7 @@ public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {
                 tab1.InsertRow(doc_rows_count);
                 doc_rows_count++;
                 docrow = tab1.GetRow(doc_rows_count - 1);
+                docrow.SetValue("RECNO", recno);
             }
             foreach (DataColumn col in TAB1.Columns) {
                 // A single-cell write copies only its own column, so one assignment does not
