@@ -67,6 +67,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                     DTab1.InsertRow(Cnt);
                     Cnt++;
                     drow = DTab1.GetRow(Cnt - 1);
+                    drow.SetValue("RECNO", pos);
                 }
                 foreach (DataColumn col in TAB1.Columns)
                 {
