@@ -553,8 +553,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                         man_row["TAB1_NM"] = fst_name.ToUpper();
                         man_row["TAB1_FTN"] = f_thr_name.ToUpper();
 
-                        // One grid row with no data besides RECNO, CARDCODE and TAB1_ROWNUM counts
-                        // as the blank starting row. Its cells take the new values and no row is
+                        // One grid row with no data besides RECNO, CARDCODE, TAB1_ROWNUM and CODE
+                        // counts as the blank starting row. Its cells take the new values and no row is
                         // added for this pass.
                         if (uGridDocTable.Rows.Count == 1)
                         {
@@ -565,7 +565,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                 {
                                     foreach (DataColumn colmn in TAB1.Columns)
                                     {
-                                        if (colmn.ColumnName == "RECNO" || colmn.ColumnName == "CARDCODE" || colmn.ColumnName == "TAB1_ROWNUM")
+                                        if (colmn.ColumnName == "RECNO" || colmn.ColumnName == "CARDCODE" || colmn.ColumnName == "TAB1_ROWNUM" || colmn.ColumnName == "CODE")
                                             continue;
                                         if (row[colmn] != DBNull.Value)
                                         {
@@ -583,7 +583,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                     {
                                         foreach (DataColumn colmn in TAB1.Columns)
                                         {
-                                            if (colmn.ColumnName == "RECNO" || colmn.ColumnName == "CARDCODE" || colmn.ColumnName == "TAB1_ROWNUM")
+                                            if (colmn.ColumnName == "RECNO" || colmn.ColumnName == "CARDCODE" || colmn.ColumnName == "TAB1_ROWNUM" || colmn.ColumnName == "CODE")
                                                 continue;
                                             // An assignment to a row that is not in edit mode
                                             // raises RowChanged at once. The column name is
