@@ -435,7 +435,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                             row["TAB1_STOP_DT"] = edate.Day;
 
                     // A single grid row may be an empty placeholder. If all its columns except
-                    // RECNO, CARDCODE and TAB1_ROWNUM are null, the directory values fill that row
+                    // RECNO, CARDCODE, TAB1_ROWNUM and CODE are null, the directory values fill that row
                     // instead of a new one being added.
                     if (uGridDocTable.Rows.Count == 1) // Если это единственная строка
                     {
@@ -448,7 +448,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                 {
                                     if (colElement.ColumnName != "RECNO"
                                         && colElement.ColumnName != "CARDCODE"
-                                        && colElement.ColumnName != "TAB1_ROWNUM")
+                                        && colElement.ColumnName != "TAB1_ROWNUM"
+                                        && colElement.ColumnName != "CODE")
                                         if (rowElement[colElement] != DBNull.Value)
                                         {
                                             haveContent = true;
@@ -467,7 +468,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                     {
                                         if (c.ColumnName != "RECNO" 
                                             && c.ColumnName != "CARDCODE"
-                                            && c.ColumnName != "TAB1_ROWNUM")
+                                            && c.ColumnName != "TAB1_ROWNUM"
+                                            && c.ColumnName != "CODE")
                                         {
                                             // The column is recorded before each assignment.
                                             // Setting a field outside an edit raises RowChanged
