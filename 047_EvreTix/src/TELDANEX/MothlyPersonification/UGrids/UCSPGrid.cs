@@ -479,7 +479,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                 continue;
               foreach (DataColumn tc in TAB1.Columns)
               {
-                if (tc.ColumnName == "RECNO" || tc.ColumnName == "CARDCODE" || tc.ColumnName == "TAB1_ROWNUM" || tc.ColumnName == "TAB1_A1")
+                if (tc.ColumnName == "RECNO" || tc.ColumnName == "CARDCODE" || tc.ColumnName == "TAB1_ROWNUM" || tc.ColumnName == "TAB1_A1" || tc.ColumnName == "CODE")
                   continue;
                 if (tr[tc] != DBNull.Value)
                 {
@@ -497,7 +497,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                   continue;
                 foreach (DataColumn tc in TAB1.Columns)
                 {
-                  if (tc.ColumnName == "RECNO" || tc.ColumnName == "CARDCODE" || tc.ColumnName == "TAB1_ROWNUM" || tc.ColumnName == "TAB1_A1")
+                  if (tc.ColumnName == "RECNO" || tc.ColumnName == "CARDCODE" || tc.ColumnName == "TAB1_ROWNUM" || tc.ColumnName == "TAB1_A1" || tc.ColumnName == "CODE")
                     continue;
                   currentCollName = tc.ColumnName;
                   tr[tc] = row[tc.ColumnName];
