@@ -92,14 +92,21 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 
             int doc_row_count = doc_table.GetRowCount();
 
-            // Rows without RECNO get 0, here in the document and below in the DataSet. Later
-            // lookups call Convert.ToInt32 on RECNO, which throws on DBNull, and GetDocumentRow
-            // skips document rows whose RECNO is null.
+            // Rows without RECNO get the next unused number here in the document; DataSet rows
+            // still without one get 0 below. Later lookups call Convert.ToInt32 on RECNO, which throws on DBNull,
+            // and GetDocumentRow skips document rows whose RECNO is null.
+            int max_recno = -1;
+            for (int i = 0; i < doc_row_count; i++)
+            {
+                object recno = doc_table.GetRow(i).GetValue("RECNO");
+                if (recno != null && Convert.ToInt32(recno) > max_recno)
+                    max_recno = Convert.ToInt32(recno);
+            }
             for (int i = 0; i < doc_row_count; i++)
             {
                 IDocumentRow doc_row = doc_table.GetRow(i);
                 if (doc_row.GetValue("RECNO") == null)
-                    doc_row.SetValue("RECNO", 0);
+                    doc_row.SetValue("RECNO", ++max_recno);
             }
 
             bsv_grid.docDS = doc_data.GetDocumentDS();
