@@ -763,7 +763,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
             if (docProp == null)
                 docProp = doc_TBL.GetPropertyByName("TAB1_A1");
             if (docProp == null)
+            {
+                visualDoc.Script.isScriptAllow = loadState;
+                visualDoc.StartTraceChanges();
                 return;
+            }
             
             int rowCount = doc_TBL.GetRowCount();
             // Numbers run 1..PageRowsCount in document order and restart on each page. Example:
