@@ -656,7 +656,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
       if (property == null)
         property = rowTable.GetPropertyByName("TAB1_A1");
       if (property == null)
+      {
+        this.visualDoc.Script.isScriptAllow = allowScript;
+        this.visualDoc.StartTraceChanges();
         return;
+      }
 
       int reNum = 1;  // Порядковый номер строки
       int rowCount = rowTable.GetRowCount();
