@@ -815,6 +815,8 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
             }
             if (rownumProp == null)
             {
+                this.visualDoc.Script.isScriptAllow = isScriptAllowed;
+                this.visualDoc.StartTraceChanges();
                 return;
             }
 
