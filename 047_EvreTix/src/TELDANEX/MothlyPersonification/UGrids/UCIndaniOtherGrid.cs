@@ -1617,7 +1617,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 
         public void ClearDocument()
         {
-            foreach (DataRow row in TAB1.Rows)
+            foreach (DataRow row in TAB1.Select())
             {
                 row.Delete();
             }
