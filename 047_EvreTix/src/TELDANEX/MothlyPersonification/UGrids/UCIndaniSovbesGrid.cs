@@ -1234,7 +1234,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
         /// not remove document TAB1 rows.
         /// </summary>
         public void ClearDocument() {
-            foreach (DataRow row in TAB1.Rows) {
+            foreach (DataRow row in TAB1.Select()) {
                 row.Delete();
             }
             if (MAIN.Rows.Count > 0) {
