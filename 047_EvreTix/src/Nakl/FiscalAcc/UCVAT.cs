@@ -3134,10 +3134,9 @@ namespace EvreTix.Nakl.FiscalAcc
                     linkLabel.Font = new System.Drawing.Font("Arial", 12f);
                     linkLabel.Padding = new Padding(12, linkLabel.Padding.Top, linkLabel.Padding.Right, linkLabel.Padding.Bottom);
                     linkLabel.Dock = DockStyle.Top;
-                    // The link covers only the last six characters of the text. The length runs
-                    // past the end, and LinkLabel limits it to the text.
+                    // The link covers only the last six characters of the text.
                     linkLabel.Links[0].Start = text.Length - 6;
-                    linkLabel.Links[0].Length = text.Length;
+                    linkLabel.Links[0].Length = 6;
                     tab.TabPage.Controls.Add(linkLabel);
                 }
                 TextControl textControl = new TextControl();
