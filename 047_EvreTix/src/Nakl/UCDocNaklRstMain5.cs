@@ -302,7 +302,7 @@ namespace EvreTix.Nakl
                     // The clickable part starts six characters from the end, which is the final
                     // word of the text.
                     llTmp.Links[0].Start = s.Length - 6;
-                    llTmp.Links[0].Length = s.Length;
+                    llTmp.Links[0].Length = 6;
 
                     utab.TabPage.Controls.Add(llTmp);
                 }
