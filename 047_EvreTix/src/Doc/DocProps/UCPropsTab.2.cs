@@ -461,10 +461,9 @@ namespace EvreTix.Doc.DocProps
                                 // Captions are measured with the ZvitFontConstants font, while
                                 // values and comments are measured with the list view's own font.
                                 int val_lng = (int)gx.MeasureString(itm.Text, fn).Width;
-                                // The caption is compared unscaled but stored scaled, whereas the
-                                // value is compared scaled. A 220 px caption after a 200 px one
-                                // (stored as 260) therefore leaves 260 in place.
-                                if (maxInfo.MaxCaptionLength < val_lng)
+                                // Each width is compared and stored scaled. A 220 px caption after a
+                                // 200 px one (stored as 260) therefore stores 286.
+                                if (maxInfo.MaxCaptionLength < (int)(delta * val_lng))
                                     maxInfo.MaxCaptionLength = (int)(delta * val_lng);
 
                                 PropItemInfo itmInfo = itm.Tag as PropItemInfo;
@@ -475,7 +474,7 @@ namespace EvreTix.Doc.DocProps
                                         maxInfo.MaxValLength = (int)(delta * val_lng);
 
                                     val_lng = (int)gx.MeasureString(itmInfo.Comment, lw.Font).Width;
-                                    if (maxInfo.MaxCommentLength < val_lng)
+                                    if (maxInfo.MaxCommentLength < (int)(delta * val_lng))
                                         maxInfo.MaxCommentLength = (int)(delta * val_lng);
                                 }
                             }
