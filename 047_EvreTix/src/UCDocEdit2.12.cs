@@ -316,8 +316,8 @@ namespace EvreTix
                 DocumentChanged
                 && (FDocData.FDocState == DocState.Canceled 
                     || FDocData.FDocState == DocState.New 
-                    || (_SubSystem != ZvitInterface.SubSystems.ModuleApprovalPJ && ((MELVILIA.Report.Control.ReportView)this.viewVisualDocument).PartialEditMode)
-                    || (_SubSystem != ZvitInterface.SubSystems.ModuleJournals && ((MELVILIA.Report.Control.ReportView)this.viewVisualDocument).PartialEditMode)))
+                    || (_SubSystem != ZvitInterface.SubSystems.ModuleApprovalPJ && _SubSystem != ZvitInterface.SubSystems.ModuleJournals
+                        && ((MELVILIA.Report.Control.ReportView)this.viewVisualDocument).PartialEditMode)))
                     || _NeedToSaveErrorList
                     || IsFirstTimeOpen))
             {
