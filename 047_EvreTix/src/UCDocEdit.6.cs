@@ -383,8 +383,9 @@ namespace EvreTix
 				try { rep.DeleteDocument(cardCode); }
 				catch (Exception e) { throw e.GetBaseException(); }
 			}
-			catch (DocOperationException e) { MsgBox.Show(e.Message, MessageBoxButtons.OK, MessageBoxIcon.Error); }
-			// The classifier card is removed only for forms that have a classifier.
+			catch (DocOperationException e) { MsgBox.Show(e.Message, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+			// The classifier card is removed only for forms that have a classifier, and only after
+			// the delete succeeded.
 			long? formClassif = rep.GetFormCLASSIF(formCode);
 			if (formClassif != null)
 				rep.DeleteClassifCard(Client.Globals.CurrentFirm, perType, perDate, formCode, DocMoveType.Charge);
