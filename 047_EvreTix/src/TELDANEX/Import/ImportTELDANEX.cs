@@ -2295,7 +2295,7 @@ namespace EvreTix.TELDANEX.Import
             DataTable dt = GetDBFTable(path);
 
             int StartSeconds = System.Environment.TickCount;
-            int LogYears = 21;
+            int LogYears = PERS_YEAR - 1995 + 1;
             int[] iRecords = new int[LogYears];
             int[] iRecordsTAB1 = new int[LogYears];
 
@@ -2458,7 +2458,7 @@ namespace EvreTix.TELDANEX.Import
             FSPP_MAINDataTable MainDt = new FSPP_MAINDataTable();
             FSPP_TAB1DataTable MainDtT1 = new FSPP_TAB1DataTable();
 
-            int LogYears = 21;
+            int LogYears = PERS_YEAR - 1995 + 1;
             int[] iRecords = new int[LogYears];
             int[] iRecordsTAB1 = new int[LogYears];
 
