@@ -3092,6 +3092,12 @@ namespace ZvitData {
                 base.Columns.Add(this.columnREP_PERDAT);
                 this.columnREP_PERTYP = new global::System.Data.DataColumn("REP_PERTYP", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREP_PERTYP);
+                // the header's fields that the data layers' adapters bind besides
+                foreach (string name in new[] { "RECNO", "TABLINES", "REPPAGES" })
+                    base.Columns.Add(name, typeof(int));
+                base.Columns.Add("REP_DATE", typeof(global::System.DateTime));
+                base.Columns.Add("REP_KS", typeof(string));
+                base.Columns.Add("REP_NAZV", typeof(string));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3736,6 +3742,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTab1_A8);
                 this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_SPRTYPE);
+                // the line's fields that the data layers' adapters bind besides
+                base.Columns.Add("RECNO", typeof(long));
+                base.Columns.Add("TAB1_A1", typeof(string));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -3181,8 +3181,10 @@ CREATE TABLE IF NOT EXISTS FFPEN5_TAB1 (
 -- The annual personification (UCPersonification over IPFU and IPFUData): the PFU forms' headers (FFPEN5_MAIN, FFPEN6_MAIN,
 -- FSPP_MAIN), the savings part's lines (FSPP_TAB1) and their sources of the year (FSPP_SRC), and the packets' register
 -- (FYR_ROZ_MAIN), as db/fb/schema.sql has them.
+-- a header's CODE from GEN_FFPEN5_MAIN_ID, which the layer draws it from (UpdateFFPEN5_MAIN's UpdatePrepare)
+CREATE SEQUENCE GEN_FFPEN5_MAIN_ID;
 CREATE TABLE IF NOT EXISTS FFPEN5_MAIN (
-  CODE bigserial PRIMARY KEY,
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FFPEN5_MAIN_ID'),
   CARDCODE BIGINT,
   RECNO INTEGER,
   FIRM_EDRPOU VARCHAR(100),
@@ -3236,8 +3238,10 @@ CREATE TABLE IF NOT EXISTS FSPP_MAIN (
   REP_PERDAT TIMESTAMP,
   REP_PERTYP INTEGER
 );
+-- a line's CODE from GEN_FSPP_TAB1_ID, which the layer draws it from (UpdateFSPP_TAB1's UpdatePrepare)
+CREATE SEQUENCE GEN_FSPP_TAB1_ID;
 CREATE TABLE IF NOT EXISTS FSPP_TAB1 (
-  CODE bigserial PRIMARY KEY,
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FSPP_TAB1_ID'),
   CARDCODE BIGINT,
   RECNO INTEGER,
   TAB1_A1 VARCHAR(100),

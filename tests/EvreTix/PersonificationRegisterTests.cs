@@ -315,6 +315,42 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>Сформувати пакет of a ground of the year (FSPP_SRC, A2-A7 filled): its line goes to the packet's card of
+        /// form 899 (FSPP_TAB1, its CODE from GEN_FSPP_TAB1_ID, which PostgreSQL lacked: "relation does not exist").</summary>
+        [Fact]
+        public void APacketIsFormedOfTheGrounds()
+        {
+            var grounds = new global::ZvitData.PFUDS.FSPP_SRCDataTable();
+            grounds.Rows.Add(DBNull.Value, Org, 2009, DBNull.Value, "001", "001", "1", "1", new DateTime(2009, 3, 1), new DateTime(2009, 5, 1), "Довідка", 1);
+            EventHandler confirm = null;
+            confirm = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<global::EvreTix.TELDANEX.Package.TELDANEXStartNum>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                Application.Idle -= confirm;
+                form.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (899, 'FSPP', 'FSPP', 'Страховий стаж', 0)");
+                    new global::ZvitPublishedObjects.Server.PFU().UpdateFSPP_SRC(grounds); // as Додати запис saves it
+                    ZvData.DB.ExecuteNC("UPDATE CARD SET STATUS = 1 WHERE IDORG = @org AND FORM = 946", "org", Org); // a filled document
+                    window.Answer = DialogResult.No; // not written to disk
+                    Application.Idle += confirm;
+                    View.GetMethod("form_pack_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                    Assert.StartsWith("Сформовано", Assert.Single(window.Messages));
+                    window.Messages.Clear();
+                    Assert.Equal("001", ZvData.DB.ExecuteScalarNC("SELECT t.TAB1_A2 FROM FSPP_TAB1 t JOIN CARD c ON c.CODE = t.CARDCODE WHERE c.IDORG = @org AND c.FORM = 899", "org", Org));
+                });
+            }
+            finally
+            {
+                Application.Idle -= confirm;
+            }
+        }
+
         /// <summary>Список підстав (СПП) → Додати запис, its form (FormSPP) confirmed: the ground is saved (FSPP_SRC) and listed.</summary>
         [Fact]
         public void AGroundAddedInItsFormIsSaved()
@@ -560,6 +596,8 @@ namespace Tests.EvreTix
                     db.Execute(con, "DELETE FROM FYR_ROZ_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM FFPEN6_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM FFPEN6_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM FSPP_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM FSPP_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
                     db.Execute(con, "DELETE FROM FSPP_SRC WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                     db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 899)");
