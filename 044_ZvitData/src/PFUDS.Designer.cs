@@ -3674,7 +3674,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSPP_TAB1Row AddFSPP_TAB1Row(long CARDCODE, string Tab1_A2, string Tab1_A3, string Tab1_A4, string Tab1_A5, string Tab1_A6, string Tab1_A7, string Tab1_A8, string TAB1_SPRTYPE) {
+            public FSPP_TAB1Row AddFSPP_TAB1Row(long CARDCODE, string Tab1_A2, string Tab1_A3, string Tab1_A4, string Tab1_A5, global::System.DateTime Tab1_A6, global::System.DateTime Tab1_A7, string Tab1_A8, int TAB1_SPRTYPE) {
                 FSPP_TAB1Row rowFSPP_TAB1Row = ((FSPP_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CARDCODE,
@@ -3734,13 +3734,13 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTab1_A4);
                 this.columnTab1_A5 = new global::System.Data.DataColumn("Tab1_A5", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTab1_A5);
-                this.columnTab1_A6 = new global::System.Data.DataColumn("Tab1_A6", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTab1_A6 = new global::System.Data.DataColumn("Tab1_A6", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTab1_A6);
-                this.columnTab1_A7 = new global::System.Data.DataColumn("Tab1_A7", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTab1_A7 = new global::System.Data.DataColumn("Tab1_A7", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTab1_A7);
                 this.columnTab1_A8 = new global::System.Data.DataColumn("Tab1_A8", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTab1_A8);
-                this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_SPRTYPE);
                 // the line's fields that the data layers' adapters bind besides
                 base.Columns.Add("RECNO", typeof(long));
@@ -8024,10 +8024,10 @@ namespace ZvitData {
                 }
             }
 
-            public string Tab1_A6 {
+            public global::System.DateTime Tab1_A6 {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A6Column]));
+                        return ((global::System.DateTime)(this[this.tableFSPP_TAB1.Tab1_A6Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A6\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
@@ -8038,10 +8038,10 @@ namespace ZvitData {
                 }
             }
 
-            public string Tab1_A7 {
+            public global::System.DateTime Tab1_A7 {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A7Column]));
+                        return ((global::System.DateTime)(this[this.tableFSPP_TAB1.Tab1_A7Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A7\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
@@ -8066,10 +8066,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_SPRTYPE {
+            public int TAB1_SPRTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableFSPP_TAB1.TAB1_SPRTYPEColumn]));
+                        return ((int)(this[this.tableFSPP_TAB1.TAB1_SPRTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_SPRTYPE\' в таблице \'FSPP_TAB1\' равно DBNull.", e);

@@ -323,19 +323,6 @@ namespace ZvitServerDataPg
                         // raises is wrapped like one from Update. It gets the key column and the
                         // name given here, and it finishes before any insert reads CODE.
                         DBConnect.UpdatePrepare(cn, dt, "CODE", "GEN_FSPP_TAB1_ID");
-                        // The typed table holds the dates and the kind as text, which Firebird's provider converts
-                        // and Npgsql does not: they are given to it as its own types.
-                        da.RowUpdating += (s, e) =>
-                        {
-                            foreach (NpgsqlParameter p in e.Command.Parameters)
-                            {
-                                string text = p.Value as string;
-                                if (text != null && p.NpgsqlDbType == NpgsqlDbType.Date)
-                                    p.Value = text.Length == 0 ? (object)DBNull.Value : Convert.ToDateTime(text);
-                                else if (text != null && p.NpgsqlDbType == NpgsqlDbType.Integer)
-                                    p.Value = text.Length == 0 ? (object)DBNull.Value : Convert.ToInt32(text);
-                            }
-                        };
                         // The adapter reads CODE from each row when it executes, so any values set
                         // by the preceding call are the ones inserted.
                         da.Update(dt);
