@@ -313,7 +313,7 @@ namespace ZvitServerDataPg
 					da.UpdateCommand.Parameters.Add(new NpgsqlParameter("TAB1_A6", NpgsqlDbType.Date, 0, "TAB1_A6"));
 					da.UpdateCommand.Parameters.Add(new NpgsqlParameter("TAB1_A7", NpgsqlDbType.Date, 0, "TAB1_A7"));
 					da.UpdateCommand.Parameters.Add(new NpgsqlParameter("TAB1_A8", NpgsqlDbType.Varchar, 0, "TAB1_A8"));
-					da.UpdateCommand.Parameters.Add(new NpgsqlParameter("TAB1_SPRTYPE", NpgsqlDbType.Varchar, 0, "TAB1_SPRTYPE"));
+					da.UpdateCommand.Parameters.Add(new NpgsqlParameter("TAB1_SPRTYPE", NpgsqlDbType.Integer, 0, "TAB1_SPRTYPE"));
 					// Original version is needed for rows whose CODE changed in dt.
 					da.UpdateCommand.Parameters.Add(new NpgsqlParameter("Original_CODE", NpgsqlDbType.Integer, 0, "CODE") { SourceVersion = DataRowVersion.Original });
 

@@ -225,19 +225,15 @@ namespace EvreTix.RTFDoc
             catch
             {
                 // Server temp files created before the failure are removed.
-                var progress = MELVILIAEnvironment.GetObject<IProgress>();
                 var created = new HashSet<Guid> { retVal.ActGuid, retVal.DetailsGuid, retVal.BillGuid, TmpFileGuid };
                 if (retVal.InvoiceGuids != null)
                 {
-                    foreach (var invoiceGuid in retVal.InvoiceGuids)
-                    {
-                        created.Add(invoiceGuid);
-                    }
+                    created.UnionWith(retVal.InvoiceGuids);
                 }
                 created.Remove(Guid.Empty);
                 foreach (var tmpGuid in created)
                 {
-                    progress.DeleteTempFile(tmpGuid);
+                    ObjHelper.Progress.DeleteTempFile(tmpGuid);
                 }
                 throw;
             }

@@ -69,8 +69,7 @@ namespace EvreTix.RTFDoc
         public static FormInput Run(string docName, string formCaption, bool showPossibleAnswers, string partnerEdrpou, bool showOptions = true)
         {
             FormInput ret = new FormInput();
-            showOptions = showOptions && showPossibleAnswers;
-            ret.ubOptions.Visible = showOptions;
+            ret.ubOptions.Visible = showOptions && showPossibleAnswers;
             Run(docName, formCaption, ret);
             return ret;
         }

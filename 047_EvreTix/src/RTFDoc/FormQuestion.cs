@@ -51,9 +51,7 @@ namespace EvreTix.RTFDoc
             using (var frmQuestion = new FormQuestion())
             {
                 frmQuestion.lblText.Text = text;
-                var result = frmQuestion.ShowDialog();
-                frmQuestion.pbIco.Image.Dispose();
-                return result;
+                return frmQuestion.ShowDialog();
             }
         }
 
@@ -65,6 +63,10 @@ namespace EvreTix.RTFDoc
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                pbIco.Image?.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -107,9 +107,7 @@ namespace EvreTix.RTFDoc
             {
                 if (ObjHelper.GetRTFTmpl.FindDefaultCancelTmplIdentifier(Client.Globals.CurrentFirmEDRPOU, out string charCode, out string ownerEDRPOU))
                 {
-                    // An empty template owner falls back to the current firm. ubOk_Click uses the
-                    // same fallback when saving, so both must match.
-                    chkBox_UseDefaultCancelTmpl.Checked = (charCode == pRTFDocTmplData.CharCode) && (ownerEDRPOU == (!string.IsNullOrEmpty(pRTFDocTmplData.OwnerEDRPOU) ? pRTFDocTmplData.OwnerEDRPOU : Client.Globals.CurrentFirmEDRPOU));
+                    chkBox_UseDefaultCancelTmpl.Checked = IsDefaultCancelTmpl(pRTFDocTmplData, charCode, ownerEDRPOU);
                 }
             }
             else
@@ -209,11 +207,19 @@ namespace EvreTix.RTFDoc
                     // Unchecking removes the firm's default cancel template only when it points to
                     // this template.
                     if (ObjHelper.GetRTFTmpl.FindDefaultCancelTmplIdentifier(Client.Globals.CurrentFirmEDRPOU, out string charCode, out string ownerEDRPOU) &&
-                        charCode == _pRTFDocTmplData.CharCode && ownerEDRPOU == (!string.IsNullOrEmpty(_pRTFDocTmplData.OwnerEDRPOU) ? _pRTFDocTmplData.OwnerEDRPOU : Client.Globals.CurrentFirmEDRPOU))
+                        IsDefaultCancelTmpl(_pRTFDocTmplData, charCode, ownerEDRPOU))
                         ObjHelper.GetRTFTmpl.RemoveDefaultCancelTmpl(Client.Globals.CurrentFirmEDRPOU);
                 }
             }
             #endregion
+        }
+        /// <summary>
+        /// Whether the firm's default cancel template (its char code and owner) is this template. An
+        /// empty template owner falls back to the current firm, as ubOk_Click saves it.
+        /// </summary>
+        private static bool IsDefaultCancelTmpl(ZRTFTemplateImplData tmplData, string charCode, string ownerEDRPOU)
+        {
+            return charCode == tmplData.CharCode && ownerEDRPOU == (!string.IsNullOrEmpty(tmplData.OwnerEDRPOU) ? tmplData.OwnerEDRPOU : Client.Globals.CurrentFirmEDRPOU);
         }
         /// <summary>
         /// Event handler to make custom template settings visible.

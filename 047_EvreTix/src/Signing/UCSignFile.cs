@@ -2067,8 +2067,8 @@ namespace EvreTix.Signing
                                         int id = Convert.ToInt32(file["signfile_d_id"]);
 
                                         bool cades = iSignFile.GetP7S(id).Rows.Count > 0;
-                                        byte[] fileBuf = iSignFile.LoadByteFile(id);
-                                        VALRERELBuffType fileType = fileBuf == null ? VALRERELBuffType.UnknownType : UniCryptWrapper.Buffer_GetType(fileBuf);
+                                        byte[] buf = iSignFile.LoadByteFile(id);
+                                        VALRERELBuffType fileType = buf == null ? VALRERELBuffType.UnknownType : UniCryptWrapper.Buffer_GetType(buf);
                                         bool bMsg = !cades && (fileType == VALRERELBuffType.CadesType || fileType == VALRERELBuffType.SignedType || fileType == VALRERELBuffType.P7SType || fileType == VALRERELBuffType.P7S_F_Type);
                                         // Если в параметрах программы выбран формат P7S, а файл уже подписан в ДСТУ или наоборот, то выдаём предупреждение
                                         if ((!use_sign_format_p7s && cades) || (use_sign_format_p7s && bMsg))
@@ -2080,9 +2080,6 @@ namespace EvreTix.Signing
                                             // signed and skips the reload.
                                             return;
                                         }
-
-                                        byte[] buf = fileBuf;
-
 
                                         if (buf != null)
                                         {

@@ -175,20 +175,20 @@ namespace EvreTix.Org.Wizard
             DataRow[] jurRows = orgInstance.OrgAdrDataTable.Select("JUR = 1");
             if (jurRows.Length > 0)
             {
-                DataRow jurRow = jurRows[0];
+                var jurRow = (ZvitData.OrgDS.ORGADRRow)jurRows[0];
                 try
                 {
                     MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IOrg));
-                    if (!jurRow.IsNull("REGION"))
+                    if (!jurRow.IsREGIONNull())
                     {
-                        cReg = Convert.ToInt64(jurRow["REGION"]);
+                        cReg = Convert.ToInt64(jurRow.REGION);
                     }
                     // cReg < 1 is false when cReg is null, so the locality fallback runs for a
                     // region below 1, or for a missing region with a locality name. Only the name
                     // "КИЇВ" maps to region 26; any other name leaves cReg as it was.
-                    if (cReg < 1 || (cReg == null && jurRow.IsNull("LOCALITYNAME") == false))
+                    if (cReg < 1 || (cReg == null && jurRow.IsLOCALITYNAMENull() == false))
                     {
-                        if (jurRow["LOCALITYNAME"] as string == "КИЇВ")
+                        if (jurRow.LOCALITYNAME == "КИЇВ")
                             cReg = 26;
                     }
                 }

@@ -256,35 +256,35 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
                         // Додаємо поля табличної частини
                         if (cur_doc.Tables != null)
-                        foreach (EDITransformTable tab in cur_doc.Tables)
-                        {
-                            // Field bindings inside a table are checked against the columns of the
-                            // bound table property; with no bound table every binding in it is
-                            // cleared.
-                            AddSetHeader("Поля таблиці " + '\"' + tab.Description + '\"' + ":");
-
-                            MELVILIA.Document.MetaInfo.PropertyInfo tabpinfo = null;
-                            if (!string.IsNullOrEmpty(tab.PropertyName))
-                                tabpinfo = _RTFDocument.GetPropertyInfoByName(tab.PropertyName);
-                            foreach (EDITransformField fld in cur_doc.Fields)
+                            foreach (EDITransformTable tab in cur_doc.Tables)
                             {
-                                if (fld.TableNum == tab.TableNum)
-                                {
-                                    if (!string.IsNullOrEmpty(fld.PropertyName))
-                                    {
-                                        if (tabpinfo == null)
-                                            fld.PropertyName = null;
-                                        else
-                                        {
-                                            if (tabpinfo.GetPropertyByName(fld.PropertyName) == null)
-                                                fld.PropertyName = null;
-                                        }
-                                    }
+                                // Field bindings inside a table are checked against the columns of the
+                                // bound table property; with no bound table every binding in it is
+                                // cleared.
+                                AddSetHeader("Поля таблиці " + '\"' + tab.Description + '\"' + ":");
 
-                                    AddSetFieldRow(fld);
+                                MELVILIA.Document.MetaInfo.PropertyInfo tabpinfo = null;
+                                if (!string.IsNullOrEmpty(tab.PropertyName))
+                                    tabpinfo = _RTFDocument.GetPropertyInfoByName(tab.PropertyName);
+                                foreach (EDITransformField fld in cur_doc.Fields)
+                                {
+                                    if (fld.TableNum == tab.TableNum)
+                                    {
+                                        if (!string.IsNullOrEmpty(fld.PropertyName))
+                                        {
+                                            if (tabpinfo == null)
+                                                fld.PropertyName = null;
+                                            else
+                                            {
+                                                if (tabpinfo.GetPropertyByName(fld.PropertyName) == null)
+                                                    fld.PropertyName = null;
+                                            }
+                                        }
+
+                                        AddSetFieldRow(fld);
+                                    }
                                 }
                             }
-                        }
                     }
                 }
                 catch (Exception ex)

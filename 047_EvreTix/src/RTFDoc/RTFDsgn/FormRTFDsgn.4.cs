@@ -200,8 +200,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
               // skipped, so the published template is not saved locally here.
               ParentRtfTmpl.TmplDS.RDTEMPLATE[0].CODE = -1;
 
-              PushTemplateToServer();
-              if (!_pushSucceeded)
+              if (!PushTemplateToServer())
               {
                 if (oldGuid != null)
                 {
@@ -267,9 +266,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
       return RtfXSDSchemaGenerator.GenerateSchema();
     }
 
-    private bool _pushSucceeded;
 
-    private void PushTemplateToServer()
+    private bool PushTemplateToServer()
     {
       // upload template
       byte[] tempRtfDoc = Encoding.GetEncoding(1251).GetBytes(ParentRtfTmpl.RtfDocTmpl.ToBinaryString());
@@ -326,7 +324,6 @@ namespace EvreTix.RTFDoc.RTFDsgn
         if (!string.IsNullOrEmpty(errorStr))
           MsgBox.Show(errorStr, MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
-      _pushSucceeded = success;
       // On success the form closes without asking again, so the header is reloaded with the
       // published template.
       if (success) // if there is no signers then upload is success too - no reaason to close and reload template but when we close it theheader with charcode is reloaded
@@ -336,6 +333,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         withoutConfiramation = true; // just to avoid save confirmation
         Close();
       }
+      return success;
     }
 
     /// <summary>

@@ -542,9 +542,9 @@ namespace EvreTix.RTFDoc.RTFDsgn
             newSprGrpNode = null;
             _DataModified = true;
 
-            // The maximum is read without the increment; DictionaryInfo and each property get the
-            // maximum + 1, as in the other overload.
-            int maxGroupIndex = ActualRtfDoc.GetMaxGrpIndex();
+            // The new group gets an index one above the current maximum. The group data and every
+            // created property share this index, as in the other overload.
+            int maxGroupIndex = ActualRtfDoc.GetMaxGrpIndex() + 1;
 
             System.Data.DataTable
                     sprTab = ObjHelper.GetRefBook
@@ -559,7 +559,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 new RTFTreeNodeData
                 (RTFTreeNodeKind.GroupSpr,
                  new DictionaryInfo
-                     (sprCd, maxGroupIndex + 1, sprName));
+                     (sprCd, maxGroupIndex, sprName));
 
             newSprGrpNode = grpNode;
 
@@ -602,8 +602,8 @@ namespace EvreTix.RTFDoc.RTFDsgn
                    .SetParam(pInfo,
                              "dictionary", sprCd.ToString());
                 pInfo.DicFieldName = dtColumn.ColumnName;
-                pInfo.ExtendedProperties[PREV_GRP_INDX] = maxGroupIndex + 1;
-                pInfo.GroupIdx = maxGroupIndex + 1;
+                pInfo.ExtendedProperties[PREV_GRP_INDX] = maxGroupIndex;
+                pInfo.GroupIdx = maxGroupIndex;
 
                 SetterClassInfo.AddPropertyInfo(ActualRtfDoc.Class, pInfo);
                 SetterClassInfo.SetParam(ActualRtfDoc.Class, "sort",

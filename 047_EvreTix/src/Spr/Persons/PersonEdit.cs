@@ -1155,10 +1155,7 @@ namespace EvreTix.Spr.Persons
                     bmpCropped.Dispose();
                     bmpCropped = bmp.Clone() as Bitmap;
                     uPictureBoxSign.Image = bmpCropped as System.Drawing.Image;
-                    if (_SignImage != null)
-                    {
-                        _SignImage.Dispose();
-                    }
+                    ImagesDispose();
                     _SignImage = bmpCropped;
                 }
                 _ImageUpdated = true;

@@ -1351,10 +1351,9 @@ namespace EvreTix.TELDANEX.Import
                         }
 
                         string strD14 = GetTextValue(logAll, 85);
-                        int RNOKPPavail;
                         // A non-numeric D14 is stored as null instead of the raw text. An empty
                         // D14 is left as copied above.
-                        if (!string.IsNullOrEmpty(strD14) && !int.TryParse(strD14, out RNOKPPavail))
+                        if (!string.IsNullOrEmpty(strD14) && !int.TryParse(strD14, out _))
                             MainRow["D14"] = System.DBNull.Value;
 
                         string From = GetTextValue(logAll, 78);

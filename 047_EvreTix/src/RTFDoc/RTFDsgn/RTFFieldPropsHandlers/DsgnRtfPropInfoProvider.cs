@@ -917,23 +917,23 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
                         // be boxed as RtfFloatFormat.
                         if (val == null || val == DBNull.Value || (RtfFloatFormat)val == RtfFloatFormat.Int_Fract)
                         {
-                            if (!_NewPropInfo.ExtendedProperties.Contains("floatfrmt"))
+                            if (!_NewPropInfo.ExtendedProperties.Contains(FormRTFDsgn.FLOAT_FRMT))
                             {
                                 break;
                             }
-                            _NewPropInfo.ExtendedProperties.Remove("floatfrmt");
+                            _NewPropInfo.ExtendedProperties.Remove(FormRTFDsgn.FLOAT_FRMT);
                             return;
                         }
-                        _NewPropInfo.ExtendedProperties["floatfrmt"] = val.ToString();
+                        _NewPropInfo.ExtendedProperties[FormRTFDsgn.FLOAT_FRMT] = val.ToString();
                         return;
                     }
                     else
                     {
-                        if (!_NewPropInfo.ExtendedProperties.Contains("floatfrmt"))
+                        if (!_NewPropInfo.ExtendedProperties.Contains(FormRTFDsgn.FLOAT_FRMT))
                         {
                             break;
                         }
-                        _NewPropInfo.ExtendedProperties.Remove("floatfrmt");
+                        _NewPropInfo.ExtendedProperties.Remove(FormRTFDsgn.FLOAT_FRMT);
                         return;
                     }
                 case INEFORM_DESCRIPTOR:

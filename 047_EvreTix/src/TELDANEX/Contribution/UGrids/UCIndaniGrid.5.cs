@@ -153,10 +153,10 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
                                             newRow.NOTUSED = 0;
                                             newRow.SPD = 0;
 
-                                            if (!loadRow.Table.Columns.Contains("ST") || loadRow["ST"] == DBNull.Value)
+                                            if (sex == null)
                                                 newRow.SetSEXNull();
                                             else
-                                                newRow.SEX = Convert.ToInt32(loadRow["ST"]) == 1 ? 0 : 1;
+                                                newRow.SEX = sex == 1 ? 0 : 1;
 
                                             personPhis.Rows.Add(newRow);
                                             // Adding the new person to the dictionary makes a
