@@ -140,7 +140,7 @@ namespace EvreTix
         {
             UltraTab tab; UltraListView lw; UltraPanel pnlClient, pnlBottom;
             FindErrorsTabComponents(out tab, out lw, out pnlClient, out pnlBottom);
-            tab.Enabled = enable;
+            if (tab != null) { tab.Enabled = enable; }
         }
 
         private void LWErrors_Click(object sender, EventArgs e)
@@ -408,7 +408,7 @@ namespace EvreTix
                 //на повернення від НБУ
                 if (this.CurDoc.Doc.FormCode == 7230 || this.CurDoc.Doc.FormCode == 7297 || this.CurDoc.Doc.FormCode == 7298)
                 {
-                    ProtoTabData tabData = this.tcProps.ActiveTab.Tag as ProtoTabData;
+                    ProtoTabData tabData = this.tcProps.ActiveTab?.Tag as ProtoTabData;
                     if (tabData != null && tabData.Kind == ProtoTabKind.Content)
                     {
                         if (tabData.ItemData.Status == DocSendStt.RENDER)
@@ -568,8 +568,8 @@ namespace EvreTix
         private string GetFileNameProto()
         {
             string res = "";
-            ProtoTabData tabData = this.tcProps.ActiveTab.Tag as ProtoTabData;
-            if (tabData.ItemData == null) { return res; }
+            ProtoTabData tabData = this.tcProps.ActiveTab?.Tag as ProtoTabData;
+            if (tabData?.ItemData == null) { return res; }
             // Get table
             CardJournalOperDataTable jorTable = RepManagerObject.GetCardJournalByCode(
                 tabData.ItemData.RowCode);
