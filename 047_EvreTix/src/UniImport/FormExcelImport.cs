@@ -151,6 +151,8 @@ namespace EvreTix.UniImport
             catch { }
             finally
             {
+                if (inputData != null && dsTmpl != null && inputData.DataSet == dsTmpl)
+                    dsTmpl.Tables.Remove(inputData);
                 Dispose();
             }
             return ret_ds;
