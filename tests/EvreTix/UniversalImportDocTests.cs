@@ -40,5 +40,28 @@ namespace Tests.EvreTix
             Assert.Contains("Всього оброблено документів: 2", result.Text);
             Assert.Equal(2, PgUniImpTests.ImportedInvoices().Count);
         }
+
+        /// <summary>A header row with a numeric cell: the cell is a column under its text, typed Double.</summary>
+        [Fact]
+        public void ANumericHeaderCellIsAColumn()
+        {
+            string xlsx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uniimp-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var header = book.CreateSheet("1").CreateRow(0);
+            header.CreateCell(0).SetCellValue("EDRPOU");
+            header.CreateCell(1).SetCellValue(2026);
+            using (var stream = System.IO.File.Create(xlsx))
+                book.Write(stream);
+            try
+            {
+                Dictionary<string, string> columns = UniversalImportDoc.GetXLSColumns(xlsx, true);
+                Assert.Equal("String", columns["EDRPOU"]);
+                Assert.Equal("Double", columns["2026"]);
+            }
+            finally
+            {
+                System.IO.File.Delete(xlsx);
+            }
+        }
     }
 }

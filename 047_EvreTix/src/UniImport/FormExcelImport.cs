@@ -195,7 +195,11 @@ namespace EvreTix.UniImport
                             // Keys become FLDIMP and values become FLDIMPTP in the BIND rows. The
                             // ".XLSX" extension check is case-insensitive, and any other extension
                             // is read as the older format.
-                            dictColumns = UniversalImportDoc.GetXLSColumns(pathXLSXFile, Path.GetExtension(pathXLSXFile).ToUpper() == ".XLSX");
+                            try
+                            {
+                                dictColumns = UniversalImportDoc.GetXLSColumns(pathXLSXFile, Path.GetExtension(pathXLSXFile).ToUpper() == ".XLSX");
+                            }
+                            catch (NPOI.HSSF.OldExcelFormatException) { } // GetXLSColumns has already told the user
                             
                             // The grid rows are deleted without a prompt before the table is
                             // cleared, so reloading the columns discards the whole current
@@ -320,7 +324,11 @@ namespace EvreTix.UniImport
 
                 string pathXLSXFile = uteFilePath.Text;
                 Dictionary<string, string> dictColumns = new Dictionary<string, string>();
-                dictColumns = UniversalImportDoc.GetXLSColumns(pathXLSXFile, Path.GetExtension(pathXLSXFile).ToUpper() == ".XLSX");
+                try
+                {
+                    dictColumns = UniversalImportDoc.GetXLSColumns(pathXLSXFile, Path.GetExtension(pathXLSXFile).ToUpper() == ".XLSX");
+                }
+                catch (NPOI.HSSF.OldExcelFormatException) { } // GetXLSColumns has already told the user
 
                 while (uGrid.Rows.Count != 0)
                     uGrid.Rows[0].Delete(false);

@@ -352,7 +352,11 @@ namespace EvreTix.UniImport
 								}
 							case FileExtExpSAPType.XLS:
 								{
-									dicFlds = UniversalImportDoc.GetXLSColumns(filePath, (System.IO.Path.GetExtension(filePath).ToUpper() == ".XLSX"));
+									try
+									{
+										dicFlds = UniversalImportDoc.GetXLSColumns(filePath, (System.IO.Path.GetExtension(filePath).ToUpper() == ".XLSX"));
+									}
+									catch (NPOI.HSSF.OldExcelFormatException) { } // GetXLSColumns has already told the user
 
 									break;
 								}

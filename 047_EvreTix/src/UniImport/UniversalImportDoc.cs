@@ -60,10 +60,10 @@ namespace EvreTix.UniImport
                     if (row == null) return dictCols;
                     foreach (ICell cell in row.Cells)
                     {
-                        // A numeric header cell is typed Double. Its StringCellValue is still used
-                        // as the key, and a later duplicate header overwrites an earlier one.
+                        // A numeric header cell is typed Double. Its text form is used as the key,
+                        // and a later duplicate header overwrites an earlier one.
                         if (cell.CellType == CellType.Numeric)
-                            dictCols[cell.StringCellValue] = typeof(Double).Name;
+                            dictCols[cell.ToString()] = typeof(Double).Name;
                         else
                             dictCols[cell.StringCellValue] = typeof(String).Name;
                     }
@@ -75,7 +75,7 @@ namespace EvreTix.UniImport
                         "\n" +
                         "Будь ласка, збережіть файл у версії Excel 97, або вище та повторіть спробу.",
                         MessageBoxIcon.Error);
-                return new Dictionary<string, string>();
+                throw;
             }
             return dictCols;
         }
@@ -420,8 +420,8 @@ namespace EvreTix.UniImport
                 if (ValidFile)
                 {
                     // A file already bound to a table keeps its binding. Otherwise it binds to the
-                    // first matching table that no other file has claimed. If that table is taken,
-                    // the search stops and the file is reported as incorrect.
+                    // first matching table that no other file has claimed. Claimed tables are
+                    // skipped; if no free table matches, the file is reported as incorrect.
                     if (uidPrms.LstFileNames[FileNamesSrvIdx].UITableIndex < 0)
                     {
                         bool TableAlreadyChecked = false;
@@ -436,7 +436,7 @@ namespace EvreTix.UniImport
                         if (TableAlreadyChecked)
                         {
                             ValidFile = false;
-                            break;
+                            continue;
                         }
 
                         uidPrms.LstFileNames[FileNamesSrvIdx].UITableIndex = i;
