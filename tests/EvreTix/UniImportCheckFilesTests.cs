@@ -77,5 +77,30 @@ namespace Tests.EvreTix
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void AFieldNamedInLowerCaseMatchesItsColumnWhenTheCaseIsIgnored()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "uniimp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string xlsx = Path.Combine(dir, "data.xlsx");
+                var book = new XSSFWorkbook();
+                var header = book.CreateSheet("1").CreateRow(0);
+                header.CreateCell(0).SetCellValue("Edrpou");
+                header.CreateCell(1).SetCellValue("Suma");
+                using (var stream = File.Create(xlsx))
+                    book.Write(stream);
+
+                var prms = Prms(xlsx, "edrpou", "SUMA");
+                Assert.True(CheckFiles(prms, out string errors), errors);
+                Assert.Equal(0, prms.LstFileNames[0].UITableIndex);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

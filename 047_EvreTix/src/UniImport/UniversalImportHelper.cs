@@ -273,10 +273,9 @@ namespace EvreTix.UniImport
                 // проверка полей таблицы
                 foreach (var field in uidPrms.LstTables[UITableIndex].DictFields)
                 {
-                    // In case-insensitive mode the file columns are upper-cased but UIFieldName is
-                    // compared as is, so a match here needs the configured field name to be upper
-                    // case already.
-                    if (ignoreCaseCheckFields ? !columnsUpper.Contains(field.Key.UIFieldName) : !columns.ContainsKey(field.Key.UIFieldName))
+                    // In case-insensitive mode both the file columns and UIFieldName are
+                    // upper-cased before they are compared.
+                    if (ignoreCaseCheckFields ? !columnsUpper.Contains(field.Key.UIFieldName.ToUpper()) : !columns.ContainsKey(field.Key.UIFieldName))
                     {
                         IsThisTable = false;
                         // Without the all-fields requirement the first missing field is enough to
