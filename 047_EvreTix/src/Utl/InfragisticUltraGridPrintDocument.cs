@@ -22,6 +22,17 @@ public class InfragisticUltraGridPrintDocument : PrintDocument
     _ultraGrid = ultraGrid;
   }
 
+  /// <summary>
+  /// Starts each print job from the first page with a freshly generated report.
+  /// </summary>
+  /// <param name="e">A <see cref="PrintEventArgs"/> that contains the event data.</param>
+  protected override void OnBeginPrint (PrintEventArgs e)
+  {
+    base.OnBeginPrint(e);
+    _currentPrintPageNumber = 0;
+    _report = null;
+  }
+
 
   /// <summary>
   /// The <see cref="E:PrintPage" /> event is raised for each page as it prints. 
