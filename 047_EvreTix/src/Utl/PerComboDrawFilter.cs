@@ -43,22 +43,27 @@ namespace EvreTix.Utl {
                         case EPeriodType.Year:
                             Font f5 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f5, Brushes.Blue, textBounds);
+                            f5.Dispose();
                             break;
                         case EPeriodType.HalfYear:
                             Font f4 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f4, Brushes.Navy, textBounds);
+                            f4.Dispose();
                             break;
                         case EPeriodType.Quarter:
                             Font f3 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f3, Brushes.Navy, textBounds);
+                            f3.Dispose();
                             break;
                         case EPeriodType.Month:
                             Font f2 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f2, Brushes.Black, textBounds);
+                            f2.Dispose();
                             break;
                         case EPeriodType.None:
                             Font f1 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f1, Brushes.Black, textBounds);
+                            f1.Dispose();
                             break;
                         // Types not listed above are drawn plain, trimmed on both sides, with one
                         // leading space.
