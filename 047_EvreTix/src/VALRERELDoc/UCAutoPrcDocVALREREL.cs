@@ -279,7 +279,7 @@ namespace EvreTix.VALRERELDoc
             // and missed ticks are not queued.
             if (bgw != null && !bgw.IsBusy)
             {
-                bgw.RunWorkerAsync();
+                bgw.RunWorkerAsync(_Path);
             }
         }
 
@@ -536,7 +536,7 @@ namespace EvreTix.VALRERELDoc
 
         /// <summary>
         /// Runs on the worker thread, in this order: open the crypto session once, import
-        /// certificates, drop rejected invoices, sign and send, then receive.
+        /// certificates, drop rejected invoices, sign and send; the receive follows on the UI thread.
         /// </summary>
         private void StartProcessDocsVALREREL(BackgroundWorker bgWorker, DoWorkEventArgs e)
         {
@@ -552,7 +552,7 @@ namespace EvreTix.VALRERELDoc
             }
 
             // 2. подгрузка сертификатов
-            GetNewCertif(_Path);
+            GetNewCertif((string)e.Argument);
 
             // 3
             var dt = ObjHelper.GetReps.GetVALRERELDocsToSend(Globals.CurrentFirm);
@@ -562,8 +562,7 @@ namespace EvreTix.VALRERELDoc
             // 4
             SendValrerelDocs(dt);
 
-            // 5
-            ReceiveValrerelDocs();
+            // 5 runs in bgw_RunWorkerCompleted, on the thread that stops the process
         }
 
         private void CheckDocs(ref DataTable dt)
@@ -611,16 +610,15 @@ namespace EvreTix.VALRERELDoc
             CERTIFDataTable dt = new CERTIFDataTable();
 
             int counter = 0;
+            List<string> readFiles = new List<string>();
             foreach (string file in selected_file_names)
             {
                 byte[] buff = File.ReadAllBytes(file);
 
-                // The file is deleted right after its row is built, whether or not it was
-                // accepted, and before its batch is saved. Every .crt and .cer found is therefore
-                // consumed exactly once.
+                // The file is deleted after its batch is saved, whether or not it was accepted.
+                // Every .crt and .cer found is therefore consumed exactly once.
                 SetNewCertRow(dt, buff, ref counter);
-                if (File.Exists(file))
-                    File.Delete(file);
+                readFiles.Add(file);
 
                 // A batch is flushed when the counter exceeds 100, so each batch holds 101
                 // accepted rows. The remainder is saved after the loop.
@@ -629,11 +627,23 @@ namespace EvreTix.VALRERELDoc
                     counter = 0;
                     SaveCert(dt);
                     dt.Clear();
+                    DeleteReadFiles(readFiles);
                 }
             }
             if (counter > 0) SaveCert(dt);
+            DeleteReadFiles(readFiles);
             dt.Dispose();
             dt = null;
+        }
+
+        private static void DeleteReadFiles(List<string> files)
+        {
+            foreach (string f in files)
+            {
+                if (File.Exists(f))
+                    File.Delete(f);
+            }
+            files.Clear();
         }
 
         private static void SetNewCertRow(CERTIFDataTable certif, byte[] buff, ref int counter)
@@ -701,7 +711,8 @@ namespace EvreTix.VALRERELDoc
 
         private void ReceiveValrerelDocs()
         {
-            autoMail.Start();
+            if (_timer.Enabled)
+                autoMail.Start();
         }
 
         private void SendValrerelDocs(DataTable dt)
@@ -874,7 +885,7 @@ namespace EvreTix.VALRERELDoc
                             table1 = t;
                         }
                         
-                        if (table1.Count > 0)
+                        if (table1 != null && table1.Count > 0)
                         {
                             DOCSIGNDataTable resTable;
                             if (!ReestrNaklDictionary.TryGetValue(edrpou, out resTable))
@@ -1001,6 +1012,11 @@ namespace EvreTix.VALRERELDoc
                 // next tick tries again.
                 MsgBox.Show(e.Error.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            else
+            {
+                // 5
+                ReceiveValrerelDocs();
+            }
         }
 
         private void stop_action_Execute(ToolBase tool)
@@ -1034,10 +1050,12 @@ namespace EvreTix.VALRERELDoc
 
         private void utxtCerPath_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
-                utxtCerPath.Text = folderBrowserDialog.SelectedPath;
+                if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                {
+                    utxtCerPath.Text = folderBrowserDialog.SelectedPath;
+                }
             }
         }
 
