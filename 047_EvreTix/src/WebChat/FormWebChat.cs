@@ -85,6 +85,7 @@ namespace EvreTix.WebChat
             // end, but the WebException return from the open step leaves it stopped until Run or
             // OnResize starts it again.
             timer?.Stop();
+            var justOpened = false;
 
             //Если чат не имеет Id
             if (!webChatId.HasValue)
@@ -223,7 +224,7 @@ namespace EvreTix.WebChat
                         }
                         _PopularQuestions = webChatParam.PopularQuestions;
 
-                        ucQuestionsWizard.SetPopularQuestions(_PopularQuestions);
+                        Invoke(new ThreadStart(() => ucQuestionsWizard.SetPopularQuestions(_PopularQuestions)));
 
                         if (_PopularQuestions != null && _PopularQuestions.Length > 0)
                         {
@@ -263,11 +264,11 @@ namespace EvreTix.WebChat
                                 {
                                     webChatListView.AppendItems(items);
                                 }));
-                                // lastId is raised to the highest Id in the restored history so
-                                // the next ChatReceive does not fetch those messages again.
+                                // lastId is raised to the highest server message Id in the restored
+                                // history so the next ChatReceive does not fetch those messages again.
                                 foreach (var item in items)
                                 {
-                                    if (lastId < item.Id)
+                                    if (lastId < item.Id && !item.IsMyMessage)
                                     {
                                         lastId = item.Id;
                                     }
@@ -279,10 +280,10 @@ namespace EvreTix.WebChat
                         }
 
                     }
-                    // The first poll after opening the chat waits FirstMessageTimeOut, but the
-                    // interval is overwritten with DefaultTimeOut at the end of this same tick
-                    // before the timer restarts.
+                    // The first poll after opening the chat waits FirstMessageTimeOut; the end of
+                    // this tick keeps that interval unless messages already arrived.
                     if (timer != null) timer.Interval = FirstMessageTimeOut;
+                    justOpened = true;
                 }
             }
 
@@ -365,15 +366,15 @@ namespace EvreTix.WebChat
                     }));
 
                     // This Invoke has no wait handle, so the UI delegate runs synchronously on the
-                    // UI thread before this line; the interval is then set again below whether or
-                    // not items arrived.
+                    // UI thread before this line; once items arrived the interval stays at
+                    // DefaultTimeOut.
                     if (timer != null) timer.Interval = DefaultTimeOut;
                 }
             }
 
             if (timer != null)
             {
-                timer.Interval = DefaultTimeOut;
+                if (!justOpened) timer.Interval = DefaultTimeOut;
                 timer.Start();
             }
         }
