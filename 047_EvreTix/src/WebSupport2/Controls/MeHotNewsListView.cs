@@ -193,7 +193,7 @@ namespace EvreTix.WebSupport2.Controls
       CalcHeaderSize();
       foreach (InternalListItem item in _Items)
       {
-        ItemPainter.CalcItemSize(item, ClientRectangle.Width - Padding.Left - Padding.Right,
+        ItemPainter.CalcItemSize(item, ClientRectangle.Width - Padding.Left - Padding.Right - 8,
           TextFont != null ? TextFont : Font);
       }
     }
@@ -279,7 +279,7 @@ namespace EvreTix.WebSupport2.Controls
       DrawHeader(Padding.Left + 4, Padding.Top + y, e.Graphics);
       MeNewsDrawUtils.DrawItemFlags(Padding.Left + 4 + 12, Padding.Top + y - 2,
         MeNewsItemFlag.TopmostNews, e.Graphics);
-      y += _HeaderHeight;
+      y += Padding.Top + _HeaderHeight;
       foreach (InternalListItem item in _Items)
       {
         int itemHeight = item.ItemHeight;
