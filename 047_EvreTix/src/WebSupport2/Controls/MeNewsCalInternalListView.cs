@@ -421,6 +421,7 @@ namespace EvreTix.WebSupport2.Controls
 
     protected override void OnMouseMove(MouseEventArgs e)
     {
+      base.OnMouseMove(e);
       Cursor defCursor = this.DefaultCursor;
       InternalListItem item = GetItemAt(e.Location);
       this.Cursor = item == null
