@@ -93,7 +93,7 @@ namespace EvreTix.WebSupport2.Controls
       if (ofs < 0)
         return;
       // Keeps the current horizontal scroll and sets only the vertical offset.
-      AutoScrollPosition = new Point(AutoScrollPosition.X, ofs);
+      AutoScrollPosition = new Point(-AutoScrollPosition.X, ofs);
     }
   }
 }
