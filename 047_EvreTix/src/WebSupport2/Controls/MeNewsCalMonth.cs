@@ -122,6 +122,7 @@ namespace EvreTix.WebSupport2.Controls
         e.Graphics.DrawString(name, this.Font, Brushes.Black,
           stringRect, sf);
       }
+      sf.Dispose();
     }
     protected override void OnClick(EventArgs e)
     {
