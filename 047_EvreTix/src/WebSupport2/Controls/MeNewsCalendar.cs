@@ -178,7 +178,6 @@ namespace EvreTix.WebSupport2.Controls
       if (cell != null)
       {
         CurrentDate = cell.Date;
-        SelectedChanged?.Invoke(this, EventArgs.Empty);
       }
     }
 
@@ -204,8 +203,15 @@ namespace EvreTix.WebSupport2.Controls
         InvalidateCells();
       }
       _CurDate = date;
+      foreach (DateCell cell in _Cells)
+      {
+        if (cell.Date == date.Date)
+          cell.State |= CellState.Selected;
+        else
+          cell.State &= ~CellState.Selected;
+      }
       Invalidate();
-      // OnClick also raises SelectedChanged after setting CurrentDate, so a click raises it twice.
+      // OnClick relies on this to raise SelectedChanged after setting CurrentDate.
       SelectedChanged?.Invoke(this, EventArgs.Empty);
     }
 
@@ -321,6 +327,7 @@ namespace EvreTix.WebSupport2.Controls
           g.DrawString(text, this.Font, brush, rectF, x);
         }
       }
+      x.Dispose();
     }
 
     /// <summary>
