@@ -11,6 +11,7 @@ namespace EvreTix.WebSupport2.Controls
   {
     private Color _CheckedColor;
     private bool _Checked;
+    private Font _OwnFont;
 
     public MeNewsItemFlag? Flag { get; set; }
     public MeNewsVBItemFlag? VBFlag { get; set; }
@@ -22,7 +23,8 @@ namespace EvreTix.WebSupport2.Controls
 
     public MeNewsFilterButton()
     {
-      this.Font = new Font("Verdana", 10);
+      this._OwnFont = new Font("Verdana", 10);
+      this.Font = this._OwnFont;
       this.DoubleBuffered = true;
       this._CheckedColor = Color.FromArgb(0xff, 0xde, 0x00);
     }
@@ -30,6 +32,11 @@ namespace EvreTix.WebSupport2.Controls
     protected override void Dispose(bool disposing)
     {
       base.Dispose(disposing);
+      if (disposing && this._OwnFont != null)
+      {
+        this._OwnFont.Dispose();
+        this._OwnFont = null;
+      }
     }
 
 
