@@ -114,7 +114,7 @@ namespace EvreTix.WebSupport2.Controls
 		{
 			CalcItemsSize();
 			SetControlHeight();
-			if (!Handle.Equals(IntPtr.Zero))
+			if (IsHandleCreated)
 			{
 				Invalidate();
 				Update();
@@ -225,6 +225,7 @@ namespace EvreTix.WebSupport2.Controls
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			base.OnMouseMove(e);
 			InternalListItem item = GetItemAt(e.Location);
 			Cursor = (item == null) ? DefaultCursor : Cursors.Hand;
 		}
