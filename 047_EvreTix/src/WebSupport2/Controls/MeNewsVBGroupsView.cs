@@ -278,7 +278,7 @@ namespace EvreTix.WebSupport2.Controls
         y += textSize.Height + 6;
 
         using (Pen pen = new Pen(MeNewsDrawUtils.GetVBGroupColor(_Group.ItemsFlag.Value)))
-          gr.DrawLine(pen, x, y, maxWidth, y);
+          gr.DrawLine(pen, x, y, x + maxWidth, y);
       }
 
       public bool PointInButton(Point pt)
@@ -641,7 +641,9 @@ namespace EvreTix.WebSupport2.Controls
         foreach (var gr in _Groups)
         {
           gr.CalcSize(y, MaxClientWidth, maxVisibleItems, HeaderFont, TitileFont, TextFont);
-          y += gr.Size.Height;
+          gr.Location.X = Padding.Left;
+          if (!gr.IsEmpty)
+            y += gr.Size.Height;
         }
       }
       else
@@ -670,6 +672,7 @@ namespace EvreTix.WebSupport2.Controls
           }
           
           gr.CalcSize(y, MaxClientWidth, maxVisibleItems, HeaderFont, TitileFont, TextFont);
+          gr.Location.X = Padding.Left;
           y += gr.Size.Height;
         }
       }
@@ -706,10 +709,12 @@ namespace EvreTix.WebSupport2.Controls
       int y = Padding.Top;
 
       var rect = new Rectangle();
-      // Empty groups are included here but skipped in OnPaint and SetControlHeight; they match
-      // only while such groups have zero height.
+      // Empty groups are skipped here, as in OnPaint and SetControlHeight.
       foreach (var it in _Groups)
       {
+        if (it.IsEmpty)
+          continue;
+
         int height = it.Size.Height;
 
         rect.X = Padding.Left;
