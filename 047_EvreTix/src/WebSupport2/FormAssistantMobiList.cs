@@ -302,7 +302,10 @@ namespace EvreTix.WebSupport2
 
             // Получение информации
             if (!_webSupport.MobiAccessAddPhone(Client.Globals.UserID, _buf))
+            {
                 MsgBox.Show("Помилка обміну з сервером");
+                return false;
+            }
 
             edPhone.Clear();
             edName.Clear();
