@@ -80,7 +80,8 @@ namespace EvreTix.WebSupport2
         /// </summary>
         private void DownloadNewsBB()
         {
-            if (_DownloadBBTh != null && !_DownloadBBTh.Join(0)) return;
+            var downloadTh = _DownloadBBTh;
+            if (downloadTh != null && !downloadTh.Join(0)) return;
             _DownloadBBTh = new Thread(DownloadNewsBBTh);
             _DownloadBBTh.Start();
         }
@@ -93,7 +94,7 @@ namespace EvreTix.WebSupport2
                 // lists keep what they last showed.
                 if (!IsDisposed)
                 {
-                    Invoke(new MethodInvoker(GetNewsFromDbBB));
+                    Invoke(new MethodInvoker(() => { if (!_SearchMode) GetNewsFromDbBB(); }));
                 }
             }
             catch { }
