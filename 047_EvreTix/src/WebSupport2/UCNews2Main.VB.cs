@@ -91,8 +91,13 @@ namespace EvreTix.WebSupport2
             catch { }
             // Unlike the blog, the reload runs even when the download threw, so cached videos are
             // still shown.
-            if (!IsDisposed)
-                Invoke(new MethodInvoker(GetNewsFromDbVB));
+            try
+            {
+                if (!IsDisposed)
+                    Invoke(new MethodInvoker(GetNewsFromDbVB));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
             _DownloadVBTh = null;
         }
 
@@ -145,7 +150,7 @@ namespace EvreTix.WebSupport2
                     // Results arrive by ref in _FoundNewsVB and are read only after the join.
                     wsp.FindVBNews(key, ZvitClientInterface.Client.Globals.UserID, ref _FoundNewsVB);
                 }
-                catch (Exception ex) { Logger.LogException(ex); }
+                catch (Exception ex) { _FoundNewsVB = null; Logger.LogException(ex); }
             });
             thread.Start();
 
