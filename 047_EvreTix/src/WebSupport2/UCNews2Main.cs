@@ -360,6 +360,9 @@ namespace EvreTix.WebSupport2
             }
             catch
             {
+            }
+            finally
+            {
                 lvAllNews.LockSizeChanged(false);
             }
 
