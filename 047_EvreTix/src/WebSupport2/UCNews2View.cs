@@ -243,7 +243,7 @@ namespace EvreTix.WebSupport2
             {
                 // "&" must be replaced last so the entities just inserted are escaped too:
                 // href="a?b#c" becomes href="a&amp;quest;b&amp;num;c".
-                string tmp = match.Value.Replace("#", "&num;").Replace("?", "&quest;").Replace("&","&amp;");
+                string tmp = match.Value.Replace("&amp;", "&").Replace("#", "&num;").Replace("?", "&quest;").Replace("&","&amp;");
                 // Identical hrefs are all rewritten by the first match; later matches of the same
                 // value then find nothing to replace.
                 text = text.Replace(match.Value, tmp);
