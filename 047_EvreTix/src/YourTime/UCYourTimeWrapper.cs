@@ -681,7 +681,7 @@ namespace EvreTix.YourTime
 			bool installed = false;
 			try
 			{
-				if (System.Threading.Mutex.OpenExisting("M21875313-5CDF-4599-A88A-F0214D0CBC3C") != null)
+				using (System.Threading.Mutex.OpenExisting("M21875313-5CDF-4599-A88A-F0214D0CBC3C"))
 				{
 					installed = true;
 				}
@@ -708,7 +708,7 @@ namespace EvreTix.YourTime
 		{
 			if (disposing)
 			{
-				UniCryptHDWrapper.UniCryptHD_Term();
+				Term();
 				if(components != null)
 				{
 					components.Dispose();
