@@ -85,11 +85,12 @@ namespace EvreTix
             }
             ZDI zDI = new ZDI();
             zDI.showReports = ShowReports;
+            int countBefore = lstImpItems.Count;
 
             zDI.Import(FullFileName);
 
-            // The result dialog opens the document only when the batch produced exactly one item.
-            if (ShowReports && lstImpItems.Count == 1 && lstImpItems[0].pImpFilesCardCode > 0L)
+            // The result dialog opens the document only when this file added exactly one item.
+            if (ShowReports && lstImpItems.Count == countBefore + 1 && lstImpItems[countBefore].pImpFilesCardCode > 0L)
             {
                 string res = string.Empty;
                 if (zDI.isWrongEDRPOU)
@@ -100,7 +101,7 @@ namespace EvreTix
                     return zDI.FCardCode;
                 }
 
-                ZDocumentImplData FDoc = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IReps)) as ZvitInterface.IReps).OpenDocument(lstImpItems[0].pImpFilesCardCode, false);
+                ZDocumentImplData FDoc = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IReps)) as ZvitInterface.IReps).OpenDocument(lstImpItems[countBefore].pImpFilesCardCode, false);
                 DocManager.OpenDocView(FDoc, SubSystems.Postav);
                 res = res + string.Format(GalsaRix.ImportMess1, Path.GetFileName(FullFileName)) + "\r\n";
                 res = res + string.Format(GalsaRix.ImportMess2, FDoc.FCardData.CHARCODE) + "\r\n";
@@ -215,11 +216,15 @@ namespace EvreTix
                 {
                     try
                     {
-                        // Save errors are swallowed, so a failed save neither aborts nor shows the
-                        // format-error message.
+                        // A failed save is logged and passed on to the catch below, which reports
+                        // it to the user.
                         SaveDoc();
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        Logger.LogException("ZDI.Import", ex);
+                        throw;
+                    }
                     if (isWrongEDRPOU)
                     {
                         // With a tax ID mismatch, the document just saved is deleted again and the
@@ -230,6 +235,7 @@ namespace EvreTix
                             string message = string.Format(GalsaRix.ImportErrorMess, Path.GetFileName(FullFileName)) + "\r\n";
                             message = message + string.Format(Properties.Resources.WrongEdrpou, FIRM_EDRPOU) + "\r\n";
                             lastItem.pImpProtocol = message;
+                            if (lastItem.ErrorList == null) { lastItem.ErrorList = new System.Collections.Specialized.StringCollection(); }
                             lastItem.ErrorList.Add(message);
                             ObjHelper.GetReps.DeleteDocument(lastItem.pImpFilesCardCode);
                         }
@@ -463,7 +469,6 @@ namespace EvreTix
                 // so the first data line is parsed by AddData rather than being lost as a header
                 // line.
                 FIndex--;
-                ClearHeader();
                 PrepareHeader();
                 return;
             }
@@ -510,6 +515,7 @@ namespace EvreTix
             {//вставка-заміна документа, збереження і перехід до розбору заголовку
                 SaveDoc();
                 IsHeader = true;
+                ClearHeader();
                 return;
             }
             int j;
@@ -523,6 +529,7 @@ namespace EvreTix
                 if (form != FFormCharCode)
                 {
                     FFormCharCode = form;
+                    isPNorDod2 = NaklFunction.IsPNForm(FFormCharCode) || NaklFunction.IsD2Form(FFormCharCode);
                     // Opening a new form saves the previous document first. If OpenDoc returns
                     // false because the user cancelled, the line is skipped and the main loop
                     // stops on isCancel.
@@ -572,27 +579,6 @@ namespace EvreTix
                     return;
             }
 
-            // The check uses the tax IDs stored from earlier lines, because this line's own value
-            // is assigned further down. A mismatch set here therefore stops the loop only at the
-            // next iteration, after this line's field has already been written.
-            if (isPNorDod2)
-            {
-                // For tax invoice and Dod2 forms it is enough that either the seller's or the
-                // buyer's ID matches the current firm. Both IDs must be known before a mismatch
-                // can be raised.
-                if (!string.IsNullOrEmpty(FIRM_EDRPOU) && !string.IsNullOrEmpty(EDR_POK) && !(FIRM_EDRPOU.Equals(Client.Globals.CurrentFirmEDRPOU) || EDR_POK.Equals(Client.Globals.CurrentFirmEDRPOU)))
-                {
-                    isWrongEDRPOU = true;
-                }
-            }
-            else
-            {
-                if (!string.IsNullOrEmpty(FIRM_EDRPOU) && !FIRM_EDRPOU.Equals(Client.Globals.CurrentFirmEDRPOU))
-                {
-                    isWrongEDRPOU = true;
-                }
-            }
-
             if (!isCancel)
             {
                 string nam = line.Substring(i + 1, j - i - 1);
@@ -607,6 +593,26 @@ namespace EvreTix
                 else if (nam.Equals("EDR_POK"))
                 {
                     EDR_POK = val;
+                }
+
+                // The check runs after this line's own value is stored, so a tax ID on the last
+                // data line is checked too. A mismatch stops the loop at the next iteration.
+                if (isPNorDod2)
+                {
+                    // For tax invoice and Dod2 forms it is enough that either the seller's or the
+                    // buyer's ID matches the current firm. Both IDs must be known before a mismatch
+                    // can be raised.
+                    if (!string.IsNullOrEmpty(FIRM_EDRPOU) && !string.IsNullOrEmpty(EDR_POK) && !(FIRM_EDRPOU.Equals(Client.Globals.CurrentFirmEDRPOU) || EDR_POK.Equals(Client.Globals.CurrentFirmEDRPOU)))
+                    {
+                        isWrongEDRPOU = true;
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrEmpty(FIRM_EDRPOU) && !FIRM_EDRPOU.Equals(Client.Globals.CurrentFirmEDRPOU))
+                    {
+                        isWrongEDRPOU = true;
+                    }
                 }
 
                 // Fields outside any table block go into the single row of the current table. An
@@ -1020,13 +1026,14 @@ namespace EvreTix
                 for (int i = 0; i < allbytes.Length; i++)
                 {
                     bt = allbytes[i];
-                    // Both CR and LF end a line and empty lines are dropped. This differs from
-                    // ReadAllLines in the other branch, which keeps empty lines.
+                    // CR, LF or CR LF ends a line and empty lines are kept, as ReadAllLines in the
+                    // other branch does, so line indexes match after a re-read.
                     if (bt == 13 || bt == 10)
                     {
-                        if (line.Length > 0)
+                        lstLines.Add(line);
+                        if (bt == 13 && i + 1 < allbytes.Length && allbytes[i + 1] == 10)
                         {
-                            lstLines.Add(line);
+                            i++;
                         }
                         line = "";
                         continue;

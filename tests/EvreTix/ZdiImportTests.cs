@@ -67,5 +67,53 @@ namespace Tests.EvreTix
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// A file whose firm tax ID, on its last data line, is another firm's: the document is not kept, and its
+        /// protocol says why.
+        /// </summary>
+        [Fact]
+        public void AFileOfAnotherFirmIsNotKept()
+        {
+            const long org = 900000159;
+            const int form = 900000159;
+            System.Transactions.Transaction.Current = null;
+            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'T0159', 'T01', 'Звіт')", "form", form);
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FT0159_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("T0159.tmpl", Convert.FromBase64String(ReportEditorOpenTests.Template().ToBinaryString()), form);
+            string file = Path.Combine(Path.GetTempPath(), "T0159_" + Guid.NewGuid().ToString("N") + ".zdi");
+            File.WriteAllLines(file, new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "T0159.FIRM_EDRPOU=\"87654321\"", "." }, System.Text.Encoding.GetEncoding(1251));
+            long firm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            global::ZvitClientInterface.IMainWindow mainWindow = Globals.MainWindow;
+            Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = org;
+            Globals.CurrentFirmEDRPOU = "12345678";
+            try
+            {
+                typeof(global::EvreTix.Doc.DocManager).GetMethod("ImportDocumentListInternal", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { true, false, global::EvreTix.Doc.ImportKind.XmlPckZvbZdi, DocMoveType.Default, new[] { file }, null, false, TypeImpDup.replace, null });
+
+                ZDocImpItem item = Assert.Single(global::EvreTix.ZDI.lstImpItems);
+                Assert.Contains("87654321", item.pImpProtocol);
+                Assert.Empty(server.GetCardData(item.pImpFilesCardCode));
+            }
+            finally
+            {
+                global::EvreTix.ZDI.lstImpItems.Clear();
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmEDRPOU = edrpou;
+                File.Delete(file);
+            }
+        }
     }
 }
