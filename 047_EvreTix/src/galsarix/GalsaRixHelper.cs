@@ -218,6 +218,7 @@ namespace EvreTix.galsarix
 				ti = 1;
 				if (addActions) { ti++; }
 				if (addErrors) { ti++; }
+				if (isNotes) { ti++; }
 				foreach (GalsaRixPropDataOper dataOper in operTabs)
 				{
 					UltraTab tab = null;
@@ -468,8 +469,7 @@ namespace EvreTix.galsarix
 
 		/// <summary>
 		/// Types listed in OP_PRIORITY come first, in list order; ties and unlisted types fall back
-		/// to OPERDATE, then CODE. A listed type is compared by priority only against another
-		/// listed type.
+		/// to OPERDATE, then CODE. A listed type sorts before any unlisted type.
 		/// </summary>
 		public int CompareTo(GalsaRixPropDataOper other)
 		{
@@ -478,11 +478,10 @@ namespace EvreTix.galsarix
 			// and so end up at the end after Array.Sort.
 			if (other == null) { return -1; }
 			int ip1 = Array.IndexOf(OP_PRIORITY, OpType);
-			if (ip1 >= 0)
-			{
-				int ip2 = Array.IndexOf(OP_PRIORITY, other.OpType);
-				if (ip2 >= 0) { res = ip1 - ip2; }
-			}
+			int ip2 = Array.IndexOf(OP_PRIORITY, other.OpType);
+			if (ip1 >= 0 && ip2 >= 0) { res = ip1 - ip2; }
+			else if (ip1 >= 0) { res = -1; }
+			else if (ip2 >= 0) { res = 1; }
 			if (res == 0) { res = _OpDate.CompareTo(other.OpDate); } // ORDER BY OPERDATE
 			if (res == 0) { res = _OpCode.CompareTo(other.OpCode); } // ORDER BY CODE
 			return res;
