@@ -69,7 +69,26 @@ namespace ZvitOleDb
                     break;
             }
            
-            this._Con = conCreator.NewConection();
+            try
+            {
+                this._Con = conCreator.NewConection();
+            }
+            catch
+            {
+                try
+                {
+                    if (this._ServProcess != null && !this._ServProcess.HasExited)
+                        this._ServProcess.Kill();
+                    if (this._ServProcess != null)
+                        this._ServProcess.Dispose();
+                    if (this._WaitHandle != null)
+                        this._WaitHandle.Close();
+                }
+                catch (Exception)
+                {
+                }
+                throw;
+            }
         }
 
         public ZOleDbConnection(string connectionString) : this()
@@ -164,7 +183,11 @@ namespace ZvitOleDb
                     this._Con = null;
                     // Signals the event again once the remote connection is gone.
                     if (this._WaitHandle != null)
+                    {
                         this._WaitHandle.Set();
+                        this._WaitHandle.Close();
+                        this._WaitHandle = null;
+                    }
                 }
                 finally
                 {
