@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 
 
@@ -42,18 +43,28 @@ namespace ZvitOleDbComWrapper
                      switch ( line[0].ToLower() )
                      {
                         case "init":
-                           InitInterwal = TimeSpan.FromSeconds( Convert.ToInt32( line[1] ) );
+                           InitInterwal = ParseSeconds( line[1], InitInterwal );
                            break;
                         case "directcall":
-                           CallRenewInterval = TimeSpan.FromSeconds( Convert.ToInt32( line[1] ) );
+                           CallRenewInterval = ParseSeconds( line[1], CallRenewInterval );
                            break;
                         case "anycall":
-                           AnyCallRenewInterval = TimeSpan.FromSeconds( Convert.ToInt32( line[1] ) );
+                           AnyCallRenewInterval = ParseSeconds( line[1], AnyCallRenewInterval );
                            break;
                      }
 
          }
          catch { }
+      }
+
+      private static TimeSpan ParseSeconds( string value, TimeSpan current )
+      {
+         int seconds;
+         if ( int.TryParse( value, out seconds ) )
+            return TimeSpan.FromSeconds( seconds );
+
+         Trace.TraceWarning( "OleSrv.ini: invalid interval value '{0}' ignored.", value );
+         return current;
       }
    }
 }
