@@ -110,7 +110,7 @@ namespace ZvitPlusGUI
 					}
 					if(printOption == Helpers.PrintDocAddInfo.AddKvtTwo)
 					{ 
-						long code = Convert.ToInt64(v["CODE"]);
+						long code = Convert.ToInt64(((DataRowView)r.ListObject)["CODE"]);
 						codes.Add(code);
 					}
 					
@@ -174,6 +174,8 @@ namespace ZvitPlusGUI
 							// decides whether the success message appears.
 							if (!showDialog.HasValue)
 								needMsg = printDoc.PrintDocumentsToPdf(docs, ss, parentCodes, null);
+							else
+								needMsg = false;
 						}
 						exportPath = printDoc.ExportPath;
 					}
@@ -376,64 +378,70 @@ namespace ZvitPlusGUI
 			}
 			GalsaRixEng.RemoveBlockedDocs(tempRstDataTable, EAccessTypeMess.Send, false, out lockedDocs);
 
-			foreach (RepDS.REPRST2Row rRow in tempRstDataTable)
+			try
 			{
-				if (GalsaRixEng.CheckUserPermForDoc(rRow, EAccessTypeMess.Send))
+				foreach (RepDS.REPRST2Row rRow in tempRstDataTable)
 				{
-					ZDocumentImplData doc = null;
-					try
+					if (GalsaRixEng.CheckUserPermForDoc(rRow, EAccessTypeMess.Send))
 					{
-						// The inner catch rethrows the base exception, so a wrapped
-						// DocOperationException is reported here. Any other exception propagates
-						// to send_reestr_Execute.
+						ZDocumentImplData doc = null;
 						try
 						{
-							doc = repsDM.OpenDocument(Convert.ToInt64(rRow.CODE), true);
+							// The inner catch rethrows the base exception, so a wrapped
+							// DocOperationException is reported here. Any other exception propagates
+							// to send_reestr_Execute.
+							try
+							{
+								doc = repsDM.OpenDocument(Convert.ToInt64(rRow.CODE), true);
+							}
+							catch (Exception e)
+							{
+								throw e.GetBaseException();
+							}
 						}
-						catch (Exception e)
+						catch (DocOperationException e)
 						{
-							throw e.GetBaseException();
+							MsgBox.Show(e.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						if (doc != null)
+						{
+							docs.Add(doc);
+							// The license check runs per document, and the first failure stops the
+							// loop. Documents opened before the failure are still closed below.
+							res = progProtect.CanProcessDocDate(Client.Globals.CurrentFirm, doc.FTmpl.FTmplData.CHARCODE, doc.FCardData.PERDATE, doc.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, MenuSubSystem,
+								ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Additional);
+							if (res != ExeCryptor.KeyChkResult.Ok)
+								break;
 						}
 					}
-					catch (DocOperationException e)
+				}
+
+				// The blocked list is shown only when every license check passed.
+				if (res == ExeCryptor.KeyChkResult.Ok && lockedDocs.Count > 0)
+					GalsaRixEng.ShowBlockingListMsg(EAccessTypeMess.Send, lockedDocs);
+
+				if (res == ExeCryptor.KeyChkResult.Ok && docs.Count > 0)
+				{
+					DocSigner.BeginCryptoTrans(false);
+					try
 					{
-						MsgBox.Show(e.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						//только одно шифрование есик на все, так как по одному типу они идут
+						DocManager.SendDocumentsToPdr(srcAddrCode, docs, MailHeader.KvtDocType.ElRep, true, SubSystems.Rep);
 					}
-					if (doc != null)
+					finally
 					{
-						docs.Add(doc);
-						// The license check runs per document, and the first failure stops the
-						// loop. Documents opened before the failure are still closed below.
-						res = progProtect.CanProcessDocDate(Client.Globals.CurrentFirm, doc.FTmpl.FTmplData.CHARCODE, doc.FCardData.PERDATE, doc.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, MenuSubSystem,
-							ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Additional);
-						if (res != ExeCryptor.KeyChkResult.Ok)
-							break;
+						DocSigner.EndCryptoTrans();
 					}
+
 				}
 			}
-
-			// The blocked list is shown only when every license check passed.
-			if (res == ExeCryptor.KeyChkResult.Ok && lockedDocs.Count > 0)
-				GalsaRixEng.ShowBlockingListMsg(EAccessTypeMess.Send, lockedDocs);
-
-			if (res == ExeCryptor.KeyChkResult.Ok && docs.Count > 0)
+			finally
 			{
-				DocSigner.BeginCryptoTrans(false);
-				try
+				// All opened documents are closed whether they were sent or not.
+				foreach (ZDocumentImplData doc in docs)
 				{
-					//только одно шифрование есик на все, так как по одному типу они идут
-					DocManager.SendDocumentsToPdr(srcAddrCode, docs, MailHeader.KvtDocType.ElRep, true, SubSystems.Rep);
+					repsDM.CloseDocument(doc.FCardCode);
 				}
-				finally
-				{
-					DocSigner.EndCryptoTrans();
-				}
-
-			}
-			// All opened documents are closed whether they were sent or not.
-			foreach (ZDocumentImplData doc in docs)
-			{
-				repsDM.CloseDocument(doc.FCardCode);
 			}
 			if (res != ExeCryptor.KeyChkResult.Ok)
 			{
@@ -521,7 +529,10 @@ namespace ZvitPlusGUI
 								MailAddrBookDS.ADDRBOOKRow addrRow = EvreTix.Mail.FormSelAddr.ShowSelAddr(ZvitInterface.MailAddrType.Department);
 								// Cancelling the address picker skips only this document.
 								if (addrRow == null)
+								{
+									repsDM.CloseDocument(doc.FCardCode);
 									continue;
+								}
 								srcAddrCode = (long)addrRow.CODE;
 							}
 							// Each document is sent in its own crypto transaction, with docs
