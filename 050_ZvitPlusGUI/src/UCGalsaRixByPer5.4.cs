@@ -254,17 +254,24 @@ namespace ZvitPlusGUI
                     bool needToExport = false;
                     foreach (UltraGridRow row in rows)
                     {
-                        // Convert.ToInt32 throws on a DBNull SENDSTT here, unlike the guarded read
-                        // above.
-                        DocSendStt sendStt = (DocSendStt)Convert.ToInt32(row.Cells["SENDSTT"].Value);
+                        // Rows with a null or DBNull SENDSTT are skipped, as in the read above.
+                        object rowSendSttVal = row.Cells["SENDSTT"].Value;
+                        if (rowSendSttVal == null || rowSendSttVal == DBNull.Value)
+                        {
+                            continue;
+                        }
+                        DocSendStt sendStt = (DocSendStt)Convert.ToInt32(rowSendSttVal);
 
                         needToExport = needToExport || (sendStt == DocSendStt.Sent_To_IC || sendStt == DocSendStt.Processed_Background_Agent);
                     }
 
                     miArchived.SharedProps.Visible = visibleFlag;
-                    // GetCellValue("ISARCHIVE") is unboxed with a direct int cast, so the cell
-                    // must hold an Int32.
-                    miArchived.SharedProps.Enabled = visibleFlag && !hideRowCommands && (int)ultraGrid1.ActiveRow.GetCellValue("ISARCHIVE") == 0
+                    // A missing ISARCHIVE column, null or DBNull counts as not archived.
+                    miArchived.SharedProps.Enabled = visibleFlag && !hideRowCommands
+                         && (!ultraGrid1.ActiveRow.Band.Columns.Exists("ISARCHIVE")
+                             || ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value == null
+                             || ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value == DBNull.Value
+                             || Convert.ToInt64(ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value) == 0)
                          && needToExport
                          && SubSystemAccess.IsAccess(SubSystems.TrasmissionProtocol, Adm.SettingsType.RisksDocArchivationNoConnectionIgnore);
                 }
