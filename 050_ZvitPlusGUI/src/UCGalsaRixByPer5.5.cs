@@ -137,21 +137,26 @@ namespace ZvitPlusGUI
                 foreach (var repCode in packCodesToUpdate)
                 {
                     var document = ObjHelper.GetReps.OpenDocument(repCode, true);
-                    repPack = document.GetDocumentInstance();
-                    // Documents without a REP_DATE property are not counted or saved, but they are
-                    // still closed.
-                    if (repPack.GetPropertyInfo("REP_DATE") != null)
+                    try
                     {
-                        repPack.SetValue("REP_DATE", DateTime.Today);
-                        totalUpdatePacks += 1;
-                        Client.Globals.CurrentEvent(LogEnum.Updated, ZvitInterface.PeriodInfo.GetPeriodAnsiName(document.FCardData.PERDATE, (EPeriodType)document.FCardData.PERTYPE, true) + "  " +
-                                         document.FCardData.CHARCODE + "  " + document.FDocumentName);
-                        ObjHelper.GetReps.Save(document, true);
+                        repPack = document.GetDocumentInstance();
+                        // Documents without a REP_DATE property are not counted or saved, but they are
+                        // still closed.
+                        if (repPack.GetPropertyInfo("REP_DATE") != null)
+                        {
+                            repPack.SetValue("REP_DATE", DateTime.Today);
+                            totalUpdatePacks += 1;
+                            Client.Globals.CurrentEvent(LogEnum.Updated, ZvitInterface.PeriodInfo.GetPeriodAnsiName(document.FCardData.PERDATE, (EPeriodType)document.FCardData.PERTYPE, true) + "  " +
+                                             document.FCardData.CHARCODE + "  " + document.FDocumentName);
+                            ObjHelper.GetReps.Save(document, true);
+                        }
                     }
-
-                    // Closes every opened document, including those that were not saved, so none
-                    // stays open after the pass.
-                    ObjHelper.GetReps.CloseDocument(repCode);
+                    finally
+                    {
+                        // Closes every opened document, including those that were not saved, so none
+                        // stays open after the pass.
+                        ObjHelper.GetReps.CloseDocument(repCode);
+                    }
                 }
 
                 var repString = totalUpdatePacks > 0 ? "Дату документів оновлено успішно" : "Відповідне поле відсутнє в обраних пакетах";
