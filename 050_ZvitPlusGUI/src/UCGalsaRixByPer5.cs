@@ -101,14 +101,13 @@ namespace ZvitPlusGUI
                             // The check is made on both the card and its parent, so selecting
                             // either a packet or one of its children is detected. One packet
                             // member outside the trash is enough to warn about removing the whole
-                            // packet, so the scan stops at the first one.
-                            if (RepManagerObject.CheckParentIsPacketDoc(fCode) || RepManagerObject.CheckParentIsPacketDoc(idparent))
+                            // packet, so the check is skipped once one has been found.
+                            if (!yesDelAllPack && (RepManagerObject.CheckParentIsPacketDoc(fCode) || RepManagerObject.CheckParentIsPacketDoc(idparent)))
                             {
                                 //Видалення людиною пакету не з кошика
                                 if (RepManagerObject.GetDocSendStt(fCode) != (int)DocSendStt.stt_InTrash)
                                 {
                                     yesDelAllPack = true; 
-                                    break;
                                 }
                             }
                         }
@@ -714,6 +713,8 @@ namespace ZvitPlusGUI
             foreach (UltraGridRow row in selRows)
             {
                 object val = row.Cells["CODE"].Value;
+                if (val == null || val == DBNull.Value)
+                    continue;
                 DocJournalDS.CARDJOURNALOPERDataTable dt = ObjHelper.GetReps.GetCardJournalWithoutDataLite(Convert.ToInt64(val));
                 if (dt != null)
                 {
@@ -736,9 +737,9 @@ namespace ZvitPlusGUI
                 var row = drv.Row;
 
                 REPRST2DataTable docs = new REPRST2DataTable();
-                // The permission check needs an REPRST2DataTable. The row's whole table is merged
-                // in, so the check sees every row of the grid's table, not only this one.
-                docs.Merge(row.Table, false, MissingSchemaAction.Ignore);
+                // The permission check needs an REPRST2DataTable. Only this row is imported,
+                // so the check sees this row alone.
+                docs.ImportRow(row);
 
                 if (EvreTix.galsarix.GalsaRixEng.CheckUserPermForDoc(docs, EvreTix.galsarix.EAccessTypeMess.emtShow)) //Якщо є доступ
                 {
