@@ -65,6 +65,45 @@ namespace Tests.ZvitPlusGUI
             Assert.Equal(new[] { "Новий рік" }, server.GetCalHoliday().Where(r => r.CODE >= Holiday).Select(r => r.NAME));
         }
 
+        /// <summary>A holiday opened for editing and closed with Cancel, nothing changed: nothing is sent, the calendar stays.</summary>
+        [Fact]
+        public void AHolidayOpenedForEditingAndCancelledLeavesTheCalendarAsItWas()
+        {
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM CALHOLIDAY WHERE CODE = @a", "a", Holiday - 1);
+            global::ZvData.DB.ExecuteNC("INSERT INTO CALHOLIDAY (CODE, NAME, DBEG, DEND, REPLY, FRDAY) VALUES (@a, 'День Незалежності', '24.08', '', 0, 1)", "a", Holiday - 1);
+            var server = new global::ZvitPublishedObjects.Server.Cldr();
+
+            // Closes the holiday's dialog with Cancel.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FormHolidayRegister>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                ((IButtonControl)typeof(FormHolidayRegister).GetField("btnCancel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            };
+
+            using (new ServedObjects()
+                .Serve<ICldr>("GetCalHoliday", args => server.GetCalHoliday())
+                .Serve<ICldr>("UpdateCalHoliday", args =>
+                {
+                    server.UpdateCalHoliday(args[0] == null ? null : ((DataTable)args[0]).Copy()); // a copy, as the channel hands it over
+                    return null;
+                }))
+            using (var form = new FormHolRegRst())
+            {
+                form.Show();
+                var shown = Field<BindingSource>(form, "BSHoliday");
+                shown.Position = shown.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["CODE"]) == Holiday - 1);
+                timer.Start();
+                try { Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools["tsbtnEdit"].PerformClick(); }
+                finally { timer.Dispose(); }
+            }
+
+            Assert.Equal(new[] { "День Незалежності" }, server.GetCalHoliday().Where(r => r.CODE == Holiday - 1).Select(r => r.NAME));
+        }
+
         /// <summary>The register's add sends the new row (its dialog not run here: Mono disposes it before it shows).</summary>
         [Fact]
         public void AnAddedHolidayIsKeptByTheCalendar()

@@ -64,6 +64,7 @@ namespace ZvitPlusGUI.galsarix
             // GetChanges() collects every pending change in the whole table, not just this row. It
             // returns null when the table has none.
             objCldr.UpdateCalHoliday(inOutRowView.Row.Table.GetChanges());
+            inOutRowView.Row.Table.AcceptChanges();
         }
 
         //===========================================
@@ -85,7 +86,12 @@ namespace ZvitPlusGUI.galsarix
                 DataRowView inOutRowView = BSHoliday.Current as DataRowView;
                 FormHolidayRegister.Edit(inOutRowView);
                 ICldr objCldr = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ICldr)) as ICldr;
-                objCldr.UpdateCalHoliday(inOutRowView.Row.Table.GetChanges());
+                DataTable changes = inOutRowView.Row.Table.GetChanges();
+                if (changes != null)
+                {
+                    objCldr.UpdateCalHoliday(changes);
+                    inOutRowView.Row.Table.AcceptChanges();
+                }
             }
         }
 
