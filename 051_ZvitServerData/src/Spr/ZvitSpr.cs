@@ -133,13 +133,21 @@ namespace ZvitServerData.Spr
         /// </summary>
         public void Init()
         {
-            // This table is replaced by the result of the next call; if that call throws, dt stays
-            // as this empty named table and the lazy getter will not retry.
+            // This table is replaced by the result of the next call; if that call throws, dt is
+            // reset to null so the lazy getter loads again on the next read.
             dt = new DataTable(sprDesc.TableNameDictionary);
-            // The data interface is fetched fresh on every call instead of being cached in a
-            // field.
-            IZvitSprData zIntf = DataFactory.GetZInterface(typeof(IZvitSprData)) as IZvitSprData;
-            dt = zIntf.GetDictionaryFromDB(sprDesc, refDicts, filter, idOrg, isAllRows, _ignoreIDOrg, _OnlyShema);
+            try
+            {
+                // The data interface is fetched fresh on every call instead of being cached in a
+                // field.
+                IZvitSprData zIntf = DataFactory.GetZInterface(typeof(IZvitSprData)) as IZvitSprData;
+                dt = zIntf.GetDictionaryFromDB(sprDesc, refDicts, filter, idOrg, isAllRows, _ignoreIDOrg, _OnlyShema);
+            }
+            catch
+            {
+                dt = null;
+                throw;
+            }
             
         }
        
