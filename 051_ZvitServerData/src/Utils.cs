@@ -644,7 +644,7 @@ namespace ZvitServerData
             }
             // ErrorPKRED is supplied by the caller, and a null or empty list means no code is
             // rejected.
-            if (rdr["PKRED"] != System.DBNull.Value && ErrorPKRED.Contains(System.Convert.ToInt32(rdr["PKRED"])))
+            if (ErrorPKRED != null && rdr["PKRED"] != System.DBNull.Value && ErrorPKRED.Contains(System.Convert.ToInt32(rdr["PKRED"])))
             {
                 System.Data.DataRow dataRow8 = dt.NewRow();
                 dataRow8["TXT"] = "Неправильний код, проставте правильні коди згідно Довідника";
