@@ -82,11 +82,16 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
-        /// Connections come from the transaction, and the commands are enlisted in it only when it
-        /// is non-null.
+        /// Connections come from the transaction, or from a new connection when it is null, and the
+        /// commands are enlisted in it only when it is non-null.
         /// </summary>
         public void UpdateTriggers(AcdfuDS.ACDFU_NOTIFICATION_TRIGGERDataTable dt, DbTransaction tran)
         {
+            if (tran == null)
+            {
+                UpdateTriggers(dt);
+                return;
+            }
             this.fbTriggerDA.DeleteCommand.Connection = ((FbTransaction)tran).Connection;
             this.fbTriggerDA.InsertCommand.Connection = ((FbTransaction)tran).Connection;
             this.fbTriggerDA.UpdateCommand.Connection = ((FbTransaction)tran).Connection;
@@ -106,6 +111,7 @@ namespace ZvitServerDataFB
                 }
                 catch
                 {
+                    throw;
                 }
             }
         }
@@ -125,6 +131,7 @@ namespace ZvitServerDataFB
                     }
                     catch
                     {
+                        throw;
                     }
                 }                
             }
@@ -144,10 +151,10 @@ namespace ZvitServerDataFB
                 this.fbTriggerDA.UpdateCommand.Connection = cn;
                 try
                 {
-                    dr.AcceptChanges();
+                    DataRowState state = dr.RowState;
                     fbTriggerDA.Update(new DataRow[] { dr });
                     FbParameter parameter = this.fbTriggerDA.InsertCommand.Parameters["CODE"];
-                    if (parameter == null)
+                    if (state != DataRowState.Added)
                         parameter = this.fbTriggerDA.UpdateCommand.Parameters["CODE"];
                     int.TryParse(parameter.Value.ToString(), out result);
                 }
@@ -280,6 +287,7 @@ namespace ZvitServerDataFB
                     }
                     catch
                     {
+                        throw;
                     }
                 }
             }
@@ -299,7 +307,6 @@ namespace ZvitServerDataFB
                 fbOrderStatDA.UpdateCommand.Connection = cn;
                 try
                 {
-                    dr.AcceptChanges();
                     fbOrderStatDA.Update(new DataRow[] { dr });
                     FbParameter parameter = this.fbOrderStatDA.InsertCommand.Parameters["CODE"];
                     if (parameter == null)
