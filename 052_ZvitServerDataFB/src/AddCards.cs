@@ -517,6 +517,7 @@ namespace ZvitServerDataFB
                         DataRow newRowDocSign = docSignTab.NewRow();
                         docSignTab.Rows.Add(newRowDocSign);
                         newRowDocSign["CODE"] = rd.GetInt64(codes_Idx);
+                        newRowDocSign["STATE"] = rd["STATE"];
                         long codeDocument = rd.GetInt64(cardCode_Idx);
                         string filename = rd.GetString(filename_Idx);
                         // The extension is cut at the last dot so the name matches the journal
