@@ -1088,7 +1088,7 @@ namespace ZvitServerDataFB
     @" crd.IDPARENT " +
     @" from FORM frm " +
     @" left join CARD crd on crd.FORM = frm.CODE " +
-    @" left join FE0505D_MAIN main on main.CARDCODE = crd.CODE " +
+    @" left join FE0701D_MAIN main on main.CARDCODE = crd.CODE " +
     @" where frm.CODE = @tab1FormCode " +
     @" and crd.IDORG = @idorg " +
     @" and crd.PERTYPE = @pertype " +
