@@ -36,7 +36,7 @@ namespace ZvitServerDataFB
                           ( IDORG, DOCTYPE, PERDATE, PARTHASH, NEXTNUMBER )
                           values
                           ( @IDORG, @DOCTYPE, @PERDATE, @PARTHASH, @NEXTNUMBER )";
-                        cmd.Parameters.AddWithValue("NEXTNUMBER", 1);
+                        cmd.Parameters.AddWithValue("NEXTNUMBER", 2);
                         cmd.ExecuteScalar();
                     }
                     else
