@@ -15,6 +15,7 @@ namespace ZvitServerDataFB
         private static int _BackupVersion; 
 
         private FbConnection _NewConnection; // З'єднання для перевірки наявності нового запису
+        private List<FbConnection> _OwnDownloadConnections = new List<FbConnection>();
         /// <summary>
         /// This is opened on first use and reused by ChkNew and InsertRecord until Dispose,
         /// separate from the per-call connections elsewhere.
@@ -123,7 +124,12 @@ namespace ZvitServerDataFB
             // Setting the caller's reference to null first means a second call does nothing.
             cmd = null;
             if (downCmd != null)
+            {
+                FbConnection ownCn = downCmd.Connection;
                 downCmd.Dispose();
+                if (ownCn != null && _OwnDownloadConnections.Remove(ownCn))
+                    ownCn.Dispose();
+            }
             return cmd;
         }
 
@@ -212,7 +218,10 @@ namespace ZvitServerDataFB
                 StringBuilder sb = new StringBuilder();
 
                 if (connection == null)
+                {
                     connection = DBConnect.NewConnect();
+                    _OwnDownloadConnections.Add(connection as FbConnection);
+                }
                 cmd = connection.CreateCommand() as FbCommand;
                 if (transaction != null)
                     cmd.Transaction = transaction as FbTransaction;
@@ -813,8 +822,7 @@ namespace ZvitServerDataFB
 
         public void UpdateLargeBlob(string tableName, string whereStr, string colName, System.IO.Stream blobFile)
         {
-            // A failed update is rolled back and swallowed, so the caller cannot tell the blob was
-            // not written.
+            // A failed update is rolled back and the error is passed on to the caller.
             using (FbConnection cn = DBConnect.NewConnect())
             {
                 FbTransaction trans = cn.BeginTransaction();
@@ -836,6 +844,7 @@ namespace ZvitServerDataFB
                     {
                         if (trans != null)
                             trans.Rollback();
+                        throw;
                     }
                 }
             }
