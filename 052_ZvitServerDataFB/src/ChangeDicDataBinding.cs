@@ -83,9 +83,10 @@ namespace ZvitServerDataFB
       // The stored value is looked up by CODE in the old dictionary table, and its NUM replaces
       // it. For example, CODE 5 with NUM 12 gives the field value 12.
       DstCmdSel2.CommandText = string.Format("SELECT {0} FROM {1} WHERE {2} = @{2} ", newFieldBind, srcDicTable, oldFieldBind);
+      FbDataReader DstReader = null;
       try
       {
-        FbDataReader DstReader = DstCmdSel.ExecuteReader();
+        DstReader = DstCmdSel.ExecuteReader();
         while (DstReader.Read())
         {
           object ldocvalue = DstReader.GetValue(0);
@@ -101,6 +102,7 @@ namespace ZvitServerDataFB
               DstCmdSel2.Parameters[oldFieldBind].Value = ldocvalue;
 
             object HbOldBindValue = DstCmdSel2.ExecuteScalar();
+            if (HbOldBindValue != null && HbOldBindValue != DBNull.Value)
             {
               // Parameters are created on the first matching row and only have their values
               // replaced after that.
@@ -126,6 +128,8 @@ namespace ZvitServerDataFB
       }
       finally
       {
+        if (DstReader != null && !DstReader.IsClosed)
+          DstReader.Close();
         DstCmdSel.Dispose();
         DstCmdUpd.Dispose();
         DstCmdSel2.Dispose();
