@@ -73,6 +73,8 @@ namespace ZvitServerDataFB
 			using (FbConnection conn = DBConnect.NewConnect())
 			{
                 daCALHOLIDAY.UpdateCommand.Connection = conn;
+                daCALHOLIDAY.InsertCommand.Connection = conn;
+                daCALHOLIDAY.DeleteCommand.Connection = conn;
                 // Runs on the same connection before the adapter writes, with CODE as the key
                 // column and GEN_CALHOLIDAY_ID passed along.
                 DBConnect.UpdatePrepare(conn, drs, "CODE", "GEN_CALHOLIDAY_ID");
@@ -194,6 +196,7 @@ namespace ZvitServerDataFB
                             {
                                 tr.Rollback();
                             }
+                            throw;
                         }
                         finally
                         {
@@ -413,11 +416,16 @@ namespace ZvitServerDataFB
 				daCALDATA.SelectCommand.Parameters["startdate"].Value = StartDate;
 				daCALDATA.SelectCommand.Parameters["enddate"].Value = EndDate;
 				daCALDATA.SelectCommand.Parameters["IDORG"].Value = id_org;
+				string baseSql = daCALDATA.SelectCommand.CommandText;
 
 				//Get filters
 				StringBuilder sb = new StringBuilder();
 
 				// A part of -1 means no part filter.
+				if (daCALDATA.SelectCommand.Parameters.Contains("PART"))
+				{
+					daCALDATA.SelectCommand.Parameters.RemoveAt("PART");
+				}
 				if (part != -1)
 				{
 					sb.Append(" (Prt.PART = @PART) ");
@@ -473,7 +481,14 @@ namespace ZvitServerDataFB
                     SQLTools.InsertFilters(daCALDATA.SelectCommand, sb.ToString());
                 }
 
-				daCALDATA.Fill(cldr.CALDATA);
+				try
+				{
+					daCALDATA.Fill(cldr.CALDATA);
+				}
+				finally
+				{
+					daCALDATA.SelectCommand.CommandText = baseSql;
+				}
             }
 			return cldr.CALDATA;
 		}

@@ -234,6 +234,26 @@ namespace Tests.ZvitServerData
             Assert.Equal(new DateTime(year, 5, 1), Convert.ToDateTime(may.Select("NAME = 'Травневе'")[0]["DBEG"]));
         }
 
+        /// <summary>The holidays' register (FormHolRegRst through ICldr.UpdateCalHoliday) adds a holiday, then deletes it.</summary>
+        [Fact]
+        public void AHolidayAddedAndThenDeletedIsKept()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM CALHOLIDAY");
+            var calendar = Create<ICldrData>("CldrDataMgr");
+
+            var holidays = calendar.GetCalHoliday();
+            holidays.Rows.Add("Свято 0854", "24.08", "", 1m, 1m);
+            calendar.UpdateCalHoliday(holidays.GetChanges());
+            holidays = calendar.GetCalHoliday();
+            Assert.Equal("24.08", Assert.Single(holidays).DBEG);
+
+            holidays[0].Delete();
+            calendar.UpdateCalHoliday(holidays.GetChanges());
+            Assert.Empty(calendar.GetCalHoliday());
+        }
+
         [Fact]
         public void ReferencesOfForm899AreGatheredIntoTheSourcesOfTheirYear()
         {
