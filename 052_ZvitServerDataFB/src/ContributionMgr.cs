@@ -1047,10 +1047,8 @@ namespace ZvitServerDataFB
                         // key column CODE and this table's generator name. Rows must therefore be
                         // prepared before the adapter generates its statements.
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0405C01_MAIN_ID");
-                        using (FbDataAdapter da = daTab05_MAIN(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab05_MAIN(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1069,10 +1067,8 @@ namespace ZvitServerDataFB
                     using (FbConnection con = DBConnect.NewConnect())
                     {
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0406C01_MAIN_ID");
-                        using (FbDataAdapter da = daTab06_MAIN(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab06_MAIN(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1091,10 +1087,8 @@ namespace ZvitServerDataFB
                     using (FbConnection con = DBConnect.NewConnect())
                     {
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0407C01_MAIN_ID");
-                        using (FbDataAdapter da = daTab07_MAIN(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab07_MAIN(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1113,10 +1107,8 @@ namespace ZvitServerDataFB
                     using (FbConnection con = DBConnect.NewConnect())
                     {
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0408C01_MAIN_ID");
-                        using (FbDataAdapter da = daTab08_MAIN(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab08_MAIN(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1135,10 +1127,8 @@ namespace ZvitServerDataFB
                     using (FbConnection con = DBConnect.NewConnect())
                     {
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0409C01_MAIN_ID");
-                        using (FbDataAdapter da = daTab09_MAIN(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab09_MAIN(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1160,10 +1150,8 @@ namespace ZvitServerDataFB
                         // adapter would send a DELETE for them with a null key.
                         RemoveFantomDeletedRecords(dt);
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0405C01_TAB1_ID");
-                        using (FbDataAdapter da = daTab05_TAB1(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab05_TAB1(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1186,10 +1174,8 @@ namespace ZvitServerDataFB
                     {
                         RemoveFantomDeletedRecords(dt);
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0406C01_TAB1_ID");
-                        using (FbDataAdapter da = daTab06_TAB1(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab06_TAB1(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1210,10 +1196,8 @@ namespace ZvitServerDataFB
                     {
                         RemoveFantomDeletedRecords(dt);
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0407C01_TAB1_ID");
-                        using (FbDataAdapter da = daTab07_TAB1(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab07_TAB1(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1234,10 +1218,8 @@ namespace ZvitServerDataFB
                     {
                         RemoveFantomDeletedRecords(dt);
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0408C01_TAB1_ID");
-                        using (FbDataAdapter da = daTab08_TAB1(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab08_TAB1(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException ex)
@@ -1258,10 +1240,8 @@ namespace ZvitServerDataFB
                     {
                         RemoveFantomDeletedRecords(dt);
                         DBConnect.UpdatePrepare(con, dt, "CODE", "GEN_FE0409C01_TAB1_ID");
-                        using (FbDataAdapter da = daTab09_TAB1(con))
-                        {
-                            da.Update(dt);
-                        }
+                        FbDataAdapter da = daTab09_TAB1(con);
+                        da.Update(dt);
                     }                       
                 }
                 catch (FbException ex)
@@ -1425,6 +1405,8 @@ namespace ZvitServerDataFB
                         cmde.Parameters.Add("NUM_NAK", FbDbType.VarChar);
 
 
+                        try
+                        {
                         while (reader.Read())
                         {
                             // The old rows of the card are deleted only when the first source row
@@ -1460,8 +1442,12 @@ namespace ZvitServerDataFB
                             cmde.ExecuteNonQuery();
                             recno += 1;
                         }
-                        cmde.Dispose();
-                        cmde = null;
+                        }
+                        finally
+                        {
+                            cmde.Dispose();
+                            cmde = null;
+                        }
                     }                
                 }
             }
