@@ -339,7 +339,8 @@ namespace ZvitServerDataFB
 								min = min.AddDays(-1);
 							}
 							else
-								min = new DateTime(perDate.Year, (int)reader.GetInt16(6), (int)reader.GetInt16(5));
+								min = new DateTime(perDate.Year + ((int)reader.GetInt16(6) < perDate.Month ? 1 : 0),
+									(int)reader.GetInt16(6), (int)reader.GetInt16(5));
 
 							ReportTermState state;
 							// No card for this department and period: the report is Absent once
