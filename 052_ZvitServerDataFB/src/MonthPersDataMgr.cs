@@ -521,7 +521,8 @@ namespace ZvitServerDataFB
                 }
                 // Each call rebinds the cached command to the caller's connection. The command is
                 // only valid for as long as that connection stays open.
-                retVal.Connection = con;
+                lock (retVal)
+                    retVal.Connection = con;
             }
             return retVal;
         }
@@ -1351,8 +1352,7 @@ namespace ZvitServerDataFB
                             {
                                 // No header exists yet, so one is created. It takes its firm
                                 // fields from the first row of dt_Sys_Fields, which must contain
-                                // at least one row. FORM_TYPE is always 1 here, whatever formtype
-                                // was passed.
+                                // at least one row. FORM_TYPE is set to the formtype passed in.
                                 cmdExistsMaster.CommandText =
                                     " INSERT INTO FP0405B01_MAIN " +
                                     " (CARDCODE, " +
@@ -1389,7 +1389,7 @@ namespace ZvitServerDataFB
 
                                 cmdExistsMaster.Parameters.AddWithValue("CARDCODE", cardcode);
                                 cmdExistsMaster.Parameters.AddWithValue("REP_NYEAR", perdate.Year);
-                                cmdExistsMaster.Parameters.AddWithValue("FORM_TYPE", 1);
+                                cmdExistsMaster.Parameters.AddWithValue("FORM_TYPE", formtype);
                                 cmdExistsMaster.Parameters.AddWithValue("FIRM_NAME", dt_Sys_Fields.Rows[0]["FIRM_NAME"]);
                                 cmdExistsMaster.Parameters.AddWithValue("FIRM_EDRPOU", dt_Sys_Fields.Rows[0]["FIRM_EDRPOU"]);
                                 cmdExistsMaster.Parameters.AddWithValue("FIRM_RUK", dt_Sys_Fields.Rows[0]["FIRM_RUK"]);
@@ -2412,8 +2412,8 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
-        /// Counts the rows of the named table for one card. It returns 0 for a rejected name and
-        /// also for any provider error, so 0 does not prove the table is empty.
+        /// Counts the rows of the named table for one card. It returns 0 for a rejected name.
+        /// Provider errors are rethrown as a plain Exception.
         /// </summary>
         public int GetRowsCount(long card_code, string table_name)
         {
@@ -2431,9 +2431,9 @@ namespace ZvitServerDataFB
                         return 0;
                     return Convert.ToInt32(obj);
                 }
-                catch (FbException)
+                catch (FbException ex)
                 {
-                    return 0;
+                    throw new Exception(ex.Message);
                 }
             }
         }
@@ -2464,8 +2464,8 @@ namespace ZvitServerDataFB
             return dt;
         }
         /// <summary>
-        /// Writes the start page and ID_OUT on every row of the card in the named table. Errors are
-        /// swallowed, so a failed write is silent.
+        /// Writes the start page and ID_OUT on every row of the card in the named table. Provider
+        /// errors are rethrown as a plain Exception.
         /// </summary>
         public void UpdateStartPage(long card_code, long start_page, string table_name, object id_out)
         {
@@ -2483,8 +2483,9 @@ namespace ZvitServerDataFB
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch (FbException)
+                catch (FbException ex)
                 {
+                    throw new Exception(ex.Message);
                 }
             }
         }
@@ -2846,8 +2847,9 @@ namespace ZvitServerDataFB
                     dt.Load(rd);
                     rd.Close();
                 }
-                catch (FbException)
+                catch (FbException ex)
                 {
+                    throw new Exception(ex.Message);
                 }
             }
             return dt;
@@ -2864,6 +2866,7 @@ namespace ZvitServerDataFB
                 {
                     // Parameters are cleared and added again on every call, because the cached
                     // command keeps the values from the previous caller.
+                    cmd.Connection = con;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@pINN", inn);
                     cmd.Parameters.AddWithValue("@pFormCode", formCode);
