@@ -686,6 +686,7 @@ namespace ZvitServerDataFB
                     FJ1201501_TAB2.TAB2_A71, 
                     FJ1201501_TAB2.TAB2_A81,
                     FJ1201501_TAB2.TAB2_A14,
+                    FJ1201501_TAB2.TAB2_LGOT,
                     FJ1201501_TAB2.TAB2_CX 
                 FROM 
                     FJ1201501_TAB2

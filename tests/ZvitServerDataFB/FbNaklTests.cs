@@ -140,6 +140,33 @@ namespace Tests.ZvitServerDataFB
         }
 
         /// <summary>
+        /// The grid of the register's received invoices (its second table) edits a line on Firebird: the line's number changed
+        /// and saved, the line read again keeps its benefit code, which the grid does not show.
+        /// </summary>
+        [Fact]
+        public void AReceivedLineSavedOnFirebirdKeepsItsBenefitCode()
+        {
+            foreach (string t in new[] { "FJ1201501_TAB1", "FJ1201501_TAB2", "FJ1201501_MAIN" })
+                FbServerMenuTests.Fb("DELETE FROM " + t + " WHERE CARDCODE = @r1", "r1", Rst1);
+            FbServerMenuTests.Fb("DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+            FbServerMenuTests.Fb("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, MOVETYPE) VALUES (@card, @org, @type, @date, 0)",
+                "card", Rst1, "org", Org, "type", (int)EPeriodType.Month, "date", period);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@r1, 0, 0, 1)", "r1", Rst1);
+            FbServerMenuTests.Fb("INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_LGOT) VALUES (931000174, @r1, 1, '1', '14010100')", "r1", Rst1);
+
+            FbServerMenuTests.Served<INakl>("Nakl", nakl =>
+            {
+                var param = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, CardCode = Rst1, FillFirstTable = false };
+                var ds = nakl.GetDocNaklRstData_Portion(param);
+                ds.FJ1201501_TAB2[0].TAB2_A1 = "2";
+                nakl.SaveDocNaklRstData(ds);
+
+                var line = Assert.Single(nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB2);
+                Assert.Equal(new object[] { "2", "14010100" }, new object[] { line.TAB2_A1, line["TAB2_LGOT"] });
+            });
+        }
+
+        /// <summary>
         /// After Імпорт on Firebird: an invoice imported is read with its date (its card takes its month); the line of a register
         /// imported that repeats the earlier register's line of an invoice is bound to it, and the register, of a type its
         /// period outdates, is moved to the type's version then (J1201508 of December 2014), the form the protocol reads.
