@@ -535,13 +535,12 @@ namespace ZvitServerDataFB
 					cmd.Parameters.AddWithValue("value", value);
 					try
 					{
-						// Any error during the query leaves the count at 0, so the result is
-						// false.
+						// Any error during the query is passed on to the caller.
 						nRecCount = Convert.ToInt32(cmd.ExecuteScalar());
 						
 					}
 					catch
-					{}
+					{ throw; }
 				}
 			}
 
@@ -593,14 +592,13 @@ namespace ZvitServerDataFB
 					cmd.Parameters.AddWithValue("code", code);
 					cmd.Parameters.AddWithValue(colName.Replace("\"", ""), val);
 
-					// Firebird errors are swallowed, so a failed update looks the same as a
-					// successful one to the caller.
+					// Firebird errors are passed on to the caller.
 					try
 					{
 						cmd.ExecuteNonQuery();
 					}
 					catch (FbException)
-					{ }
+					{ throw; }
 					finally
 					{
 						cmd.Dispose();
