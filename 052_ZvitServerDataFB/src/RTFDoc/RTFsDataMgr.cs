@@ -66,9 +66,9 @@ namespace ZvitServerDataFB.RTFDoc
         {
             FbDataAdapter res = new FbDataAdapter();
 
-            // This select has no transaction, unlike the others; the generated commands inherit
-            // only the connection.
-            FbCommand cmdSel = new FbCommand("SELECT FIRST 1 * FROM RDTMPLOPREFS", connect);
+            // Like the others, this select runs in the given transaction, which the generated
+            // commands inherit.
+            FbCommand cmdSel = new FbCommand("SELECT FIRST 1 * FROM RDTMPLOPREFS", connect, trans);
             res.SelectCommand = cmdSel;
 
             FbCommandBuilder cmdBuild = new FbCommandBuilder(res);
@@ -598,7 +598,7 @@ namespace ZvitServerDataFB.RTFDoc
 
         /// <summary>
         /// Rows with a negative CODE are new and are inserted. All others update by CODE. ISUSER
-        /// picks RDUSERTMPL or RDSYSTMPL. One failure rolls back the whole table silently.
+        /// picks RDUSERTMPL or RDSYSTMPL. One failure rolls back the whole table and is rethrown.
         /// </summary>
         public void UpdateRTFTemplate(RTFTmplDS.RDTEMPLATEDataTable table)
         {
@@ -784,6 +784,7 @@ namespace ZvitServerDataFB.RTFDoc
                     {
                         trans.Rollback();
                     }
+                    throw;
                 }
                 finally
                 {
@@ -1482,8 +1483,9 @@ namespace ZvitServerDataFB.RTFDoc
                                 sbFilter.Append(" ) ) ");
                             }
 
-                            // docSttts still holds the ordinary states at this point, so the
-                            // NEXTSIGNSTT list holds both groups.
+                            // The ordinary states are cleared first, so the NEXTSIGNSTT list
+                            // holds only the five listed states.
+                            docSttts.Clear();
                             for(int i = 0; i < prms.DocSendStts.Length; i++)
                             {
                                 DocSendStt stt = prms.DocSendStts[i];
@@ -3275,8 +3277,7 @@ namespace ZvitServerDataFB.RTFDoc
                                 {
                                     // Parents are saved before children so that the foreign keys
                                     // exist. Any failure rolls back all three tables, and the
-                                    // exception is not rethrown; the caller gets tmplDS back
-                                    // either way.
+                                    // exception is rethrown to the caller.
                                     opersAdapter.Update(tmplDS.RDOPERS);
                                     tmplOpersAdapter.Update(tmplDS.RDTMPLOPERATIONS);
                                     tmplOpRefsAdapter.Update(tmplDS.RDTMPLOPDOCTYPESREF);
@@ -3296,6 +3297,7 @@ namespace ZvitServerDataFB.RTFDoc
                 catch
                 {
                     if (trans != null) trans.Rollback();
+                    throw;
                 }
                 finally
                 {
