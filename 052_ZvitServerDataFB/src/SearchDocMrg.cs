@@ -469,13 +469,13 @@ namespace ZvitServerDataFB
                 // For ROUTE > 1 the partner is stored on the row itself. Otherwise the name is
                 // looked up in HBPARTNER by the sender's registry code, taking the first match.
                 sqlText.AppendLine("  and ((R.ROUTE > 1  and upper(R.PNAME) like @PNAME)");
-                sqlText.AppendLine("    or (R.ROUTE <= 1 and (SELECT FIRST 1 upper(HBPR.NAME) FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU) like @PNAME))");
+                sqlText.AppendLine("    or (COALESCE(R.ROUTE, 1) <= 1 and (SELECT FIRST 1 upper(HBPR.NAME) FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU) like @PNAME))");
             }
 
             if (EDRPOU != string.Empty)
             {
                 sqlText.AppendLine("  and ((R.ROUTE > 1 and upper(R.PEDRPOU) like @EDRPOU)");
-                sqlText.AppendLine("     or (R.ROUTE <= 1 and upper(R.PSNDEDRPOU) like @EDRPOU))");
+                sqlText.AppendLine("     or (COALESCE(R.ROUTE, 1) <= 1 and upper(R.PSNDEDRPOU) like @EDRPOU))");
             }
 
             if (DOCNAME != string.Empty)
