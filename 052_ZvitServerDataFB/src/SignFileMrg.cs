@@ -316,7 +316,7 @@ A.UN_NAME_ID,B.STATE_ID, C.STATENAME
                     // The read marks of type 8 belong to package operations; their DOCID holds an
                     // OPER_ID.
                     cmd.CommandText =
-                        "delete from CARDUREAD2 where DOCTYPE = 8 and DOCID in (select OPER_ID from SIGNFILE_OPER where SIGNFILE_M_ID = @id)";
+                        "delete from CARDDOCUREAD where DOCTYPE = 8 and DOCID in (select OPER_ID from SIGNFILE_OPER where SIGNFILE_M_ID = @id)";
                     cmd.Parameters.AddWithValue("id", signfile_m_id);
                     cmd.ExecuteNonQuery();
                 }
@@ -486,7 +486,7 @@ A.UN_NAME_ID,B.STATE_ID, C.STATENAME
             {
                 using (var cmd = cn.CreateCommand())
                 {
-                    cmd.CommandText = "select FILENAME from SIGNFILE_M " +
+                    cmd.CommandText = "select NAME from SIGNFILE_M " +
                                                  " where UN_NAME_ID = @guid";
                     cmd.Parameters.AddWithValue("guid", guid);
                     // ExecuteScalar returns null when no row matches, which makes ToString throw.
@@ -545,9 +545,11 @@ A.UN_NAME_ID,B.STATE_ID, C.STATENAME
                         cmd.CommandText = "select SIGNFILE_M_ID from SIGNFILE_OPER " +
                                                  " where GUID_NAME = @guid";
                         cmd.Parameters.AddWithValue("guid", guid);
-                        // ExecuteScalar returns null when no operation has this guid, and the int
-                        // cast then throws before the zero check.
-                        m_signfile_m_id = (int)cmd.ExecuteScalar();
+                        // ExecuteScalar returns null when no operation has this guid, and the id
+                        // then stays zero.
+                        object obj = cmd.ExecuteScalar();
+                        if (obj != null && obj != DBNull.Value)
+                            m_signfile_m_id = Convert.ToInt32(obj);
                     }
                     if (m_signfile_m_id != 0)
                     {
