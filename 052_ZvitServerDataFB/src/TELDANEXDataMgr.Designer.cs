@@ -127,6 +127,12 @@ namespace ZvitServerDataFB {
         
         private global::FirebirdSql.Data.FirebirdClient.FbCommand fbCommand51;
         
+        private string fsppSrcSelectText;
+        
+        private string ffpen5MainSelectText;
+        
+        private string ffpen6Tab1SelectText;
+        
         public TELDANEXDataMgr() {
             InitializeComponent();
         }
@@ -160,6 +166,8 @@ namespace ZvitServerDataFB {
 				this.daFINDANI.SelectCommand.Parameters["IDORG"].Value = idOrg;
 				this.daFINDANI.SelectCommand.Parameters["PerType"].Value = pertype;
 				
+				if (daFINDANI.SelectCommand.Parameters.Contains("PerDate"))
+					daFINDANI.SelectCommand.Parameters.RemoveAt("PerDate");
 				if (perdate  > new DateTime(1900, 1, 1)) {
 					daFINDANI.SelectCommand.Parameters.AddWithValue("PerDate", perdate);
 					SQLTools.InsertFilters(daFINDANI.SelectCommand, "CARD.PERDATE = @PerDate");
@@ -397,6 +405,11 @@ namespace ZvitServerDataFB {
             using (FirebirdSql.Data.FirebirdClient.FbConnection conn = DBConnect.NewConnect()) {
 				this.daFSPP_SRC.SelectCommand.Connection = conn;
 				
+				if (fsppSrcSelectText == null)
+					fsppSrcSelectText = daFSPP_SRC.SelectCommand.CommandText;
+				daFSPP_SRC.SelectCommand.CommandText = fsppSrcSelectText;
+				if (daFSPP_SRC.SelectCommand.Parameters.Contains("REPYEAR"))
+					daFSPP_SRC.SelectCommand.Parameters.RemoveAt("REPYEAR");
 				daFSPP_SRC.SelectCommand.Parameters["IDORG"].Value = idOrg;
 				
 				if (repyear > 1900) {
@@ -490,6 +503,9 @@ namespace ZvitServerDataFB {
 			ZvitData.PFUDS ds = new ZvitData.PFUDS();
             using (FirebirdSql.Data.FirebirdClient.FbConnection conn = DBConnect.NewConnect()) {
 				this.daFFPEN5_MAIN.SelectCommand.Connection = conn;
+				if (ffpen5MainSelectText == null)
+					ffpen5MainSelectText = this.daFFPEN5_MAIN.SelectCommand.CommandText;
+				this.daFFPEN5_MAIN.SelectCommand.CommandText = ffpen5MainSelectText;
 				this.daFFPEN5_MAIN.Fill(ds.FFPEN5_MAIN);
 			}
             return ds.FFPEN5_MAIN;
@@ -499,7 +515,11 @@ namespace ZvitServerDataFB {
 			ZvitData.PFUDS ds = new ZvitData.PFUDS();
             using (FirebirdSql.Data.FirebirdClient.FbConnection conn = DBConnect.NewConnect()) {
 				this.daFFPEN5_MAIN.SelectCommand.Connection = conn;
-				this.daFFPEN5_MAIN.SelectCommand.CommandText += " WHERE CARDCODE = @CARDCODE";
+				if (ffpen5MainSelectText == null)
+					ffpen5MainSelectText = this.daFFPEN5_MAIN.SelectCommand.CommandText;
+				this.daFFPEN5_MAIN.SelectCommand.CommandText = ffpen5MainSelectText + " WHERE CARDCODE = @CARDCODE";
+				if (this.daFFPEN5_MAIN.SelectCommand.Parameters.Contains("CARDCODE"))
+					this.daFFPEN5_MAIN.SelectCommand.Parameters.RemoveAt("CARDCODE");
 				this.daFFPEN5_MAIN.SelectCommand.Parameters.AddWithValue("CARDCODE", cardcode);
 				this.daFFPEN5_MAIN.Fill(ds.FFPEN5_MAIN);
 			}
@@ -594,6 +614,11 @@ namespace ZvitServerDataFB {
             using (FirebirdSql.Data.FirebirdClient.FbConnection conn = DBConnect.NewConnect()) {
 				this.daFFPEN6_TAB1.SelectCommand.Connection = conn;
 				
+				if (ffpen6Tab1SelectText == null)
+					ffpen6Tab1SelectText = this.daFFPEN6_TAB1.SelectCommand.CommandText;
+				this.daFFPEN6_TAB1.SelectCommand.CommandText = ffpen6Tab1SelectText;
+				if (this.daFFPEN6_TAB1.SelectCommand.Parameters.Contains("PerDate"))
+					this.daFFPEN6_TAB1.SelectCommand.Parameters.RemoveAt("PerDate");
 				this.daFFPEN6_TAB1.SelectCommand.Parameters["IDOrg"].Value = idORG;
 				this.daFFPEN6_TAB1.SelectCommand.Parameters["PerType"].Value = pertype;
 				if (perdate > new DateTime(1900, 1, 1)) {

@@ -296,6 +296,78 @@ namespace Tests.ZvitServerData
             Assert.Empty(pfu.GetFSPP_TAB1(card).Rows);
         }
 
+        /// <summary>The individual data (FINDANI of form 946) of one period and then of another: each list holds its own
+        /// period's rows.</summary>
+        [Fact]
+        public void TheIndividualDataOfEachPeriodAskedForAreListed()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var periods = new[] { new DateTime(2025, 12, 1), new DateTime(2026, 12, 1) };
+            var cards = new long[2];
+            using (DbConnection con = db.NewConnect())
+            {
+                for (int i = 0; i < cards.Length; i++)
+                {
+                    cards[i] = db.Gen_Id(con, "GEN_CARD_ID");
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM) VALUES (@code, @org, 5, @pd, 946)",
+                        "code", cards[i], "org", Org, "pd", periods[i]);
+                    db.Execute(con, "INSERT INTO FINDANI (CARDCODE, KPU_INN) VALUES (@card, @inn)", "card", cards[i], "inn", (i + 1).ToString().PadLeft(10, '0'));
+                }
+            }
+            try
+            {
+                var pfu = Create<IPFUData>("TELDANEXDataMgr");
+                Assert.Equal("0000000001", Assert.Single(pfu.GetFINDANI(Org, 5, periods[0]).Rows.Cast<DataRow>())["KPU_INN"]);
+                Assert.Equal("0000000002", Assert.Single(pfu.GetFINDANI(Org, 5, periods[1]).Rows.Cast<DataRow>())["KPU_INN"]);
+            }
+            finally
+            {
+                using (DbConnection con = db.NewConnect())
+                    foreach (long card in cards)
+                    {
+                        db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE = @card", "card", card);
+                        db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                    }
+            }
+        }
+
+        /// <summary>A reference's header read by its card (GetFSPP_MAINByCardCode) leaves the list of all headers
+        /// (GetFSPP_MAIN) whole.</summary>
+        [Fact]
+        public void AReferencesHeaderReadByItsCardLeavesTheListOfAllHeadersWhole()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var cards = new long[2];
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "UPDATE OR INSERT INTO FORM (CODE, CHARCODE) VALUES (899, 'J0510108') MATCHING (CODE)");
+                for (int i = 0; i < cards.Length; i++)
+                {
+                    cards[i] = db.Gen_Id(con, "GEN_CARD_ID");
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM) VALUES (@code, @org, 5, @pd, 899)",
+                        "code", cards[i], "org", Org, "pd", new DateTime(2026, 12, 1));
+                    db.Execute(con, "INSERT INTO FSPP_MAIN (CARDCODE) VALUES (@card)", "card", cards[i]);
+                }
+            }
+            try
+            {
+                var pfu = Create<IPFUData>("TELDANEXDataMgr");
+                Assert.Single(pfu.GetFSPP_MAINByCardCode(cards[0]).Rows);
+                var all = pfu.GetFSPP_MAIN().Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["CARDCODE"])).ToList();
+                Assert.Contains(cards[0], all);
+                Assert.Contains(cards[1], all);
+            }
+            finally
+            {
+                using (DbConnection con = db.NewConnect())
+                    foreach (long card in cards)
+                    {
+                        db.Execute(con, "DELETE FROM FSPP_MAIN WHERE CARDCODE = @card", "card", card);
+                        db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                    }
+            }
+        }
+
         [Fact]
         public void PersonsBookFindsAPersonWithTheNamesOfItsBooksAndMarksAndRemovesAnOrganisationsPersons()
         {
