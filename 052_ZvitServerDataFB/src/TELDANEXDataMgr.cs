@@ -21,12 +21,12 @@ namespace ZvitServerDataFB
 				daFFPEN6_TAB1.InsertCommand.Connection = cnn;
 				daFFPEN6_TAB1.UpdateCommand.Connection = cnn;
 				
-				// Runs before Update with the key column and generator name, on the same
-				// connection the adapter commands were just given.
-				DBConnect.UpdatePrepare(cnn, dt,"CODE","GEN_FFPEN6_TAB1_ID");
-
 				try
 				{
+					// Runs before Update with the key column and generator name, on the same
+					// connection the adapter commands were just given.
+					DBConnect.UpdatePrepare(cnn, dt,"CODE","GEN_FFPEN6_TAB1_ID");
+
 					daFFPEN6_TAB1.Update(dt);
 				}
 				catch(FbException e)
@@ -96,10 +96,10 @@ namespace ZvitServerDataFB
 				daFSPP_MAIN.InsertCommand.Connection = cnn;
 				daFSPP_MAIN.UpdateCommand.Connection = cnn;
 
-				DBConnect.UpdatePrepare(cnn, dt,"CODE","GEN_FSPP_MAIN_ID");
-				
 				try
 				{
+					DBConnect.UpdatePrepare(cnn, dt,"CODE","GEN_FSPP_MAIN_ID");
+
 					daFSPP_MAIN.Update(dt);
 				}
 				catch(FbException e)
@@ -165,10 +165,10 @@ namespace ZvitServerDataFB
 				daFSPP_TAB1.InsertCommand.Connection = cnn;
 				daFSPP_TAB1.UpdateCommand.Connection = cnn;
 
-				DBConnect.UpdatePrepare(cnn, dt,"CODE","GEN_FSPP_TAB1_ID");
-				
 				try
 				{
+					DBConnect.UpdatePrepare(cnn, dt,"CODE","GEN_FSPP_TAB1_ID");
+
 					daFSPP_TAB1.Update(dt);
 				}
 				catch(FbException e)
@@ -595,13 +595,26 @@ namespace ZvitServerDataFB
 			using(FbConnection cnn = DBConnect.NewConnect())
 			{
 				daFSPP_MAIN.SelectCommand.Connection = cnn;
-				// Replaces the shared select text and parameters permanently, so later fills
-				// through daFSPP_MAIN, including GetFSPP_MAIN, stay filtered by CARDCODE.
+				string selectText = daFSPP_MAIN.SelectCommand.CommandText;
+				FbParameter[] selectParams = new FbParameter[daFSPP_MAIN.SelectCommand.Parameters.Count];
+				daFSPP_MAIN.SelectCommand.Parameters.CopyTo(selectParams, 0);
+				// Replaces the shared select text and parameters for this fill. The finally block
+				// restores them, so later fills through daFSPP_MAIN, including GetFSPP_MAIN, run
+				// unfiltered again.
 				daFSPP_MAIN.SelectCommand.CommandText = "SELECT * FROM FSPP_MAIN WHERE CARDCODE = @CARDCODE";
 				daFSPP_MAIN.SelectCommand.Parameters.Clear();
 				daFSPP_MAIN.SelectCommand.Parameters.AddWithValue("CARDCODE", cardCode);
 
-				daFSPP_MAIN.Fill(ds.FSPP_MAIN);
+				try
+				{
+					daFSPP_MAIN.Fill(ds.FSPP_MAIN);
+				}
+				finally
+				{
+					daFSPP_MAIN.SelectCommand.CommandText = selectText;
+					daFSPP_MAIN.SelectCommand.Parameters.Clear();
+					daFSPP_MAIN.SelectCommand.Parameters.AddRange(selectParams);
+				}
 			}
 
 			return ds.FSPP_MAIN; 
