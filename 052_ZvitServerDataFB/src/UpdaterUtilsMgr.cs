@@ -107,10 +107,9 @@ namespace ZvitServerDataFB
 
                     foreach (FbStatement statement in fs.Results)
                     {
-                        // As a regex this matches ':' followed by any number of 'h' and any number
-                        // of '_'. The parsing below assumes a fixed layout: 'h', eight hex digits
-                        // of offset, a separator, eight hex digits of length.
-                        string pattern = ":h*_*";
+                        // As a regex this matches ':h', eight hex digits of offset, '_' and eight
+                        // hex digits of length, which is the layout the parsing below expects.
+                        string pattern = ":h[0-9a-f]{8}_[0-9a-f]{8}";
 
                         string str = statement.Text;
                         foreach (Match m in Regex.Matches(str, pattern, RegexOptions.IgnoreCase))
@@ -239,12 +238,13 @@ namespace ZvitServerDataFB
                                                                 FbTransactionBehavior.Write |
                                                                 FbTransactionBehavior.NoWait
                                       };
-                        // The insert runs in its own transaction on iConnection and replaces any
-                        // shared _Tx assigned above. With a shared _Tx the command's connection
-                        // differs from the one this transaction belongs to.
-                        using (var trans = iConnection.BeginTransaction(tso))
+                        // Without a shared _Tx the insert runs in its own transaction on
+                        // iConnection. With a shared _Tx it joins that transaction and commits
+                        // nothing here.
+                        using (var trans = _Tx != null ? null : iConnection.BeginTransaction(tso))
                         {
-                            iCommand.Transaction = trans;
+                            if (trans != null)
+                                iCommand.Transaction = trans;
                             iCommand.Prepare();
                             var i = 0;
                             foreach (DataRow r in table.Rows)
@@ -262,13 +262,14 @@ namespace ZvitServerDataFB
                                 // which bounds the uncommitted work. For example, 2500 rows give
                                 // commits at 1000 and 2000, and the final Commit covers the last
                                 // 500.
-                                if (i == 1000)
+                                if (i == 1000 && trans != null)
                                 {
                                     trans.CommitRetaining();
                                     i = 0;
                                 }
                             }
-                            trans.Commit();
+                            if (trans != null)
+                                trans.Commit();
                         }
                     }
                 }

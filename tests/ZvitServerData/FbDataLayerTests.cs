@@ -1091,5 +1091,32 @@ namespace Tests.ZvitServerData
             spr.DeleteRow(0, "26517", desc);
             Assert.Null(spr.GetRecordDirect("HBTAXINSP", "NUM", "26517"));
         }
+
+        /// <summary>An update's script with a file on Firebird (IUpdaterUtils.RunSQLBlob): the file's bytes go where the
+        /// script names them (:h, offset, '_', length), and a colon of the script's own text (a time) stays text.</summary>
+        [Fact]
+        public void UpdateScriptPutsItsFileIntoTheBaseBesideATimeInItsText()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            const long org = 900000051;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_D WHERE SIGNFILE_M_ID = @id", "id", org);
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE SIGNFILE_M_ID = @id", "id", org);
+            }
+
+            string error = Create<IUpdaterUtils>("UpdaterUtilsMgr").RunSQLBlob(
+                "INSERT INTO SIGNFILE_M (SIGNFILE_M_ID, IDORG, NAME, LOADDATE) VALUES (900000051, 900000051, 'Наказ', '2024-03-01 12:30:00');\n" +
+                "INSERT INTO SIGNFILE_D (SIGNFILE_M_ID, FILENAME, FILEDATA) VALUES (900000051, 'nakaz.pdf', :h00000001_00000003);\n",
+                new byte[] { 9, 1, 2, 3 });
+
+            Assert.Equal(string.Empty, error);
+            using (DbConnection con = db.NewConnect())
+            {
+                DataTable file = db.FillTable(con, "SELECT D.FILEDATA, M.LOADDATE FROM SIGNFILE_D D JOIN SIGNFILE_M M ON M.SIGNFILE_M_ID = D.SIGNFILE_M_ID WHERE M.SIGNFILE_M_ID = @id", "id", org);
+                Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])file.Rows[0]["FILEDATA"]);
+                Assert.Equal(new DateTime(2024, 3, 1, 12, 30, 0), Convert.ToDateTime(file.Rows[0]["LOADDATE"]));
+            }
+        }
     }
 }
