@@ -135,6 +135,10 @@ namespace ZvitServerDataFB
                     var codePg2 = System.Text.Encoding.GetEncoding(1251).GetBytes(msg);
                     UpgFromPrevManager.LogStream.Write(codePg2, 0, codePg2.Length);
                 }
+                mdr.Close();
+                cmdRd.Dispose();
+                cmdWr.Dispose();
+                cmdRdMeta.Dispose();
                 // A missing source table is logged and skipped so the upgrade goes on; any other
                 // read error is rethrown.
                 if (e.ErrorCode == 335544569)
@@ -423,7 +427,14 @@ namespace ZvitServerDataFB
             cmdUp.Parameters.AddWithValue("SP_TO", spto);
             cmdUp.Parameters.AddWithValue("SPATO", spato);
             cmdUp.Parameters.AddWithValue("CODE", card);
-            cmdUp.ExecuteNonQuery();
+            try
+            {
+                cmdUp.ExecuteNonQuery();
+            }
+            finally
+            {
+                cmdUp.Dispose();
+            }
         }
 
         /// <summary>
