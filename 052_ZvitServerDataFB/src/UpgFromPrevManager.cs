@@ -32,6 +32,7 @@ namespace ZvitServerDataFB
         private FbConnection _ToConn;
         private List<IUpgOperation> _Operations;
         private string _SrcFileName;
+        private string _InitFileName; // the file Init wrote straight into the temp folder
 
         /// <summary>
         /// The log stream is static, so the most recent Init call sets it for all instances.
@@ -109,6 +110,7 @@ namespace ZvitServerDataFB
 
             _SrcFileName = Path.Combine(tempDir, Guid.NewGuid().ToString() + fileExtension);
             File.WriteAllBytes(_SrcFileName, srcBuff);
+            _InitFileName = _SrcFileName;
 
             if (upgMode == UpgMode.restore)
                 _FromConn = null;
@@ -334,42 +336,34 @@ namespace ZvitServerDataFB
         /// </summary>
         public void UpdateTable(Guid session, DataTable table, string codeCol)
         {
-            FbCommand cmdUpd;
-            var tmp = table as UpgDataTable;
-            if (tmp != null)
-                cmdUpd = tmp.InsCmd;
-            else
-                cmdUpd = null;
-            if (cmdUpd == null)
+            // The command is built on each call; the table caches only its insert (InsCmd).
+            var first = false;
+            var strCols = "update " + table.TableName + " set ";
+            for (int i = 0; i < table.Columns.Count; i++)
             {
-                var first = false;
-                var strCols = "update " + table.TableName + " set ";
-                for (int i = 0; i < table.Columns.Count; i++)
+                var col = table.Columns[i];
+                if (col.ColumnName == codeCol)
+                    continue;
+                if (first)
                 {
-                    var col = table.Columns[i];
-                    if (col.ColumnName == codeCol)
-                        continue;
-                    if (first)
-                    {
-                        strCols = strCols + ", ";
-                    }
-                    else
-                    {
-                        first = true;
-                    }
+                    strCols = strCols + ", ";
+                }
+                else
+                {
+                    first = true;
+                }
 
-                    strCols = strCols + "\"" + col.ColumnName + "\"=@" + col.ColumnName;
-                }
-                if (!string.IsNullOrEmpty(codeCol))
-                {
-                    strCols = strCols + " where " + codeCol + " = @" + codeCol;
-                }
-                cmdUpd = CreateCmd(session, strCols);
-                for (int i = 0; i < table.Columns.Count; i++)
-                {
-                    var col = table.Columns[i];
-                    cmdUpd.Parameters.Add(col.ColumnName, col.DataType);
-                }
+                strCols = strCols + "\"" + col.ColumnName + "\"=@" + col.ColumnName;
+            }
+            if (!string.IsNullOrEmpty(codeCol))
+            {
+                strCols = strCols + " where " + codeCol + " = @" + codeCol;
+            }
+            var cmdUpd = CreateCmd(session, strCols);
+            for (int i = 0; i < table.Columns.Count; i++)
+            {
+                var col = table.Columns[i];
+                cmdUpd.Parameters.Add(col.ColumnName, col.DataType);
             }
 
             foreach (DataRow row in table.Rows)
@@ -381,10 +375,7 @@ namespace ZvitServerDataFB
                 }
                 ExecNonQuery(session, cmdUpd);
             }
-            if (tmp != null)
-                tmp.InsCmd = cmdUpd;
-            else
-                cmdUpd.Dispose();
+            cmdUpd.Dispose();
             Commit(session);
         }
 
@@ -473,9 +464,8 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
-        /// Deletes every file in the source file's directory and then the directory itself. Because
-        /// the file was written straight into TEMP, this removes the whole temp directory's
-        /// contents. Errors are ignored.
+        /// Deletes the source file written by Init, or the folder a restore unpacked its backup
+        /// into (SrcFileName set by the restore) with its files. Errors are ignored.
         /// </summary>
         public void CloseConnection()
         {
@@ -489,7 +479,8 @@ namespace ZvitServerDataFB
             {
                 try
                 {
-                    var fileslist = Directory.GetFiles(Path.GetDirectoryName(_SrcFileName));
+                    bool ownDir = _SrcFileName != _InitFileName;
+                    var fileslist = ownDir ? Directory.GetFiles(Path.GetDirectoryName(_SrcFileName)) : new[] { _SrcFileName };
                     foreach (var s in fileslist)
                     {
                         try
@@ -500,7 +491,9 @@ namespace ZvitServerDataFB
                         {
                         }
                     }
-                    Directory.Delete(System.IO.Path.GetDirectoryName(_SrcFileName), true);
+                    if (ownDir)
+                        Directory.Delete(System.IO.Path.GetDirectoryName(_SrcFileName), true);
+                    _SrcFileName = null;
                 }
                 catch
                 {

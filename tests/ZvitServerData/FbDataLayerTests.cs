@@ -1092,6 +1092,34 @@ namespace Tests.ZvitServerData
             Assert.Null(spr.GetRecordDirect("HBTAXINSP", "NUM", "26517"));
         }
 
+        /// <summary>An upgrade from a database sent as bytes on Firebird (UpgFromPrevManager.Init writes it into the temp
+        /// folder, TEMP): closing it deletes that file and leaves the folder and the other files in it.</summary>
+        [Fact]
+        public void ClosingAnUpgradeFromBytesKeepsTheTempFolderAndItsOtherFiles()
+        {
+            string temp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
+            System.IO.Directory.CreateDirectory(temp);
+            string other = System.IO.Path.Combine(temp, "other.txt");
+            System.IO.File.WriteAllText(other, "kept");
+            string oldTemp = Environment.GetEnvironmentVariable("TEMP");
+            Environment.SetEnvironmentVariable("TEMP", temp);
+            try
+            {
+                object upgrade = Create<IUpgFromPrev>("UpgFromPrevManager");
+                Assert.True((bool)upgrade.GetType().GetMethod("Init", new[] { typeof(byte[]), typeof(string), typeof(System.IO.Stream), typeof(UpgMode) })
+                    .Invoke(upgrade, new object[] { new byte[] { 1, 2, 3 }, ".FDB", null, UpgMode.restore }));
+                Assert.Equal(2, System.IO.Directory.GetFiles(temp).Length);
+                upgrade.GetType().GetMethod("CloseConnection").Invoke(upgrade, null);
+                Assert.Equal(new[] { other }, System.IO.Directory.GetFiles(temp));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TEMP", oldTemp);
+                if (System.IO.Directory.Exists(temp))
+                    System.IO.Directory.Delete(temp, true);
+            }
+        }
+
         /// <summary>An update's script with a file on Firebird (IUpdaterUtils.RunSQLBlob): the file's bytes go where the
         /// script names them (:h, offset, '_', length), and a colon of the script's own text (a time) stays text.</summary>
         [Fact]
