@@ -99,6 +99,7 @@ namespace ZvitServerDataFB
                 {
                     if (trans != null)
                         trans.Rollback();
+                    throw;
                 }
                 finally
                 {
@@ -183,6 +184,7 @@ namespace ZvitServerDataFB
                 {
                     if (trans != null)
                         trans.Rollback();
+                    return false;
                 }
                 finally
                 {
@@ -445,21 +447,21 @@ namespace ZvitServerDataFB
                     command.Parameters.AddWithValue("idorg", idorg);
                     try
                     {
-                        FbDataReader reader = command.ExecuteReader();
-                        while (reader.Read())
-                        {
-                            // Builds "3,7" style text: the first id has no leading comma.
-                            if (rolesIds == string.Empty)
+                        using (FbDataReader reader = command.ExecuteReader())
+                            while (reader.Read())
                             {
-                                rolesIds = reader[0].ToString();
-                            }
-                            else
-                            {
-                                rolesIds = rolesIds + ',' + reader[0].ToString();
-                            }
+                                // Builds "3,7" style text: the first id has no leading comma.
+                                if (rolesIds == string.Empty)
+                                {
+                                    rolesIds = reader[0].ToString();
+                                }
+                                else
+                                {
+                                    rolesIds = rolesIds + ',' + reader[0].ToString();
+                                }
 
-                            rolesCnt += 1;
-                        }
+                                rolesCnt += 1;
+                            }
                     }
                     catch (FbException)
                     {
@@ -480,11 +482,11 @@ namespace ZvitServerDataFB
 
                     try
                     {
-                        FbDataReader reader = command.ExecuteReader();
-                        while (reader.Read())
-                        {
-                            subsystems.Add(reader[0].ToString());
-                        }
+                        using (FbDataReader reader = command.ExecuteReader())
+                            while (reader.Read())
+                            {
+                                subsystems.Add(reader[0].ToString());
+                            }
                     }
                     catch (FbException)
                     {
