@@ -48,7 +48,7 @@ namespace ZvitServerDataFB
                 cmd.Transaction = tr;
                 return new FbColonCommand((FbCommand)cmd);
             }
-            return DBConnect.CreateCommand(tr.Connection);
+            return new FbColonCommand(new FbCommand());
         }
 
         public DbCommand PrepareCommand(DbConnection con, string SQL, params object[] p)
