@@ -180,10 +180,10 @@ namespace ZvitServerDataOra
 				{
 					try
 					{
-						// No exception from the save reaches the caller.
+						// Any exception from the save reaches the caller.
 						this.oraTriggerDA.Update(dt);
 					}
-					catch { }
+					catch { throw; }
 				}
 			}
 		}
@@ -192,9 +192,10 @@ namespace ZvitServerDataOra
 		{
 			using (OracleConnection con = DBConnect.NewConnect(null))
 			{
-				oraTriggerDA.DeleteCommand.Connection = con;
-				oraTriggerDA.InsertCommand.Connection = con;
-				oraTriggerDA.UpdateCommand.Connection = con;
+				OracleConnection cmdCon = (tran != null) ? (OracleConnection)tran.Connection : con;
+				oraTriggerDA.DeleteCommand.Connection = cmdCon;
+				oraTriggerDA.InsertCommand.Connection = cmdCon;
+				oraTriggerDA.UpdateCommand.Connection = cmdCon;
 
 				if (tran != null)
 				{
@@ -205,13 +206,18 @@ namespace ZvitServerDataOra
 					oraTriggerDA.UpdateCommand.Transaction = (OracleTransaction)tran;
 				}
 
-				if (dt.GetChanges() != null)
+				try
 				{
-					try
+					if (dt.GetChanges() != null)
 					{
 						this.oraTriggerDA.Update(dt);
 					}
-					catch { }
+				}
+				finally
+				{
+					oraTriggerDA.DeleteCommand.Transaction = null;
+					oraTriggerDA.InsertCommand.Transaction = null;
+					oraTriggerDA.UpdateCommand.Transaction = null;
 				}
 			}
 		}
@@ -227,11 +233,12 @@ namespace ZvitServerDataOra
 
 				try
 				{
+					bool isModified = dr.RowState == DataRowState.Modified;
 					this.oraTriggerDA.Update(new DataRow[] { dr });
 					// CODE is read back from the command parameter after the save. On insert it is
 					// an output parameter that receives the database-assigned code.
 					OracleParameter op = oraTriggerDA.InsertCommand.Parameters["CODE"];
-					if (op == null)
+					if (op == null || isModified)
 					{
 						op = oraTriggerDA.UpdateCommand.Parameters["CODE"];
 					}
@@ -356,7 +363,7 @@ namespace ZvitServerDataOra
 					{
 						this.oraOrderStatDA.Update(dt);
 					}
-					catch { }
+					catch { throw; }
 				}
 			}
 		}
@@ -372,9 +379,10 @@ namespace ZvitServerDataOra
 
 				try
 				{
+					bool isModified = dr.RowState == DataRowState.Modified;
 					this.oraOrderStatDA.Update(new DataRow[] { dr });
 					OracleParameter op = oraOrderStatDA.InsertCommand.Parameters["CODE"];
-					if (op == null)
+					if (op == null || isModified)
 					{
 						op = oraOrderStatDA.UpdateCommand.Parameters["CODE"];
 					}
@@ -427,6 +435,8 @@ namespace ZvitServerDataOra
 			}
 
 			this.triggerTypeDA = null;
+
+			base.Dispose();
 		}
 
 		#endregion
