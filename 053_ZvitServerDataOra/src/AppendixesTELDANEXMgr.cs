@@ -304,9 +304,8 @@ namespace ZvitServerDataOra
                               and crd.PERTYPE = :pertype
                               and crd.PERDATE = :perdate
                               and crd.IDPARENT = :idparent
-                              and ROWNUM < 2
                               and main.FORM_TYPE = 3
-                              order by crd.MODDATE)
+                              order by crd.MODDATE) where ROWNUM < 2
                               UNION
                               select * from (
                               select 6 as ID, frm.CODE as FORMCODE, frm.NAME, frm.CHARCODE, crd.CODE as CARDCODE, crd.MODDATE, crd.STATUS, crd.SENDSTT, main.FORM_TYPE, crd.IDPARENT
@@ -318,9 +317,8 @@ namespace ZvitServerDataOra
                               and crd.PERTYPE = :pertype
                               and crd.PERDATE = :perdate
                               and crd.IDPARENT = :idparent
-                              and ROWNUM < 2
                               and main.FORM_TYPE in ( 1, 4 )
-                              order by crd.MODDATE)
+                              order by crd.MODDATE) where ROWNUM < 2
                               UNION
                               SELECT 6 as ID, frm.CODE as FORMCODE, frm.NAME, frm.CHARCODE, null as CARDCODE, null, null, null, null, null
                               FROM ""FORM"" frm
@@ -341,8 +339,8 @@ namespace ZvitServerDataOra
                               and crd.PERTYPE = :pertype
                               and crd.PERDATE = :perdate
                               and crd.IDPARENT = :idparent
-                              and ROWNUM < 2 and main.FORM_TYPE = 3
-                              order by crd.MODDATE)
+                              and main.FORM_TYPE = 3
+                              order by crd.MODDATE) where ROWNUM < 2
                               UNION
                               select * from (
                               select 5 as ID, frm.CODE as FORMCODE, frm.NAME, frm.CHARCODE, crd.CODE as CARDCODE, crd.MODDATE, crd.STATUS, crd.SENDSTT, main.FORM_TYPE, crd.IDPARENT
@@ -354,8 +352,8 @@ namespace ZvitServerDataOra
                               and crd.PERTYPE = :pertype
                               and crd.PERDATE = :perdate
                               and crd.IDPARENT = :idparent
-                              and ROWNUM < 2 and main.FORM_TYPE in ( 1, 4 )
-                              order by crd.MODDATE)
+                              and main.FORM_TYPE in ( 1, 4 )
+                              order by crd.MODDATE) where ROWNUM < 2
                               UNION
                               SELECT 5 as ID, frm.CODE as FORMCODE, frm.NAME, frm.CHARCODE, null as CARDCODE, null, null, null, null, null
                               FROM ""FORM"" frm
@@ -569,7 +567,7 @@ namespace ZvitServerDataOra
                     cond3 = 9936.ToString();
                     cond6 = 9937.ToString();
                 }
-                if (formCodeYrl == 9711)
+                else if (formCodeYrl == 9711)
                 {
                     cond1 = 9711.ToString();
                     cond2 = 9712.ToString();
@@ -783,12 +781,12 @@ namespace ZvitServerDataOra
                                              from FORM frm
                                              left join CARD crd on crd.FORM = frm.CODE
                                              left join FE0505D_MAIN main on main.CARDCODE = crd.CODE
-                                             where ROWNUM < 2 AND frm.CODE = :tab1FormCode
+                                             where frm.CODE = :tab1FormCode
                                              and crd.IDORG = :idorg
                                              and crd.PERTYPE = :pertype
                                              and crd.PERDATE = :perdate
                                              and crd.IDPARENT = :idparent
-                                             order by crd.MODDATE)
+                                             order by crd.MODDATE) where ROWNUM < 2
                                              UNION
                                              SELECT 2 as ID, frm.CODE as FORMCODE, frm.NAME, frm.CHARCODE, null as CARDCODE, null, null, null, null, null
                                              FROM ""FORM"" frm
