@@ -17,7 +17,9 @@ namespace ZvitServerDataOra
       string result;
       using (OracleConnection connect = DBConnect.NewConnect(null)) 
       using (OracleCommand sel = connect.CreateCommand()) 
+      using (OracleTransaction tr = connect.BeginTransaction())
       {
+        sel.Transaction = tr;
         // These parameters are added once and reused by the select, insert and update, which bind
         // them by name.
         sel.Parameters.AddWithValue("IDORG", idOrg);
@@ -29,7 +31,8 @@ namespace ZvitServerDataOra
                       where IDORG = :IDORG
                             and DOCTYPE = :DOCTYPE
                             and PERDATE = :PERDATE
-                            and PARTHASH = :PARTHASH";
+                            and PARTHASH = :PARTHASH
+                      for update";
         var val = sel.ExecuteScalar();
         // No row for this key, or a NULL counter, is treated as a first request.
         if ((val == null) || (val == DBNull.Value))
@@ -39,7 +42,7 @@ namespace ZvitServerDataOra
                           ( IDORG, DOCTYPE, PERDATE, PARTHASH, NEXTNUMBER )
                           values
                           ( :IDORG, :DOCTYPE, :PERDATE, :PARTHASH, :NEXTNUMBER )";
-          sel.Parameters.AddWithValue("NEXTNUMBER", 1);
+          sel.Parameters.AddWithValue("NEXTNUMBER", 2);
           sel.ExecuteScalar();
         }
         else
@@ -55,6 +58,7 @@ namespace ZvitServerDataOra
           sel.Parameters.AddWithValue("NEXTNUMBER", (Convert.ToInt64(val) + 1));
           sel.ExecuteScalar();
         }// if (val == null)... else...
+        tr.Commit();
       } // using(connect)
       return result;
     }
