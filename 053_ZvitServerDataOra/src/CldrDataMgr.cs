@@ -61,6 +61,8 @@ namespace ZvitServerDataOra
       using (OracleConnection c = DBConnect.NewConnect(null))
       {
         daCALHOLIDAY.UpdateCommand.Connection = c;
+        daCALHOLIDAY.InsertCommand.Connection = c;
+        daCALHOLIDAY.DeleteCommand.Connection = c;
         daCALHOLIDAY.Update(drs);
       }
     }
@@ -157,6 +159,7 @@ namespace ZvitServerDataOra
         catch (OracleException)
         {
           tr.Rollback();
+          throw;
         }
 
       }
@@ -176,7 +179,7 @@ namespace ZvitServerDataOra
         if (i > -1)
         {
 
-          while (freeDays[i].AddDays(1) == freeDays[i == 0 ? i : i + 1])
+          while (i + 1 < freeDays.Count && freeDays[i].AddDays(1) == freeDays[i + 1])
           {
             i++;
           }
@@ -221,6 +224,7 @@ namespace ZvitServerDataOra
       using (OracleConnection c = DBConnect.NewConnect(null))
       {
         daGetHolidays.SelectCommand.Connection = c;
+        daGetHolidays.SelectCommand.Parameters.Clear();
         daGetHolidays.SelectCommand.Parameters.AddWithValue("dbeg", dbeg);
         daGetHolidays.SelectCommand.Parameters.AddWithValue("dend", dend);
         daGetHolidays.Fill(dtres);
@@ -368,6 +372,11 @@ namespace ZvitServerDataOra
         daCALDATA.SelectCommand.Parameters["startdate"].Value = StartDate;
         daCALDATA.SelectCommand.Parameters["enddate"].Value = EndDate;
         daCALDATA.SelectCommand.Parameters["IDORG"].Value = id_org;
+        string baseSql = daCALDATA.SelectCommand.CommandText;
+        if (daCALDATA.SelectCommand.Parameters.Contains("PART"))
+        {
+          daCALDATA.SelectCommand.Parameters.RemoveAt("PART");
+        }
 
         StringBuilder sb = new StringBuilder();
 
@@ -420,7 +429,14 @@ namespace ZvitServerDataOra
         {
           SQLTools.InsertFilters(daCALDATA.SelectCommand, sb.ToString());
         }
-        daCALDATA.Fill(ds.CALDATA);
+        try
+        {
+          daCALDATA.Fill(ds.CALDATA);
+        }
+        finally
+        {
+          daCALDATA.SelectCommand.CommandText = baseSql;
+        }
       }
       return ds.CALDATA;
     }
@@ -484,7 +500,7 @@ namespace ZvitServerDataOra
       this.oracleInsertCommand1.Parameters.Add(new Devart.Data.Oracle.OracleParameter("DEND", Devart.Data.Oracle.OracleDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "DEND", System.Data.DataRowVersion.Current, null));
       this.oracleInsertCommand1.Parameters.Add(new Devart.Data.Oracle.OracleParameter("REPLY", Devart.Data.Oracle.OracleDbType.Number, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "REPLY", System.Data.DataRowVersion.Current, null));
       this.oracleInsertCommand1.Parameters.Add(new Devart.Data.Oracle.OracleParameter("FRDAY", Devart.Data.Oracle.OracleDbType.Number, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "FRDAY", System.Data.DataRowVersion.Current, null));
-      this.oracleInsertCommand1.Parameters.Add(new Devart.Data.Oracle.OracleParameter("CODE", Devart.Data.Oracle.OracleDbType.Number, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
+      this.oracleInsertCommand1.Parameters.Add(new Devart.Data.Oracle.OracleParameter("CODE", Devart.Data.Oracle.OracleDbType.Number, 0, System.Data.ParameterDirection.Output, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
       this.oracleInsertCommand1.Owner = this;
       // 
       // oracleSelectCommand5
