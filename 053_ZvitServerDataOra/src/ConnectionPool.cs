@@ -18,6 +18,11 @@ namespace ZvitServerDataOra
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+            if (Index < 0)
+            {
+                base.Dispose(disposing);
+                return;
+            }
             _Pool.SetIsFree(this);
 		}
 
@@ -58,9 +63,12 @@ namespace ZvitServerDataOra
             this._PoolExtensionSync.AcquireReaderLock(Timeout.Infinite);
             try
             {
-                _Owners[conn.Index] = 0;
-                conn.InUse = false;
-                this._EvtConnIsFree.Set();
+                int self = Thread.CurrentThread.ManagedThreadId;
+                if (Interlocked.CompareExchange(ref _Owners[conn.Index], 0, self) == self)
+                {
+                    conn.InUse = false;
+                    this._EvtConnIsFree.Set();
+                }
             }
             finally
             {
@@ -90,10 +98,18 @@ namespace ZvitServerDataOra
                             // The CAS on the owner slot is what actually claims a connection;
                             // InUse is only a cheap pre-check, so two threads that both see it
                             // false cannot both take the same item.
-                            if (Interlocked.CompareExchange(ref this._Owners[scanner], hostThreadID, 0) == 0)
+                            this._PoolExtensionSync.AcquireReaderLock(Timeout.Infinite);
+                            try
                             {
-                                capturedItems[scanner].InUse = true;
-                                return capturedItems[scanner];
+                                if (Interlocked.CompareExchange(ref this._Owners[scanner], hostThreadID, 0) == 0)
+                                {
+                                    capturedItems[scanner].InUse = true;
+                                    return capturedItems[scanner];
+                                }
+                            }
+                            finally
+                            {
+                                this._PoolExtensionSync.ReleaseReaderLock();
                             }
                         }
                         scanner = (scanner + 1) % capturedCount;//nth element of cyclic list
@@ -132,7 +148,16 @@ namespace ZvitServerDataOra
                         }
                         // If Open throws, nothing has been added to Items, so a failed connection
                         // never enters the pool.
-                        conn.Open();
+                        conn.Index = -1;
+                        try
+                        {
+                            conn.Open();
+                        }
+                        catch
+                        {
+                            conn.Dispose();
+                            throw;
+                        }
                         conn.InUse = true;
                         conn.Index = this.Items.Count;
                         // Items and _Owners are replaced by new copies rather than appended in
