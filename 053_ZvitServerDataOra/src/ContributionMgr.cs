@@ -650,7 +650,7 @@ namespace ZvitServerDataOra
                                         and crd.IDORG = :idorg 
                                         and crd.PERTYPE = :pertype 
                                         and crd.PERDATE = :perdate 
-                                        and crd.IDPARENT = :idparent 
+                                        and crd.CODE = :idparent 
                                         UNION 
                                         SELECT 1 as ID, frm.CODE as FORMCODE, 'Перелік таблиць звіту' as NAME, frm.CHARCODE, null as CARDCODE, null, null, null, null FROM ""FORM"" frm 
                                         WHERE frm.CODE = {7} 
@@ -1367,7 +1367,8 @@ namespace ZvitServerDataOra
 			// employment start and the hire date, raised to dBeg when it falls before it. Missing
 			// dates count as 01.01.1900. Example: range 01.03 to 31.03, employment starting 10.03
 			// and no hire date gives 10; employment starting 15.02 gives 1. DEND takes a day of
-			// month from the end dates and dEnd in the same way. Both are day numbers only, so the
+			// month from the end dates and dEnd in the same way, except that a missing end date
+			// counts as dEnd when the two end dates are compared. Both are day numbers only, so the
 			// range is expected to lie within one month. The joins use strict comparisons:
 			// employment starting exactly on dEnd, or ending exactly on dBeg, is left out. A
 			// person with several overlapping employment records gives one row for each.
@@ -1387,7 +1388,7 @@ namespace ZvitServerDataOra
 				@"         END " +
 				@" END DBEG, " +
 				@" CASE WHEN " +
-				@"     NVL(pe.DATEEND, to_date('01.01.1900', 'dd.MM.yyyy')) < NVL(p.DATEEND, to_date('01.01.1900', 'dd.MM.yyyy')) THEN " +
+				@"     NVL(pe.DATEEND, CAST (:pDEnd as DATE)) < NVL(p.DATEEND, CAST (:pDEnd as DATE)) THEN " +
 				@"         CASE WHEN NVL(pe.DATEEND, to_date('01.01.1900', 'dd.MM.yyyy')) < CAST (:pDEnd as DATE) THEN EXTRACT(DAY FROM NVL(pe.DATEEND, :pDEnd)) " +
 				@"         ELSE EXTRACT(DAY FROM CAST (:pDEnd as DATE)) " +
 				@"         END " +
@@ -1454,40 +1455,50 @@ namespace ZvitServerDataOra
 						cmdIns.Parameters.Add("DT_NAK", OracleDbType.Date);
 						cmdIns.Parameters.Add("NUM_NAK", OracleDbType.VarChar);
 
-						while (rdr.Read())
+						OracleTransaction tx = con.BeginTransaction();
+						try
 						{
-							// The flag does two jobs. It makes the delete run only once, before
-							// the first insert, and its final value is the return value. Old rows
-							// are removed only when replacements exist.
-							if (!empty)
+							while (rdr.Read())
 							{
-								empty = true;
-								using (OracleCommand cmd1 = new OracleCommand("DELETE FROM FE0407C01_TAB1 WHERE CARDCODE = :cardcode", con))
+								// The flag does two jobs. It makes the delete run only once, before
+								// the first insert, and its final value is the return value. Old rows
+								// are removed only when replacements exist.
+								if (!empty)
 								{
-									cmd1.Parameters.AddWithValue("cardcode", cardcode);
-									cmd1.ExecuteNonQuery();
+									empty = true;
+									using (OracleCommand cmd1 = new OracleCommand("DELETE FROM FE0407C01_TAB1 WHERE CARDCODE = :cardcode", con))
+									{
+										cmd1.Parameters.AddWithValue("cardcode", cardcode);
+										cmd1.ExecuteNonQuery();
+									}
 								}
-							}
-							cmdIns.Parameters["CARDCODE"].Value = cardcode;
-							// RECNO starts at 0 and follows the ORDER BY of the select, which
-							// sorts by last name, first name and middle name.
-							cmdIns.Parameters["RECNO"].Value = rec_no;
-							// With teldanex set, the identification number is reformatted by
-							// ZMonthPersValidate.FormatINN. Otherwise the upper-cased value is
-							// stored as read.
-							cmdIns.Parameters["NUMIDENT"].Value = (teldanex == true ? ZvitInterface.ZMonthPersValidate.FormatINN(rdr[0]) : rdr[0]);
-							cmdIns.Parameters["LN"].Value = rdr[1];
-							cmdIns.Parameters["NM"].Value = rdr[2];
-							cmdIns.Parameters["FTN"].Value = rdr[3];
-							cmdIns.Parameters["UKR_GROMAD"].Value = rdr[4];
-							cmdIns.Parameters["C_PID"].Value = rdr[5];
-							cmdIns.Parameters["START_DT"].Value = rdr[6];
-							cmdIns.Parameters["STOP_DT"].Value = rdr[7];
-							cmdIns.Parameters["DT_NAK"].Value = rdr[8];
-							cmdIns.Parameters["NUM_NAK"].Value = rdr[9];
+								cmdIns.Parameters["CARDCODE"].Value = cardcode;
+								// RECNO starts at 0 and follows the ORDER BY of the select, which
+								// sorts by last name, first name and middle name.
+								cmdIns.Parameters["RECNO"].Value = rec_no;
+								// With teldanex set, the identification number is reformatted by
+								// ZMonthPersValidate.FormatINN. Otherwise the upper-cased value is
+								// stored as read.
+								cmdIns.Parameters["NUMIDENT"].Value = (teldanex == true ? ZvitInterface.ZMonthPersValidate.FormatINN(rdr[0]) : rdr[0]);
+								cmdIns.Parameters["LN"].Value = rdr[1];
+								cmdIns.Parameters["NM"].Value = rdr[2];
+								cmdIns.Parameters["FTN"].Value = rdr[3];
+								cmdIns.Parameters["UKR_GROMAD"].Value = rdr[4];
+								cmdIns.Parameters["C_PID"].Value = rdr[5];
+								cmdIns.Parameters["START_DT"].Value = rdr[6];
+								cmdIns.Parameters["STOP_DT"].Value = rdr[7];
+								cmdIns.Parameters["DT_NAK"].Value = rdr[8];
+								cmdIns.Parameters["NUM_NAK"].Value = rdr[9];
 
-							cmdIns.ExecuteNonQuery();
-							rec_no++;
+								cmdIns.ExecuteNonQuery();
+								rec_no++;
+							}
+							tx.Commit();
+						}
+						catch
+						{
+							tx.Rollback();
+							throw;
 						}
 						cmdIns.Dispose();
 						cmdIns = null;
