@@ -213,8 +213,9 @@ namespace ZvitServerDataOra
                 catch
                 {
                     // Any failure rolls back both the delete and the writes. The exception is
-                    // swallowed, so the caller is not told the save failed.
+                    // then passed on to the caller.
                     if (transaction != null) transaction.Rollback();
+                    throw;
                 }
                 finally
                 {
