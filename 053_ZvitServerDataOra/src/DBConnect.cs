@@ -149,7 +149,7 @@ namespace ZvitServerDataOra
 				new TypesCorr(typeof(Int32), OracleDbType.Integer),
 				new TypesCorr(typeof(Int64), OracleDbType.Integer),
 				new TypesCorr(typeof(SByte), OracleDbType.Integer),
-				new TypesCorr(typeof(Single), OracleDbType.Integer),
+				new TypesCorr(typeof(Single), OracleDbType.Number),
 				new TypesCorr(typeof(String), OracleDbType.VarChar),
 				new TypesCorr(typeof(UInt16), OracleDbType.Integer),
 				new TypesCorr(typeof(UInt32), OracleDbType.Integer),
@@ -257,11 +257,12 @@ namespace ZvitServerDataOra
             }
             catch (Exception ex)
             {
+                if (oracConnect != null)
+                    oracConnect.Dispose();
                 string svr, uname;
                 StringBuilder sb = new StringBuilder();
-                // The server and user are always taken from the default connection string, even
-                // when a different one was passed in.
-                GetServerAndDB(Instance._ConenctionString, out svr, out uname);
+                // The server and user are taken from the connection string that failed to open.
+                GetServerAndDB(connectionString, out svr, out uname);
                 sb.AppendLine("Помилка з'єднання з базою даних!");
                 if (!string.IsNullOrEmpty(svr))
                 {
@@ -285,7 +286,7 @@ namespace ZvitServerDataOra
         }
 
         /// <summary>
-        /// The name is lowercased before lookup, so a key stored with capitals never matches; an
+        /// The name is lowercased before lookup and keys are matched without regard to case; an
         /// unknown name throws KeyNotFoundException.
         /// </summary>
         public static DbConnection NewConnectByName(string connectionName)
@@ -333,7 +334,7 @@ namespace ZvitServerDataOra
                 {
                     if (string.IsNullOrEmpty(Instance._ConenctionString))
                     {
-                        Instance._AddConnectionStrings = new Dictionary<string, string>();
+                        Instance._AddConnectionStrings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                         foreach (var c in connectionStrings)
                         {
                             string connectionString = c.Value;
