@@ -159,7 +159,7 @@ namespace ZvitServerDataOra
         {
             Int64 res = 1;
 
-            String sql = @"SELECT CODE FROM HBGOODSGRP  WHERE IDORG=:idorg  AND ROWNUM < 2 ORDER BY NUM ";
+            String sql = @"SELECT CODE FROM (SELECT CODE FROM HBGOODSGRP  WHERE IDORG=:idorg  ORDER BY NUM) WHERE ROWNUM < 2 ";
 
             using (OracleConnection myconnection = DBConnect.NewConnect(null))
             {
