@@ -62,7 +62,7 @@ namespace ZvitServerDataOra
                         // Sends each added, modified or deleted row in the table to the database
                         // according to its row state.
                         da.Update(ds.GOVPOSTING);
-                        da.Fill(ds);
+                        ds.GOVPOSTING.AcceptChanges();
                     }
                 }
             }
