@@ -158,13 +158,13 @@ namespace ZvitServerDataOra {
             if ((_daFP0406B01_TAB1 == null))
             {
                 _daFP0406B01_TAB1 = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0406B01_TAB1,
                     "SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM, tab.TAB1_NUMIDENT,\r\n" +
                     "                                 tab.TAB1_ZO, tab.TAB1_ZIC, tab.TAB1_SUM_TOTAL, tab.TAB1_SUM_INS,\r\n" +
                     "                                 tab.TAB1_OTK, tab.TAB1_EXP, tab.TAB1_SUM_MAX, tab.TAB1_LN,\r\n" +
                     "                                 tab.TAB1_NM, tab.TAB1_FTN\r\n" +
                     "                          FROM FP0406B01_TAB1 tab");
-            }
             return _daFP0406B01_TAB1;
         }
 
@@ -208,13 +208,13 @@ namespace ZvitServerDataOra {
             if ((_daFP0410B01_TAB1 == null))
             {
                 _daFP0410B01_TAB1 = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0410B01_TAB1,
                     "SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM,\r\n" +
                     "                                 tab.TAB1_NUMIDENT, tab.TAB1_ZO, tab.TAB1_ZIC,\r\n" +
                     "                                 tab.TAB1_SUM, tab.TAB1_LN, tab.TAB1_NM, tab.TAB1_FTN,\r\n" +
                     "                                 tab.TAB1_START_DT, tab.TAB1_STOP_DT\r\n" +
                     "                          FROM FP0410B01_TAB1 tab");
-            }
             return _daFP0410B01_TAB1;
         }
 
@@ -224,13 +224,13 @@ namespace ZvitServerDataOra {
             if ((_daFP0405B01_MAIN == null))
             {
                 _daFP0405B01_MAIN = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0405B01_MAIN,
                     "SELECT CODE, CARDCODE, RECNO, ID_OUT, PAGE_NUM, REP_NYEAR,\r\n" +
                     "                                 FORM_TYPE, FIRM_NAME, FIRM_EDRPOU, \"ROWS\", FIRM_RUK,\r\n" +
                     "                                 FIRM_RUKINN, FIRM_BUH, FIRM_BUHINN, REP_NMONTH, REP_DATE,\r\n" +
                     "                                 FIRM_PFUDEPT, REP_NAZV, REP_PERDAT, REP_PERTYP, PK, SK, KR\r\n" +
                     "                          FROM FP0405B01_MAIN");
-            }
             return _daFP0405B01_MAIN;
         }
 
@@ -480,8 +480,8 @@ namespace ZvitServerDataOra {
             Devart.Data.Oracle.OracleCommand Result;
             P04GetTabMapKey key = new P04GetTabMapKey(table, field);
             // The cache is shared by every caller of this instance, so the look-up and insert
-            // happen under one lock. Each cached command is re-pointed at the caller's connection
-            // on every call.
+            // happen under one lock. The caller re-points each cached command at its own connection
+            // under the command's lock on every call.
             lock (_CmdGetP04TabByINN)
             {
                 if (!_CmdGetP04TabByINN.TryGetValue(key, out Result))
@@ -494,7 +494,6 @@ namespace ZvitServerDataOra {
                     Result.Prepare();
                     _CmdGetP04TabByINN.Add(key, Result);
                 }
-                Result.Connection = con;
             }
             return Result;
         }
@@ -2233,9 +2232,8 @@ namespace ZvitServerDataOra {
                 }
                 catch (Devart.Data.Oracle.OracleException)
                 {
-                    // A database error reads as a count of 0 here, unlike the string overload,
-                    // which rethrows.
-                    return 0;
+                    // A database error is passed on to the caller, as in the string overload.
+                    throw;
                 }
             }
         }
@@ -2259,6 +2257,7 @@ namespace ZvitServerDataOra {
                 }
                 catch (Devart.Data.Oracle.OracleException)
                 {
+                    throw;
                 }
             }
             return dt;
@@ -2283,6 +2282,7 @@ namespace ZvitServerDataOra {
                     }
                     catch (Devart.Data.Oracle.OracleException)
                     {
+                        throw;
                     }
                 }
             }
@@ -2653,6 +2653,7 @@ namespace ZvitServerDataOra {
                 lock (cmd)
                 {
                     // ---
+                    cmd.Connection = con;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("pINN", inn);
                     cmd.Parameters.AddWithValue("pFormCode", formCode);
