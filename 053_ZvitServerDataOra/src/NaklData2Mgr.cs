@@ -131,7 +131,7 @@ namespace ZvitServerDataOra
                             T2.TAB2_A4 = ( select PN.n3     from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                             T2.TAB2_A5 = ( select PN.n4     from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                             T2.TAB2_A7 = ( select PN.a5_7   from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
-                            T2.TAB2_A8 = ( select case coalesce(PN.N2_12, 0) when 7 then cast(replace(PN.A6_8,',','.') as number) else PN.A6_7 end from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
+                            T2.TAB2_A8 = ( select case coalesce(PN.N2_12, 0) when 7 then cast(replace(PN.A6_8,'.',',') as number) else PN.A6_7 end from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                             T2.TAB2_A9 = ( select PN.a5_8   from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
 
                             T2.TAB2_A10 = ( select 
