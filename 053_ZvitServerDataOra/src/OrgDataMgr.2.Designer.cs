@@ -104,7 +104,7 @@ namespace ZvitServerDataOra
             this.oracleUpdateCommand7.InitialLobFetchSize = 0;
             this.oracleUpdateCommand7.Name = "oracleUpdateCommand7";
             this.oracleUpdateCommand7.Parameters.Add(new OracleParameter("FAX", OracleDbType.Number, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "FAX", DataRowVersion.Current, null));
-            this.oracleUpdateCommand7.Parameters.Add(new OracleParameter("TELNUM", OracleDbType.Number, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "TELNUM", DataRowVersion.Current, null));
+            this.oracleUpdateCommand7.Parameters.Add(new OracleParameter("TELNUM", OracleDbType.VarChar, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "TELNUM", DataRowVersion.Current, null));
             this.oracleUpdateCommand7.Parameters.Add(new OracleParameter("CITYCODE", OracleDbType.VarChar, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CITYCODE", DataRowVersion.Current, null));
             this.oracleUpdateCommand7.Parameters.Add(new OracleParameter("CODE", OracleDbType.Number, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CODE", DataRowVersion.Current, null));
             this.oracleUpdateCommand7.Owner = this;
