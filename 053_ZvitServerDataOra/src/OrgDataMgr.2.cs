@@ -667,6 +667,7 @@ namespace ZvitServerDataOra
                 catch
                 {
                     trans?.Rollback();
+                    throw;
                 }
                 finally
                 {
