@@ -63,7 +63,7 @@ namespace ZvitServerDataOra
             ((Devart.Common.DbCommandBase)(this.oracleCommand4)).Owner = (object)this;
             this.daFDMUCURFIL.DeleteCommand = this.cmdDeleteOrgFDMU;
             ((System.Data.Common.DataAdapter)(this.daFDMUCURFIL)).FillLoadOption = System.Data.LoadOption.PreserveChanges;
-            this.daFDMUCURFIL.InsertCommand = this.cmdInsertOrgFDMU;
+            this.daFDMUCURFIL.InsertCommand = this.cmdInsertOrgFDMUCURFIL;
             this.daFDMUCURFIL.SelectCommand = this.cmdSelectOrgFDMUCURFIL;
             this.daFDMUCURFIL.UpdateCommand = this.cmdUpdateOrgFDMUCURFIL;
             ((System.Data.Common.DbCommand)(this.cmdSelectOrgFDMUCURFIL)).CommandText = "SELECT F.* FROM FDMU_CUR_FIL F WHERE F.IDORG = :pIDORG";
@@ -93,7 +93,7 @@ namespace ZvitServerDataOra
             this.cmdInsertOrgFDMUCURFIL.InitialLobFetchSize = 0;
             ((Devart.Common.DbCommandBase)(this.cmdInsertOrgFDMUCURFIL)).Name = "cmdInsertOrgFDMUCURFIL";
             this.cmdInsertOrgFDMUCURFIL.Parameters.Add(new Devart.Data.Oracle.OracleParameter("IDPRG", Devart.Data.Oracle.OracleDbType.Number, 0,
-            System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "IDPRG",
+            System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "IDORG",
             System.Data.DataRowVersion.Current, null));
             this.cmdInsertOrgFDMUCURFIL.Parameters.Add(new Devart.Data.Oracle.OracleParameter("FIL", Devart.Data.Oracle.OracleDbType.VarChar, 0,
             System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "FIL",
