@@ -32,6 +32,7 @@ namespace ZvitServerDataOra
                 this._daPersVO.Dispose();
             }
 			this._daPersVO = null;
+			base.Dispose();
 		}
 
 		/// <summary>
@@ -187,7 +188,7 @@ namespace ZvitServerDataOra
                 }
                 catch (Devart.Data.Oracle.OracleException)
                 {
-                    return person;
+                    throw;
                 }
             }
         }
@@ -227,7 +228,7 @@ namespace ZvitServerDataOra
                 }
                 catch
                 {
-                    return;
+                    throw;
                 }
             }
         }
@@ -254,7 +255,7 @@ namespace ZvitServerDataOra
                 }
                 catch (Devart.Data.Oracle.OracleException)
                 {
-                    return persons;
+                    throw;
                 }
             }
         }
@@ -375,6 +376,7 @@ namespace ZvitServerDataOra
                     }
 
                     // 2.
+                    long file_code = Convert.ToInt64((dtPers.Rows[i]["CODE"] == System.DBNull.Value) ? 0 : dtPers.Rows[i]["CODE"]);
                     long old_code = 0;
                     if (dtPers.Rows[i]["NUM"] != null && dtPers.Rows[i]["NUM"] != System.DBNull.Value)
                     {
@@ -420,7 +422,7 @@ namespace ZvitServerDataOra
                     // 2.4.
                     // столбец с кодом в файле (для проверки наличия экспортов ВН)
                     string codeColumn = "CODE";
-                    long this_code = Convert.ToInt64((dtPers.Rows[i][codeColumn] == System.DBNull.Value) ? 0 : dtPers.Rows[i][codeColumn]);
+                    long this_code = file_code;
 
                     // If the ID is empty then generate a new one.
                     if (old_code == 0)
@@ -450,12 +452,9 @@ namespace ZvitServerDataOra
         {
             ZvitData.PersonDS.PHYSPERSONSEXPDataTable dtPer = new ZvitData.PersonDS.PHYSPERSONSEXPDataTable();
             using (Devart.Data.Oracle.OracleConnection con = DBConnect.NewConnect())
+            using (Devart.Data.Oracle.OracleDataAdapter da = new Devart.Data.Oracle.OracleDataAdapter(@"SELECT CODE, PERSCODE, PFUEXPCODE, DATEBEG, DATEEND, NUM_NAK, DT_NAK FROM PHYSPERSONSEXP", con))
             {
-                this.daPhyspersExp.SelectCommand.Connection = con;
-                this.daPhyspersExp.SelectCommand.CommandText = @"SELECT CODE, PERSCODE, PFUEXPCODE, DATEBEG, DATEEND, NUM_NAK, DT_NAK FROM PHYSPERSONSEXP";
-                this.daPhyspersExp.SelectCommand.Parameters.Clear();
-
-                this.daPhyspersExp.Fill(dtPer);
+                da.Fill(dtPer);
             }
             return dtPer;
         }
@@ -602,7 +601,7 @@ namespace ZvitServerDataOra
                 this._daPersVO = new Devart.Data.Oracle.OracleDataAdapter();
             }
 
-            this.InitializeDataAdapter(con, ref _daPersVO, "SELECT IDORG, NUM, LASTNAME," +
+            this.InitializeDataAdapter(con, ref _daPersVO, "SELECT CODE, IDORG, NUM, LASTNAME," +
                                         " FIRSTNAME, MIDDLENAME, POSTNAME, TELNUM, EMAIL, NAME," +
                                         " PIB FROM HBVO");
             return this._daPersVO;
