@@ -354,7 +354,7 @@ A.UN_NAME_ID,  B.STATE_ID, C.STATENAME
                 // Видалення прочитанних документів 
                 using (OracleCommand cmd = conn.CreateCommand())
                 {
-                    cmd.CommandText = "delete from CARDUREAD2 where DOCTYPE = 8 and DOCID in (select OPER_ID from SIGNFILE_OPER where SIGNFILE_M_ID = :id)";
+                    cmd.CommandText = "delete from CARDDOCUREAD where DOCTYPE = 8 and DOCID in (select OPER_ID from SIGNFILE_OPER where SIGNFILE_M_ID = :id)";
                     cmd.Parameters.AddWithValue("id", signfile_m_id);
                     cmd.ExecuteNonQuery();
                 }
