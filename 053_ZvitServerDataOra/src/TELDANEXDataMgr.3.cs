@@ -610,19 +610,21 @@ namespace ZvitServerDataOra
                 {
                     throw new Exception(exp.Message);
                 }
-                // The day, month and year parameters are used only by the FINDANI update and are
+                // The date parameters are used only by the FINDANI update and are
                 // dropped before the statements below reuse the command.
                 if (!String.IsNullOrEmpty(sDateBeg))
                 {
                     command.Parameters.RemoveAt("N15");
                     command.Parameters.RemoveAt("N16");
                     command.Parameters.RemoveAt("N17");
+                    command.Parameters.RemoveAt("dateadd");
                 }
                 if (!String.IsNullOrEmpty(sDateEnd))
                 {
                     command.Parameters.RemoveAt("N18");
                     command.Parameters.RemoveAt("N19");
                     command.Parameters.RemoveAt("N20");
+                    command.Parameters.RemoveAt("dateend");
                 }
 
                 sql = @" update FFPEN6_TAB1 f set f.KPU_FAM = :fam , f.KPU_IMJ = :imj , f.KPU_OTC = :otc, f.KPU_INN = :inn
@@ -716,13 +718,23 @@ namespace ZvitServerDataOra
             {
                 daFSPP_SRC.SelectCommand.Connection = conn;
                 (daFSPP_SRC.SelectCommand.Parameters["IDORG"] as OracleParameter).Value = idOrg;
+                string selectText = daFSPP_SRC.SelectCommand.CommandText;
                 // A year of 1900 or earlier returns the organisation's register for all years.
                 if (repyear > 1900)
                 {
                     daFSPP_SRC.SelectCommand.Parameters.AddWithValue("REPYEAR", repyear);
                     SQLTools.InsertFilters(daFSPP_SRC.SelectCommand, "REPYEAR = :REPYEAR");
                 }
-                daFSPP_SRC.Fill(ds.FSPP_SRC);
+                try
+                {
+                    daFSPP_SRC.Fill(ds.FSPP_SRC);
+                }
+                finally
+                {
+                    daFSPP_SRC.SelectCommand.CommandText = selectText;
+                    if (daFSPP_SRC.SelectCommand.Parameters.Contains("REPYEAR"))
+                        daFSPP_SRC.SelectCommand.Parameters.RemoveAt("REPYEAR");
+                }
             }
 
             return ds.FSPP_SRC;
