@@ -325,9 +325,18 @@ namespace ZvitServerDataOra
             using (OracleConnection cn = DBConnect.NewConnect(null))
             {
                 this.daFFPEN5_MAIN.SelectCommand.Connection = cn;
+                string baseText = this.daFFPEN5_MAIN.SelectCommand.CommandText;
                 this.daFFPEN5_MAIN.SelectCommand.CommandText += " WHERE CARDCODE = :CARDCODE";
                 this.daFFPEN5_MAIN.SelectCommand.Parameters.AddWithValue("CARDCODE", cardcode);
-                this.daFFPEN5_MAIN.Fill(ds.FFPEN5_MAIN);
+                try
+                {
+                    this.daFFPEN5_MAIN.Fill(ds.FFPEN5_MAIN);
+                }
+                finally
+                {
+                    this.daFFPEN5_MAIN.SelectCommand.CommandText = baseText;
+                    this.daFFPEN5_MAIN.SelectCommand.Parameters.RemoveAt("CARDCODE");
+                }
             }
             return ds.FFPEN5_MAIN;
         }
