@@ -87,6 +87,8 @@ namespace ZvitServerDataOra
                 // this method only sets their values.
                 daFINDANI.SelectCommand.Parameters["IDORG"].Value = idOrg;
                 daFINDANI.SelectCommand.Parameters["PerType"].Value = pertype;
+                if (daFINDANI.SelectCommand.Parameters.Contains("PerDate"))
+                    daFINDANI.SelectCommand.Parameters.RemoveAt("PerDate");
                 // A date on or before 1 January 1900, DateTime.MinValue included, means no period
                 // filter, so every period of the given type is returned.
                 if (perdate > new DateTime(1900, 01, 01))
@@ -186,18 +188,28 @@ namespace ZvitServerDataOra
             using (OracleConnection connection = DBConnect.NewConnect())
             {
                 daFFPEN6_TAB1.SelectCommand.Connection = connection;
-                // IDOrg, PerType and FPEN6_TYPE must already be defined on the select command;
-                // only their values are set here, with bsvtype bound to FPEN6_TYPE.
-                daFFPEN6_TAB1.SelectCommand.Parameters["IDOrg"].Value = idORG;
-                daFFPEN6_TAB1.SelectCommand.Parameters["PerType"].Value = pertype;
-                if (perdate > new DateTime(1900, 01, 01))
+                string selectText = daFFPEN6_TAB1.SelectCommand.CommandText;
+                try
                 {
-                    daFFPEN6_TAB1.SelectCommand.Parameters.AddWithValue("PerDate", perdate);
-                    SQLTools.InsertFilters(daFFPEN6_TAB1.SelectCommand, "CARD.PERDATE = :PerDate");
-                }
+                    // IDOrg, PerType and FPEN6_TYPE must already be defined on the select command;
+                    // only their values are set here, with bsvtype bound to FPEN6_TYPE.
+                    daFFPEN6_TAB1.SelectCommand.Parameters["IDOrg"].Value = idORG;
+                    daFFPEN6_TAB1.SelectCommand.Parameters["PerType"].Value = pertype;
+                    if (perdate > new DateTime(1900, 01, 01))
+                    {
+                        daFFPEN6_TAB1.SelectCommand.Parameters.AddWithValue("PerDate", perdate);
+                        SQLTools.InsertFilters(daFFPEN6_TAB1.SelectCommand, "CARD.PERDATE = :PerDate");
+                    }
 
-                daFFPEN6_TAB1.SelectCommand.Parameters["FPEN6_TYPE"].Value = bsvtype;
-                daFFPEN6_TAB1.Fill(ds.FFPEN6_TAB1);
+                    daFFPEN6_TAB1.SelectCommand.Parameters["FPEN6_TYPE"].Value = bsvtype;
+                    daFFPEN6_TAB1.Fill(ds.FFPEN6_TAB1);
+                }
+                finally
+                {
+                    daFFPEN6_TAB1.SelectCommand.CommandText = selectText;
+                    if (daFFPEN6_TAB1.SelectCommand.Parameters.Contains("PerDate"))
+                        daFFPEN6_TAB1.SelectCommand.Parameters.RemoveAt("PerDate");
+                }
             }
 
             return ds.FFPEN6_TAB1;
@@ -580,10 +592,20 @@ namespace ZvitServerDataOra
                     "SELECT * FROM FINDANI WHERE CARDCODE = :CARDCODE";
                 // Clearing removes every parameter left on the shared command by the designer or
                 // an earlier call, so only CARDCODE is bound. The shared command keeps this text
-                // and parameter after the call returns.
-                daFINDANI.SelectCommand.Parameters.Clear();
-                daFINDANI.SelectCommand.Parameters.AddWithValue("CARDCODE", cardCode);
-                daFINDANI.Fill(ds.FINDANI);
+                // after the call returns, and its earlier parameters are put back.
+                OracleParameter[] savedParams = new OracleParameter[daFINDANI.SelectCommand.Parameters.Count];
+                daFINDANI.SelectCommand.Parameters.CopyTo(savedParams, 0);
+                try
+                {
+                    daFINDANI.SelectCommand.Parameters.Clear();
+                    daFINDANI.SelectCommand.Parameters.AddWithValue("CARDCODE", cardCode);
+                    daFINDANI.Fill(ds.FINDANI);
+                }
+                finally
+                {
+                    daFINDANI.SelectCommand.Parameters.Clear();
+                    daFINDANI.SelectCommand.Parameters.AddRange(savedParams);
+                }
             }
 
             return ds.FINDANI;
@@ -615,11 +637,23 @@ namespace ZvitServerDataOra
             using (OracleConnection connection = DBConnect.NewConnect())
             {
                 daFSPP_MAIN.SelectCommand.Connection = connection;
-                daFSPP_MAIN.SelectCommand.CommandText =
-                    "SELECT * FROM FSPP_MAIN WHERE CARDCODE = :CARDCODE";
-                daFSPP_MAIN.SelectCommand.Parameters.Clear();
-                daFSPP_MAIN.SelectCommand.Parameters.AddWithValue("CARDCODE", cardCode);
-                daFSPP_MAIN.Fill(ds.FSPP_MAIN);
+                string selectText = daFSPP_MAIN.SelectCommand.CommandText;
+                OracleParameter[] savedParams = new OracleParameter[daFSPP_MAIN.SelectCommand.Parameters.Count];
+                daFSPP_MAIN.SelectCommand.Parameters.CopyTo(savedParams, 0);
+                try
+                {
+                    daFSPP_MAIN.SelectCommand.CommandText =
+                        "SELECT * FROM FSPP_MAIN WHERE CARDCODE = :CARDCODE";
+                    daFSPP_MAIN.SelectCommand.Parameters.Clear();
+                    daFSPP_MAIN.SelectCommand.Parameters.AddWithValue("CARDCODE", cardCode);
+                    daFSPP_MAIN.Fill(ds.FSPP_MAIN);
+                }
+                finally
+                {
+                    daFSPP_MAIN.SelectCommand.CommandText = selectText;
+                    daFSPP_MAIN.SelectCommand.Parameters.Clear();
+                    daFSPP_MAIN.SelectCommand.Parameters.AddRange(savedParams);
+                }
             }
 
             return ds.FSPP_MAIN;
