@@ -61,6 +61,9 @@ namespace ZvitServerDataOra
                 }
                 catch (Devart.Data.Oracle.OracleException exOra)
                 {
+                    if (_Tx == null)
+                        command.Connection.Dispose();
+                    command.Dispose();
                     // Takes the text between "line " and the next comma in the Oracle message as
                     // the failing line number inside the statement.
                     Regex reg = new Regex(@"(?<=line )(.*)(?=,)", RegexOptions.IgnoreCase);
@@ -70,24 +73,24 @@ namespace ZvitServerDataOra
                     {
                         int errorLine = Convert.ToInt32(test[0].Value.Trim());
 
-                        // Blank lines are dropped before indexing, so the reported text can differ
-                        // from the true line when the statement has empty lines. The index is also
-                        // used as given, with no shift from one-based to zero-based.
-                        var Liness = stmt.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                        // Blank lines are kept, and the one-based number is shifted to a
+                        // zero-based index.
+                        var Liness = stmt.Text.Replace("\r\n", "\n").Split(new char[] { '\r', '\n' });
 
                         // Only an in-range number adds the line text. Otherwise the original
                         // Oracle exception is rethrown.
-                        if (errorLine < Liness.Length)
-                            throw new Exception(exOra.Message + Environment.NewLine + "Error line: " + Liness[errorLine]);
+                        if (errorLine >= 1 && errorLine <= Liness.Length)
+                            throw new Exception(exOra.Message + Environment.NewLine + "Error line: " + Liness[errorLine - 1]);
                     }
 
                     throw exOra;
                 }
             }
 
-            // This also disposes the connection of the shared transaction when _Tx is set, and it
-            // is reached only when every statement succeeds.
-            command.Connection.Dispose();
+            // The connection of a shared transaction is kept open when _Tx is set. This is
+            // reached only when every statement succeeds.
+            if (_Tx == null)
+                command.Connection.Dispose();
             command.Dispose();
 
             return string.Empty;
@@ -115,8 +118,9 @@ namespace ZvitServerDataOra
             foreach (var stmt in os.Statements)
             {
                 command.CommandText = stmt.Text;
+                command.Parameters.Clear();
 
-                string searchTags = ":h*_*";
+                string searchTags = @":h[0-9a-f]{8}_[0-9a-f]{8}";
                 string txt = stmt.Text;
                 var test = Regex.Matches(txt, searchTags, RegexOptions.IgnoreCase);
 
@@ -145,9 +149,9 @@ namespace ZvitServerDataOra
                         arr[ind++] = Convert.ToByte(ms.ReadByte());
                     }
 
-                    // Parameters accumulate on the same command across statements, so a later
-                    // statement still carries the parameters of earlier ones.
-                    command.Parameters.Add(paramName.Substring(0, 18), arr);
+                    // Parameters are cleared for each statement, and a repeated tag is bound once.
+                    if (!command.Parameters.Contains(paramName))
+                        command.Parameters.Add(paramName.Substring(0, 18), arr);
                 }
 
                 try
@@ -157,13 +161,16 @@ namespace ZvitServerDataOra
                 catch (Exception ee)
                 {
                     // Any failure ends the run and returns the message instead of throwing.
-                    // Statements before it stay executed, and the connection and command are left
-                    // undisposed. An empty string means every statement ran.
+                    // Statements before it stay executed. An empty string means every statement ran.
+                    if (_Tx == null)
+                        command.Connection.Dispose();
+                    command.Dispose();
                     return ee.Message;
                 }
             }
 
-            command.Connection.Dispose();
+            if (_Tx == null)
+                command.Connection.Dispose();
             command.Dispose();
 
             return string.Empty;
@@ -307,7 +314,7 @@ namespace ZvitServerDataOra
             if (t == typeof(Char)) return OracleDbType.VarChar;
             if (t == typeof(Byte)) return OracleDbType.Integer;
             if (t == typeof(SByte)) return OracleDbType.Integer;
-            if (t == typeof(TimeSpan)) return OracleDbType.TimeStamp;
+            if (t == typeof(TimeSpan)) return OracleDbType.IntervalDS;
             if (t == typeof(Guid)) return OracleDbType.Raw;
             return OracleDbType.VarChar;
         }
@@ -444,7 +451,12 @@ namespace ZvitServerDataOra
         public System.Data.IDbTransaction PrepareTransaction()
         {
             if (_Tx != null)
+            {
+                var oldCon = _Tx.Connection;
                 _Tx.Dispose();
+                if (oldCon != null)
+                    oldCon.Dispose();
+            }
 
             _Tx = DBConnect.NewConnect().BeginTransaction();
 
