@@ -9,6 +9,7 @@ namespace ZvitServerDataOra
 	using ZvitInterface;
 	using ZvitServerData;
 	using System.IO;
+	using System.Globalization;
 
 	internal class UpgFromPrevManager : IUpgFromPrev, IDisposable
 	{
@@ -88,7 +89,7 @@ namespace ZvitServerDataOra
 			}
 			else if (columnType == typeof(TimeSpan))
 			{
-				return OracleDbType.TimeStamp;
+				return OracleDbType.IntervalDS;
 			}
 			else if (columnType == typeof(bool))
 			{
@@ -188,6 +189,8 @@ namespace ZvitServerDataOra
 				{
 					gen = ((UpgDataTable)(table)).GenCmd;
 					ins = ((UpgDataTable)(table)).InsCmd;
+					if (gen != null) gen.Connection = con;
+					if (ins != null) ins.Connection = con;
 				}
 				OracleCommand cmd;
 				if (!string.IsNullOrEmpty(codeCol))
@@ -306,6 +309,7 @@ namespace ZvitServerDataOra
 				if (table is UpgDataTable)
 				{
 					upd = ((UpgDataTable)(table)).InsCmd;
+					if (upd != null) upd.Connection = con;
 				}
 				if (!string.IsNullOrEmpty(codeCol))
 				{
@@ -576,14 +580,14 @@ namespace ZvitServerDataOra
 											if (j != i && rdr.IsDBNull(j) == false && isNumeric)
 											{
 												if (string.IsNullOrEmpty(where.ToString()))
-													where.Append(string.Format(" {0} = {1}", rdr.GetName(j), rdr.GetValue(j).ToString()));
+													where.Append(string.Format(" {0} = {1}", rdr.GetName(j), Convert.ToString(rdr.GetValue(j), CultureInfo.InvariantCulture)));
 												else
-													where.Append(string.Format(" AND {0} = {1}", rdr.GetName(j), rdr.GetValue(j).ToString()));
+													where.Append(string.Format(" AND {0} = {1}", rdr.GetName(j), Convert.ToString(rdr.GetValue(j), CultureInfo.InvariantCulture)));
 											}
 										}
 
-										// RETURNING DATA fixes the returned column name as DATA.
-										string updateString = string.Format("UPDATE {0} SET {1} = EMPTY_BLOB() WHERE {2} RETURNING DATA INTO :tempblob", DestTblName, columnName, where.ToString());
+										// The updated column itself is returned as the LOB locator.
+										string updateString = string.Format("UPDATE {0} SET {1} = EMPTY_BLOB() WHERE {2} RETURNING {1} INTO :tempblob", DestTblName, columnName, where.ToString());
 										updateCommands.Add(fileName, updateString);
 
 										using (var fileStream = new FileStream(fileName, FileMode.Append, FileAccess.Write))
@@ -652,7 +656,7 @@ namespace ZvitServerDataOra
 
 		/// <summary>
 		/// Streams the file into the LOB returned by updateSQL in 32 MB batches inside a single
-		/// transaction. Any failure rolls back and is swallowed.
+		/// transaction. Any failure rolls back and is rethrown.
 		/// </summary>
 		private void UploadBlob(string FileName, string updateSQL)
 		{
@@ -699,6 +703,7 @@ namespace ZvitServerDataOra
 				{
 					if (tran != null)
 						tran.Rollback();
+					throw;
 				}
 				finally
 				{
