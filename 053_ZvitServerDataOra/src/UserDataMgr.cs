@@ -96,6 +96,7 @@ public class UserDataMgr : IUserData, IDisposable
             {
                 if(tx != null)
                     tx.Rollback();
+                throw;
             }
         }
     }
@@ -231,6 +232,7 @@ public class UserDataMgr : IUserData, IDisposable
             {
                 if(tx!=null)
                     tx.Rollback();
+                return false;
             }
         }
 
@@ -367,21 +369,21 @@ public class UserDataMgr : IUserData, IDisposable
                 cmd.Parameters.AddWithValue("idorg", idorg);
                 try
                 {
-                    OracleDataReader rdr = cmd.ExecuteReader();
-                    while (rdr.Read())
-                    {
-                        if (strRolesId == string.Empty)
+                    using (OracleDataReader rdr = cmd.ExecuteReader())
+                        while (rdr.Read())
                         {
-                            strRolesId = rdr[0].ToString();
+                            if (strRolesId == string.Empty)
+                            {
+                                strRolesId = rdr[0].ToString();
+                            }
+                            else
+                            {
+                                // Builds a comma list of ids. With roles 5 and 7 it becomes "5,7" and
+                                // is placed into the in ( {0} ) clause.
+                                strRolesId = strRolesId + "," + rdr[0].ToString();
+                            }
+                            rolesCnt++;
                         }
-                        else
-                        {
-                            // Builds a comma list of ids. With roles 5 and 7 it becomes "5,7" and
-                            // is placed into the in ( {0} ) clause.
-                            strRolesId = strRolesId + "," + rdr[0].ToString();
-                        }
-                        rolesCnt++;
-                    }
   
                 }
                 catch (OracleException)
@@ -403,11 +405,11 @@ public class UserDataMgr : IUserData, IDisposable
                 cmd.Parameters.AddWithValue("RolesCnt", rolesCnt);
                 try
                 {
-                    OracleDataReader rdr = cmd.ExecuteReader();
-                    while (rdr.Read())
-                    {
-                        roleSubsystem.Add(rdr[0].ToString());
-                    }
+                    using (OracleDataReader rdr = cmd.ExecuteReader())
+                        while (rdr.Read())
+                        {
+                            roleSubsystem.Add(rdr[0].ToString());
+                        }
                 }
                 catch (OracleException)
                 {
