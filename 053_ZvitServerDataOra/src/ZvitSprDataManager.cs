@@ -118,7 +118,7 @@ namespace ZvitServerDataOra
 
                             if (sprDesc.IdDictionary == ZRPHBSENPERIODS)
                             {
-                                sbSQL.Append(" where FIRM = " + IDOrg + " ");
+                                sbSQL.Append(" WHERE FIRM = " + IDOrg + " ");
                             }
                         }
 
@@ -128,7 +128,7 @@ namespace ZvitServerDataOra
 
                 if (sprDesc.PreferRows && !isAllRows)
                 {
-                    sbSQL.Append("INNER JOIN PREFROWS PR ON t.NUM = PR.NUM");
+                    sbSQL.Append(" INNER JOIN PREFROWS PR ON t.NUM = PR.NUM");
                 }
 
                 using (OracleConnection cnn = DBConnect.NewConnect(null))
@@ -209,6 +209,10 @@ namespace ZvitServerDataOra
                         if (string.Compare(sbWhere.ToString(), sWHERE) != 0)
                         {
                             sbWhere.Remove(sbWhere.Length - sAND.Length - 1, sAND.Length);
+                            if (sbSQL.ToString().Contains("WHERE"))
+                            {
+                                sbWhere.Replace(sWHERE, sAND, 0, sWHERE.Length);
+                            }
                             sbSQL.Append(sbWhere);
                         }
                     }
@@ -564,7 +568,7 @@ namespace ZvitServerDataOra
                     dt.Load(reader);
                     reader.Close();
                 }
-                catch { }
+                catch { throw; }
 
 
                 if (dt.Rows.Count > 0)
@@ -584,7 +588,7 @@ namespace ZvitServerDataOra
                         dt.Load(reader);
                         reader.Close();
                     }
-                    catch { }
+                    catch { throw; }
 
                     if (dt.Rows.Count > 0)
                     {
@@ -894,9 +898,14 @@ namespace ZvitServerDataOra
                     using (OracleCommand cmdSeq = cnn.CreateCommand())
                     {
                         Dictionary<int, int> dictCModelID = new Dictionary<int, int>();
+                        List<KeyValuePair<int, int>> pendingDep = new List<KeyValuePair<int, int>>();
 
                         cmdSeq.CommandText = "select GEN_HBDEPART_ID.NEXTVAL from DUAL";
                         cmdSeq.Prepare();
+
+                        OracleTransaction tran = cnn.BeginTransaction();
+                        cmdIns.Transaction = tran;
+                        cmdSeq.Transaction = tran;
 
                         cmdIns.CommandText = "delete from HBDEPART where IDORG = :IDORG";
                         cmdIns.Parameters.AddWithValue("IDORG", idorg);
@@ -954,6 +963,10 @@ namespace ZvitServerDataOra
                                     else
                                     {
                                         prmDepCode.Value = DBNull.Value;
+                                        if (codefile > 0)
+                                        {
+                                            pendingDep.Add(new KeyValuePair<int, int>((int)prmCode.Value, codefile));
+                                        }
                                     }
                                 }
 
@@ -996,9 +1009,29 @@ namespace ZvitServerDataOra
                                 cmdIns.ExecuteNonQuery();
                                 exportedRows++;
                             }
+
+                            using (OracleCommand cmdUpd = cnn.CreateCommand())
+                            {
+                                cmdUpd.Transaction = tran;
+                                cmdUpd.CommandText = "update HBDEPART set DEPCODE = :DEPCODE where CODE = :CODE";
+                                OracleParameter prmUpdDep = cmdUpd.Parameters.Add("DEPCODE", OracleDbType.Int32);
+                                OracleParameter prmUpdCode = cmdUpd.Parameters.Add("CODE", OracleDbType.Int32);
+                                foreach (KeyValuePair<int, int> pd in pendingDep)
+                                {
+                                    if (dictCModelID.TryGetValue(pd.Value, out int parentCode))
+                                    {
+                                        prmUpdDep.Value = parentCode;
+                                        prmUpdCode.Value = pd.Key;
+                                        cmdUpd.ExecuteNonQuery();
+                                    }
+                                }
+                            }
+
+                            tran.Commit();
                         }
                         catch (Exception ex)
                         {
+                            tran.Rollback();
                             throw new Exception(ex.Message);
                         }
                     }
@@ -1533,7 +1566,7 @@ namespace ZvitServerDataOra
                     dt.Load(reader);
                     reader.Close();
                 }
-                catch { }
+                catch { throw; }
 
                 if (dt.Rows.Count == 0)
                 {
@@ -1545,7 +1578,7 @@ namespace ZvitServerDataOra
                         dt.Load(reader);
                         reader.Close();
                     }
-                    catch { }
+                    catch { throw; }
                 }
 
             }
@@ -1836,8 +1869,8 @@ namespace ZvitServerDataOra
                                 AND column_name = :FLDNAME"
                     , tblName.ToUpper()), cnn))
             {
-                cmd.Parameters.AddWithValue("TBLNAME", tblName);
-                cmd.Parameters.AddWithValue("FLDNAME", colName);
+                cmd.Parameters.AddWithValue("TBLNAME", tblName.ToUpper());
+                cmd.Parameters.AddWithValue("FLDNAME", colName.ToUpper());
 
                 object o = cmd.ExecuteScalar();
                 retVal = o != null && o != DBNull.Value;
