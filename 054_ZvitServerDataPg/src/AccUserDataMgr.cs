@@ -191,16 +191,16 @@ namespace ZvitServerDataPg
       } // GetOrgUsers
 
       /// <summary>
-      /// allUsers holds the users already in the organisation; selUsers holds every other user,
+      /// selUsers holds the users already in the organisation; allUsers holds every other user,
       /// ordered by login.
       /// </summary>
       public void GetOrgUsersSel(long idOrg, out IUSERDataTable allUsers, out IUSERDataTable selUsers)
       {
          List<long> userList = new List<long>();
 
-         allUsers = GetOrgUsers(idOrg);
+         selUsers = GetOrgUsers(idOrg);
 
-         foreach (IUSERRow uRow in allUsers)
+         foreach (IUSERRow uRow in selUsers)
          {
             userList.Add(uRow.CODE);
          }
@@ -209,7 +209,7 @@ namespace ZvitServerDataPg
          // wrong answers.
          userList.Sort();
 
-         selUsers = new IUSERDataTable();
+         allUsers = new IUSERDataTable();
 
          using (NpgsqlConnection cnMain = DBConnect.NewConnect())
          {
@@ -226,11 +226,11 @@ namespace ZvitServerDataPg
                      long idUser = rd.GetInt64(0);
 
                      // A negative result means the user is not yet linked to this organisation, so
-                     // only unlinked users go into selUsers. With members 3 and 7, users 3, 5 and
+                     // only unlinked users go into allUsers. With members 3 and 7, users 3, 5 and
                      // 7 yield just user 5.
                      if (userList.BinarySearch(idUser) < 0)
                      {
-                        IUSERRow nRow = selUsers.NewIUSERRow();
+                        IUSERRow nRow = allUsers.NewIUSERRow();
 
                         nRow.CODE = idUser;
                         // LOGIN and FIO may be null in the database; they are left unset on the
@@ -240,12 +240,12 @@ namespace ZvitServerDataPg
                         if (!rd.IsDBNull(2))
                            nRow.FIO = rd.GetString(2);
 
-                        selUsers.AddIUSERRow(nRow);
+                        allUsers.AddIUSERRow(nRow);
                      }
                   }
 
                   // Rows are marked unchanged so the filled table carries no pending additions.
-                  selUsers.AcceptChanges();
+                  allUsers.AcceptChanges();
                }
             }
          }

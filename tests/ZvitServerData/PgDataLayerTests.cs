@@ -336,5 +336,29 @@ namespace Tests.ZvitServerData
             Assert.Equal(Folder + 1, reps.GetFormCodeByFileNameFromCardJrnl("zvit-1.xml"));
             Assert.Equal(-1, reps.GetFormCodeByFileNameFromCardJrnl("inshyi.xml"));
         }
+        /// <summary>The organisation's users come as the chosen ones and every other user as the rest; the chosen ones saved back unchanged stay its users.</summary>
+        [Fact]
+        public void OrganisationsUsersAreTheChosenOnesAndStayItsUsersWhenSavedBack()
+        {
+            const long org = 900000993, member = 900000991, other = 900000992;
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM IUSERORG WHERE IDORG = @org", "org", org);
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD IN (@member, @other)", "member", member, "other", other);
+                db.Execute(con, "INSERT INTO IUSER (RCD, NAME, FIO) VALUES (@member, 'member-993', 'Член'), (@other, 'other-993', 'Інший')",
+                    "member", member, "other", other);
+                db.Execute(con, "INSERT INTO IUSERORG (IDIUSER, IDORG) VALUES (@member, @org)", "member", member, "org", org);
+            }
+
+            var users = DataFactory.GetZInterface<IAccUserData>();
+            users.GetOrgUsersSel(org, out AccUserDS.IUSERDataTable all, out AccUserDS.IUSERDataTable chosen);
+            Assert.Equal(member, Assert.Single(chosen).CODE);
+            Assert.Contains(all, u => u.CODE == other);
+            Assert.DoesNotContain(all, u => u.CODE == member);
+
+            users.SaveOrgUsersSel(org, chosen);
+            Assert.Equal(member, Assert.Single(users.GetOrgUsers(org)).CODE);
+        }
     }
 }
