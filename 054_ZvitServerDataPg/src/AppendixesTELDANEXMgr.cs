@@ -768,16 +768,15 @@ namespace ZvitServerDataPg
                     formcodetab4 = EFormCode.FormFR1903D_Tab1.GetHashCode().ToString();
                     formTab = EFormCode.FormFR1904D_Contract.GetHashCode().ToString();
                 }
-                // These checks are separate ifs, not else-ifs. The final if/else on FEW06D
-                // therefore decides the last assignment, and its else branch overwrites whatever
-                // the two checks above set whenever the annual code is not FEW06D.
+                // The FEW06D check is chained to the 2013 check with else-if, so its else branch
+                // applies only when the annual code is neither the 2013 form nor FEW06D.
                 if (formCodeYrl == EFormCode.FormFE0601D_12_2013.GetHashCode()) {
                     formcodetab1 = EFormCode.FormFE0601D_12_2013.GetHashCode().ToString();
                     formcodetab2 = EFormCode.FormFE0602D_12_2013.GetHashCode().ToString();
                     formcodetab4 = EFormCode.FormFE0603D_tab1_12_2013.GetHashCode().ToString();
                     formTab = EFormCode.FormFE0604D_Contract_12_2013.GetHashCode().ToString();
                 }
-                if (formCodeYrl == EFormCode.FormFEW06D.GetHashCode()) {
+                else if (formCodeYrl == EFormCode.FormFEW06D.GetHashCode()) {
                     formcodetab1 = EFormCode.FormFEW06D.GetHashCode().ToString();
                     formcodetab2 = EFormCode.FormFEW07D.GetHashCode().ToString();
                     formcodetab3 = EFormCode.FormFEW08D.GetHashCode().ToString();
@@ -1105,7 +1104,7 @@ namespace ZvitServerDataPg
                     "  crd.IDPARENT " +
                     " from FORM frm" +
                     " left join CARD crd on crd.FORM = frm.CODE" +
-                    " left join FE0505D_MAIN main on main.CARDCODE = crd.CODE" +
+                    " left join FE0701D_MAIN main on main.CARDCODE = crd.CODE" +
                     " where frm.CODE = :tab1FormCode" +
                     "  and crd.IDORG = :idorg" +
                     "  and crd.PERTYPE = :pertype" +
@@ -1313,11 +1312,16 @@ namespace ZvitServerDataPg
                 // перебираем таблицы
                 using (NpgsqlConnection con = DBConnect.NewConnect()) {
 
-                    // The updates run while the select reader is still open on the same
-                    // connection.
+                    // The select reader is read to the end and closed before the updates run on
+                    // the same connection.
                     using (NpgsqlCommand cmd1 = new NpgsqlCommand(query1, con)) {
                         cmd1.Parameters.AddWithValue("CardCode", card_code);
                         NpgsqlDataReader reader = cmd1.ExecuteReader();
+                        List<long> codes = new List<long>();
+                        while (reader.Read()) {
+                            codes.Add(Convert.ToInt64(reader[0]));
+                        }
+                        reader.Close();
 
                         using (NpgsqlCommand cmd2 = new NpgsqlCommand(query2, con)) {
                             // PageNum is declared as Integer although start_page is a long, so
@@ -1325,9 +1329,9 @@ namespace ZvitServerDataPg
                             cmd2.Parameters.Add("PageNum", NpgsqlDbType.Integer);
                             cmd2.Parameters.Add("Code", NpgsqlDbType.Bigint);
 
-                            while (reader.Read()) {
+                            foreach (long code in codes) {
                                 cmd2.Parameters["PageNum"].Value = start_page;
-                                cmd2.Parameters["Code"].Value = reader[0];
+                                cmd2.Parameters["Code"].Value = code;
                                 cmd2.ExecuteNonQuery();
                                 start_page++;
                             }
@@ -1378,6 +1382,11 @@ namespace ZvitServerDataPg
                 using (NpgsqlCommand cmd1 = new NpgsqlCommand(string.Format(query1, table_name.Replace("MAIN", "TAB1")), con)) {
                     cmd1.Parameters.AddWithValue("CardCode", card_code);
                     NpgsqlDataReader reader = cmd1.ExecuteReader();
+                    List<long> codes = new List<long>();
+                    while (reader.Read()) {
+                        codes.Add(Convert.ToInt64(reader[0]));
+                    }
+                    reader.Close();
 
                     using (NpgsqlCommand cmd2 = new NpgsqlCommand(string.Format(query2, table_name.Replace("MAIN", "TAB1")), con)) {
                         cmd2.Parameters.Add("PageNum", NpgsqlDbType.Integer);
@@ -1385,9 +1394,9 @@ namespace ZvitServerDataPg
 
                         // As in UpdatePageNum, rows are numbered start_page, start_page+1, and so
                         // on, in CODE order.
-                        while (reader.Read()) {
+                        foreach (long code in codes) {
                             cmd2.Parameters["PageNum"].Value = start_page;
-                            cmd2.Parameters["Code"].Value = reader[0];
+                            cmd2.Parameters["Code"].Value = code;
                             cmd2.ExecuteNonQuery();
                             start_page++;
                         }

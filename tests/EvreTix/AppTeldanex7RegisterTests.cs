@@ -34,7 +34,7 @@ namespace Tests.EvreTix
                 // the report's tables and the table the forms' tree joins, as the forms' updates make them
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0700I01_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, CODE bigint, FIRM_EDRPOU varchar)");
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0700I01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer)");
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0505D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0701D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
             IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
                 new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Form, "E0700I01"));
