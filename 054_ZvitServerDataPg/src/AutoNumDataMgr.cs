@@ -17,7 +17,12 @@ namespace ZvitServerDataPg
             string ret;
             using (NpgsqlConnection connection = DBConnect.NewConnect())
             using (NpgsqlCommand command = connection.CreateCommand())
+            using (NpgsqlTransaction transaction = connection.BeginTransaction())
             {
+                command.Transaction = transaction;
+                command.CommandText = "lock table AUTONUMDATA in share row exclusive mode";
+                command.ExecuteNonQuery();
+
                 // These parameters are added once and shared by the select, insert and update
                 // below. NEXTNUMBER is added only after the select, which does not use it.
                 command.Parameters.AddWithValue("IDORG", idOrg);
@@ -40,7 +45,7 @@ namespace ZvitServerDataPg
                           ( IDORG, DOCTYPE, PERDATE, PARTHASH, NEXTNUMBER )
                           values
                           ( :IDORG, :DOCTYPE, :PERDATE, :PARTHASH, :NEXTNUMBER )";
-                    command.Parameters.AddWithValue("NEXTNUMBER", 1);
+                    command.Parameters.AddWithValue("NEXTNUMBER", 2L);
                     command.ExecuteScalar();
                 }
                 else
@@ -55,6 +60,7 @@ namespace ZvitServerDataPg
                     command.Parameters.AddWithValue("NEXTNUMBER", Convert.ToInt64(resObj) + 1);
                     command.ExecuteScalar();
                 }
+                transaction.Commit();
             }
             return ret;
         }
