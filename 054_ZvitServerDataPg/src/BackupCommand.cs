@@ -33,6 +33,10 @@ namespace ZvitServerDataPg
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (NpCommand == null)
+            {
+                return;
+            }
             Invoke1<bool>("Dispose", disposing);
             if (disposing)
             {
