@@ -126,7 +126,7 @@ namespace ZvitServerDataPg
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if(NpCommand == null)
+            if(NpCommand == null && NpConnection != null)
             {
                 Invoke1<bool>("Dispose", disposing);
                 NpConnection = null;
@@ -141,7 +141,7 @@ namespace ZvitServerDataPg
         /// </summary>
         public void DisposeByCommand()
         {
-            Invoke0("Dispose");
+            NpConnection.Dispose();
             NpConnection = null;
             NpCommand = null;
         }
