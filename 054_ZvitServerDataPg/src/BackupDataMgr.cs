@@ -533,7 +533,7 @@ namespace ZvitServerDataPg
                     }
                     catch (Exception)
                         {
-                            return;
+                            throw;
                         }
                 }
             }
@@ -588,7 +588,7 @@ namespace ZvitServerDataPg
                     }
                     catch (Exception)
                     {
-                        return;
+                        throw;
                     }
                 }
             }
@@ -702,7 +702,7 @@ namespace ZvitServerDataPg
                             cmdUpd.CommandText = "DELETE FROM CARD cd WHERE cd.IDORG=:IDORG AND cd.IDREPCODE = 1 AND EXISTS (SELECT 1 FROM CARD cd1 WHERE cd1.PERDATE = cd.PERDATE AND cd1.PERTYPE=cd.PERTYPE and cd1.FORM = cd.FORM and cd1.IDORG=cd.IDORG and cd1.IDREPCODE = 2) AND NOT EXISTS (SELECT 1 FROM FORMCLS WHERE FORMCLS.IDFORM=cd.FORM) ";
                             // Only type-2 cards with no type-1 counterpart are promoted, so each
                             // key keeps at most one type-1 card.
-                            cmd.CommandText = "UPDATE CARD cd SET cd.IDREPCODE = 1 WHERE cd.IDORG=:IDORG AND cd.IDREPCODE = 2 AND NOT EXISTS (SELECT 1 FROM CARD cd1 WHERE cd1.PERDATE=cd.PERDATE AND cd1.PERTYPE=cd.PERTYPE AND cd1.FORM=cd.FORM and cd1.IDORG=cd.IDORG and cd1.IDREPCODE=1) AND NOT EXISTS (SELECT 1 FROM FORMCLS WHERE FORMCLS.IDFORM=cd.FORM)";
+                            cmd.CommandText = "UPDATE CARD cd SET IDREPCODE = 1 WHERE cd.IDORG=:IDORG AND cd.IDREPCODE = 2 AND NOT EXISTS (SELECT 1 FROM CARD cd1 WHERE cd1.PERDATE=cd.PERDATE AND cd1.PERTYPE=cd.PERTYPE AND cd1.FORM=cd.FORM and cd1.IDORG=cd.IDORG and cd1.IDREPCODE=1) AND NOT EXISTS (SELECT 1 FROM FORMCLS WHERE FORMCLS.IDFORM=cd.FORM)";
                             cmdUpd.Parameters.AddWithValue("IDORG", idOrg.Value);
                             cmd.Parameters.AddWithValue("IDORG", idOrg.Value);
                         }
@@ -711,7 +711,7 @@ namespace ZvitServerDataPg
                             // Without an org id, the same delete and promote are applied across
                             // all orgs.
                             cmdUpd.CommandText = "DELETE FROM CARD cd WHERE cd.IDREPCODE = 1 AND EXISTS (SELECT 1 FROM CARD cd1 WHERE cd1.PERDATE = cd.PERDATE AND cd1.PERTYPE=cd.PERTYPE and cd1.FORM = cd.FORM and cd1.IDORG=cd.IDORG and cd1.IDREPCODE = 2) AND NOT EXISTS (SELECT 1 FROM FORMCLS WHERE FORMCLS.IDFORM=cd.FORM) ";
-                            cmd.CommandText = "UPDATE CARD cd SET cd.IDREPCODE = 1 WHERE cd.IDREPCODE = 2 AND NOT EXISTS (SELECT 1 FROM CARD cd1 WHERE cd1.PERDATE=cd.PERDATE AND cd1.PERTYPE=cd.PERTYPE AND cd1.FORM=cd.FORM and cd1.IDORG=cd.IDORG and cd1.IDREPCODE=1) AND NOT EXISTS (SELECT 1 FROM FORMCLS WHERE FORMCLS.IDFORM=cd.FORM)";
+                            cmd.CommandText = "UPDATE CARD cd SET IDREPCODE = 1 WHERE cd.IDREPCODE = 2 AND NOT EXISTS (SELECT 1 FROM CARD cd1 WHERE cd1.PERDATE=cd.PERDATE AND cd1.PERTYPE=cd.PERTYPE AND cd1.FORM=cd.FORM and cd1.IDORG=cd.IDORG and cd1.IDREPCODE=1) AND NOT EXISTS (SELECT 1 FROM FORMCLS WHERE FORMCLS.IDFORM=cd.FORM)";
                         }
                         cmdUpd.ExecuteNonQuery();
                         cmd.ExecuteNonQuery();
@@ -750,7 +750,10 @@ namespace ZvitServerDataPg
                                         cd.idrepcode  > 1
                                         and (cd.idparent is null or (not exists (select 1 from card cd2 where cd2.code = cd.idparent) ) ) ";
 
-                            using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                            DataTable pairs = new DataTable();
+                            using (NpgsqlDataReader dbReader = cmd.ExecuteReader())
+                                pairs.Load(dbReader);
+                            using (DataTableReader reader = pairs.CreateDataReader())
                             {
                                 while (reader.Read())
                                 {
@@ -915,12 +918,14 @@ AND tc.constraint_name = :constraintName";
                         cmd.Parameters.Add(fp);
 
                         cmd.ExecuteNonQuery();
-                        ut.Commit();
+                        if (ut != null)
+                            ut.Commit();
                     }
                     catch 
                     {
                         if (ut != null)
                             ut.Rollback();
+                        throw;
                     }
                 }
             }

@@ -360,5 +360,63 @@ namespace Tests.ZvitServerData
             users.SaveOrgUsersSel(org, chosen);
             Assert.Equal(member, Assert.Single(users.GetOrgUsers(org)).CODE);
         }
+
+        /// <summary>A restored organisation's documents of code 2 on PostgreSQL (IBackupData.ConvertNotCalssIfCard): the
+        /// document of code 1 that has one of code 2 for the same form and period goes, and that one takes code 1.</summary>
+        [Fact]
+        public void DocumentsOfCodeTwoTakeThePlaceOfTheirDocumentsOfCodeOne()
+        {
+            var db = Db();
+            const long org = 900000041;
+            long kept;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", org);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0041', 'Тестова форма')", "form", org);
+                db.Execute(con, "INSERT INTO CARD (IDORG, PERTYPE, PERDATE, FORM, IDREPCODE) VALUES (@org, 1, @date, @form, 1)",
+                    "org", org, "date", new DateTime(2024, 3, 1), "form", org);
+                db.Execute(con, "INSERT INTO CARD (IDORG, PERTYPE, PERDATE, FORM, IDREPCODE) VALUES (@org, 1, @date, @form, 2)",
+                    "org", org, "date", new DateTime(2024, 3, 1), "form", org);
+                kept = Convert.ToInt64(db.FillTable(con, "SELECT CODE FROM CARD WHERE IDORG = @org AND IDREPCODE = 2", "org", org).Rows[0][0]);
+            }
+
+            DataFactory.GetZInterface<IBackupData>().ConvertNotCalssIfCard(org);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                var cards = db.FillTable(con, "SELECT CODE, IDREPCODE FROM CARD WHERE IDORG = @org", "org", org);
+                Assert.Single(cards.Rows);
+                Assert.Equal(kept, Convert.ToInt64(cards.Rows[0]["CODE"]));
+                Assert.Equal(1, Convert.ToInt32(cards.Rows[0]["IDREPCODE"]));
+            }
+        }
+
+        /// <summary>A restored document of a code above 1 with no parent on PostgreSQL (IBackupData.UpdateClassifIDParent
+        /// with no list): it gets as its parent the document of code 1 of the same form, period and movement.</summary>
+        [Fact]
+        public void DocumentsWithNoParentGetTheirDocumentOfCodeOneAsParent()
+        {
+            var db = Db();
+            const long org = 900000042;
+            long parent, child;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", org);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0042', 'Тестова форма')", "form", org);
+                db.Execute(con, "INSERT INTO CARD (IDORG, PERTYPE, PERDATE, FORM, MOVETYPE, IDREPCODE) VALUES (@org, 1, @date, @form, 0, 1)",
+                    "org", org, "date", new DateTime(2024, 3, 1), "form", org);
+                db.Execute(con, "INSERT INTO CARD (IDORG, PERTYPE, PERDATE, FORM, MOVETYPE, IDREPCODE) VALUES (@org, 1, @date, @form, 0, 3)",
+                    "org", org, "date", new DateTime(2024, 3, 1), "form", org);
+                parent = Convert.ToInt64(db.FillTable(con, "SELECT CODE FROM CARD WHERE IDORG = @org AND IDREPCODE = 1", "org", org).Rows[0][0]);
+                child = Convert.ToInt64(db.FillTable(con, "SELECT CODE FROM CARD WHERE IDORG = @org AND IDREPCODE = 3", "org", org).Rows[0][0]);
+            }
+
+            DataFactory.GetZInterface<IBackupData>().UpdateClassifIDParent(null);
+
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(parent, Convert.ToInt64(db.FillTable(con, "SELECT IDPARENT FROM CARD WHERE CODE = @code", "code", child).Rows[0][0]));
+        }
     }
 }
