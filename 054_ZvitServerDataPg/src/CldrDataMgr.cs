@@ -109,8 +109,8 @@ namespace ZvitServerDataPg
           query.ExecuteNonQuery();
           query.Parameters.RemoveAt("year");
 
-          query.CommandText = "INSERT INTO CALFORMS (TYPE, PTYPE, PDATE, SDATE, STATUS, FORM, BDATE) " +
-            "VALUES(:TYPE, :PTYPE, :PDATE, :SDATE, :STATUS, :FORM, :BDATE)";
+          query.CommandText = "INSERT INTO CALFORMS (TYPE, PTYPE, PDATE, SDATE, STATUS, FORM, BDATE, IDTASK) " +
+            "VALUES(:TYPE, :PTYPE, :PDATE, :SDATE, :STATUS, :FORM, :BDATE, :IDTASK)";
 
           query.Parameters.Add("PTYPE", NpgsqlTypes.NpgsqlDbType.Integer);
           query.Parameters.Add("IDTASK", NpgsqlTypes.NpgsqlDbType.Integer);
@@ -128,6 +128,7 @@ namespace ZvitServerDataPg
             {
               query.Parameters["PTYPE"].Value = row["PTYPE"];
               query.Parameters["FORM"].Value = row["FORM"];
+              query.Parameters["IDTASK"].Value = row["IDTASK"];
               // AddYears keeps the day of month, except that 29 February becomes 28 February.
               DateTime PDate = Convert.ToDateTime(row["PDATE"]).AddYears(1), SDate = Convert.ToDateTime(row["SDATE"]).AddYears(1), BDate;
               // With no BDATE, the base date defaults to the new period date before it is moved.
@@ -149,6 +150,7 @@ namespace ZvitServerDataPg
         catch (NpgsqlException)
         {
           transaction.Rollback();
+          throw;
         }
       }
     }
