@@ -677,7 +677,7 @@ namespace ZvitServerDataPg {
                                         and crd.IDORG = :idorg 
                                         and crd.PERTYPE = :pertype 
                                         and crd.PERDATE = :perdate 
-                                        and crd.IDPARENT = :idparent 
+                                        and crd.CODE = :idparent 
                                         UNION 
                                         SELECT 1 as ID, frm.CODE as FORMCODE, 'Перелік таблиць звіту' as NAME, frm.CHARCODE, null as CARDCODE, null, null, null, null FROM FORM frm 
                                         WHERE frm.CODE = {7} 
@@ -1343,7 +1343,7 @@ namespace ZvitServerDataPg {
                                 @" END DBEG , " +
 
                                 @" CASE WHEN " +
-                                    @" coalesce(pe.DATEEND, to_date('01.01.1900', 'dd.MM.yyyy')) < coalesce(p.DATEEND, to_date('01.01.1900', 'dd.MM.yyyy')) THEN " +
+                                    @" coalesce(pe.DATEEND, CAST (:pDEnd as DATE)) < coalesce(p.DATEEND, CAST (:pDEnd as DATE)) THEN " +
                                          @" CASE WHEN coalesce(pe.DATEEND, to_date('01.01.1900', 'dd.MM.yyyy')) < CAST (:pDEnd as DATE) THEN EXTRACT(DAY FROM coalesce(pe.DATEEND, :pDEnd)) " +
                                          @" ELSE EXTRACT(DAY FROM CAST (:pDEnd as DATE)) " +
                                          @" END " +
@@ -1378,8 +1378,9 @@ namespace ZvitServerDataPg {
                                   
                                  @" ORDER BY p.LASTNAME, p.FIRSTNAME, p.MIDDLENAME";
             #endregion
-            using (NpgsqlConnection connection = DBConnect.NewConnect()) {
-                using (NpgsqlCommand command = new NpgsqlCommand(comSQLText, connection)) {
+            using (NpgsqlConnection connection = DBConnect.NewConnect())
+            using (NpgsqlTransaction transaction = connection.BeginTransaction()) {
+                using (NpgsqlCommand command = new NpgsqlCommand(comSQLText, connection, transaction)) {
                     command.Parameters.AddWithValue(@"pidorg", idorg);
                     command.Parameters.AddWithValue(@"pDEnd", dEnd);
                     command.Parameters.AddWithValue(@"pDBeg", dBeg); 
@@ -1393,6 +1394,7 @@ namespace ZvitServerDataPg {
                         calladdComm.CommandText = @" INSERT INTO FE0407C01_TAB1 (CARDCODE, RECNO, NUMIDENT, LN, NM, FTN, UKR_GROMAD, C_PID, START_DT , STOP_DT, DT_NAK, NUM_NAK) " +
                                                   @" VALUES(:CARDCODE, :RECNO, :NUMIDENT, :LN, :NM, :FTN, :UKR_GROMAD, :C_PID, :START_DT, :STOP_DT, :DT_NAK, :NUM_NAK)";
                         calladdComm.Connection = connection;
+                        calladdComm.Transaction = transaction;
                         calladdComm.Parameters.Add(@"CARDCODE", NpgsqlTypes.NpgsqlDbType.Bigint);
                         calladdComm.Parameters.Add(@"RECNO", NpgsqlTypes.NpgsqlDbType.Integer);
                         calladdComm.Parameters.Add(@"NUMIDENT", NpgsqlTypes.NpgsqlDbType.Varchar);
@@ -1416,7 +1418,7 @@ namespace ZvitServerDataPg {
                                 result = true;
                                 // The delete runs on the connection whose reader is still open,
                                 // between reads. The inserts do the same.
-                                using (NpgsqlCommand command1 = new NpgsqlCommand(@"DELETE FROM FE0407C01_TAB1 WHERE CARDCODE = :cardcode", connection)) {
+                                using (NpgsqlCommand command1 = new NpgsqlCommand(@"DELETE FROM FE0407C01_TAB1 WHERE CARDCODE = :cardcode", connection, transaction)) {
                                     command1.Parameters.AddWithValue(@"cardcode", cardcode);
                                     command1.ExecuteNonQuery();
                                 }
@@ -1445,6 +1447,7 @@ namespace ZvitServerDataPg {
                         calladdComm = null;
                     }
                 }
+                transaction.Commit();
             }
             return result;
         }
