@@ -196,6 +196,7 @@ namespace ZvitServerDataPg
                 catch
                 {
                     if (trans != null) trans.Rollback();
+                    throw;
                 }
                 finally
                 {
