@@ -25,7 +25,10 @@ namespace ZvitServerDataPg
             da.InsertCommand.Parameters.Add(new NpgsqlParameter("IDORG", NpgsqlTypes.NpgsqlDbType.Integer, 0, "IDORG"));
             da.InsertCommand.Parameters.Add(new NpgsqlParameter("NUM", NpgsqlTypes.NpgsqlDbType.Varchar, 0, "NUM"));
             da.InsertCommand.Parameters.Add(new NpgsqlParameter("NAME", NpgsqlTypes.NpgsqlDbType.Varchar, 0, "NAME"));
-            da.InsertCommand.Parameters.Add(new NpgsqlParameter("Parameter1", NpgsqlTypes.NpgsqlDbType.Integer, 0, "CODE"));
+            da.InsertCommand.Parameters.Add(new NpgsqlParameter("Parameter1", NpgsqlTypes.NpgsqlDbType.Integer, 0, "CODE") { Direction = ParameterDirection.Output });
+            // The code comes by the output parameter alone: Npgsql 4.1 reads RETURNING's row for it, and the adapter's read of
+            // the same row would then fail (npgsql#2960).
+            da.InsertCommand.UpdatedRowSource = UpdateRowSource.OutputParameters;
 
 
             da.SelectCommand = con.CreateCommand();
