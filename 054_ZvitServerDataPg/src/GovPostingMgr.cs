@@ -57,18 +57,27 @@ namespace ZvitServerDataPg
                     @"delete from GOVPOSTING
                       where (FILENAME = :FILENAME)";
 
+                AddSourceParams(cmInsert, "FILENAME", "PART", "PTYPE", "PDATE", "RCVDATE", "DATA");
+                AddSourceParams(cmUpdate, "PART", "PTYPE", "PDATE", "RCVDATE", "DATA", "FILENAME");
+                AddSourceParams(cmDelete, "FILENAME");
+
                 using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter("select * from GOVPOSTING where (FILENAME = :FILENAME)", cn))
                 using (NpgsqlCommandBuilder builder = new NpgsqlCommandBuilder(adapter))
                 {
-                    adapter.InsertCommand = builder.GetInsertCommand();
-                    adapter.UpdateCommand = builder.GetUpdateCommand();
-                    adapter.DeleteCommand = builder.GetDeleteCommand();
+                    adapter.InsertCommand = cmInsert;
+                    adapter.UpdateCommand = cmUpdate;
+                    adapter.DeleteCommand = cmDelete;
                     adapter.Update(ds.GOVPOSTING);
-
-                    adapter.Fill(ds);
+                    ds.GOVPOSTING.AcceptChanges();
                 }
             }
 
+        }
+
+        private static void AddSourceParams(NpgsqlCommand cm, params string[] columns)
+        {
+            foreach (string column in columns)
+                cm.Parameters.Add(new NpgsqlParameter { ParameterName = column, SourceColumn = column });
         }
 
         /// <summary>
