@@ -132,7 +132,7 @@ namespace ZvitServerDataPg
         }
 
         /// <summary>
-        /// Unlike the TAB1 adapters, this one calls InitializeDataAdapter on every request, so an
+        /// Like the TAB1 adapters, this one calls InitializeDataAdapter on every request, so an
         /// adapter that callers disposed is rebuilt or rebound each time.
         /// </summary>
         private NpgsqlDataAdapter daFP0410B01_MAIN(NpgsqlConnection con)
@@ -171,14 +171,15 @@ namespace ZvitServerDataPg
         } // private NpgsqlDataAdapter daFP0406B01_MAIN
 
         /// <summary>
-        /// Setup happens only when the field is null. Because the Update methods dispose the
-        /// adapter after use, later calls reuse a disposed adapter object held in the field.
+        /// The adapter is created only when the field is null, but InitializeDataAdapter runs on
+        /// every request, so an adapter disposed by the Update methods is rebuilt.
         /// </summary>
         private NpgsqlDataAdapter daFP0406B01_TAB1(NpgsqlConnection con)
         {
             if (_daFP0406B01_TAB1 == null)
             {
                 _daFP0406B01_TAB1 = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0406B01_TAB1,
                     @"SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM, tab.TAB1_NUMIDENT,
@@ -186,7 +187,6 @@ namespace ZvitServerDataPg
                                  tab.TAB1_OTK, tab.TAB1_EXP, tab.TAB1_SUM_MAX, tab.TAB1_LN,
                                  tab.TAB1_NM, tab.TAB1_FTN
                           FROM FP0406B01_TAB1 tab");
-            }
 
             return _daFP0406B01_TAB1;
         } // private NpgsqlDataAdapter daFP0406B01_TAB1
@@ -213,6 +213,7 @@ namespace ZvitServerDataPg
             if (_daFP0407B01_TAB1 == null)
             {
                 _daFP0407B01_TAB1 = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0407B01_TAB1,
                     @"SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM, tab.TAB1_NUMIDENT,
@@ -221,7 +222,6 @@ namespace ZvitServerDataPg
                                  tab.TAB1_NM, tab.TAB1_FTN, tab.TAB1_PAY_MNTH,
                                  tab.TAB1_PAY_YEAR, tab.TAB1_PAY_TP
                           FROM FP0407B01_TAB1 tab");
-            }
 
             return _daFP0407B01_TAB1;
         } // private NpgsqlDataAdapter daFP0407B01_TAB1
@@ -231,6 +231,7 @@ namespace ZvitServerDataPg
             if (_daFP0410B01_TAB1 == null)
             {
                 _daFP0410B01_TAB1 = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0410B01_TAB1,
                                       @"SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM,
@@ -238,7 +239,6 @@ namespace ZvitServerDataPg
                                  tab.TAB1_SUM, tab.TAB1_LN, tab.TAB1_NM, tab.TAB1_FTN,
                                  tab.TAB1_START_DT, tab.TAB1_STOP_DT
                           FROM FP0410B01_TAB1 tab");
-            }
             return _daFP0410B01_TAB1;
         } // private NpgsqlDataAdapter daFP0410B01_TAB1
 
@@ -247,6 +247,7 @@ namespace ZvitServerDataPg
             if (_daFP0405B01_MAIN == null)
             {
                 _daFP0405B01_MAIN = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0405B01_MAIN,
                     @"SELECT CODE, CARDCODE, RECNO, ID_OUT, PAGE_NUM, REP_NYEAR,
@@ -254,7 +255,6 @@ namespace ZvitServerDataPg
                                  FIRM_RUKINN, FIRM_BUH, FIRM_BUHINN, REP_NMONTH, REP_DATE,
                                  FIRM_PFUDEPT, REP_NAZV, REP_PERDAT, REP_PERTYP, PK, SK, KR
                           FROM FP0405B01_MAIN");
-            }
 
             return _daFP0405B01_MAIN;
         } // private NpgsqlDataAdapter daFP0405B01_MAIN
@@ -264,13 +264,13 @@ namespace ZvitServerDataPg
             if (_daFP0405B01_TAB1 == null)
             {
                 _daFP0405B01_TAB1 = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0405B01_TAB1,
                     @"SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_A1,
                              tab.TAB1_A2, tab.TAB1_A3, tab.TAB1_A4, tab.TAB1_A5,
                              tab.TAB1_A6, tab.TAB1_A7
                        FROM FP0405B01_TAB1 tab");
-            }
 
             return _daFP0405B01_TAB1;
         } // private NpgsqlDataAdapter daFP0405B01_TAB1
@@ -297,6 +297,7 @@ namespace ZvitServerDataPg
             if (_daFP0408B01_TAB1 == null)
             {
                 _daFP0408B01_TAB1 = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0408B01_TAB1,
                                       @"SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_A1, tab.TAB1_A2,
@@ -304,7 +305,6 @@ namespace ZvitServerDataPg
                                  tab.TAB1_LN, tab.TAB1_NM, tab.TAB1_FTN, tab.TAB1_A10, tab.TAB1_NORMZ,
                                  tab.TAB1_HH, tab.TAB1_MM, tab.TAB1_DAYS
                           FROM FP0408B01_TAB1 tab");
-            }
 
             return _daFP0408B01_TAB1;
         } // private NpgsqlDataAdapter daFP0408B01_TAB1
@@ -314,6 +314,7 @@ namespace ZvitServerDataPg
             if (_daFP0409B01_TAB1 == null)
             {
                 _daFP0409B01_TAB1 = new NpgsqlDataAdapter();
+            }
 
                 InitializeDataAdapter(con, ref _daFP0409B01_TAB1,
                                       @"SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM,
@@ -321,7 +322,6 @@ namespace ZvitServerDataPg
                                  tab.TAB1_SUM_MAX, tab.TAB1_LN, tab.TAB1_NM, tab.TAB1_FTN,
                                  tab.TAB1_START_DT, tab.TAB1_STOP_DT
                           FROM FP0409B01_TAB1 tab");
-            }
 
             return _daFP0409B01_TAB1;
         } // private NpgsqlDataAdapter daFP0409B01_TAB1
@@ -513,10 +513,6 @@ namespace ZvitServerDataPg
                         , con);
                     _CmdGetP04TabByINN.Add(map_key, cmd);
                 }
-                // The cached command is rebound to the caller's new connection on every call. It
-                // therefore has to be used under a lock until the caller's reader finishes, as
-                // GetP04TabByINN does.
-                cmd.Connection = con;
             }
             return cmd;
         }
@@ -2265,8 +2261,8 @@ namespace ZvitServerDataPg
         }
 
         /// <summary>
-        /// Counts rows for the card in any table with a valid name. An invalid name or any database
-        /// error gives 0, which cannot be told apart from an empty table.
+        /// Counts rows for the card in any table with a valid name. An invalid name gives 0, and
+        /// database errors are passed to the caller.
         /// </summary>
         public int GetRowsCount(long card_code, string table_name)
         {
@@ -2284,16 +2280,16 @@ namespace ZvitServerDataPg
                     if (ocnt == null) return 0;
                     retval = Convert.ToInt32(ocnt); 
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException epgEx)
                 {
-                    return 0;
+                    throw new Exception(epgEx.Message);
                 }
             }
             return retval;
         } // public int GetRowsCount
 
         /// <summary>
-        /// An invalid name or a database error gives an empty table with no columns.
+        /// An invalid name gives an empty table with no columns.
         /// </summary>
         public DataTable GetMainTable(long card_code, string table_name)
         {
@@ -2311,8 +2307,9 @@ namespace ZvitServerDataPg
                     retval.Load(rdr);
                     rdr.Close();
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException epgEx)
                 {
+                    throw new Exception(epgEx.Message);
                 }
             }
             return retval;
@@ -2320,7 +2317,7 @@ namespace ZvitServerDataPg
 
         /// <summary>
         /// Sets the start page number and ID_OUT on every row of the card in the named table.
-        /// Failures are swallowed, so callers get no signal.
+        /// Database errors are passed to the caller.
         /// </summary>
         public void UpdateStartPage(long card_code, long start_page, string table_name, object id_out)
         {
@@ -2337,8 +2334,9 @@ namespace ZvitServerDataPg
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException epgEx)
                 {
+                    throw new Exception(epgEx.Message);
                 }
             }
         } // public void UpdateStartPage
@@ -2397,7 +2395,7 @@ namespace ZvitServerDataPg
 
         /// <summary>
         /// Sums the FP0406B01 amounts per TAB1_ZO value for the card, ordered by TAB1_ZO. Errors
-        /// yield an empty table.
+        /// are passed to the caller.
         /// </summary>
         public DataTable GetTab6SumList(long card_code)
         {
@@ -2420,8 +2418,9 @@ namespace ZvitServerDataPg
                     dt.Load(rdr);
                     rdr.Close();
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException epgEx)
                 {
+                    throw new Exception(epgEx.Message);
                 }
             }
             return dt;
@@ -2775,6 +2774,7 @@ namespace ZvitServerDataPg
                 // values.
                 lock (cmd)
                 {
+                    cmd.Connection = con;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("pINN", inn);
                     cmd.Parameters.AddWithValue("pFormCode", formCode);

@@ -336,6 +336,31 @@ namespace Tests.ZvitServerData
             Assert.Equal(Folder + 1, reps.GetFormCodeByFileNameFromCardJrnl("zvit-1.xml"));
             Assert.Equal(-1, reps.GetFormCodeByFileNameFromCardJrnl("inshyi.xml"));
         }
+        /// <summary>A manager its caller keeps saves table 6 of the monthly personification twice: the adapter that its
+        /// first save disposed is built again.</summary>
+        [Fact]
+        public void TableSixIsSavedTwiceByOneManager()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM FP0406B01_TAB1 WHERE TAB1_NUMIDENT = '0854085408'");
+            var rows = new global::ZvitData.MonthPers.FP0406B01_TAB1DataTable();
+            using (var data = DataFactory.GetZInterface<IMonthPersData>())
+            {
+                foreach (string name in new[] { "Петренко", "Коваль" })
+                {
+                    System.Data.DataRow row = rows.NewRow();
+                    row["TAB1_NUMIDENT"] = "0854085408";
+                    row["TAB1_LN"] = name;
+                    rows.Rows.Add(row);
+                    data.UpdateFP0406B01_TAB1(rows);
+                }
+            }
+
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(2, db.FillTable(con, "SELECT TAB1_LN FROM FP0406B01_TAB1 WHERE TAB1_NUMIDENT = '0854085408'").Rows.Count);
+        }
+
         /// <summary>The organisation's users come as the chosen ones and every other user as the rest; the chosen ones saved back unchanged stay its users.</summary>
         [Fact]
         public void OrganisationsUsersAreTheChosenOnesAndStayItsUsersWhenSavedBack()
