@@ -358,7 +358,7 @@ namespace ZvitServerDataPg
             da.UpdateCommand.Parameters.Add(new NpgsqlParameter("R0G3S", NpgsqlTypes.NpgsqlDbType.Integer, 0, "R0G3S"));
             da.UpdateCommand.Parameters.Add(new NpgsqlParameter("R0G4", NpgsqlTypes.NpgsqlDbType.Double, 0, "R0G4"));
             da.UpdateCommand.Parameters.Add(new NpgsqlParameter("R0G5", NpgsqlTypes.NpgsqlDbType.Double, 0, "R0G5"));
-            da.UpdateCommand.Parameters.Add(new NpgsqlParameter("CODE", NpgsqlTypes.NpgsqlDbType.Integer, 0, "CODE"));
+            da.UpdateCommand.Parameters.Add(new NpgsqlParameter("CODE", NpgsqlTypes.NpgsqlDbType.Bigint, 0, "CODE"));
             da.UpdateCommand.Parameters.Add(new NpgsqlParameter("N4", NpgsqlTypes.NpgsqlDbType.Varchar, 0, "N4"));
             da.UpdateCommand.Parameters.Add(new NpgsqlParameter("A3_6", NpgsqlTypes.NpgsqlDbType.Double, 0, "A3_6"));
             da.UpdateCommand.Parameters.Add(new NpgsqlParameter("A3_7", NpgsqlTypes.NpgsqlDbType.Double, 0, "A3_7"));
@@ -509,6 +509,8 @@ namespace ZvitServerDataPg
                     FJ1201501_TAB1.TAB1_A120, 
                     COALESCE(FJ1201501_TAB1.TAB1_KM, 0 ) TAB1_KM, 
                     COALESCE(FJ1201501_TAB1.TAB1_D2, 0 ) TAB1_D2,
+                    FJ1201501_TAB1.TAB1_A73,
+                    FJ1201501_TAB1.TAB1_A83,
                     COALESCE(FJ1201501_TAB1.TAB1_CX, 0 ) TAB1_CX, 
                     COALESCE(FJ1201501_TAB1.TAB1_NA, 0 ) TAB1_NA 
                 FROM 
@@ -741,6 +743,12 @@ namespace ZvitServerDataPg
                     coalesce(FJ1201501_TAB2.TAB2_NREZ,0) TAB2_NREZ, 
                     coalesce(FJ1201501_TAB2.TAB2_WMDTYPE,1) TAB2_WMDTYPE, 
                     coalesce(FJ1201501_TAB2.TAB2_KOR,0) TAB2_KOR,
+                    FJ1201501_TAB2.TAB2_A5U,
+                    FJ1201501_TAB2.TAB2_WMDTYPE_STR,
+                    FJ1201501_TAB2.TAB2_LGOT,
+                    FJ1201501_TAB2.TAB2_A73,
+                    FJ1201501_TAB2.TAB2_A83,
+                    FJ1201501_TAB2.TAB2_CUSTDECDTR,
                     FJ1201501_TAB2.NAKLREG,
                     FJ1201501_TAB2.TAB2_A13, 
                     FJ1201501_TAB2.TAB2_TP, 

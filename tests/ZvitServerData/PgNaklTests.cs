@@ -124,6 +124,36 @@ namespace Tests.ZvitServerData
             Assert.Equal(new DateTime(2026, 3, 5), ds.FJ1201501_TAB1[1].TAB1_A2);
         }
 
+        /// <summary>As the grid of the register's received invoices edits a line (its second table): the line's number
+        /// changed and saved, the line read again keeps the values the grid does not show (its benefit code, its sum of
+        /// column 7.3).</summary>
+        [Fact]
+        public void ReceivedLineSavedKeepsItsOtherValues()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @r1", "r1", Rst1);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, TAB2_LGOT, TAB2_A73) VALUES (@r1, 1, '1', '14010100', 50)", "r1", Rst1);
+            }
+            INakl nakl = new Nakl();
+            var param = new DocNaklRstParam
+            {
+                IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, IsJur = true, FillFirstTable = false,
+                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }
+            };
+            NaklDS ds = nakl.GetDocNaklRstData_Portion(param);
+            ds.FJ1201501_TAB2[0].TAB2_A1 = "2";
+
+            nakl.SaveDocNaklRstData(ds);
+
+            NaklDS.FJ1201501_TAB2Row line = Assert.Single(nakl.GetDocNaklRstData_Portion(param).FJ1201501_TAB2);
+            Assert.Equal("2", line.TAB2_A1);
+            Assert.Equal("14010100", line.TAB2_LGOT);
+            Assert.Equal(50.0, line.TAB2_A73);
+        }
+
         /// <summary>As the register's view starts a new portion (UCDocNaklRstMain5.AddPortion): the new card's tables are
         /// cleared; as it deletes one (delportion): the portions left are numbered again from 1 in their order.</summary>
         [Fact]
