@@ -763,16 +763,19 @@ namespace ZvitServerDataPg
                             updCmd.Connection = con;
                             selCmd.Parameters["EDRPOU"].Value = partner["org_edrpou"];
                             NpgsqlDataReader reader = selCmd.ExecuteReader();
+                            bool adrFound = reader.Read();
+                            object adrCode = adrFound ? reader[0] : null;
+                            reader.Close();
                             // Only the first matching legal address is updated.
-                            if (reader.Read())
+                            if (adrFound)
                             {
-                                if (!reader.IsDBNull(0))
+                                if (adrCode != DBNull.Value)
                                 {
                                     updCmd.CommandText = "UPDATE HBPARTNERADR SET ZIP = :ZIP, ADDADDRESS = :ADDADDRESS WHERE CODE = :CODE";
                                     // Parameters are cleared so values left by the previous
                                     // command text do not carry over.
                                     updCmd.Parameters.Clear();
-                                    updCmd.Parameters.AddWithValue("CODE", reader[0]);
+                                    updCmd.Parameters.AddWithValue("CODE", adrCode);
                                     // A missing org_zip key writes NULL to ZIP instead of leaving
                                     // the old value in place.
                                     if (partner.ContainsKey("org_zip"))
@@ -801,15 +804,18 @@ namespace ZvitServerDataPg
                                                          INNER JOIN HBPARTNERGRP GRP ON GRP.CODE = P.IDPARTNERGRP AND GRP.IDORG = :IDORG
                                                          WHERE P.NUM = :EDRPOU AND P.ETALONDATE IS NULL";
                                     NpgsqlDataReader readPartnerExists = selPartnerExists.ExecuteReader();
-                                    if (readPartnerExists.Read())
+                                    bool partnerFound = readPartnerExists.Read();
+                                    object partnerCode = partnerFound ? readPartnerExists[0] : null;
+                                    readPartnerExists.Close();
+                                    if (partnerFound)
                                     {
-                                        if (!readPartnerExists.IsDBNull(0))
+                                        if (partnerCode != DBNull.Value)
                                         {
                                             // есть партнер, но нет адреса данного типа
                                             updCmd.CommandText = "INSERT INTO HBPARTNERADR (COUNTRY, JUR, IDPARTNER, ZIP, ADDADDRESS) "
                                                                + "VALUES (224, 1, :IDPARTNER, :ZIP, :ADDADDRESS)";
                                             updCmd.Parameters.Clear();
-                                            updCmd.Parameters.AddWithValue("IDPARTNER", readPartnerExists[0]);
+                                            updCmd.Parameters.AddWithValue("IDPARTNER", partnerCode);
                                             if (partner.ContainsKey("org_zip"))
                                             {
                                                 updCmd.Parameters.AddWithValue("ZIP", partner["org_zip"]);
@@ -822,7 +828,7 @@ namespace ZvitServerDataPg
                                             updCmd.ExecuteNonQuery();
                                         }
                                     }
-                                    // This reader is closed before the outer reader, so the
+                                    // This reader is already closed above, so the
                                     // connection has only one open reader at a time.
                                     readPartnerExists.Close();
                                 }

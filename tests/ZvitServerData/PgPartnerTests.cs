@@ -341,5 +341,41 @@ namespace Tests.ZvitServerData
             Assert.Equal("Хрещатик", partner.GetPartnerAdrFields(new[] { "STREETNAME" }, code, true)["STREETNAME"]);
             Assert.Equal(1, partner.ImportSpr(Org + 12, (int)grp, xml, 1L, false, System.Guid.Empty).DuplicateCount);
         }
+
+        /// <summary>
+        /// As the partners' details are fetched from the service of reference books (PartnerUtils hands them to
+        /// IPartner.UpdateParnerAdrInfo): a partner's legal address gets the postal code and the address, and a partner
+        /// without one gets a legal address made.
+        /// </summary>
+        [Fact]
+        public void FetchedAddressesAreWrittenToThePartnersLegalAddresses()
+        {
+            IPartner partner = new Partner();
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERADR WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Org + 13);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 13);
+            long grp = partner.CheckExistsPartnerGrp(Org + 13);
+            var ds = new PartnerDS();
+            foreach (string num in new[] { "44444444", "55555555" })
+            {
+                PartnerDS.HBPARTNERRow row = ds.HBPARTNER.NewHBPARTNERRow();
+                row.CODE = num == "44444444" ? -1 : -2;
+                row.IDPARTNERGRP = grp;
+                row.NUM = num;
+                ds.HBPARTNER.AddHBPARTNERRow(row);
+            }
+            partner.DataSetUpdate(ds);
+            long withAddress = partner.GetPartnerCodeByEDRPOU("44444444", null, Org + 13);
+            long without = partner.GetPartnerCodeByEDRPOU("55555555", null, Org + 13);
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERADR (IDPARTNER, JUR, ZIP) VALUES (@code, 1, '00000')", "code", withAddress);
+
+            partner.UpdateParnerAdrInfo(new System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>>
+            {
+                new System.Collections.Generic.Dictionary<string, string> { { "org_edrpou", "44444444" }, { "org_zip", "01001" }, { "org_city", "Київ" } },
+                new System.Collections.Generic.Dictionary<string, string> { { "org_edrpou", "55555555" }, { "org_zip", "02002" }, { "org_city", "Бровари" } },
+            }, Org + 13);
+
+            Assert.Equal("01001", partner.GetPartnerAdrFields(new[] { "ZIP" }, withAddress, true)["ZIP"]);
+            Assert.Equal("02002", partner.GetPartnerAdrFields(new[] { "ZIP" }, without, true)["ZIP"]);
+        }
     }
 }
