@@ -14,7 +14,7 @@ namespace ZvitServerDataPg
         NpgsqlDataAdapter _daPersVO = null;
         /// <summary>
         /// The adapter is built on the first call and cached in _daPersVO. Later calls get the same
-        /// instance, and its commands stay bound to the connection passed on that first call.
+        /// instance, with its commands rebound to the connection passed on each call.
         /// </summary>
         private NpgsqlDataAdapter daPersVO(NpgsqlConnection con)
         {
@@ -74,6 +74,10 @@ namespace ZvitServerDataPg
                 param2.SourceVersion = DataRowVersion.Original;
                 param2.SourceColumn = "code";
             }
+
+            _daPersVO.InsertCommand.Connection = con;
+            _daPersVO.UpdateCommand.Connection = con;
+            _daPersVO.DeleteCommand.Connection = con;
 
             return _daPersVO;
         }
@@ -233,7 +237,7 @@ namespace ZvitServerDataPg
                         NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
                         dt.Load(myReader);
                     }
-                    catch (NpgsqlException ) { }
+                    catch (NpgsqlException ) { throw; }
 
                     return dt;
                 }
@@ -271,7 +275,7 @@ namespace ZvitServerDataPg
                     NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
                     dt.Load(myReader);
                 }
-                catch (NpgsqlException ) { }
+                catch (NpgsqlException ) { throw; }
 
                 return dt;
             }
@@ -297,7 +301,7 @@ namespace ZvitServerDataPg
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch { }
+                catch { throw; }
             }
         }
         /// <summary>
@@ -326,7 +330,7 @@ namespace ZvitServerDataPg
                     NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
                     dt.Load(myReader);
                 }
-                catch (NpgsqlException ) { }
+                catch (NpgsqlException ) { throw; }
 
                 return dt;
             }
@@ -784,12 +788,9 @@ namespace ZvitServerDataPg
                 {
                     using (NpgsqlConnection con = DBConnect.NewConnect())
                     {
-                        // This using disposes the cached adapter at the end of the call, while
-                        // _daPersVO keeps referring to it.
-                        using (NpgsqlDataAdapter da = daPersVO(con))
-                        {
-                            da.Update(dt);
-                        }
+                        // The cached adapter stays in _daPersVO and is released in Dispose.
+                        NpgsqlDataAdapter da = daPersVO(con);
+                        da.Update(dt);
                     }
                 }
                 catch (NpgsqlException err)

@@ -87,6 +87,27 @@ namespace Tests.ZvitServerData
             Assert.Equal(new byte[] { 3 }, persons.GetPersonImage((int)code, true));
         }
 
+        /// <summary>A person of the payment lists (HBVO) is renamed twice through one data object, each save on its own connection.</summary>
+        [Fact]
+        public void PaymentListPersonIsRenamedTwiceThroughOneDataObject()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM HBVO WHERE IDORG = @org", "org", Org);
+            ZvData.DB.ExecuteNC("INSERT INTO HBVO (IDORG, NUM, NAME) VALUES (@org, '1', 'Ткач Ольга')", "org", Org);
+            using (IPersonSprData data = DataFactory.GetZInterface<IPersonSprData>())
+            {
+                DataTable list = data.GetPersonsVO(Org);
+                list.Rows[0]["NAME"] = "Ткач Ольга Іванівна";
+                data.UpdatePersVO(list);
+
+                list = data.GetPersonsVO(Org);
+                Assert.Equal("Ткач Ольга Іванівна", ((DataRow)Assert.Single(list.Rows))["NAME"]);
+                list.Rows[0]["NAME"] = "Ткач-Коваль Ольга Іванівна";
+                data.UpdatePersVO(list);
+            }
+            using (IPersonSprData data = DataFactory.GetZInterface<IPersonSprData>())
+                Assert.Equal("Ткач-Коваль Ольга Іванівна", ((DataRow)Assert.Single(data.GetPersonsVO(Org).Rows))["NAME"]);
+        }
+
         /// <summary>
         /// As the founders' book (UCShareholders, FormShareholder) adds a founder, changes and deletes him; Копіювати з
         /// попереднього періоду (FormSelectCopyPeriod) asks about the firm's founders only while it has one.
