@@ -472,8 +472,7 @@ namespace ZvitServerDataPg.RTFDoc
                     {
                         cmd.Parameters.AddWithValue("S_DOC_TYPE", (int)sDocType);
                     }
-                    // Any query failure is swallowed, and the caller receives an empty or partly
-                    // loaded table instead of an exception.
+                    // Any query failure is passed on to the caller as an exception.
                     try
                     {
                         using (NpgsqlDataReader reader = cmd.ExecuteReader(System.Data.CommandBehavior.Default))
@@ -483,7 +482,7 @@ namespace ZvitServerDataPg.RTFDoc
                     }
                     catch
                     {
-
+                        throw;
                     }
 
                 }
@@ -657,6 +656,7 @@ namespace ZvitServerDataPg.RTFDoc
                     {
                         pgsqlTransaction.Rollback();
                     }
+                    throw;
                 }
                 finally
                 {
@@ -881,6 +881,7 @@ namespace ZvitServerDataPg.RTFDoc
                     {
                         pgsqlTransaction.Rollback();
                     }
+                    throw;
                 }
                 finally
                 {
@@ -1188,10 +1189,9 @@ namespace ZvitServerDataPg.RTFDoc
 
 
                     }
-                    // ret is set before Commit. If Commit throws, the catch block does not reset
-                    // it, so a failed commit still returns true.
-                    ret = true;
+                    // ret is set after Commit, so a failed commit returns false.
                     pgsqlTransaction.Commit();
+                    ret = true;
                 }
                 catch (Exception)
                 {
@@ -3409,6 +3409,7 @@ namespace ZvitServerDataPg.RTFDoc
                     {
                         pgsqlTransaction.Rollback();
                     }
+                    throw;
                 }
                 finally
                 {
@@ -3528,7 +3529,7 @@ namespace ZvitServerDataPg.RTFDoc
 
         /// <summary>
         /// Saves the appointments and notes in one transaction after UpdatePrepare assigns keys
-        /// from their generators. An empty dataset returns at once, and errors are swallowed after
+        /// from their generators. An empty dataset returns at once, and errors are passed on after
         /// rollback.
         /// </summary>
         public RTFTmplDS UpdateRTFActivities(RTFTmplDS tmplDS)
@@ -3573,6 +3574,7 @@ namespace ZvitServerDataPg.RTFDoc
                     {
                         pgsqlTransaction.Rollback();
                     }
+                    throw;
                 }
                 finally
                 {
