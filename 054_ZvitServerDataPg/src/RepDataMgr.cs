@@ -397,6 +397,7 @@ namespace ZvitServerDataPg
 			}
 			catch
 			{
+				throw;
 			}
 
 			return subs;
@@ -409,7 +410,7 @@ namespace ZvitServerDataPg
 			#endregion
 
 			dataReader = null;
-			using( NpgsqlConnection conn = DBConnect.NewConnect() )
+			NpgsqlConnection conn = DBConnect.NewConnect();
 			{
 				dataCommand = conn.CreateCommand();
 			    StringBuilder buf = new StringBuilder();
@@ -425,11 +426,12 @@ namespace ZvitServerDataPg
 					((NpgsqlCommand)dataCommand).CommandText = buf.ToString();
 					((NpgsqlCommand)dataCommand).Parameters.Add( "pCARDCODE", NpgsqlDbType.Bigint );
 					((NpgsqlCommand)dataCommand).Parameters[ "pCARDCODE" ].Value = CardCode;
-					dataReader = ((NpgsqlCommand)dataCommand).ExecuteReader( CommandBehavior.Default );
+					dataReader = ((NpgsqlCommand)dataCommand).ExecuteReader( CommandBehavior.CloseConnection );
 				}
 				catch
 				{
 					state = false;
+					conn.Dispose();
 				}
 			}
 			return state;
@@ -460,6 +462,7 @@ namespace ZvitServerDataPg
 				{
 					if ( transaction != null )
                         transaction.Rollback();
+					throw;
 				}
             }
 		}
@@ -1653,6 +1656,8 @@ order by o.code";
 			
 			IDbConnection connection = DBConnect.NewConnect();
 			NpgsqlTransaction transaction = null;
+			try
+			{
 				transaction = ((NpgsqlConnection) connection).BeginTransaction();
 				foreach( DataTable tab in doc_ds.Tables )
 				{
@@ -1676,6 +1681,14 @@ order by o.code";
 				}
 
 				ClearCardTableDoc(doc_ds, (NpgsqlTransaction)transaction, card_code);
+			}
+			catch
+			{
+				if ( transaction != null )
+					transaction.Dispose();
+				connection.Dispose();
+				throw;
+			}
 
 			return transaction;
 		}
