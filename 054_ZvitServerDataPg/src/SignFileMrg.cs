@@ -384,7 +384,7 @@ A.UN_NAME_ID,  B.STATE_ID, C.STATENAME
             {
                 using (NpgsqlCommand cmd = cn.CreateCommand())
                 {
-                    cmd.CommandText = @"delete from CARDUREAD2 where DOCTYPE = 8 and DOCID in (select OPER_ID from SIGNFILE_OPER where SIGNFILE_M_ID = :id)";
+                    cmd.CommandText = @"delete from CARDDOCUREAD where DOCTYPE = 8 and DOCID in (select OPER_ID from SIGNFILE_OPER where SIGNFILE_M_ID = :id)";
                     cmd.Parameters.AddWithValue("id", signfile_m_id);
                     cmd.ExecuteNonQuery();
                 }
@@ -556,7 +556,7 @@ A.UN_NAME_ID,  B.STATE_ID, C.STATENAME
             {
                 using (NpgsqlCommand cmd = cn.CreateCommand())
                 {
-                    cmd.CommandText = "select FILENAME from SIGNFILE_M " +
+                    cmd.CommandText = "select NAME from SIGNFILE_M " +
                                       " where UN_NAME_ID = :guid";
                     cmd.Parameters.AddWithValue("guid", guid);
 
