@@ -170,11 +170,13 @@ namespace EvreTix.UniImport
 
                     foreach (ICell cell in headerRow.Cells)
                     {
-                        if (!string.IsNullOrEmpty(cell.StringCellValue))
+                        // A numeric header cell is read by its text form.
+                        string name = cell.CellType == CellType.Numeric ? cell.ToString() : cell.StringCellValue;
+                        if (!string.IsNullOrEmpty(name))
                         {
-                            // Headers are read through StringCellValue, so a duplicate name keeps
+                            // Headers are stored through the indexer, so a duplicate name keeps
                             // the type of its last cell instead of throwing, as Add would.
-                            columns[cell.StringCellValue] = cell.CellType == CellType.Numeric ? typeof(double).Name : typeof(string).Name;
+                            columns[name] = cell.CellType == CellType.Numeric ? typeof(double).Name : typeof(string).Name;
                         }
                     }
                 }
