@@ -1096,7 +1096,7 @@ namespace EvreTix.WebChat
                                 }));
                                 foreach (var item in items)
                                 {
-                                    if (form.lastId < item.Id)
+                                    if (form.lastId < item.Id && !item.IsMyMessage)
                                     {
                                         form.lastId = item.Id;
                                     }
