@@ -296,7 +296,7 @@ namespace EvreTix.UniImport
                     // проверяет если такой UItableIdx не был использован ранее
                     Boolean isUsed = false;
                     // A table already claimed by another file cannot be reused: the file then
-                    // counts as not matching and the search stops.
+                    // goes on to the next table.
                     foreach (FileNamesSrv srv in uidPrms.LstFileNames)
                     {
                         if (srv.UITableIndex == UITableIndex) { isUsed = true; break; }
@@ -310,7 +310,7 @@ namespace EvreTix.UniImport
                     else
                     {
                         IsThisTable = false;
-                        break;
+                        continue;
                     }
                 }
             }
