@@ -78,7 +78,8 @@ namespace EvreTix.WebSupport2
         private Thread _DownloadVBTh = null;
         private void DownloadNewsVB()
         {
-            if (_DownloadVBTh != null && !_DownloadVBTh.Join(0)) return;
+            var downloadTh = _DownloadVBTh;
+            if (downloadTh != null && !downloadTh.Join(0)) return;
             _DownloadVBTh = new Thread(DownloadNewsVBTh);
             _DownloadVBTh.Start();
         }
@@ -94,7 +95,7 @@ namespace EvreTix.WebSupport2
             try
             {
                 if (!IsDisposed)
-                    Invoke(new MethodInvoker(GetNewsFromDbVB));
+                    Invoke(new MethodInvoker(() => { if (!_SearchMode) GetNewsFromDbVB(); }));
             }
             catch (ObjectDisposedException) { }
             catch (InvalidOperationException) { }
