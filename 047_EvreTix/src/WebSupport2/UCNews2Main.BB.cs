@@ -194,7 +194,7 @@ namespace EvreTix.WebSupport2
                     // only after the join below.
                     wsp.FindNews(key, ZvitClientInterface.Client.Globals.UserID, ref _FoundNewsBB);
                 }
-                catch (Exception ex) { Logger.LogException(ex); }
+                catch (Exception ex) { _FoundNewsBB = null; Logger.LogException(ex); }
             });
             thread.Start();
 
