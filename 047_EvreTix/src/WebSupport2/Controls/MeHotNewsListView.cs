@@ -159,9 +159,7 @@ namespace EvreTix.WebSupport2.Controls
     {
       CalcItemsSize();
       SetControlHeight();
-      // Reading Handle creates the handle if there is none yet, so this check does not skip
-      // painting on a control without a handle.
-      if (Handle != IntPtr.Zero)
+      if (IsHandleCreated)
       {
         Invalidate();
         Update();
