@@ -188,14 +188,10 @@ namespace EvreTix.WebSupport2.Controls
     {
       ClearItems(true);
     }
-    /// <summary>
-    /// Touching Handle creates the window if it does not exist yet, so this comparison never skips
-    /// Invalidate.
-    /// </summary>
     public void ClearItems(bool reapint)
     {
       _Items.Clear();
-      if (this.Handle != IntPtr.Zero)
+      if (this.IsHandleCreated)
         this.Invalidate();
       if (reapint)
         Repaint();
@@ -230,7 +226,7 @@ namespace EvreTix.WebSupport2.Controls
           item.FirstInDay = false;
         }
       }
-      if (this.Handle != IntPtr.Zero)
+      if (this.IsHandleCreated)
         this.Invalidate();
       if (repaint)
         Repaint();
@@ -286,7 +282,7 @@ namespace EvreTix.WebSupport2.Controls
     {
       CalcItemsSize();
       SetControlHeight();
-      if (this.Handle != IntPtr.Zero)
+      if (this.IsHandleCreated)
         Invalidate();
     }
 
