@@ -167,11 +167,10 @@ namespace EvreTix.WebSupport2.Controls
 
 		/// <summary>
 		/// Hit test over card bodies only: a point in the 12-pixel gap below a card returns null.
-		/// Padding.Top is not added here.
 		/// </summary>
 		private InternalListItem GetItemAt(Point pt)
 		{
-			int y = 0;
+			int y = Padding.Top;
 			foreach (InternalListItem item in _Items)
 			{
 				int i_h = item.ItemHeight + 12;
