@@ -330,11 +330,11 @@ namespace EvreTix.WebSupport2.Controls
     }
 
     /// <summary>
-    /// Hit test that ignores Padding.Top and the 12-pixel gaps, so a click in a gap returns null.
+    /// Hit test that ignores the 12-pixel gaps, so a click in a gap returns null.
     /// </summary>
     private InternalListItem GetItemAt(Point pt)
     {
-      int yPos = 0;
+      int yPos = this.Padding.Top;
       foreach (MeNewsCalInternalListView.InternalListItem item in _Items)
       {
         int height = item.ItemHeight + 12;
