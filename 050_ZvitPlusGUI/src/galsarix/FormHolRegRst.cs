@@ -63,8 +63,12 @@ namespace ZvitPlusGUI.galsarix
             ICldr objCldr = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ICldr)) as ICldr;
             // GetChanges() collects every pending change in the whole table, not just this row. It
             // returns null when the table has none.
-            objCldr.UpdateCalHoliday(inOutRowView.Row.Table.GetChanges());
-            inOutRowView.Row.Table.AcceptChanges();
+            DataTable changes = inOutRowView.Row.Table.GetChanges();
+            if (changes != null)
+            {
+                objCldr.UpdateCalHoliday(changes);
+                inOutRowView.Row.Table.AcceptChanges();
+            }
         }
 
         //===========================================
