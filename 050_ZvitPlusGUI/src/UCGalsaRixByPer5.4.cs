@@ -517,7 +517,11 @@ namespace ZvitPlusGUI
                     string charcode = this.CurFormCode > 0 ? ObjHelper.GetReps.GetCHARCODEByFormCode(this.CurFormCode) : string.Empty;
                     bool visibleFlag = (this.IsSMKORDoc(risk_packetCHARCODE) || this.IsSMKORDoc(charcode)) && EvreTix.ArchiveMngr.UCArchiveMngr.CheckConnection();
                     tool.SharedProps.Visible = visibleFlag;
-                    tool.SharedProps.Enabled = visibleFlag && !hideRowCommands && (int)ultraGrid1.ActiveRow.GetCellValue("ISARCHIVE") == 0
+                    tool.SharedProps.Enabled = visibleFlag && !hideRowCommands
+                         && (!ultraGrid1.ActiveRow.Band.Columns.Exists("ISARCHIVE")
+                             || ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value == null
+                             || ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value == DBNull.Value
+                             || Convert.ToInt64(ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value) == 0)
                          && (this.CurSendStt == (int)DocSendStt.Sent_To_IC || this.CurSendStt == (int)DocSendStt.Processed_Background_Agent)
                          && SubSystemAccess.IsAccess(SubSystems.DocInput, Adm.SettingsType.RisksDocArchivationNoConnectionIgnore, false);
                 }
