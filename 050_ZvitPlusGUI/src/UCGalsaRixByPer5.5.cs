@@ -102,7 +102,7 @@ namespace ZvitPlusGUI
                 }
 
                 var charcode = row.Cells["CHARCODE"].Value.ToString();
-                if (!IsSMKORDoc(charcode) || Convert.ToInt32(row.Cells["SENDSTT"].Value) != 0)
+                if (!IsSMKORDoc(charcode) || row.Cells["SENDSTT"].Value is null or DBNull || Convert.ToInt32(row.Cells["SENDSTT"].Value) != 0)
                 {
                     continue;
                 }
@@ -189,8 +189,12 @@ namespace ZvitPlusGUI
             foreach (var row in selectedRows) // формуємо структуру: репорт - звіти
             {
                 var code = Convert.ToInt64(row.GetCellValue("CODE"));
+                if (row.Cells["SENDSTT"].Value is null or DBNull)
+                {
+                    continue;
+                }
                 var sendStt = (DocSendStt)Convert.ToInt32(row.Cells["SENDSTT"].Value);
-                var isarchive = Convert.ToInt32(row.Cells["ISARCHIVE"]?.Value) == 1;
+                var isarchive = row.Cells["ISARCHIVE"]?.Value is not null and not DBNull && Convert.ToInt32(row.Cells["ISARCHIVE"].Value) == 1;
                 // Skips a code already taken as a package key or as one of a package's reports.
                 // Selecting a package together with its reports therefore archives each card once.
                 if (repStructure.ContainsKey(code) || repStructure.Values.Any(x => x.Contains(code)) || sendStt != DocSendStt.SendOutsideGood &&
