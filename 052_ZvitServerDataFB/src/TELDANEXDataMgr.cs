@@ -556,13 +556,25 @@ namespace ZvitServerDataFB
 			using(FbConnection cnn = DBConnect.NewConnect())
 			{
 				daFINDANI.SelectCommand.Connection = cnn;
-				// Replaces the shared select text and parameters permanently, so later fills
-				// through daFINDANI run this filtered query.
+				string selectText = daFINDANI.SelectCommand.CommandText;
+				FbParameter[] selectParams = new FbParameter[daFINDANI.SelectCommand.Parameters.Count];
+				daFINDANI.SelectCommand.Parameters.CopyTo(selectParams, 0);
+				// Replaces the shared select text and parameters for this fill. The finally block
+				// restores them, so a later GetFINDANI finds its IDORG and PerType parameters again.
 				daFINDANI.SelectCommand.CommandText = "SELECT * FROM FINDANI WHERE CARDCODE = @CARDCODE";
 				daFINDANI.SelectCommand.Parameters.Clear();
 				daFINDANI.SelectCommand.Parameters.AddWithValue("CARDCODE", cardCode);
 
-				daFINDANI.Fill(ds.FINDANI);
+				try
+				{
+					daFINDANI.Fill(ds.FINDANI);
+				}
+				finally
+				{
+					daFINDANI.SelectCommand.CommandText = selectText;
+					daFINDANI.SelectCommand.Parameters.Clear();
+					daFINDANI.SelectCommand.Parameters.AddRange(selectParams);
+				}
 			}
 
 			return ds.FINDANI; 

@@ -331,6 +331,37 @@ namespace Tests.ZvitServerData
             }
         }
 
+        /// <summary>One card's individual data (GetFINDANIByCardCode) and then the period's list (GetFINDANI).</summary>
+        [Fact]
+        public void TheIndividualDataOfAPeriodAreListedAfterOneCardsWereRead()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var period = new DateTime(2026, 12, 1);
+            var cards = new long[1];
+            using (DbConnection con = db.NewConnect())
+            {
+                cards[0] = db.Gen_Id(con, "GEN_CARD_ID");
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM) VALUES (@code, @org, 5, @pd, 946)",
+                    "code", cards[0], "org", Org, "pd", period);
+                db.Execute(con, "INSERT INTO FINDANI (CARDCODE, KPU_INN) VALUES (@card, '0000000001')", "card", cards[0]);
+            }
+            try
+            {
+                var pfu = Create<IPFUData>("TELDANEXDataMgr");
+                Assert.Single(pfu.GetFINDANIByCardCode(cards[0]).Rows);
+                Assert.Equal("0000000001", Assert.Single(pfu.GetFINDANI(Org, 5, period).Rows.Cast<DataRow>())["KPU_INN"]);
+            }
+            finally
+            {
+                using (DbConnection con = db.NewConnect())
+                    foreach (long card in cards)
+                    {
+                        db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE = @card", "card", card);
+                        db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                    }
+            }
+        }
+
         /// <summary>A reference's header read by its card (GetFSPP_MAINByCardCode) leaves the list of all headers
         /// (GetFSPP_MAIN) whole.</summary>
         [Fact]
