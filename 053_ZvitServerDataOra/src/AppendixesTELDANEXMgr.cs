@@ -780,7 +780,7 @@ namespace ZvitServerDataOra
                     _all = $@" select * from(select 2 as ID, frm.CODE as FORMCODE, frm.NAME, frm.CHARCODE, crd.CODE as CARDCODE, crd.MODDATE, crd.STATUS, crd.SENDSTT, main.FORM_TYPE, crd.IDPARENT
                                              from FORM frm
                                              left join CARD crd on crd.FORM = frm.CODE
-                                             left join FE0505D_MAIN main on main.CARDCODE = crd.CODE
+                                             left join FE0701D_MAIN main on main.CARDCODE = crd.CODE
                                              where frm.CODE = :tab1FormCode
                                              and crd.IDORG = :idorg
                                              and crd.PERTYPE = :pertype
