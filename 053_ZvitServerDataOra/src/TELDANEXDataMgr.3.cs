@@ -68,7 +68,7 @@ namespace ZvitServerDataOra
  AND (FSPP_MAIN.pn = :PN)
  AND (CARD.""FORM"" = :FORM)
  AND (CARD.PERTYPE = :PerType)
- /*AND_FILTER */
+ /*AND_FILTER*/
  AND (CARD.IDORG = :IDOrg)
  AND (CARD.""FORM"" = ""FORM"".CODE)
  ORDER BY 3";
