@@ -413,7 +413,7 @@ namespace ZvitServerDataPg
  AND (FSPP_MAIN.pn = :PN) 
  AND (CARD.FORM = :FORM) 
  AND (CARD.PERTYPE = :PerType)
- /*AND_FILTER */
+ /*AND_FILTER*/
  AND (CARD.IDORG = :IDOrg) 
  AND (CARD.FORM = FORM.CODE)
  ORDER BY 3";
