@@ -1343,7 +1343,7 @@ namespace ZvitServerDataFB
                                                         END
                                                  END DBEG, 
                                              CASE WHEN 
-                                                    COALESCE(pe.DATEEND, '01.01.1900') < COALESCE(p.DATEEND, '01.01.1900') THEN 
+                                                    COALESCE(pe.DATEEND, CAST (@pDEnd as DATE)) < COALESCE(p.DATEEND, CAST (@pDEnd as DATE)) THEN 
                                                         CASE WHEN COALESCE(pe.DATEEND, '01.01.1900') < CAST (@pDEnd as DATE) THEN EXTRACT(DAY FROM COALESCE(pe.DATEEND,CAST (@pDEnd as DATE)))
                                                         ELSE EXTRACT(DAY FROM CAST (@pDEnd as DATE))
                                                         END
