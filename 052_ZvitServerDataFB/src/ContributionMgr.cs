@@ -1374,8 +1374,9 @@ namespace ZvitServerDataFB
                                         COALESCE(p.SPD,0) = 0
                                     ORDER BY p.LASTNAME, p.FIRSTNAME, p.MIDDLENAME";
             using (FbConnection conn = DBConnect.NewConnect())
+            using (FbTransaction tx = conn.BeginTransaction())
             {
-                using (FbCommand cmd = new FbCommand(selectCommand, conn))
+                using (FbCommand cmd = new FbCommand(selectCommand, conn, tx))
                 {
                     cmd.Parameters.AddWithValue("pidorg", idorg);
                     cmd.Parameters.AddWithValue("pDEnd", dEnd);
@@ -1390,6 +1391,7 @@ namespace ZvitServerDataFB
                         cmde.CommandText = @" INSERT INTO FE0407C01_TAB1 (CARDCODE, RECNO, NUMIDENT, LN, NM, FTN, UKR_GROMAD, C_PID, START_DT , STOP_DT, DT_NAK, NUM_NAK) 
                                                 VALUES(@CARDCODE, @RECNO, @NUMIDENT, @LN, @NM, @FTN, @UKR_GROMAD, @C_PID, @START_DT, @STOP_DT, @DT_NAK, @NUM_NAK)";
                         cmde.Connection = conn;
+                        cmde.Transaction = tx;
                         // create a sample parameter  
                         cmde.Parameters.Add("CARDCODE", FbDbType.Integer);
                         cmde.Parameters.Add("RECNO", FbDbType.Integer);
@@ -1407,41 +1409,41 @@ namespace ZvitServerDataFB
 
                         try
                         {
-                        while (reader.Read())
-                        {
-                            // The old rows of the card are deleted only when the first source row
-                            // arrives. An empty selection therefore keeps the previous contents
-                            // rather than leaving an empty table.
-                            if (!res)
+                            while (reader.Read())
                             {
-                                res = true;
-                                using (FbCommand cmd1 = new FbCommand(@"DELETE FROM FE0407C01_TAB1 WHERE CARDCODE = @cardcode", conn))
+                                // The old rows of the card are deleted only when the first source row
+                                // arrives. An empty selection therefore keeps the previous contents
+                                // rather than leaving an empty table.
+                                if (!res)
                                 {
-                                    cmd1.Parameters.AddWithValue("cardcode", cardcode);
-                                    cmd1.ExecuteNonQuery();
+                                    res = true;
+                                    using (FbCommand cmd1 = new FbCommand(@"DELETE FROM FE0407C01_TAB1 WHERE CARDCODE = @cardcode", conn, tx))
+                                    {
+                                        cmd1.Parameters.AddWithValue("cardcode", cardcode);
+                                        cmd1.ExecuteNonQuery();
+                                    }
                                 }
-                            }
-                            cmde.Parameters["CARDCODE"].Value = cardcode;
-                            // RECNO starts at 0 and goes up by one for each inserted row, in the
-                            // name order of the query.
-                            cmde.Parameters["RECNO"].Value = recno;
-                            // Only when teldanex is set is the identification number passed through
-                            // ZMonthPersValidate.FormatINN. Otherwise the upper-cased value is
-                            // stored as read.
-                            cmde.Parameters["NUMIDENT"].Value = teldanex ? ZMonthPersValidate.FormatINN(reader[0]) : reader[0];
-                            cmde.Parameters["LN"].Value = reader[1];
-                            cmde.Parameters["NM"].Value = reader[2];
-                            cmde.Parameters["FTN"].Value = reader[3];
-                            cmde.Parameters["UKR_GROMAD"].Value = reader[4];
-                            cmde.Parameters["C_PID"].Value = reader[5];
-                            cmde.Parameters["START_DT"].Value = reader[6];
-                            cmde.Parameters["STOP_DT"].Value = reader[7];
-                            cmde.Parameters["DT_NAK"].Value = reader[8];
-                            cmde.Parameters["NUM_NAK"].Value = reader[9];
+                                cmde.Parameters["CARDCODE"].Value = cardcode;
+                                // RECNO starts at 0 and goes up by one for each inserted row, in the
+                                // name order of the query.
+                                cmde.Parameters["RECNO"].Value = recno;
+                                // Only when teldanex is set is the identification number passed through
+                                // ZMonthPersValidate.FormatINN. Otherwise the upper-cased value is
+                                // stored as read.
+                                cmde.Parameters["NUMIDENT"].Value = teldanex ? ZMonthPersValidate.FormatINN(reader[0]) : reader[0];
+                                cmde.Parameters["LN"].Value = reader[1];
+                                cmde.Parameters["NM"].Value = reader[2];
+                                cmde.Parameters["FTN"].Value = reader[3];
+                                cmde.Parameters["UKR_GROMAD"].Value = reader[4];
+                                cmde.Parameters["C_PID"].Value = reader[5];
+                                cmde.Parameters["START_DT"].Value = reader[6];
+                                cmde.Parameters["STOP_DT"].Value = reader[7];
+                                cmde.Parameters["DT_NAK"].Value = reader[8];
+                                cmde.Parameters["NUM_NAK"].Value = reader[9];
 
-                            cmde.ExecuteNonQuery();
-                            recno += 1;
-                        }
+                                cmde.ExecuteNonQuery();
+                                recno += 1;
+                            }
                         }
                         finally
                         {
@@ -1450,6 +1452,7 @@ namespace ZvitServerDataFB
                         }
                     }                
                 }
+                tx.Commit();
             }
             return res;
         }
