@@ -143,8 +143,8 @@ namespace ZvitServerDataFB
                             cmdu.Parameters.RemoveAt("year");
 
 
-                            cmdu.CommandText = "INSERT INTO CALFORMS (TYPE, PTYPE, PDATE, SDATE, STATUS, FORM, BDATE) "
-                               + " VALUES(@TYPE, @PTYPE, @PDATE, @SDATE, @STATUS, @FORM, @BDATE)";
+                            cmdu.CommandText = "INSERT INTO CALFORMS (TYPE, PTYPE, PDATE, SDATE, STATUS, FORM, BDATE, IDTASK) "
+                               + " VALUES(@TYPE, @PTYPE, @PDATE, @SDATE, @STATUS, @FORM, @BDATE, @IDTASK)";
                             cmdu.Parameters.Add("PTYPE", FbDbType.Integer);
                             cmdu.Parameters.Add("IDTASK", FbDbType.Integer);
                             
@@ -161,6 +161,7 @@ namespace ZvitServerDataFB
                                 {
                                     cmdu.Parameters["PTYPE"].Value = dr["PTYPE"];
                                     cmdu.Parameters["FORM"].Value = dr["FORM"];
+                                    cmdu.Parameters["IDTASK"].Value = dr["IDTASK"];
 
                                     // AddYears maps 29 February onto 28 February in a non-leap
                                     // year.
