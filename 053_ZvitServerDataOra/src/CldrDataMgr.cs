@@ -109,8 +109,8 @@ namespace ZvitServerDataOra
           co.Parameters.AddWithValue("year", currYear);
           co.ExecuteNonQuery();
           co.Parameters.RemoveAt("year");
-          co.CommandText = "INSERT INTO CALFORMS (TYPE, PTYPE, PDATE, SDATE, STATUS, FORM, BDATE) "
-                           + "VALUES(:TYPE, :PTYPE, :PDATE, :SDATE, :STATUS, :FORM, :BDATE)";
+          co.CommandText = "INSERT INTO CALFORMS (TYPE, PTYPE, PDATE, SDATE, STATUS, FORM, BDATE, IDTASK) "
+                           + "VALUES(:TYPE, :PTYPE, :PDATE, :SDATE, :STATUS, :FORM, :BDATE, :IDTASK)";
           co.Parameters.Add("PTYPE", OracleDbType.Number);
           co.Parameters.Add("IDTASK", OracleDbType.Number);
           co.Parameters.AddWithValue("TYPE", 0);
@@ -128,6 +128,7 @@ namespace ZvitServerDataOra
             {
               co.Parameters["PTYPE"].Value = r["PTYPE"];
               co.Parameters["FORM"].Value = r["FORM"];
+              co.Parameters["IDTASK"].Value = r["IDTASK"];
               // AddYears moves 29 Feb to 28 Feb in a non-leap year. PDATE keeps its shifted date;
               // only SDATE and BDATE are moved onto working days.
               DateTime pdate = Convert.ToDateTime(r["PDATE"]).AddYears(1);
