@@ -191,6 +191,7 @@ namespace ZvitServerDataOra {
             if ((_daFP0407B01_TAB1 == null))
             {
                 _daFP0407B01_TAB1 = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0407B01_TAB1,
                     "SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM, tab.TAB1_NUMIDENT,\r\n" +
                     "                                 tab.TAB1_ZO, tab.TAB1_ZIC, tab.TAB1_SUM_TOTAL, tab.TAB1_SUM_INS,\r\n" +
@@ -198,7 +199,6 @@ namespace ZvitServerDataOra {
                     "                                 tab.TAB1_NM, tab.TAB1_FTN, tab.TAB1_PAY_MNTH,\r\n" +
                     "                                 tab.TAB1_PAY_YEAR, tab.TAB1_PAY_TP\r\n" +
                     "                          FROM FP0407B01_TAB1 tab");
-            }
             return _daFP0407B01_TAB1;
         }
 
@@ -240,12 +240,12 @@ namespace ZvitServerDataOra {
             if ((_daFP0405B01_TAB1 == null))
             {
                 _daFP0405B01_TAB1 = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0405B01_TAB1,
                     "SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_A1,\r\n" +
                     "                             tab.TAB1_A2, tab.TAB1_A3, tab.TAB1_A4, tab.TAB1_A5,\r\n" +
                     "                             tab.TAB1_A6, tab.TAB1_A7\r\n" +
                     "                       FROM FP0405B01_TAB1 tab");
-            }
             return _daFP0405B01_TAB1;
         }
 
@@ -272,13 +272,13 @@ namespace ZvitServerDataOra {
             if ((_daFP0408B01_TAB1 == null))
             {
                 _daFP0408B01_TAB1 = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0408B01_TAB1,
                     "SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_A1, tab.TAB1_A2,\r\n" +
                     "                                 tab.TAB1_A3, tab.TAB1_A4, tab.TAB1_A5, tab.TAB1_A6, tab.TAB1_A9,\r\n" +
                     "                                 tab.TAB1_LN, tab.TAB1_NM, tab.TAB1_FTN, tab.TAB1_A10, tab.TAB1_NORMZ,\r\n" +
                     "                                 tab.TAB1_HH, tab.TAB1_MM, tab.TAB1_DAYS\r\n" +
                     "                          FROM FP0408B01_TAB1 tab");
-            }
             return _daFP0408B01_TAB1;
         }
 
@@ -288,13 +288,13 @@ namespace ZvitServerDataOra {
             if ((_daFP0409B01_TAB1 == null))
             {
                 _daFP0409B01_TAB1 = new Devart.Data.Oracle.OracleDataAdapter();
+            }
                 InitializeDataAdapter(con, ref _daFP0409B01_TAB1,
                     "SELECT tab.CODE, tab.CARDCODE, tab.RECNO, tab.TAB1_ROWNUM,\r\n" +
                     "                                 tab.TAB1_NUMIDENT, tab.TAB1_ZO, tab.TAB1_ZIC, tab.TAB1_SUM,\r\n" +
                     "                                 tab.TAB1_SUM_MAX, tab.TAB1_LN, tab.TAB1_NM, tab.TAB1_FTN,\r\n" +
                     "                                 tab.TAB1_START_DT, tab.TAB1_STOP_DT\r\n" +
                     "                          FROM FP0409B01_TAB1 tab");
-            }
             return _daFP0409B01_TAB1;
         }
 
