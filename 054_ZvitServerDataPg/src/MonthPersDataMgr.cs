@@ -1334,7 +1334,7 @@ namespace ZvitServerDataPg
                             else
                             {
                                 // No header exists yet, so one is created. FORM_TYPE is written as
-                                // 1 whatever formtype was passed, and company details come from
+                                // the formtype passed, and company details come from
                                 // the first row of dt_Sys_Fields. That table must hold at least
                                 // one row, or the Rows[0] access throws.
                                 cmdx.CommandText = "INSERT INTO FP0405B01_MAIN " +
@@ -1372,7 +1372,7 @@ namespace ZvitServerDataPg
 
                                 cmdx.Parameters.AddWithValue("CARDCODE", cardcode);
                                 cmdx.Parameters.AddWithValue("REP_NYEAR", perdate.Year);
-                                cmdx.Parameters.AddWithValue("FORM_TYPE", (int)1);
+                                cmdx.Parameters.AddWithValue("FORM_TYPE", formtype);
                                 cmdx.Parameters.AddWithValue("FIRM_NAME", dt_Sys_Fields.Rows[0]["FIRM_NAME"]);
                                 cmdx.Parameters.AddWithValue("FIRM_EDRPOU", dt_Sys_Fields.Rows[0]["FIRM_EDRPOU"]);
                                 cmdx.Parameters.AddWithValue("FIRM_RUK", dt_Sys_Fields.Rows[0]["FIRM_RUK"]);
