@@ -1295,9 +1295,8 @@ namespace ZvitServerDataOra {
                                                         " :REP_PERTYP)";
                                 cmdread1.Parameters.AddWithValue("CARDCODE", cardcode);
                                 cmdread1.Parameters.AddWithValue("REP_NYEAR", perdate.Year);
-                                // A newly created Table 5 header always gets FORM_TYPE 1, whatever
-                                // formtype the caller passed.
-                                cmdread1.Parameters.AddWithValue("FORM_TYPE", 1);
+                                // A newly created Table 5 header gets the formtype the caller passed.
+                                cmdread1.Parameters.AddWithValue("FORM_TYPE", formtype);
                                 cmdread1.Parameters.AddWithValue("FIRM_NAME", dt_Sys_Fields.Rows[0]["FIRM_NAME"]);
                                 cmdread1.Parameters.AddWithValue("FIRM_EDRPOU", dt_Sys_Fields.Rows[0]["FIRM_EDRPOU"]);
                                 cmdread1.Parameters.AddWithValue("FIRM_RUK", dt_Sys_Fields.Rows[0]["FIRM_RUK"]);
