@@ -2438,8 +2438,8 @@ namespace ZvitServerDataFB
             }
         }
         /// <summary>
-        /// Returns all columns of the named table for one card. A rejected name or a provider error
-        /// yields an empty table with no columns.
+        /// Returns all columns of the named table for one card. A rejected name yields an empty
+        /// table with no columns; provider errors are rethrown as a plain Exception.
         /// </summary>
         public DataTable GetMainTable(long card_code, string table_name)
         {
@@ -2457,8 +2457,9 @@ namespace ZvitServerDataFB
                     dt.Load(rd);
                     rd.Close();
                 }
-                catch (FbException)
+                catch (FbException ex)
                 {
+                    throw new Exception(ex.Message);
                 }
             }
             return dt;
@@ -2532,8 +2533,8 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
-        /// Totals the row sums of the card per TAB1_ZO, ordered by TAB1_ZO. Errors yield an empty
-        /// table.
+        /// Totals the row sums of the card per TAB1_ZO, ordered by TAB1_ZO. Provider errors are
+        /// rethrown as a plain Exception.
         /// </summary>
         public DataTable GetTab6SumList(long card_code)
         {
@@ -2556,8 +2557,9 @@ namespace ZvitServerDataFB
                     dt.Load(rd);
                     rd.Close();
                 }
-                catch (FbException)
+                catch (FbException ex)
                 {
+                    throw new Exception(ex.Message);
                 }
             }
             return dt;
