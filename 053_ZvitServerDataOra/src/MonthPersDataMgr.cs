@@ -2351,6 +2351,7 @@ namespace ZvitServerDataOra {
                     }
                     catch (OracleException)
                     {
+                        throw;
                     }
                 }
             }
@@ -2635,6 +2636,7 @@ namespace ZvitServerDataOra {
                     }
                     catch (Devart.Data.Oracle.OracleException)
                     {
+                        throw;
                     }
                 }
             }
