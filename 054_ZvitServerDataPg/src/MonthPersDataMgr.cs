@@ -2750,8 +2750,9 @@ namespace ZvitServerDataPg
                     dt.Load(rdr);
                     rdr.Close();
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException epgEx)
                 {
+                    throw new Exception(epgEx.Message);
                 }
             }
             return dt;
