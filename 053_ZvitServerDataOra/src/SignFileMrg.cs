@@ -533,7 +533,7 @@ A.UN_NAME_ID,  B.STATE_ID, C.STATENAME
             {
                 using (OracleCommand cmd = conn.CreateCommand())
                 {
-                    cmd.CommandText = "select FILENAME from SIGNFILE_M " +
+                    cmd.CommandText = "select NAME from SIGNFILE_M " +
                                         " where UN_NAME_ID = :guid";
 
                     cmd.Parameters.AddWithValue("guid", guid);
