@@ -410,10 +410,11 @@ namespace ZvitServerDataOra
                             }
                             else
                             {
-                                // The deadline uses the requested period's year with the stored
-                                // month (TERMMON) and day (TEMDAY). A stored day that does not
-                                // exist in that month throws here and stops the whole grid.
-                                tempTermDate = new DateTime(perDate.Year,
+                                // The deadline uses the stored month (TERMMON) and day (TEMDAY),
+                                // in the next year when that month comes before the period's
+                                // month. A stored day that does not exist in that month throws
+                                // here and stops the whole grid.
+                                tempTermDate = new DateTime(perDate.Year + (dr.GetInt16(6) < perDate.Month ? 1 : 0),
                                                             dr.GetInt16(6),
                                                             dr.GetInt16(5));
                             }
