@@ -728,10 +728,9 @@ namespace ZvitServerDataPg
               }
               else
               {
-                // This date is built in the reporting period's year, so a deadline whose month is
-                // earlier than the period month still lands in that same year. A day not valid for
-                // the month throws and aborts the whole read.
-                termDate = new DateTime( perDate.Year, reader.GetInt16( 6 ),
+                // A deadline whose month is earlier than the period month lands in the next year.
+                // A day not valid for the month throws and aborts the whole read.
+                termDate = new DateTime( perDate.Year + ( reader.GetInt16( 6 ) < perDate.Month ? 1 : 0 ), reader.GetInt16( 6 ),
                   reader.GetInt16( 5 ) );
               }
 
