@@ -526,8 +526,8 @@ namespace ZvitServerDataOra
         }
 
         /// <summary>
-        /// Returns false for a rejected column name, for a database error that the empty catch
-        /// swallows, and for no matching rows. Callers cannot tell these three cases apart.
+        /// Returns false for a rejected column name and for no matching rows. A database error is
+        /// passed on to the caller.
         /// </summary>
         public bool CheckExistORG(string colName, string value)
         {
@@ -541,7 +541,7 @@ namespace ZvitServerDataOra
                 {
                     val = Convert.ToInt32(cmd.ExecuteScalar());
                 }
-                catch { }
+                catch { throw; }
             }
             if (val <= 0) return false;
             return true;
@@ -570,8 +570,8 @@ namespace ZvitServerDataOra
 
         /// <summary>
         /// Quotes are stripped from the parameter name because a bind name cannot contain them. For
-        /// example, "Sign"."Key" becomes the parameter Sign.Key. Oracle errors are swallowed, so a
-        /// failed update looks the same to the caller as one that succeeded.
+        /// example, "Sign"."Key" becomes the parameter Sign.Key. Oracle errors are passed on to the
+        /// caller.
         /// </summary>
         public void SetColValueByOrgID(string colName, long code, object val)
         {
@@ -585,7 +585,7 @@ namespace ZvitServerDataOra
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch (OracleException) { }
+                catch (OracleException) { throw; }
             }
         }
 
