@@ -589,7 +589,7 @@ namespace ZvitServerDataFB
 
 		/// <summary>
 		/// Performs a select, then either an insert or an update, inside one transaction. Any error
-		/// is rolled back and swallowed, so the caller never learns that the flag was not saved.
+		/// is rolled back and passed on to the caller.
 		/// </summary>
 		public void SetMivenoOnlineFlag(long orgCode, bool flag)
 		{
@@ -622,6 +622,7 @@ namespace ZvitServerDataFB
 				{
 					if (transaction != null)
 						transaction.Rollback();
+					throw;
 				}
 				finally
 				{
