@@ -250,9 +250,10 @@ namespace ZvitServerDataFB
                 }
                 catch
                 {
-                    // Any failure rolls back, so the old history stays. The exception is not
-                    // rethrown, and the caller gets no signal that the save failed.
+                    // Any failure rolls back, so the old history stays. The exception is then
+                    // passed on to the caller.
                     if (tra != null) tra.Rollback();
+                    throw;
                 }
                 finally
                 {
