@@ -61,7 +61,7 @@ namespace ZvitServerDataOra
           ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "CODE",
           DataRowVersion.Current, null));
             ((Devart.Common.DbCommandBase)(this.oracleCommand4)).Owner = (object)this;
-            this.daFDMUCURFIL.DeleteCommand = this.cmdDeleteOrgFDMU;
+            this.daFDMUCURFIL.DeleteCommand = this.cmdDeleteOrgFDMUCURFIL;
             ((System.Data.Common.DataAdapter)(this.daFDMUCURFIL)).FillLoadOption = System.Data.LoadOption.PreserveChanges;
             this.daFDMUCURFIL.InsertCommand = this.cmdInsertOrgFDMUCURFIL;
             this.daFDMUCURFIL.SelectCommand = this.cmdSelectOrgFDMUCURFIL;
