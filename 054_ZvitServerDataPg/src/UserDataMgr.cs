@@ -109,12 +109,12 @@ namespace ZvitServerDataPg
                 }
                 catch
                 {
-                    // Any failure rolls back and is swallowed, so the caller gets no signal that
-                    // the old access may still be in place.
+                    // Any failure rolls back and is passed on to the caller.
                     if (tran != null)
                     {
                         tran.Rollback();
                     }
+                    throw;
                 }
             }//using
         }
@@ -269,10 +269,10 @@ namespace ZvitServerDataPg
                 {
                     if (tran != null)
                     {
-                        // Errors are swallowed after rollback, and the method still returns true,
-                        // so callers cannot tell a failed save from a successful one.
+                        // After the rollback the method returns false.
                         tran.Rollback();
                     }
+                    return false;
                 }
             }//using
 
