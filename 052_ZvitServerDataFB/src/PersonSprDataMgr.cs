@@ -495,6 +495,10 @@ namespace ZvitServerDataFB
 
                     // код ЗЛ  в БД
                     long persCode = 0;
+                    // The file's own code, read before a matched person's code replaces it. A
+                    // missing CODE in the import is read as 0, so every such row maps from key 0.
+                    // Only the first of them enters dict.
+                    long persCodeImp = Convert.ToInt64(dtPers.Rows[i]["CODE"] == DBNull.Value ? 0 : dtPers.Rows[i]["CODE"]);
 
                     // выполняем замену дубликатов 
                     if (dtPers.Rows[i]["NUM"] != null && dtPers.Rows[i]["NUM"] != DBNull.Value)
@@ -561,9 +565,6 @@ namespace ZvitServerDataFB
 
                     // выполняем резервирование кодов ии формирование ссылки на код в выгруженном наборе
                     string field = "CODE"; // код записи в импортируемом наборе
-                    // A missing CODE in the import is read as 0, so every such row maps from key
-                    // 0. Only the first of them enters dict.
-                    long persCodeImp = Convert.ToInt64(dtPers.Rows[i][field] == DBNull.Value ? 0 : dtPers.Rows[i][field]);
                     // persCode is still 0 only when no stored person matched. The new code is
                     // reserved from the database sequence before the insert, so dict can give the
                     // final code to ImportPersExp.
