@@ -14,7 +14,7 @@ namespace ZvitServerDataFB
         FbDataAdapter _daPersVO = null;
         /// <summary>
         /// The adapter is built on the first call and cached in _daPersVO. Later calls get the same
-        /// instance, and its commands stay bound to the connection passed on that first call.
+        /// instance, with its commands rebound to the connection passed on each call.
         /// </summary>
         private FbDataAdapter daPersVO(FbConnection con)
         {
@@ -74,6 +74,10 @@ namespace ZvitServerDataFB
                 param2.SourceVersion = DataRowVersion.Original;
                 param2.SourceColumn = "code";
             }
+
+            _daPersVO.InsertCommand.Connection = con;
+            _daPersVO.UpdateCommand.Connection = con;
+            _daPersVO.DeleteCommand.Connection = con;
 
             return _daPersVO;
         }
@@ -231,7 +235,7 @@ namespace ZvitServerDataFB
                         FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
                         dt.Load(myReader);
                     }
-                    catch (FbException ) { }
+                    catch (FbException ) { throw; }
 
                     return dt;
                 }
@@ -269,7 +273,7 @@ namespace ZvitServerDataFB
                     FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
                     dt.Load(myReader);
                 }
-                catch (FbException ) { }
+                catch (FbException ) { throw; }
 
                 return dt;
             }
@@ -295,7 +299,7 @@ namespace ZvitServerDataFB
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch { }
+                catch { throw; }
             }
         }
         /// <summary>
@@ -324,7 +328,7 @@ namespace ZvitServerDataFB
                     FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
                     dt.Load(myReader);
                 }
-                catch (FbException ) { }
+                catch (FbException ) { throw; }
 
                 return dt;
             }
@@ -783,12 +787,9 @@ namespace ZvitServerDataFB
                 {
                     using (FbConnection con = DBConnect.NewConnect())
                     {
-                        // This using disposes the cached adapter at the end of the call, while
-                        // _daPersVO keeps referring to it.
-                        using (FbDataAdapter da = daPersVO(con))
-                        {
-                            da.Update(dt);
-                        }
+                        // The cached adapter stays in _daPersVO and is released in Dispose.
+                        FbDataAdapter da = daPersVO(con);
+                        da.Update(dt);
                     }
                 }
                 catch (FbException err)
