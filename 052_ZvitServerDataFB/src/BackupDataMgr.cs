@@ -491,9 +491,8 @@ namespace ZvitServerDataFB
             using (FbConnection cn = DBConnect.NewConnect())
             using (FbCommand cmd = cn.CreateCommand())
             {
-                // The sub-select is expected to use @p1, which is always bound to orgCode. All
-                // errors are swallowed, so a failed delete leaves the table as it was, with no
-                // signal to the caller.
+                // The sub-select is expected to use @p1, which is always bound to orgCode. An
+                // error is passed on to the caller.
                 string strCmd = string.Format("DELETE FROM {0} WHERE {0}.{1} IN ({2}) ", 
                     tableName, tableKey, selStatement);
                 cmd.Parameters.AddWithValue("@p1", orgCode);
@@ -504,9 +503,11 @@ namespace ZvitServerDataFB
                 }
                 catch (FbException)
                 {
+                    throw;
                 }
                 catch(Exception )
                 {
+                    throw;
                 }
             }
         }
@@ -545,7 +546,7 @@ namespace ZvitServerDataFB
                 try
                 {
                     // Each old id is rewritten to its new id one at a time. The loop stops at the
-                    // first error, which is swallowed, so entries after it stay unchanged.
+                    // first error, which is passed on to the caller.
                     foreach (long oldId in updateIdParentList.Keys)
                     {
                         cmd.Parameters["@p1"].Value = updateIdParentList[oldId];
@@ -556,9 +557,11 @@ namespace ZvitServerDataFB
                 }
                 catch (FbException)
                 {
+                    throw;
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
