@@ -250,6 +250,9 @@ namespace ZvitServerDataPg
             LoadFilter fltr, ref DbCommand ocmd, out DbDataReader rdr)
         {
             NpgsqlCommand cmd = ocmd as NpgsqlCommand;
+            // A connection opened here (none given, or the reused command lost its own) is held by
+            // no caller, so the reader closes it.
+            bool ownConnection = cmd == null ? connection == null : cmd.Connection == null;
             if (cmd == null)
             {
                 StringBuilder sb = new StringBuilder();
@@ -305,7 +308,7 @@ namespace ZvitServerDataPg
             // here.
             if (cmd.Connection == null)
                 cmd.Connection = DBConnect.NewConnect();
-            rdr = cmd.ExecuteReader();
+            rdr = cmd.ExecuteReader(ownConnection ? CommandBehavior.CloseConnection : CommandBehavior.Default);
             // The command is disposed once the reader is open, and the reader stays in use by the
             // caller. On later calls ocmd is passed back in, so only the parameters are refilled.
             cmd.Dispose();
