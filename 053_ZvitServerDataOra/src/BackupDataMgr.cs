@@ -24,6 +24,7 @@ namespace ZvitServerDataOra
         private const int CHUNK_SIZE = 33554432;
 
         private OracleConnection _NewConnection = null;
+        private List<OracleConnection> _OwnDownloadConnections = new List<OracleConnection>();
         // З'єднання для вивантаження
         private OracleConnection NewConnection
         {
@@ -128,7 +129,12 @@ namespace ZvitServerDataOra
 
             if (oc != null)
             {
+                OracleConnection ownCn = oc.Connection;
                 oc.Dispose();
+                if (ownCn != null && _OwnDownloadConnections.Remove(ownCn))
+                {
+                    ownCn.Dispose();
+                }
             }
             return cmd;
         }
@@ -232,6 +238,7 @@ namespace ZvitServerDataOra
                 if (connection == null)
                 {
                     connection = DBConnect.NewConnect();
+                    _OwnDownloadConnections.Add(connection as OracleConnection);
                 }
                 cmd = connection.CreateCommand() as OracleCommand;
                 if (transaction != null)
@@ -570,9 +577,11 @@ namespace ZvitServerDataOra
                     }
                     catch (OracleException)
                     {
+                        throw;
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
             }
@@ -627,9 +636,11 @@ namespace ZvitServerDataOra
                     }
                     catch (OracleException)
                     {
+                        throw;
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
             }
@@ -973,6 +984,7 @@ namespace ZvitServerDataOra
                     catch
                     {
                         if (txn != null) txn.Rollback();
+                        throw;
                     }
                 }
             }
