@@ -96,7 +96,7 @@ namespace ZvitServerDataPg
             return string.Empty;
         }
 
-        private const string PARAM_PATTERN = @":h*_*";
+        private const string PARAM_PATTERN = @":h[0-9a-f]{8}_[0-9a-f]{8}";
 
         /// <summary>
         /// Parameter names carry their blob slice as hex. For ":h0000001A_00000004" the offset is
@@ -125,9 +125,8 @@ namespace ZvitServerDataPg
 
                     string ResultPattern = sql_text;
                     string p = ResultPattern;
-                    // The pattern also matches a lone ":", such as a "::" cast. Each match is read
-                    // as a fixed 18-character name after the colon, so other colons can throw on
-                    // parse or substring.
+                    // The pattern matches only ':h', eight hex digits, '_' and eight hex digits,
+                    // the fixed 18-character name read after the colon.
                     foreach (Match m in Regex.Matches(p, PARAM_PATTERN, RegexOptions.IgnoreCase))
                     {
                         string paramName = p.Substring(m.Index + 1, 18);

@@ -443,5 +443,27 @@ namespace Tests.ZvitServerData
             using (DbConnection con = db.NewConnect())
                 Assert.Equal(parent, Convert.ToInt64(db.FillTable(con, "SELECT IDPARENT FROM CARD WHERE CODE = @code", "code", child).Rows[0][0]));
         }
+
+        /// <summary>An update's statement with a file on PostgreSQL (IUpdaterUtils.RunSQLBlob): the file's bytes go where
+        /// the statement names them (:h, offset, '_', length), and a cast of the statement's own (::) stays as written.</summary>
+        [Fact]
+        public void UpdateStatementPutsItsFileIntoTheBaseBesideACast()
+        {
+            var db = Db();
+            const long id = 900000051;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE SIGNFILE_M_ID = @id", "id", id);
+                db.Execute(con, "INSERT INTO SIGNFILE_M (SIGNFILE_M_ID, IDORG, NAME) VALUES (@id, @id, 'Наказ')", "id", id);
+            }
+
+            string error = DataFactory.GetZInterface<IUpdaterUtils>().RunSQLBlob(
+                "INSERT INTO SIGNFILE_D (SIGNFILE_D_ID, SIGNFILE_M_ID, FILENAME, FILEDATA) VALUES (900000051, 900000051, 'nakaz.pdf'::varchar, :h00000001_00000003)",
+                new byte[] { 9, 1, 2, 3 });
+
+            Assert.Equal(string.Empty, error);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])db.FillTable(con, "SELECT FILEDATA FROM SIGNFILE_D WHERE SIGNFILE_M_ID = @id", "id", id).Rows[0][0]);
+        }
     }
 }
