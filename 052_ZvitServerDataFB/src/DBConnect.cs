@@ -501,7 +501,7 @@ namespace ZvitServerDataFB
                 {
                     if (String.IsNullOrEmpty(Instance._ConnectionString))
                     {
-                        Instance._AddConnectionStrings = new Dictionary<string, string>();
+                        Instance._AddConnectionStrings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                         foreach (ConnectionStringItem item in connectionStrings)
                         {
                             FbConnectionStringBuilder conBuilder = new FbConnectionStringBuilder(item.Value);
@@ -654,8 +654,8 @@ namespace ZvitServerDataFB
 
         public static DbConnection NewConnectByName(string connectionName)
         {
-            // Lookup uses the lowercased name, so a name stored with capitals is not found and
-            // throws KeyNotFoundException. Null is looked up as an empty name.
+            // Lookup uses the lowercased name, and names are matched without regard to case. Null
+            // is looked up as an empty name.
             return DBConnect.Instance.OpenConnect(DBConnect.Instance._AddConnectionStrings[(connectionName ?? String.Empty).ToLower()]);
         }
 
@@ -726,7 +726,7 @@ namespace ZvitServerDataFB
 
         private FbConnection OpenConnect(string connectionString = null)
         {
-            FbConnection result;
+            FbConnection result = null;
             try
             {
                 // An empty argument means the default string. Any other string gets its client
@@ -748,10 +748,12 @@ namespace ZvitServerDataFB
             }
             catch (Exception e)
             {
+                if (result != null)
+                    result.Dispose();
                 string strServer, strDB;
                 StringBuilder sb = new StringBuilder();
 
-                GetServerAndDB(_ConnectionString, out strServer, out strDB);
+                GetServerAndDB(connectionString, out strServer, out strDB);
 
                 sb.AppendLine("Помилка з'єднання з базою даних!");
                 if (!string.IsNullOrEmpty(strServer))
