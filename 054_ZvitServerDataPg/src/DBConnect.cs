@@ -90,7 +90,7 @@ namespace ZvitServerDataPg
                 {
                     return;
                 }
-                var named = new Dictionary<string, string>();
+                var named = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                 string connectionString = null;
                 foreach (ConnectionStringItem item in connectionStrings)
                 {
@@ -303,14 +303,17 @@ namespace ZvitServerDataPg
             {
                 connectionString = _ConnectionString;
             }
+            NpgsqlConnection result = null;
             try
             {
-                NpgsqlConnection result = new NpgsqlConnection(connectionString);
+                result = new NpgsqlConnection(connectionString);
                 result.Open();
                 return result;
             }
             catch (Exception e)
             {
+                if (result != null)
+                    result.Dispose();
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("Помилка з'єднання з базою даних!");
                 if (!string.IsNullOrEmpty(connectionString))
