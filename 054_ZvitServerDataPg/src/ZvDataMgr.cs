@@ -197,10 +197,9 @@ namespace ZvitServerDataPg
         public DbCommand GetCommand(DbTransaction tr)
         {
             DbCommand cmd;
-            // When tr is null, tr.Connection throws NullReferenceException, so this method works
-            // only with a non-null transaction.
+            // Without a transaction the command has no connection yet; the caller sets it.
             if (tr == null)
-                cmd = DBConnect.CreateCommand(tr.Connection);
+                cmd = new NpgsqlCommand();
             else
             {
                 cmd = tr.Connection.CreateCommand();
