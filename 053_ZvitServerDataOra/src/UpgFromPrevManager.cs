@@ -298,19 +298,14 @@ namespace ZvitServerDataOra
 
 
 		/// <summary>
-		/// Sets every column except codeCol and filters on codeCol. The cached command is shared
-		/// through InsCmd, so a table that was already uploaded reuses its insert command here.
+		/// Sets every column except codeCol and filters on codeCol. The update command is built for
+		/// each call, apart from the insert command UploadTable keeps in InsCmd.
 		/// </summary>
 		public void UpdateTable(Guid session, DataTable table, string codeCol)
 		{
 			using (OracleConnection con = DBConnect.NewConnect())
 			{
 				OracleCommand upd = null;
-				if (table is UpgDataTable)
-				{
-					upd = ((UpgDataTable)(table)).InsCmd;
-					if (upd != null) upd.Connection = con;
-				}
 				if (!string.IsNullOrEmpty(codeCol))
 				{
 					int k = 0;
@@ -367,14 +362,7 @@ namespace ZvitServerDataOra
 					}
 					this.ExecNonQuery(session, upd);
 				}
-				if (table is UpgDataTable)
-				{
-					((UpgDataTable)(table)).InsCmd = upd;
-				}
-				else
-				{
-					upd.Dispose();
-				}
+				upd.Dispose();
 			}
 		}
 
