@@ -76,7 +76,7 @@ namespace ZvitServerDataPg
             }
             else if (columnType == typeof(TimeSpan))
             {
-                dbType = NpgsqlDbType.Timestamp;
+                dbType = NpgsqlDbType.Interval;
             }
             else if (columnType == typeof(bool))
             {
@@ -163,10 +163,11 @@ namespace ZvitServerDataPg
             {
                 int codeIx = -1;
                 // An UpgDataTable keeps its prepared commands between calls, so later batches for
-                // the same table reuse them instead of rebuilding them. Those cached commands stay
-                // bound to the connection that created them.
+                // the same table reuse them instead of rebuilding them, on this call's connection.
                 NpgsqlCommand cmdGen = (table as UpgDataTable) != null ? ((UpgDataTable)table).GenCmd : null;
                 NpgsqlCommand cmdIns = (table as UpgDataTable) != null ? ((UpgDataTable)table).InsCmd : null;
+                if (cmdGen != null) cmdGen.Connection = sConn;
+                if (cmdIns != null) cmdIns.Connection = sConn;
                 if (!string.IsNullOrEmpty(codeCol) && !string.IsNullOrEmpty(codeCol))
                 {
                     int i = 0;
@@ -271,7 +272,7 @@ namespace ZvitServerDataPg
         {
             using (var sConn = DBConnect.NewConnect())
             {
-                NpgsqlCommand cmdUpd = (table as UpgDataTable) != null ? ((UpgDataTable)table).InsCmd : null;
+                NpgsqlCommand cmdUpd = null;
                 if (!string.IsNullOrEmpty(codeCol))
                 {
                     int i = 0;
@@ -334,12 +335,8 @@ namespace ZvitServerDataPg
                     ExecNonQuery(session, cmd);
                 }
 
-                // The update command is cached in InsCmd, the same slot UploadTable uses for
-                // inserts, so mixing the two calls on one UpgDataTable reuses the wrong command.
-                if (table as UpgDataTable == null)
-                    cmd.Dispose();
-                else
-                    (table as UpgDataTable).InsCmd = cmd;
+                // The update command is not kept: InsCmd holds UploadTable's insert command.
+                cmd.Dispose();
             }
         }
 
@@ -617,7 +614,7 @@ namespace ZvitServerDataPg
     }
 
     /// <summary>
-    /// A DataTable that holds the generator and insert commands UploadTable and UpdateTable reuse.
+    /// A DataTable that holds the generator and insert commands UploadTable reuses.
     /// Disposing the table disposes them.
     /// </summary>
     [Serializable]
