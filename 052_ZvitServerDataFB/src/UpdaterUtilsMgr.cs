@@ -107,6 +107,7 @@ namespace ZvitServerDataFB
 
                     foreach (FbStatement statement in fs.Results)
                     {
+                        iCommand.Parameters.Clear();
                         // As a regex this matches ':h', eight hex digits of offset, '_' and eight
                         // hex digits of length, which is the layout the parsing below expects.
                         string pattern = ":h[0-9a-f]{8}_[0-9a-f]{8}";
@@ -129,9 +130,9 @@ namespace ZvitServerDataFB
                             while (ind < len)
                                 buffer[ind++] = Convert.ToByte(ms.ReadByte());
 
-                            // Parameters are added to the same command for every statement and are
-                            // never cleared, so they build up across statements.
-                            iCommand.Parameters.Add(sss.Substring(0, 18), buffer);
+                            // Parameters are cleared for each statement, and a repeated tag is bound once.
+                            if (!iCommand.Parameters.Contains(sss.Substring(0, 18)))
+                                iCommand.Parameters.Add(sss.Substring(0, 18), buffer);
                         }
 
                         // Run query
