@@ -307,9 +307,10 @@ namespace ZvitServerDataFB
                 fbOrderStatDA.UpdateCommand.Connection = cn;
                 try
                 {
+                    DataRowState state = dr.RowState;
                     fbOrderStatDA.Update(new DataRow[] { dr });
                     FbParameter parameter = this.fbOrderStatDA.InsertCommand.Parameters["CODE"];
-                    if (parameter == null)
+                    if (state != DataRowState.Added)
                         parameter = this.fbOrderStatDA.UpdateCommand.Parameters["CODE"];
                     int.TryParse(parameter.Value.ToString(), out result);
                 }
