@@ -32,11 +32,12 @@ namespace ZvitServerDataFB
         private FirebirdSql.Data.FirebirdClient.FbCommand fbOrderStatDeleteCmd;
 
         /// <summary>
-        /// Calls made through the IDisposable interface run this empty body, not the Dispose(bool)
-        /// override below that releases components.
+        /// Calls made through the IDisposable interface reach the Dispose(bool) override below that
+        /// releases components.
         /// </summary>
         void IDisposable.Dispose()
         {
+            base.Dispose();
         }
         public AcdfuDataMgr()
         {
