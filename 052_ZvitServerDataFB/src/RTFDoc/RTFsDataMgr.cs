@@ -435,8 +435,7 @@ namespace ZvitServerDataFB.RTFDoc
                         cmd.Parameters.Add("EDRPOU", edrpou);
                     }
 
-                    // Any execution error is swallowed here, so the caller receives an empty or
-                    // partial table and no exception.
+                    // Any execution error is passed on to the caller as an exception.
                     try
                     {
                         using (FbDataReader rdr = cmd.ExecuteReader())
@@ -446,6 +445,7 @@ namespace ZvitServerDataFB.RTFDoc
                     }
                     catch(Exception)
                     {
+                        throw;
                     }
                 }
             }
@@ -510,7 +510,7 @@ namespace ZvitServerDataFB.RTFDoc
         /// <summary>
         /// Every source card's links are replaced: all existing links for each distinct SRCCODE are
         /// deleted once, then every row is inserted. Rows with a null SRCCODE are still inserted.
-        /// An error rolls everything back, with no exception raised.
+        /// An error rolls everything back and is rethrown.
         /// </summary>
         public void UpdateRTFLinks(RTFTmplDS.RDCARDLINKSDataTable table)
         {
@@ -585,6 +585,7 @@ namespace ZvitServerDataFB.RTFDoc
                     {
                         trans.Rollback();
                     }
+                    throw;
                 }
                 finally
                 {
@@ -1041,8 +1042,8 @@ namespace ZvitServerDataFB.RTFDoc
                         cmd.Parameters.AddWithValue("part", codePart);
                         cmd.ExecuteNonQuery();
                     }
-                    res = true;
                     trans.Commit();
+                    res = true;
                 }
                 catch(Exception)
                 {
@@ -3400,7 +3401,7 @@ namespace ZvitServerDataFB.RTFDoc
 
         /// <summary>
         /// Appointments and notes get generator codes, then both are saved in one transaction. A
-        /// failure rolls back silently.
+        /// failure rolls back and is rethrown.
         /// </summary>
         public RTFTmplDS UpdateRTFActivities(RTFTmplDS tmplDS)
         {
@@ -3440,6 +3441,7 @@ namespace ZvitServerDataFB.RTFDoc
                 catch
                 {
                     if (trans != null) trans.Rollback();
+                    throw;
                 }
                 finally
                 {
