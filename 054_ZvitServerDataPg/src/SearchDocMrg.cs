@@ -521,13 +521,13 @@ namespace ZvitServerDataPg
                 // in HBPARTNER by the sender's EDRPOU, which matches the PNAME column in
                 // GetSearchDoc.
                 cmdSB.AppendLine("  and ((R.ROUTE > 1  and upper(R.PNAME) like :PNAME)");
-                cmdSB.AppendLine("    or (R.ROUTE <= 1 and (SELECT upper(HBPR.NAME) FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU limit 1) like :PNAME))");
+                cmdSB.AppendLine("    or (COALESCE(R.ROUTE, 1) <= 1 and (SELECT upper(HBPR.NAME) FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU limit 1) like :PNAME))");
             }
 
             if (EDRPOU != string.Empty)
             {
                 cmdSB.AppendLine("  and ((R.ROUTE > 1 and upper(R.PEDRPOU) like :EDRPOU)");
-                cmdSB.AppendLine("     or (R.ROUTE <= 1 and upper(R.PSNDEDRPOU) like :EDRPOU))");
+                cmdSB.AppendLine("     or (COALESCE(R.ROUTE, 1) <= 1 and upper(R.PSNDEDRPOU) like :EDRPOU))");
             }
 
             if (DOCNAME != string.Empty)

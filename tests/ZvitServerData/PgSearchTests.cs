@@ -48,5 +48,29 @@ namespace Tests.ZvitServerData
             Assert.Equal("Вихідний", found[0]["ROUTE"]);
             Assert.Equal(0, search.GetSearchDocCount(Org, beg, end, "", "", "", "", types, "", 1000m, false, "<", null));
         }
+
+        /// <summary>A document whose route is not set counts as incoming (as its ROUTE column and the route filter read
+        /// it): the search finds it by its sender's registry code.</summary>
+        [Fact]
+        public void ADocumentWithoutARouteIsFoundByItsSendersRegistryCode()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Card + 1);
+                db.Execute(con, "DELETE FROM HBSDOC WHERE CODE = @type", "type", DocType + 1);
+                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME, NUM) VALUES (@type, 'Рахунок', 'Рахунок')", "type", DocType + 1);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@card, @org, 0, 'Рахунок')", "card", Card + 1, "org", Org);
+                db.Execute(con, "INSERT INTO RDCARD (CARDCODE, SDOCTYPE, DOCDATE, NUM, PSNDEDRPOU) VALUES (@card, @type, @date, '18', '30000001')",
+                    "card", Card + 1, "type", DocType + 1, "date", new DateTime(2026, 3, 6));
+            }
+            ISearch search = new Search();
+            var types = new List<int> { DocType + 1 };
+            DateTime beg = new DateTime(2026, 3, 1), end = new DateTime(2026, 4, 1);
+
+            Assert.Equal(1, search.GetSearchDocCount(Org, beg, end, "", "30000001", "", "", types, "", null, false, "", null));
+            Assert.Single((SearchDS.SearchDocDataTable)search.GetSearchDoc(Org, beg, end, "", "30000001", "", "", types, "", null, false, "", null));
+        }
     }
 }
