@@ -113,7 +113,7 @@ namespace ZvitServerDataFB
                             sb.Replace("t.\"" + field.Name.ToUpper(), "t.\"" + field.Name.ToUpper() + "\", c" + refIndex + ".\"" + field.DictionaryRef.Name.ToUpper() + "\" as \"" + (field.Name + "NAME").ToUpper());
                             sb.Append(" LEFT JOIN " + refDicts[refIndex].TableNameDictionary.ToUpper() + " c" + refIndex.ToString() + " ON " + "c" + refIndex + ".\"" + field.DictionaryRef.Code.ToUpper() + "\" = t.\"" + field.Name.ToUpper() + "\"");
                             if(sprDesc.IdDictionary == ZRPHBSENPERIODS)
-                                sb.Append(" where FIRM = " + idOrg + " ");
+                                sb.Append(" WHERE FIRM = " + idOrg + " ");
                         }
                         refIndex++;
                         
@@ -122,7 +122,7 @@ namespace ZvitServerDataFB
 
                 if (sprDesc.PreferRows && !isAllRows)
                 {
-                    sb.Append("INNER JOIN PREFROWS PR ON t.NUM = PR.NUM");
+                    sb.Append(" INNER JOIN PREFROWS PR ON t.NUM = PR.NUM");
                 }
 
                 using (FbConnection conn = DBConnect.NewConnect())
@@ -215,6 +215,8 @@ namespace ZvitServerDataFB
                         if (string.Compare(sbWhere.ToString(), START_STATEMENT) != 0)
                         {
                             sbWhere.Remove(sbWhere.Length - AND_STATEMENT.Length - 1, AND_STATEMENT.Length);
+                            if (sb.ToString().Contains("WHERE"))
+                                sbWhere.Replace(START_STATEMENT, AND_STATEMENT, 0, START_STATEMENT.Length);
                             sb.Append(sbWhere);
                         }
                     }
