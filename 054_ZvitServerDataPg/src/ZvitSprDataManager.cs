@@ -110,7 +110,7 @@ namespace ZvitServerDataPg
                                 sql.Append($" LEFT JOIN {tabName} c{i} ON c{i}.{f2} = t.{f1}");
                                 if (sprDesc.IdDictionary == ZRPHBSENPERIODS) //код строкового довідника Періоди для розрахунку
                                 {
-                                    sql.Append(" where FIRM = " + IDOrg.ToString() + " ");
+                                    sql.Append(" WHERE FIRM = " + IDOrg.ToString() + " ");
                                 }
                             }
                             i++;
@@ -205,6 +205,8 @@ namespace ZvitServerDataPg
                         if (string.Compare(sb.ToString(), where) != 0)
                         {
                             sb.Remove(sb.Length - and.Length - 1, and.Length);
+                            if (sql.ToString().Contains("WHERE"))
+                                sb.Replace(where, and, 0, where.Length);
                             sql.Append(sb);
                         }
                     }
