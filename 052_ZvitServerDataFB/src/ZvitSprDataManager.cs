@@ -503,7 +503,7 @@ namespace ZvitServerDataFB
                     dt.Load(rdr);
                     rdr.Close();
                 }
-                catch { }
+                catch { throw; }
 
                 if (dt.Rows.Count > 0)
                 {
@@ -522,7 +522,7 @@ namespace ZvitServerDataFB
                     dt.Load(rdr);
                     rdr.Close();
                 }
-                catch { }
+                catch { throw; }
 
                 if (dt.Rows.Count > 0)
                 {
@@ -1161,7 +1161,7 @@ namespace ZvitServerDataFB
                         dt.Load(rdr);
                         rdr.Close();
                     }
-                    catch { }
+                    catch { throw; }
 
                     if (dt.Rows.Count == 0)
                     {
@@ -1174,7 +1174,7 @@ namespace ZvitServerDataFB
                             dt.Load(rdr);
                             rdr.Close();
                         }
-                        catch { }
+                        catch { throw; }
                     }
                 }
             }
