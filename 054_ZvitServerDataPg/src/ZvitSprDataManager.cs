@@ -516,7 +516,7 @@ namespace ZvitServerDataPg
                     dr.Close();
                 }
                 catch
-                { }
+                { throw; }
                 if (dt.Rows.Count > 0)
                     foreach (DataColumn column in dt.Columns)
                         dict.Add(column.ColumnName, dt.Rows[0][column].ToString());
@@ -532,7 +532,7 @@ namespace ZvitServerDataPg
                         dr.Close();
                     }
                     catch
-                    { }
+                    { throw; }
                     if (dt.Rows.Count > 0)
                         foreach (DataColumn column in dt.Columns)
                             dict.Add(column.ColumnName, dt.Rows[0][column].ToString());
@@ -1333,7 +1333,7 @@ namespace ZvitServerDataPg
                     dr.Close();
                 }
                 catch
-                { }
+                { throw; }
 
                 if (dt.Rows.Count == 0)
                 {
@@ -1347,7 +1347,7 @@ namespace ZvitServerDataPg
                         dr.Close();
                     }
                     catch
-                    { }
+                    { throw; }
                 }
             }
             DataRow row = null;
