@@ -1513,8 +1513,8 @@ namespace ZvitServerDataFB
                                 AND RDB$RELATION_FIELDS.RDB$FIELD_NAME = @FLDNAME", 
                                 tblName.ToUpper()), conn))
                 {
-                    xproc.Parameters.AddWithValue("TBLNAME", tblName);
-                    xproc.Parameters.AddWithValue("FLDNAME", colName);
+                    xproc.Parameters.AddWithValue("TBLNAME", tblName.ToUpper());
+                    xproc.Parameters.AddWithValue("FLDNAME", colName.ToUpper());
                     var o = xproc.ExecuteScalar();
                     res = o != null && o != DBNull.Value;
                 }
