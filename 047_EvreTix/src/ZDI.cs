@@ -529,7 +529,6 @@ namespace EvreTix
                 if (form != FFormCharCode)
                 {
                     FFormCharCode = form;
-                    isPNorDod2 = NaklFunction.IsPNForm(FFormCharCode) || NaklFunction.IsD2Form(FFormCharCode);
                     // Opening a new form saves the previous document first. If OpenDoc returns
                     // false because the user cancelled, the line is skipped and the main loop
                     // stops on isCancel.
@@ -574,7 +573,6 @@ namespace EvreTix
             if ((form != FFormCharCode) || (FDoc == null))
             {
                 FFormCharCode = form;
-                isPNorDod2 = NaklFunction.IsPNForm(FFormCharCode) || NaklFunction.IsD2Form(FFormCharCode);
                 if (!OpenDoc())
                     return;
             }
@@ -704,6 +702,7 @@ namespace EvreTix
 
         private bool OpenDoc()
         {
+            isPNorDod2 = NaklFunction.IsPNForm(FFormCharCode) || NaklFunction.IsD2Form(FFormCharCode);
             if (FDoc != null)
             {
                 SaveDoc();

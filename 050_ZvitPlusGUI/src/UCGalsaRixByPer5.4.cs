@@ -266,12 +266,9 @@ namespace ZvitPlusGUI
                     }
 
                     miArchived.SharedProps.Visible = visibleFlag;
-                    // A missing ISARCHIVE column, null or DBNull counts as not archived.
+                    // hideRowCommands already holds the ISARCHIVE test, where a missing column,
+                    // null or DBNull counts as not archived.
                     miArchived.SharedProps.Enabled = visibleFlag && !hideRowCommands
-                         && (!ultraGrid1.ActiveRow.Band.Columns.Exists("ISARCHIVE")
-                             || ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value == null
-                             || ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value == DBNull.Value
-                             || Convert.ToInt64(ultraGrid1.ActiveRow.Cells["ISARCHIVE"].Value) == 0)
                          && needToExport
                          && SubSystemAccess.IsAccess(SubSystems.TrasmissionProtocol, Adm.SettingsType.RisksDocArchivationNoConnectionIgnore);
                 }

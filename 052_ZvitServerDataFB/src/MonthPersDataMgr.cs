@@ -521,8 +521,7 @@ namespace ZvitServerDataFB
                 }
                 // Each call rebinds the cached command to the caller's connection. The command is
                 // only valid for as long as that connection stays open.
-                lock (retVal)
-                    retVal.Connection = con;
+                retVal.Connection = con;
             }
             return retVal;
         }

@@ -13,8 +13,8 @@ namespace ZvitServerDataOra
         public int Index;
 
 		/// <summary>
-		/// Dispose never closes the underlying connection; it only returns it to the pool, so the
-		/// same open session is reused.
+		/// Dispose never closes a pooled connection; it only returns it to the pool, so the same
+		/// open session is reused. A connection whose Open failed (Index -1) is really disposed.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{

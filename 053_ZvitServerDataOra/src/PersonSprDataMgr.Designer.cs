@@ -376,7 +376,7 @@ namespace ZvitServerDataOra
                     }
 
                     // 2.
-                    long file_code = Convert.ToInt64((dtPers.Rows[i]["CODE"] == System.DBNull.Value) ? 0 : dtPers.Rows[i]["CODE"]);
+                    long this_code = Convert.ToInt64((dtPers.Rows[i]["CODE"] == System.DBNull.Value) ? 0 : dtPers.Rows[i]["CODE"]);
                     long old_code = 0;
                     if (dtPers.Rows[i]["NUM"] != null && dtPers.Rows[i]["NUM"] != System.DBNull.Value)
                     {
@@ -422,7 +422,6 @@ namespace ZvitServerDataOra
                     // 2.4.
                     // столбец с кодом в файле (для проверки наличия экспортов ВН)
                     string codeColumn = "CODE";
-                    long this_code = file_code;
 
                     // If the ID is empty then generate a new one.
                     if (old_code == 0)

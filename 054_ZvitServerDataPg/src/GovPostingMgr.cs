@@ -61,8 +61,7 @@ namespace ZvitServerDataPg
                 AddSourceParams(cmUpdate, "PART", "PTYPE", "PDATE", "RCVDATE", "DATA", "FILENAME");
                 AddSourceParams(cmDelete, "FILENAME");
 
-                using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter("select * from GOVPOSTING where (FILENAME = :FILENAME)", cn))
-                using (NpgsqlCommandBuilder builder = new NpgsqlCommandBuilder(adapter))
+                using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter())
                 {
                     adapter.InsertCommand = cmInsert;
                     adapter.UpdateCommand = cmUpdate;

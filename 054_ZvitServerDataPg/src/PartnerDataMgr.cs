@@ -828,12 +828,8 @@ namespace ZvitServerDataPg
                                             updCmd.ExecuteNonQuery();
                                         }
                                     }
-                                    // This reader is already closed above, so the
-                                    // connection has only one open reader at a time.
-                                    readPartnerExists.Close();
                                 }
                             }
-                            reader.Close();
                         }
                     }
                 }

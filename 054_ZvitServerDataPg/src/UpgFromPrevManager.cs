@@ -272,7 +272,6 @@ namespace ZvitServerDataPg
         {
             using (var sConn = DBConnect.NewConnect())
             {
-                NpgsqlCommand cmdUpd = null;
                 if (!string.IsNullOrEmpty(codeCol))
                 {
                     int i = 0;
@@ -286,43 +285,39 @@ namespace ZvitServerDataPg
                     }
                 }
 
-                var cmd = cmdUpd;
-                if (cmd == null)
+                string sql = "update " + table.TableName + " set ";
+                bool bFst = false;
+                for (int i = 0; i < table.Columns.Count; i++)
                 {
-                    string sql = "update " + table.TableName + " set ";
-                    bool bFst = false;
-                    for (int i = 0; i < table.Columns.Count; i++)
-                    {
-                        var c = table.Columns[i];
+                    var c = table.Columns[i];
 
-                        // This match is case-sensitive, unlike the case-insensitive search above.
-                        // A key column whose case differs from codeCol would also land in SET.
-                        if (c.ColumnName == codeCol)
-                        {
-                            continue;
-                        }
-
-                        if (bFst)
-                        {
-                            sql += ", ";
-                        }
-                        else
-                        {
-                            bFst = true;
-                        }
-                        sql += c.ColumnName + "=:" + c.ColumnName;
-                    }
-                    if (!string.IsNullOrEmpty(codeCol))
+                    // This match is case-sensitive, unlike the case-insensitive search above.
+                    // A key column whose case differs from codeCol would also land in SET.
+                    if (c.ColumnName == codeCol)
                     {
-                        sql += " where " + codeCol + " = :" + codeCol;
+                        continue;
                     }
-                    cmd = CreateCmd(sConn, session, sql);
 
-                    for (int i = 0; i < table.Columns.Count; i++)
+                    if (bFst)
                     {
-                        var c = table.Columns[i];
-                        cmd.Parameters.Add(c.ColumnName ?? "", GetOraDBType(c.DataType));
+                        sql += ", ";
                     }
+                    else
+                    {
+                        bFst = true;
+                    }
+                    sql += c.ColumnName + "=:" + c.ColumnName;
+                }
+                if (!string.IsNullOrEmpty(codeCol))
+                {
+                    sql += " where " + codeCol + " = :" + codeCol;
+                }
+                var cmd = CreateCmd(sConn, session, sql);
+
+                for (int i = 0; i < table.Columns.Count; i++)
+                {
+                    var c = table.Columns[i];
+                    cmd.Parameters.Add(c.ColumnName ?? "", GetOraDBType(c.DataType));
                 }
 
                 foreach (DataRow dtRow in table.Rows)

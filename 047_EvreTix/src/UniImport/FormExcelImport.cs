@@ -134,10 +134,6 @@ namespace EvreTix.UniImport
 
                 if (ShowDialog() == DialogResult.OK)
                 {
-                    // The caller's table is taken out again, so the returned set holds only "BIND"
-                    // and "PATH", and inputData can be reused by the caller.
-                    dsTmpl.Tables.Remove(inputData);
-
                     ret_ds = dsTmpl;
 
                     if (uteFilePath.Text != null)
@@ -151,6 +147,8 @@ namespace EvreTix.UniImport
             catch { }
             finally
             {
+                // The caller's table is taken out again, so the returned set holds only "BIND"
+                // and "PATH", and inputData can be reused by the caller.
                 if (inputData != null && dsTmpl != null && inputData.DataSet == dsTmpl)
                     dsTmpl.Tables.Remove(inputData);
                 Dispose();

@@ -133,21 +133,13 @@ namespace ZvitServerData.Spr
         /// </summary>
         public void Init()
         {
-            // This table is replaced by the result of the next call; if that call throws, dt is
-            // reset to null so the lazy getter loads again on the next read.
-            dt = new DataTable(sprDesc.TableNameDictionary);
-            try
-            {
-                // The data interface is fetched fresh on every call instead of being cached in a
-                // field.
-                IZvitSprData zIntf = DataFactory.GetZInterface(typeof(IZvitSprData)) as IZvitSprData;
-                dt = zIntf.GetDictionaryFromDB(sprDesc, refDicts, filter, idOrg, isAllRows, _ignoreIDOrg, _OnlyShema);
-            }
-            catch
-            {
-                dt = null;
-                throw;
-            }
+            // dt is cleared first, so if the next call throws it stays null and the lazy getter
+            // loads again on the next read.
+            dt = null;
+            // The data interface is fetched fresh on every call instead of being cached in a
+            // field.
+            IZvitSprData zIntf = DataFactory.GetZInterface(typeof(IZvitSprData)) as IZvitSprData;
+            dt = zIntf.GetDictionaryFromDB(sprDesc, refDicts, filter, idOrg, isAllRows, _ignoreIDOrg, _OnlyShema);
             
         }
        
