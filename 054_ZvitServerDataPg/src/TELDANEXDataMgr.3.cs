@@ -104,9 +104,8 @@ namespace ZvitServerDataPg
 
 
         /// <summary>
-        /// Catches DBConcurrencyException and ignores it, so a delete or update that touches no row
-        /// ends the save quietly; rows the adapter had not reached by then are left unsaved, and
-        /// nothing tells the caller.
+        /// A delete or update that touches no row ends the save with DBConcurrencyException; rows the
+        /// adapter had not reached by then are left unsaved.
         /// </summary>
         public void UpdateFFPEN5_MAIN(FFPEN5_MAINDataTable dt)
         {
@@ -179,8 +178,6 @@ namespace ZvitServerDataPg
                         DBConnect.UpdatePrepare(npgCon, dt, "CODE", "GEN_FFPEN5_MAIN_ID");
                         npgDa.Update(dt);
                     }
-                    catch (DBConcurrencyException)
-                    { }
                     catch (NpgsqlException e)
                     {
                         throw new Exception(e.Message);
