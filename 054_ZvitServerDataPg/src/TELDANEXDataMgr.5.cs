@@ -16,9 +16,8 @@ namespace ZvitServerDataPg
         {
             DataTable SPP = new DataTable();
 
-            // Columns N12 and A14 that are null are compared as the literal given to COALESCE. A
-            // card with a null value matches only when the caller passes that same literal. A null
-            // argument never matches, because = with a null parameter yields null in PostgreSQL.
+            // Null N12 and A14 are compared as empty strings, so such a card matches an empty
+            // argument.
             String query = "SELECT CARD.CODE "
                 + @"FROM FINDANI,CARD "
                 + " WHERE FORM = :Form"
@@ -26,8 +25,8 @@ namespace ZvitServerDataPg
                 + " AND IDORG = :IDOrg"
                 + " AND FINDANI.CARDCODE = CARD.CODE "
                 + " AND FINDANI.KPU_INN = :INN "
-                + " AND COALESCE(FINDANI.N12,'#39#39') = :KTSZ "
-                + " AND COALESCE(FINDANI.A14,'#39#39') = :KPLG1";
+                + " AND COALESCE(FINDANI.N12,'') = :KTSZ "
+                + " AND COALESCE(FINDANI.A14,'') = :KPLG1";
 
             using (NpgsqlConnection pgSqlConn = DBConnect.NewConnect())
             {

@@ -361,6 +361,28 @@ namespace Tests.ZvitServerData
                 Assert.Equal(2, db.FillTable(con, "SELECT TAB1_LN FROM FP0406B01_TAB1 WHERE TAB1_NUMIDENT = '0854085408'").Rows.Count);
         }
 
+        /// <summary>The individual data's import finds a person's card whose rate type and first base (N12, A14) were left
+        /// empty (null) by the empty fields it reads, and so makes no second card.</summary>
+        [Fact]
+        public void IndividualCardWithEmptyRateTypeAndBaseIsFoundByEmptyFields()
+        {
+            const long org = 900000044;
+            var db = Db();
+            var perDate = new DateTime(2015, 12, 1);
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", org);
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+                // a form of its own: the form 946 that other tests make and delete
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) SELECT @org, 'T0044', 'ІНДАНІ' WHERE NOT EXISTS (SELECT 1 FROM FORM WHERE CODE = @org)", "org", (int)org);
+                long card = Convert.ToInt64(db.ExecuteScalar(con, "INSERT INTO CARD (IDORG, PERTYPE, PERDATE, FORM, CRTDATE) VALUES (@org, 6, @perdate, @org, @perdate) RETURNING CODE",
+                    "org", org, "perdate", perDate));
+                db.Execute(con, "INSERT INTO FINDANI (CARDCODE, KPU_INN) VALUES (@card, '2854085408')", "card", card);
+            }
+            using (var pfu = DataFactory.GetZInterface<IPFUData>())
+                Assert.Single(pfu.FindIndQuery((int)org, perDate, org, "2854085408", "", "").Rows);
+        }
+
         /// <summary>The organisation's users come as the chosen ones and every other user as the rest; the chosen ones saved back unchanged stay its users.</summary>
         [Fact]
         public void OrganisationsUsersAreTheChosenOnesAndStayItsUsersWhenSavedBack()
