@@ -171,6 +171,8 @@ namespace ZvitServerDataPg
 
                 cmdUpd.CommandText = updstr;
                 cmdUpd.Connection = scon;
+                NpgsqlTransaction tr = scon.BeginTransaction();
+                cmdUpd.Transaction = tr;
                 cmdUpd.Parameters.AddWithValue("fam", fam);
                 cmdUpd.Parameters.AddWithValue("imj", imj);
                 cmdUpd.Parameters.AddWithValue("otc", otc);
@@ -202,9 +204,8 @@ namespace ZvitServerDataPg
                     cmdUpd.Parameters.RemoveAt("N20");
                 }
                 // The same person rename is applied in turn to FINDANI, FFPEN6_TAB1 and
-                // FFPEN5_TAB1, each as its own statement with no enclosing transaction. If a later
-                // statement fails, the earlier tables are already updated, while the remaining
-                // ones still hold old_inn.
+                // FFPEN5_TAB1, each as its own statement inside one transaction. If a later
+                // statement fails, nothing is committed and all tables still hold old_inn.
                 updstr = " update FFPEN6_TAB1 f " +
                 " set KPU_FAM = :fam , " +
                 " KPU_IMJ = :imj , " +
@@ -243,6 +244,7 @@ namespace ZvitServerDataPg
                 {
                     throw new Exception(NpEx.Message);
                 }
+                tr.Commit();
             }
         }
 
