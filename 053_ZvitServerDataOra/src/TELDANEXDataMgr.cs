@@ -348,16 +348,15 @@ namespace ZvitServerDataOra
         public DataTable FindIndQuery(int form, DateTime perdate, long idorg, string kpuinn, string ktsz, string kplg1)
         {
             DataTable res = new DataTable();
-            // NVL maps a null N12 or A14 to the literal '#39#39', so a null column matches only
-            // when the argument is that same literal. A null argument never matches, because
-            // Oracle equality with NULL is not true.
+            // Oracle stores and binds an empty string as NULL, so NVL maps a null column and a null
+            // argument to the same literal, and an empty N12 or A14 matches an empty argument.
             string query =
                 "SELECT CARD.CODE FROM FINDANI,CARD " +
                 " WHERE FORM = :Form AND PERDATE = :PerDate " +
                 " AND IDORG = :IDOrg AND FINDANI.CARDCODE = CARD.CODE " +
                 " AND FINDANI.KPU_INN = :INN " +
-                " AND NVL(FINDANI.N12,'#39#39') = :KTSZ " +
-                " AND NVL(FINDANI.A14,'#39#39') = :KPLG1";
+                " AND NVL(FINDANI.N12,'#39#39') = NVL(:KTSZ,'#39#39') " +
+                " AND NVL(FINDANI.A14,'#39#39') = NVL(:KPLG1,'#39#39')";
             using (OracleConnection connection = DBConnect.NewConnect())
             {
                 OracleCommand cmd = new OracleCommand(query, connection);
