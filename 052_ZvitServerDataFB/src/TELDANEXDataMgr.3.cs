@@ -427,8 +427,8 @@ namespace ZvitServerDataFB
 		}
 
         /// <summary>
-        /// Three separate updates run here with no transaction opened. Nothing here undoes an
-        /// earlier table's update if a later one fails.
+        /// The three updates run in one transaction, committed after the last; if a later one
+        /// fails, the earlier tables' updates are not committed.
         /// </summary>
         public void UpdatePersonification(long idorg, string fam, string imj, string otc, string inn, string old_inn, DateTime dBeg, DateTime dEnd)
         {
@@ -486,6 +486,8 @@ namespace ZvitServerDataFB
                                  @"    and f.KPU_INN = @old_inn ";
                     cmd.CommandText = SQL;
                     cmd.Connection = SC;
+                    FbTransaction tr = SC.BeginTransaction();
+                    cmd.Transaction = tr;
 
                     cmd.Parameters.AddWithValue("fam", fam);
                     cmd.Parameters.AddWithValue("imj", imj);
@@ -551,7 +553,7 @@ namespace ZvitServerDataFB
                     {
                         throw new Exception(errmg.Message);
                     }
-
+                    tr.Commit();
                 }
             }
         }
