@@ -549,8 +549,8 @@ namespace ZvitServerDataOra
 
         /// <summary>
         /// Renames every FINDANI, FFPEN6_TAB1 and FFPEN5_TAB1 row of the organisation that carries
-        /// the old tax number, and sets the new one. The three updates run separately with no
-        /// transaction here, so a failure leaves the earlier tables changed.
+        /// the old tax number, and sets the new one. The three updates run in one transaction,
+        /// committed after the last, so a failure leaves the earlier tables unchanged.
         /// </summary>
         public void UpdatePersonification(long idorg, string fam, string imj, string otc, string inn, string old_inn,
             DateTime dBeg, DateTime dEnd)
@@ -596,6 +596,8 @@ namespace ZvitServerDataOra
 
                 command.CommandText = sql;
                 command.Connection = conn;
+                OracleTransaction transaction = conn.BeginTransaction();
+                command.Transaction = transaction;
                 command.Parameters.AddWithValue("fam", fam);
                 command.Parameters.AddWithValue("imj", imj);
                 command.Parameters.AddWithValue("otc", otc);
@@ -654,6 +656,7 @@ namespace ZvitServerDataOra
                 {
                     throw new Exception(exp.Message);
                 }
+                transaction.Commit();
             }
         }
 
