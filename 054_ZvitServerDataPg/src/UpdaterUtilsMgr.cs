@@ -66,32 +66,33 @@ namespace ZvitServerDataPg
             }
             catch (NpgsqlException ex)
             {
-                // Takes the text between "line " and the next comma, so "LINE: 40, CHAR: 23"
-                // yields ": 40". Trim alone leaves the colon, so Convert.ToInt32 can throw here.
+                // Takes the text between "line " and the last comma after it, so "line 40,
+                // column 23" yields "40". Text that is not a number rethrows the original error.
                 Regex ReLineNo = new Regex(@"(?<=line )(.*)(?=,)", RegexOptions.IgnoreCase);
                 var msgLineNo = ReLineNo.Matches(ex.Message);
-                if (msgLineNo.Count > 0)
+                int line_no;
+                if (msgLineNo.Count > 0 && int.TryParse(msgLineNo[0].Value.Trim(), out line_no))
                 {
                 //  повідомлення формату         "DOMAIN "UKDKU" NOT DEFINED LINE: 40, CHAR: 23"
-                    var line_no = Convert.ToInt32(msgLineNo[0].Value.Trim());
                 //                                                        по регулярному виразу визначемо номер линіі
-                    var lines = sql_text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                    // The split drops empty lines, so the index counts only non-empty lines. A
-                    // number at or past the count falls through to rethrow the original error.
-                    if (line_no < lines.Length)
+                    var lines = sql_text.Replace("\r\n", "\n").Split(new char[] { '\r', '\n' });
+                    // Blank lines are kept, and the one-based number is shifted to a zero-based
+                    // index. A number outside the text falls through to rethrow the original error.
+                    if (line_no >= 1 && line_no <= lines.Length)
                         throw new Exception(ex.Message + Environment.NewLine
-                               + "Error line: " + lines[line_no]);
+                               + "Error line: " + lines[line_no - 1]);
                 }
 
                 throw ex;
 
             } // catch (NpgsqlException ex)
-
-            // Only reached on success; after a throw the command and its connection are not
-            // disposed here. With an open transaction this disposes the transaction's own
-            // connection.
-            cmd.Connection.Dispose();
-            cmd.Dispose();
+            finally
+            {
+                // The connection of an open transaction is left to the transaction.
+                if (_Tx == null)
+                    cmd.Connection.Dispose();
+                cmd.Dispose();
+            }
 
             return string.Empty;
         }
@@ -173,7 +174,7 @@ namespace ZvitServerDataPg
             {
 
                 using (NpgsqlCommand cmdIns = new NpgsqlCommand())
-                using (NpgsqlCommand cmdCol = new NpgsqlCommand("SELECT column_name FROM information_schema.columns WHERE upper(table_name) =  :tn", sConn))
+                using (NpgsqlCommand cmdCol = new NpgsqlCommand("SELECT column_name FROM information_schema.columns WHERE upper(table_name) =  :tn AND table_schema = current_schema()", sConn))
                 {
                     List<int> lstColNoIn = new List<int>();
                     String sqlIns = "insert into " + table.TableName + " ( ";
@@ -190,7 +191,7 @@ namespace ZvitServerDataPg
                     }
 
                     // Column names are compared upper-cased on both sides, because unquoted
-                    // PostgreSQL names are stored lower-case. The query does not filter by schema.
+                    // PostgreSQL names are stored lower-case. Only the current schema's table is read.
                     cmdCol.Parameters.AddWithValue("tn", table.TableName.ToUpper());
                     using (NpgsqlDataReader drCol = cmdCol.ExecuteReader(CommandBehavior.Default))
                     {

@@ -487,5 +487,15 @@ namespace Tests.ZvitServerData
             using (DbConnection con = db.NewConnect())
                 Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])db.FillTable(con, "SELECT FILEDATA FROM SIGNFILE_D WHERE SIGNFILE_M_ID = @id", "id", id).Rows[0][0]);
         }
+
+        /// <summary>An update's statement that the base refuses (IUpdaterUtils.RunSQL) throws the base's own error, also where
+        /// that error quotes a value holding "line" and commas.</summary>
+        [Fact]
+        public void UpdateStatementThatTheBaseRefusesThrowsTheBaseError()
+        {
+            var ex = Assert.Throws<Npgsql.PostgresException>(() => DataFactory.GetZInterface<IUpdaterUtils>().RunSQL(
+                "INSERT INTO SIGNFILE_M (SIGNFILE_M_ID, IDORG, NAME) VALUES (900000052, 'line two, three', 'Наказ')"));
+            Assert.Equal("22P02", ex.SqlState);
+        }
     }
 }
