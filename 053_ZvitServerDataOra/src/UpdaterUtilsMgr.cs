@@ -64,15 +64,15 @@ namespace ZvitServerDataOra
                     if (_Tx == null)
                         command.Connection.Dispose();
                     command.Dispose();
-                    // Takes the text between "line " and the next comma in the Oracle message as
-                    // the failing line number inside the statement.
+                    // Takes the text between "line " and the last comma after it in the Oracle
+                    // message as the failing line number inside the statement. Text that is not a
+                    // number rethrows the Oracle exception.
                     Regex reg = new Regex(@"(?<=line )(.*)(?=,)", RegexOptions.IgnoreCase);
                     var test = reg.Matches(exOra.Message);
 
-                    if (test.Count > 0)
+                    int errorLine;
+                    if (test.Count > 0 && int.TryParse(test[0].Value.Trim(), out errorLine))
                     {
-                        int errorLine = Convert.ToInt32(test[0].Value.Trim());
-
                         // Blank lines are kept, and the one-based number is shifted to a
                         // zero-based index.
                         var Liness = stmt.Text.Replace("\r\n", "\n").Split(new char[] { '\r', '\n' });
