@@ -48,8 +48,9 @@ namespace ZvitServerDataPg
         }
 
         /// <summary>
-        /// Maps a CLR column type to the Npgsql parameter type. decimal and float go to Double, and
-        /// DateTime maps to Date, so any time of day is dropped. Unknown types become Varchar.
+        /// Maps a CLR column type to the Npgsql parameter type. float and double go to Double,
+        /// decimal to Numeric, and DateTime maps to Date, so any time of day is dropped. Unknown
+        /// types become Varchar.
         /// </summary>
         private NpgsqlDbType GetOraDBType(Type columnType)
         {
@@ -62,13 +63,13 @@ namespace ZvitServerDataPg
             {
                 dbType = NpgsqlDbType.Bigint;
             }
-            else if (columnType == typeof(float))
+            else if ((columnType == typeof(float)) || (columnType == typeof(double)))
             {
                 dbType = NpgsqlDbType.Double;
             }
-            else if ((columnType == typeof(decimal)) || (columnType == typeof(double)))
+            else if (columnType == typeof(decimal))
             {
-                dbType = NpgsqlDbType.Double;
+                dbType = NpgsqlDbType.Numeric;
             }
             else if (columnType == typeof(DateTime))
             {
