@@ -470,12 +470,13 @@ namespace ZvitServerDataPg
                     {
                         try
                         {
-                            // Flushes the last partial batch. Errors from Complete are swallowed
-                            // here.
+                            // Flushes the last partial batch.
                             writer.Complete();
                         }
-                        catch { }
-                        writer.Dispose();
+                        finally
+                        {
+                            writer.Dispose();
+                        }
                     }
                 }
             }
