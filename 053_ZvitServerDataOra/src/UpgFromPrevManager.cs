@@ -71,7 +71,7 @@ namespace ZvitServerDataOra
 			{
 				return OracleDbType.Integer;
 			}
-			else if (columnType == typeof(long))
+			else if ((columnType == typeof(long)) || (columnType == typeof(decimal)))
 			{
 				return OracleDbType.Number;
 			}
@@ -79,7 +79,7 @@ namespace ZvitServerDataOra
 			{
 				return OracleDbType.Float;
 			}
-			else if ((columnType == typeof(decimal)) || (columnType == typeof(double)))
+			else if (columnType == typeof(double))
 			{
 				return OracleDbType.Double;
 			}
