@@ -83,8 +83,8 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
-        /// Connections come from the transaction, or from a new connection when it is null, and the
-        /// commands are enlisted in it only when it is non-null.
+        /// A null tran goes to the overload that opens its own connection; otherwise the commands use
+        /// tran's connection and are enlisted in it.
         /// </summary>
         public void UpdateTriggers(AcdfuDS.ACDFU_NOTIFICATION_TRIGGERDataTable dt, DbTransaction tran)
         {
@@ -96,24 +96,14 @@ namespace ZvitServerDataFB
             this.fbTriggerDA.DeleteCommand.Connection = ((FbTransaction)tran).Connection;
             this.fbTriggerDA.InsertCommand.Connection = ((FbTransaction)tran).Connection;
             this.fbTriggerDA.UpdateCommand.Connection = ((FbTransaction)tran).Connection;
-            if (tran != null)
-            {
-                this.fbTriggerDA.DeleteCommand.Transaction = (FbTransaction)tran;
-                this.fbTriggerDA.InsertCommand.Transaction = (FbTransaction)tran;
-                this.fbTriggerDA.UpdateCommand.Transaction = (FbTransaction)tran;
-            }
+            this.fbTriggerDA.DeleteCommand.Transaction = (FbTransaction)tran;
+            this.fbTriggerDA.InsertCommand.Transaction = (FbTransaction)tran;
+            this.fbTriggerDA.UpdateCommand.Transaction = (FbTransaction)tran;
             // GetChanges returns null when no row is added, modified or deleted, so the adapter is
             // not called at all.
             if (dt.GetChanges() != null)
             {
-                try
-                {
-                    fbTriggerDA.Update(dt);
-                }
-                catch
-                {
-                    throw;
-                }
+                fbTriggerDA.Update(dt);
             }
         }
 
@@ -126,21 +116,14 @@ namespace ZvitServerDataFB
                 this.fbTriggerDA.UpdateCommand.Connection = cn;
                 if (dt.GetChanges() != null)
                 {
-                    try
-                    {
-                        fbTriggerDA.Update(dt);
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    fbTriggerDA.Update(dt);
                 }                
             }
         }
 
         /// <summary>
-        /// Returns the CODE value read from the insert command's parameter, falling back to the
-        /// update command's, or 0 when nothing parses or an exception is caught.
+        /// Returns the CODE value read from the insert command's parameter for an added row, otherwise
+        /// from the update command's, or 0 when nothing parses or an exception is caught.
         /// </summary>
         public int UpdateTrigger(AcdfuDS.ACDFU_NOTIFICATION_TRIGGERRow dr)
         {
@@ -282,14 +265,7 @@ namespace ZvitServerDataFB
                 this.fbOrderStatDA.UpdateCommand.Connection = cn;
                 if (dt.GetChanges() != null)
                 {
-                    try
-                    {
-                        fbOrderStatDA.Update(dt);
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    fbOrderStatDA.Update(dt);
                 }
             }
         }

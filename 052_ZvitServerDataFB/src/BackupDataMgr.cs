@@ -491,24 +491,12 @@ namespace ZvitServerDataFB
             using (FbConnection cn = DBConnect.NewConnect())
             using (FbCommand cmd = cn.CreateCommand())
             {
-                // The sub-select is expected to use @p1, which is always bound to orgCode. An
-                // error is passed on to the caller.
+                // The sub-select is expected to use @p1, which is always bound to orgCode.
                 string strCmd = string.Format("DELETE FROM {0} WHERE {0}.{1} IN ({2}) ", 
                     tableName, tableKey, selStatement);
                 cmd.Parameters.AddWithValue("@p1", orgCode);
-                try
-                {
-                    cmd.CommandText = strCmd;
-                    cmd.ExecuteNonQuery();
-                }
-                catch (FbException)
-                {
-                    throw;
-                }
-                catch(Exception )
-                {
-                    throw;
-                }
+                cmd.CommandText = strCmd;
+                cmd.ExecuteNonQuery();
             }
         }
         public void TruncREPCODE()
@@ -543,25 +531,14 @@ namespace ZvitServerDataFB
 
                 cmd.Parameters.Add("@p1", FbDbType.BigInt);
                 cmd.Parameters.Add("@p2", FbDbType.BigInt);
-                try
+                // Each old id is rewritten to its new id one at a time. The loop stops at the
+                // first error, which is passed on to the caller.
+                foreach (long oldId in updateIdParentList.Keys)
                 {
-                    // Each old id is rewritten to its new id one at a time. The loop stops at the
-                    // first error, which is passed on to the caller.
-                    foreach (long oldId in updateIdParentList.Keys)
-                    {
-                        cmd.Parameters["@p1"].Value = updateIdParentList[oldId];
-                        cmd.Parameters["@p2"].Value = oldId;
+                    cmd.Parameters["@p1"].Value = updateIdParentList[oldId];
+                    cmd.Parameters["@p2"].Value = oldId;
 
-                        cmd.ExecuteNonQuery();
-                    }
-                }
-                catch (FbException)
-                {
-                    throw;
-                }
-                catch (Exception)
-                {
-                    throw;
+                    cmd.ExecuteNonQuery();
                 }
             }
         }

@@ -121,8 +121,6 @@ namespace ZvitServerDataFB
             }
           }
         }
-        if (!DstReader.IsClosed)
-          DstReader.Close();
 
         Result = true;
       }

@@ -533,14 +533,8 @@ namespace ZvitServerDataFB
 				using (FbCommand cmd = new FbCommand("SELECT count(*) FROM ORG WHERE " + colName + " = @value", conn))
 				{
 					cmd.Parameters.AddWithValue("value", value);
-					try
-					{
-						// Any error during the query is passed on to the caller.
-						nRecCount = Convert.ToInt32(cmd.ExecuteScalar());
-						
-					}
-					catch
-					{ throw; }
+					nRecCount = Convert.ToInt32(cmd.ExecuteScalar());
+					
 				}
 			}
 
@@ -592,13 +586,10 @@ namespace ZvitServerDataFB
 					cmd.Parameters.AddWithValue("code", code);
 					cmd.Parameters.AddWithValue(colName.Replace("\"", ""), val);
 
-					// Firebird errors are passed on to the caller.
 					try
 					{
 						cmd.ExecuteNonQuery();
 					}
-					catch (FbException)
-					{ throw; }
 					finally
 					{
 						cmd.Dispose();

@@ -230,12 +230,8 @@ namespace ZvitServerDataFB
                 {
                     cmd.Parameters.AddWithValue("SIGNERDRFO", inn);
                     cmd.Parameters.AddWithValue("IDORG", idorg);
-                    try
-                    {
-                        FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
-                        dt.Load(myReader);
-                    }
-                    catch (FbException ) { throw; }
+                    FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
+                    dt.Load(myReader);
 
                     return dt;
                 }
@@ -268,12 +264,8 @@ namespace ZvitServerDataFB
                 FbCommand cmd = new FbCommand(sql, con);
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
 
-                try
-                {
-                    FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
-                    dt.Load(myReader);
-                }
-                catch (FbException ) { throw; }
+                FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
+                dt.Load(myReader);
 
                 return dt;
             }
@@ -295,11 +287,7 @@ namespace ZvitServerDataFB
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
                 cmd.Parameters.AddWithValue("NUM", num);
                 cmd.Parameters.AddWithValue("spfu", spfu);
-                try
-                {
-                    cmd.ExecuteNonQuery();
-                }
-                catch { throw; }
+                cmd.ExecuteNonQuery();
             }
         }
         /// <summary>
@@ -323,12 +311,8 @@ namespace ZvitServerDataFB
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
                 cmd.Parameters.AddWithValue("Code", code);
                 cmd.Parameters.AddWithValue("Num", num);
-                try
-                {
-                    FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
-                    dt.Load(myReader);
-                }
-                catch (FbException ) { throw; }
+                FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
+                dt.Load(myReader);
 
                 return dt;
             }

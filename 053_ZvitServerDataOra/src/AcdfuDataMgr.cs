@@ -178,12 +178,7 @@ namespace ZvitServerDataOra
 				// not touched.
 				if (dt.GetChanges() != null)
 				{
-					try
-					{
-						// Any exception from the save reaches the caller.
-						this.oraTriggerDA.Update(dt);
-					}
-					catch { throw; }
+					this.oraTriggerDA.Update(dt);
 				}
 			}
 		}
@@ -359,11 +354,7 @@ namespace ZvitServerDataOra
 
 				if (dt.GetChanges() != null)
 				{
-					try
-					{
-						this.oraOrderStatDA.Update(dt);
-					}
-					catch { throw; }
+					this.oraOrderStatDA.Update(dt);
 				}
 			}
 		}

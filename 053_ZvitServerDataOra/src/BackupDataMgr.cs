@@ -570,19 +570,8 @@ namespace ZvitServerDataOra
                         tableName, tableKey, selStatement);
                     cmd.Parameters.AddWithValue(":p1", orgCode);
 
-                    try
-                    {
-                        cmd.CommandText = updStr;
-                        cmd.ExecuteNonQuery();
-                    }
-                    catch (OracleException)
-                    {
-                        throw;
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
+                    cmd.CommandText = updStr;
+                    cmd.ExecuteNonQuery();
                 }
             }
         }
@@ -625,22 +614,11 @@ namespace ZvitServerDataOra
                     cmd.CommandText = updStr;
                     cmd.Parameters.Add("p1", OracleDbType.Number);
                     cmd.Parameters.Add("p2", OracleDbType.Number);
-                    try
+                    foreach (long newParid in updateIdParentList.Keys)
                     {
-                        foreach (long newParid in updateIdParentList.Keys)
-                        {
-                            cmd.Parameters["p1"].Value = updateIdParentList[newParid];
-                            cmd.Parameters["p2"].Value = newParid;
-                            cmd.ExecuteNonQuery();
-                        }
-                    }
-                    catch (OracleException)
-                    {
-                        throw;
-                    }
-                    catch (Exception)
-                    {
-                        throw;
+                        cmd.Parameters["p1"].Value = updateIdParentList[newParid];
+                        cmd.Parameters["p2"].Value = newParid;
+                        cmd.ExecuteNonQuery();
                     }
                 }
             }

@@ -2222,18 +2222,10 @@ namespace ZvitServerDataOra {
             {
                 Devart.Data.Oracle.OracleCommand cmd = new Devart.Data.Oracle.OracleCommand(sql, con);
                 cmd.Parameters.AddWithValue("CardCode", card_code);
-                try
-                {
-                    object o = cmd.ExecuteScalar();
-                    if ((o == null))
-                        return 0;
-                    return Convert.ToInt32(o);
-                }
-                catch (Devart.Data.Oracle.OracleException)
-                {
-                    // A database error is passed on to the caller, as in the string overload.
-                    throw;
-                }
+                object o = cmd.ExecuteScalar();
+                if ((o == null))
+                    return 0;
+                return Convert.ToInt32(o);
             }
         }
 
@@ -2248,16 +2240,9 @@ namespace ZvitServerDataOra {
             {
                 Devart.Data.Oracle.OracleCommand cmd = new Devart.Data.Oracle.OracleCommand(sql, con);
                 cmd.Parameters.AddWithValue("CardCode", card_code);
-                try
-                {
-                    Devart.Data.Oracle.OracleDataReader reader = cmd.ExecuteReader();
-                    dt.Load(reader);
-                    reader.Close();
-                }
-                catch (Devart.Data.Oracle.OracleException)
-                {
-                    throw;
-                }
+                Devart.Data.Oracle.OracleDataReader reader = cmd.ExecuteReader();
+                dt.Load(reader);
+                reader.Close();
             }
             return dt;
         }
@@ -2275,14 +2260,7 @@ namespace ZvitServerDataOra {
                     cmd.Parameters.AddWithValue("CardCode", card_code);
                     cmd.Parameters.AddWithValue("PageNum", start_page);
                     cmd.Parameters.AddWithValue("id_out", id_out);
-                    try
-                    {
-                        cmd.ExecuteNonQuery();
-                    }
-                    catch (Devart.Data.Oracle.OracleException)
-                    {
-                        throw;
-                    }
+                    cmd.ExecuteNonQuery();
                 }
             }
         }
@@ -2343,16 +2321,9 @@ namespace ZvitServerDataOra {
                       WHERE FP0406B01_TAB1.CARDCODE = :pCardCode
                       GROUP BY TAB1_ZO ORDER BY TAB1_ZO";
                     cmd.Parameters.AddWithValue("pCardCode", card_code);
-                    try
-                    {
-                        OracleDataReader reader = cmd.ExecuteReader();
-                        dt.Load(reader);
-                        reader.Close();
-                    }
-                    catch (OracleException)
-                    {
-                        throw;
-                    }
+                    OracleDataReader reader = cmd.ExecuteReader();
+                    dt.Load(reader);
+                    reader.Close();
                 }
             }
             return dt;
@@ -2628,16 +2599,9 @@ namespace ZvitServerDataOra {
                           GROUP BY TAB1_PAY_TP ORDER BY TAB1_PAY_TP";
                     }
                     cmd.Parameters.AddWithValue("pCardCode", card_code);
-                    try
-                    {
-                        Devart.Data.Oracle.OracleDataReader reader = cmd.ExecuteReader();
-                        dt.Load(reader);
-                        reader.Close();
-                    }
-                    catch (Devart.Data.Oracle.OracleException)
-                    {
-                        throw;
-                    }
+                    Devart.Data.Oracle.OracleDataReader reader = cmd.ExecuteReader();
+                    dt.Load(reader);
+                    reader.Close();
                 }
             }
             return dt;

@@ -537,11 +537,7 @@ namespace ZvitServerDataOra
             {
                 OracleCommand cmd = new OracleCommand("SELECT count(*) FROM ORG WHERE " + colName + " = :value", conn);
                 cmd.Parameters.AddWithValue("value", value);
-                try
-                {
-                    val = Convert.ToInt32(cmd.ExecuteScalar());
-                }
-                catch { throw; }
+                val = Convert.ToInt32(cmd.ExecuteScalar());
             }
             if (val <= 0) return false;
             return true;
@@ -581,11 +577,7 @@ namespace ZvitServerDataOra
             {
                 cmd.Parameters.AddWithValue("code", code);
                 cmd.Parameters.AddWithValue(colName.Replace("\"", ""), val);
-                try
-                {
-                    cmd.ExecuteNonQuery();
-                }
-                catch (OracleException) { throw; }
+                cmd.ExecuteNonQuery();
             }
         }
 

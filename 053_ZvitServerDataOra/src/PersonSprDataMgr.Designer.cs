@@ -178,18 +178,11 @@ namespace ZvitServerDataOra
             {
                 Devart.Data.Oracle.OracleCommand selectCommand = new Devart.Data.Oracle.OracleCommand(selectSQL, con);
                 selectCommand.Parameters.AddWithValue("IDOrg", idorg);
-                try
-                {
-                    Devart.Data.Oracle.OracleDataReader read = selectCommand.ExecuteReader();
+                Devart.Data.Oracle.OracleDataReader read = selectCommand.ExecuteReader();
 
-                    person.Load(read);
+                person.Load(read);
 
-                    return person;
-                }
-                catch (Devart.Data.Oracle.OracleException)
-                {
-                    throw;
-                }
+                return person;
             }
         }
 
@@ -222,14 +215,7 @@ namespace ZvitServerDataOra
                 updateCommand.Parameters.AddWithValue("IDOrg", idorg);
                 updateCommand.Parameters.AddWithValue("NUM", num);
                 updateCommand.Parameters.AddWithValue("spfu", spfu);
-                try
-                {
-                    updateCommand.ExecuteNonQuery();
-                }
-                catch
-                {
-                    throw;
-                }
+                updateCommand.ExecuteNonQuery();
             }
         }
 
@@ -247,16 +233,9 @@ namespace ZvitServerDataOra
                 selectCommand.Parameters.AddWithValue("IDOrg", idorg);
                 selectCommand.Parameters.AddWithValue("Code", code);
                 selectCommand.Parameters.AddWithValue("Num", num);
-                try
-                {
-                    Devart.Data.Oracle.OracleDataReader read = selectCommand.ExecuteReader();
-                    persons.Load(read);
-                    return persons;
-                }
-                catch (Devart.Data.Oracle.OracleException)
-                {
-                    throw;
-                }
+                Devart.Data.Oracle.OracleDataReader read = selectCommand.ExecuteReader();
+                persons.Load(read);
+                return persons;
             }
         }
 

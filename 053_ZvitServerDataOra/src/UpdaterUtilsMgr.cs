@@ -126,9 +126,8 @@ namespace ZvitServerDataOra
 
                 foreach (Match match in test)
                 {
-                    // Each match marks a parameter name 18 characters long after the colon: an
-                    // 'h', 8 hex digits of offset, a separator, then 8 hex digits of length. The
-                    // name must be the full 18 characters or Substring throws.
+                    // Each match is ':h', 8 hex digits of offset, '_', then 8 hex digits of
+                    // length, so the parameter name after the colon is always 18 characters.
                     string paramName = txt.Substring(match.Index + 1, 18);
                     // Worked example: a name "h00000010_00000004" gives offset a = 16 and length b
                     // = 4, so bytes 16..19 of arr_blob are bound to that parameter.
@@ -151,7 +150,7 @@ namespace ZvitServerDataOra
 
                     // Parameters are cleared for each statement, and a repeated tag is bound once.
                     if (!command.Parameters.Contains(paramName))
-                        command.Parameters.Add(paramName.Substring(0, 18), arr);
+                        command.Parameters.Add(paramName, arr);
                 }
 
                 try

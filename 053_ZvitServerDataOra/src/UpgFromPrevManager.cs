@@ -298,14 +298,13 @@ namespace ZvitServerDataOra
 
 
 		/// <summary>
-		/// Sets every column except codeCol and filters on codeCol. The update command is built for
-		/// each call, apart from the insert command UploadTable keeps in InsCmd.
+		/// Sets every column except codeCol and filters on codeCol. The update command is built on
+		/// each call; the table caches only its generator and insert commands (GenCmd, InsCmd).
 		/// </summary>
 		public void UpdateTable(Guid session, DataTable table, string codeCol)
 		{
 			using (OracleConnection con = DBConnect.NewConnect())
 			{
-				OracleCommand upd = null;
 				if (!string.IsNullOrEmpty(codeCol))
 				{
 					int k = 0;
@@ -318,40 +317,37 @@ namespace ZvitServerDataOra
 						k++;
 					}
 				}
-				if (upd == null)
+				bool first = false;
+				string sql = "update " + table.TableName + " set ";
+				for (int i = 0; i < table.Columns.Count; i++)
 				{
-					bool first = false;
-					string sql = "update " + table.TableName + " set ";
-					for (int i = 0; i < table.Columns.Count; i++)
+					DataColumn col = table.Columns[i];
+					// This match is case-sensitive, unlike the column search above.
+					if (col.ColumnName == codeCol)
 					{
-						DataColumn col = table.Columns[i];
-						// This match is case-sensitive, unlike the column search above.
-						if (col.ColumnName == codeCol)
-						{
-							continue;
-						}
-						if (first)
-						{
-							sql += ", ";
-						}
-						else
-						{
-							first = true;
-						}
-						sql += "\"" + col.ColumnName + "\"=:\"" + col.ColumnName + "\"";
+						continue;
 					}
-					if (!string.IsNullOrEmpty(codeCol))
+					if (first)
 					{
-						sql += " where " + codeCol + " = :\"" + codeCol + "\"";
+						sql += ", ";
 					}
-					upd = CreateCmd(con, session, sql);
-					// The key column gets a parameter too, placed in table column order, so the
-					// positional binding below lines up with the columns.
-					for (int i = 0; i < table.Columns.Count; i++)
+					else
 					{
-						DataColumn col = table.Columns[i];
-						upd.Parameters.Add("\"" + col.ColumnName + "\"", this.GetOraDBType(col.DataType));
+						first = true;
 					}
+					sql += "\"" + col.ColumnName + "\"=:\"" + col.ColumnName + "\"";
+				}
+				if (!string.IsNullOrEmpty(codeCol))
+				{
+					sql += " where " + codeCol + " = :\"" + codeCol + "\"";
+				}
+				OracleCommand upd = CreateCmd(con, session, sql);
+				// The key column gets a parameter too, placed in table column order, so the
+				// positional binding below lines up with the columns.
+				for (int i = 0; i < table.Columns.Count; i++)
+				{
+					DataColumn col = table.Columns[i];
+					upd.Parameters.Add("\"" + col.ColumnName + "\"", this.GetOraDBType(col.DataType));
 				}
 				foreach (DataRow row in table.Rows)
 				{

@@ -1336,7 +1336,6 @@ namespace ZvitServerDataPg
                                 start_page++;
                             }
                         }
-                        reader.Close();
                     }
                 }
             }
@@ -1401,7 +1400,6 @@ namespace ZvitServerDataPg
                             start_page++;
                         }
                     }
-                    reader.Close();
                 }
             }
         }

@@ -529,15 +529,8 @@ namespace ZvitServerDataPg
                     string sQuery = string.Format("DELETE FROM {0} WHERE {0}.{1} IN ({2}) ",
                         tableName, tableKey, selStatement);
                     cmd.Parameters.AddWithValue(":p1",orgCode);
-                    try
-                    {
-                        cmd.CommandText = sQuery;
-                        cmd.ExecuteNonQuery();
-                    }
-                    catch (Exception)
-                        {
-                            throw;
-                        }
+                    cmd.CommandText = sQuery;
+                    cmd.ExecuteNonQuery();
                 }
             }
         }
@@ -580,18 +573,11 @@ namespace ZvitServerDataPg
                     cmd.CommandText = sQuery;
                     cmd.Parameters.Add("p1",NpgsqlTypes.NpgsqlDbType.Bigint);
                     cmd.Parameters.Add("p2", NpgsqlTypes.NpgsqlDbType.Bigint);
-                    try
+                    foreach(long lOld in updateIdParentList.Keys)
                     {
-                        foreach(long lOld in updateIdParentList.Keys)
-                        {
-                            cmd.Parameters["p1"].Value = updateIdParentList[lOld];
-                            cmd.Parameters["p2"].Value = lOld;
-                            cmd.ExecuteNonQuery();
-                        }
-                    }
-                    catch (Exception)
-                    {
-                        throw;
+                        cmd.Parameters["p1"].Value = updateIdParentList[lOld];
+                        cmd.Parameters["p2"].Value = lOld;
+                        cmd.ExecuteNonQuery();
                     }
                 }
             }
@@ -906,30 +892,17 @@ AND tc.constraint_name = :constraintName";
         {
             using (NpgsqlConnection connection = DBConnect.NewConnect())
             {
-                NpgsqlTransaction ut = null;
                 using (NpgsqlCommand cmd = new NpgsqlCommand(
                     string.Format(@"UPDATE {0} SET {1} = :DATA 
                                                 WHERE {2}", tableName, colName, whereStr), connection))
                 {
-                    try
-                    {
-                        cmd.Transaction = ut; // Not supported yet. 
-                        NpgsqlParameter fp = new NpgsqlParameter("DATA", NpgsqlTypes.NpgsqlDbType.Bytea);
-                        fp.Direction = System.Data.ParameterDirection.Input;
-                        // The stream itself is passed as the bytea value.
-                        fp.Value = blobFile;
-                        cmd.Parameters.Add(fp);
+                    NpgsqlParameter fp = new NpgsqlParameter("DATA", NpgsqlTypes.NpgsqlDbType.Bytea);
+                    fp.Direction = System.Data.ParameterDirection.Input;
+                    // The stream itself is passed as the bytea value.
+                    fp.Value = blobFile;
+                    cmd.Parameters.Add(fp);
 
-                        cmd.ExecuteNonQuery();
-                        if (ut != null)
-                            ut.Commit();
-                    }
-                    catch 
-                    {
-                        if (ut != null)
-                            ut.Rollback();
-                        throw;
-                    }
+                    cmd.ExecuteNonQuery();
                 }
             }
         }

@@ -232,12 +232,8 @@ namespace ZvitServerDataPg
                 {
                     cmd.Parameters.AddWithValue("SIGNERDRFO", inn);
                     cmd.Parameters.AddWithValue("IDORG", idorg);
-                    try
-                    {
-                        NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
-                        dt.Load(myReader);
-                    }
-                    catch (NpgsqlException ) { throw; }
+                    NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
+                    dt.Load(myReader);
 
                     return dt;
                 }
@@ -270,12 +266,8 @@ namespace ZvitServerDataPg
                 NpgsqlCommand cmd = new NpgsqlCommand(sql, con);
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
 
-                try
-                {
-                    NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
-                    dt.Load(myReader);
-                }
-                catch (NpgsqlException ) { throw; }
+                NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
+                dt.Load(myReader);
 
                 return dt;
             }
@@ -297,11 +289,7 @@ namespace ZvitServerDataPg
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
                 cmd.Parameters.AddWithValue("NUM", num);
                 cmd.Parameters.AddWithValue("spfu", spfu);
-                try
-                {
-                    cmd.ExecuteNonQuery();
-                }
-                catch { throw; }
+                cmd.ExecuteNonQuery();
             }
         }
         /// <summary>
@@ -325,12 +313,8 @@ namespace ZvitServerDataPg
                 cmd.Parameters.AddWithValue("IDOrg", idorg);
                 cmd.Parameters.AddWithValue("Code", code);
                 cmd.Parameters.AddWithValue("Num", num);
-                try
-                {
-                    NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
-                    dt.Load(myReader);
-                }
-                catch (NpgsqlException ) { throw; }
+                NpgsqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.Default);
+                dt.Load(myReader);
 
                 return dt;
             }

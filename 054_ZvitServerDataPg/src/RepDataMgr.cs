@@ -346,13 +346,11 @@ namespace ZvitServerDataPg
 			DataTable subs = new DataTable();
 			#endregion
 
-			try
+			using( NpgsqlConnection conn = DBConnect.NewConnect() )
 			{
-				using( NpgsqlConnection conn = DBConnect.NewConnect() )
+				using( NpgsqlCommand cmd = conn.CreateCommand() )
 				{
-					using( NpgsqlCommand cmd = conn.CreateCommand() )
-					{
-						cmd.CommandText =
+					cmd.CommandText =
 @"SELECT CARD.CODE, CARD.FORM, FORM.CHARCODE, CARD.PERTYPE PerType, CARD.PERDATE,
                                         CARD.CRTDATE, CARD.MODDATE, CARD.STATUS, CARD.FLAGS, FORM.NAME,  CARD.DELETED,
                                         CARD.IDREPCODE, REPCODE.NUM REPCODENUM,
@@ -376,28 +374,23 @@ namespace ZvitServerDataPg
                                         LEFT JOIN REPCODE ON CARD.IDREPCODE = REPCODE.CODE WHERE
                                         CARD.PERDATE=:pPerDate AND  CARD.PERTYPE=:pPerType AND
                                         FORM.CHARCODE=:pCharcode AND  CARD.IDORG = :pIDOrg ";
-						if ( inTrash != null )
-						{
-							if ( inTrash.Value )
-								cmd.CommandText += " AND CARD.INTRASH >= 1 ";
-							else
-								cmd.CommandText += " AND (CARD.INTRASH IS NULL OR CARD.INTRASH < 1) "; 
-						}
-						cmd.CommandText += " ORDER BY SORTCOLLVAL, MODDATE ";
-
-						cmd.Parameters.AddWithValue( "pPerDate", PerDate );
-						cmd.Parameters.AddWithValue( "pPerType", PerType );
-						cmd.Parameters.AddWithValue( "pCharcode", CharCode );
-						cmd.Parameters.AddWithValue( "pIDOrg", IDOrg );
-
-						using( NpgsqlDataReader reader = cmd.ExecuteReader( CommandBehavior.Default ) )
-							subs.Load( reader );
+					if ( inTrash != null )
+					{
+						if ( inTrash.Value )
+							cmd.CommandText += " AND CARD.INTRASH >= 1 ";
+						else
+							cmd.CommandText += " AND (CARD.INTRASH IS NULL OR CARD.INTRASH < 1) "; 
 					}
+					cmd.CommandText += " ORDER BY SORTCOLLVAL, MODDATE ";
+
+					cmd.Parameters.AddWithValue( "pPerDate", PerDate );
+					cmd.Parameters.AddWithValue( "pPerType", PerType );
+					cmd.Parameters.AddWithValue( "pCharcode", CharCode );
+					cmd.Parameters.AddWithValue( "pIDOrg", IDOrg );
+
+					using( NpgsqlDataReader reader = cmd.ExecuteReader( CommandBehavior.Default ) )
+						subs.Load( reader );
 				}
-			}
-			catch
-			{
-				throw;
 			}
 
 			return subs;

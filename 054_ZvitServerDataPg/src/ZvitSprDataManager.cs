@@ -524,15 +524,10 @@ namespace ZvitServerDataPg
                 {
                     cmd.CommandText = sql_2;
                     cmd.Parameters["mask"].Value = name + "%";
-                    try
-                    {
-                        NpgsqlDataReader dr = cmd.ExecuteReader(CommandBehavior.Default);
+                    NpgsqlDataReader dr = cmd.ExecuteReader(CommandBehavior.Default);
 
-                        dt.Load(dr);
-                        dr.Close();
-                    }
-                    catch
-                    { throw; }
+                    dt.Load(dr);
+                    dr.Close();
                     if (dt.Rows.Count > 0)
                         foreach (DataColumn column in dt.Columns)
                             dict.Add(column.ColumnName, dt.Rows[0][column].ToString());
@@ -1339,15 +1334,10 @@ namespace ZvitServerDataPg
                 {
                     cmd.CommandText = sql_2;
                     cmd.Parameters["mask"].Value = name + "%";
-                    try
-                    {
-                        NpgsqlDataReader dr = cmd.ExecuteReader(CommandBehavior.Default);
+                    NpgsqlDataReader dr = cmd.ExecuteReader(CommandBehavior.Default);
 
-                        dt.Load(dr);
-                        dr.Close();
-                    }
-                    catch
-                    { throw; }
+                    dt.Load(dr);
+                    dr.Close();
                 }
             }
             DataRow row = null;

@@ -9,8 +9,9 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The universal import's check of the chosen files (UniversalImportHelper.CheckFiles, as the Excel imports call it
-    /// before the files go to the server): a file whose first row holds every field of a template table is bound to
-    /// that table; a missing field fails the check and is marked on the table; the FoxPro memo file is refused.
+    /// before the files go to the server): a file whose first row holds every field of a template table, whatever the
+    /// case of the names, is bound to that table; a missing field fails the check and is marked on the table; the FoxPro
+    /// memo file is refused.
     /// </summary>
     public class UniImportCheckFilesTests
     {
@@ -47,12 +48,12 @@ namespace Tests.EvreTix
                 string xlsx = Path.Combine(dir, "data.xlsx");
                 var book = new XSSFWorkbook();
                 var header = book.CreateSheet("1").CreateRow(0);
-                header.CreateCell(0).SetCellValue("EDRPOU");
-                header.CreateCell(1).SetCellValue("SUMA");
+                header.CreateCell(0).SetCellValue("Edrpou");
+                header.CreateCell(1).SetCellValue("Suma");
                 using (var stream = File.Create(xlsx))
                     book.Write(stream);
 
-                var prms = Prms(xlsx, "EDRPOU", "SUMA");
+                var prms = Prms(xlsx, "edrpou", "SUMA");
                 Assert.Equal(-1, prms.LstFileNames[0].UITableIndex);
                 Assert.True(CheckFiles(prms, out string errors), errors);
                 Assert.Equal(0, prms.LstFileNames[0].UITableIndex);
@@ -71,31 +72,6 @@ namespace Tests.EvreTix
                 File.WriteAllText(memo, "");
                 Assert.False(CheckFiles(Prms(memo, "EDRPOU"), out errors));
                 Assert.Contains(".FPT", errors);
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
-        }
-
-        [Fact]
-        public void AFieldNamedInLowerCaseMatchesItsColumnWhenTheCaseIsIgnored()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "uniimp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
-            {
-                string xlsx = Path.Combine(dir, "data.xlsx");
-                var book = new XSSFWorkbook();
-                var header = book.CreateSheet("1").CreateRow(0);
-                header.CreateCell(0).SetCellValue("Edrpou");
-                header.CreateCell(1).SetCellValue("Suma");
-                using (var stream = File.Create(xlsx))
-                    book.Write(stream);
-
-                var prms = Prms(xlsx, "edrpou", "SUMA");
-                Assert.True(CheckFiles(prms, out string errors), errors);
-                Assert.Equal(0, prms.LstFileNames[0].UITableIndex);
             }
             finally
             {

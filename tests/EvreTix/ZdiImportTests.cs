@@ -22,50 +22,17 @@ namespace Tests.EvreTix
         [Fact]
         public void AZdiFilesReportIsMadeForItsPeriodWithItsValues()
         {
-            const long org = 900000159;
-            const int form = 900000159;
-            System.Transactions.Transaction.Current = null;
-            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
-            using (System.Data.Common.DbConnection con = db.NewConnect())
+            Import(new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "." }, (server, window) =>
             {
-                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'T0159', 'T01', 'Звіт')", "form", form);
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FT0159_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar)");
-            }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("T0159.tmpl", Convert.FromBase64String(ReportEditorOpenTests.Template().ToBinaryString()), form);
-            string file = Path.Combine(Path.GetTempPath(), "T0159_" + Guid.NewGuid().ToString("N") + ".zdi");
-            File.WriteAllLines(file, new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "." }, System.Text.Encoding.GetEncoding(1251));
-            long firm = Globals.CurrentFirm;
-            string edrpou = Globals.CurrentFirmEDRPOU;
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            global::ZvitClientInterface.IMainWindow mainWindow = Globals.MainWindow;
-            Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = org;
-            Globals.CurrentFirmEDRPOU = "12345678";
-            try
-            {
-                // what the import runs with the files the dialog gave (the journals' import of all kinds)
-                typeof(global::EvreTix.Doc.DocManager).GetMethod("ImportDocumentListInternal", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(null, new object[] { true, false, global::EvreTix.Doc.ImportKind.XmlPckZvbZdi, DocMoveType.Default, new[] { file }, null, false, TypeImpDup.replace, null });
                 Assert.Empty(window.Messages);
 
                 long card = Assert.Single(global::EvreTix.ZDI.lstImpItems).pImpFilesCardCode;
                 global::ZvitData.RepDS.CARDRow row = Assert.Single(server.GetCardData(card));
-                Assert.Equal(org, row.IDORG);
+                Assert.Equal(Org, row.IDORG);
                 Assert.Equal(new DateTime(2026, 3, 1), row.PERDATE);
                 Assert.Equal((int)EPeriodType.Quarter, row.PERTYPE);
                 Assert.Equal("Імпортований", server.OpenDocument(card, false).GetDocumentInstance().GetTableField("MAIN", 0, "NAME", false));
-            }
-            finally
-            {
-                global::EvreTix.ZDI.lstImpItems.Clear();
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.CurrentFirmEDRPOU = edrpou;
-                File.Delete(file);
-            }
+            });
         }
 
         /// <summary>
@@ -75,7 +42,20 @@ namespace Tests.EvreTix
         [Fact]
         public void AFileOfAnotherFirmIsNotKept()
         {
-            const long org = 900000159;
+            Import(new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "T0159.FIRM_EDRPOU=\"87654321\"", "." }, (server, window) =>
+            {
+                ZDocImpItem item = Assert.Single(global::EvreTix.ZDI.lstImpItems);
+                Assert.Contains("87654321", item.pImpProtocol);
+                Assert.Empty(server.GetCardData(item.pImpFilesCardCode));
+            });
+        }
+
+        private const long Org = 900000159;
+
+        /// <summary>The file's lines imported for firm Org as the journals' import runs with the files its dialog gave;
+        /// check then reads the result.</summary>
+        private static void Import(string[] lines, Action<global::ZvitPublishedObjects.Server.Reps, ReportEditorOpenTests.MainWindow> check)
+        {
             const int form = 900000159;
             System.Transactions.Transaction.Current = null;
             var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
@@ -89,22 +69,20 @@ namespace Tests.EvreTix
             var server = new global::ZvitPublishedObjects.Server.Reps();
             server.SaveOvlFile("T0159.tmpl", Convert.FromBase64String(ReportEditorOpenTests.Template().ToBinaryString()), form);
             string file = Path.Combine(Path.GetTempPath(), "T0159_" + Guid.NewGuid().ToString("N") + ".zdi");
-            File.WriteAllLines(file, new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "T0159.FIRM_EDRPOU=\"87654321\"", "." }, System.Text.Encoding.GetEncoding(1251));
+            File.WriteAllLines(file, lines, System.Text.Encoding.GetEncoding(1251));
             long firm = Globals.CurrentFirm;
             string edrpou = Globals.CurrentFirmEDRPOU;
             var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
             global::ZvitClientInterface.IMainWindow mainWindow = Globals.MainWindow;
             Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = org;
+            Globals.CurrentFirm = Org;
             Globals.CurrentFirmEDRPOU = "12345678";
             try
             {
+                // what the import runs with the files the dialog gave (the journals' import of all kinds)
                 typeof(global::EvreTix.Doc.DocManager).GetMethod("ImportDocumentListInternal", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(null, new object[] { true, false, global::EvreTix.Doc.ImportKind.XmlPckZvbZdi, DocMoveType.Default, new[] { file }, null, false, TypeImpDup.replace, null });
-
-                ZDocImpItem item = Assert.Single(global::EvreTix.ZDI.lstImpItems);
-                Assert.Contains("87654321", item.pImpProtocol);
-                Assert.Empty(server.GetCardData(item.pImpFilesCardCode));
+                check(server, window);
             }
             finally
             {

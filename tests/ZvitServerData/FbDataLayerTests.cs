@@ -296,8 +296,8 @@ namespace Tests.ZvitServerData
             Assert.Empty(pfu.GetFSPP_TAB1(card).Rows);
         }
 
-        /// <summary>The individual data (FINDANI of form 946) of one period and then of another: each list holds its own
-        /// period's rows.</summary>
+        /// <summary>The individual data (FINDANI of form 946) of one period and then of another, after one card's data were
+        /// read (GetFINDANIByCardCode): each list holds its own period's rows.</summary>
         [Fact]
         public void TheIndividualDataOfEachPeriodAskedForAreListed()
         {
@@ -317,39 +317,9 @@ namespace Tests.ZvitServerData
             try
             {
                 var pfu = Create<IPFUData>("TELDANEXDataMgr");
+                Assert.Single(pfu.GetFINDANIByCardCode(cards[1]).Rows);
                 Assert.Equal("0000000001", Assert.Single(pfu.GetFINDANI(Org, 5, periods[0]).Rows.Cast<DataRow>())["KPU_INN"]);
                 Assert.Equal("0000000002", Assert.Single(pfu.GetFINDANI(Org, 5, periods[1]).Rows.Cast<DataRow>())["KPU_INN"]);
-            }
-            finally
-            {
-                using (DbConnection con = db.NewConnect())
-                    foreach (long card in cards)
-                    {
-                        db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE = @card", "card", card);
-                        db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
-                    }
-            }
-        }
-
-        /// <summary>One card's individual data (GetFINDANIByCardCode) and then the period's list (GetFINDANI).</summary>
-        [Fact]
-        public void TheIndividualDataOfAPeriodAreListedAfterOneCardsWereRead()
-        {
-            var db = Create<IZvData>("ZvDataMgr");
-            var period = new DateTime(2026, 12, 1);
-            var cards = new long[1];
-            using (DbConnection con = db.NewConnect())
-            {
-                cards[0] = db.Gen_Id(con, "GEN_CARD_ID");
-                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM) VALUES (@code, @org, 5, @pd, 946)",
-                    "code", cards[0], "org", Org, "pd", period);
-                db.Execute(con, "INSERT INTO FINDANI (CARDCODE, KPU_INN) VALUES (@card, '0000000001')", "card", cards[0]);
-            }
-            try
-            {
-                var pfu = Create<IPFUData>("TELDANEXDataMgr");
-                Assert.Single(pfu.GetFINDANIByCardCode(cards[0]).Rows);
-                Assert.Equal("0000000001", Assert.Single(pfu.GetFINDANI(Org, 5, period).Rows.Cast<DataRow>())["KPU_INN"]);
             }
             finally
             {

@@ -310,7 +310,6 @@ namespace EvreTix.UniImport
                     else
                     {
                         IsThisTable = false;
-                        continue;
                     }
                 }
             }

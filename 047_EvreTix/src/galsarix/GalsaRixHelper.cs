@@ -215,10 +215,6 @@ namespace EvreTix.galsarix
 				Array.Sort(operTabs);
 
 				// Заполнение вкладок
-				ti = 1;
-				if (addActions) { ti++; }
-				if (addErrors) { ti++; }
-				if (isNotes) { ti++; }
 				foreach (GalsaRixPropDataOper dataOper in operTabs)
 				{
 					UltraTab tab = null;

@@ -86,12 +86,8 @@ namespace ZvitPlusGUI.galsarix {
             }
             // The changed text is pushed into the row now, so the stored dates match the checkbox
             // even if the editors never lose focus.
-            if ((this.uteDBeg.DataBindings["Text"] != null)) {
-                this.uteDBeg.DataBindings["Text"].WriteValue();
-            }
-            if ((this.uteDEnd.DataBindings["Text"] != null)) {
-                this.uteDEnd.DataBindings["Text"].WriteValue();
-            }
+            this.uteDBeg.DataBindings["Text"]?.WriteValue();
+            this.uteDEnd.DataBindings["Text"]?.WriteValue();
         }
         
         /// <summary>

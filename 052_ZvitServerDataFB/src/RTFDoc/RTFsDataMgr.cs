@@ -435,17 +435,9 @@ namespace ZvitServerDataFB.RTFDoc
                         cmd.Parameters.Add("EDRPOU", edrpou);
                     }
 
-                    // Any execution error is passed on to the caller as an exception.
-                    try
+                    using (FbDataReader rdr = cmd.ExecuteReader())
                     {
-                        using (FbDataReader rdr = cmd.ExecuteReader())
-                        {
-                            res.Load(rdr);
-                        }
-                    }
-                    catch(Exception)
-                    {
-                        throw;
+                        res.Load(rdr);
                     }
                 }
             }

@@ -472,17 +472,9 @@ namespace ZvitServerDataPg.RTFDoc
                     {
                         cmd.Parameters.AddWithValue("S_DOC_TYPE", (int)sDocType);
                     }
-                    // Any query failure is passed on to the caller as an exception.
-                    try
+                    using (NpgsqlDataReader reader = cmd.ExecuteReader(System.Data.CommandBehavior.Default))
                     {
-                        using (NpgsqlDataReader reader = cmd.ExecuteReader(System.Data.CommandBehavior.Default))
-                        {
-                            templates.Load(reader);
-                        }
-                    }
-                    catch
-                    {
-                        throw;
+                        templates.Load(reader);
                     }
 
                 }
