@@ -1068,7 +1068,7 @@ SET TERM ;^
    ZRP_CREATEFIRM gives a firm its parameters, those of the template firm (the second argument, -1 for the shared
    rows) where it has them, and copies that firm's staff categories, kinds of pay and their parameters and its schemes of
    display with their fields (the payroll reads them as the firm's own; made at the end, after those tables, in the block
-   of issue 61); ZRP_DROPFIRM removes a firm's payroll rows (its schemes of display too, altered in the block of issue 91). */
+   of the payroll template firm); ZRP_DROPFIRM removes a firm's payroll rows (its schemes of display too, altered in the block of the payroll schemes' fields). */
 CREATE TABLE ZRPPARAMS (
   FIRM BIGINT NOT NULL PRIMARY KEY,
   DT_RP TIMESTAMP,
@@ -3667,7 +3667,7 @@ ALTER TABLE CERTIF ADD CERTDATA BLOB;
 ALTER TABLE CERTIF ADD PASSDATE TIMESTAMP;
 COMMIT;
 
-/* Issue 19's books, as db/pg/schema.sql keeps them: the founders (HBSHARERS) and other physical persons (HBOTHERPHYS),
+/* The persons' and other books, as db/pg/schema.sql keeps them: the founders (HBSHARERS) and other physical persons (HBOTHERPHYS),
    the person's signature picture, the medical institution's card (LPU_SECT, LPU_SECT_BED, LPU_SECT_PERSONS) and the
    SIUR readings (HBTANKSTATE, HBPUMPSTATE). */
 CREATE SEQUENCE GEN_HBSHARERS_ID;
@@ -3853,7 +3853,7 @@ BEGIN
 END^
 SET TERM ;^
 /* The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
-   (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:
+   (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, INV 16, ACT 17, TITUL 18), their fields in the block of the payroll schemes' fields:
    EnvIni takes them for a firm without its own, and without them each payroll window says the database lacks its system schemes. */
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 2, 'Системна', 0, 0, 0);
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 3, 'Системна', 0, 0, 0);
@@ -4008,7 +4008,7 @@ ALTER TABLE HBPARTNER ADD NUM_NREZ VARCHAR(50), ADD DRAGMET VARCHAR(50), ADD LEA
   ADD KB VARCHAR(50), ADD CALCCONTROL INTEGER, ADD SENDDOCURL INTEGER;
 COMMIT;
 
--- Issue 60: report forms
+-- report forms
 /* The forms the code makes documents of by their codes (FORM, their templates CHARCODE.tmpl in the server's TMPL
    folder, their values in F<CHARCODE>_MAIN), as PostgreSQL's: the agreement on the recognition of electronic documents
    (7224, 7225) and the notice of the electronic signature's registration (7120, 7223) of Майстер створення договорів
@@ -4043,7 +4043,7 @@ CREATE TABLE FJ1620201_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CAR
   N1 VARCHAR(250), N2 TIMESTAMP, N6 VARCHAR(250), N7 VARCHAR(250), C_DOC_FNAME VARCHAR(250));
 CREATE TABLE FJ1620301_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
   N1 VARCHAR(250), N2 VARCHAR(250), N3 VARCHAR(250), N6 TIMESTAMP, N7 VARCHAR(250), C_DOC_FNAME VARCHAR(250));
--- Issue 61: payroll template firm
+-- payroll template firm
 /* The rows of the template firm -1 that a fresh firm's payroll needs and no screen adds. Read beside the firm's own: the
    method type 51 (ZRPHBKEYWORD part 5) and its method of number 0, a new kind of pay's and a new fund's (Vos.AddVo,
    Funds.AddFund; its program empty), and the group 1 of the permanent accruals (ZRPVOGROUP). Copied to the firm by
@@ -4100,11 +4100,11 @@ INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 330, 
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 300, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 204, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
--- Issue 64: primary documents
+-- primary documents
 /* The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
    DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners. */
 INSERT INTO RDTMPLGRP (CODE, NAME) VALUES (100, 'Загальна група');
--- Issue 60: registers' forms
+-- registers' forms
 /* The forms the registers' adds make documents of, as PostgreSQL's: the register of tax invoices of a legal person
    from December 2014 (11249, J1201508), the tax invoice and its correction (11530 ПН, 11518 РК as J1201002 and
    J1201202; GRPCODE and EMAILABLE 0 as the editors read them; their values in FJ1201002_MAIN and FJ1201202_MAIN);
@@ -4117,7 +4117,7 @@ INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME)
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11530, 0, 0);
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11518, 0, 0);
-/* Issue 81: the register of a natural person from December 2014 (11250, F1201508), as PostgreSQL's: a firm that is
+/* The register of a natural person from December 2014 (11250, F1201508), as PostgreSQL's: a firm that is
    not a legal person makes it at its register's first save; it takes the register's template (TXTFILE). */
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, TXTFILE, NAME)
   VALUES (11250, 'F1201508', 'F12015', 0, 'J1201508', 'Реєстр виданих та отриманих податкових накладних');
@@ -4137,7 +4137,7 @@ CREATE TABLE F946_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CO
   N5 VARCHAR(100), N10 INTEGER, N11 VARCHAR(100), N15 VARCHAR(100), N16 VARCHAR(100), N17 VARCHAR(100), N18 VARCHAR(100),
   N19 VARCHAR(100), N20 VARCHAR(100), DATEADD TIMESTAMP, DATEEND TIMESTAMP, VD VARCHAR(250), REP_DATE TIMESTAMP,
   FIRM_RUK VARCHAR(250), FIRM_BUH VARCHAR(250), REP_KS VARCHAR(100), REP_PERDAT TIMESTAMP, REP_PERTYP INTEGER);
-/* Issue 62: reference books: the tables of the books that ZVITSPR.XML describes for the organisation's card and wizard,
+/* Reference books: the tables of the books that ZVITSPR.XML describes for the organisation's card and wizard,
    the persons' cards and the addresses (their keys and the columns their pickers read); HBDOCS, HBCOUNTRY and HBPFU04
    number a new row by their generators, and HBPFU04 keeps the kind (TYPE) that the data layers prefix its NAME with. */
 CREATE TABLE HBPFUOGU (
@@ -4253,7 +4253,7 @@ CREATE SEQUENCE GEN_HBCOUNTRY_ID;
 CREATE SEQUENCE GEN_HBPFU04_ID;
 ALTER TABLE HBPFU04 ADD TYPE SMALLINT;
 COMMIT;
-/* Issue 62: reference books: the tables of the other subsystems' books that ZVITSPR.XML describes (the tax invoices',
+/* Reference books: the tables of the other subsystems' books that ZVITSPR.XML describes (the tax invoices',
    the pension fund's and ESV reports', the documents', the goods', the economic units' and the medical institution's),
    each with its key and the columns its pickers read; the lowering coefficients number a new row by a generator. */
 CREATE TABLE HBNALNAKL3 (
@@ -4425,7 +4425,7 @@ CREATE TABLE KLSSKR (
   NAME VARCHAR(250)
 );
 COMMIT;
-/* Issue 62: the tables of the books opened through a variable: the possible answers and comments (2047, 2050, 2066), UKT ZED (2021). */
+/* The tables of the books opened through a variable: the possible answers and comments (2047, 2050, 2066), UKT ZED (2021). */
 CREATE TABLE HBREASON (
   NUM VARCHAR(20) NOT NULL PRIMARY KEY,
   NAME VARCHAR(250)
@@ -4447,7 +4447,7 @@ CREATE TABLE HBUKTZED (
   NAME VARCHAR(250)
 );
 COMMIT;
--- Issue 60 (i60c): query forms
+-- query forms
 /* The query to the state body that Запити до державних органів' budget statement offers to make (J1300203 of a legal
    person, F1300203 of a person; FORM.CODE 13002 and 13003 the rows' keys only), its FORMPRT, MAIN (its title) and its
    query kind for the register's add (GOVQRYKIND: QRYTYPE 59, GovQryType.RequestToDPI), as db/pg/schema.sql tells. */
@@ -4461,12 +4461,12 @@ INSERT INTO GOVQRYKIND (FORMCODE, QRYTYPE, ISJUR) VALUES (13002, 59, 1);
 INSERT INTO GOVQRYKIND (FORMCODE, QRYTYPE, ISJUR) VALUES (13003, 59, 0);
 COMMIT;
 
--- Issue 60 (i60e): the shipped forms' part and group (FORMPRT 0, 0), which the period's journal (GetRepRst) joins
+-- the shipped forms' part and group (FORMPRT 0, 0), which the period's journal (GetRepRst) joins
 INSERT INTO PART (CODE) VALUES (0);
 INSERT INTO GROUPS (CODE) VALUES (0);
 COMMIT;
 
--- Issue 93: Щомісячна персоніфікація
+-- Щомісячна персоніфікація
 /* The register's (UCMonthPers) packet 5858 (P0400B01, its header FP0400B01_MAIN) and its tables 5 to 10 (5859 P0405B01
    ... 5864 P0410B01, their MAIN and TAB1 of the data set ZvitData.MonthPers), each row's CODE from GEN_<table>_ID, in
    FORMPRT's part 0, group 0, as db/pg/schema.sql tells; ROWS quoted as the data layer quotes it. 5844, 5849, 5850 and
@@ -4624,14 +4624,14 @@ END^
 SET TERM ;^
 COMMIT;
 
--- Issue 93: Об'єднана звітність ПДФО та ЄСВ
+-- Об'єднана звітність ПДФО та ЄСВ
 /* The joint report's main part that the register's Додати makes (J0500106, code 20110, group J05001 in force at any
    date), its values in FJ0500106_MAIN (PNUM, HZD), as db/pg/schema.sql tells. */
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (20110, 'J0500106', 'J05001', 0, 0, 'Об''єднана звітність ПДФО та ЄСВ');
 CREATE TABLE FJ0500106_MAIN (CARDCODE BIGINT NOT NULL PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, PNUM BIGINT, HZD INTEGER);
 COMMIT;
 
--- Issue 93: Додаток 5 and Додаток 8: their forms
+-- Додаток 5 and Додаток 8: their forms
 /* Додаток 5's report (11816, E0500I01, in force from 01.2016), its MAIN and the tables of its tabs that the forms' tree
    joins, and Додаток 8's packet (8062, P0800B01) and table (8063, P0801B01) with theirs, as db/pg/schema.sql tells. */
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, DATEBEG, NAME) VALUES (11816, 'E0500I01', 'E0500', 0, 0, '2016-01-01', 'Додаток 5 Звіт про суми нарахованого доходу застрахованих осіб та суми нарахованого єдиного внеску');
@@ -4668,7 +4668,7 @@ END^
 SET TERM ;^
 COMMIT;
 
--- Issue 91: payroll schemes' fields
+-- payroll schemes' fields
 /* The fields of the template firm's system schemes of display (ZRPSCHEMEFLD), which ZRP_CREATEFIRM copies to a new firm with
    the schemes, as db/pg/schema.sql tells: Кадрові дані (LICSCHET 2) shows the personnel number and the name; Розрахункові
    листи (CALCPAPER 3) these, the position and the planned and worked days and hours; the time sheet (BOARD 5) the number, the
@@ -4705,7 +4705,7 @@ END^
 SET TERM ;^
 COMMIT;
 
--- Issue 93: Додаток 4 (the contribution report, UCContribution)
+-- Додаток 4 (the contribution report, UCContribution)
 /* Its forms as the code names them for a period from 2016 (ContibutionFunc.GetYrl4ByPeriod: the report's main form
    E0400?01 in force for the period, FORM.DATEBEG from ZMonthPersValidate.Date01_2016; then, its code not 11766, the
    report's tables of the set the forms' tree lists with it, IContributionData.FormatingDocTreeNodes' oldForms): the

@@ -2881,7 +2881,7 @@ CREATE TABLE IF NOT EXISTS WEBCHATMSG (
   ATTACH text
 );
 
--- The persons' books as IPersonSpr reads and writes them (issue 19): the firm's founders (HBSHARERS) and other physical
+-- The persons' books as IPersonSpr reads and writes them: the firm's founders (HBSHARERS) and other physical
 -- persons (HBOTHERPHYS), each as FormShareholder edits it (a new row's CODE from GEN_<table>_ID, as ZvData's DB.Update
 -- gives it); the persons' insurance periods (PHYSPERSONSEXP) with the pension fund's book of their grounds (HBPFU04)
 -- that PersonEdit shows; the person's signature picture, as chosen and binarized (PHYSPERSONS.SIGNIMAGE, SIGNIMAGEBIN).
@@ -3337,7 +3337,7 @@ ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS PASSDATE timestamp;
 
 -- The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
--- (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, INV 16, ACT 17, TITUL 18), their fields in the block of issue 91:
+-- (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, INV 16, ACT 17, TITUL 18), their fields in the block of the payroll schemes' fields:
 -- EnvIni takes them for a firm without its own, and without them each payroll window says the database lacks its system schemes.
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES
   (-1, 2, 'Системна', 0, 0, 0),
@@ -3571,7 +3571,7 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NUM_NREZ varchar, ADD COLUMN IF N
   ADD COLUMN IF NOT EXISTS RESPPERSPOS varchar, ADD COLUMN IF NOT EXISTS ETALONDATE timestamp, ADD COLUMN IF NOT EXISTS PARTNERTXTID varchar,
   ADD COLUMN IF NOT EXISTS KB varchar, ADD COLUMN IF NOT EXISTS CALCCONTROL integer, ADD COLUMN IF NOT EXISTS SENDDOCURL integer;
 
--- Issue 60: report forms
+-- report forms
 -- The forms the code makes documents of by their codes (FORM, their templates CHARCODE.tmpl in the server's TMPL
 -- folder, their values in F<CHARCODE>_MAIN): the agreement on the recognition of electronic documents (7224 of a
 -- legal person, 7225) and the notice of the electronic signature's registration (7120, 7223) that Майстер створення
@@ -3602,7 +3602,7 @@ CREATE TABLE FJ1620201_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) 
   N1 varchar, N2 timestamp, N6 varchar, N7 varchar, C_DOC_FNAME varchar);
 CREATE TABLE FJ1620301_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
   N1 varchar, N2 varchar, N3 varchar, N6 timestamp, N7 varchar, C_DOC_FNAME varchar);
--- Issue 61: payroll template firm
+-- payroll template firm
 -- The rows of the template firm -1 that a fresh firm's payroll needs and no screen adds. Read beside the firm's own: the
 -- method type 51 (ZRPHBKEYWORD part 5) and its method of number 0, a new kind of pay's and a new fund's (Vos.AddVo,
 -- Funds.AddFund; its program empty), and the group 1 of the permanent accruals (ZRPVOGROUP). Copied to the firm by
@@ -3628,11 +3628,11 @@ INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 330, 
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 300, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 108, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
 INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) SELECT -1, CODE, 204, 1 FROM ZRPVO WHERE FIRM = -1 AND NUM = 5;
--- Issue 64: primary documents
+-- primary documents
 -- The common group 100 of the templates (RDTMPLGRP, no firm's), the one the new-template dialog always offers (its
 -- DEFAULT_GROUP_CODE) and an imported template goes to; named as the data layers name their common group of partners.
 INSERT INTO RDTMPLGRP (CODE, NAME) VALUES (100, 'Загальна група');
--- Issue 60: registers' forms
+-- registers' forms
 -- The forms the registers' adds make documents of (FORM, their templates CHARCODE.tmpl in the server's TMPL folder):
 -- the register of tax invoices of a legal person from December 2014 (11249: RNN1q2015_TaxG1, J1201508 as the 2015
 -- registers' forms of GetRstByVatKind and ZDI's list go), whose card the register makes at its first save; the tax
@@ -3645,7 +3645,7 @@ INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NAME) VALUES
   (11530, 'J1201002', 'J12010', 0, 'Податкова накладна'),
   (11518, 'J1201202', 'J12012', 0, 'Розрахунок коригування (додаток 2)');
 INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (11249, 0, 0), (11530, 0, 0), (11518, 0, 0);
--- Issue 81: the register of a natural person from December 2014 (11250: RNN1q2015_NotJ, F1201508), the one a firm
+-- The register of a natural person from December 2014 (11250: RNN1q2015_NotJ, F1201508), the one a firm
 -- that is not a legal person (ORG.JUR) makes at its register's first save; it takes the register's template (TXTFILE).
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, TXTFILE, NAME)
   VALUES (11250, 'F1201508', 'F12015', 0, 'J1201508', 'Реєстр виданих та отриманих податкових накладних');
@@ -3662,7 +3662,7 @@ CREATE TABLE F946_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DE
   N5 varchar(100), N10 integer, N11 varchar(100), N15 varchar(100), N16 varchar(100), N17 varchar(100), N18 varchar(100),
   N19 varchar(100), N20 varchar(100), DATEADD timestamp, DATEEND timestamp, VD varchar(250), REP_DATE timestamp,
   FIRM_RUK varchar(250), FIRM_BUH varchar(250), REP_KS varchar(100), REP_PERDAT timestamp, REP_PERTYP integer);
--- Issue 62: reference books: the tables of the books that ZVITSPR.XML describes for the organisation's card and wizard,
+-- Reference books: the tables of the books that ZVITSPR.XML describes for the organisation's card and wizard,
 -- the persons' cards and the addresses (their keys and the columns their pickers read); HBDOCS, HBCOUNTRY and HBPFU04
 -- number a new row themselves, and HBPFU04 keeps the kind (TYPE) that the data layers prefix its NAME with.
 CREATE TABLE HBPFUOGU (
@@ -3772,7 +3772,7 @@ ALTER TABLE HBCOUNTRY ALTER COLUMN CODE SET DEFAULT nextval('GEN_HBCOUNTRY_ID');
 CREATE SEQUENCE GEN_HBPFU04_ID;
 ALTER TABLE HBPFU04 ALTER COLUMN CODE SET DEFAULT nextval('GEN_HBPFU04_ID');
 ALTER TABLE HBPFU04 ADD COLUMN TYPE smallint;
--- Issue 62: reference books: the tables of the other subsystems' books that ZVITSPR.XML describes (the tax invoices',
+-- Reference books: the tables of the other subsystems' books that ZVITSPR.XML describes (the tax invoices',
 -- the pension fund's and ESV reports', the documents', the goods', the economic units' and the medical institution's), each
 -- with its key and the columns its pickers read; the documents' executants (HBVO) as the Firebird schema has them.
 CREATE TABLE HBNALNAKL3 (
@@ -3944,7 +3944,7 @@ CREATE TABLE KLSSKR (
   NUM varchar(20) PRIMARY KEY,
   NAME varchar
 );
--- Issue 62: the tables of the books opened through a variable: the possible answers and comments (2047, 2050, 2066), UKT ZED (2021).
+-- The tables of the books opened through a variable: the possible answers and comments (2047, 2050, 2066), UKT ZED (2021).
 CREATE TABLE HBREASON (
   NUM varchar(20) PRIMARY KEY,
   NAME varchar
@@ -3962,7 +3962,7 @@ CREATE TABLE HBUKTZED (
   NUM varchar(20),
   NAME varchar
 );
--- Issue 60 (i60c): query forms
+-- query forms
 -- The query to the state body that Запити до державних органів' budget statement offers to make when the statement is
 -- not had: Запит про отримання витягу щодо розрахунків з бюджетом, J1300203 of a legal person, F1300203 of a person
 -- (UCGovQryAccounting; FORM.CODE 13002 and 13003 are the rows' keys only, no code names them), in FORMPRT's part 0,
@@ -3977,11 +3977,11 @@ CREATE TABLE FJ1300203_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) 
 CREATE TABLE FF1300203_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar);
 INSERT INTO GOVQRYKIND (FORMCODE, QRYTYPE, ISJUR) VALUES (13002, 59, 1), (13003, 59, 0);
 
--- Issue 60 (i60e): the shipped forms' part and group (FORMPRT 0, 0), which the period's journal (GetRepRst) joins
+-- the shipped forms' part and group (FORMPRT 0, 0), which the period's journal (GetRepRst) joins
 INSERT INTO PART (CODE) VALUES (0);
 INSERT INTO GROUPS (CODE) VALUES (0);
 
--- Issue 60 (i60j): Річна персоніфікація's Додати запис of form 6 (948): the sequence the layer draws the header's CODE from
+-- Річна персоніфікація's Додати запис of form 6 (948): the sequence the layer draws the header's CODE from
 -- (UpdateFFPEN6_MAIN's UpdatePrepare), and a line's CODE, which its insert leaves empty, as db/fb/schema.sql gives them
 CREATE SEQUENCE GEN_FFPEN6_MAIN_ID;
 CREATE FUNCTION FFPEN6_TAB1_CODE() RETURNS trigger LANGUAGE plpgsql AS $$
@@ -3995,7 +3995,7 @@ CREATE TRIGGER FFPEN6_TAB1_BI BEFORE INSERT ON FFPEN6_TAB1 FOR EACH ROW EXECUTE 
 -- and the payments' reasons' legislation (HBPFU04.POSZAK), which those pickers offer (IPFUData.GetFSPP_SRCByType)
 ALTER TABLE HBPFU04 ADD COLUMN POSZAK varchar(250);
 
--- Issue 93: Щомісячна персоніфікація
+-- Щомісячна персоніфікація
 -- The forms the register (UCMonthPers) makes documents of by their codes: the packet 5858 (P0400B01, its header
 -- FP0400B01_MAIN with the fields FormatYrl writes) and its tables 5 to 10 (5859 P0405B01 ... 5864 P0410B01, the character
 -- codes the document editor knows them by), whose MAIN and TAB1 hold the fields of the data set ZvitData.MonthPers that
@@ -4091,7 +4091,7 @@ CREATE TABLE FP0410B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0410
   TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM numeric(15,2), TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar,
   TAB1_START_DT integer, TAB1_STOP_DT integer);
 
--- Issue 93: Об'єднана звітність ПДФО та ЄСВ
+-- Об'єднана звітність ПДФО та ЄСВ
 -- The joint report's main part that the register's Додати makes (UCEsv1DfRst.CreateYr: the form of group J05001 in
 -- force this month, Esv1DfFunctions.GetActualYrFomCode, of a legal person), J0500106, the version of the appendixes'
 -- tables the code names (Esv1DfConstData: FJ0510106_TAB1 ...); its code 20110, the form whose read-only mark Додати
@@ -4102,7 +4102,7 @@ CREATE TABLE FP0410B01_TAB1 (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0410
 INSERT INTO FORM (CODE, CHARCODE, GRPCODE, EMAILABLE, NOTUSED, NAME) VALUES (20110, 'J0500106', 'J05001', 0, 0, 'Об''єднана звітність ПДФО та ЄСВ');
 CREATE TABLE FJ0500106_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, PNUM bigint, HZD integer);
 
--- Issue 93: Додаток 5 and Додаток 8: their forms
+-- Додаток 5 and Додаток 8: their forms
 -- Додаток 5 (UCAppTELDANEX5): its report, the form its Додати makes (CreateYrlAndDoc): 11816, the code's own report form,
 -- which the data layers list as the report's head for the reports from 2016 (FormatingDocTreeNodesApp5), and from 01.2016
 -- the newest version of its tab 00 in force for the period (ContibutionFunc.GetYrl5ByPeriod): E0500I01, the newest the
@@ -4146,7 +4146,7 @@ END $$;
 CREATE TRIGGER FP0801B01_MAIN_BI BEFORE INSERT ON FP0801B01_MAIN FOR EACH ROW EXECUTE FUNCTION FP0801B01_CODE('GEN_FP0801B01_MAIN_ID');
 CREATE TRIGGER FP0801B01_TAB1_BI BEFORE INSERT ON FP0801B01_TAB1 FOR EACH ROW EXECUTE FUNCTION FP0801B01_CODE('GEN_FP0801B01_TAB1_ID');
 
--- Issue 91: payroll schemes' fields
+-- payroll schemes' fields
 -- The fields of the template firm's system schemes of display (ZRPSCHEMEFLD), which ZRP_CREATEFIRM copies to a new firm with
 -- the schemes: each list shows the columns its scheme names (Units.ToolLSView hides the others, ToolReestrView adds them), and
 -- Вигляд offers the fields of the template firm's schemes (ViewEdit.GetSysFields), each under its part (PART_SORT, the
@@ -4168,7 +4168,7 @@ INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_S
 INSERT INTO ZRPSCHEMEFLD (SCHEME, NUM, NAME, SHORTNAME, COL_SRC, COL_SHOW, COL_SYS, COL_WIDTH, COL_LEN, COL_TYPE, COL_ALLIGN, COL_GROUP, COL_SORT, PART_SORT)
   SELECT CODE, 7, 'Відпрацьовані години', 'Години факт', 'FACTHOURS', 1, 0, 50, 0, 2, 0, 7, 0, 72 FROM ZRPSCHEME WHERE FIRM = -1 AND SC_TYPE IN (3, 5);
 
--- Issue 93: Додаток 4 (the contribution report, UCContribution)
+-- Додаток 4 (the contribution report, UCContribution)
 -- Its forms as the code names them for a period from 2016 (ContibutionFunc.GetYrl4ByPeriod: the report's main form
 -- E0400?01 in force for the period, FORM.DATEBEG from ZMonthPersValidate.Date01_2016; then, its code not 11766, the
 -- report's tables of the set the forms' tree lists with it, IContributionData.FormatingDocTreeNodes' oldForms): the

@@ -34,7 +34,7 @@ namespace Tests.EvreTix
             });
         }
 
-        /// <summary>Issue 93: with no report of the year yet (the register as a fresh install opens it), Додати makes the
+        /// <summary>With no report of the year yet (the register as a fresh install opens it), Додати makes the
         /// report of the shipped form (11816, E0500I01, the one GetYrl5ByPeriod gives from 2016) and lists it.</summary>
         [Fact]
         public void AddMakesTheYearsReportOfTheShippedForm()
