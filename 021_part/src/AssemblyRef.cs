@@ -21,7 +21,7 @@ class AssemblyRef
 	// resource base name
 	internal const string					BaseResourceName				= "Infragistics.Win.AppStyling.RunTime.strings";
 	// This is the assembly prefix minus the company id
-	private const string				AssemblyPrefix					= "Fensarix";
+	private const string				AssemblyPrefix					= "Infragistics";
 	// design time assembly prefix
 	public const string					Design							= AssemblyPrefix + ".Win.v22.1.Design, Version=22.1.20221.33, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 	// base assembly name

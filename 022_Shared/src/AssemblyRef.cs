@@ -10,11 +10,11 @@ internal class AssemblyRef
 {
 	public const string BaseResourceName = "Infragistics.Documents.Core.strings";
 
-    internal const string AssemblyPrefix = "Fensarix";
+    internal const string AssemblyPrefix = "Infragistics";
 
     /// <summary>
     /// Built from the prefix and the major/minor version, so this gives
-    /// "Fensarix.Documents.Core.v12.2".
+    /// "Infragistics.Documents.Core.v12.2".
     /// </summary>
     internal const string AssemblyName = AssemblyPrefix + ".Documents.Core" + 
         ".v" + AssemblyVersion.MajorMinor;

@@ -9,16 +9,16 @@ namespace Infragistics.Win.UltraWinGauge
     internal class AssemblyRef
     {
         // Intrinsic string to provide assembly prefix.
-        internal const string AssemblyPrefix = "Fensarix";
+        internal const string AssemblyPrefix = "Infragistics";
 
         // Intrinsic string to define the assembly version of our Controls.
         private const string AssemblyVersionString = "Version=22.1.20221.33, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 
         // Intrinsic string to define the assembly product.
-        internal const string AssemblyProductString = "Fensarix.Win.UltraWinGauge.v22.1";
+        internal const string AssemblyProductString = "Infragistics.Win.UltraWinGauge.v22.1";
 
         // Include definition of Gauge Visual Tool Dll
-        public const string GaugeDesignDll = "Fensarix.Win.UltraGauge.v22.1.Design" + ", " + AssemblyRef.AssemblyVersionString;
+        public const string GaugeDesignDll = "Infragistics.Win.UltraGauge.v22.1.Design" + ", " + AssemblyRef.AssemblyVersionString;
 
         /// <summary>
         /// The name of the resource file (without the .resources suffix) embedded in this assembly.
