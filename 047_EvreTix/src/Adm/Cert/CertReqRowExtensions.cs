@@ -4,7 +4,7 @@ using ZvitInterface;
 namespace EvreTix.Adm.Cert
 {
     /// <summary>
-    /// What CertReqDocEditParams.7.cs calls on a request's row: the kind of the issuing centre's key, which the other
+    /// What CertReqDocEditParams.SmartId.cs calls on a request's row: the kind of the issuing centre's key, which the other
     /// pieces read as the row's ACSKTYPE.
     /// </summary>
     internal static class CertReqRowExtensions
