@@ -3,7 +3,7 @@ using Infragistics.Win;
 namespace EvreTix.Doc.DocProps
 {
     /// <summary>
-    /// The creation filter of the properties tab's list of appendixes (UCPropsTab.5): the list's elements are built as
+    /// The creation filter of the properties tab's list of appendixes (UCPropsTab.CustomTabs): the list's elements are built as
     /// the list builds them.
     /// </summary>
     public class AppendixViewCreationFilter : IUIElementCreationFilter

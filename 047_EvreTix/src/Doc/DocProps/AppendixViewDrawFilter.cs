@@ -3,7 +3,7 @@ using Infragistics.Win;
 namespace EvreTix.Doc.DocProps
 {
     /// <summary>
-    /// The draw filter of the properties tab's list of appendixes (UCPropsTab.5): no phase is filtered, the list draws
+    /// The draw filter of the properties tab's list of appendixes (UCPropsTab.CustomTabs): no phase is filtered, the list draws
     /// itself.
     /// </summary>
     public class AppendixViewDrawFilter : IUIElementDrawFilter
