@@ -210,15 +210,15 @@ namespace ZvitCorpGUI.GalsaRix
         List<int> FormCodes = EvreTix.FormSelectReport.CallFormSelectTemplate(-1, ref perDate, ref perType, this.MenuSubSystem);
         if (FormCodes == null || FormCodes.Count == 0)
           return;
-        long? nullable = new long?();
-        IReps provider1 = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
+        long? formClassif = new long?();
+        IReps provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
         long cardCode = 0;
-        foreach (int num in FormCodes)
+        foreach (int formCode in FormCodes)
         {
           // A zero entry in the returned list is skipped and does not replace iDFORM.
-          if (num != 0)
+          if (formCode != 0)
           {
-            iDFORM = num;
+            iDFORM = formCode;
             long dpap_code = 0;
             if (ObjHelper.GetReps.CheckIsDPAPacketForm(Convert.ToInt64(iDFORM), ZvitInterface.PacketFormType.DPA))
             {
@@ -248,53 +248,53 @@ namespace ZvitCorpGUI.GalsaRix
                     docCrtParam.MoveType = ZvitInterface.DocMoveType.dmtIN;
                     docCrtParam.OrgEDRPOU = dataRow["EDRPOU"].ToString();
                     docCrtParam.CrtUserId = Client.Globals.UserID;
-                    long num1 = ObjHelper.GetReps.CreateDocument(docCrtParam);
-                    using (ZvitInterface.ZDocumentImplData documentImplData = ObjHelper.GetReps.OpenDocument(num1, false))
+                    long mainDocCode = ObjHelper.GetReps.CreateDocument(docCrtParam);
+                    using (ZvitInterface.ZDocumentImplData documentImplData = ObjHelper.GetReps.OpenDocument(mainDocCode, false))
                     {
                       documentImplData.SaveDocument(ObjHelper.GetReps);
-                      ObjHelper.GetReps.CloseDocument(num1);
+                      ObjHelper.GetReps.CloseDocument(mainDocCode);
                     }
                     // A non-positive code from CreateDocument leaves dpap_code at 0, so the form
                     // is then created without a parent.
-                    if (num1 > 0L)
-                      dpap_code = num1;
+                    if (mainDocCode > 0L)
+                      dpap_code = mainDocCode;
                   }
                 }
               }
               else
                 return;
             }
-            DocCrtParam docCrtParam1 = new DocCrtParam();
-            docCrtParam1.FormCode = (Decimal) iDFORM;
-            docCrtParam1.PerDate = perDate;
-            docCrtParam1.PerType = perType;
-            docCrtParam1.MoveType = ZvitInterface.DocMoveType.dmtIN;
-            docCrtParam1.CrtUserId = Client.Globals.UserID;
-            docCrtParam1.IDOrg = idOrg;
-            docCrtParam1.OrgEDRPOU = dataRow["EDRPOU"].ToString();
-            docCrtParam1.DocId = string.Empty;
+            DocCrtParam formCrtParam = new DocCrtParam();
+            formCrtParam.FormCode = (Decimal) iDFORM;
+            formCrtParam.PerDate = perDate;
+            formCrtParam.PerType = perType;
+            formCrtParam.MoveType = ZvitInterface.DocMoveType.dmtIN;
+            formCrtParam.CrtUserId = Client.Globals.UserID;
+            formCrtParam.IDOrg = idOrg;
+            formCrtParam.OrgEDRPOU = dataRow["EDRPOU"].ToString();
+            formCrtParam.DocId = string.Empty;
             if (dpap_code > 0L)
-              docCrtParam1.IDParent = dpap_code;
-            // nullable holds the classifier lookup for the last form processed. Only that value
+              formCrtParam.IDParent = dpap_code;
+            // formClassif holds the classifier lookup for the last form processed. Only that value
             // decides below whether a document is opened.
-            nullable = provider1.GetFormCLASSIF((long) Convert.ToInt32(iDFORM));
+            formClassif = provider.GetFormCLASSIF((long) Convert.ToInt32(iDFORM));
             // A form with a classifier is created with RepCodeIden 1.
-            if (nullable.HasValue)
-              docCrtParam1.RepCodeIden = 1;
-            cardCode = provider1.CreateDocument(docCrtParam1);
+            if (formClassif.HasValue)
+              formCrtParam.RepCodeIden = 1;
+            cardCode = provider.CreateDocument(formCrtParam);
             // Forms that are not part of an "Other" packet can have completion forms. When any
             // exist, the user gets a dialog to create those supplementary reports too.
-            if (!ObjHelper.GetReps.CheckIsDPAPacketForm(Convert.ToInt64(docCrtParam1.FormCode), ZvitInterface.PacketFormType.Other))
+            if (!ObjHelper.GetReps.CheckIsDPAPacketForm(Convert.ToInt64(formCrtParam.FormCode), ZvitInterface.PacketFormType.Other))
             {
-              ZvitData.TmplDS.FORMCMPLDataTable formCMPL = provider1.GetFormByCMPL(Convert.ToInt64(docCrtParam1.FormCode), docCrtParam1.IDOrg, (int) docCrtParam1.PerType, docCrtParam1.PerDate);
+              ZvitData.TmplDS.FORMCMPLDataTable formCMPL = provider.GetFormByCMPL(Convert.ToInt64(formCrtParam.FormCode), formCrtParam.IDOrg, (int) formCrtParam.PerType, formCrtParam.PerDate);
               if (formCMPL.Count > 0)
-                EvreTix.FormCrtDodReport.ShowForm(docCrtParam1, formCMPL);
+                EvreTix.FormCrtDodReport.ShowForm(formCrtParam, formCMPL);
             }
           }
         }
         // Only the last created card is opened, and only when its form has no classifier. With
         // several forms selected, the earlier ones just appear after the refresh.
-        if (!nullable.HasValue && cardCode > 0L)
+        if (!formClassif.HasValue && cardCode > 0L)
           this.OpenDocView(cardCode, iDFORM, 1, 0L);
         this.RefreshView();
       }
@@ -329,45 +329,45 @@ namespace ZvitCorpGUI.GalsaRix
       // A single row uses the stored delete prompt. Several rows use a plural question.
       if (MsgBox.Show(selectedRows.Count > 1 ? "Видалити звіти?" : ZvitCorpGUI.Properties.GalsaRix.DelQuery, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         return;
-      int num1 = 0;
+      int deletedCount = 0;
       bool alert = false;
       if (selectedRows.Count > 0)
       {
         IReps provider = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
-        bool flag = this.NavFilter.Kind == ZvitInterface.CorpGalsaRixFilterKind.Rsvir400Folder;
+        bool inRsvir400Folder = this.NavFilter.Kind == ZvitInterface.CorpGalsaRixFilterKind.Rsvir400Folder;
         foreach (UltraGridRow ultraGridRow in selectedRows)
         {
           DataRow row = ((DataRowView) ultraGridRow.ListObject).Row;
-          object obj1 = row["CODE"];
-          if (!(obj1 is DBNull))
+          object codeValue = row["CODE"];
+          if (!(codeValue is DBNull))
           {
-            long cardCode = Convert.ToInt64(obj1);
+            long cardCode = Convert.ToInt64(codeValue);
             if (cardCode >= 1L)
             {
-              object obj2 = ultraGridRow.Cells["FORMCODE"].Value;
-              if (!(obj2 is DBNull))
+              object formCodeValue = ultraGridRow.Cells["FORMCODE"].Value;
+              if (!(formCodeValue is DBNull))
               {
-                long num2 = Convert.ToInt64(obj2);
-                if (num2 >= 1L)
+                long formCode = Convert.ToInt64(formCodeValue);
+                if (formCode >= 1L)
                 {
-                  // flag1 is true for forms that need RNN for consolidation. Those forms, and any
+                  // needsRnn is true for forms that need RNN for consolidation. Those forms, and any
                   // row in the Rsvir400 folder, go down the permanent-delete path.
-                  bool flag1 = !ZvitInterface.ConsolidateFormFilter.CanConsolidateWithoutRNN(num2);
-                  if (!flag && !flag1)
+                  bool needsRnn = !ZvitInterface.ConsolidateFormFilter.CanConsolidateWithoutRNN(formCode);
+                  if (!inRsvir400Folder && !needsRnn)
                   {
                     if (CheckUserPermForDoc(ultraGridRow, EvreTix.galsarix.EAccessTypeMess.Clear))
                     {
                       // Moving to the trash still needs per-document Clear permission. Rows that
                       // fail the check are skipped silently.
                       provider.SaveInTrashStatus(Client.Globals.UserID, cardCode, true, true);
-                      ++num1;
+                      ++deletedCount;
                     }
                   }
                   else if (!this.NotDeleteRow(ultraGridRow.ListObject as DataRowView, ref alert))
                   {
                     // A second confirmation is asked only for RNN forms outside the Rsvir400
                     // folder. Answering No skips just this row.
-                    if (!flag & flag1)
+                    if (!inRsvir400Folder & needsRnn)
                     {
                       if (MsgBox.Show(ZvitCorpGUI.Properties.GalsaRix.FinalDelQuery, Client.Globals.PrgName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                         continue;
@@ -386,9 +386,9 @@ namespace ZvitCorpGUI.GalsaRix
                         // parent is a packet document, the whole packet is deleted, but only in
                         // the listed send states. In any other state nothing is deleted, yet the
                         // counter and the log entry below still advance.
-                        long num3 = provider.GetIDParentByCardCode(cardCode);
-                        if (num3 > 0L)
-                          code = num3;
+                        long parentCode = provider.GetIDParentByCardCode(cardCode);
+                        if (parentCode > 0L)
+                          code = parentCode;
                         if (provider.CheckParentIsPacketDoc(code))
                         {
                           switch ((DocSendStt) provider.GetDocSendStt(code))
@@ -406,7 +406,7 @@ namespace ZvitCorpGUI.GalsaRix
                         }
                         else
                           provider.DeleteDocument(cardCode);
-                        ++num1;
+                        ++deletedCount;
                         Client.Globals.CurrentEvent(LogEnum.Delete, PeriodInfo.GetPeriodAnsiName(Convert.ToDateTime(row["PERDATE"]), (EPeriodType) Convert.ToInt32(row["PERTYPE"]), true) + "  " + row["CHARCODE"].ToString() + "  " + row["NAME"].ToString());
                         // A row that has a classifier also removes the classifier card for the
                         // current firm and the period in the combo, not the row's own period.
@@ -433,7 +433,7 @@ namespace ZvitCorpGUI.GalsaRix
         }
       }
       // The grid is refreshed only if at least one row was counted as deleted or trashed.
-      if (num1 <= 0)
+      if (deletedCount <= 0)
         return;
       this.RefreshView();
     }
@@ -489,19 +489,19 @@ namespace ZvitCorpGUI.GalsaRix
       if (this._SubSys == ZvitInterface.ZFormPartSubSys.FormDocIn && !this.isAccEditDocumentShowMsg)
         return;
       long activeIdParent = this.GetActiveIdParent();
-      long num1 = Client.Globals.CurrentFirm;
+      long orgCode = Client.Globals.CurrentFirm;
       if (this.ugRst != null && this.ugRst.ActiveRow != null && (this.ugRst.ActiveRow.IsDataRow && activeIdParent > 0L))
       {
-        long num2 = 0;
-        object obj1 = this.ugRst.ActiveRow.Cells["CODE"].Value;
-        if (!(obj1 is DBNull))
-          num2 = Convert.ToInt64(obj1);
+        long cardCode = 0;
+        object codeValue = this.ugRst.ActiveRow.Cells["CODE"].Value;
+        if (!(codeValue is DBNull))
+          cardCode = Convert.ToInt64(codeValue);
         // This branch runs only when activeIdParent is positive, so the ORG value always comes
         // from the parent row.
-        object obj2 = activeIdParent <= 0L ? this.ugRst.ActiveRow.Cells["ORG"].Value : this.ugRst.ActiveRow.ParentRow.Cells["ORG"].Value;
-        if (!(obj2 is DBNull))
-          num1 = Convert.ToInt64(obj2);
-        FormSelPerPackedList.CopyChild(num2, activeIdParent, this._PerCombo.PerDate, this._PerCombo.PerType, ZvitInterface.DocMoveType.dmtIN, num1);
+        object orgValue = activeIdParent <= 0L ? this.ugRst.ActiveRow.Cells["ORG"].Value : this.ugRst.ActiveRow.ParentRow.Cells["ORG"].Value;
+        if (!(orgValue is DBNull))
+          orgCode = Convert.ToInt64(orgValue);
+        FormSelPerPackedList.CopyChild(cardCode, activeIdParent, this._PerCombo.PerDate, this._PerCombo.PerType, ZvitInterface.DocMoveType.dmtIN, orgCode);
         this.RefreshView();
       }
       else
@@ -527,28 +527,28 @@ namespace ZvitCorpGUI.GalsaRix
               this.ugRst.ActiveRow
             };
         }
-        // num3 is declared outside the loop, so a row with a DBNull ORG is checked against the
+        // rowOrgCode is declared outside the loop, so a row with a DBNull ORG is checked against the
         // previous row's organization. It starts at -1, which skips the licence check.
-        long num3 = -1;
+        long rowOrgCode = -1;
         List<long> longList = new List<long>();
         foreach (UltraGridRow ultraGridRow in selectedRows)
         {
-          long num2 = -1;
-          object obj1 = ultraGridRow.Cells["CODE"].Value;
-          object obj2 = ultraGridRow.Cells["ORG"].Value;
-          object obj3 = ultraGridRow.Cells["CONSOLED"].Value;
-          if (!(obj1 is DBNull))
-            num2 = Convert.ToInt64(obj1);
-          if (!(obj2 is DBNull))
-            num3 = Convert.ToInt64(obj2);
-          if (num2 > 0L)
+          long cardCode = -1;
+          object codeValue = ultraGridRow.Cells["CODE"].Value;
+          object orgValue = ultraGridRow.Cells["ORG"].Value;
+          object consoledValue = ultraGridRow.Cells["CONSOLED"].Value;
+          if (!(codeValue is DBNull))
+            cardCode = Convert.ToInt64(codeValue);
+          if (!(orgValue is DBNull))
+            rowOrgCode = Convert.ToInt64(orgValue);
+          if (cardCode > 0L)
           {
             object value = ultraGridRow.Cells["CHARCODE"].Value;
             // RNN forms are never copied here.
             if (!(value is DBNull) && ZvitInterface.ZTemplateImplData.IsRNNForm(value.ToString()))
               continue;
-            if (num3 <= 0L || this.CheckOrgLic(num3))
-              longList.Add(num2);
+            if (rowOrgCode <= 0L || this.CheckOrgLic(rowOrgCode))
+              longList.Add(cardCode);
           }
         }
         if (longList.Count < 1)
@@ -561,26 +561,26 @@ namespace ZvitCorpGUI.GalsaRix
         {
           // Each consolidated organization returned by the copy gets its consolidation flag
           // updated.
-          foreach (long num2 in ConsOrgCodes)
-            ObjHelper.GetCorpGalsaRix.ChangeConsoledForCopy(num2);
+          foreach (long consOrgCode in ConsOrgCodes)
+            ObjHelper.GetCorpGalsaRix.ChangeConsoledForCopy(consOrgCode);
           // Only a single copied document is opened after the copy. A copy with IDREPCODE 1 is
           // budget-consolidated using its classifier filters first, when any are found.
           if (longList.Count == 1)
           {
-            long fcardCode1 = cardData.FCardCode;
-            long num2 = Convert.ToInt64(cardData.FCardData.FORM);
+            long fcardCode = cardData.FCardCode;
+            long formCode = Convert.ToInt64(cardData.FCardData.FORM);
             if (cardData.FCardData.IDREPCODE == 1L)
             {
               string filterKinds = string.Empty;
-              if (EvreTix.Spr.Classif.ClassifHelper.GetClassifFilters(fcardCode1, ref filterKinds))
-                ObjHelper.GetReps.BudgetConsolidate(fcardCode1, filterKinds);
+              if (EvreTix.Spr.Classif.ClassifHelper.GetClassifFilters(fcardCode, ref filterKinds))
+                ObjHelper.GetReps.BudgetConsolidate(fcardCode, filterKinds);
             }
             cardData.Dispose();
-            ObjHelper.GetReps.CloseDocument(fcardCode1);
-            this.OpenDocView(fcardCode1, num2, 0, 0L);
+            ObjHelper.GetReps.CloseDocument(fcardCode);
+            this.OpenDocView(fcardCode, formCode, 0, 0L);
           }
           cardData.Dispose();
-          cardData = (ZvitInterface.ZDocumentImplData) null;
+          cardData = null;
           this.RefreshView();
         }
       }
@@ -599,29 +599,29 @@ namespace ZvitCorpGUI.GalsaRix
       if (this._SubSys == ZvitInterface.ZFormPartSubSys.FormDocIn && !this.isAccEditDocumentShowMsg)
         return;
       UltraGridRow activeRow = this.ugRst.ActiveRow;
-      long num1 = -1;
+      long cardCode = -1;
       long activeIdParent = this.GetActiveIdParent();
-      long num2 = 0;
+      long formCode = 0;
       object obj = activeRow.Cells["CODE"].Value;
       if (!(obj is DBNull))
-        num1 = Convert.ToInt64(obj);
+        cardCode = Convert.ToInt64(obj);
       // A row without a positive CODE, for example a group row, is ignored.
-      if (num1 < 1L)
+      if (cardCode < 1L)
         return;
       obj = activeRow.Cells["CHARCODE"].Value;
       if (!(obj is DBNull) && ZvitInterface.ZTemplateImplData.IsRNNForm(obj.ToString()))
         return;
       obj = activeRow.Cells["FORMCODE"].Value;
       if (!(obj is DBNull))
-        num2 = Convert.ToInt64(obj);
+        formCode = Convert.ToInt64(obj);
       long idOrg = 0;
       OrgNodeData orgFilter = this.OrgFilter;
       string edrpou = string.Empty;
-      DataRow dataRow2 = ZvitCorpGUI.Org.FormOrgSpr.GetRecordRow(orgFilter != null && orgFilter.Kind != OrgNodeKind.Folder ? orgFilter.Code : 0L, false, false);
-      if (dataRow2 != null)
+      DataRow orgRow = ZvitCorpGUI.Org.FormOrgSpr.GetRecordRow(orgFilter != null && orgFilter.Kind != OrgNodeKind.Folder ? orgFilter.Code : 0L, false, false);
+      if (orgRow != null)
       {
-        idOrg = Convert.ToInt64(dataRow2["CODE"]);
-        edrpou = Convert.ToString(dataRow2["EDRPOU"]);
+        idOrg = Convert.ToInt64(orgRow["CODE"]);
+        edrpou = Convert.ToString(orgRow["EDRPOU"]);
       }
       if (idOrg <= 0L)
         return;
@@ -633,14 +633,14 @@ namespace ZvitCorpGUI.GalsaRix
       // nothing else in this method runs.
       if (activeIdParent > 0L)
       {
-        EvreTix.FormSelPerPackedList.CopyChild(num1, 0L, this._PerCombo.PerDate, this._PerCombo.PerType, ZvitInterface.DocMoveType.dmtIN, idOrg);
+        EvreTix.FormSelPerPackedList.CopyChild(cardCode, 0L, this._PerCombo.PerDate, this._PerCombo.PerType, ZvitInterface.DocMoveType.dmtIN, idOrg);
         this.RefreshView();
       }
       else
       {
         // This opens the packet list in copy mode with the incoming move type, the same type a main
         // document created here uses.
-        if (provider.CheckIsDPAPacketForm(num2, ZvitInterface.PacketFormType.DPA) && ZvitClientInterface.FormPacketsList.CallFormPacketsList(num2, 0L, idOrg, this._PerCombo.PerDate, this._PerCombo.PerType, out long DcForm, out long PacketCode, ZvitInterface.DocMoveType.dmtIN, DocPacketOperType.CopyPacket, (string) null, false))
+        if (provider.CheckIsDPAPacketForm(formCode, ZvitInterface.PacketFormType.DPA) && ZvitClientInterface.FormPacketsList.CallFormPacketsList(formCode, 0L, idOrg, this._PerCombo.PerDate, this._PerCombo.PerType, out long DcForm, out long PacketCode, ZvitInterface.DocMoveType.dmtIN, DocPacketOperType.CopyPacket, (string) null, false))
         {
           if (DcForm > 0L)
           {
@@ -659,24 +659,24 @@ namespace ZvitCorpGUI.GalsaRix
               docCrtParam.OrgEDRPOU = edrpou;
               docCrtParam.CrtUserId = Client.Globals.UserID;
               docCrtParam.MoveType = ZvitInterface.DocMoveType.dmtIN;
-              long num3 = provider.CreateDocument(docCrtParam);
-              using (ZvitInterface.ZDocumentImplData documentImplData = provider.OpenDocument(num3, false))
+              long mainDocCode = provider.CreateDocument(docCrtParam);
+              using (ZvitInterface.ZDocumentImplData documentImplData = provider.OpenDocument(mainDocCode, false))
               {
                 documentImplData.SaveDocument(provider);
-                provider.CloseDocument(num3);
+                provider.CloseDocument(mainDocCode);
               }
-              if (num3 > 0L)
-                dcParent = num3;
+              if (mainDocCode > 0L)
+                dcParent = mainDocCode;
             }
           }
         }
-        int num4 = -1;
+        int idClassif = -1;
         if (activeRow.Cells["IDCLASSIF"].Value != DBNull.Value)
-          num4 = Convert.ToInt32(activeRow.Cells["IDCLASSIF"].Value);
-        ZvitInterface.ZDocumentImplData cardData = (ZvitInterface.ZDocumentImplData) null;
+          idClassif = Convert.ToInt32(activeRow.Cells["IDCLASSIF"].Value);
+        ZvitInterface.ZDocumentImplData cardData = null;
         try
         {
-          cardData = provider.CopyDocument(num1, idOrg);
+          cardData = provider.CopyDocument(cardCode, idOrg);
         }
         catch (ZvitInterface.ZDocExpXmlNBU2GNAUException ex)
         {
@@ -691,9 +691,9 @@ namespace ZvitCorpGUI.GalsaRix
           cardData.FCardData.IDPARENT = dcParent;
           provider.SaveDocParent(cardData.FCardCode, dcParent);
         }
-        else if (cardData != null && provider.CheckParentIsPacketDoc(num1))
+        else if (cardData != null && provider.CheckParentIsPacketDoc(cardCode))
         {
-          using (System.Data.DataTable cardCodesByIdParent = provider.GetCardCodesByIdParent(num1))
+          using (System.Data.DataTable cardCodesByIdParent = provider.GetCardCodesByIdParent(cardCode))
           {
             if (cardCodesByIdParent != null && cardCodesByIdParent.Rows.Count > 0)
             {
@@ -701,14 +701,14 @@ namespace ZvitCorpGUI.GalsaRix
               {
                 if (childRow["CODE"] != null && childRow["CODE"] != DBNull.Value)
                 {
-                  long num3 = Convert.ToInt64(childRow["CODE"]);
-                  if (num3 > 0L)
+                  long childCode = Convert.ToInt64(childRow["CODE"]);
+                  if (childCode > 0L)
                   {
                     ZvitInterface.ZDocumentImplData documentImplData = new ZvitInterface.ZDocumentImplData();
-                    documentImplData.FCardCode = num3;
+                    documentImplData.FCardCode = childCode;
                     try
                     {
-                      documentImplData = provider.CopyDocument(num3, idOrg);
+                      documentImplData = provider.CopyDocument(childCode, idOrg);
                     }
                     catch (ZvitInterface.ZDocExpXmlNBU2GNAUException ex)
                     {
@@ -728,9 +728,9 @@ namespace ZvitCorpGUI.GalsaRix
         if (cardData != null)
         {
           long fcardCode = cardData.FCardCode;
-          long num3 = Convert.ToInt64(cardData.FCardData.FORM);
+          long copyFormCode = Convert.ToInt64(cardData.FCardData.FORM);
           cardData.Dispose();
-          cardData = (ZvitInterface.ZDocumentImplData) null;
+          cardData = null;
           // Each row in bsCLSDS is copied to the same organization and attached to the new card.
           // The first export failure ends the method before the document is opened.
           if (this.bsCLSDS.Count > 0)
@@ -741,8 +741,8 @@ namespace ZvitCorpGUI.GalsaRix
               {
                 try
                 {
-                  long num5 = Convert.ToInt64(row["CODE"]);
-                  cardData = provider.CopyDocument(num5, idOrg);
+                  long clsCardCode = Convert.ToInt64(row["CODE"]);
+                  cardData = provider.CopyDocument(clsCardCode, idOrg);
                   provider.SaveDocParent(cardData.FCardCode, fcardCode);
                   cardData.Dispose();
                 }
@@ -754,8 +754,8 @@ namespace ZvitCorpGUI.GalsaRix
               }
             }
           }
-          // num4 is the source row's IDCLASSIF, or -1 when it has none.
-          this.OpenDocView(fcardCode, num3, num4, 0L);
+          // idClassif is the source row's IDCLASSIF, or -1 when it has none.
+          this.OpenDocView(fcardCode, copyFormCode, idClassif, 0L);
         }
         this.RefreshView();
       }
