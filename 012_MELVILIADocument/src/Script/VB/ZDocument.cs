@@ -113,38 +113,38 @@ namespace MELVILIA.Document.Script.VB
 
     /// <summary>
     /// For per_type below 40 the day becomes 1 and the month is moved to the start of the period.
-    /// Type 10 gives the quarter start: May (month 5) gives num2 = 4, then 4 - 1 + 1 = 4, which is
+    /// Type 10 gives the quarter start: May (month 5) gives monthIndex = 4, then 4 - 1 + 1 = 4, which is
     /// April. Type 20 gives January or July. Types 25 and 30 give January. Any other type keeps the
     /// month.
     /// </summary>
     public DateTime GetPeriod(DateTime per_date, int per_type)
     {
       int year = per_date.Year;
-      int num1 = per_date.Month;
+      int month = per_date.Month;
       int day = per_date.Day;
       if (per_type < 40)
         day = 1;
-      int num2 = num1 - 1;
+      int monthIndex = month - 1;
       switch (per_type)
       {
         case 10:
-          // Months already at a quarter start (1, 4, 7, 10) give num2 % 3 == 0 and are left as
+          // Months already at a quarter start (1, 4, 7, 10) give monthIndex % 3 == 0 and are left as
           // they are.
-          if (num2 % 3 > 0)
+          if (monthIndex % 3 > 0)
           {
-            num1 = num2 - num2 % 3 + 1;
+            month = monthIndex - monthIndex % 3 + 1;
             break;
           }
           break;
         case 20:
-          num1 = num1 < 7 ? 1 : 7;
+          month = month < 7 ? 1 : 7;
           break;
         case 25:
         case 30:
-          num1 = 1;
+          month = 1;
           break;
       }
-      return new DateTime(year, num1, day);
+      return new DateTime(year, month, day);
     }
 
     public string GetPeriodName()
@@ -261,13 +261,13 @@ namespace MELVILIA.Document.Script.VB
       long IDORG = Convert.ToInt64(this.Doc.GetAttribute("id_org"));
       long DocFormCode = Convert.ToInt64(this.Doc.GetAttribute("doc_formcode"));
       double cardCode = this.get_CardCode();
-      object obj1 = this.Doc.GetValue("KPU_INN");
-      object obj2 = this.Doc.GetValue("N12");
-      object obj3 = this.Doc.GetValue("A14");
-      string str1 = obj1 == null! ? string.Empty : obj1.ToString();
-      string str2 = obj2 == null! ? string.Empty : obj2.ToString();
-      string str3 = obj3 == null! ? string.Empty : obj3.ToString();
-      return ZApplication.AppImpl.CheckDuplicate(cardCode, DocFormCode, PDate, PerType, str1, str2, str3, IDORG);
+      object kpuInnValue = this.Doc.GetValue("KPU_INN");
+      object n12Value = this.Doc.GetValue("N12");
+      object a14Value = this.Doc.GetValue("A14");
+      string kpuInn = kpuInnValue == null! ? string.Empty : kpuInnValue.ToString();
+      string n12 = n12Value == null! ? string.Empty : n12Value.ToString();
+      string a14 = a14Value == null! ? string.Empty : a14Value.ToString();
+      return ZApplication.AppImpl.CheckDuplicate(cardCode, DocFormCode, PDate, PerType, kpuInn, n12, a14, IDORG);
     }
 
     /// <summary>
@@ -334,9 +334,9 @@ namespace MELVILIA.Document.Script.VB
       }, StringSplitOptions.RemoveEmptyEntries);
       if (strArray.Length == 0)
         return num;
-      List<PropertyInfo> propertyInfoList1 = new List<PropertyInfo>();
+      List<PropertyInfo> keyFields = new List<PropertyInfo>();
       List<string> stringList = new List<string>();
-      int num1 = 0;
+      int duplicateCount = 0;
       foreach (string str in strArray)
       {
         PropertyInfo propertyByName = table.GetPropertyByName(str);
@@ -344,13 +344,13 @@ namespace MELVILIA.Document.Script.VB
         // being skipped.
         if (propertyByName == null!)
           throw new Exception("У документі не знайдено поле: '" + str + "'");
-        propertyInfoList1.Add(propertyByName);
+        keyFields.Add(propertyByName);
       }
       for (int index = 0; index < table.GetRowCount(); ++index)
       {
         IDocumentRow row = table.GetRow(index);
         StringBuilder stringBuilder = new StringBuilder();
-        foreach (PropertyInfo propertyInfo in propertyInfoList1)
+        foreach (PropertyInfo propertyInfo in keyFields)
         {
           object obj = row.GetValue(propertyInfo);
           // The separator is written before every value, so ("a","bc") gives "|||a|||bc" and
@@ -368,36 +368,36 @@ namespace MELVILIA.Document.Script.VB
         }
         else
         {
-          ++num1;
+          ++duplicateCount;
           // The duplicate count is checked before anything is reported, so at most `limit`
           // messages are added. With limit 0 the loop stops at the first duplicate, num stays 1
           // and nothing is reported.
-          if ((long) num1 > limit)
+          if ((long) duplicateCount > limit)
             break;
           StringBuilder stringBuilder1 = new StringBuilder();
           StringBuilder stringBuilder2 = stringBuilder1;
-          string str1 = "Рядок ";
+          string rowLabel = "Рядок ";
           // Row numbers in the message and in ErorrInfo are 1-based; index 4 is reported as row 5.
-          int num2 = index + 1;
-          string str2 = num2.ToString();
-          string str3 = ", вже існує в документі. ";
-          string str4 = str1 + str2 + str3;
-          stringBuilder2.Append(str4);
-          int num3 = 0;
-          foreach (PropertyInfo propertyInfo in propertyInfoList1)
+          int rowNumber = index + 1;
+          string rowNumberText = rowNumber.ToString();
+          string existsText = ", вже існує в документі. ";
+          string rowMessage = rowLabel + rowNumberText + existsText;
+          stringBuilder2.Append(rowMessage);
+          int fieldIndex = 0;
+          foreach (PropertyInfo propertyInfo in keyFields)
           {
             object obj = row.GetValue(propertyInfo);
             if (obj == null!)
               obj = (object) string.Empty;
-            if (num3 > 0)
+            if (fieldIndex > 0)
               stringBuilder1.Append(",");
             stringBuilder1.Append(propertyInfo.Description + " [" + propertyInfo.Name + "] = '" + obj.ToString() + "'");
-            ++num3;
+            ++fieldIndex;
           }
           if (num == 1)
             num = 0;
           // The message is attached to the first listed field, whichever field differs.
-          listFormatted.Add(new ErorrInfo(propertyInfoList1[0].Name, stringBuilder1.ToString(), new int?(index + 1)));
+          listFormatted.Add(new ErorrInfo(keyFields[0].Name, stringBuilder1.ToString(), new int?(index + 1)));
         }
       }
       return num;
@@ -539,10 +539,10 @@ namespace MELVILIA.Document.Script.VB
         // NamePart carries one placeholder made of '%' and a letter, for example "R%d_1". Indexes
         // 3..5 read R3_1, R4_1 and R5_1. Without '%', IndexOf gives -1, Substring throws, and the
         // catch returns 0.
-        int num1 = NamePart.IndexOf("%");
-        NamePart.Substring(0, num1);
+        int percentIndex = NamePart.IndexOf("%");
+        NamePart.Substring(0, percentIndex);
         string str = "d";
-        for (int index = num1; index < NamePart.Length; ++index)
+        for (int index = percentIndex; index < NamePart.Length; ++index)
         {
           if (char.IsLetter(NamePart[index].ToString(), 0))
           {
@@ -596,10 +596,10 @@ namespace MELVILIA.Document.Script.VB
       double val = 0.0;
       try
       {
-        int num1 = NamePart.IndexOf("%");
-        NamePart.Substring(0, num1);
+        int percentIndex = NamePart.IndexOf("%");
+        NamePart.Substring(0, percentIndex);
         string str = "d";
-        for (int index = num1; index < NamePart.Length; ++index)
+        for (int index = percentIndex; index < NamePart.Length; ++index)
         {
           if (char.IsLetter(NamePart[index].ToString(), 0))
           {
@@ -652,15 +652,15 @@ namespace MELVILIA.Document.Script.VB
     {
       // Sums in decimal, so 0.1 + 0.2 gives exactly "0.3". The result is returned as text
       // formatted with the current culture.
-      decimal num1 = 0M;
+      decimal sum = 0M;
       if (FromIndex > ToIndex)
-        return num1.ToString();
+        return sum.ToString();
       try
       {
-        int num2 = NamePart.IndexOf("%");
-        NamePart.Substring(0, num2);
+        int percentIndex = NamePart.IndexOf("%");
+        NamePart.Substring(0, percentIndex);
         string str = "d";
-        for (int index = num2; index < NamePart.Length; ++index)
+        for (int index = percentIndex; index < NamePart.Length; ++index)
         {
           if (char.IsLetter(NamePart[index].ToString(), 0))
           {
@@ -680,7 +680,7 @@ namespace MELVILIA.Document.Script.VB
             {
               string s = obj.ToString().Trim();
               if (!string.IsNullOrEmpty(s))
-                num1 += Convert.ToDecimal(s);
+                sum += Convert.ToDecimal(s);
             }
           }
         }
@@ -688,7 +688,7 @@ namespace MELVILIA.Document.Script.VB
       catch
       {
       }
-      return num1.ToString();
+      return sum.ToString();
     }
 
     public string? StrSubByRange(string NamePart, int FromIndex, int ToIndex)
@@ -708,10 +708,10 @@ namespace MELVILIA.Document.Script.VB
         return num.ToString();
       try
       {
-        int num1 = NamePart.IndexOf("%");
-        NamePart.Substring(0, num1);
+        int percentIndex = NamePart.IndexOf("%");
+        NamePart.Substring(0, percentIndex);
         string str = "d";
-        for (int index = num1; index < NamePart.Length; ++index)
+        for (int index = percentIndex; index < NamePart.Length; ++index)
         {
           if (char.IsLetter(NamePart[index].ToString(), 0))
           {
@@ -851,22 +851,22 @@ namespace MELVILIA.Document.Script.VB
       int int32 = int.Parse(this.Doc.GetAttribute("doc_flags"));
       // Bits 512, 64 and 16 are all cleared first, so exactly one of them is set afterwards. A
       // value of 0 or any unlisted value leaves all three clear.
-      int num1 = int32 & -513;
-      int num2 = num1 & -65;
-      int num3 = num2 & -17;
+      int cleared512 = int32 & -513;
+      int cleared512And64 = cleared512 & -65;
+      int flags = cleared512And64 & -17;
       switch (value)
       {
         case 1:
-          num3 |= 512;
+          flags |= 512;
           break;
         case 2:
-          num3 |= 64;
+          flags |= 64;
           break;
         case 3:
-          num3 |= 16;
+          flags |= 16;
           break;
       }
-      this.Doc.SetAttribute("doc_flags", num3.ToString());
+      this.Doc.SetAttribute("doc_flags", flags.ToString());
     }
 
     public int get_ImportReadOnly()
@@ -917,34 +917,34 @@ namespace MELVILIA.Document.Script.VB
       if (ToIndex < FromIndex)
         return false;
       int length = NamePart.IndexOf("%");
-      string str1 = NamePart.Substring(0, length);
-      string str2 = "";
-      for (int ToIndex1 = length; ToIndex1 < NamePart.Length; ++ToIndex1)
+      string prefix = NamePart.Substring(0, length);
+      string letter = "";
+      for (int letterIndex = length; letterIndex < NamePart.Length; ++letterIndex)
       {
-        if (char.IsLetter(NamePart[ToIndex1].ToString(), 0))
+        if (char.IsLetter(NamePart[letterIndex].ToString(), 0))
         {
-          str2 = NamePart[ToIndex1].ToString();
+          letter = NamePart[letterIndex].ToString();
           break;
         }
       }
       // The text between '%' and the letter becomes the format width. "R%02d" gives the format
       // "R{0:D02}", so index 5 reads field R05.
-      string str3 = NamePart.Substring(length + 1, NamePart.IndexOf(str2) - (length + 1));
+      string width = NamePart.Substring(length + 1, NamePart.IndexOf(letter) - (length + 1));
       for (int index = FromIndex; index <= ToIndex; ++index)
       {
-        string str4 = string.Format(str1 + "{0:" + str2.ToUpper() + str3 + "}", (object) index);
-        if (this.Doc.GetValue(str4) != null!)
+        string fieldName = string.Format(prefix + "{0:" + letter.ToUpper() + width + "}", (object) index);
+        if (this.Doc.GetValue(fieldName) != null!)
         {
           try
           {
-            if (Str.ToLower().Trim() == this.Doc.GetValue(str4).ToString().ToLower().Trim())
+            if (Str.ToLower().Trim() == this.Doc.GetValue(fieldName).ToString().ToLower().Trim())
               return true;
           }
           catch
           {
             // The field name is added to the message so the script author can see which field
             // failed. The original exception is not kept.
-            throw new Exception("Ошибка, в поле " + str4);
+            throw new Exception("Ошибка, в поле " + fieldName);
           }
         }
       }
@@ -1919,9 +1919,9 @@ namespace MELVILIA.Document.Script.VB
       ZDocument.SumOrSub sumOrSub,
       params string?[] Fields)
     {
-      decimal num1 = 0M;
+      decimal result = 0M;
       if (Fields.Length == 0)
-        return num1.ToString();
+        return result.ToString();
       // For subtraction with an empty or valueless first field, Fields[0] is replaced by "0". That
       // name matches no field unless a field is named "0", so the remaining fields are subtracted
       // from zero.
@@ -1929,7 +1929,7 @@ namespace MELVILIA.Document.Script.VB
       {
         string str = Fields[0];
         if (str == null || string.IsNullOrEmpty(str) || (string.IsNullOrWhiteSpace(str) || this.Doc.GetValue(str) == null || this.Doc.GetValue(str) == DBNull.Value))
-          Fields[0] = num1.ToString();
+          Fields[0] = result.ToString();
       }
       for (int index = 0; index < Fields.Length; ++index)
       {
@@ -1945,21 +1945,21 @@ namespace MELVILIA.Document.Script.VB
               // be numeric or text types.
               if (sumOrSub == ZDocument.SumOrSub.Sub && index == 0)
               {
-                num1 = this.GetDecimalValue(obj.ToString());
+                result = this.GetDecimalValue(obj.ToString());
               }
               else
               {
                 if (propertyInfoByName.Type == TypeProperty.typeFloat || propertyInfoByName.Type == 0 || (propertyInfoByName.Type == TypeProperty.typeDecimalAsText || propertyInfoByName.Type == TypeProperty.typeText))
                 {
                   decimal decimalValue = this.GetDecimalValue(obj.ToString());
-                  num1 = sumOrSub == ZDocument.SumOrSub.Sub ? num1 - decimalValue : num1 + decimalValue;
+                  result = sumOrSub == ZDocument.SumOrSub.Sub ? result - decimalValue : result + decimalValue;
                 }
               }
             }
           }
         }
       }
-      return num1.ToString();
+      return result.ToString();
     }
 
     public string? StrSubByList()
@@ -2228,15 +2228,15 @@ namespace MELVILIA.Document.Script.VB
     /// </summary>
     public int GetDogIntervalCount(int intvlType)
     {
-      DateTime result1 = new DateTime();
-      DateTime result2 = new DateTime();
-      object obj1 = this.prGblVal[(object) "DOGBEGDATE"];
-      object obj2 = this.prGblVal[(object) "DOGENDDATE"];
-      if (obj1 != null!)
-        DateTime.TryParse(obj1.ToString(), out result1);
-      if (obj2 != null!)
-        DateTime.TryParse(obj2.ToString(), out result2);
-      return ZApplication.AppImpl.GetDogIntervalCount(result1, result2, intvlType);
+      DateTime begDate = new DateTime();
+      DateTime endDate = new DateTime();
+      object begDateValue = this.prGblVal[(object) "DOGBEGDATE"];
+      object endDateValue = this.prGblVal[(object) "DOGENDDATE"];
+      if (begDateValue != null!)
+        DateTime.TryParse(begDateValue.ToString(), out begDate);
+      if (endDateValue != null!)
+        DateTime.TryParse(endDateValue.ToString(), out endDate);
+      return ZApplication.AppImpl.GetDogIntervalCount(begDate, endDate, intvlType);
     }
 
     public int GetDogIntervalCount(DateTime dateFrom, DateTime dateTo, int intvlType)
