@@ -69,10 +69,10 @@ namespace payGUI.Wizards
             SuspendLayout();
             // The DPI scales the button panel height and converts measured text back to 96-DPI
             // units. At 144 DPI the panel is 32 * 144 / 96 = 48 pixels high.
-            float dPIx;
+            float dpiX;
             using (Graphics graphics = CreateGraphics())
             {
-                dPIx = graphics.DpiX;
+                dpiX = graphics.DpiX;
             }
             base.StartPosition = FormStartPosition.CenterScreen;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
@@ -86,7 +86,7 @@ namespace payGUI.Wizards
             base.Padding = new Padding(8);
             pnlBtn = new Panel
             {
-                Height = (int)(32f * dPIx / 96f),
+                Height = (int)(32f * dpiX / 96f),
                 Dock = DockStyle.Bottom
             };
             pnlBtn.SizeChanged += pnlBtn_SizeChanged;
@@ -101,17 +101,17 @@ namespace payGUI.Wizards
                 Dock = DockStyle.Left,
                 Width = 8
             };
-            // text2 gathers all lines with no separator and is used only for measuring. num is the
+            // measureText gathers all lines with no separator and is used only for measuring. lineTop is the
             // running vertical offset of the per-line labels.
-            string text2 = "";
-            int num = 3;
+            string measureText = "";
+            int lineTop = 3;
             IEnumerator<string> enumerator = text.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
                 {
                     string msg = enumerator.Current;
-                    text2 += msg;
+                    measureText += msg;
                     // A line containing "http:" or "https:" becomes a link opened with
                     // Process.Start on click. It advances the offset by 10 instead of 30.
                     if (msg.Contains("http:") || msg.Contains("https:"))
@@ -120,13 +120,13 @@ namespace payGUI.Wizards
                         {
                             Width = 700,
                             Height = 15,
-                            Location = new Point(70, num + 10),
+                            Location = new Point(70, lineTop + 10),
                             Text = msg,
                             AutoSize = true
                         };
-                        // Example: two plain lines move num 3 -> 33 -> 63. A link after them sits
-                        // at y 73, and num becomes 73.
-                        num += 10;
+                        // Example: two plain lines move lineTop 3 -> 33 -> 63. A link after them sits
+                        // at y 73, and lineTop becomes 73.
+                        lineTop += 10;
                         int urlStart = msg.IndexOf("http:", StringComparison.Ordinal);
                         int urlStartS = msg.IndexOf("https:", StringComparison.Ordinal);
                         if (urlStart < 0 || (urlStartS >= 0 && urlStartS < urlStart)) urlStart = urlStartS;
@@ -144,7 +144,7 @@ namespace payGUI.Wizards
                         {
                             Width = 700,
                             Height = 40,
-                            Location = new Point(70, num),
+                            Location = new Point(70, lineTop),
                             WrapText = false,
                             Text = WBText(msg)
                         };
@@ -152,7 +152,7 @@ namespace payGUI.Wizards
                         {
                             TextVAlign = VAlign.Middle
                         };
-                        num += 30;
+                        lineTop += 30;
                         Controls.Add(ultraLabel);
                     }
                 }
@@ -168,7 +168,7 @@ namespace payGUI.Wizards
             {
                 Dock = DockStyle.Fill,
                 WrapText = false,
-                Text = WBText(text2)
+                Text = WBText(measureText)
             };
             lblText.Appearance = new Infragistics.Win.Appearance
             {
@@ -182,23 +182,23 @@ namespace payGUI.Wizards
             Size size = default(Size);
             // Needs pnlBtn to exist. The returned button count is used for the minimum width
             // below.
-            int num2 = AddButtons(buttons, defButton);
+            int buttonCount = AddButtons(buttons, defButton);
             SetIcon(icon);
-            using (Graphics graphics2 = lblText.CreateGraphics())
+            using (Graphics graphics = lblText.CreateGraphics())
             {
                 using (Font font = new Font("Verdana", 9f))
                 {
-                    Size size2 = DrawUtility.MeasureString(graphics2, lblText.Text, font).ToSize();
+                    Size textSize = DrawUtility.MeasureString(graphics, lblText.Text, font).ToSize();
                     // The height comes from the line offset, not the measured text. At 96 DPI with
-                    // num 63, it is 87.
-                    size2.Height = (int)((float)(num + 24) * 96f / dPIx);
-                    size2.Width = (int)((float)(size2.Width + 16) * 96f / dPIx);
+                    // lineTop 63, it is 87.
+                    textSize.Height = (int)((float)(lineTop + 24) * 96f / dpiX);
+                    textSize.Width = (int)((float)(textSize.Width + 16) * 96f / dpiX);
                     // The form is the wider of the icon, spacer and text, or the button row. Three
                     // buttons give 3 * 85 + 8 * 2 + 16 = 287, and 303 with padding.
-                    size.Width = Math.Max(SystemIcons.Information.Width + label.Width + size2.Width, num2 * 85 + 8 * (num2 - 1) + 16) + base.Padding.Left + base.Padding.Right;
+                    size.Width = Math.Max(SystemIcons.Information.Width + label.Width + textSize.Width, buttonCount * 85 + 8 * (buttonCount - 1) + 16) + base.Padding.Left + base.Padding.Right;
                     // The height is at least twice the system icon height, so a one-line message
                     // still fits the icon.
-                    size.Height = Math.Max(SystemIcons.Information.Height * 2, size2.Height) + pnlBtn.Height + base.Padding.Top + base.Padding.Bottom;
+                    size.Height = Math.Max(SystemIcons.Information.Height * 2, textSize.Height) + pnlBtn.Height + base.Padding.Top + base.Padding.Bottom;
                     base.ClientSize = size;
                     ResumeLayout(false);
                     // An empty or null caption falls back to Globals.PrgName.
@@ -213,31 +213,31 @@ namespace payGUI.Wizards
         /// </summary>
         private void pnlBtn_SizeChanged(object sender, EventArgs e)
         {
-            List<UltraButton> list = new List<UltraButton>();
-            int num = 0;
-            int num2 = 8;
+            List<UltraButton> buttons = new List<UltraButton>();
+            int buttonsWidth = 0;
+            int gap = 8;
             foreach (Control control in pnlBtn.Controls)
             {
                 if (control is UltraButton ultraButton)
                 {
-                    list.Add(ultraButton);
-                    num += ultraButton.Width;
+                    buttons.Add(ultraButton);
+                    buttonsWidth += ultraButton.Width;
                 }
             }
             // Size changes can arrive before any button is added.
-            if (list.Count == 0)
+            if (buttons.Count == 0)
             {
                 return;
             }
             using (Graphics graphics = CreateGraphics())
             {
-                num2 = (int)((float)num2 * graphics.DpiX / 96f);
+                gap = (int)((float)gap * graphics.DpiX / 96f);
             }
-            int num3 = (pnlBtn.ClientSize.Width - num - num2 * (list.Count - 1)) / 2;
-            foreach (UltraButton item in list)
+            int left = (pnlBtn.ClientSize.Width - buttonsWidth - gap * (buttons.Count - 1)) / 2;
+            foreach (UltraButton item in buttons)
             {
-                item.Left = num3;
-                num3 += item.Width + num2;
+                item.Left = left;
+                left += item.Width + gap;
             }
         }
 
@@ -249,45 +249,45 @@ namespace payGUI.Wizards
         /// </summary>
         private string WBText(string text)
         {
-            int num = 0;
-            int num2 = 0;
-            bool flag = false;
+            int lineLength = 0;
+            int index = 0;
+            bool breakHere = false;
             StringBuilder stringBuilder = new StringBuilder();
-            while (text.Length > num2)
+            while (text.Length > index)
             {
-                if (num > 80 && (text[num2] <= ' ' || text[num2] == '.' || text[num2] == ',' || text[num2] == ':' || text[num2] == '(' || text[num2] == ')' || text[num2] == '[' || text[num2] == ']' || text[num2] == '{' || text[num2] == '}' || text[num2] == '!' || text[num2] == '?'))
+                if (lineLength > 80 && (text[index] <= ' ' || text[index] == '.' || text[index] == ',' || text[index] == ':' || text[index] == '(' || text[index] == ')' || text[index] == '[' || text[index] == ']' || text[index] == '{' || text[index] == '}' || text[index] == '!' || text[index] == '?'))
                 {
-                    flag = true;
+                    breakHere = true;
                 }
-                if (flag)
+                if (breakHere)
                 {
-                    if (text[num2] <= ' ')
+                    if (text[index] <= ' ')
                     {
                         stringBuilder.Append("\n");
                     }
-                    else if (text[num2] == '.' || text[num2] == ',' || text[num2] == ':' || text[num2] == ')' || text[num2] == ']' || text[num2] == '}' || text[num2] == '!' || text[num2] == '?')
+                    else if (text[index] == '.' || text[index] == ',' || text[index] == ':' || text[index] == ')' || text[index] == ']' || text[index] == '}' || text[index] == '!' || text[index] == '?')
                     {
-                        stringBuilder.Append(text[num2]);
+                        stringBuilder.Append(text[index]);
                         stringBuilder.Append("\n");
                     }
-                    else if (text[num2] == '(' || text[num2] == '[' || text[num2] == '{')
+                    else if (text[index] == '(' || text[index] == '[' || text[index] == '{')
                     {
                         stringBuilder.Append("\n");
-                        stringBuilder.Append(text[num2]);
+                        stringBuilder.Append(text[index]);
                     }
-                    flag = false;
-                    num = 0;
-                    num2++;
+                    breakHere = false;
+                    lineLength = 0;
+                    index++;
                     continue;
                 }
                 // Existing line breaks restart the count.
-                if (text[num2] == '\n' || text[num2] == '\r')
+                if (text[index] == '\n' || text[index] == '\r')
                 {
-                    num = 0;
+                    lineLength = 0;
                 }
-                stringBuilder.Append(text[num2]);
-                num++;
-                num2++;
+                stringBuilder.Append(text[index]);
+                lineLength++;
+                index++;
             }
             return stringBuilder.ToString();
         }
@@ -298,40 +298,40 @@ namespace payGUI.Wizards
         /// </summary>
         private int AddButtons(MessageBoxButtons buttons, DialogResult defButton)
         {
-            string[] array;
-            DialogResult[] array2;
+            string[] captions;
+            DialogResult[] results;
             switch (buttons)
             {
                 case MessageBoxButtons.OK:
-                    array = new string[1]
+                    captions = new string[1]
                     {
                         "ОК"
                     };
-                    array2 = new DialogResult[1]
+                    results = new DialogResult[1]
                     {
                         DialogResult.OK
                     };
                     break;
                 case MessageBoxButtons.OKCancel:
-                    array = new string[2]
+                    captions = new string[2]
                     {
                         "ОК",
                         "Скасувати"
                     };
-                    array2 = new DialogResult[2]
+                    results = new DialogResult[2]
                     {
                         DialogResult.OK,
                         DialogResult.Cancel
                     };
                     break;
                 case MessageBoxButtons.AbortRetryIgnore:
-                    array = new string[3]
+                    captions = new string[3]
                     {
                         "Перервати",
                         "Повторити",
                         "Ігнорувати"
                     };
-                    array2 = new DialogResult[3]
+                    results = new DialogResult[3]
                     {
                         DialogResult.Abort,
                         DialogResult.Retry,
@@ -339,13 +339,13 @@ namespace payGUI.Wizards
                     };
                     break;
                 case MessageBoxButtons.YesNoCancel:
-                    array = new string[3]
+                    captions = new string[3]
                     {
                         "Так",
                         "Ні",
                         "Скасувати"
                     };
-                    array2 = new DialogResult[3]
+                    results = new DialogResult[3]
                     {
                         DialogResult.Yes,
                         DialogResult.No,
@@ -353,24 +353,24 @@ namespace payGUI.Wizards
                     };
                     break;
                 case MessageBoxButtons.YesNo:
-                    array = new string[2]
+                    captions = new string[2]
                     {
                         "Так",
                         "Ні"
                     };
-                    array2 = new DialogResult[2]
+                    results = new DialogResult[2]
                     {
                         DialogResult.Yes,
                         DialogResult.No
                     };
                     break;
                 case MessageBoxButtons.RetryCancel:
-                    array = new string[2]
+                    captions = new string[2]
                     {
                         "Повторити",
                         "Скасувати"
                     };
-                    array2 = new DialogResult[2]
+                    results = new DialogResult[2]
                     {
                         DialogResult.Retry,
                         DialogResult.Cancel
@@ -379,9 +379,8 @@ namespace payGUI.Wizards
                 default:
                     throw new Exception("Unknown button!");
             }
-            int num = 0;
-            string[] array3 = array;
-            foreach (string text in array3)
+            int resultIndex = 0;
+            foreach (string text in captions)
             {
                 // All buttons start at Left 0. Their horizontal placement is left to
                 // pnlBtn_SizeChanged.
@@ -394,7 +393,7 @@ namespace payGUI.Wizards
                     Top = 8,
                     Left = 0,
                     Text = text,
-                    DialogResult = array2[num++],
+                    DialogResult = results[resultIndex++],
                     Width = 85,
                     Height = 24
                 };
@@ -408,7 +407,7 @@ namespace payGUI.Wizards
                 }
                 pnlBtn.Controls.Add(ultraButton);
             }
-            return array.Length;
+            return captions.Length;
         }
 
         protected override void OnLoad(EventArgs e)
