@@ -14,135 +14,135 @@ namespace PayPublishedObjects.Calculation
   {
     public DataTable GetDSTableBodyEV7(long firm, DateTime period)
     {
-      DataTable dataSource1;
-      DataTable dataSource2 = new DataTable();
+      DataTable source;
+      DataTable report = new DataTable();
       this._Envr = EnvrManager.Instance().GetEnvr(firm);
       // The live query serves only the month currently open for calculation; any other period is
       // read from history.
       if (this._Envr._Params.CalcMonth == period.Month && this._Envr._Params.CalcYear == period.Year)
       {
-        dataSource1 = this.db.PFibQryPrivLife(firm, period);
+        source = this.db.PFibQryPrivLife(firm, period);
       }
       else
       {
-        dataSource1 = this.db.PFibQryPrivLifeHistory(firm, period);
+        source = this.db.PFibQryPrivLifeHistory(firm, period);
       }
       // With no source rows the returned table has no columns, so callers must not expect the
       // schema here.
-      if (dataSource1.Rows.Count == 0)
-        return dataSource2;
+      if (source.Rows.Count == 0)
+        return report;
       IPayReestr provider = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IPayReestr)) as IPayReestr;
-      IDictionary<int, PlanItem> dictionary = provider.GetPlanTimes(firm, period, (string) null);
-      dataSource2.Columns.Add("TN", typeof (int));
-      dataSource2.Columns.Add("INN", typeof (string));
-      dataSource2.Columns.Add("C_PID", typeof (object));
-      dataSource2.Columns.Add("START_DT", typeof (int));
-      dataSource2.Columns.Add("STOP_DT", typeof (int));
-      dataSource2.Columns.Add("DAYS", typeof (int));
-      dataSource2.Columns.Add("NORMZ", typeof (object));
-      dataSource2.Columns.Add("HH", typeof (object));
-      dataSource2.Columns.Add("MM", typeof (object));
-      dataSource2.Columns.Add("NORMA", typeof (object));
-      dataSource2.Columns.Add("SEASON", typeof (object));
-      dataSource2.Columns.Add("LN", typeof (string));
-      dataSource2.Columns.Add("NM", typeof (string));
-      dataSource2.Columns.Add("FTN", typeof (string));
-      dataSource2.Columns.Add("UKR_GROMAD", typeof (int));
-      dataSource2.Columns.Add("NORMA_1", typeof (int));
-      dataSource2.Columns.Add("NORMA_2", typeof (int));
-      dataSource2.Columns.Add("PRIVN", typeof (string));
-      dataSource2.Columns.Add("PRIVDATE", typeof (DateTime));
-      // Last calendar day of the month; its day number is the NORMA value for every row. dateTime
+      IDictionary<int, PlanItem> planTimes = provider.GetPlanTimes(firm, period, (string) null);
+      report.Columns.Add("TN", typeof (int));
+      report.Columns.Add("INN", typeof (string));
+      report.Columns.Add("C_PID", typeof (object));
+      report.Columns.Add("START_DT", typeof (int));
+      report.Columns.Add("STOP_DT", typeof (int));
+      report.Columns.Add("DAYS", typeof (int));
+      report.Columns.Add("NORMZ", typeof (object));
+      report.Columns.Add("HH", typeof (object));
+      report.Columns.Add("MM", typeof (object));
+      report.Columns.Add("NORMA", typeof (object));
+      report.Columns.Add("SEASON", typeof (object));
+      report.Columns.Add("LN", typeof (string));
+      report.Columns.Add("NM", typeof (string));
+      report.Columns.Add("FTN", typeof (string));
+      report.Columns.Add("UKR_GROMAD", typeof (int));
+      report.Columns.Add("NORMA_1", typeof (int));
+      report.Columns.Add("NORMA_2", typeof (int));
+      report.Columns.Add("PRIVN", typeof (string));
+      report.Columns.Add("PRIVDATE", typeof (DateTime));
+      // Last calendar day of the month; its day number is the NORMA value for every row. lastDay
       // is reused below, so day must be taken here.
-      DateTime dateTime = period.AddMonths(1).AddDays(-1.0);
-      int day = dateTime.Day;
-      foreach (DataRow row1 in dataSource1.Rows)
+      DateTime lastDay = period.AddMonths(1).AddDays(-1.0);
+      int day = lastDay.Day;
+      foreach (DataRow sourceRow in source.Rows)
       {
-        DataRow row2 = dataSource2.NewRow();
-        row2["TN"] = row1["TN"];
-        row2["INN"] = row1["NUM"];
-        row2["UKR_GROMAD"] = row1["UKR_GROMAD"];
-        row2["PRIVN"] = row1["NUM_NAK"];
-        if (row1["DT_NAK"] != DBNull.Value)
+        DataRow reportRow = report.NewRow();
+        reportRow["TN"] = sourceRow["TN"];
+        reportRow["INN"] = sourceRow["NUM"];
+        reportRow["UKR_GROMAD"] = sourceRow["UKR_GROMAD"];
+        reportRow["PRIVN"] = sourceRow["NUM_NAK"];
+        if (sourceRow["DT_NAK"] != DBNull.Value)
         {
-          row2["PRIVDATE"] = (object) Convert.ToDateTime(row1["DT_NAK"]);
+          reportRow["PRIVDATE"] = (object) Convert.ToDateTime(sourceRow["DT_NAK"]);
         }
         else
         {
-          row2["PRIVDATE"] = (object) DBNull.Value;
+          reportRow["PRIVDATE"] = (object) DBNull.Value;
         }
-        if (row1["DAYCALCULATION"] != DBNull.Value && row1["GRAPHIC"] != DBNull.Value)
+        if (sourceRow["DAYCALCULATION"] != DBNull.Value && sourceRow["GRAPHIC"] != DBNull.Value)
         {
-          int int32 = Convert.ToInt32(row1["GRAPHIC"]);
+          int graphic = Convert.ToInt32(sourceRow["GRAPHIC"]);
           PlanItem planItem;
-          if (dictionary.TryGetValue(int32, out planItem))
+          if (planTimes.TryGetValue(graphic, out planItem))
           {
             // A DAYCALCULATION of 1 means a day-based norm; any other value uses plan hours,
             // truncated to an int. When GRAPHIC has no plan entry, both norms stay null.
-            if (Convert.ToInt32(row1["DAYCALCULATION"]) == 1)
-              row2["NORMA_1"] = (object) planItem.Days;
+            if (Convert.ToInt32(sourceRow["DAYCALCULATION"]) == 1)
+              reportRow["NORMA_1"] = (object) planItem.Days;
             else
-              row2["NORMA_2"] = (object) (int) planItem.Hours;
+              reportRow["NORMA_2"] = (object) (int) planItem.Hours;
           }
         }
         // A missing start means the period is open at its beginning, so it is treated as earlier
         // than the month.
-        DateTime dateTime1 = row1["START_DT"] == DBNull.Value ? DateTime.MinValue : DateTime.Parse(row1["START_DT"].ToString());
+        DateTime startDate = sourceRow["START_DT"] == DBNull.Value ? DateTime.MinValue : DateTime.Parse(sourceRow["START_DT"].ToString());
         // A missing stop means the period is open-ended, so it runs to the month's end.
-        DateTime dateTime2 = row1["STOP_DT"] == DBNull.Value ? DateTime.MaxValue : DateTime.Parse(row1["STOP_DT"].ToString());
-        if (row1["DATEADD"] != DBNull.Value)
-          DateTime.Parse(row1["DATEADD"].ToString());
-        DateTime result2 = row1["DATEEND"] == DBNull.Value ? DateTime.MaxValue : DateTime.Parse(row1["DATEEND"].ToString());
+        DateTime stopDate = sourceRow["STOP_DT"] == DBNull.Value ? DateTime.MaxValue : DateTime.Parse(sourceRow["STOP_DT"].ToString());
+        if (sourceRow["DATEADD"] != DBNull.Value)
+          DateTime.Parse(sourceRow["DATEADD"].ToString());
+        DateTime endDate = sourceRow["DATEEND"] == DBNull.Value ? DateTime.MaxValue : DateTime.Parse(sourceRow["DATEEND"].ToString());
         // DATEEND only shortens the period, and only when it falls on or after the month's start.
         // An earlier DATEEND is ignored.
-        if (result2 < dateTime2 && result2 >= period)
-          dateTime2 = result2;
-        int num1 = 0;
-        int num2 = 0;
+        if (endDate < stopDate && endDate >= period)
+          stopDate = endDate;
+        int startDay = 0;
+        int stopDay = 0;
         // The period is clipped to the month as day numbers. For a March period starting 10 March
         // and stopping 15 April, the result is 10..31 with DAYS = 22 (inclusive). If no branch
         // matches, both ends stay 0.
-        if (dateTime1 >= period && dateTime2 > Period.GetLastDay(period))
+        if (startDate >= period && stopDate > Period.GetLastDay(period))
         {
-          num1 = dateTime1.Day;
-          dateTime = Period.GetLastDay(period);
-          num2 = dateTime.Day;
+          startDay = startDate.Day;
+          lastDay = Period.GetLastDay(period);
+          stopDay = lastDay.Day;
         }
-        else if (dateTime1 < period && dateTime2 <= Period.GetLastDay(period))
+        else if (startDate < period && stopDate <= Period.GetLastDay(period))
         {
-          num1 = period.Day;
-          num2 = dateTime2.Day;
+          startDay = period.Day;
+          stopDay = stopDate.Day;
         }
-        else if (dateTime1 >= period && dateTime2 <= Period.GetLastDay(period))
+        else if (startDate >= period && stopDate <= Period.GetLastDay(period))
         {
-          num1 = dateTime1.Day;
-          num2 = dateTime2.Day;
+          startDay = startDate.Day;
+          stopDay = stopDate.Day;
         }
-        else if (dateTime1 < period && dateTime2 >= Period.GetLastDay(period))
+        else if (startDate < period && stopDate >= Period.GetLastDay(period))
         {
-          num1 = period.Day;
-          dateTime = Period.GetLastDay(period);
-          num2 = dateTime.Day;
+          startDay = period.Day;
+          lastDay = Period.GetLastDay(period);
+          stopDay = lastDay.Day;
         }
-        row2["START_DT"] = (object) num1;
-        row2["STOP_DT"] = (object) num2;
-        row2["DAYS"] = (object) (num2 - num1 + 1);
-        row2["NORMZ"] = (object) 0;
-        row2["HH"] = (object) 0;
-        row2["MM"] = (object) 0;
-        row2["NORMA"] = (object) day;
+        reportRow["START_DT"] = (object) startDay;
+        reportRow["STOP_DT"] = (object) stopDay;
+        reportRow["DAYS"] = (object) (stopDay - startDay + 1);
+        reportRow["NORMZ"] = (object) 0;
+        reportRow["HH"] = (object) 0;
+        reportRow["MM"] = (object) 0;
+        reportRow["NORMA"] = (object) day;
         // The dash string is the placeholder when the row has no PFUEXP code.
-        row2["C_PID"] = row1["PFUEXP"] == DBNull.Value ? (object) "--------" : (object) row1["PFUEXP"].ToString();
-        row2["SEASON"] = (object) 0;
-        row2["LN"] = row1["LASTNAME"];
-        row2["NM"] = row1["FIRSTNAME"];
-        row2["FTN"] = row1["MIDDLENAME"];
-        dataSource2.Rows.Add(row2);
+        reportRow["C_PID"] = sourceRow["PFUEXP"] == DBNull.Value ? (object) "--------" : (object) sourceRow["PFUEXP"].ToString();
+        reportRow["SEASON"] = (object) 0;
+        reportRow["LN"] = sourceRow["LASTNAME"];
+        reportRow["NM"] = sourceRow["FIRSTNAME"];
+        reportRow["FTN"] = sourceRow["MIDDLENAME"];
+        report.Rows.Add(reportRow);
       }
       // ID formatting runs after every row is built. It prefixes a nine-digit number with one
       // marker. It prefixes two letters plus six digits (a passport-like value) with another
       // marker. Other values are left unchanged.
-      foreach (DataRow row in dataSource2.Rows)
+      foreach (DataRow row in report.Rows)
       {
         if (row["INN"] != DBNull.Value)
         {
@@ -152,78 +152,78 @@ namespace PayPublishedObjects.Calculation
             row["INN"] = (object) string.Format("\u0411\u041A{0}", (object) row["INN"].ToString().ToUpper());
         }
       }
-      return dataSource2;
+      return report;
     }
 
     public DataTable GetDSTableBody8(long firm, DateTime period)
     {
-      DataTable dataSource1 = this.db.PFibQryPrivLife(firm, period);
-      DataTable dataSource2 = new DataTable();
-      dataSource2.Columns.Add("TN", typeof (int));
-      dataSource2.Columns.Add("INN", typeof (string));
-      dataSource2.Columns.Add("C_PID", typeof (object));
-      dataSource2.Columns.Add("START_DT", typeof (int));
-      dataSource2.Columns.Add("STOP_DT", typeof (int));
-      dataSource2.Columns.Add("DAYS", typeof (int));
-      dataSource2.Columns.Add("NORMZ", typeof (object));
-      dataSource2.Columns.Add("HH", typeof (object));
-      dataSource2.Columns.Add("MM", typeof (object));
-      dataSource2.Columns.Add("NORMA", typeof (object));
-      dataSource2.Columns.Add("SEASON", typeof (object));
-      dataSource2.Columns.Add("LN", typeof (string));
-      dataSource2.Columns.Add("NM", typeof (string));
-      dataSource2.Columns.Add("FTN", typeof (string));
-      dataSource2.Columns.Add("UKR_GROMAD", typeof (int));
-      dataSource2.Columns.Add("PRIVN", typeof (string));
-      dataSource2.Columns.Add("PRIVDATE", typeof (DateTime));
-      foreach (DataRow row1 in dataSource1.Rows)
+      DataTable source = this.db.PFibQryPrivLife(firm, period);
+      DataTable report = new DataTable();
+      report.Columns.Add("TN", typeof (int));
+      report.Columns.Add("INN", typeof (string));
+      report.Columns.Add("C_PID", typeof (object));
+      report.Columns.Add("START_DT", typeof (int));
+      report.Columns.Add("STOP_DT", typeof (int));
+      report.Columns.Add("DAYS", typeof (int));
+      report.Columns.Add("NORMZ", typeof (object));
+      report.Columns.Add("HH", typeof (object));
+      report.Columns.Add("MM", typeof (object));
+      report.Columns.Add("NORMA", typeof (object));
+      report.Columns.Add("SEASON", typeof (object));
+      report.Columns.Add("LN", typeof (string));
+      report.Columns.Add("NM", typeof (string));
+      report.Columns.Add("FTN", typeof (string));
+      report.Columns.Add("UKR_GROMAD", typeof (int));
+      report.Columns.Add("PRIVN", typeof (string));
+      report.Columns.Add("PRIVDATE", typeof (DateTime));
+      foreach (DataRow sourceRow in source.Rows)
       {
-        DataRow row2 = dataSource2.NewRow();
-        row2["TN"] = row1["TN"];
-        row2["INN"] = row1["NUM"];
-        DateTime dateTime1 = Convert.ToDateTime(row1["START_DT"]);
-        DateTime dateTime2 = row1["STOP_DT"] == DBNull.Value ? DateTime.MaxValue : Convert.ToDateTime(row1["STOP_DT"]);
-        int num1 = 0;
-        int num2 = 0;
+        DataRow reportRow = report.NewRow();
+        reportRow["TN"] = sourceRow["TN"];
+        reportRow["INN"] = sourceRow["NUM"];
+        DateTime startDate = Convert.ToDateTime(sourceRow["START_DT"]);
+        DateTime stopDate = sourceRow["STOP_DT"] == DBNull.Value ? DateTime.MaxValue : Convert.ToDateTime(sourceRow["STOP_DT"]);
+        int startDay = 0;
+        int stopDay = 0;
         // These branches cover only periods that start in or before the month and stop within or
         // after it. Unlike the table above, START_DT is read without a null check; a missing
         // STOP_DT means the period is open-ended.
-        if (dateTime1 >= period && dateTime2 > Period.GetLastDay(period))
+        if (startDate >= period && stopDate > Period.GetLastDay(period))
         {
-          num1 = dateTime1.Day;
-          num2 = Period.GetLastDay(period).Day;
+          startDay = startDate.Day;
+          stopDay = Period.GetLastDay(period).Day;
         }
-        else if (dateTime1 < period && dateTime2 <= Period.GetLastDay(period))
+        else if (startDate < period && stopDate <= Period.GetLastDay(period))
         {
-          num1 = period.Day;
-          num2 = dateTime2.Day;
+          startDay = period.Day;
+          stopDay = stopDate.Day;
         }
-        else if (dateTime1 >= period && dateTime2 <= Period.GetLastDay(period))
+        else if (startDate >= period && stopDate <= Period.GetLastDay(period))
         {
-          num1 = dateTime1.Day;
-          num2 = dateTime2.Day;
+          startDay = startDate.Day;
+          stopDay = stopDate.Day;
         }
-        else if (dateTime1 < period && dateTime2 > Period.GetLastDay(period))
+        else if (startDate < period && stopDate > Period.GetLastDay(period))
         {
-          num1 = period.Day;
-          num2 = Period.GetLastDay(period).Day;
+          startDay = period.Day;
+          stopDay = Period.GetLastDay(period).Day;
         }
-        row2["START_DT"] = (object) num1;
-        row2["STOP_DT"] = (object) num2;
+        reportRow["START_DT"] = (object) startDay;
+        reportRow["STOP_DT"] = (object) stopDay;
         // DAYS here is the difference between the end days, not an inclusive count.
-        row2["DAYS"] = (object) (num2 - num1);
-        row2["NORMZ"] = (object) 0;
-        row2["HH"] = (object) 0;
-        row2["MM"] = (object) 0;
-        row2["NORMA"] = (object) "";
-        row2["C_PID"] = (object) "--------";
-        row2["SEASON"] = (object) 0;
-        row2["LN"] = row1["LASTNAME"];
-        row2["NM"] = row1["FIRSTNAME"];
-        row2["FTN"] = row1["MIDDLENAME"];
-        dataSource2.Rows.Add(row2);
+        reportRow["DAYS"] = (object) (stopDay - startDay);
+        reportRow["NORMZ"] = (object) 0;
+        reportRow["HH"] = (object) 0;
+        reportRow["MM"] = (object) 0;
+        reportRow["NORMA"] = (object) "";
+        reportRow["C_PID"] = (object) "--------";
+        reportRow["SEASON"] = (object) 0;
+        reportRow["LN"] = sourceRow["LASTNAME"];
+        reportRow["NM"] = sourceRow["FIRSTNAME"];
+        reportRow["FTN"] = sourceRow["MIDDLENAME"];
+        report.Rows.Add(reportRow);
       }
-      return dataSource2;
+      return report;
     }
 
     /// <summary>
@@ -232,27 +232,26 @@ namespace PayPublishedObjects.Calculation
     /// </summary>
     private int IsMonthExists(Dictionary<int, CalcZvit.TTempReport> maptax, long tn, int AccMonth, int AccYear, int CalcMonth, int CalcYear)
     {
-      int num1 = -1;
+      int foundKey = -1;
       foreach (KeyValuePair<int, CalcZvit.TTempReport> keyValuePair in maptax)
       {
         if (keyValuePair.Value.iTn == tn && keyValuePair.Value.iAccMonth == AccMonth && (keyValuePair.Value.iAccYear == AccYear && keyValuePair.Value.iCalcMonth == CalcMonth) && keyValuePair.Value.iCalcYear == CalcYear)
         {
-          num1 = keyValuePair.Key;
+          foundKey = keyValuePair.Key;
           break;
         }
       }
       // When all four period values are -1, the first entry in enumeration order is returned as a
       // fallback. The result is -1 only if the map is empty.
-      if (num1 == -1 && AccMonth == -1 && (AccYear == -1 && CalcMonth == -1) && CalcYear == -1)
+      if (foundKey == -1 && AccMonth == -1 && (AccYear == -1 && CalcMonth == -1) && CalcYear == -1)
       {
         foreach (KeyValuePair<int, CalcZvit.TTempReport> keyValuePair in maptax)
         {
-          int num2 = keyValuePair.Key;
-          num1 = num2;
+          foundKey = keyValuePair.Key;
           break;
         }
       }
-      return num1;
+      return foundKey;
     }
 
     /// <summary>
