@@ -26,18 +26,18 @@ namespace ZvitShared.Mechanics
       // connection. In every other case false is returned and no recipient is changed.
       if (addrType != MailAddrType.eaMail || !ObjHelper.GetGlobalConfig.UsePostConnection || ObjHelper.GetGlobalConfig.UseDirectConnection)
         return false;
-      IReps obj = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
+      IReps reps = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
       for (int index = 0; index < docSignIds.Count; ++index)
       {
         Mailer.SendRecipient docSignId = docSignIds[index];
-        byte[] docSignSizeBuff = (byte[]) null;
-        RepDS.DOCSIGNDataTable documentSigningData = obj.GetDocumentSigningData(new long?(), new long?(docSignId.DocSignId), ref docSignSizeBuff);
+        byte[] docSignSizeBuff = null;
+        RepDS.DOCSIGNDataTable documentSigningData = reps.GetDocumentSigningData(new long?(), new long?(docSignId.DocSignId), ref docSignSizeBuff);
         // Only documents smaller than 1 MiB (1048576 bytes) are marked for delayed sending. For
         // larger ones, or when no size buffer comes back, the flag is left as it was.
         if (docSignSizeBuff != null && docSignSizeBuff.Length < 1048576)
           docSignIds[index].DelayedSending = true;
         documentSigningData.Dispose();
-        docSignSizeBuff = (byte[]) null;
+        docSignSizeBuff = null;
       }
       return true;
     }
@@ -67,13 +67,13 @@ namespace ZvitShared.Mechanics
 
     private Mailer.SendBlockResultList SendRTFDocumentsMultisided(SendParams par)
     {
-      IReps obj1 = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
-      IZMail obj2 = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IZMail)) as IZMail;
+      IReps reps = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
+      IZMail mail = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IZMail)) as IZMail;
       Mailer.SendBlockResultList sendBlockResultList = new Mailer.SendBlockResultList();
       this._SendContext.formcode = 0L;
       this._SendContext.CardCode = par.SendBlockMultisided?.FirstOrDefault<Mailer.SendBlockRecipient>()?.CardCode ?? 0L;
       string partnerEmail = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
-      ADDRBOOKRow Faddr = (ADDRBOOKRow) null;
+      ADDRBOOKRow Faddr = null;
       ADDRBOOKDataTable mailRpts = new ADDRBOOKDataTable();
       EnumerableRowCollection<ADDRBOOKRow> source = ((TypedTableBase<ADDRBOOKRow>) mailRpts).AsEnumerable();
       foreach (Mailer.SendBlockRecipient sendBlockRecipient in par.SendBlockMultisided)
@@ -84,45 +84,45 @@ namespace ZvitShared.Mechanics
       foreach (Mailer.SendBlockRecipient sendSingle in par.SendBlockMultisided)
       {
         Mailer.SendBlockRecipientList sides = sendSingle.Sides;
-        Dictionary<string, List<byte[]>> dictionary = new Dictionary<string, List<byte[]>>();
+        Dictionary<string, List<byte[]>> certsByAnswerId = new Dictionary<string, List<byte[]>>();
         SpecOpUse specOpUse = this._SendContext.SpecOpUse;
-        bool flag = false;
+        bool sideFailed = false;
         foreach (Mailer.SendBlockRecipient recipient in sides)
         {
           // First looks in the local cache of rows already found for this batch. An empty
           // recipient department matches a row whose RCVDEPT is a single space, so a head office
           // and its branches stay apart.
           Faddr = source.Where<ADDRBOOKRow>((Func<ADDRBOOKRow, bool>) (row => row.Field<string>("RCVPARENT") == recipient.EDRPOU && ((string.IsNullOrEmpty(recipient.Dept) && row.Field<string>("RCVDEPT") == " ") || row.Field<string>("RCVDEPT") == recipient.Dept))).FirstOrDefault<ADDRBOOKRow>();
-          string str1 = string.Format("ЄДРПОУ: {0}", (object) recipient.EDRPOU) + (string.IsNullOrEmpty(recipient.Dept) ? "" : string.Format(" Філія: {0}", (object) recipient.Dept));
+          string recipientLabel = string.Format("ЄДРПОУ: {0}", (object) recipient.EDRPOU) + (string.IsNullOrEmpty(recipient.Dept) ? "" : string.Format(" Філія: {0}", (object) recipient.Dept));
           if (Faddr == null)
           {
-            Faddr = this.SeekAddr(this._SendContext, recipient.EDRPOU, recipient.AddrBookId, obj2, recipient.Dept);
+            Faddr = this.SeekAddr(this._SendContext, recipient.EDRPOU, recipient.AddrBookId, mail, recipient.Dept);
             if (Faddr == null)
             {
               sendBlockResultList[sendSingle.FileName] = Mailer.SendResult.SendNo;
-              sendSingle.ErrorMessage = str1 + Environment.NewLine + MailResource.ErrorNoAddrBookRecord;
-              flag = true;
+              sendSingle.ErrorMessage = recipientLabel + Environment.NewLine + MailResource.ErrorNoAddrBookRecord;
+              sideFailed = true;
               break;
             }
             ((DataTable) mailRpts).ImportRow((DataRow) Faddr);
           }
           recipient.AddrBookId = new long?((long) Faddr.CODE);
-          string errorMessage;
-          List<byte[]> numList = new List<byte[]>();
-          this.GetRcvCertList(this._Ctx.IdUser, numList, recipient.Dept, recipient, true, Faddr, obj1, out errorMessage, true);
-          if (numList.Count > 0)
+          string rcvEdrpou;
+          List<byte[]> sideCerts = new List<byte[]>();
+          this.GetRcvCertList(this._Ctx.IdUser, sideCerts, recipient.Dept, recipient, true, Faddr, reps, out rcvEdrpou, true);
+          if (sideCerts.Count > 0)
           {
-            dictionary.Add(recipient.AnswerID, numList);
+            certsByAnswerId.Add(recipient.AnswerID, sideCerts);
           }
           else
           {
             sendBlockResultList[sendSingle.FileName] = Mailer.SendResult.SendNo;
-            sendSingle.ErrorMessage = str1 + Environment.NewLine + MailResource.ErrNoRcvCertif;
-            flag = true;
+            sendSingle.ErrorMessage = recipientLabel + Environment.NewLine + MailResource.ErrNoRcvCertif;
+            sideFailed = true;
             break;
           }
         }
-        if (!flag)
+        if (!sideFailed)
         {
           foreach (Mailer.SendBlockRecipient sendBlockRecipient in sides)
           {
@@ -130,15 +130,15 @@ namespace ZvitShared.Mechanics
             // every side has a row in the cache by now.
             Faddr = source.Where<ADDRBOOKRow>((Func<ADDRBOOKRow, bool>) (row =>
             {
-              long num = (long) (decimal) row.Field<decimal>("CODE");
-              long? nullable1 = sendBlockRecipient.AddrBookId;
-              long valueOrDefault = nullable1.GetValueOrDefault();
-              return num == valueOrDefault & nullable1.HasValue;
+              long code = (long) (decimal) row.Field<decimal>("CODE");
+              long? addrBookId = sendBlockRecipient.AddrBookId;
+              long valueOrDefault = addrBookId.GetValueOrDefault();
+              return code == valueOrDefault & addrBookId.HasValue;
             })).FirstOrDefault<ADDRBOOKRow>();
             ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, partnerEmail, sendBlockRecipient.EDRPOU, sendBlockRecipient.Dept, Faddr.IsRCVEMAILNull() ? string.Empty : Faddr.RCVEMAIL, Faddr.IsRCVNAMENull() ? string.Empty : Faddr.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, sendBlockRecipient.SendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
             string messageErrorMessage;
             ZvitInterface.ExchangeMsgWay msgWay;
-            Mailer.SendResult resultForSendBlock = this.SendBlock(this._SendContext, obj2, ref specOpUse, sendBlockRecipient.CharCode, header, sendBlockRecipient.FileName, sendBlockRecipient.AnswerID, sendBlockRecipient.CardCode, Faddr, sendBlockRecipient.EDRPOU, sendBlockRecipient.Dept, dictionary[sendBlockRecipient.AnswerID], sendBlockRecipient.Block, true, par.IsFinalAnsw, out messageErrorMessage, out msgWay, (Mailer.SendRecipient) null, (ZFormPart) (-1), (ISendRecipient) sendBlockRecipient, true, sendBlockRecipient.SpecOpFilename, (FolderExportCounters) null, sendBlockRecipient.SendMessageAgain, sendBlockRecipient.UsePostamt, sendBlockRecipient.GovFileName, true);
+            Mailer.SendResult resultForSendBlock = this.SendBlock(this._SendContext, mail, ref specOpUse, sendBlockRecipient.CharCode, header, sendBlockRecipient.FileName, sendBlockRecipient.AnswerID, sendBlockRecipient.CardCode, Faddr, sendBlockRecipient.EDRPOU, sendBlockRecipient.Dept, certsByAnswerId[sendBlockRecipient.AnswerID], sendBlockRecipient.Block, true, par.IsFinalAnsw, out messageErrorMessage, out msgWay, (Mailer.SendRecipient) null, (ZFormPart) (-1), (ISendRecipient) sendBlockRecipient, true, sendBlockRecipient.SpecOpFilename, (FolderExportCounters) null, sendBlockRecipient.SendMessageAgain, sendBlockRecipient.UsePostamt, sendBlockRecipient.GovFileName, true);
             // All success variants are folded into SendOk. The first failing side stops the
             // remaining sides of this document.
             if (resultForSendBlock == Mailer.SendResult.SendOk || resultForSendBlock == Mailer.SendResult.SendOKSODirect || resultForSendBlock == Mailer.SendResult.SendOKMail || resultForSendBlock == Mailer.SendResult.SendOKPostamt)
@@ -177,19 +177,19 @@ namespace ZvitShared.Mechanics
         this._SendContext.CardCode = par.SendBlockMultisided[0].CardCode;
       }
       this._SendContext.UseCadesCrypt = par.UseCadesCrypt;
-      ADDRBOOKRow addrRow = (ADDRBOOKRow) null;
-      string recRCVDEPT = (string) null;
-      string errorMessage1 = (string) null;
+      ADDRBOOKRow addrRow = null;
+      string recRCVDEPT = null;
+      string errorMessage1 = null;
       int rcvId = -1;
       Mailer.SendBlockResultList sendBlockResultList = new Mailer.SendBlockResultList();
-      bool flag1 = true;
+      bool allHaveAddrBookId = true;
       foreach (Mailer.SendBlockRecipient sendBlockRecipient in par.SendBlockRecipients)
       {
         // Keys are file names, so recipients sharing a file share a single result entry.
         if (!((Dictionary<string, Mailer.SendResult>) sendBlockResultList).ContainsKey(sendBlockRecipient.FileName))
           sendBlockResultList.Add(sendBlockRecipient.FileName, Mailer.SendResult.SendNo);
         if (!sendBlockRecipient.AddrBookId.HasValue)
-          flag1 = false;
+          allHaveAddrBookId = false;
       }
       // The special-operator e-mail address is built in memory from global config and never read
       // from the address book.
@@ -202,9 +202,9 @@ namespace ZvitShared.Mechanics
         addrRow.CERTSERIAL = globalConfig.SDOCertInn;
         specOpHandler.Dispose();
       }
-      else if (par.AddrType == MailAddrType.eaMail && !flag1)
+      else if (par.AddrType == MailAddrType.eaMail && !allHaveAddrBookId)
       {
-        IReps obj = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
+        IReps reps = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
         if (rcvId == -1 && !string.IsNullOrEmpty(par.RcvId))
           rcvId = Convert.ToInt32(par.RcvId);
         if (rcvId >= 0)
@@ -214,14 +214,14 @@ namespace ZvitShared.Mechanics
         if (addrRow == null)
           return sendBlockResultList;
       }
-      object obj1 = (object) null;
+      object wait = null;
       if (!par.HideMsgBoxes && par.RefreshView)
-        obj1 = this._Ctx.ShowWait(MailResource.WaitSend);
+        wait = this._Ctx.ShowWait(MailResource.WaitSend);
       try
       {
-        bool flag2 = false;
+        bool sendFailed = false;
         Mailer.SendResult initErrorCode;
-        if (!this._SendContext.Init(obj1, par.AddrType, par.SoEnabled, par.HideMsgBoxes, false, (MAILSERVERSRow) null, out initErrorCode))
+        if (!this._SendContext.Init(wait, par.AddrType, par.SoEnabled, par.HideMsgBoxes, false, (MAILSERVERSRow) null, out initErrorCode))
         {
           // A failed init sets every file to the init error code, so callers see why nothing was
           // sent.
@@ -240,9 +240,9 @@ namespace ZvitShared.Mechanics
         bool cryptMail = this._SendContext.CryptMail;
         foreach (Mailer.SendBlockRecipient sendBlockRecipient in par.SendBlockRecipients)
         {
-          IReps obj2 = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
-          IZMail obj3 = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IZMail)) as IZMail;
-          string str1;
+          IReps reps = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IReps)) as IReps;
+          IZMail mail = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof (IZMail)) as IZMail;
+          string rcvEdrpou;
           ZvitInterface.ExchangeMsgWay responceMsgWay;
           this._SendContext.CryptMail = cryptMail;
           if (!sendBlockRecipient.CryptEMail)
@@ -258,7 +258,7 @@ namespace ZvitShared.Mechanics
             // id come together and share one lookup. Any change in these forces a new SeekAddr
             // call.
             if (addrRow == null || lastIsPostamt != sendBlockRecipient.UsePostamt || lastEdrpou != sendBlockRecipient.EDRPOU || (lastDept ?? string.Empty) != (sendBlockRecipient.Dept ?? string.Empty) || (sendBlockRecipient.AddrBookId.HasValue && sendBlockRecipient.AddrBookId.Value != lastAddrRow))
-              addrRow = this.SeekAddr(this._SendContext, sendBlockRecipient.EDRPOU, sendBlockRecipient.AddrBookId, obj3, sendBlockRecipient.Dept);
+              addrRow = this.SeekAddr(this._SendContext, sendBlockRecipient.EDRPOU, sendBlockRecipient.AddrBookId, mail, sendBlockRecipient.Dept);
           }
           string message;
           if (addrRow == null && !sendBlockRecipient.OnlyHref)
@@ -314,7 +314,7 @@ namespace ZvitShared.Mechanics
           }
           if (par.AddrType == MailAddrType.eaDocFlow || par.AddrType == MailAddrType.eaSODocFlow || par.AddrType == MailAddrType.eaEMail)
             recRCVDEPT = addrRow == null || addrRow.IsRCVDEPTNull() ? (string) null : addrRow.RCVDEPT;
-          this.GetRcvCertList(this._Ctx.IdUser, rcvCertsList, recRCVDEPT, sendBlockRecipient, par.AddrType == MailAddrType.eaDocFlow, addrRow, obj2, out str1, !(par.SDocType == 10200));
+          this.GetRcvCertList(this._Ctx.IdUser, rcvCertsList, recRCVDEPT, sendBlockRecipient, par.AddrType == MailAddrType.eaDocFlow, addrRow, reps, out rcvEdrpou, !(par.SDocType == 10200));
           // With encryption on and no certificate, nothing is sent and the result stays SendNo.
           // Only document flow also records SendErr and a message; other address types just log
           // the problem.
@@ -337,7 +337,7 @@ namespace ZvitShared.Mechanics
             lastIsPostamt = new bool?(sendBlockRecipient.UsePostamt);
             if (sendBlockRecipient.AddrBookId.HasValue)
               lastAddrRow = sendBlockRecipient.AddrBookId.Value;
-            string str2 = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
+            string partnerEmail = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
             if (par.AddrType == MailAddrType.eaMail)
             {
               if (addrRow.IsUSESPECOPNull() || addrRow.USESPECOP == 0)
@@ -351,10 +351,10 @@ namespace ZvitShared.Mechanics
               docSendStt = sendBlockRecipient.SendStt;
             if (sendBlockRecipient.OnlyHref)
             {
-              str1 = lastEdrpou;
+              rcvEdrpou = lastEdrpou;
               recRCVDEPT = lastDept;
             }
-            ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, str2, str1, recRCVDEPT, addrRow == null || addrRow.IsRCVEMAILNull() ? string.Empty : addrRow.RCVEMAIL, addrRow == null || addrRow.IsRCVNAMENull() ? string.Empty : addrRow.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, docSendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
+            ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, partnerEmail, rcvEdrpou, recRCVDEPT, addrRow == null || addrRow.IsRCVEMAILNull() ? string.Empty : addrRow.RCVEMAIL, addrRow == null || addrRow.IsRCVNAMENull() ? string.Empty : addrRow.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, docSendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
             if (sendBlockRecipient.DocVer > -1L)
               header.Add(MailHeader.HeaderKeys.yearend, sendBlockRecipient.DocVer.ToString());
             if (sendBlockRecipient.RouteStage.HasValue)
@@ -369,13 +369,13 @@ namespace ZvitShared.Mechanics
               if (PackTime > DateTime.MinValue)
                 header.Add(MailHeader.HeaderKeys.dpatime, PackTime.ToString("yyyyMMddHHmmss", (IFormatProvider) CultureInfo.InvariantCulture));
             }
-            this._SendContext.formcode = obj2.GetFormCodeByCardCode(sendBlockRecipient.CardCode);
+            this._SendContext.formcode = reps.GetFormCodeByCardCode(sendBlockRecipient.CardCode);
             this._SendContext.CardCode = sendBlockRecipient.CardCode;
             bool isFinalAnsw = !string.IsNullOrEmpty(sendBlockRecipient.AnswerID);
-            Mailer.SendResult resultForSendBlock = this.SendBlock(this._SendContext, obj3, ref specOpUse, sendBlockRecipient.CharCode, header, sendBlockRecipient.FileName, sendBlockRecipient.AnswerID, sendBlockRecipient.CardCode, addrRow, str1, recRCVDEPT, rcvCertsList, sendBlockRecipient.Block, isFinalAnsw, par.IsFinalAnsw, out errorMessage1, out responceMsgWay, (Mailer.SendRecipient) null, (ZFormPart) (-1), (ISendRecipient) sendBlockRecipient, true, sendBlockRecipient.SpecOpFilename, (FolderExportCounters) null, sendBlockRecipient.SendMessageAgain, sendBlockRecipient.UsePostamt, sendBlockRecipient.GovFileName, false);
-            // flag2 stays true only if this recipient failed. It is overwritten for each
+            Mailer.SendResult resultForSendBlock = this.SendBlock(this._SendContext, mail, ref specOpUse, sendBlockRecipient.CharCode, header, sendBlockRecipient.FileName, sendBlockRecipient.AnswerID, sendBlockRecipient.CardCode, addrRow, rcvEdrpou, recRCVDEPT, rcvCertsList, sendBlockRecipient.Block, isFinalAnsw, par.IsFinalAnsw, out errorMessage1, out responceMsgWay, (Mailer.SendRecipient) null, (ZFormPart) (-1), (ISendRecipient) sendBlockRecipient, true, sendBlockRecipient.SpecOpFilename, (FolderExportCounters) null, sendBlockRecipient.SendMessageAgain, sendBlockRecipient.UsePostamt, sendBlockRecipient.GovFileName, false);
+            // sendFailed stays true only if this recipient failed. It is overwritten for each
             // recipient, so after the loop it reflects the last one sent, not the whole batch.
-            flag2 = resultForSendBlock != Mailer.SendResult.SendOk && resultForSendBlock != Mailer.SendResult.SendOKSODirect && resultForSendBlock != Mailer.SendResult.SendOKMail && resultForSendBlock != Mailer.SendResult.SendOKPostamt;
+            sendFailed = resultForSendBlock != Mailer.SendResult.SendOk && resultForSendBlock != Mailer.SendResult.SendOKSODirect && resultForSendBlock != Mailer.SendResult.SendOKMail && resultForSendBlock != Mailer.SendResult.SendOKPostamt;
             if (specOpUse != this._SendContext.SpecOpUse)
               this._SendContext.SpecOpUse = specOpUse;
             // CryptMail may have been switched off above for a recipient that does not take
@@ -383,14 +383,14 @@ namespace ZvitShared.Mechanics
             // loop, so a skipped recipient does not leave it switched off for the next one.
             this._SendContext.CryptMail = cryptMail;
             sendBlockRecipient.MsgWay = responceMsgWay;
-            if (!flag2)
+            if (!sendFailed)
             {
               resultForSendBlock = Mailer.SendResult.SendOk;
               sendBlockResultList[sendBlockRecipient.FileName] = Mailer.SendResult.SendOk;
             }
             else
             {
-              flag2 = true;
+              sendFailed = true;
               // Duplicate and old-version results are kept as they are so callers can tell them
               // apart; every other failure becomes SendErr.
               if (resultForSendBlock != Mailer.SendResult.SendErrDuplicate && resultForSendBlock != Mailer.SendResult.SendErrOldVersion)
@@ -421,16 +421,16 @@ namespace ZvitShared.Mechanics
           foreach (KeyValuePair<string, Mailer.SendResult> keyValuePair in this.SendRTFDocumentsMultisided(par))
             sendBlockResultList[keyValuePair.Key] = keyValuePair.Value;
         }
-        int num = 0;
+        int okCount = 0;
         foreach (string key in ((Dictionary<string, Mailer.SendResult>) sendBlockResultList).Keys)
         {
           // Counts entries whose result is the enum value 0. The success box appears only when
           // every file has that result, at least one plain recipient exists and it is not document
           // flow.
           if ((int) sendBlockResultList[key] == 0)
-            ++num;
+            ++okCount;
         }
-        if (!flag2 && sendBlockResultList.Count == num && (!par.HideMsgBoxes && par.SendBlockRecipients.Count > 0))
+        if (!sendFailed && sendBlockResultList.Count == okCount && (!par.HideMsgBoxes && par.SendBlockRecipients.Count > 0))
         {
           long cardCode = par.SendBlockRecipients[0].CardCode;
           CARDFULLDataTable cardByCardId = ObjHelper.GetReps.GetCardByCardId(cardCode, false);
@@ -440,8 +440,8 @@ namespace ZvitShared.Mechanics
       }
       finally
       {
-        if (obj1 != null)
-          this._Ctx.HideWait(obj1);
+        if (wait != null)
+          this._Ctx.HideWait(wait);
       }
       if (!par.HideMsgBoxes && par.RefreshView)
         this._Ctx.RefreshView(true);
