@@ -354,103 +354,103 @@ namespace ZvitShared.Helpers
 			resmess = string.Empty;
 			bool result = false;
 			IAppendixRD externalForMelviliaRep = MELVILIAEnvironment.GetObject<IAppendixRD>();
-			int num = 0;
+			int attachedCount = 0;
 			// The 50-attachment cap applies only in a 32-bit process; here it rejects the call
 			// when the document already has 50, and later rejects a batch that would push the
 			// total past 50.
 			if (IntPtr.Size == 4)
 			{
-				num = externalForMelviliaRep.GetAppendixesForDoc(cardcode).Count();
-				if (num >= 50)
+				attachedCount = externalForMelviliaRep.GetAppendixesForDoc(cardcode).Count();
+				if (attachedCount >= 50)
 				{
 					MsgBox.Show("Для 32-розрядної версії прорами максимальна кількість вкладень - 50 для одного документа", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return false;
 				}
 			}
-			bool flag = CertReqFunction.IsCertCancelForm(MELVILIAEnvironment.GetObject<IReps>().GetFormCodeByCardCode(cardcode));
+			bool isCertCancelForm = CertReqFunction.IsCertCancelForm(MELVILIAEnvironment.GetObject<IReps>().GetFormCodeByCardCode(cardcode));
 			// The size limit is 20,000,000 bytes by default, 10,000,000 for certificate
 			// cancellation forms, which ignore custom_max_size; a custom value is used only when
 			// above zero.
-			long num2 = 20000000L;
-			if (flag)
+			long maxSize = 20000000L;
+			if (isCertCancelForm)
 			{
-				num2 = 10000000L;
+				maxSize = 10000000L;
 			}
 			else if (custom_max_size > 0L)
 			{
-				num2 = custom_max_size;
+				maxSize = custom_max_size;
 			}
-			string[] array = files.ToArray();
-			List<string> list = new List<string>();
-			if (array.Length == 0)
+			string[] paths = files.ToArray();
+			List<string> accepted = new List<string>();
+			if (paths.Length == 0)
 			{
 				return result;
 			}
-			long num3 = 0L;
-			List<string> list2 = new List<string>();
-			List<string> list3 = new List<string>();
-			int num4 = 100;
-			foreach (string text in array)
+			long totalSize = 0L;
+			List<string> tooLongNames = new List<string>();
+			List<string> emptyFiles = new List<string>();
+			int maxNameLength = 100;
+			foreach (string filePath in paths)
 			{
 				// Names longer than 100 characters, extension included, are dropped and reported
 				// together.
-				if (Path.GetFileName(text).Length > num4)
+				if (Path.GetFileName(filePath).Length > maxNameLength)
 				{
-					list2.Add(text);
+					tooLongNames.Add(filePath);
 				}
 				else
 				{
-					list.Add(text);
+					accepted.Add(filePath);
 				}
 			}
 
-			if (list2.Count > 0)
+			if (tooLongNames.Count > 0)
 			{
-				MsgBox.Show("Наступні файли не буде додано:" + Environment.NewLine + string.Join(Environment.NewLine, list2) + Environment.NewLine + string.Format("Максимальна довжина імені файла вкладення - {0} символів", num4), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MsgBox.Show("Наступні файли не буде додано:" + Environment.NewLine + string.Join(Environment.NewLine, tooLongNames) + Environment.NewLine + string.Format("Максимальна довжина імені файла вкладення - {0} символів", maxNameLength), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			array = list.ToArray();
-			list.Clear();
-			List<string> list4 = new List<string>();
+			paths = accepted.ToArray();
+			accepted.Clear();
+			List<string> tooLargeFiles = new List<string>();
 
-			foreach (string text2 in array)
+			foreach (string filePath in paths)
 			{
-				FileInfo fileInfo = new FileInfo(text2);
+				FileInfo fileInfo = new FileInfo(filePath);
 				// A file larger than the limit, an empty file and a file with an unsupported
 				// extension are each dropped; only the remaining files add to the running total
-				// num3.
-				if (fileInfo.Length > num2)
+				// totalSize.
+				if (fileInfo.Length > maxSize)
 				{
-					list4.Add(text2);
+					tooLargeFiles.Add(filePath);
 				}
 				else if (fileInfo.Length <= 0L)
 				{
-					list3.Add(text2);
+					emptyFiles.Add(filePath);
 				}
 				else if (isCorrectFileExtension(fileInfo.Extension))
 				{
-					num3 += fileInfo.Length;
-					list.Add(text2);
+					totalSize += fileInfo.Length;
+					accepted.Add(filePath);
 				}
 
 			}
-			if (list3.Count > 0)
+			if (emptyFiles.Count > 0)
 			{
-				MsgBox.Show("Наступні файли не буде додано:" + Environment.NewLine + string.Join(Environment.NewLine, list3) + Environment.NewLine + "Вкладення не містить даних", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MsgBox.Show("Наступні файли не буде додано:" + Environment.NewLine + string.Join(Environment.NewLine, emptyFiles) + Environment.NewLine + "Вкладення не містить даних", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			if (list4.Count > 0)
+			if (tooLargeFiles.Count > 0)
 			{
 				// The limit is shown in decimal megabytes, so 20,000,000 bytes reads as "20 МБ".
-				MsgBox.Show("Наступні файли не буде додано:" + Environment.NewLine + string.Join(Environment.NewLine, list4) + Environment.NewLine + "Максимальний розмір файла вкладення - " + (Convert.ToDecimal(num2) / 1000000m).ToString("#0") + " МБ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MsgBox.Show("Наступні файли не буде додано:" + Environment.NewLine + string.Join(Environment.NewLine, tooLargeFiles) + Environment.NewLine + "Максимальний розмір файла вкладення - " + (Convert.ToDecimal(maxSize) / 1000000m).ToString("#0") + " МБ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 
 			// Files missing from all three lists were dropped for their extension, which triggers
 			// this general notice.
-			if (array.Length != list4.Count + list.Count + list3.Count)
+			if (paths.Length != tooLargeFiles.Count + accepted.Count + emptyFiles.Count)
 			{
 				MsgBox.Show("До документа можливо додати тільки файли" + "\r" + "з розширенням TXT, RTF, DOC, DOCX, XLS, XLSX, PDF, JPEG, JPG, PNG");
 			}
 
-			if (list.Count == 0)
+			if (accepted.Count == 0)
 			{
 				return false;
 			}
@@ -458,20 +458,20 @@ namespace ZvitShared.Helpers
 			IAppendixRD externalForMelviliaRep2 = MELVILIAEnvironment.GetObject<IAppendixRD>();
 			// The new files plus what the document already holds must fit within the same per-file
 			// limit; exceeding it rejects the whole batch rather than part of it.
-			if (num3 + externalForMelviliaRep2.GetAttachmentsSize(cardcode) > num2)
+			if (totalSize + externalForMelviliaRep2.GetAttachmentsSize(cardcode) > maxSize)
 			{
 				MsgBox.Show("Перевищено максимальний розмір вкладень", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
 
-			if (IntPtr.Size == 4 && num + list.Count > 50)
+			if (IntPtr.Size == 4 && attachedCount + accepted.Count > 50)
 			{
 				MsgBox.Show("Для 32-розрядної версії прорами максимальна кількість вкладень - 50 для одного документа", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
 
 			StringBuilder Mess = new StringBuilder();
-			using (List<string>.Enumerator enumerator = list.GetEnumerator())
+			using (List<string>.Enumerator enumerator = accepted.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -492,13 +492,13 @@ namespace ZvitShared.Helpers
 						{
 							try
 							{
-								using (FileStream file2 = new FileStream(file, FileMode.Open, FileAccess.Read))
+								using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read))
 								{
-									byte[] array2 = new byte[file2.Length];
-									file2.Read(array2, 0, array2.Length);
-									file2.Close();
-									file2.Dispose();
-									AppFile.Data = array2;
+									byte[] data = new byte[stream.Length];
+									stream.Read(data, 0, data.Length);
+									stream.Close();
+									stream.Dispose();
+									AppFile.Data = data;
 								}
 							}
 							catch (IOException ex2)
