@@ -33,8 +33,7 @@ namespace EvreTix.Blnk
 			int i = 0;
 			while (i < fDt.Rows.Count)
 			{
-				bool flag = ultraTreeNode.Nodes.IndexOf(fDt[i].PARTNAME + fDt[i].PARTCODE.ToString()) == -1;
-				if (flag)
+				if (ultraTreeNode.Nodes.IndexOf(fDt[i].PARTNAME + fDt[i].PARTCODE.ToString()) == -1)
 				{
 					string text = fDt[i].PARTNAME;
 					string key = fDt[i].PARTNAME + fDt[i].PARTCODE;
@@ -47,8 +46,7 @@ namespace EvreTix.Blnk
 				}
 				else
 				{
-					bool flag2 = ultraTreeNode.Nodes.Exists(fDt[i].PARTNAME + fDt[i].PARTCODE.ToString());
-					if (flag2)
+					if (ultraTreeNode.Nodes.Exists(fDt[i].PARTNAME + fDt[i].PARTCODE.ToString()))
 					{
 						UltraTreeNode ultraTreeNode4 = ultraTreeNode.Nodes[fDt[i].PARTNAME + fDt[i].PARTCODE.ToString()];
 						string text = fDt[i].GROUPNAME;
@@ -76,19 +74,16 @@ namespace EvreTix.Blnk
 			try
 			{
 				IRefBook refBook = MELVILIAEnvironment.GetObject<IRefBook>();
-				bool flag = this._ds != null;
-				if (flag)
+				if (this._ds != null)
 				{
 					this._ds.Dispose();
 					this._ds = null;
 				}
 				int? partCode = null;
 				int? grpCode = null;
-				bool flag2 = treeNode.Parent != null;
-				if (flag2)
+				if (treeNode.Parent != null)
 				{
-					bool flag3 = string.Compare(treeNode.Parent.Key, "qwescz") == 0;
-					if (flag3)
+					if (string.Compare(treeNode.Parent.Key, "qwescz") == 0)
 					{
 						partCode = new int?(Convert.ToInt32(treeNode.DataKey));
 					}
@@ -116,15 +111,13 @@ namespace EvreTix.Blnk
 
 		private void RefreshData()
 		{
-			bool flag = this.uTree.ActiveNode != null;
-			if (flag)
+			if (this.uTree.ActiveNode != null)
 			{
 				this.RefreshUG(this.uTree.ActiveNode, false);
 			}
 			else
 			{
-				bool flag2 = this.uTree.Nodes.Count > 0;
-				if (flag2)
+				if (this.uTree.Nodes.Count > 0)
 				{
 					this.RefreshUG(this.uTree.Nodes[0], false);
 				}
@@ -172,8 +165,7 @@ namespace EvreTix.Blnk
 		private bool GetFormCode(out int formCode)
 		{
 			formCode = 0;
-			bool flag = this.dtForms == null;
-			if (flag)
+			if (this.dtForms == null)
 			{
 				IReps reps = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IReps)) as IReps;
 				this.dtForms = reps.GetTemplateByParam(default, default, default, null, false, false, Globals.EditForm, Globals.CurrentFirm, Globals.UserID, PacketFormType.Blanks, false);
@@ -182,9 +174,9 @@ namespace EvreTix.Blnk
 				this.dtForms.ExtendedProperties.Add("dtreadonly", true);
 			}
 			Dictionary<string, object> record = FormZvitSpr.GetRecord(this.dtForms, "", "Форми");
-			bool flag2 = record == null || record.Count < 1;
+			bool noRecord = record == null || record.Count < 1;
 			bool result;
-			if (flag2)
+			if (noRecord)
 			{
 				result = false;
 			}
@@ -199,13 +191,12 @@ namespace EvreTix.Blnk
 		public void add_Execute(ToolBase tool)
 		{
 			int num;
-			bool flag = !this.GetFormCode(out num);
-			if (!flag)
+			bool noFormCode = !this.GetFormCode(out num);
+			if (!noFormCode)
 			{
 				using (FormSprParentDoc formSprParentDoc = new FormSprParentDoc())
 				{
-					bool flag2 = formSprParentDoc.ShowDialog() == DialogResult.OK;
-					if (flag2)
+					if (formSprParentDoc.ShowDialog() == DialogResult.OK)
 					{
 						MELVILIAEnvironment.GetObject<IRefBook>().AddSprParentDoc(num, formSprParentDoc.ZVIT_TYPE, formSprParentDoc.PERIOD_COD, formSprParentDoc.C_DOC_SET, this.userDomen);
 						this.RefreshData();
@@ -216,16 +207,15 @@ namespace EvreTix.Blnk
 
 		public void edit_Execute(ToolBase tool)
 		{
-			bool flag = this.parentFormCode < 0;
-			if (!flag)
+			bool noParent = this.parentFormCode < 0;
+			if (!noParent)
 			{
 				using (FormSprParentDoc formSprParentDoc = new FormSprParentDoc())
 				{
 					formSprParentDoc.ZVIT_TYPE = this.ugParent.ActiveRow.Cells["ZVIT_TYPE"].Value.ToString();
 					formSprParentDoc.PERIOD_COD = this.ugParent.ActiveRow.Cells["PERIOD_COD"].Value.ToString();
 					formSprParentDoc.C_DOC_SET = (this.ugParent.ActiveRow.Cells["C_DOC_SET"].Value.ToString() == "Y");
-					bool flag2 = formSprParentDoc.ShowDialog() == DialogResult.OK;
-					if (flag2)
+					if (formSprParentDoc.ShowDialog() == DialogResult.OK)
 					{
 						MELVILIAEnvironment.GetObject<IRefBook>().UpdateSprParentDoc(this.parentFormCode, formSprParentDoc.ZVIT_TYPE, formSprParentDoc.PERIOD_COD, formSprParentDoc.C_DOC_SET, this.userDomen);
 						this.RefreshData();
@@ -236,8 +226,8 @@ namespace EvreTix.Blnk
 
 		public void del_Execute(ToolBase tool)
 		{
-			bool flag = this.parentFormCode < 0;
-			if (!flag)
+			bool noParent = this.parentFormCode < 0;
+			if (!noParent)
 			{
 				MELVILIAEnvironment.GetObject<IRefBook>().DeleteSprParentDoc(this.parentFormCode, this.userDomen);
 				this.RefreshData();
@@ -246,17 +236,16 @@ namespace EvreTix.Blnk
 
 		public void add_rec_Execute(ToolBase tool)
 		{
-			bool flag = this.parentFormCode < 0;
-			if (!flag)
+			bool noParent = this.parentFormCode < 0;
+			if (!noParent)
 			{
 				int num;
-				bool flag2 = !this.GetFormCode(out num);
-				if (!flag2)
+				bool noFormCode = !this.GetFormCode(out num);
+				if (!noFormCode)
 				{
 					using (FormSprAppendixDoc formSprAppendixDoc = new FormSprAppendixDoc())
 					{
-						bool flag3 = formSprAppendixDoc.ShowDialog() == DialogResult.OK;
-						if (flag3)
+						if (formSprAppendixDoc.ShowDialog() == DialogResult.OK)
 						{
 							MELVILIAEnvironment.GetObject<IRefBook>().AddSprAppendixDoc(this.parentFormCode, num, formSprAppendixDoc.ZVIT_TYPE, formSprAppendixDoc.SORTNUM, formSprAppendixDoc.C_DOC_SET, this.userDomen);
 							this.RefreshData();
@@ -268,16 +257,15 @@ namespace EvreTix.Blnk
 
 		public void edit_rec_Execute(ToolBase tool)
 		{
-			bool flag = this.parentFormCode < 0 || this.appendixFormCode < 0;
-			if (!flag)
+			bool noSelection = this.parentFormCode < 0 || this.appendixFormCode < 0;
+			if (!noSelection)
 			{
 				using (FormSprAppendixDoc formSprAppendixDoc = new FormSprAppendixDoc())
 				{
 					formSprAppendixDoc.ZVIT_TYPE = this.ugChild.ActiveRow.Cells["ZVIT_TYPE"].Value.ToString();
 					formSprAppendixDoc.SORTNUM = this.ugChild.ActiveRow.Cells["SORTNUM"].Value.ToString();
 					formSprAppendixDoc.C_DOC_SET = (this.ugChild.ActiveRow.Cells["C_DOC_SET"].Value.ToString() == "Y");
-					bool flag2 = formSprAppendixDoc.ShowDialog() == DialogResult.OK;
-					if (flag2)
+					if (formSprAppendixDoc.ShowDialog() == DialogResult.OK)
 					{
 						MELVILIAEnvironment.GetObject<IRefBook>().UpdateSprAppendixDoc(this.parentFormCode, this.appendixFormCode, formSprAppendixDoc.ZVIT_TYPE, formSprAppendixDoc.SORTNUM, formSprAppendixDoc.C_DOC_SET, this.userDomen);
 						this.RefreshData();
@@ -288,8 +276,8 @@ namespace EvreTix.Blnk
 
 		public void del_rec_Execute(ToolBase tool)
 		{
-			bool flag = this.parentFormCode < 0 || this.appendixFormCode < 0;
-			if (!flag)
+			bool noSelection = this.parentFormCode < 0 || this.appendixFormCode < 0;
+			if (!noSelection)
 			{
 				MELVILIAEnvironment.GetObject<IRefBook>().DeleteSprAppendixDoc(this.parentFormCode, this.appendixFormCode, this.userDomen);
 				this.RefreshData();
@@ -298,11 +286,10 @@ namespace EvreTix.Blnk
 
 		public void add_org_Execute(ToolBase tool)
 		{
-			bool flag = this.parentFormCode < 0;
-			if (!flag)
+			bool noParent = this.parentFormCode < 0;
+			if (!noParent)
 			{
-				bool flag2 = MELVILIAEnvironment.GetObject<IRefBook>().AddNewVersionSprDoc(this.parentFormCode, this.userDomen) > -1;
-				if (flag2)
+				if (MELVILIAEnvironment.GetObject<IRefBook>().AddNewVersionSprDoc(this.parentFormCode, this.userDomen) > -1)
 				{
 					this.RefreshData();
 				}
@@ -313,8 +300,7 @@ namespace EvreTix.Blnk
 		{
 			get
 			{
-				bool flag = string.IsNullOrEmpty(this._userDomen);
-				if (flag)
+				if (string.IsNullOrEmpty(this._userDomen))
 				{
 					System.Security.Principal.WindowsIdentity current = System.Security.Principal.WindowsIdentity.GetCurrent();
 					this._userDomen = current.Name;
@@ -363,15 +349,13 @@ namespace EvreTix.Blnk
 			foreach (object obj in w.TabUserControls)
 			{
 				UserControl userControl2 = (UserControl)obj;
-				bool flag = userControl2 is UCPacketForms;
-				if (flag)
+				if (userControl2 is UCPacketForms)
 				{
 					userControl = userControl2;
 					break;
 				}
 			}
-			bool flag2 = userControl == null;
-			if (flag2)
+			if (userControl == null)
 			{
 				userControl = new UCPacketForms(w);
 				w.LinkControl(userControl);
@@ -402,8 +386,7 @@ namespace EvreTix.Blnk
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
