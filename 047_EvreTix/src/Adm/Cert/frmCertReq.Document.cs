@@ -63,12 +63,12 @@ namespace EvreTix.Adm.Cert
 						File.WriteAllBytes(fullFileName, docData.FDocSignData.SIGNFILE);
 						return true;
 					}
-					List<ZDocExpItem> list = ObjHelper.GetReps.ExportToXmlEx(docData.FCardCode);
+					List<ZDocExpItem> exportItems = ObjHelper.GetReps.ExportToXmlEx(docData.FCardCode);
 					// Only the first export item is written. A null or empty list, or an item
 					// without a body, falls through and returns false with no message.
-					if (list != null && list.Count > 0 && list[0] != null && list[0].FileBody != null)
+					if (exportItems != null && exportItems.Count > 0 && exportItems[0] != null && exportItems[0].FileBody != null)
 					{
-						File.WriteAllBytes(fullFileName, list[0].FileBody);
+						File.WriteAllBytes(fullFileName, exportItems[0].FileBody);
 						return true;
 					}
 				}
@@ -149,52 +149,52 @@ namespace EvreTix.Adm.Cert
 		public virtual void CheckDocument(VisualDocument vDoc)
 		{
 			PropertyInfo propertyInfoByName;
-			List<string> list;
+			List<string> requiredFields;
 			// The required-field set depends on the form code and, for other forms, on whether the
 			// current firm is a legal entity.
 			if (vDoc.Report.CharCode == "Z0100102" || vDoc.Report.CharCode == "Z0200102" || vDoc.Report.CharCode == "Z0200104")
 			{
-				list = new List<string> { "P_PIB", "NUM", "ORG_CITY", "ORG_EMAIL", "FIO_POS" };
+				requiredFields = new List<string> { "P_PIB", "NUM", "ORG_CITY", "ORG_EMAIL", "FIO_POS" };
 			}
 			else if (vDoc.Report.CharCode == "Z0200107")
 			{
-				list = new List<string> { "PIB_OSOB", "TELORG" };
+				requiredFields = new List<string> { "PIB_OSOB", "TELORG" };
 			}
 			else if (!Client.Globals.IsCurrFirmJur)
 			{
-				list = new List<string> { "P_PIB", "NUM", "ORG_OBL", "ORG_CITY", "ORG_EMAIL", "PIB_OSOB", "TELORG" };
+				requiredFields = new List<string> { "P_PIB", "NUM", "ORG_OBL", "ORG_CITY", "ORG_EMAIL", "PIB_OSOB", "TELORG" };
 			}
 			else
 			{
-				list = new List<string> { "P_PIB", "ORG_NAME", "NUM", "ORG_EDRPOU_VIS", "ORG_OBL", "ORG_CITY", "ORG_EMAIL", "PIB_OSOB", "TELORG" };
+				requiredFields = new List<string> { "P_PIB", "ORG_NAME", "NUM", "ORG_EDRPOU_VIS", "ORG_OBL", "ORG_CITY", "ORG_EMAIL", "PIB_OSOB", "TELORG" };
 			}
 			// Fields listed here are excused from the required check. They are matched against
 			// upper-cased names, so entries must be upper case.
-			List<string> list2 = new List<string>();
-			CertReqACSKType val = (CertReqACSKType)_CertReqRow.ACSKTYPE;
+			List<string> excusedFields = new List<string>();
+			CertReqACSKType acskType = (CertReqACSKType)_CertReqRow.ACSKTYPE;
 			// FIO_POS is not required for auth requests when IsFirmJur is false.
 			if ((CertReqTypeEq == CertReqTypes.IntAuth || CertReqTypeEq == CertReqTypes.BrowserAuth || CertReqTypeEq == CertReqTypes.TimeStampAuth) && !IsFirmJur(vDoc))
 			{
-				list2.Add("FIO_POS");
+				excusedFields.Add("FIO_POS");
 			}
-			if ((CertReqTypeEq == CertReqTypes.IntNatBank || CertReqTypeEq == CertReqTypes.BrowserNatBank) && val == CertReqACSKType.ACSK)
+			if ((CertReqTypeEq == CertReqTypes.IntNatBank || CertReqTypeEq == CertReqTypes.BrowserNatBank) && acskType == CertReqACSKType.ACSK)
 			{
-				list2.AddRange(new string[3] { "ORG_NAME", "FIO_POS", "ORG_EDRPOU_VIS" });
+				excusedFields.AddRange(new string[3] { "ORG_NAME", "FIO_POS", "ORG_EDRPOU_VIS" });
 			}
 			if (CertReqTypeEq == CertReqTypes.TimeStampNatBank)
 			{
-				list2.AddRange(new string[3] { "ORG_NAME", "FIO_POS", "ORG_EDRPOU_VIS" });
+				excusedFields.AddRange(new string[3] { "ORG_NAME", "FIO_POS", "ORG_EDRPOU_VIS" });
 			}
 			// The region is not required when the city is one of the main cities.
 			if (IsMainCities(vDoc, null))
 			{
-				list2.Add("ORG_OBL");
+				excusedFields.Add("ORG_OBL");
 			}
 			if (vDoc.Report.CharCode != "Z0200107")
 			{
-				foreach (string item in list)
+				foreach (string item in requiredFields)
 				{
-					if (!list2.Contains(item.ToUpper()))
+					if (!excusedFields.Contains(item.ToUpper()))
 					{
 						// Fields the form does not define are skipped silently; only empty values
 						// are reported.
@@ -230,10 +230,10 @@ namespace EvreTix.Adm.Cert
 					}
 					if ((propertyInfoByName = vDoc.GetPropertyInfoByName("NUM")) != null)
 					{
-						string text = vDoc.GetStringValue(propertyInfoByName) ?? string.Empty;
+						string numValue = vDoc.GetStringValue(propertyInfoByName) ?? string.Empty;
 						// NUM must be 8 to 10 digits or a passport number. "12345678" passes;
 						// "1234567" and an empty value fail.
-						if (string.IsNullOrEmpty(text) || (!Regex.IsMatch(text, "^\\d{8,10}$") && !OrgHelper.IsPassport(text)))
+						if (string.IsNullOrEmpty(numValue) || (!Regex.IsMatch(numValue, "^\\d{8,10}$") && !OrgHelper.IsPassport(numValue)))
 						{
 							vDoc.ErrorInfoList.Add(new MELVILIA.Report.Document.ErorrInfo("NUM", Properties.Resources.CertReqWrongEdrpou));
 						}
@@ -242,7 +242,7 @@ namespace EvreTix.Adm.Cert
 				PropertyInfo propertyInfoByName2;
 				// This matches the exclusion above: for NatBank requests of ACSK type the
 				// ORG_EDRPOU_VIS length is not checked.
-				if ((CertReqTypeEq == CertReqTypes.IntNatBank || CertReqTypeEq == CertReqTypes.BrowserNatBank || CertReqTypeEq == CertReqTypes.TimeStampNatBank) && val == CertReqACSKType.ACSK)
+				if ((CertReqTypeEq == CertReqTypes.IntNatBank || CertReqTypeEq == CertReqTypes.BrowserNatBank || CertReqTypeEq == CertReqTypes.TimeStampNatBank) && acskType == CertReqACSKType.ACSK)
 				{
 					propertyInfoByName2 = null;
 				}
@@ -252,10 +252,10 @@ namespace EvreTix.Adm.Cert
 				}
 				if (propertyInfoByName2 != null && Client.Globals.IsCurrFirmJur)
 				{
-					string text2 = vDoc.GetStringValue(propertyInfoByName2) ?? string.Empty;
+					string edrpouVis = vDoc.GetStringValue(propertyInfoByName2) ?? string.Empty;
 					// Only the length is checked, 8 to 10 characters of any kind, and only when
 					// the current firm is a legal entity.
-					if (text2.Length <= 0 || text2.Length < 8 || text2.Length > 10)
+					if (edrpouVis.Length <= 0 || edrpouVis.Length < 8 || edrpouVis.Length > 10)
 					{
 						vDoc.ErrorInfoList.Add(new MELVILIA.Report.Document.ErorrInfo("ORG_EDRPOU_VIS", string.Format(Properties.Resources.CertReqWrongLengthErrorMsg, propertyInfoByName2.Description, 8, 10)));
 					}
@@ -293,32 +293,31 @@ namespace EvreTix.Adm.Cert
 				}
 				if (CertReqTypeEq == CertReqTypes.IntRem || CertReqTypeEq == CertReqTypes.BrowserRem || CertReqTypeEq == CertReqTypes.TimeStampRem || CertReqTypeEq == CertReqTypes.IntAuth || CertReqTypeEq == CertReqTypes.BrowserAuth || CertReqTypeEq == CertReqTypes.TimeStampAuth || CertReqTypeEq == CertReqTypes.IntNew || CertReqTypeEq == CertReqTypes.BrowserNew || CertReqTypeEq == CertReqTypes.TimeStampNew || CertReqTypeEq == CertReqTypes.IntNatBank || CertReqTypeEq == CertReqTypes.BrowserNatBank || CertReqTypeEq == CertReqTypes.TimeStampNatBank)
 				{
-					string[] array = new string[2] { "FIO_POS", "P_PIB" };
-					foreach (string text3 in array)
+					string[] nameFields = new string[2] { "FIO_POS", "P_PIB" };
+					foreach (string fieldName in nameFields)
 					{
-						if ((propertyInfoByName = vDoc.GetPropertyInfoByName(text3)) != null)
+						if ((propertyInfoByName = vDoc.GetPropertyInfoByName(fieldName)) != null)
 						{
 							string stringValue3 = vDoc.GetStringValue(propertyInfoByName);
 							if (!string.IsNullOrEmpty(stringValue3))
 							{
-								bool flag = false;
-								char c = '\0';
-								string text4 = stringValue3;
-								foreach (char c2 in text4)
+								bool hasBadChar = false;
+								char badChar = '\0';
+								foreach (char ch in stringValue3)
 								{
 									// Letters, whitespace, hyphen, apostrophes, brackets and dots
 									// are allowed. Only the first other character is reported, so
 									// each field gets at most one error.
-									if (!char.IsLetter(c2) && !char.IsWhiteSpace(c2) && c2 != '-' && c2 != '\'' && c2 != '`' && c2 != '‘' && c2 != '(' && c2 != ')' && c2 != '.')
+									if (!char.IsLetter(ch) && !char.IsWhiteSpace(ch) && ch != '-' && ch != '\'' && ch != '`' && ch != '‘' && ch != '(' && ch != ')' && ch != '.')
 									{
-										flag = true;
-										c = c2;
+										hasBadChar = true;
+										badChar = ch;
 										break;
 									}
 								}
-								if (flag)
+								if (hasBadChar)
 								{
-									vDoc.ErrorInfoList.Add(new MELVILIA.Report.Document.ErorrInfo(text3, $"Неправильний формат! Недопустимий символ '{c}'"));
+									vDoc.ErrorInfoList.Add(new MELVILIA.Report.Document.ErorrInfo(fieldName, $"Неправильний формат! Недопустимий символ '{badChar}'"));
 								}
 							}
 						}
@@ -329,8 +328,8 @@ namespace EvreTix.Adm.Cert
 					// The city is looked up in the reference book on every check. A match adds an
 					// entry to InfoList, not ErrorInfoList.
 					string cityLvone = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IRefBook)) as ZvitInterface.IRefBook).GetValueByFilter("HBLOCALITY", "NAME", "num = 10100000 and c_koatu='1210100000'").ToString();
-					string text5 = vDoc.GetStringValue("FIRM_CITY") ?? string.Empty;
-					if (!string.IsNullOrEmpty(text5) && text5.Contains(cityLvone))
+					string firmCity = vDoc.GetStringValue("FIRM_CITY") ?? string.Empty;
+					if (!string.IsNullOrEmpty(firmCity) && firmCity.Contains(cityLvone))
 					{
 						vDoc.InfoList.Add(new MELVILIA.Report.Document.ErorrInfo("FIRM_CITY", "Перевірте, будь ласка, назву міста, вказаного в заявці, у відповідності до статутних документів підприємства.", 0));
 					}
@@ -339,10 +338,10 @@ namespace EvreTix.Adm.Cert
 			PropertyInfo propertyInfoByName3;
 			if ((propertyInfoByName3 = vDoc.GetPropertyInfoByName("ORG_EMAIL")) != null)
 			{
-				string text6 = vDoc.GetStringValue(propertyInfoByName3) ?? string.Empty;
+				string orgEmail = vDoc.GetStringValue(propertyInfoByName3) ?? string.Empty;
 				// Any form with ORG_EMAIL gets the pattern check, Z0200107 included. An empty
 				// address is skipped here because the required check covers it.
-				if (!string.IsNullOrEmpty(text6) && !new Regex(@"\A(?:" + _RegexEmailPattern + @")\z").IsMatch(text6))
+				if (!string.IsNullOrEmpty(orgEmail) && !new Regex(@"\A(?:" + _RegexEmailPattern + @")\z").IsMatch(orgEmail))
 				{
 					vDoc.ErrorInfoList.Add(new MELVILIA.Report.Document.ErorrInfo("ORG_EMAIL", Properties.Resources.CertReqWrongEmail));
 				}
@@ -360,10 +359,10 @@ namespace EvreTix.Adm.Cert
 		private bool IsFirmJur(VisualDocument vDoc)
 		{
 			Regex regex = new Regex("^[a-zA-ZА-Яа-яЇЄЁ]{2}\\d{6}$");
-			string text = vDoc.GetStringValue("ORG_EDRPOU") ?? string.Empty;
-			if (text.Length != 10 && text.Length != 12)
+			string edrpou = vDoc.GetStringValue("ORG_EDRPOU") ?? string.Empty;
+			if (edrpou.Length != 10 && edrpou.Length != 12)
 			{
-				return !regex.IsMatch(text);
+				return !regex.IsMatch(edrpou);
 			}
 			return false;
 		}
