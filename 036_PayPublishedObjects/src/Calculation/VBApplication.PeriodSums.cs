@@ -246,7 +246,7 @@ namespace PayPublishedObjects.Calculation {
                 IPayVBApplication payvboperations = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication;
                 double dS = 0, dS0;
                 string strZero = string.Empty;
-                string str1, str2, str3;
+                string monthName, premiumNote, esvCapNote;
                 DateTime date1, date20, date2;
                 int days; string expl;
                 double premiumSum;
@@ -297,7 +297,7 @@ namespace PayPublishedObjects.Calculation {
                         dt = new DateTime(dt.Year, dt.Month, 1);
                     }
                     foreach (DataRow dr in payvboperations.GetSumListVoPeriod((long)person, dtBegOld, dtEndOld, part, subpart, periodType, null).Rows) {
-                        str3 = string.Empty;
+                        esvCapNote = string.Empty;
                         // A null sum counts as 0. A null period gives MinValue, and that row is
                         // skipped below.
                         dS = (dr["RSUM"] == DBNull.Value) ? 0 : Double.Parse(dr["RSUM"].ToString());
@@ -306,7 +306,7 @@ namespace PayPublishedObjects.Calculation {
                         date1 = date20;
                         date2 = GetLastDay(date1);
                         if (date1 != DateTime.MinValue) {
-                            str1 = GetNameMonth(date1.Month);
+                            monthName = GetNameMonth(date1.Month);
                             days = 0;
                             expl = string.Empty;
                             if (dateExplain) {
@@ -339,12 +339,12 @@ namespace PayPublishedObjects.Calculation {
                                 dS *= dictCoef[date1].coeff;
                                 dS0 = dS;
                             }
-                            str2 = string.Empty;
+                            premiumNote = string.Empty;
                             // Moved premiums for the month are added after indexing and before the
                             // social contribution cap.
                             premiumSum = GetSumPremiumPeriod(person, date1, part, subpart);
                             if (premiumSum > 0) {
-                                str2 = " (в т.ч. премія " + FrmNum(premiumSum) + ")";
+                                premiumNote = " (в т.ч. премія " + FrmNum(premiumSum) + ")";
                                 dS = dS + premiumSum;
                                 dS0 = dS;
                             }
@@ -355,12 +355,12 @@ namespace PayPublishedObjects.Calculation {
                                 maxFotSum = GetSumMaxFot(date1);
                                 if (dS > maxFotSum) {
                                     dS = maxFotSum;
-                                    str3 = " (в межах макс. бази нарах. ЄСВ) ";
+                                    esvCapNote = " (в межах макс. бази нарах. ЄСВ) ";
                                 }
                             }
                             rS = rS + dS;
-                            _sTmpExplan = _sTmpExplan + "  - " + str1 + "`" + date1.Year + " - " + expl + FrmNum(dS0) + strZero + "\n"
-                                            + "    - для розрахунку : " + FrmNum(dS) + str3 + str2 + "\n";
+                            _sTmpExplan = _sTmpExplan + "  - " + monthName + "`" + date1.Year + " - " + expl + FrmNum(dS0) + strZero + "\n"
+                                            + "    - для розрахунку : " + FrmNum(dS) + esvCapNote + premiumNote + "\n";
                         }
                     }
                 } else {
@@ -369,14 +369,14 @@ namespace PayPublishedObjects.Calculation {
                     // the same as the one above except that no coefficients are used.
                     int excludeCode = -100;
                     foreach (DataRow dr in payvboperations.GetSumListVoPeriod((long)person, dtBegOld, dtEndOld, part, subpart, periodType, new int[] { excludeCode }).Rows) {
-                        str3 = string.Empty;
+                        esvCapNote = string.Empty;
                         dS = (dr["RSUM"] == DBNull.Value) ? 0 : Double.Parse(dr["RSUM"].ToString());
                         dS0 = dS;
                         date20 = (dr["PERIOD"] == DBNull.Value) ? DateTime.MinValue : DateTime.Parse(dr["PERIOD"].ToString());
                         date1 = date20;
                         date2 = GetLastDay(date1);
                         if (date1 != DateTime.MinValue) {
-                            str1 = GetNameMonth(date1.Month);
+                            monthName = GetNameMonth(date1.Month);
                             days = 0;
                             expl = string.Empty;
                             if (dateExplain) {
@@ -394,10 +394,10 @@ namespace PayPublishedObjects.Calculation {
                                 dS0 += GetSumVoOnPeriod1(person, date1, date1, "43", GetCodeVoByNum((int)Vo.VO_NUM.PREMIUM).ToString(), true);
                                 dS = dS0;
                             }
-                            str2 = string.Empty;
+                            premiumNote = string.Empty;
                             premiumSum = GetSumPremiumPeriod(person, date1, part, subpart);
                             if (premiumSum > 0) {
-                                str2 = " (в т.ч. премія " + FrmNum(premiumSum) + ")";
+                                premiumNote = " (в т.ч. премія " + FrmNum(premiumSum) + ")";
                                 dS = dS + premiumSum;
                                 dS0 = dS;
                             }
@@ -405,12 +405,12 @@ namespace PayPublishedObjects.Calculation {
                                 maxFotSum = GetSumMaxFot(date1);
                                 if (dS > maxFotSum) {
                                     dS = maxFotSum;
-                                    str3 = " (в межах макс. бази нарах. ЄСВ) ";
+                                    esvCapNote = " (в межах макс. бази нарах. ЄСВ) ";
                                 }
                             }
                             rS = rS + dS;
-                            _sTmpExplan = _sTmpExplan + "  - " + str1 + "`" + date1.Year + " - " + expl + FrmNum(dS0) + "\n"
-                                            + "    - для розрахунку : " + FrmNum(dS) + str3 + str2 + "\n";
+                            _sTmpExplan = _sTmpExplan + "  - " + monthName + "`" + date1.Year + " - " + expl + FrmNum(dS0) + "\n"
+                                            + "    - для розрахунку : " + FrmNum(dS) + esvCapNote + premiumNote + "\n";
                         }
                     }
                 }
