@@ -461,31 +461,31 @@ namespace EvreTix.Doc.DocProps {
 								if (ext_bDataFile != null) ZvitShared.MessageParsing.DocOpParser.ParseOpBlock(ext_bDataFile, Client.Globals.InteropMode == ZvitInterface.PrgInteropMode.imTest, out opInfo);
 
 								if (opInfo.Text.StartsWith("<?xml")) {
-									string text2 = null;
+									string replyText = null;
 									try {
 										System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
 										MELVILIA.Config.XmlUtils.LoadXml(xdoc, opInfo.Text);
 										System.Xml.XmlNode node = xdoc.SelectSingleNode("//NAKL_RPL/RPL_TEXT");
 										System.Xml.XmlNode node2 = xdoc.SelectSingleNode("/Answer/Text");
 										if (node != null && node.LastChild != null) {
-											text2 = node.LastChild.Value;
+											replyText = node.LastChild.Value;
 										}
 										else if (node2 != null) {
-											text2 = node2.InnerText;
+											replyText = node2.InnerText;
 										}
 										else {
 											node = xdoc.SelectSingleNode("//RTFRPLDOCINC/KVT");
 											if (node != null) {
 												try {
-													text2 = System.Text.Encoding.GetEncoding(1251).GetString(System.Convert.FromBase64String(node.InnerText));
+													replyText = System.Text.Encoding.GetEncoding(1251).GetString(System.Convert.FromBase64String(node.InnerText));
 													System.Xml.XmlDocument xdoc2 = new System.Xml.XmlDocument();
-													MELVILIA.Config.XmlUtils.LoadXml(xdoc2, text2);
-													text2 = xdoc2.SelectSingleNode("//RTF_DOC_RPL/RPL_TEXT").InnerText;
+													MELVILIA.Config.XmlUtils.LoadXml(xdoc2, replyText);
+													replyText = xdoc2.SelectSingleNode("//RTF_DOC_RPL/RPL_TEXT").InnerText;
 												}
 												catch {
 													// A bad embedded reply shows a dash, so the
 													// delivered-text fallback is not used.
-													text2 = "-";
+													replyText = "-";
 												}
 											}
 											else {
@@ -493,10 +493,10 @@ namespace EvreTix.Doc.DocProps {
 													if (tabData.ItemData.Status != DocSendStt.kvkFilled) {
 														node = xdoc.SelectSingleNode("/UniRpl/Msg");
 														if (node != null) {
-															text2 = node.InnerText;
+															replyText = node.InnerText;
 														}
 														else {
-															text2 = opInfo.Text;
+															replyText = opInfo.Text;
 														}
 													}
 													else {
@@ -512,11 +512,11 @@ namespace EvreTix.Doc.DocProps {
 									// An empty result for filled or delivered statuses produces
 									// delivered text; for covering forms with nothing found, the
 									// text is cleared so no text paragraph is added.
-									if (string.IsNullOrEmpty(text2)) {
+									if (string.IsNullOrEmpty(replyText)) {
 										if (tabData.ItemData.Status == DocSendStt.kvkFilled || tabData.ItemData.Status == DocSendStt.kvkRnnDelivered) {
-											text2 = ZvitInterface.Doc.EDILikeRplParser.CreateDeliveredRplText(_DocData.FCardCode, opInfo.TransHeader);
-											if (!string.IsNullOrEmpty(text2)) {
-												opInfo.Text = text2;
+											replyText = ZvitInterface.Doc.EDILikeRplParser.CreateDeliveredRplText(_DocData.FCardCode, opInfo.TransHeader);
+											if (!string.IsNullOrEmpty(replyText)) {
+												opInfo.Text = replyText;
 											}
 											else if (NaklFunction.IsCoveringForm(_DocData.FormCode)) {
 												opInfo.Text = null;
@@ -524,7 +524,7 @@ namespace EvreTix.Doc.DocProps {
 										}
 									}
 									else {
-										opInfo.Text = text2;
+										opInfo.Text = replyText;
 									}
 								}
 
