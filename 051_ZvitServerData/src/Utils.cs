@@ -179,10 +179,10 @@ namespace ZvitServerData
             System.DateTime date;
             // D2N16 equal to 1 turns off the "not confirmed" warnings further down, but not the
             // "rejected" one.
-            bool flag2 = rdr["D2N16"] != System.DBNull.Value && System.Convert.ToInt32(rdr["D2N16"]) == 1;
+            bool d2n16Set = rdr["D2N16"] != System.DBNull.Value && System.Convert.ToInt32(rdr["D2N16"]) == 1;
             // N27N30 equal to 1 or 2 selects the separate deadline rule below for documents dated
             // from 1 May 2020.
-            bool flag3 = rdr["N27N30"] != System.DBNull.Value && (System.Convert.ToInt32(rdr["N27N30"]) == 1 || System.Convert.ToInt32(rdr["N27N30"]) == 2);
+            bool n27n30Rule = rdr["N27N30"] != System.DBNull.Value && (System.Convert.ToInt32(rdr["N27N30"]) == 1 || System.Convert.ToInt32(rdr["N27N30"]) == 2);
             // When a registration time exists, the row is checked for late registration. When it
             // does not, the time left until the deadline is reported instead.
             if (!onlyErrors && rdr["DPAREGTM"] != System.DBNull.Value && rdr["DOCDATE"] != System.DBNull.Value)
@@ -195,7 +195,7 @@ namespace ZvitServerData
                 System.DateTime regEndDate;
                 // This rule is tested first, so it wins over the 2023 rule for flagged rows. A
                 // document dated 10 Mar 2023 has a deadline of 20 Apr 2023.
-                if (flag3 && docDate >= new System.DateTime(2020, 5, 1))
+                if (n27n30Rule && docDate >= new System.DateTime(2020, 5, 1))
                 {
                     paregtm = new System.DateTime(docDate.Year, docDate.Month, 20);
                     regEndDate = paregtm.AddMonths(1);
@@ -246,7 +246,7 @@ namespace ZvitServerData
                 System.DateTime regEndDate2;
                 // The deadline rules here mirror the ones above and must be kept in step with
                 // them.
-                if (flag3 && docDate2 >= new System.DateTime(2020, 5, 1))
+                if (n27n30Rule && docDate2 >= new System.DateTime(2020, 5, 1))
                 {
                     date = new System.DateTime(docDate2.Year, docDate2.Month, 20);
                     regEndDate2 = date.AddMonths(1);
@@ -413,7 +413,7 @@ namespace ZvitServerData
             }
             // SEND_PERSON 4 and 3, and SENDSTT 14, each give the same "not confirmed" warning
             // unless D2N16 is set. A row can therefore get more than one such warning.
-            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("4") && !flag2)
+            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("4") && !d2n16Set)
             {
                 System.Data.DataRow dataRow13 = dt.NewRow();
                 dataRow13["TXT"] = string.Format("[{0}] - накладна не підтверджена", string.Format(NaklsResource.ContragentInfo, rdr["TAB2_A3"], (rdr["TAB2_A2"] != System.DBNull.Value) ? System.Convert.ToDateTime(rdr["TAB2_A2"]).ToString("dd.MM.yyyy") : string.Empty, rdr["TAB2_A5"], rdr["TAB2_A4"]));
@@ -424,7 +424,7 @@ namespace ZvitServerData
                 dt.Rows.Add(dataRow13);
                 warningCount++;
             }
-            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("3") && !flag2)
+            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("3") && !d2n16Set)
             {
                 System.Data.DataRow dataRow14 = dt.NewRow();
                 dataRow14["TXT"] = string.Format("[{0}] - накладна не підтверджена", string.Format(NaklsResource.ContragentInfo, rdr["TAB2_A3"], (rdr["TAB2_A2"] != System.DBNull.Value) ? System.Convert.ToDateTime(rdr["TAB2_A2"]).ToString("dd.MM.yyyy") : string.Empty, rdr["TAB2_A5"], rdr["TAB2_A4"]));
@@ -447,7 +447,7 @@ namespace ZvitServerData
                 dt.Rows.Add(dataRow15);
                 warningCount++;
             }
-            if (!onlyErrors && rdr["SENDSTT"] != System.DBNull.Value && rdr["SENDSTT"].ToString().Equals("14") && !flag2)
+            if (!onlyErrors && rdr["SENDSTT"] != System.DBNull.Value && rdr["SENDSTT"].ToString().Equals("14") && !d2n16Set)
             {
                 System.Data.DataRow dataRow16 = dt.NewRow();
                 dataRow16["TXT"] = string.Format("[{0}] - накладна не підтверджена", string.Format(NaklsResource.ContragentInfo, rdr["TAB2_A3"], (rdr["TAB2_A2"] != System.DBNull.Value) ? System.Convert.ToDateTime(rdr["TAB2_A2"]).ToString("dd.MM.yyyy") : string.Empty, rdr["TAB2_A5"], rdr["TAB2_A4"]));
@@ -497,7 +497,7 @@ namespace ZvitServerData
         /// </summary>
         public static void CheckNalErrorTab1(System.DateTime perDate, bool onlyErrors, System.Collections.Generic.List<string> lstTab1_A1s, System.Data.DataTable dt, ref int warningCount, System.Collections.Generic.List<string> lstSTR_TAB1, System.Collections.Generic.List<int> ErrorPKRED, ref int errorCount, System.Data.Common.DbDataReader rdr, int i)
         {
-            bool flag2 = rdr["D2N16"] != System.DBNull.Value && System.Convert.ToInt32(rdr["D2N16"]) == 1;
+            bool d2n16Set = rdr["D2N16"] != System.DBNull.Value && System.Convert.ToInt32(rdr["D2N16"]) == 1;
             // The deadline rules here must match the ones in CheckNaklErrorsTab2 for dates outside
             // that method's 2020 rule.
             if (!onlyErrors && rdr["DPAREGTM"] != System.DBNull.Value && rdr["DOCDATE"] != System.DBNull.Value)
@@ -727,7 +727,7 @@ namespace ZvitServerData
                 dt.Rows.Add(dataRow13);
                 warningCount++;
             }
-            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("3") && !flag2)
+            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("3") && !d2n16Set)
             {
                 System.Data.DataRow dataRow14 = dt.NewRow();
                 dataRow14["TXT"] = string.Format("[{0}] - накладна не підтверджена", string.Format(NaklsResource.ContragentInfo, rdr["TAB1_A3"], (rdr["TAB1_DTVP"] != System.DBNull.Value) ? System.Convert.ToDateTime(rdr["TAB1_DTVP"]).ToString("dd.MM.yyyy") : string.Empty, rdr["TAB1_A5"], rdr["TAB1_A4"]));
@@ -738,7 +738,7 @@ namespace ZvitServerData
                 dt.Rows.Add(dataRow14);
                 warningCount++;
             }
-            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("4") && !flag2)
+            if (!onlyErrors && rdr["SEND_PERSON"] != System.DBNull.Value && rdr["SEND_PERSON"].ToString().Equals("4") && !d2n16Set)
             {
                 System.Data.DataRow dataRow15 = dt.NewRow();
                 dataRow15["TXT"] = string.Format("[{0}] - накладна не підтверджена", string.Format(NaklsResource.ContragentInfo, rdr["TAB1_A3"], (rdr["TAB1_DTVP"] != System.DBNull.Value) ? System.Convert.ToDateTime(rdr["TAB1_DTVP"]).ToString("dd.MM.yyyy") : string.Empty, rdr["TAB1_A5"], rdr["TAB1_A4"]));
@@ -760,7 +760,7 @@ namespace ZvitServerData
                 dt.Rows.Add(dataRow16);
                 warningCount++;
             }
-            if (!onlyErrors && rdr["SENDSTT"] != System.DBNull.Value && rdr["SENDSTT"].ToString().Equals("14") && !flag2)
+            if (!onlyErrors && rdr["SENDSTT"] != System.DBNull.Value && rdr["SENDSTT"].ToString().Equals("14") && !d2n16Set)
             {
                 System.Data.DataRow dataRow17 = dt.NewRow();
                 dataRow17["TXT"] = string.Format("[{0}] - накладна не підтверджена", string.Format(NaklsResource.ContragentInfo, rdr["TAB1_A3"], (rdr["TAB1_DTVP"] != System.DBNull.Value) ? System.Convert.ToDateTime(rdr["TAB1_DTVP"]).ToString("dd.MM.yyyy") : string.Empty, rdr["TAB1_A5"], rdr["TAB1_A4"]));
