@@ -516,27 +516,27 @@ namespace EvreTix
 
                 if (IsNaklSigningFunc)
                 {
-                    CARDJOURNALOPERDataTable table1 = ObjHelper.GetReps.GetMinCardJournal(this.FDocData.FCardCode);
-                    long num1 = -1;
-                    if (table1 != null)
+                    CARDJOURNALOPERDataTable journal = ObjHelper.GetReps.GetMinCardJournal(this.FDocData.FCardCode);
+                    long journalCode = -1;
+                    if (journal != null)
                     {
                         // Journal operation 14 is preferred, then 15. Its CODE selects the
                         // incoming signed data that becomes d1 for this route.
-                        DataRow[] rowArray1 = table1.Select($"OPERTYPE = {14}");
-                        if (rowArray1 == null || rowArray1.Length == 0)
+                        DataRow[] operRows = journal.Select($"OPERTYPE = {14}");
+                        if (operRows == null || operRows.Length == 0)
                         {
-                            rowArray1 = table1.Select($"OPERTYPE = {15}");
+                            operRows = journal.Select($"OPERTYPE = {15}");
                         }
-                        if (rowArray1 != null && rowArray1.Length > 0)
+                        if (operRows != null && operRows.Length > 0)
                         {
-                            num1 = Convert.ToInt64(rowArray1[0]["CODE"]);
+                            journalCode = Convert.ToInt64(operRows[0]["CODE"]);
                         }
                     }
 
-                    if (num1 > 0)
+                    if (journalCode > 0)
                     {
                         // О0
-                        NaklManagerShared.GetIncSignedD2SendDPAData(this.FDocData.FCardCode, this.FDocData.FormCode, num1, ref protocolName, ref d1);
+                        NaklManagerShared.GetIncSignedD2SendDPAData(this.FDocData.FCardCode, this.FDocData.FormCode, journalCode, ref protocolName, ref d1);
                     }
 
                     // Without protocol data the route-1 supplier flow cannot continue, so it stops
@@ -618,15 +618,15 @@ namespace EvreTix
                 RepManagerObject.SaveDocSTT(this.FDocData.FCardCode, (int)stt1);
             }
 
-            StringBuilder builder1 = new StringBuilder();
+            StringBuilder signProto = new StringBuilder();
 
             // The crypto transaction is always ended in finally, even when signing fails or
             // returns early.
-            Guid? guid1 = DocSigner.BeginCryptoTrans(true);
+            Guid? transId = DocSigner.BeginCryptoTrans(true);
             try
             {
                 //подписывает из реестра(но у нас его там нету)
-                if (!DocSigner.MakePackDocsSign(this.FDocData.FDocSignData.Table as DOCSIGNDataTable, ZFormPartSubSys.Forms, out bool flag2, SignerChecker, SubSystems.Forms | SubSystems.SendToTELDANEX | SubSystems.SendToTELDANEXAcc, builder1, guid1))
+                if (!DocSigner.MakePackDocsSign(this.FDocData.FDocSignData.Table as DOCSIGNDataTable, ZFormPartSubSys.Forms, out bool stopSign, SignerChecker, SubSystems.Forms | SubSystems.SendToTELDANEX | SubSystems.SendToTELDANEXAcc, signProto, transId))
                 {
                     DocSendStt stt2 = (DocSendStt)RepManagerObject.GetDocSendStt(this.FDocData.FCardCode);
                     // When signing fails and nothing was ever sent, the document is marked NotSend
@@ -637,16 +637,16 @@ namespace EvreTix
                         this.FDocData.FDocSignData = null;
                     }
                     this.FDocData.FDocSendStt = stt2;
-                    if (builder1.Length > 0)
+                    if (signProto.Length > 0)
                     {
-                        MsgBox.Show(builder1.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MsgBox.Show(signProto.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     return;
                 }
             }
             finally
             {
-                DocSigner.EndCryptoTrans(guid1);
+                DocSigner.EndCryptoTrans(transId);
             }
 
             this.FDocData.FDocSendStt = (DocSendStt)ObjHelper.GetReps.GetDocSendStt(this.FDocData.FCardCode);
@@ -672,21 +672,21 @@ namespace EvreTix
 				{
 					this.VisualDoc.Script.isScriptAllow = isScriptAllow;
 				}
-				int num1 = RepManagerObject.GetDocSendStt(this.FDocData.FCardCode);
-                this.FDocData.FDocSendStt = (ZvitInterface.DocSendStt)Enum.Parse(typeof(ZvitInterface.DocSendStt), num1.ToString());
+				int sendStt = RepManagerObject.GetDocSendStt(this.FDocData.FCardCode);
+                this.FDocData.FDocSendStt = (ZvitInterface.DocSendStt)Enum.Parse(typeof(ZvitInterface.DocSendStt), sendStt.ToString());
 
                 //Прошли контроль в НАРС
                 ZvitDocFlowInterface.Rst.IDFDocs dfDocs = MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitDocFlowInterface.Rst.IDFDocs>();
-                int num2;
-                int num3;
+                int curKvitType;
+                int maxKvitType;
 
-                ObjHelper.GetNakl.GetNaklSendStatuses(this.FDocData.FCardCode, this.FDocData.FormCode, out num3, out num2);
+                ObjHelper.GetNakl.GetNaklSendStatuses(this.FDocData.FCardCode, this.FDocData.FormCode, out maxKvitType, out curKvitType);
 
                 NaklProcSpeciality naklSpec = this._DocInfo == null ? NaklProcSpeciality.None : this._DocInfo.NaklProcSpec;
 
                 // A second status of -1 adds the card to incoming processing. The exchange mode is
                 // Supplier for suppliers and Client for everyone else.
-                if (num2 == -1)
+                if (curKvitType == -1)
                 {
                     ZvitInterface.DocFlow.NNXchgMode ex = naklSpec == NaklProcSpeciality.Supplier ? ZvitInterface.DocFlow.NNXchgMode.Supplier : ZvitInterface.DocFlow.NNXchgMode.Client;
                     dfDocs.DirectAddToInProc(new long[1] { FDocData.FCardCode }, Client.Globals.CurrentFirm, 1, (int)ex);
