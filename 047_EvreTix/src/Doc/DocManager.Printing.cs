@@ -27,17 +27,17 @@ namespace EvreTix.Doc
         {
             bool flag = false;
 
-            Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>> dictionary;
-            dictionary = new Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>>();
+            Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>> d1PrintActions;
+            d1PrintActions = new Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>>();
 
-            Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>> dictionary2;
-            dictionary2 = new Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>>();
+            Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>> d2PrintActions;
+            d2PrintActions = new Dictionary<long, Dictionary<string, ZvitShared.Mechanics.PropertyInfoPrintAction>>();
 
-            Dictionary<MELVILIA.Document.VisualDocument, Dictionary<string, object>> dictionary3;
-            dictionary3 = new Dictionary<MELVILIA.Document.VisualDocument, Dictionary<string, object>>();
+            Dictionary<MELVILIA.Document.VisualDocument, Dictionary<string, object>> originalFieldValues;
+            originalFieldValues = new Dictionary<MELVILIA.Document.VisualDocument, Dictionary<string, object>>();
 
-            Dictionary<MELVILIA.Document.VisualDocument, int> dictionary4;
-            dictionary4 = new Dictionary<MELVILIA.Document.VisualDocument, int>();
+            Dictionary<MELVILIA.Document.VisualDocument, int> copiesForDocs;
+            copiesForDocs = new Dictionary<MELVILIA.Document.VisualDocument, int>();
           
             bool forceD1WithD2 = false;
 
@@ -139,7 +139,7 @@ namespace EvreTix.Doc
                                 // default handling.
                                 if (c_count > 0) //Дополнительное (кроме 1 экземпляра) кол-во копий
                                 {
-                                    dictionary4.Add(clone_doc.GetDocumentInstance(), c_count);
+                                    copiesForDocs.Add(clone_doc.GetDocumentInstance(), c_count);
                                 }
                             }
                         }
@@ -185,7 +185,7 @@ namespace EvreTix.Doc
 
                             // Add throws if the same card code comes up again, so each card code
                             // must appear at most once among the prepared invoices.
-                            dictionary.Add(doc_data_list[i].FCardCode, dict1);
+                            d1PrintActions.Add(doc_data_list[i].FCardCode, dict1);
 
                             Dictionary<string, PropertyInfoPrintAction> dict2;
                             dict2 = new Dictionary<string, PropertyInfoPrintAction>();
@@ -213,7 +213,7 @@ namespace EvreTix.Doc
                                 dict2.Add("N18", pip2);
                             }
 
-                            dictionary2.Add(doc_data_list[i].FCardCode, dict2);
+                            d2PrintActions.Add(doc_data_list[i].FCardCode, dict2);
                         }
                         else
                         {
@@ -248,7 +248,7 @@ namespace EvreTix.Doc
                             pip1.PropertyInfoAction = FieldDocAction.Cear;
                             dict1.Add("N2", pip1);
 
-                            dictionary.Add(doc_data_list[i].FCardCode, dict1);
+                            d1PrintActions.Add(doc_data_list[i].FCardCode, dict1);
 
                             Dictionary<string, PropertyInfoPrintAction> dict2;
                             dict2 = new Dictionary<string, PropertyInfoPrintAction>();
@@ -275,18 +275,18 @@ namespace EvreTix.Doc
                                 dict2.Add("N14", pip2);
                             }
 
-                            dictionary2.Add(doc_data_list[i].FCardCode, dict2);
+                            d2PrintActions.Add(doc_data_list[i].FCardCode, dict2);
                         }
 
                         // D1 takes precedence here, so the original document is only ever prepared
                         // as D1, or as D2 when D1 is not requested.
                         if ((pactD1 & ZvitClientInterface.PrintNaklDocType.PrintForm_d1) == ZvitClientInterface.PrintNaklDocType.PrintForm_d1)
                         {
-                            DocPrint.PrepareNaklDocForPrint(dictionary[doc_data_list[i].FCardCode], vdoc, dictionary3);
+                            DocPrint.PrepareNaklDocForPrint(d1PrintActions[doc_data_list[i].FCardCode], vdoc, originalFieldValues);
                         }
                         else if ((pactD1 & ZvitClientInterface.PrintNaklDocType.PrintForm_d2) == ZvitClientInterface.PrintNaklDocType.PrintForm_d2)
                         {
-                            DocPrint.PrepareNaklDocForPrint(dictionary2[doc_data_list[i].FCardCode], vdoc, dictionary3);
+                            DocPrint.PrepareNaklDocForPrint(d2PrintActions[doc_data_list[i].FCardCode], vdoc, originalFieldValues);
                         }
 
                         if ((pactD1 & ZvitClientInterface.PrintNaklDocType.PrintForm_d1) == ZvitClientInterface.PrintNaklDocType.PrintForm_d1 &&
@@ -305,12 +305,12 @@ namespace EvreTix.Doc
 
                                 // The clone first gets each D1 map entry's Value written back, and
                                 // then the D2 map is applied to it.
-                                foreach (KeyValuePair<string, PropertyInfoPrintAction> item in dictionary[doc_data_list[i].FCardCode])
+                                foreach (KeyValuePair<string, PropertyInfoPrintAction> item in d1PrintActions[doc_data_list[i].FCardCode])
                                 {
                                     vdocd1d2.SetValue(item.Key, item.Value.Value);
                                 }
 
-                                DocPrint.PrepareNaklDocForPrint(dictionary2[doc_data_list[i].FCardCode], vdocd1d2, dictionary3);
+                                DocPrint.PrepareNaklDocForPrint(d2PrintActions[doc_data_list[i].FCardCode], vdocd1d2, originalFieldValues);
 
                                 i++;
                                 doc_data_list.Insert(i, docd1d2);
@@ -333,7 +333,7 @@ namespace EvreTix.Doc
             // The using block disposes the printer even when printing throws.
             using (DocPrint prnt = new DocPrint(pai))
             {
-                flag = prnt.PrintDocumentList(doc_data_list, subSystemCalc, isExistD2, canDisposeDocs, dictionary3, dictionary4);
+                flag = prnt.PrintDocumentList(doc_data_list, subSystemCalc, isExistD2, canDisposeDocs, originalFieldValues, copiesForDocs);
             }
             return flag;
         }
