@@ -238,8 +238,8 @@ namespace EvreTix
         }
         // The number of files to export: 1 for the original, plus 1 for the version. For example,
         // choosing both gives 2 loops and 2 save dialogs.
-        int num2 = ((printAddInfo & PrintDocAddInfo.ExportNaklOrigToPDF) == PrintDocAddInfo.ExportNaklOrigToPDF ? 1 : 0) + ((printAddInfo & PrintDocAddInfo.ExportNaklVerToPDF) == PrintDocAddInfo.ExportNaklVerToPDF ? 1 : 0);
-        for (int index = 0; index < num2; ++index)
+        int pdfCount = ((printAddInfo & PrintDocAddInfo.ExportNaklOrigToPDF) == PrintDocAddInfo.ExportNaklOrigToPDF ? 1 : 0) + ((printAddInfo & PrintDocAddInfo.ExportNaklVerToPDF) == PrintDocAddInfo.ExportNaklVerToPDF ? 1 : 0);
+        for (int index = 0; index < pdfCount; ++index)
         {
           using (SaveFileDialog saveFileDialog = new SaveFileDialog())
           {
@@ -255,10 +255,9 @@ namespace EvreTix
                 name = cardFormFields["NAME"].ToString();
               else
                 name = FDocData.FDocumentName;
-              string str1 = name;
               DateTime? dateValue = visualDoc.GetDateValue(NaklFunction.GetDateFieldName(FDocData.FormCode));
-              string str2 = visualDoc.GetStringValue(NaklFunction.GetNumFieldName(FDocData.FormCode)) ?? string.Empty;
-              value = !dateValue.HasValue ? cardFormFields["NAME"].ToString() + ".pdf" : NaklFunction.GetDocName(str1, dateValue.Value, str2, SignSettHelper.GetSDocTypeByFormCode(FDocData.FormCode)) + ".pdf";
+              string docNum = visualDoc.GetStringValue(NaklFunction.GetNumFieldName(FDocData.FormCode)) ?? string.Empty;
+              value = !dateValue.HasValue ? cardFormFields["NAME"].ToString() + ".pdf" : NaklFunction.GetDocName(name, dateValue.Value, docNum, SignSettHelper.GetSDocTypeByFormCode(FDocData.FormCode)) + ".pdf";
             }
             else
               value = Doc.FCardData["CHARCODE"]?.ToString() + " " + Doc.FCardData["FORMNAME"].ToString() + ".pdf";
@@ -294,7 +293,7 @@ namespace EvreTix
             {
               // The transform changes the live document, and the finally block reverts it and
               // refreshes the view. The second argument is true only on the first of two exports.
-              naklVerTransform = PrintingBase.PerformNaklTransform(FDocData, index == 0 && num2 > 1);
+              naklVerTransform = PrintingBase.PerformNaklTransform(FDocData, index == 0 && pdfCount > 1);
               viewVisualDocument.RebuildReport();
             }
             try
@@ -372,7 +371,7 @@ namespace EvreTix
       visualDoc.AutoCalcEnabled = false;
       // Error and warning count before the check. The stored error info is rebuilt only when the
       // new total differs from this count.
-      int num = FDocData.ErrorInfo == null ? 0 : ((List<ErorrInfoImpl>) FDocData.ErrorInfo).Count;
+      int oldErrorInfoCount = FDocData.ErrorInfo == null ? 0 : ((List<ErorrInfoImpl>) FDocData.ErrorInfo).Count;
       List<MELVILIA.Report.Document.ErorrInfo> sysErrorList = new List<MELVILIA.Report.Document.ErorrInfo>();
       // The script comparison runs only for form part 24, and for form part 3 outside form group
       // 108.
@@ -584,8 +583,8 @@ namespace EvreTix
         FDocData.FStatus = DocStatus.Error;
       else
         FDocData.FStatus = DocStatus.NotEmpty;
-      int num1 = (visualDoc.ErrorInfoList == null ? 0 : visualDoc.ErrorInfoList.Count) + (visualDoc.WarningList == null ? 0 : visualDoc.WarningList.Count);
-      if (num != num1)
+      int newErrorInfoCount = (visualDoc.ErrorInfoList == null ? 0 : visualDoc.ErrorInfoList.Count) + (visualDoc.WarningList == null ? 0 : visualDoc.WarningList.Count);
+      if (oldErrorInfoCount != newErrorInfoCount)
       {
         if (visualDoc.ErrorInfoList.Count == 0 && visualDoc.WarningList.Count == 0)
         {

@@ -427,13 +427,13 @@ namespace PayGUI.PayLicSchet
                 rowSen.Table.Rows.Add(rowSen);
                 rowSen.Table.AcceptChanges();
 
-                PayInterface.Envr.VO_NUM num3;
+                PayInterface.Envr.VO_NUM voNum;
                 // Only NUM 3 and 4 map to charge kinds. Any other NUM just flags the seniority tab
                 // as changed.
                 if (num == 3)
-                    num3 = PayInterface.Envr.VO_NUM.SENIORITY_NESH;
+                    voNum = PayInterface.Envr.VO_NUM.SENIORITY_NESH;
                 else if (num == 4)
-                    num3 = PayInterface.Envr.VO_NUM.SENIORITY_SPECIAL;
+                    voNum = PayInterface.Envr.VO_NUM.SENIORITY_SPECIAL;
                 else
                 {
                     SetChange(2, true);
@@ -442,7 +442,7 @@ namespace PayGUI.PayLicSchet
 
                 IPayEnvr own = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)) as IPayEnvr;
                 PayInterface.Envr.VoList _VoList = own.GetEnvr(Globals.CurrentFirm)._Vo;
-                List<int> vo_ids = _VoList.GetVoByMethod(num3, own.GetEnvr(Globals.CurrentFirm)._Methods.GetVOMethods(num3));
+                List<int> vo_ids = _VoList.GetVoByMethod(voNum, own.GetEnvr(Globals.CurrentFirm)._Methods.GetVOMethods(voNum));
                 // Charges are added only if none of the matching kinds is already among the
                 // charges, which keeps them from being duplicated. Each is added from the current
                 // calculation period with no end date.
@@ -490,18 +490,18 @@ namespace PayGUI.PayLicSchet
                 rowSen.ISCHANGE = 3;
             rowSen.Table.AcceptChanges();
 
-            PayInterface.Envr.VO_NUM num3;
+            PayInterface.Envr.VO_NUM voNum;
             if (num == 3)
-                num3 = PayInterface.Envr.VO_NUM.SENIORITY_NESH;
+                voNum = PayInterface.Envr.VO_NUM.SENIORITY_NESH;
             else if (num == 4)
-                num3 = PayInterface.Envr.VO_NUM.SENIORITY_SPECIAL;
+                voNum = PayInterface.Envr.VO_NUM.SENIORITY_SPECIAL;
             else
-                num3 = default(PayInterface.Envr.VO_NUM);
+                voNum = default(PayInterface.Envr.VO_NUM);
 
-            if (num3 == PayInterface.Envr.VO_NUM.SENIORITY_NESH || num3 == PayInterface.Envr.VO_NUM.SENIORITY_SPECIAL)
+            if (voNum == PayInterface.Envr.VO_NUM.SENIORITY_NESH || voNum == PayInterface.Envr.VO_NUM.SENIORITY_SPECIAL)
             {
                 IPayEnvr own = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)) as IPayEnvr;
-                List<int> _VoList = own.GetEnvr(Globals.CurrentFirm)._Vo.GetVoByMethod(num3, own.GetEnvr(Globals.CurrentFirm)._Methods.GetVOMethods(num3));
+                List<int> _VoList = own.GetEnvr(Globals.CurrentFirm)._Vo.GetVoByMethod(voNum, own.GetEnvr(Globals.CurrentFirm)._Methods.GetVOMethods(voNum));
 
                 if (LSEdit.ExistInCharge(LSEdit.ZrpTabCharge, _VoList))
                 {

@@ -74,68 +74,68 @@ namespace MELVILIA.Document.Script.VB
 				// element exists anywhere in the document.
 				if (xmlDocument.SelectSingleNode("//ExtData") != null)
 				{
-					foreach (XmlNode xmlNode2 in xmlNode.FirstChild.ChildNodes)
+					foreach (XmlNode fieldNode in xmlNode.FirstChild.ChildNodes)
 					{
 						// Field names are upper-cased on load; lookup by name is case-insensitive
 						// anyway.
-						string text = xmlNode2.Attributes["name"].Value.ToUpper();
-						string value = xmlNode2.Attributes["type"].Value;
-						string text2 = xmlNode2.Attributes["value"].Value;
+						string fieldName = fieldNode.Attributes["name"].Value.ToUpper();
+						string typeName = fieldNode.Attributes["type"].Value;
+						string fieldValue = fieldNode.Attributes["value"].Value;
 						// The type attribute is resolved by its .NET type name, e.g. System.Int32;
 						// an unknown name gives null and falls to the string branch.
-						Type type = Type.GetType(value);
+						Type type = Type.GetType(typeName);
 						if (type == typeof(double) || type == typeof(decimal) || type == typeof(float))
 						{
-							if (string.IsNullOrEmpty(text2))
+							if (string.IsNullOrEmpty(fieldValue))
 							{
-								this._Fields.AddField(text, typeof(double), 0.0);
+								this._Fields.AddField(fieldName, typeof(double), 0.0);
 							}
 							else
 							{
 								// Commas become dots before invariant parsing, so "12,5" and
 								// "12.5" both give 12.5.
-								this._Fields.AddField(text, typeof(double), Convert.ToDouble(text2.Replace(",", "."), NumberFormatInfo.InvariantInfo));
+								this._Fields.AddField(fieldName, typeof(double), Convert.ToDouble(fieldValue.Replace(",", "."), NumberFormatInfo.InvariantInfo));
 							}
 						}
 						else if (type == typeof(short) || type == typeof(int))
 						{
-							if (string.IsNullOrEmpty(text2))
+							if (string.IsNullOrEmpty(fieldValue))
 							{
-								this._Fields.AddField(text, typeof(int), 0);
+								this._Fields.AddField(fieldName, typeof(int), 0);
 							}
 							else
 							{
-								this._Fields.AddField(text, typeof(int), Convert.ToInt32(text2));
+								this._Fields.AddField(fieldName, typeof(int), Convert.ToInt32(fieldValue));
 							}
 						}
 						else if (type == typeof(long))
 						{
-							if (string.IsNullOrEmpty(text2))
+							if (string.IsNullOrEmpty(fieldValue))
 							{
 								// Long values are stored as double, not as a 64-bit integer.
-								this._Fields.AddField(text, typeof(double), 0.0);
+								this._Fields.AddField(fieldName, typeof(double), 0.0);
 							}
 							else
 							{
-								this._Fields.AddField(text, typeof(double), Convert.ToDouble(text2));
+								this._Fields.AddField(fieldName, typeof(double), Convert.ToDouble(fieldValue));
 							}
 						}
 						else if (type == typeof(DateTime))
 						{
-							if (string.IsNullOrEmpty(text2))
+							if (string.IsNullOrEmpty(fieldValue))
 							{
-								this._Fields.AddField(text, typeof(DateTime), null);
+								this._Fields.AddField(fieldName, typeof(DateTime), null);
 							}
 							else
 							{
 								// Dates are kept as the raw text, typed as DateTime only in the
 								// field metadata.
-								this._Fields.AddField(text, typeof(DateTime), text2);
+								this._Fields.AddField(fieldName, typeof(DateTime), fieldValue);
 							}
 						}
 						else
 						{
-							this._Fields.AddField(text, (text2 == null) ? typeof(string) : text2.GetType(), text2);
+							this._Fields.AddField(fieldName, (fieldValue == null) ? typeof(string) : fieldValue.GetType(), fieldValue);
 						}
 					}
 				}
