@@ -25,12 +25,12 @@ namespace EvreTix
       /// </summary>
       private void RefreshStatusStamps()
       {
-          bool flag1;
-          bool flag2;
-          // flag1 means the covering-form status is being accepted or agreed, and flag2 means it
+          bool accepting;
+          bool returning;
+          // accepting means the covering-form status is being accepted or agreed, and returning means it
           // is being returned. They are only read in the default branch below, so an explicit send
           // status always takes priority over them.
-          flag1 = flag2 = false;
+          accepting = returning = false;
           // val stays -1 for forms that are not covering forms. That matches none of the partner
           // codes 4, 5 or 6, so no partner stamp is drawn.
           int val = -1;
@@ -49,10 +49,10 @@ namespace EvreTix
               {
                   case NaklStatus.Приймається:
                   case NaklStatus.Погоджено:
-                      flag1 = true;
+                      accepting = true;
                       break;
                   case NaklStatus.Повертається:
-                      flag2 = true;
+                      returning = true;
                       break;
               }
               NaklMoveType naklMoveType = NaklMoveType.Прихід;
@@ -96,17 +96,17 @@ namespace EvreTix
                       bitmap1 = ZvitInterface.Doc.DocEdit.docApproved;
                       break;
                   }
-                  if (IsExciseForm && flag1)
+                  if (IsExciseForm && accepting)
                   {
                       bitmap1 = ZvitInterface.Doc.DocEdit.ERAN_Reg;
                       break;
                   }
-                  if (flag1)
+                  if (accepting)
                   {
                       bitmap1 = proccessNakl ? ZvitInterface.Doc.DocEdit.imageAccepted3 : ZvitInterface.Doc.DocEdit.imgAccepted2;
                       break;
                   }
-                  if (flag2)
+                  if (returning)
                   {
                       bitmap1 = proccessNakl ? ZvitInterface.Doc.DocEdit.imageReturned3 : ZvitInterface.Doc.DocEdit.imgNotAccepted2;
                       break;
