@@ -124,23 +124,23 @@ namespace EvreTix.Adm.Cert
                     if (p != null && IsFirmJur(visualDocument) && !string.IsNullOrEmpty(strVal))
                         visualDocument.SetValue(p, (object)strVal);
 
-                    object obj1 = visualDocument.GetValue("FIRM_OBL");
+                    object firmObl = visualDocument.GetValue("FIRM_OBL");
                     p = visualDocument.GetPropertyInfoByName("ORG_OBL");
                     if (p != null)
-                        visualDocument.SetValue(p, obj1);
+                        visualDocument.SetValue(p, firmObl);
 
                     // ORG_CITY is copied from FIRM_CITY before the city-type prefix is added to
                     // FIRM_CITY further down. Moving this copy below that step would put the
                     // prefix into ORG_CITY twice.
-                    object obj2 = visualDocument.GetValue("FIRM_CITY");
+                    object firmCity = visualDocument.GetValue("FIRM_CITY");
                     p = visualDocument.GetPropertyInfoByName("ORG_CITY");
                     if (p != null)
-                        visualDocument.SetValue(p, obj2);
+                        visualDocument.SetValue(p, firmCity);
 
-                    object obj3 = visualDocument.GetValue("FIRM_ZIP");
+                    object firmZip = visualDocument.GetValue("FIRM_ZIP");
                     p = visualDocument.GetPropertyInfoByName("ORG_ZIP");
                     if (p != null)
-                        visualDocument.SetValue(p, obj3);
+                        visualDocument.SetValue(p, firmZip);
 
                     p = visualDocument.GetPropertyInfoByName("ORG_ADR");
                     if (p != null)
@@ -181,9 +181,9 @@ namespace EvreTix.Adm.Cert
                                     Dictionary<string, object> recordDirect = ObjHelper.GetRefBook.GetRecordDirect("HBDMAINO_KVTYPE", "NUM", ((DataRow)orgadrRow)["APARTTYPE"].ToString());
                                     if (recordDirect.ContainsKey("SHORTNAME"))
                                     {
-                                        string str2 = recordDirect["SHORTNAME"].ToString();
-                                        if (!string.IsNullOrEmpty(str2))
-                                            surface = str2;
+                                        string shortName = recordDirect["SHORTNAME"].ToString();
+                                        if (!string.IsNullOrEmpty(shortName))
+                                            surface = shortName;
                                     }
                                 }
                                 str = str + ", " + surface + " " + orgadrRow.APARTNUM;
