@@ -172,39 +172,39 @@ namespace EvreTix.TELDANEX.Package
 			}
 			try
             {
-                int num4 = this.IntTELDANEX.GetMaxPNFromFFPEN5(perType, Client.Globals.CurrentFirm);
-                if (num4 < 0)
+                int maxPn = this.IntTELDANEX.GetMaxPNFromFFPEN5(perType, Client.Globals.CurrentFirm);
+                if (maxPn < 0)
 				{
 					return false;
 				}
 
-				necw_ipn24 = (1 + num4);
+				necw_ipn24 = (1 + maxPn);
 			}
 			catch
             {
 			}
 			try
             {
-                int num5 = this.IntTELDANEX.GetMaxPNFromFFPEN6(perType, Client.Globals.CurrentFirm);
-                if (num5 < 0)
+                int maxPn = this.IntTELDANEX.GetMaxPNFromFFPEN6(perType, Client.Globals.CurrentFirm);
+                if (maxPn < 0)
 				{
 					return false;
 				}
 
-                necw_27 = (1 + num5);
+                necw_27 = (1 + maxPn);
 			}
 			catch
             {
 			}
 			try
             {
-                int num6 = this.IntTELDANEX.GetMaxPNFSPP(perType, Client.Globals.CurrentFirm);
-                if (num6 < 0)
+                int maxPn = this.IntTELDANEX.GetMaxPNFSPP(perType, Client.Globals.CurrentFirm);
+                if (maxPn < 0)
 				{
 					return false;
 				}
 
-                necw_spp = (1 + num6);
+                necw_spp = (1 + maxPn);
 			}
 			catch
             {
