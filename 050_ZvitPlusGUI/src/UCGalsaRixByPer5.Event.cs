@@ -296,37 +296,37 @@ namespace ZvitPlusGUI
         {
             object[] rows = GridController.GetSelectedRows(ultraGrid1, false);
             Dictionary<long, long> result = new Dictionary<long, long>();
-            bool flag = false;
-            foreach (object obj2 in rows)
+            bool repeatedForm = false;
+            foreach (object selected in rows)
             {
-                UltraGridRow row = obj2 as UltraGridRow;
+                UltraGridRow row = selected as UltraGridRow;
                 if (!row.IsGroupByRow)
                 {
-                    long num;
+                    long formCode;
                     object cell = row.Cells["FORM"].Value;
                     // брать, только если заполнен
                     if (cell != null && cell != DBNull.Value &&
                      // брать только если число
-                     long.TryParse(cell.ToString(), out num) &&
-                     !NaklFunction.IsRNNForm(num))
+                     long.TryParse(cell.ToString(), out formCode) &&
+                     !NaklFunction.IsRNNForm(formCode))
                     {
                         cell = row.Cells["CODE"].Value;
                         // брать, только если заполнен
                         if (cell != null && cell != DBNull.Value)
                         {
-                            long num2;
+                            long cardCode;
                             // брать только если число
-                            if (!long.TryParse(cell.ToString(), out num2)) continue;
+                            if (!long.TryParse(cell.ToString(), out cardCode)) continue;
                             // Once any form code shows up twice in the selection, the flag is set.
                             // Rows whose card code is already a key are still skipped, so each
                             // document counts once.
-                            if (result.ContainsValue(num))
+                            if (result.ContainsValue(formCode))
                             {
-                                flag = true;
+                                repeatedForm = true;
                             }
-                            if (!result.ContainsKey(num2))
+                            if (!result.ContainsKey(cardCode))
                             {
-                                result.Add(num2, num);
+                                result.Add(cardCode, formCode);
                             }
                         }
                     }
@@ -335,7 +335,7 @@ namespace ZvitPlusGUI
             // Without a repeated form code the set is cleared and the caller's "fewer than 2"
             // check rejects it. Documents are only consolidated when at least two of them share a
             // form; two rows with different forms give an empty dictionary.
-            if (!flag)
+            if (!repeatedForm)
             {
                 result = new Dictionary<long, long>();
             }
@@ -356,9 +356,9 @@ namespace ZvitPlusGUI
             {
                 return list;
             }
-            foreach (object obj2 in rows)
+            foreach (object selected in rows)
             {
-                UltraGridRow row = obj2 as UltraGridRow;
+                UltraGridRow row = selected as UltraGridRow;
                 if (row.IsGroupByRow)
                 {
                     this.AddSelectedRows(row, ug, list);
