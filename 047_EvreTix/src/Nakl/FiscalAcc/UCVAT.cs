@@ -1784,19 +1784,19 @@ namespace EvreTix.Nakl.FiscalAcc
                 stringBuilder2.Append("Протокол перевірки документа\n");
                 stringBuilder2.Append(_DocEdit.Doc.FDocumentName);
                 stringBuilder2.Append("\n\n");
-                UltraListViewItemsCollection.UltraListViewItemEnumerator enumerator2 = lwErrors.Items.GetEnumerator();
+                UltraListViewItemsCollection.UltraListViewItemEnumerator itemEnumerator = lwErrors.Items.GetEnumerator();
                 try
                 {
-                    while (enumerator2.MoveNext())
+                    while (itemEnumerator.MoveNext())
                     {
-                        UltraListViewItem current2 = enumerator2.Current;
-                        stringBuilder2.Append(current2.Text);
+                        UltraListViewItem item = itemEnumerator.Current;
+                        stringBuilder2.Append(item.Text);
                         stringBuilder2.Append(Environment.NewLine);
                     }
                 }
                 finally
                 {
-                    (enumerator2 as IDisposable)?.Dispose();
+                    (itemEnumerator as IDisposable)?.Dispose();
                 }
                 rtfRet.Clear();
                 rtfRet.AppendText(stringBuilder2.ToString());
@@ -1855,12 +1855,12 @@ namespace EvreTix.Nakl.FiscalAcc
             else if (galsaRixPropData.Kind == DocPropKind.Notes)
             {
                 RichTextBox richTextBox = null;
-                IEnumerator enumerator3 = ((UltraTabControlBase)tcProps).ActiveTab.TabPage.Controls.GetEnumerator();
+                IEnumerator controlEnumerator = ((UltraTabControlBase)tcProps).ActiveTab.TabPage.Controls.GetEnumerator();
                 try
                 {
-                    while (enumerator3.MoveNext())
+                    while (controlEnumerator.MoveNext())
                     {
-                        richTextBox = ((Control)enumerator3.Current as RichTextBox);
+                        richTextBox = ((Control)controlEnumerator.Current as RichTextBox);
                         if (richTextBox != null)
                         {
                             break;
@@ -1869,7 +1869,7 @@ namespace EvreTix.Nakl.FiscalAcc
                 }
                 finally
                 {
-                    (enumerator3 as IDisposable)?.Dispose();
+                    (controlEnumerator as IDisposable)?.Dispose();
                 }
                 rtfRet = richTextBox;
             }
