@@ -340,7 +340,7 @@ namespace BrineLorDoc.AccOpenClose
       {
         Infragistics.Win.UltraWinTabs.TabItemButtonUIElement buttonUiElement = element as Infragistics.Win.UltraWinTabs.TabItemButtonUIElement;
         Infragistics.Win.UltraWinTabs.TabItemUIElement tabItemUiElement = element as Infragistics.Win.UltraWinTabs.TabItemUIElement;
-        Infragistics.Win.UltraWinTabs.ITabItem iTabItem = (Infragistics.Win.UltraWinTabs.ITabItem) null;
+        Infragistics.Win.UltraWinTabs.ITabItem iTabItem = null;
         if (buttonUiElement != null)
           iTabItem = buttonUiElement.TabItem;
         else if (tabItemUiElement != null)
@@ -451,7 +451,7 @@ namespace BrineLorDoc.AccOpenClose
     /// </summary>
     private void SelectedLvNav(int stt)
     {
-      UltraListViewItem ultraListViewItem1 = (UltraListViewItem) null;
+      UltraListViewItem ultraListViewItem1 = null;
       foreach (UltraListViewItem ultraListViewItem2 in (IEnumerable) this.lvNav.Items)
       {
         if (ultraListViewItem1 == null)

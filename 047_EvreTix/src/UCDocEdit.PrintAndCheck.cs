@@ -288,7 +288,7 @@ namespace EvreTix
                   reportImageCell.isPrinted = printSignImages;
               }
             }
-            NaklVerTransform naklVerTransform = (NaklVerTransform) null;
+            NaklVerTransform naklVerTransform = null;
             if ((printAddInfo & PrintDocAddInfo.ExportNaklVerToPDF) == PrintDocAddInfo.ExportNaklVerToPDF)
             {
               // The transform changes the live document, and the finally block reverts it and
@@ -547,7 +547,7 @@ namespace EvreTix
       bool flag = NaklFunction.IsNaklForm(FDocData.FormCode);
       if (flag || this.IsExciseForm)
       {
-        MELVILIA.Report.Document.ErorrInfo erorrInfo = (MELVILIA.Report.Document.ErorrInfo) null;
+        MELVILIA.Report.Document.ErorrInfo erorrInfo = null;
         string str = flag ? NaklFunction.RespPersonField : NaklFunction.RespPersonFieldExcise;
         foreach (MELVILIA.Report.Document.ErorrInfo error in visualDoc.ErrorInfoList)
         {

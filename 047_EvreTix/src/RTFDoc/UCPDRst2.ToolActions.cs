@@ -660,7 +660,7 @@ namespace EvreTix.RTFDoc {
 
                     List<DocErrorInfo> checkResults = new List<DocErrorInfo>();
                     if (cardCodes.Count > 0) {
-                        object wndWaiting = (object) null;
+                        object wndWaiting = null;
                         try {
                             wndWaiting = ZvitClientInterface.Client.Globals.MainWindow.ShowWait(EvreTix.Properties.Resources.WaitCheckDoc);
                             UserControl i = wndWaiting as UserControl;

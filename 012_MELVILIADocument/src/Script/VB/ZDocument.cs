@@ -2187,7 +2187,7 @@ namespace MELVILIA.Document.Script.VB
     /// </summary>
     public ZDataset? GetP04TabByINN(string? INN, long TabNum)
     {
-      ZDataset ZDataset = (ZDataset) null;
+      ZDataset ZDataset = null;
       try
       {
         if (TabNum > 10L)
@@ -2206,7 +2206,7 @@ namespace MELVILIA.Document.Script.VB
 
     public ZDataset? GetP04TabByINNMon(string? INN, long TabNum, long NMonth)
     {
-      ZDataset ZDataset = (ZDataset) null;
+      ZDataset ZDataset = null;
       try
       {
         if (TabNum > 10L)
@@ -2304,7 +2304,7 @@ namespace MELVILIA.Document.Script.VB
       {
         ','
       });
-      object obj = (object) null;
+      object obj = null;
       double result = 0.0;
       foreach (string propertyName in strArray)
       {

@@ -995,7 +995,7 @@ namespace EvreTix.Adm.Cert
     {
       get
       {
-        ZDocumentImplData zdocumentImplData = (ZDocumentImplData) null;
+        ZDocumentImplData zdocumentImplData = null;
         string empty = string.Empty;
         if (this.CurrCardCode > 0L)
         {

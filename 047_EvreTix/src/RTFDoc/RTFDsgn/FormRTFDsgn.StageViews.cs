@@ -53,7 +53,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       this._UCRtfDocDsgnContainer.EdVBScript.TextChanged -= new EventHandler<EventArgs>(this.VBScriptEditor_TextChanged);
       this.LoadVBScriptTxt();
       this._UCRtfDocDsgnContainer.EdVBScript.TextChanged += new EventHandler<EventArgs>(this.VBScriptEditor_TextChanged);
-      UCRtfDocDebugView ucRtfDocDebugView = (UCRtfDocDebugView) null;
+      UCRtfDocDebugView ucRtfDocDebugView = null;
       ((Control) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea).SuspendLayout();
       ((Control) this._UCRtfDocDsgnContainer.PanelShemaStruct.ClientArea).SuspendLayout();
       ((Control) this._UCRtfDocDsgnContainer.PanelFieldProp.ClientArea).SuspendLayout();
@@ -135,7 +135,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       ((Control) this._UCRTFXSDSchema).SendToBack();
       // The previous preview clears the document it shares with this one, so it goes before the
       // system fields are written.
-      UCRtfDocDebugView oldDebugView = (UCRtfDocDebugView) null;
+      UCRtfDocDebugView oldDebugView = null;
       foreach (Control control in (ArrangedElementCollection) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls)
       {
         if (control is UCRtfDocDebugView)
@@ -228,7 +228,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         this._UCMOriented.RebindData();
       else
         this._UCMOriented.ClearData();
-      UCRtfDocDebugView docDebugView = (UCRtfDocDebugView) null;
+      UCRtfDocDebugView docDebugView = null;
       ((Control) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea).SuspendLayout();
       ((Control) this._UCRtfDocDsgnContainer.PanelShemaStruct.ClientArea).SuspendLayout();
       ((Control) this._UCRtfDocDsgnContainer.PanelFieldProp.ClientArea).SuspendLayout();
@@ -293,7 +293,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       ((Control) this._UCRtfDocDsgnContainer.TxTC).SendToBack();
       ((Control) this._UCRtfDocDsgnContainer.OperationContainer).SendToBack();
       ((Control) this._UCMOriented).SendToBack();
-      UCRtfDocDebugView docDebugView = (UCRtfDocDebugView) null;
+      UCRtfDocDebugView docDebugView = null;
       foreach (Control control in (ArrangedElementCollection) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls)
       {
         if (control is UCRtfDocDebugView)
@@ -340,7 +340,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "mshema", (object) this._UCMOriented.GenerateMOShema());
       }
-      UCRtfDocDebugView docDebugView = (UCRtfDocDebugView) null;
+      UCRtfDocDebugView docDebugView = null;
       ((Control) this._UCRtfDocDsgnContainer.PanelContainer.ClientArea).SuspendLayout();
       ((Control) this._UCRtfDocDsgnContainer.PanelShemaStruct.ClientArea).SuspendLayout();
       ((Control) this._UCRtfDocDsgnContainer.PanelFieldProp.ClientArea).SuspendLayout();
