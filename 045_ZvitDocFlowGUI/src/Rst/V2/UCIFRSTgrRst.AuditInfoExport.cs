@@ -110,17 +110,17 @@ namespace ZvitDocFlowGUI.Rst.V2
 
             if (list.Count > 0)
             {
-                // flag3 ends up true only when the binding source has a current item, the active
+                // useTemplateRow ends up true only when the binding source has a current item, the active
                 // (or parent) grid row is a data row, and its CODE is not null; only then is that
                 // row passed as the template row, otherwise null is passed.
-                bool flag3 = true;
+                bool useTemplateRow = true;
                 DataRow templateInitRow = null;
                 if (this.bsDocs.Current == null)
                 {
-                    flag3 = false;
+                    useTemplateRow = false;
                 }
 
-                if (flag3)
+                if (useTemplateRow)
                 {
                     // When the active row is a child row, its parent data row is used, so the
                     // template always comes from a top-level document row, not a nested detail
@@ -135,22 +135,22 @@ namespace ZvitDocFlowGUI.Rst.V2
 
                     if (dataRowView == null)
                     {
-                        flag3 = false;
+                        useTemplateRow = false;
                     }
 
-                    if (flag3)
+                    if (useTemplateRow)
                     {
                         templateInitRow = dataRowView.Row;
                         if (templateInitRow.IsNull("CODE"))
                         {
-                            flag3 = false;
+                            useTemplateRow = false;
                         }
                     }
                 }
 
                 string text;
                 DocManager.ExportDocumentListEx(list, ExportSubSystems, out text
-                , true, flag3 ? templateInitRow : null
+                , true, useTemplateRow ? templateInitRow : null
                     , null
                     );
             }
