@@ -238,15 +238,15 @@ public partial class UCDocEdit : UserControl, IDocumentOperation, ITabUserContro
                     }
 
                     var b = errorInfo.filedName.ToUpper().Trim();
-                    var num2 = 0;
+                    var cellLine = 0;
                     if (errorInfo.line != null && errorInfo.line.Value != 0)
                     {
-                        num2 = errorInfo.line.Value - 1;
+                        cellLine = errorInfo.line.Value - 1;
                     }
 
                     // Error lines are 1-based and cell lines 0-based: an error on line 3 matches
                     // cell line 2, and a null or zero line matches line 0.
-                    if (cellInfo.FieldName == b && cellInfo.Line == num2)
+                    if (cellInfo.FieldName == b && cellInfo.Line == cellLine)
                     {
                         ulErrorList.ItemActivated -= ulErrorList_ItemActivated;
                         ulErrorList.SelectedItems.Clear();
@@ -452,7 +452,7 @@ public partial class UCDocEdit : UserControl, IDocumentOperation, ITabUserContro
     {
         // Each account found adds one entry to the error list, keyed by a new GUID so repeated
         // checks never collide on keys; the panel opens only when at least one was found.
-        var list = DocManager.CheckAccountsByNDSAccessory(FDocData.FCardCode, out var list2);
+        var list = DocManager.CheckAccountsByNDSAccessory(FDocData.FCardCode, out var lstAll);
         if (list != null)
         {
             foreach (var accountNDSItem in list)
@@ -720,10 +720,10 @@ public partial class UCDocEdit : UserControl, IDocumentOperation, ITabUserContro
                 return true;
             }
 
-            int num;
-            int num2;
-            ObjHelper.GetNakl.GetNaklSendStatuses(FDocData.FCardCode, null, out num, out num2);
-            if (num is >= 3 and <= 6 || num2 is >= 9 and <= 12)
+            int maxKvitType;
+            int curKvitType;
+            ObjHelper.GetNakl.GetNaklSendStatuses(FDocData.FCardCode, null, out maxKvitType, out curKvitType);
+            if (maxKvitType is >= 3 and <= 6 || curKvitType is >= 9 and <= 12)
             {
                 return true;
             }
