@@ -336,7 +336,7 @@ namespace PayGUI.PayLicSchet {
         private void SaveChange() {
             // The e-mail is trimmed before the card row is saved.
             utxtEmail.Text = utxtEmail.Text?.Trim();
-            bool flag2 = false;
+            bool stillChanged = false;
             bool isLS = false;
             bool isCalc = false;
             foreach (MenuItem menuItem in LSMenu._MenuList) {
@@ -416,9 +416,9 @@ namespace PayGUI.PayLicSchet {
                             break;
                     }
 
-                    // flag2 ends up true if any section is still flagged after its save attempt,
+                    // stillChanged ends up true if any section is still flagged after its save attempt,
                     // so the Save button stays visible.
-                    if (!flag2) { flag2 = menuItem.IsChange; }
+                    if (!stillChanged) { stillChanged = menuItem.IsChange; }
                 }
             }
 
@@ -465,7 +465,7 @@ namespace PayGUI.PayLicSchet {
             if (flag) {
                  Reference_Tab(isCalc);
             }            
-            if (!flag2) {
+            if (!stillChanged) {
                 isVisibleSave = false;
                 UpdateMenu();
             }
@@ -536,7 +536,7 @@ namespace PayGUI.PayLicSchet {
         /// gets RejectChanges.
         /// </summary>
         private void IgnoreChange() {
-            bool flag2 = false;
+            bool stillChanged = false;
             short oldCDVO = rowLS[tabLS.CDVOColumn.ColumnName] == DBNull.Value ? (short)0 : (short)rowLS.CDVO;
             foreach (MenuItem menuItem in LSMenu._MenuList) {
                 if (menuItem.IsChange) {
@@ -596,11 +596,11 @@ namespace PayGUI.PayLicSchet {
                             menuItem.SetChange(false);
                             break;
                     }
-                    if (!flag2) { flag2 = menuItem.IsChange; }
+                    if (!stillChanged) { stillChanged = menuItem.IsChange; }
                 }
             }
 
-            if (!flag2) {
+            if (!stillChanged) {
                 isVisibleSave = false;
                 UpdateMenu();
             }
