@@ -527,8 +527,8 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
         IDocumentTable table = this.visualDoc.GetTable("TAB1");
         // The document row is created at the same moment with the same TAB1_AA, keeping both
         // tables the same length.
-        int num2 = table.InsertRow(table.GetRowCount());
-        table.GetRow(num2).SetValue("TAB1_AA", num);
+        int rowIndex = table.InsertRow(table.GetRowCount());
+        table.GetRow(rowIndex).SetValue("TAB1_AA", num);
         if (changes == null)
         {
             this.TAB1.AcceptChanges();
@@ -653,19 +653,19 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
     {
         UltraGridColumn column = this.uGrid1DocTable.ActiveCell.Column;
         // The name and code columns enable the lookup command in the first grid.
-        bool flag = column.Key == "TAB1_A1" || column.Key == "TAB1_A2";
-        bool flag2 = this.TAB1.Rows.Count > 0;
+        bool lookupColumn = column.Key == "TAB1_A1" || column.Key == "TAB1_A2";
+        bool hasRows = this.TAB1.Rows.Count > 0;
         // The handler is invoked without a null check, so a callback must be set before editing
         // starts.
-        this.selectionChangedEventHandler.Invoke(null, new MELVILIA.Report.Control.DocOperationEnabledEventArgs(flag, true, flag2));
+        this.selectionChangedEventHandler.Invoke(null, new MELVILIA.Report.Control.DocOperationEnabledEventArgs(lookupColumn, true, hasRows));
     }
 
     private void uGrid2DocTable_AfterEnterEditMode(object sender, EventArgs e)
     {
         UltraGridColumn column = this.uGrid2DocTable.ActiveCell.Column;
-        bool flag = column.Key == "TAB1_MROB" || column.Key == "TAB1_A11" || column.Key == "TAB1_A17" || column.Key == "TAB1_A13";
-        bool flag2 = this.TAB1.Rows.Count > 0;
-        this.selectionChangedEventHandler.Invoke(null, new MELVILIA.Report.Control.DocOperationEnabledEventArgs(flag, true, flag2));
+        bool lookupColumn = column.Key == "TAB1_MROB" || column.Key == "TAB1_A11" || column.Key == "TAB1_A17" || column.Key == "TAB1_A13";
+        bool hasRows = this.TAB1.Rows.Count > 0;
+        this.selectionChangedEventHandler.Invoke(null, new MELVILIA.Report.Control.DocOperationEnabledEventArgs(lookupColumn, true, hasRows));
     }
 
     private void uGridDocTable_AfterCellUpdate(object sender, CellEventArgs e)
