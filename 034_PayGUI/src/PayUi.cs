@@ -57,19 +57,19 @@ public class PayUi
     /// </summary>
     public static void UpdateFldToolsLayout(UltraPanel panel, params UltraButton[] buttons)
     {
-        int num = 0;
+        int buttonsHeight = 0;
         for (int i = 0; i < buttons.Length; i++)
         {
-            num += buttons[i].Height;
+            buttonsHeight += buttons[i].Height;
         }
 
-        num += 3 * (buttons.Length - 1);
-        int num2 = (panel.Height - num) / 2;
+        buttonsHeight += 3 * (buttons.Length - 1);
+        int top = (panel.Height - buttonsHeight) / 2;
         for (int j = 0; j < buttons.Length; j++)
         {
             UltraButton ultraButton = buttons[j];
-            ultraButton.Location = new System.Drawing.Point(ultraButton.Location.X, num2);
-            num2 += ultraButton.Height + 3;
+            ultraButton.Location = new System.Drawing.Point(ultraButton.Location.X, top);
+            top += ultraButton.Height + 3;
         }
     }
 }

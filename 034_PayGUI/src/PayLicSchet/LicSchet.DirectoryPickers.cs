@@ -610,8 +610,8 @@ namespace PayGUI.PayLicSchet
                 {
                     id = rowLS.CDVO;
                 }
-                Dictionary<string, Dictionary<string, FLT_LIT>> dictionary = new Dictionary<string, Dictionary<string, FLT_LIT>>();
-                Dictionary<string, FLT_LIT> dictionary2 = new Dictionary<string, FLT_LIT>();
+                Dictionary<string, Dictionary<string, FLT_LIT>> filter = new Dictionary<string, Dictionary<string, FLT_LIT>>();
+                Dictionary<string, FLT_LIT> codeFilter = new Dictionary<string, FLT_LIT>();
                 IPayEnvr iPayEnvr = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)) as IPayEnvr;
                 VoList ls = iPayEnvr.GetEnvr(ZvitClientInterface.Client.Globals.CurrentFirm)._Vo;
                 // Builds a NOT_EQUAL filter for every accrual without the vpNO_CDVO flag. As a
@@ -621,12 +621,12 @@ namespace PayGUI.PayLicSchet
                     int code = kvp.Key;
                     if (!ls.GetParamAsBool(code, (short)VO_PARM.vpNO_CDVO))
                     {
-                        dictionary2.Add(code.ToString(), FLT_LIT.NOT_EQUAL);
+                        codeFilter.Add(code.ToString(), FLT_LIT.NOT_EQUAL);
                     }
                 }
-                dictionary.Add("CODE", dictionary2);
+                filter.Add("CODE", codeFilter);
                 // 475 is the accrual-type handbook. The current CDVO is preselected.
-                Dictionary<string, object> record = HandBookEdit.GetRecord(475, id, null, dictionary);
+                Dictionary<string, object> record = HandBookEdit.GetRecord(475, id, null, filter);
                 if (record.Count > 1)
                 {
                     isRecalcBoard = true;

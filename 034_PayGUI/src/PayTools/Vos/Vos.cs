@@ -497,26 +497,26 @@ namespace PayGUI.PayTools.Vos
 			FillDefaultVoCombo(code);
 			SetGridColor();
 			SetDetail();
-			int num = 0;
-			int num2 = -1;
+			int position = 0;
+			int groupIndex = -1;
 			// Finds the position of the item's Tag among the Group keys. If the Tag matches no
 			// key, the method returns before any explorer bar group is changed.
 			foreach (KeyValuePair<string, string> item in Group)
 			{
 				if (item.Key == code)
 				{
-					num2 = num;
+					groupIndex = position;
 					break;
 				}
-				num++;
+				position++;
 			}
-			if (num2 == -1)
+			if (groupIndex == -1)
 			{
 				return;
 			}
 			// When the matched group already has an active item, selection and active item are
 			// cleared in every other group, so only one list shows a selection.
-			if (((UltraListView)uebCategory.Groups[num2].Container.Controls[0]).ActiveItem != null)
+			if (((UltraListView)uebCategory.Groups[groupIndex].Container.Controls[0]).ActiveItem != null)
 			{
 				UltraExplorerBarGroupsCollection.UltraExplorerBarGroupEnumerator enumerator = uebCategory.Groups.GetEnumerator();
 				try
@@ -536,7 +536,7 @@ namespace PayGUI.PayTools.Vos
 					(enumerator as System.IDisposable)?.Dispose();
 				}
 			}
-			uebCategory.ActiveGroup = uebCategory.Groups[num2];
+			uebCategory.ActiveGroup = uebCategory.Groups[groupIndex];
 		}
 
 		/// <summary>
