@@ -25,7 +25,7 @@ namespace ZvitClientInterface
 
         public bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams)
         {
-            bool flag1;
+            bool handled;
             UltraGrid control = drawParams.Element.Control as UltraGrid;
             // The colour comes only from an explicitly set BackColor on the active appearance.
             // Without one, nothing is repainted.
@@ -103,13 +103,13 @@ namespace ZvitClientInterface
             // false, so default drawing continues after the colour change.
             if ((this._Filter != null) && ((this._Filter.GetPhasesToFilter(ref drawParams) & drawPhase) != DrawPhase.None))
             {
-                flag1 = this._Filter.DrawElement(drawPhase, ref drawParams);
+                handled = this._Filter.DrawElement(drawPhase, ref drawParams);
             }
             else
             {
-                flag1 = false;
+                handled = false;
             }
-            return flag1;
+            return handled;
         }
 
         public DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams)
