@@ -621,12 +621,12 @@ namespace EvreTix.Nakl
                 DocNaklRstParam docNaklRstParam = new DocNaklRstParam();
                 docNaklRstParam.IDOrg = Globals.CurrentFirm;
                 docNaklRstParam.PortionRNN = this.FDocNaklRst.CurPortion;
-                int num = (int)Math.Ceiling((decimal)line / (decimal)docNaklRstParam.FetchRowCount);
-                this.uCEditorPages.SelectedIndex = num - 1;
-                int num2 = line - (num - 1) * docNaklRstParam.FetchRowCount;
-                if (this.uGrid.Rows.Count > 0 && this.uGrid.Rows.Count >= num2 && num2 > 0)
+                int page = (int)Math.Ceiling((decimal)line / (decimal)docNaklRstParam.FetchRowCount);
+                this.uCEditorPages.SelectedIndex = page - 1;
+                int rowOnPage = line - (page - 1) * docNaklRstParam.FetchRowCount;
+                if (this.uGrid.Rows.Count > 0 && this.uGrid.Rows.Count >= rowOnPage && rowOnPage > 0)
                 {
-                    this.uGrid.ActiveRow = this.uGrid.Rows[num2 - 1];
+                    this.uGrid.ActiveRow = this.uGrid.Rows[rowOnPage - 1];
                     this.uGrid.Selected.Rows.Clear();
                     this.uGrid.Selected.Rows.Add(this.uGrid.ActiveRow);
                 }

@@ -277,7 +277,7 @@ namespace EvreTix.Nakl
         // left on screen.
         if (!ZvitClientInterface.Client.Globals.ModernView)
           this.panelOper.Visible = false;
-        int num1 = 0;
+        int warningCnt = 0;
         if (((DataTable)this._DocNaklRst.DS.FJ1201501_MAIN).Rows.Count > 0)
         {
           object waitControl = (object)null;
@@ -297,7 +297,7 @@ namespace EvreTix.Nakl
             waitControl = (object)ZvitClientInterface.Client.Globals.MainWindow.ShowWait(ZvitShared.Resource.NaklResource.Waiting);
             (waitControl as UserControl).Refresh();
             if (this._DocNaklRst != null)
-              flag = this._DocNaklRst.CheckError(ref checkErrors, false, out num1);
+              flag = this._DocNaklRst.CheckError(ref checkErrors, false, out warningCnt);
           }
           finally
           {
@@ -330,9 +330,9 @@ namespace EvreTix.Nakl
               ZvitClientInterface.Client.Globals.MainWindow.RefreshView(true);
               CustomRefreshView(true);
               IReps objectTypeRecord = MELVILIA.Config.MELVILIAEnvironment.GetObject<IReps>();
-              // Status is dsSupportOK when every returned row is counted in num1. If any row falls
+              // Status is dsSupportOK when every returned row is counted in warningCnt. If any row falls
               // outside that count, status is dsWithError. The status is then stored for the card.
-              if (checkErrors.Rows.Count == num1)
+              if (checkErrors.Rows.Count == warningCnt)
                 this._DocNaklRst.DocumentStatus = DocStatus.dsSupportOK;
               else
                 this._DocNaklRst.DocumentStatus = DocStatus.dsWithError;

@@ -675,9 +675,9 @@ namespace EvreTix.Adm.Cert
       rtfDocCrtParam.CrtUserId = Globals.UserID;
       rtfDocCrtParam.GlobalEdrpou = "311111113";
       rtfDocCrtParam._RtfDocPart = RTFDocPart.Document;
-      long num2 = MELVILIAEnvironment.GetObject<IRTFs>().CreateRTFDocument(rtfDocCrtParam, true);
-      if (num2 > 0L)
-        this.OpenDocView(num2, true);
+      long rtfCardCode = MELVILIAEnvironment.GetObject<IRTFs>().CreateRTFDocument(rtfDocCrtParam, true);
+      if (rtfCardCode > 0L)
+        this.OpenDocView(rtfCardCode, true);
       this.UpdateButtons();
     }
 
