@@ -72,7 +72,7 @@ namespace ZvitShared.Mechanics
       Mailer.SendBlockResultList sendBlockResultList = new Mailer.SendBlockResultList();
       this._SendContext.formcode = 0L;
       this._SendContext.CardCode = par.SendBlockMultisided?.FirstOrDefault<Mailer.SendBlockRecipient>()?.CardCode ?? 0L;
-      string partnerEmail = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
+      string senderEmail = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
       ADDRBOOKRow Faddr = null;
       ADDRBOOKDataTable mailRpts = new ADDRBOOKDataTable();
       EnumerableRowCollection<ADDRBOOKRow> source = ((TypedTableBase<ADDRBOOKRow>) mailRpts).AsEnumerable();
@@ -135,7 +135,7 @@ namespace ZvitShared.Mechanics
               long valueOrDefault = addrBookId.GetValueOrDefault();
               return code == valueOrDefault & addrBookId.HasValue;
             })).FirstOrDefault<ADDRBOOKRow>();
-            ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, partnerEmail, sendBlockRecipient.EDRPOU, sendBlockRecipient.Dept, Faddr.IsRCVEMAILNull() ? string.Empty : Faddr.RCVEMAIL, Faddr.IsRCVNAMENull() ? string.Empty : Faddr.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, sendBlockRecipient.SendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
+            ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, senderEmail, sendBlockRecipient.EDRPOU, sendBlockRecipient.Dept, Faddr.IsRCVEMAILNull() ? string.Empty : Faddr.RCVEMAIL, Faddr.IsRCVNAMENull() ? string.Empty : Faddr.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, sendBlockRecipient.SendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
             string messageErrorMessage;
             ZvitInterface.ExchangeMsgWay msgWay;
             Mailer.SendResult resultForSendBlock = this.SendBlock(this._SendContext, mail, ref specOpUse, sendBlockRecipient.CharCode, header, sendBlockRecipient.FileName, sendBlockRecipient.AnswerID, sendBlockRecipient.CardCode, Faddr, sendBlockRecipient.EDRPOU, sendBlockRecipient.Dept, certsByAnswerId[sendBlockRecipient.AnswerID], sendBlockRecipient.Block, true, par.IsFinalAnsw, out messageErrorMessage, out msgWay, (Mailer.SendRecipient) null, (ZFormPart) (-1), (ISendRecipient) sendBlockRecipient, true, sendBlockRecipient.SpecOpFilename, (FolderExportCounters) null, sendBlockRecipient.SendMessageAgain, sendBlockRecipient.UsePostamt, sendBlockRecipient.GovFileName, true);
@@ -337,7 +337,7 @@ namespace ZvitShared.Mechanics
             lastIsPostamt = new bool?(sendBlockRecipient.UsePostamt);
             if (sendBlockRecipient.AddrBookId.HasValue)
               lastAddrRow = sendBlockRecipient.AddrBookId.Value;
-            string partnerEmail = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
+            string senderEmail = this._SendContext.MailSettings == null ? string.Empty : this._SendContext.MailSettings.EMAIL;
             if (par.AddrType == MailAddrType.eaMail)
             {
               if (addrRow.IsUSESPECOPNull() || addrRow.USESPECOP == 0)
@@ -354,7 +354,7 @@ namespace ZvitShared.Mechanics
               rcvEdrpou = lastEdrpou;
               recRCVDEPT = lastDept;
             }
-            ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, partnerEmail, rcvEdrpou, recRCVDEPT, addrRow == null || addrRow.IsRCVEMAILNull() ? string.Empty : addrRow.RCVEMAIL, addrRow == null || addrRow.IsRCVNAMENull() ? string.Empty : addrRow.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, docSendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
+            ZvitInterface.Mail.MailHeader header = this.MakeHeaderForSend(this._SendContext, sendBlockRecipient.CardCode, -1, sendBlockRecipient.FileName, senderEmail, rcvEdrpou, recRCVDEPT, addrRow == null || addrRow.IsRCVEMAILNull() ? string.Empty : addrRow.RCVEMAIL, addrRow == null || addrRow.IsRCVNAMENull() ? string.Empty : addrRow.RCVNAME, sendBlockRecipient.KvtNum, par.AddHdr, docSendStt, sendBlockRecipient.GovFileName, sendBlockRecipient.OrigPartnerFileName, sendBlockRecipient);
             if (sendBlockRecipient.DocVer > -1L)
               header.Add(MailHeader.HeaderKeys.yearend, sendBlockRecipient.DocVer.ToString());
             if (sendBlockRecipient.RouteStage.HasValue)
@@ -421,16 +421,16 @@ namespace ZvitShared.Mechanics
           foreach (KeyValuePair<string, Mailer.SendResult> keyValuePair in this.SendRTFDocumentsMultisided(par))
             sendBlockResultList[keyValuePair.Key] = keyValuePair.Value;
         }
-        int okCount = 0;
+        int sendNoCount = 0;
         foreach (string key in ((Dictionary<string, Mailer.SendResult>) sendBlockResultList).Keys)
         {
           // Counts entries whose result is the enum value 0. The success box appears only when
           // every file has that result, at least one plain recipient exists and it is not document
           // flow.
           if ((int) sendBlockResultList[key] == 0)
-            ++okCount;
+            ++sendNoCount;
         }
-        if (!sendFailed && sendBlockResultList.Count == okCount && (!par.HideMsgBoxes && par.SendBlockRecipients.Count > 0))
+        if (!sendFailed && sendBlockResultList.Count == sendNoCount && (!par.HideMsgBoxes && par.SendBlockRecipients.Count > 0))
         {
           long cardCode = par.SendBlockRecipients[0].CardCode;
           CARDFULLDataTable cardByCardId = ObjHelper.GetReps.GetCardByCardId(cardCode, false);
