@@ -109,6 +109,26 @@ namespace Tests.PayPublishedObjects
             Assert.Equal("7", row["NUM"]);
         }
 
+        /// <summary>A hand book's rows read by the value of a text column, a name with an apostrophe, as it is.</summary>
+        [Fact]
+        public void AHandBooksRowsAreReadByAName()
+        {
+            const long firm = 920000064;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPHBPOST WHERE FIRM = @f", "f", firm);
+                db.Execute(con, "INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (@f, '1', 'Обв''язувальник')", "f", firm);
+                db.Execute(con, "INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (@f, '2', 'Бухгалтер')", "f", firm);
+            }
+
+            DataTable rows = MELVILIAEnvironment.GetObject<IZrpInit>().GetHB("ZRPHBPOST", new List<string> { "NUM" },
+                new Dictionary<string, string> { { "FIRM", firm.ToString() }, { "NAME", "Обв'язувальник" } });
+
+            Assert.Equal("1", Assert.Single(rows.Rows.Cast<DataRow>())["NUM"]);
+        }
+
         /// <summary>As the account's editor saves an edited row of the person's coefficients (LicSchetEdit.UpdIndPrices: the
         /// column DT_BEG, the row named by its CODE): only that row changes.</summary>
         [Fact]

@@ -282,18 +282,19 @@ namespace PayPublishedObjects.Server
 
 			for ( int i = 0; i < pColumn.Count; i++ )
 			{
+				string column = pColumn[i] == "*" ? "*" : Name( pColumn[i] );
 				if ( i == 0 )
 				{
-					Columns = pColumn[i];
+					Columns = column;
 					continue;
 				}
 
-				Columns = Columns + ", " + pColumn[i];
+				Columns = Columns + ", " + column;
 			}
 
 			foreach ( var pair in pFilter )
 			{
-				Filter = Filter + " AND " + pair.Key + " = " + pair.Value;
+				Filter = Filter + " AND " + Name( pair.Key ) + " = :" + pair.Key;
 			}
 			
 			string SqlStr = string.Empty;
@@ -302,10 +303,11 @@ namespace PayPublishedObjects.Server
 			using ( DbConnection Conn = DB.NewConnect() )
 			using ( DbCommand Comm = DB.Instance.GetCommand( Conn ) )
 			{
-				SqlStr = @"SELECT " + Columns + @" FROM " + pName + @" WHERE 1=1 " + Filter;
+				SqlStr = @"SELECT " + Columns + @" FROM " + Name( pName ) + @" WHERE 1=1 " + Filter;
 				
 				SqlText.Append(SqlStr);
 				Comm.CommandText = SqlText.ToString();
+				AddValues( Comm, pName, pFilter );
 
 				using ( DbDataReader reader = Comm.ExecuteReader() )
 				{
@@ -765,6 +767,33 @@ namespace PayPublishedObjects.Server
 				}
 			}
 #pragma warning restore CA1305 // Укажите IFormatProvider
+		}
+
+		/// <summary>
+		/// Имя таблицы или колонки, если оно простое (латинские буквы, цифры, '_'); иное не принимается
+		/// </summary>
+		private static string Name(string name)
+		{
+			if ( name == null || !System.Text.RegularExpressions.Regex.IsMatch( name, @"\A[A-Za-z_][A-Za-z0-9_]*\z" ) )
+				throw new ArgumentException( "Not a plain table or column name: " + name );
+
+			return name;
+		}
+
+		/// <summary>
+		/// Значения пар - параметры команды с именами колонок, в типе колонки таблицы; "NULL" в нестроковой колонке - пустое значение
+		/// </summary>
+		private static void AddValues(DbCommand Comm, string table, Dictionary<string, string> values)
+		{
+			if ( values.Count == 0 ) return;
+
+			DataTable shema = DB.Instance.FillShema( Comm.Connection, table );
+			foreach ( var pair in values )
+			{
+				Type type = shema.Columns[pair.Key].DataType;
+				DB.AddParamValue( Comm, pair.Key, type != typeof(string) && pair.Value.ToUpper() == "NULL" ? DBNull.Value
+					: Convert.ChangeType( pair.Value, type, CultureInfo.InvariantCulture ) );
+			}
 		}
 	}
 }
