@@ -129,6 +129,26 @@ namespace Tests.PayPublishedObjects
             Assert.Equal("1", Assert.Single(rows.Rows.Cast<DataRow>())["NUM"]);
         }
 
+        /// <summary>A hand book's row deleted by the value of a text column, a name with an apostrophe, as it is: the other row stays.</summary>
+        [Fact]
+        public void AHandBooksRowIsDeletedByAName()
+        {
+            const long firm = 920000065;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPHBPOST WHERE FIRM = @f", "f", firm);
+                db.Execute(con, "INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (@f, '1', 'Обв''язувальник')", "f", firm);
+                db.Execute(con, "INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (@f, '2', 'Бухгалтер')", "f", firm);
+            }
+
+            MELVILIAEnvironment.GetObject<IZrpInit>().DeleteHB("ZRPHBPOST", new Dictionary<string, string> { { "FIRM", firm.ToString() }, { "NAME", "Обв'язувальник" } });
+
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("2/1", db.ExecuteScalar(con, "SELECT MIN(NUM) || '/' || COUNT(*) FROM ZRPHBPOST WHERE FIRM = @f", "f", firm));
+        }
+
         /// <summary>As the account's editor saves an edited row of the person's coefficients (LicSchetEdit.UpdIndPrices: the
         /// column DT_BEG, the row named by its CODE): only that row changes.</summary>
         [Fact]

@@ -389,13 +389,14 @@ namespace PayPublishedObjects.Server
 
 			foreach ( var pair in pFilter )
 			{
-				Filter = Filter + " AND " + pair.Key + " = " + pair.Value;
+				Filter = Filter + " AND " + Name( pair.Key ) + " = :" + pair.Key;
 			}
 			
 			using ( DbConnection Conn = DB.NewConnect() )
 			using ( DbCommand Comm = DB.Instance.GetCommand( Conn ) )
 			{
-				Comm.CommandText = @"DELETE FROM " + pName + @" WHERE 1=1 " + Filter;
+				Comm.CommandText = @"DELETE FROM " + Name( pName ) + @" WHERE 1=1 " + Filter;
+				AddValues( Comm, pName, pFilter );
 				
 				Comm.ExecuteNonQuery();
 			}
