@@ -98,7 +98,7 @@ namespace Tests.PayPublishedObjects
             IZrpInit init = MELVILIAEnvironment.GetObject<IZrpInit>();
             var ofFirm = new Dictionary<string, string> { { "FIRM", firm } };
             init.DeleteHB("ZRPHBPOST", ofFirm);
-            var byName = new Dictionary<string, string> { { "FIRM", firm }, { "NAME", "'Бухгалтер'" } };
+            var byName = new Dictionary<string, string> { { "FIRM", firm }, { "NAME", "Бухгалтер" } };
             Assert.False(init.ExistValue("ZRPHBPOST", byName));
 
             init.InsertHB("ZRPHBPOST", new Dictionary<string, string> { { "CODE", "NULL" }, { "FIRM", firm }, { "NUM", "'7'" }, { "NAME", "'Бухгалтер'" } });
@@ -147,6 +147,22 @@ namespace Tests.PayPublishedObjects
 
             using (DbConnection con = db.NewConnect())
                 Assert.Equal("2/1", db.ExecuteScalar(con, "SELECT MIN(NUM) || '/' || COUNT(*) FROM ZRPHBPOST WHERE FIRM = @f", "f", firm));
+        }
+
+        /// <summary>As the wizard asks before it enters a position: the firm's book holds the name with an apostrophe, as it is.</summary>
+        [Fact]
+        public void AHandBookHoldsANameWithAnApostrophe()
+        {
+            const long firm = 920000066;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPHBPOST WHERE FIRM = @f", "f", firm);
+                db.Execute(con, "INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (@f, '1', 'Обв''язувальник')", "f", firm);
+            }
+
+            Assert.True(MELVILIAEnvironment.GetObject<IZrpInit>().ExistValue("ZRPHBPOST", new Dictionary<string, string> { { "FIRM", firm.ToString() }, { "NAME", "Обв'язувальник" } }));
         }
 
         /// <summary>As the account's editor saves an edited row of the person's coefficients (LicSchetEdit.UpdIndPrices: the

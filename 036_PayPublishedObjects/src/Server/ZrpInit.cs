@@ -410,15 +410,16 @@ namespace PayPublishedObjects.Server
 
 			foreach ( var pair in pFilter )
 			{
-				Filter = Filter + " AND " + pair.Key + " = " + pair.Value;
+				Filter = Filter + " AND " + Name( pair.Key ) + " = :" + pair.Key;
 			}
 
 			using (DbConnection Conn = DB.NewConnect())
 			{
 				using (DbCommand Comm = DB.Instance.GetCommand(Conn))
 				{
-					Comm.CommandText = "SELECT count(*) FROM " + table +
+					Comm.CommandText = "SELECT count(*) FROM " + Name(table) +
 						" WHERE 1=1 " + Filter;
+					AddValues(Comm, table, pFilter);
 					
 					object obj = Comm.ExecuteScalar();
 

@@ -260,7 +260,7 @@ namespace PayGUI.Wizards.Init
                                     {
                                         where.Clear();
                                         where.Add("IDORG", ZvitClientInterface.Client.Globals.CurrentFirm.ToString());
-                                        where.Add("NAME", "'" + name.Replace('\'','`') + "'");
+                                        where.Add("NAME", name.Replace('\'','`'));
 
                                         // A department whose name already exists for the firm is
                                         // skipped, so running this again adds no duplicates.
@@ -316,7 +316,7 @@ namespace PayGUI.Wizards.Init
                                     {
                                         where.Clear();
                                         where.Add("FIRM", ZvitClientInterface.Client.Globals.CurrentFirm.ToString());
-                                        where.Add("NAME", "'" + name.Replace('\'','`') + "'");
+                                        where.Add("NAME", name.Replace('\'','`'));
                                         // Posts are deduplicated by name in the same way as
                                         // departments.
                                         if (!zrp.ExistValue(tab_post, where))
