@@ -101,7 +101,7 @@ namespace Tests.PayPublishedObjects
             var byName = new Dictionary<string, string> { { "FIRM", firm }, { "NAME", "Бухгалтер" } };
             Assert.False(init.ExistValue("ZRPHBPOST", byName));
 
-            init.InsertHB("ZRPHBPOST", new Dictionary<string, string> { { "CODE", "NULL" }, { "FIRM", firm }, { "NUM", "'7'" }, { "NAME", "'Бухгалтер'" } });
+            init.InsertHB("ZRPHBPOST", new Dictionary<string, string> { { "CODE", "NULL" }, { "FIRM", firm }, { "NUM", "7" }, { "NAME", "Бухгалтер" } });
 
             Assert.True(init.ExistValue("ZRPHBPOST", byName));
             DataRow row = Assert.Single(init.GetHB("ZRPHBPOST", new List<string> { "CODE", "NUM" }, ofFirm).Rows.Cast<DataRow>());
@@ -163,6 +163,22 @@ namespace Tests.PayPublishedObjects
             }
 
             Assert.True(MELVILIAEnvironment.GetObject<IZrpInit>().ExistValue("ZRPHBPOST", new Dictionary<string, string> { { "FIRM", firm.ToString() }, { "NAME", "Обв'язувальник" } }));
+        }
+
+        /// <summary>As the wizard enters a position its template names: the name with an apostrophe is written as it is.</summary>
+        [Fact]
+        public void APositionNamedWithAnApostropheIsEnteredAsItIs()
+        {
+            const long firm = 920000067;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM ZRPHBPOST WHERE FIRM = @f", "f", firm);
+
+            MELVILIAEnvironment.GetObject<IZrpInit>().InsertHB("ZRPHBPOST", new Dictionary<string, string> { { "CODE", "NULL" }, { "FIRM", firm.ToString() }, { "NUM", "1" }, { "NAME", "Обв'язувальник" } });
+
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("Обв'язувальник", db.ExecuteScalar(con, "SELECT NAME FROM ZRPHBPOST WHERE FIRM = @f AND NUM = '1'", "f", firm));
         }
 
         /// <summary>As the account's editor saves an edited row of the person's coefficients (LicSchetEdit.UpdIndPrices: the

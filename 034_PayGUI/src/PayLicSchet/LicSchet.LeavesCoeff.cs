@@ -340,13 +340,13 @@ namespace PayGUI.PayLicSchet
         {
             var zrpInit = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IZrpInit)) as IZrpInit;
 
-            // The date is sent quoted as dd.MM.yy. The decimal comma of the current culture is
+            // The date is sent as yyyy-MM-dd. The decimal comma of the current culture is
             // replaced with a dot. CODE is passed as NULL so the store assigns it.
             var fieldsDict = new Dictionary<string, string>
             {
                 { "CODE", "NULL" },
                 { "IDPERS", idpers.ToString() },
-                { "DT_BEG", "'" + dt_beg.ToString("dd.MM.yy") + "'" },
+                { "DT_BEG", dt_beg.ToString("yyyy-MM-dd") },
                 { "RSUM", koeff.ToString().Replace(",", ".") },
                 { "HAND", hand.ToString() },
             };

@@ -444,19 +444,20 @@ namespace PayPublishedObjects.Server
 				
 				if ( string.IsNullOrEmpty( tableColumns ) )
 				{
-					tableColumns = pair.Key;
-					values = pair.Value;
+					tableColumns = Name( pair.Key );
+					values = ":" + pair.Key;
 					continue;
 				}
 
-				tableColumns = tableColumns + ", " + pair.Key;
-				values = values + ", " + pair.Value;
+				tableColumns = tableColumns + ", " + Name( pair.Key );
+				values = values + ", :" + pair.Key;
 			}
 			
 			using ( DbConnection Conn = DB.NewConnect() )
 			using ( DbCommand Comm = DB.Instance.GetCommand( Conn ) )
 			{
-				Comm.CommandText = "INSERT INTO " + table + "(" + tableColumns + ") VALUES (" + values + ")";
+				Comm.CommandText = "INSERT INTO " + Name( table ) + "(" + tableColumns + ") VALUES (" + values + ")";
+				AddValues( Comm, table, columns );
 
 				Comm.ExecuteNonQuery();
 			}

@@ -284,8 +284,8 @@ namespace PayGUI.Wizards.Init
 
                                             where.Clear();
                                             where.Add("IDORG", ZvitClientInterface.Client.Globals.CurrentFirm.ToString());
-                                            where.Add("NUM", "'" + num.Replace('\'','`') + "'");
-                                            where.Add("NAME", "'" + name.Replace('\'','`') + "'");
+                                            where.Add("NUM", num.Replace('\'','`'));
+                                            where.Add("NAME", name.Replace('\'','`'));
                                             where.Add("SCHET", code_schet);
                                             zrp.InsertHB(tab_branch, where);
                                         }
@@ -323,8 +323,8 @@ namespace PayGUI.Wizards.Init
                                         {
                                             where.Clear();
                                             where.Add("FIRM", ZvitClientInterface.Client.Globals.CurrentFirm.ToString());
-                                            where.Add("NUM", "'" + num.Replace('\'','`') + "'");
-                                            where.Add("NAME", "'" + name.Replace('\'','`') + "'");
+                                            where.Add("NUM", num.Replace('\'','`'));
+                                            where.Add("NAME", name.Replace('\'','`'));
                                             zrp.InsertHB(tab_post, where);
                                         }
                                     }
