@@ -181,6 +181,27 @@ namespace Tests.PayPublishedObjects
                 Assert.Equal("Обв'язувальник", db.ExecuteScalar(con, "SELECT NAME FROM ZRPHBPOST WHERE FIRM = @f AND NUM = '1'", "f", firm));
         }
 
+        /// <summary>As the coefficients' window saves an edited row of the person's raised salary (LicSchet.UpdateMidleCoeff): the
+        /// coefficient, the month and the hand mark of the row of its code.</summary>
+        [Fact]
+        public void AnEditedCoefficientIsWrittenToTheRowOfItsCode()
+        {
+            const long person = 920000068;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            object code;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPMIDDLEZPCOEFF WHERE IDPERS = @p", "p", person);
+                code = db.ExecuteScalar(con, "INSERT INTO ZRPMIDDLEZPCOEFF (IDPERS, DT_BEG, RSUM, HAND) VALUES (@p, '2026-01-01', 1, 0) RETURNING CODE", "p", person);
+            }
+
+            MELVILIAEnvironment.GetObject<IZrpInit>().UpdRec("ZRPMIDDLEZPCOEFF", code.ToString(), new Dictionary<string, string> { { "RSUM", "1.5" }, { "HAND", "1" }, { "DT_BEG", "2026-03-01" } });
+
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal("2026-03-01 1.5 1", db.ExecuteScalar(con, "SELECT TO_CHAR(DT_BEG, 'YYYY-MM-DD') || ' ' || RSUM || ' ' || HAND FROM ZRPMIDDLEZPCOEFF WHERE CODE = @c", "c", code));
+        }
+
         /// <summary>As the account's editor saves an edited row of the person's coefficients (LicSchetEdit.UpdIndPrices: the
         /// column DT_BEG, the row named by its CODE): only that row changes.</summary>
         [Fact]

@@ -371,7 +371,7 @@ namespace PayGUI.PayLicSchet
             {
                 { "RSUM", koeff.ToString().Replace(",", ".") },
                 { "HAND", hand.ToString() },
-                { "DT_BEG", "'" + dt_beg.ToString("dd.MM.yy") + "'" },
+                { "DT_BEG", dt_beg.ToString("yyyy-MM-dd") },
             };
             zrpInit.UpdRec("ZRPMIDDLEZPCOEFF", code, fieldsDict);
         }

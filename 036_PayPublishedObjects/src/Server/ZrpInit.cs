@@ -669,7 +669,7 @@ namespace PayPublishedObjects.Server
 		public void UpdRec(string table, string code, Dictionary<string, string> condition)
 		{
 			StringBuilder SqlText = new StringBuilder();
-			SqlText.Append("UPDATE " + table + " SET ");
+			SqlText.Append("UPDATE " + Name(table) + " SET ");
 			using (DbConnection Conn = DB.NewConnect())
 			{
 				using (DbCommand Comm = DB.Instance.GetCommand(Conn))
@@ -684,11 +684,13 @@ namespace PayPublishedObjects.Server
 
 						i++;
 
-						SqlText.Append(pair.Key + " = " + pair.Value);
+						SqlText.Append(Name(pair.Key) + " = :" + pair.Key);
 					}
 
-					SqlText.Append(" WHERE CODE = " + code);
+					SqlText.Append(" WHERE CODE = :RECCODE");
 					Comm.CommandText = SqlText.ToString();
+					AddValues(Comm, table, condition);
+					DB.AddParam(Comm, "RECCODE", DbType.Int64).Value = Convert.ToInt64(code, CultureInfo.InvariantCulture);
 
 					Comm.ExecuteNonQuery();
 				}
