@@ -262,7 +262,8 @@ namespace PayPublishedObjects.Server
 							break;
 
 						default:
-							Comm.CommandText = @"UPDATE ZRPPARAMS SET " + column + "=" + param + " WHERE FIRM = :FIRM";
+							Comm.CommandText = @"UPDATE ZRPPARAMS SET " + Name(column) + "= CAST(:NEWPARAM AS NUMERIC(18,4)) WHERE FIRM = :FIRM";
+							DB.AddParam(Comm, "NEWPARAM", DbType.Decimal).Value = decimal.Parse(param, NumberStyles.Float, CultureInfo.InvariantCulture);
 							break;
 					}
 
