@@ -328,7 +328,7 @@ namespace PayPublishedObjects.Server
 			using ( DbConnection Conn = DB.NewConnect() )
 			using ( DbCommand Comm = DB.Instance.GetCommand( Conn ) )
 			{
-				string SqlStr = @"SELECT COUNT(CODE) as COUNTCODE  FROM " + pName + @" WHERE FIRM = " + firm;
+				string SqlStr = @"SELECT COUNT(CODE) as COUNTCODE  FROM " + Name( pName ) + @" WHERE FIRM = " + firm;
 				SqlText.Append(SqlStr);
 				Comm.CommandText = SqlText.ToString();
 
@@ -350,7 +350,7 @@ namespace PayPublishedObjects.Server
 			using ( DbConnection Conn = DB.NewConnect() )
 			using ( DbCommand Comm = DB.Instance.GetCommand( Conn ) )
 			{
-				string SqlStr = "SET GENERATOR GEN_" + pName + "_ID TO " + value;
+				string SqlStr = "SET GENERATOR GEN_" + Name( pName ) + "_ID TO " + value;
 				SqlText.Append(SqlStr);
 				Comm.CommandText = SqlText.ToString();
 
@@ -370,7 +370,7 @@ namespace PayPublishedObjects.Server
 			using ( DbConnection Conn = DB.NewConnect() )
 			using ( DbCommand Comm = DB.Instance.GetCommand( Conn ) )
 			{
-				string SqlStr = @"SELECT * FROM " + pName + @" WHERE DT_BEG <>:DT_BEG AND FIRM = 0";
+				string SqlStr = @"SELECT * FROM " + Name( pName ) + @" WHERE DT_BEG <>:DT_BEG AND FIRM = 0";
 				SqlText.Append(SqlStr);
 				Comm.CommandText = SqlText.ToString();
 				DB.AddParam(Comm, "DT_BEG", DbType.DateTime).Value = date;
@@ -518,7 +518,7 @@ namespace PayPublishedObjects.Server
 					vals += ", ";
 				}
 				
-				cols += col.ColumnName;
+				cols += Name( col.ColumnName );
 				vals += val;
 			}
 
@@ -528,7 +528,7 @@ namespace PayPublishedObjects.Server
 			{
 				using (DbCommand Comm = DB.Instance.GetCommand(Conn))
 				{
-					Comm.CommandText = "INSERT INTO " + row.Table.TableName +
+					Comm.CommandText = "INSERT INTO " + Name( row.Table.TableName ) +
 						"(" + cols + ") VALUES (" + vals + ")";
 					if (getID)
 					{
@@ -643,11 +643,11 @@ namespace PayPublishedObjects.Server
 
 					if ( isCopy && !String.IsNullOrEmpty(vals) ) vals += ", ";
 				
-					if ( isCopy ) vals += col.ColumnName + "=" + val;
+					if ( isCopy ) vals += Name( col.ColumnName ) + "=" + val;
 
 					if (!String.IsNullOrEmpty(cols))
 					{
-						setString += " AND " + col.ColumnName + "=" + cols;
+						setString += " AND " + Name( col.ColumnName ) + "=" + cols;
 					}
 				}
 			}
@@ -659,7 +659,7 @@ namespace PayPublishedObjects.Server
 			{
 				using (DbCommand Comm = DB.Instance.GetCommand(Conn))
 				{
-					Comm.CommandText = "UPDATE " + row.Table.TableName +
+					Comm.CommandText = "UPDATE " + Name( row.Table.TableName ) +
 						" SET " + vals + " WHERE 1=1 " + setString;
 
 					Comm.ExecuteNonQuery();
@@ -731,7 +731,7 @@ namespace PayPublishedObjects.Server
 
 								if ( string.IsNullOrEmpty( value ) ) break;
 
-								setString = setString + " AND " + col.ColumnName + "=" + value;
+								setString = setString + " AND " + Name( col.ColumnName ) + "=" + value;
 
 								break;
 							}
@@ -746,7 +746,7 @@ namespace PayPublishedObjects.Server
 			{
 				using (DbCommand Comm = DB.Instance.GetCommand(Conn))
 				{
-					Comm.CommandText = "DELETE FROM " + tab.TableName + " WHERE 1=1" + setString;
+					Comm.CommandText = "DELETE FROM " + Name( tab.TableName ) + " WHERE 1=1" + setString;
 
 					Comm.ExecuteNonQuery();
 				}
@@ -766,8 +766,8 @@ namespace PayPublishedObjects.Server
 			{
 				using (DbCommand Comm = DB.Instance.GetCommand(Conn))
 				{
-					Comm.CommandText = "delete from " + tab +
-						" where " + col + " in (select CODE from PHYSPERSONS where IDORG = :FIRM)";
+					Comm.CommandText = "delete from " + Name(tab) +
+						" where " + Name(col) + " in (select CODE from PHYSPERSONS where IDORG = :FIRM)";
 					DB.AddParam(Comm, "FIRM", DbType.Int64).Value = firm;
 					Comm.ExecuteNonQuery();
 				}
