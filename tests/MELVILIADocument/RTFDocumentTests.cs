@@ -155,5 +155,14 @@ namespace Tests.MELVILIADocument
             Assert.Equal("second", table.Rows[1]["NAME"]);
             Assert.Equal("new", table.Rows[2]["NAME"]);
         }
+
+        /// <summary>The underline token of a template's cell format underlines and leaves italic unset.</summary>
+        [Fact]
+        public void UnderlineTokenUnderlines()
+        {
+            var format = MELVILIA.DocEngine.FormatParser.ParseXMLPropFormat("u");
+            Assert.True(format.FontUnderline);
+            Assert.Null(format.FontItalic);
+        }
     }
 }

@@ -112,15 +112,15 @@ namespace MELVILIA.DocEngine
                             ret.FontItalic = false;
                         }
                         break;
-                    // The "u" token writes FontItalic, exactly as "i" does; "u0" clears it.
+                    // The "u" token sets FontUnderline, as "i" does FontItalic; "u0" clears it.
                     case 'u':
                         if (item.Length == 1)
                         {
-                            ret.FontItalic = true;
+                            ret.FontUnderline = true;
                         }
                         else if (item.Length == 2 && item[1] == '0')
                         {
-                            ret.FontItalic = false;
+                            ret.FontUnderline = false;
                         }
                         break;
                     case 'f':
