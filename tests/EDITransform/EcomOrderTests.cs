@@ -53,5 +53,25 @@ namespace Tests.EDITransform
             Assert.Equal("Milk", positions.GetRow(1).GetValue("PRODUCT"));
             Assert.Equal(3.5, System.Convert.ToDouble(positions.GetRow(1).GetValue("QUANTITY")));
         }
+
+        /// <summary>A goods receipt advice writes each position's accepted quantity once.</summary>
+        [Fact]
+        public void ReceiptAdviceWritesTheAcceptedQuantityOnce()
+        {
+            RTFDocument doc = RTFDocumentTests.LoadedDocument();
+            IEDITransformSetDesc setDesc;
+            EDITransformFactory.GetTransformSetDesc(out setDesc);
+            EDITransformDoc advice = setDesc.GetProviderDoc("ECOM", "RECADV");
+            advice.Tables.Find(t => t.TableNum == 1).PropertyName = "POSITIONS";
+            advice.Fields.Find(f => f.XmlPath == "HEAD.PACKINGSEQUENCE.POSITION.ACCEPTEDQUANTITY").PropertyName = "QUANTITY";
+            doc.SetEDITransformDesc(new EDITransformDesc { ProviderDoc = new Dictionary<string, EDITransformDoc> { { "ECOM", advice } } });
+            doc.GetTable("POSITIONS").GetRow(0).SetValue("QUANTITY", 3.5);
+
+            IEDITransform transform;
+            EDITransformFactory.GetTransformDoc("ECOM", "RECADV", out transform);
+            var xml = new MemoryStream();
+            transform.ToXml(doc, xml);
+            Assert.Contains("<POSITION><ACCEPTEDQUANTITY>3.5</ACCEPTEDQUANTITY></POSITION>", Encoding.UTF8.GetString(xml.ToArray()));
+        }
     }
 }
