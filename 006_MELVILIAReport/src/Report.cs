@@ -1431,7 +1431,7 @@ namespace MELVILIA.Report
 			else if (IsGroupDetailsReport)
 			{
 				prListDataRow = null;
-				prListDataRow = ReportBuilder.BuildGroupDetailReport(this.Document, prShema, ref pageHeaderRows, ref pageFooterRows, this._RepKSRowHiden, this._RepKSFooterPageRow);
+				prListDataRow = ReportBuilder.BuildGroupDetailReport(this.Document, prShema, ref pageHeaderRows, ref pageFooterRows, this._RepKSRowHiden, ref this._RepKSFooterPageRow);
 			}
 			else
 			{

@@ -152,7 +152,7 @@ namespace MELVILIA.Report
             return ht;
         }
 
-        public static List<ReportDataRow> BuildGroupDetailReport( MELVILIA.Report.Document.IDocumentReport Document, ReportShema prShema, ref Dictionary<int, List<ReportDataRow>> pageHeaderRows, ref Dictionary<int, List<ReportDataRow>> pageFooterRows, bool _RepKSRowHiden, ReportDataRow _RepKSFooterPageRow )
+        public static List<ReportDataRow> BuildGroupDetailReport( MELVILIA.Report.Document.IDocumentReport Document, ReportShema prShema, ref Dictionary<int, List<ReportDataRow>> pageHeaderRows, ref Dictionary<int, List<ReportDataRow>> pageFooterRows, bool _RepKSRowHiden, ref ReportDataRow _RepKSFooterPageRow )
         {
             List<ReportDataRow> ht = new List<ReportDataRow>();
             int i_group_table_start = 0;

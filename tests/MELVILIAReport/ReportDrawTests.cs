@@ -98,6 +98,39 @@ namespace Tests.MELVILIAReport
             Assert.Contains(report.DataRow, r => r.RowTemplate.Table == "TAB1" && r.TableRowIndex == 1);
         }
 
+        /// <summary>A group-detail form two pages long, whose last row holds the register number field REP_KS.</summary>
+        [Fact]
+        public void GroupDetailFormRepeatsTheRegisterNumberRowOnEveryPage()
+        {
+            var design = new RTFDocument(true);
+            SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+            SetterVisualDocument.SetParam(design, "rtfreport", null);
+            var repKs = new PropertyXInfo { Description = "REP_KS" };
+            SetterPropertyInfo.SetParam(repKs, "name", "REP_KS");
+            SetterPropertyInfo.SetParam(repKs, "type", TypeProperty.typeText);
+            SetterClassInfo.AddPropertyInfo(design.Class, repKs);
+            design.InitNewDoc();
+            RTFDocument doc = RTFDocument.FromBinaryRTFString(design.ToBinaryString());
+            var shema = new ReportShema(new SizeF(5.83f, 8.27f));
+            for (int i = 0; i < 12; i++)
+            {
+                var row = new ReportRow { Table = "MAIN", Height = 1f };
+                ReportTextCell cell = i < 11 ? new ReportTextCell { Text = "Line" } : new ReportDBCell { Table = "MAIN", FieldName = "REP_KS", Digits = -1 };
+                cell.Width = 2f;
+                cell.Height = 1f;
+                cell.isPrinted = true;
+                cell.SetFontData("Arial", 0.2f, FontStyle.Regular, GraphicsUnit.Inch);
+                row.Add(cell);
+                shema.Add(row);
+            }
+            SetterVisualDocument.SetParam(doc, "report", shema);
+            doc.SetTableField("MAIN", 0, "REP_KS", "7");
+            var report = new Report(doc.Report) { DocCharCode = "S0400111", Document = doc };
+
+            Assert.True(report.AllPageCount > 1);
+            Assert.Contains(report.DataRow, r => r.pageFooter && r.Page == 1 && r.RowTemplate.Cells[0] is ReportDBCell);
+        }
+
         [Fact]
         public void AmountInWordsKeepsTheFullCurrencyNameAfterAShortOne()
         {
