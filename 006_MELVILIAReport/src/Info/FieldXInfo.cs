@@ -898,6 +898,7 @@ namespace MELVILIA.Report.Info
 
             // Check items are stored as "count" plus keys "item_0" to "item_{count-1}". Both
             // methods must keep the same scheme and key names.
+            _CheckItems = new List<CheckScriptItem>();
             int cnt = info.GetInt32("count");
             for (int i = 0; i < cnt; i++)
             {
