@@ -58,6 +58,39 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>A user's card opened for editing keeps the stored password when its box is left alone, and a password typed there is the one the user logs in with.</summary>
+        [Fact]
+        public void EditKeepsOrSetsThePasswordTheUserLogsInWith()
+        {
+            System.Transactions.Transaction.Current = null;
+            IManageUsersData users = new global::ZvitPublishedObjects.Server.ManageUsersData();
+            IUser login = new global::ZvitPublishedObjects.Server.User();
+            var table = new global::ZvitData.ManageUsersDS.IUserDataTable();
+            var row = table.NewIUserRow();
+            row.name = "test.pwd.buh";
+            row.fio = "Бухгалтер Олена";
+            row.passwd = "/3oxe091Pc5eoV7/G/lyS+WWSFE="; // "Pass1234" as the forms encode it
+            table.AddIUserRow(row);
+            users.AddUser(table);
+            long user = users.GetUserIdByUserLogin("test.pwd.buh"), id;
+            try
+            {
+                using (ServeAll(new ServedObjects(), users))
+                    foreach (string typed in new[] { null, "Pass5678" })
+                        using (var form = new FormEditUser { IsEdit = true, Rcd = user, UserId = user })
+                        {
+                            if (typed != null)
+                                form.Controls.Find("tbPwd", true).Single().Text = typed;
+                            typeof(FormEditUser).GetMethod("BtnAcceptClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                            Assert.True(login.CheckLogin("test.pwd.buh", typed ?? "Pass1234", out id));
+                        }
+            }
+            finally
+            {
+                users.DeleteUser(user);
+            }
+        }
+
         /// <summary>A user's copy given the login of a user that is there is refused: no second user of that login is added.</summary>
         [Fact]
         public void ACopyWithAnExistingLoginAddsNoSecondUser()

@@ -157,7 +157,7 @@ namespace EvreTix.Adm
 		}
 
 
-		private string EncodePassword(string pass, string salt)
+		internal static string EncodePassword(string pass, string salt)
         {
             byte[] bIn = System.Text.Encoding.Unicode.GetBytes(pass);
             byte[] bSalt = System.Text.Encoding.Unicode.GetBytes(salt);
@@ -170,7 +170,7 @@ namespace EvreTix.Adm
         }
 
 
-        private string EncodePassword(string pass)
+        internal static string EncodePassword(string pass)
         {
             return EncodePassword(pass, string.Empty);
         }

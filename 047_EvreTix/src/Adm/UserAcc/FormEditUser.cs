@@ -23,6 +23,7 @@ namespace EvreTix.Adm.UserAcc
         private long _roleId;
         private bool _saveForRole;
         private bool _isCopy;
+        private string _storedPwd;
 
         public FormEditUser()
         {
@@ -186,7 +187,7 @@ namespace EvreTix.Adm.UserAcc
             tbFIO.Text = ConcatenateWordCopy(iusr[0].IsfioNull() ? string.Empty : iusr[0].fio);
             tbJob.Text = iusr[0].IsjobNull() ? string.Empty : iusr[0].job;
             tbLogin.Text = ConcatenateWordCopy(iusr[0].IsnameNull() ? string.Empty : iusr[0].name);
-            tbPwd.Text = iusr[0].IspasswdNull() ? string.Empty : iusr[0].passwd;
+            tbPwd.Text = _storedPwd = iusr[0].IspasswdNull() ? string.Empty : iusr[0].passwd;
             tbPhones.Text = iusr[0].IsphonesNull() ? string.Empty : iusr[0].phones;
         }
 
@@ -281,7 +282,7 @@ namespace EvreTix.Adm.UserAcc
             r.job = tbJob.Text;
             r.name = tbLogin.Text;
             r.partcode = 0;
-            r.passwd = tbPwd.Text;
+            r.passwd = tbPwd.Text.Length == 0 || tbPwd.Text == _storedPwd ? tbPwd.Text : FormChgPass.EncodePassword(tbPwd.Text);
             r.phones = tbPhones.Text;
             ds.IUser.AddIUserRow(r);
 
