@@ -84,6 +84,10 @@ namespace EvreTix.Adm
                             ((DataRowView)user.bs.Current)[tp.Key] = tp.Value;
                         }
                         user.bs.EndEdit();
+                        // A password typed in the boxes is stored as FormChgPass stores it; the stored one stays as it is.
+                        DataRow row = ((DataRowView)user.bs.Current).Row;
+                        if (!string.IsNullOrEmpty(row["PASSWD"] as string) && (!row.HasVersion(DataRowVersion.Original) || !Equals(row["PASSWD"], row["PASSWD", DataRowVersion.Original])))
+                            row["PASSWD"] = FormChgPass.EncodePassword((string)row["PASSWD"]);
                     }
                     catch
                     {
