@@ -62,9 +62,8 @@ namespace ZvitDocFlowServer.Rst
             {
                 using( DbCommand dbCmd = dbConn.CreateCommand() )
                 {
-                    // Filled once, from the first branch's filter parameters. Those names are the
-                    // only filter parameters bound later, because condValToAdd is cleared after
-                    // each branch.
+                    // Filled from the first branch's filter parameters, and each later branch adds
+                    // its own, because condValToAdd is cleared after each branch.
                     Dictionary<string, object> condValToAddNN = null;
                     
                     bool isFb = DB.DbKind == RDBMS.Firebird;
@@ -329,10 +328,9 @@ namespace ZvitDocFlowServer.Rst
                                                                        ref recognCounter,
                                                                        ref countForUncStrValues).Item1;
 
-                            // condValToAddNN is already set by the first branch, so this copy does
-                            // not run here.
-                            if (condValToAddNN == null)
-                                condValToAddNN = new Dictionary<string, object>(condValToAddNN);
+                            // Adds this branch's filter parameters to the first branch's ones.
+                            foreach (KeyValuePair<string, object> cvPair in condValToAdd)
+                                condValToAddNN[cvPair.Key] = cvPair.Value;
                             
                             condValToAdd.Clear();
                             if (conditionsClause.Length > 0)
@@ -478,8 +476,8 @@ namespace ZvitDocFlowServer.Rst
                                                                        ref recognCounter,
                                                                        ref countForUncStrValues).Item1;
 
-                            if (condValToAddNN == null)
-                                condValToAddNN = new Dictionary<string, object>(condValToAdd);
+                            foreach (KeyValuePair<string, object> cvPair in condValToAdd)
+                                condValToAddNN[cvPair.Key] = cvPair.Value;
                             
                             condValToAdd.Clear();
                             if (conditionsClause.Length > 0)
@@ -580,8 +578,7 @@ namespace ZvitDocFlowServer.Rst
                     if( needGrantCondition )
                         DB.AddParamValue( dbCmd, "IDUSER", rstParams.IdUser );
 
-                    // Only the first branch's filter parameters are bound here. Later branches
-                    // must have produced the same parameter names for their conditions.
+                    // The filter parameters collected from all branches are bound here.
                     foreach( KeyValuePair<string, object> cvPair in condValToAddNN )
                         DB.AddParamValue( dbCmd, cvPair.Key, cvPair.Value );
 

@@ -3525,6 +3525,13 @@ CREATE TABLE RISTTORG (
   SDOCTYPE INTEGER,
   RISTTCODE INTEGER
 );
+-- The partners a register's filter names (its values split), kept under the filter's session while its query runs.
+CREATE TABLE TMP_REGISTRY_QUERY (
+  SESSID INTEGER,
+  PTNEDRPOU VARCHAR(12),
+  PTNNAME VARCHAR(500),
+  PTNIPN VARCHAR(12)
+);
 -- The documents' tags: a tag's value and description, by its code (IReps.LoadHBTagValueAndDescription).
 CREATE TABLE HBTAG (
   CODE INTEGER NOT NULL PRIMARY KEY,

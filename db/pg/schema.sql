@@ -1486,6 +1486,14 @@ CREATE TABLE RDDFSETT (
   EMAILADDR varchar
 );
 
+-- The partners a register's filter names (its values split), kept under the filter's session while its query runs.
+CREATE TABLE TMP_REGISTRY_QUERY (
+  SESSID integer,
+  PTNEDRPOU varchar(12),
+  PTNNAME varchar(500),
+  PTNIPN varchar(12)
+);
+
 -- Payroll (PayPublishedObjects): a firm's chart of accounts (ZRPHBSCHET), its posting templates (ZRPHBPOSTING),
 -- the kinds of pay (ZRPVO) and funds (ZRPFUND) with the templates linked to them (ZRPVOPOSTING, ZRPFUNDPOSTING),
 -- and a month's calculated postings of a person by kind of pay (ZRPPOSTING) and by fund (ZRPPOSTINGF).

@@ -183,5 +183,28 @@ namespace Tests.ZvitDocFlowServer
             IDFDocs docs = MELVILIAEnvironment.GetObject<IDFDocs>();
             Assert.Equal(new[] { "87654321", "11223344" }, docs.GetPartnersInDFPriority(Org));
         }
+
+        /// <summary>
+        /// The documents' states monitor with a filter by send status: the tax invoice in the exchange that meets it is
+        /// listed (the invoices' part of the query took the filter's value under a name that was never given it).
+        /// </summary>
+        [Fact]
+        public void TheMonitorsFilterListsTheTaxInvoiceThatMeetsIt()
+        {
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                Run(con, "DELETE FROM RISTTORG WHERE IDORG = @org", Org);
+                Run(con, "DELETE FROM RISTT WHERE CODE = @org", Org);
+                Run(con, "INSERT INTO RISTT (CODE, NAME, SORTORDER) VALUES (@org, 'Очікує підпису', 1)", Org);
+                Run(con, "INSERT INTO RISTTORG (IDORG, SENDSTT, SDOCTYPE, RISTTCODE) VALUES (@org, 0, -1, @org)", Org);
+                Run(con, "INSERT INTO RDINPROC (CARDCODE, IDORG, ISCARD) VALUES (@org + 9, @org2, 1)", Card, Org);
+            }
+
+            IDFDocs docs = MELVILIAEnvironment.GetObject<IDFDocs>();
+            var filter = new DFCondition { CondParamExp = "SENDSTT", CondParamType = DFCondFieldType.Number, Operation = DFConditionOperation.Equal, ConcreteValue = 0, IsEnabled = true };
+            var rst = docs.GetMonGalsaRix(new DFDocMonRstParams { IdOrg = Org, Conditions = new List<List<DFCondition>> { new List<DFCondition> { filter } } });
+            Assert.Equal(new[] { Card + 9 }, rst.Select(r => Convert.ToInt64(r.CODE)).ToArray());
+        }
     }
 }
