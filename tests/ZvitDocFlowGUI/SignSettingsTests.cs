@@ -301,6 +301,57 @@ namespace Tests.ZvitDocFlowGUI
             }
         }
 
+        // A user whose role restricts the editing of the signing rules (msstEditSigning) picks a rule: the main menu
+        // offers neither Змінити nor Видалити.
+        [Fact]
+        public void AUserWhoMayNotEditTheRulesIsNotOfferedToDeleteOne()
+        {
+            const long org = 920000611, rule = 920000612;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBORGSIGNSMATRIX WHERE MATRIXCODE IN (SELECT CODE FROM HBSIGNSMATRIX WHERE ORG = @org)", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSIGNSMATRIX WHERE ORG = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, SHORTNAME, NAME) VALUES (@org, '12345678', 'П’ята', 'ТОВ П’ята')", "org", org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSIGNSMATRIX (CODE, ORG, NAME, PRIORITY, ROUTE, USEAUTO, AUTOSIGN, AUTOVISA) VALUES (@rule, @org, 'Вихідні', 1, @route, 0, 0, 0)",
+                "rule", rule, "org", org, "route", (int)RTFDocRoute.dsrOut);
+            Ctx oldCtx = Globals.Ctx;
+            long firm = Globals.CurrentFirm, resolved = Globals.CurrentFirmResolved;
+            Globals.Ctx = new CtxDetached { IdUser = 0, FirmCode = org };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (var services = Tests.EvreTix.OrgWizardTests.ServerObjects())
+                {
+                    // the user's one role opens the document flow and restricts the editing of the signing rules
+                    var roles = new global::ZvitPublishedObjects.Server.ManageRolesData();
+                    services.Add<global::ZvitInterface.IManageRolesData>((method, args) =>
+                        method == "GetSubSystemSettingsByUserId" ? new global::ZvitInterface.Adm.SubSystemSettingsCollection {
+                            new global::ZvitInterface.Adm.SubSystemSettings((long)SubSystems.DocFlow, 0, (long)global::ZvitInterface.Adm.SettingsType.msstEditSigning, 1, 1) }
+                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>> { { 1, new List<long>() } }
+                        : typeof(global::ZvitInterface.IManageRolesData).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(roles, args));
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        Globals.LoadOrgParams(org);
+                        UCPDocSignSettings.Run();
+                        var settings = Assert.IsType<UCPDocSignSettings>(Assert.Single(main.TabUserControls));
+                        settings.RefreshView();
+                        var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
+                        rules.ActiveRow = rules.Rows[0];
+                        settings.UpdateMenu();
+                        Assert.False(main.GetMenuItemByName("edit_rec").SharedProps.Enabled);
+                        Assert.False(main.GetMenuItemByName("del_rec").SharedProps.Enabled);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = oldCtx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmResolved = resolved;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
         private static object Field(UCPDocSignSettings settings, string name)
         {
             return typeof(UCPDocSignSettings).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(settings);

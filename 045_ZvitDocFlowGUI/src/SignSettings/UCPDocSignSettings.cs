@@ -283,14 +283,13 @@ namespace ZvitDocFlowGUI.SignSettings
 			if (this._LockUpdateMenu != 0)
 				return;
 
-			// Deleting needs only view access, while adding, editing and copying need edit access.
+			// Adding, editing, copying and deleting need edit access.
 			bool access = SubSystemAccess.IsAccess(SubSystems.DocFlow, SettingsType.msstEditSigning, false);
-			bool delAccess = SubSystemAccess.IsAccess(SubSystems.DocFlow, SettingsType.msstViewSigning, false);
 
 			mw.GetMenuItemByName("edit_rec").SharedProps.Enabled = this.bsSignsMatrix.Current != null && access;
 			mw.GetMenuItemByName("copy").SharedProps.Enabled = this.bsSignsMatrix.Current != null && access;
 			mw.GetMenuItemByName("add_rec").SharedProps.Enabled = access;
-			mw.GetMenuItemByName("del_rec").SharedProps.Enabled = this.bsSignsMatrix.Current != null && delAccess;
+			mw.GetMenuItemByName("del_rec").SharedProps.Enabled = this.bsSignsMatrix.Current != null && access;
 			mw.GetMenuItemByName("save").SharedProps.Enabled = this.Modified;
 			mw.GetMenuItemByName("select_all").SharedProps.Enabled = false;
 			mw.GetMenuItemByName("deselect").SharedProps.Enabled = false;
