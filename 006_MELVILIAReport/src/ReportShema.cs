@@ -245,7 +245,6 @@ namespace MELVILIA.Report
             {
                 shema = (ReportShema)formatter.Deserialize(stream);
 
-                stream.Flush();
                 stream.Close();
             }
 

@@ -131,6 +131,22 @@ namespace Tests.MELVILIAReport
             Assert.Contains(report.DataRow, r => r.pageFooter && r.Page == 1 && r.RowTemplate.Cells[0] is ReportDBCell);
         }
 
+        /// <summary>A layout saved to its file loads back from it.</summary>
+        [Fact]
+        public void ASavedLayoutFileLoadsBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "layout-load.xml");
+            try
+            {
+                Layout().SaveToFile(path);
+                Assert.Equal(2, ReportShema.LoadFromFile(path).Rows[0].Cells.Count);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Fact]
         public void AmountInWordsKeepsTheFullCurrencyNameAfterAShortOne()
         {
