@@ -239,6 +239,7 @@ namespace MELVILIA.Report
         public static ReportShema LoadFromFile(String path)
         {
             SoapFormatter formatter = new SoapFormatter();
+            formatter.Binder = new KnownTypesBinder(typeof(ReportShema).Assembly);
 
             ReportShema shema;
             using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))

@@ -147,6 +147,23 @@ namespace Tests.MELVILIAReport
             }
         }
 
+        /// <summary>A layout file that holds another type is refused.</summary>
+        [Fact]
+        public void ALayoutFileOfAnotherTypeIsRefused()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "layout-other.xml");
+            try
+            {
+                using (var stream = new FileStream(path, FileMode.Create))
+                    new System.Runtime.Serialization.Formatters.Soap.SoapFormatter().Serialize(stream, new System.Uri("http://example.org/"));
+                Assert.Throws<System.Runtime.Serialization.SerializationException>(() => ReportShema.LoadFromFile(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Fact]
         public void AmountInWordsKeepsTheFullCurrencyNameAfterAShortOne()
         {
