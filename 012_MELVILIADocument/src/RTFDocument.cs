@@ -843,6 +843,7 @@ namespace MELVILIA.Document
 		public static RTFDocument FromBinaryRTFString(string data)
 		{
 			BinaryFormatter binFormatter = new BinaryFormatter();
+			binFormatter.Binder = new KnownTypesBinder(typeof(RTFDocument).Assembly, typeof(ReportShema).Assembly);
 			using (MemoryStream mStream = new MemoryStream(Convert.FromBase64String(data)))
 			{
 				return binFormatter.Deserialize(mStream) as RTFDocument;

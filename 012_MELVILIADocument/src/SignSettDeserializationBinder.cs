@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
+using MELVILIA.Common;
+using MELVILIA.Report;
 
 
 namespace MELVILIA.Document
@@ -94,7 +96,7 @@ namespace MELVILIA.Document
 				typeName = typeof(SignSettDeserializationProvider).FullName;
 			}
 
-			return Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
+			return new KnownTypesBinder(typeof(RTFDocument).Assembly, typeof(ReportShema).Assembly).BindToType(assemblyName, typeName);
 		}
 	}
 }

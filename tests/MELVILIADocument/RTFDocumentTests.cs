@@ -35,6 +35,17 @@ namespace Tests.MELVILIADocument
             return RTFDocument.FromBinaryRTFString(design.ToBinaryString());
         }
 
+        /// <summary>A document's string that holds another type is refused by the RTF document's loaders.</summary>
+        [Fact]
+        public void AStringOfAnotherTypeIsRefused()
+        {
+            var stream = new System.IO.MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new System.Uri("http://example.org/"));
+            string data = System.Convert.ToBase64String(stream.ToArray());
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => RTFDocument.FromBinaryRTFString(data));
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => RTFDocument.GetSignQueueList(data, 0));
+        }
+
         [Fact]
         public void DescriptionLoadsAndFieldsFill()
         {
