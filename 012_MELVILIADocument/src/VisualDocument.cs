@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Xml;
 using System.Drawing;
 
+using MELVILIA.Common;
 using MELVILIA.Document;
 using MELVILIA.Config;
 using MELVILIA.Report;
@@ -93,6 +94,7 @@ namespace MELVILIA.Document
         public static VisualDocument FromBinaryStrig(string data)
         {
             BinaryFormatter bFormatter = new BinaryFormatter();
+            bFormatter.Binder = new KnownTypesBinder(typeof(VisualDocument).Assembly, typeof(ReportShema).Assembly);
             byte[] b = Convert.FromBase64String(data);
             MemoryStream memStream = new MemoryStream(b);
             return (bFormatter.Deserialize(memStream) as VisualDocument);

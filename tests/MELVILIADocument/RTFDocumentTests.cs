@@ -35,7 +35,7 @@ namespace Tests.MELVILIADocument
             return RTFDocument.FromBinaryRTFString(design.ToBinaryString());
         }
 
-        /// <summary>A document's string that holds another type is refused by the RTF document's loaders.</summary>
+        /// <summary>A document's string that holds another type is refused by each of the document's loaders.</summary>
         [Fact]
         public void AStringOfAnotherTypeIsRefused()
         {
@@ -44,6 +44,7 @@ namespace Tests.MELVILIADocument
             string data = System.Convert.ToBase64String(stream.ToArray());
             Assert.Throws<System.Runtime.Serialization.SerializationException>(() => RTFDocument.FromBinaryRTFString(data));
             Assert.Throws<System.Runtime.Serialization.SerializationException>(() => RTFDocument.GetSignQueueList(data, 0));
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => VisualDocument.FromBinaryStrig(data));
         }
 
         [Fact]
