@@ -249,6 +249,7 @@ namespace EvreTix
 
             DataTable dt = refSrv.GetSpr(sprId, Client.Globals.CurrentFirm, true, false, out strErr);
             BinaryFormatter binFform = new BinaryFormatter();
+            binFform.Binder = new KnownTypesBinder();
             foreach (DataColumn col in dt.Columns)
             {
                 if ((col.ExtendedProperties.Count > 0)

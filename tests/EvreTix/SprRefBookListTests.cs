@@ -106,6 +106,52 @@ namespace Tests.EvreTix
         }
     
 
+        // A book whose column rules come as another type than the rules' dictionary: the list refuses them.
+        [Fact]
+        public void ColumnRulesOfAnotherTypeAreRefused()
+        {
+            var server = new global::ZvitPublishedObjects.Server.RefBook();
+            var stream = new System.IO.MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new Uri("http://example.org/"));
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IRefBook>("GetZvitSprList", a => server.GetZvitSprList())
+                    .Serve<IRefBook>("GetSpr", a =>
+                    {
+                        string err;
+                        DataTable t = server.GetSpr((int)a[0], (long)a[1], (bool)a[2], (bool)a[3], out err);
+                        a[4] = err;
+                        t.Columns[0].ExtendedProperties["params"] = System.Text.Encoding.GetEncoding(1251).GetString(stream.ToArray());
+                        return t;
+                    })
+                    .Serve<IRefBook>("GetZvitSprConfigById", a => server.GetZvitSprConfigById((int)a[0]))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                {
+                    global::EvreTix.UCRefBookList.Run(Globals.MainWindow, new Dictionary<string, object>());
+                    var view = (global::EvreTix.UCRefBookList)window.Tabs.Single();
+                    // the view's Load, as showing its tab raises it, shows the first book
+                    var thrown = Assert.Throws<System.Reflection.TargetInvocationException>(() => view.GetType().GetMethod("UCRefBookList_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { view, EventArgs.Empty }));
+                    Assert.IsType<System.Runtime.Serialization.SerializationException>(thrown.InnerException);
+                    view.Dispose();
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
         // Головне управління ПФУ: Додати запис, Зберегти with Код and Назва empty. The description requires both: the dialog
         // names them and nothing is written (the server gave no field rules, and the empty key ended the save with
         // MissingMethodException: "Default constructor not found for type System.String").
