@@ -44,6 +44,23 @@ namespace Tests.PayGUI
             }
         }
 
+        /// <summary>A book whose column rules come as another type than the rules' dictionary: the books' view refuses them.</summary>
+        [Fact]
+        public void ColumnRulesOfAnotherTypeAreRefused()
+        {
+            var stream = new System.IO.MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new Uri("http://example.org/"));
+            var table = new DataTable("HBDEPART");
+            table.Columns.Add("NAME", typeof(string)).ExtendedProperties["params"] = System.Text.Encoding.GetEncoding(1251).GetString(stream.ToArray());
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRefBook>("GetSpr", a => { a[5] = string.Empty; return table; }))
+            using (var books = new HBTotals())
+            {
+                var thrown = Assert.Throws<TargetInvocationException>(() => typeof(HBTotals).GetMethod("ulv_ItemActivated", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(books, new object[] { null, new Infragistics.Win.UltraWinListView.ItemActivatedEventArgs(new Infragistics.Win.UltraWinListView.UltraListViewItem("416", null, null)) }));
+                Assert.IsType<System.Runtime.Serialization.SerializationException>(thrown.InnerException);
+            }
+        }
+
         /// <summary>Налаштування → Довідники: a double click on a listed department opens its edit dialog (UpdateRow), as
         /// Дії → Змінити запис does.</summary>
         [Fact]

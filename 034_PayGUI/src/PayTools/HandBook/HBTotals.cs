@@ -315,6 +315,7 @@ namespace PayGUI.PayTools.HandBook
 
             //десериализация свойств столбцов
             var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new MELVILIA.Common.KnownTypesBinder();
             foreach (DataColumn dc in dt.Columns)
             {
                 if (dc.ExtendedProperties.Count > 0 && dc.ExtendedProperties.ContainsKey("params"))
