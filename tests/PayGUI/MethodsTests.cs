@@ -73,7 +73,8 @@ namespace Tests.PayGUI
                     Assert.Equal(131, added.Code);  // the local 130 is beyond the stored maximum
                     Assert.Equal(1, added.Num); // the stored maximum's next
                     Assert.Equal("Розрахунок користувача 2", added.Name);
-                    Assert.Contains("ExecScript = fResult", added.Postprg);
+                    Assert.Contains("ExecScript = fResult", added.Prg); // the template is the calculation script
+                    Assert.Equal("", added.Postprg);
                     Assert.True(book.IsChange);
                 }
             }

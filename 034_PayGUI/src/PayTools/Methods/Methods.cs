@@ -501,7 +501,7 @@ namespace PayGUI.PayTools.Methods
                 "End Function";
             // The new method starts with the template script above, its description set to its
             // name, and an empty posting script.
-            var item = this.method.CreateItem(newCode, newNum, newName, 51, newCode, "", newName, newVb, 0);
+            var item = this.method.CreateItem(newCode, newNum, newName, 51, newCode, newVb, newName, "", 0);
             if (item == null) return;
             this.method.AddItem(item);
             FillDetails(item);
