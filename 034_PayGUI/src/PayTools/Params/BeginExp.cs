@@ -90,10 +90,6 @@ namespace PayGUI.PayTools.Params
             DateTime dtBegExp = new DateTime((int)nudYear.Value, cbMonth.SelectedIndex + 1, 1);
             IPayUni payUpg = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayUni)) as IPayUni;
 
-            // The start date is stored before the confirmation below, so answering No still leaves
-            // the new date recorded; only the clean-up steps are skipped.
-            payUpg.AddExpDate(Client.Globals.CurrentFirm, dtBegExp, DateTime.Now);
-          
             // The wipe warning appears only when month or year differs from OldStartExp;
             // re-confirming the same period goes straight to the clean-up steps without asking.
             if (OldStartExp.Month != cbMonth.SelectedIndex + 1 || OldStartExp.Year != nudYear.Value)
@@ -104,6 +100,10 @@ namespace PayGUI.PayTools.Params
                 if (res != DialogResult.Yes) return;
 
             }
+
+            // The start date is stored only after the confirmation above, so answering No leaves
+            // nothing recorded.
+            payUpg.AddExpDate(Client.Globals.CurrentFirm, dtBegExp, DateTime.Now);
 
             if (cbLicSchet.Checked)
             {
