@@ -191,6 +191,7 @@ namespace PayInterface.Envr
 			rec.USEDOP = usedop;
 			rec.USEDOPINMAIN = usedopinmain;
 			rec.DT_BEG = dt_beg;
+			rec.GRAPHICPLAN = graphicplan;
             rec.ISCHANGE = ischange;
 			rec.Table.Rows.Add(rec);
 			rec.Table.AcceptChanges();
