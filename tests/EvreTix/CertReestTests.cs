@@ -307,5 +307,22 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
             }
         }
+
+        /// <summary>Носій ключа → Зміна пароля on a token that is not Автор and takes PINs of 4 to 16 (as the device reports it):
+        /// a new password of 10 characters, typed twice, enables OK (it stayed off past 8 whatever the token).</summary>
+        [Fact]
+        public void ANewPasswordLongerThanEightIsTakenByATokenOtherThanAvtor()
+        {
+            using (var form = new FormTokenEnterNewPswd())
+            {
+                form.Show();
+                typeof(FormTokenEnterNewPswd).GetField("_Token", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(form, new global::ZvitInterface.UniCrypt.UADonglesTokenInfo { SlotManufacturerID = "ACS", TokenLabel = "key", MinPinLen = 4, MaxPinLen = 16 });
+                typeof(FormTokenEnterNewPswd).GetMethod("SetCurTokenLabel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                form.Controls.Find("uTEdSkPwd", true).Single().Text = "0123456789";
+                form.Controls.Find("uTEdRepeatSkPwd", true).Single().Text = "0123456789";
+                Assert.True(form.Controls.Find("bntOk", true).Single().Enabled);
+            }
+        }
     }
 }

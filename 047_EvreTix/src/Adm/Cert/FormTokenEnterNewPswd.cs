@@ -122,15 +122,15 @@ namespace EvreTix.Adm.Cert
 
 		private void EnableOkBtn()
 		{
-			// The new password must be 1 to 8 characters long whatever the token allows, so a
-			// token with MaxPinLen 16 still refuses a 9-character password here.
+			// The new password must be at least 1 character long, and at most 8 on an "avtor"
+			// token, as uLblAtToken says; other tokens are bound by their own MaxPinLen below.
 			bool enabled = CheckNewPwdEquals()
 			               && _Token.HasValue
 			               && uTEdSkPwd.TextLength >= 1
-			               && uTEdSkPwd.TextLength <= 8;
+			               && (uTEdSkPwd.TextLength <= 8 || _Token.Value.SlotManufacturerID.ToLower() != "avtor");
 
             // The token's own MinPinLen and MaxPinLen apply only in the normal change mode; after
-            // NewPwdOnly hides uPanelTop, only the 1 to 8 rule above applies.
+            // NewPwdOnly hides uPanelTop, only the rule above applies.
             if (uPanelTop.Visible && _Token != null)
             {
                 if (uTEdSkPwd.TextLength < _Token.Value.MinPinLen || uTEdSkPwd.TextLength > _Token.Value.MaxPinLen)
