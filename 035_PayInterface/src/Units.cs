@@ -435,7 +435,7 @@ namespace PayInterface
                 // Nullable columns are read through the indexer before the typed property is used.
                 // This is because the typed getter throws StrongTypingException on DBNull. Missing
                 // values become MinValue, 0 or an empty string.
-                tabLicCharge.Add(row.CODE, new LicChargeItem(row.CODE, row.AUTOADD, row.CDVO,
+                tabLicCharge.Add(row.CODE, new LicChargeItem(row.CODE, (row[dt.VO_CONSTColumn.ColumnName] == DBNull.Value ? false : row.VO_CONST), row.CDVO,
                     row.IDPERS, (row[dt.DT_BEGColumn.ColumnName] == DBNull.Value ? DateTime.MinValue : row.DT_BEG),
                     (row[dt.DT_ENDColumn.ColumnName] == DBNull.Value ? DateTime.MinValue : row.DT_END),
                     row.CLASSVO, (row[dt.DAYSColumn.ColumnName] == DBNull.Value ? (short)0 : row.DAYS),

@@ -335,9 +335,9 @@ namespace PayInterface.Units
             // here as in the constructor without pcoderec.
             this.coderec = 0;
             this.code = row.CODE;
-            // Vo_const is filled from the AUTOADD column, the same one that feeds Autoadd below,
-            // so the two flags always match on items built from a row.
-            this.vo_const = row.AUTOADD;
+            // Vo_const is read from its own VO_CONST column, apart from AUTOADD that feeds
+            // Autoadd below.
+            this.vo_const = row.VO_CONST;
             this.cdvo = row.CDVO;
             this.idpers = row.IDPERS;
             // Each nullable column is tested for DBNull before its typed getter is touched,

@@ -276,7 +276,7 @@ namespace PayInterface.Units
             // zero.
             this.coderec = 0;
             this.code = row.CODE;
-            // Unlike the charge item, the flag here is read from its own VO_CONST column.
+            // The flag is read from its own VO_CONST column.
             this.vo_const = row.VO_CONST;
             this.cdvo = row.CDVO;
             this.idpers = row.IDPERS;
