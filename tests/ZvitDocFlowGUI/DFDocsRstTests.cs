@@ -76,6 +76,45 @@ namespace Tests.ZvitDocFlowGUI
             }
         }
 
+        /// <summary>
+        /// The export to Excel of the register sorted by a column lists the rows in the grid's order: ascending by number,
+        /// РН-12 before РН-13 (the server was asked for the opposite direction).
+        /// </summary>
+        [Fact]
+        public void TheExportListsTheRowsInTheGridsSortOrder()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dfdocs-export-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "rst.xlsx");
+            Timer answer = global::Tests.EvreTix.MailBoxTests.FileDialogAnswer("Save", name => file);
+            try
+            {
+                Opened(prms => { }, (rst, grid) =>
+                {
+                    // a later invoice, listed first by the server's own order
+                    global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card, @org, 0, 0, @date, 'Рахунок-накладна')",
+                        "card", Card + 4, "org", Org, "date", DateTime.Today);
+                    global::ZvData.DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM) VALUES (@card, @org, 1, @sdoc, @date, 'РН-13')",
+                        "card", Card + 4, "org", Org, "sdoc", (int)SDoc.RN, "date", DateTime.Today);
+                    rst.RefreshRst();
+                    grid.DisplayLayout.Bands[0].SortedColumns.Add("DOCNUM", false);
+                    answer.Start();
+                    typeof(UCDFDocsRst).GetMethod("exportExcel_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rst, new object[] { new ButtonTool("exportExcel") });
+                });
+                using (var book = new System.IO.Compression.ZipArchive(System.IO.File.OpenRead(file)))
+                using (var strings = new System.IO.StreamReader(book.GetEntry("xl/sharedStrings.xml").Open()))
+                {
+                    string text = strings.ReadToEnd();
+                    Assert.InRange(text.IndexOf("РН-12"), 0, text.IndexOf("РН-13"));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
         private const long Org = 920000551, Card = 920000552;
 
         // The texts of the message boxes the register showed.

@@ -1053,15 +1053,14 @@ namespace ZvitDocFlowGUI.Rst.V2
             {
                 string colKey = column.Key;
                 SrvSortOrder order;
-                // The server sort order is the reverse of the grid's indicator. Ascending in the
-                // grid is sent as Descending, and the reverse.
+                // The server sorts each column in the direction the grid's indicator shows.
                 if (column.SortIndicator == SortIndicator.Ascending)
                 {
-                    order = SrvSortOrder.Descending;
+                    order = SrvSortOrder.Ascending;
                 }
                 else if (column.SortIndicator == SortIndicator.Descending)
                 {
-                    order = SrvSortOrder.Ascending;
+                    order = SrvSortOrder.Descending;
                 }
                 else
                 {
