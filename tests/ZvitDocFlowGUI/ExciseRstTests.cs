@@ -169,6 +169,35 @@ namespace Tests.ZvitDocFlowGUI
             Lists<UCExciseAlcoRst>(UCExciseAlcoRst.Run, GalsaRixTypes.GalsaRixExciseAlco, 11, (rst, grid) => Assert.Empty(grid.Rows));
         }
 
+        /// <summary>
+        /// The alcohol register's non-blanks filter on a column narrows the server's list to the documents with a value
+        /// there (it was sent as a match on an empty value, which listed none).
+        /// </summary>
+        [Fact]
+        public void TheAlcoholRegistersNonBlanksFilterListsTheDocumentsWithAValue()
+        {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = 15");
+                foreach (long card in new long[] { 920000073, 920000074 })
+                {
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card, 15, 0, 0, 'Акцизна накладна')", "card", card);
+                    db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, NUM, DOCDATE, CHARCODE) VALUES (@card, 15, 2, 10120, @num, @date, 'J1203201')",
+                        "card", card, "num", card == 920000073 ? "АН-8" : (object)DBNull.Value, "date", DateTime.Today);
+                }
+            }
+            Lists<UCExciseAlcoRst>(UCExciseAlcoRst.Run, GalsaRixTypes.GalsaRixExciseAlco, 15, (rst, grid) =>
+            {
+                grid.DisplayLayout.Bands[0].ColumnFilters["DOCNUM"].FilterConditions.Add(FilterComparisionOperator.Equals, FilterCondition.NonBlankCellValue);
+                // what the grid's filter change runs
+                typeof(UCExciseAlcoRst).GetMethod("ugDocs_BeforeRowFilterChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(rst, new object[] { null, null });
+                typeof(UCExciseAlcoRst).GetMethod("ugDocs_AfterRowFilterChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(rst, new object[] { null, null });
+                Assert.Equal(new[] { "АН-8" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+            });
+        }
+
         private static void Lists<T>(Action run, GalsaRixTypes type, long firm, Action<T, UltraGrid> check) where T : System.Windows.Forms.UserControl
         {
             Ctx ctx = Globals.Ctx;

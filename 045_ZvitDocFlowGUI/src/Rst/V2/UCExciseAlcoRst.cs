@@ -271,7 +271,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                             }
                             else if (type.ToString() == "Infragistics.Win.UltraWinGrid.NonBlanksClass")
                             {
-                                operation = ConditionType.InCaseless;
+                                operation = ConditionType.IsNotNull;
                             }
                             else if (hasValList)
                             {
@@ -309,7 +309,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                             }
                             else
                             {
-                                if (operation == ConditionType.IsEmpty || operation == ConditionType.InCaseless)
+                                if (operation == ConditionType.IsEmpty || operation == ConditionType.IsNotNull)
                                 {
                                     // For string columns the empty and non-empty tests compare
                                     // against an empty string instead of the blanks marker object.
