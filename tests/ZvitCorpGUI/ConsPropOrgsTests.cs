@@ -49,7 +49,8 @@ namespace Tests.ZvitCorpGUI
                 {
                     case "get_TabUserControls": result = Tabs.ToArray(); break;
                     case "LinkControl": Tabs.Add((UserControl)call.Args[0]); break;
-                    case "ActivateControl": case "ApplySubSysSubColor": case "SetToolTipText": break;
+                    case "ActivateControl": case "ApplySubSysSubColor": case "SetToolTipText": case "HideWait": break;
+                    case "ShowWait": result = new object(); break;
                     case "GetSubSysColor": result = Color.White; break;
                     case "GetLeftPartWidth": result = 10; break;
                     case "GetMenuItemByName":
@@ -226,6 +227,55 @@ namespace Tests.ZvitCorpGUI
                 Globals.MainWindow = mainWindow;
                 Globals.Ctx = ctx;
                 SubSystemAccess.ResetCache();
+            }
+        }
+
+        /// <summary>
+        /// A consolidation of the list link type that holds its organisations runs for them: the directory is not offered
+        /// again, and the organisations are saved as they were (they were cleared and chosen anew on every run, a cancelled
+        /// choice leaving none).
+        /// </summary>
+        [Fact]
+        public void AListConsolidationRunsForItsOrganisationsWithoutAskingAgain()
+        {
+            ConsolidationProperty saved = null, run = null;
+            var shown = new List<string>();
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            // a directory offered is cancelled
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<FormOrgSpr>().FirstOrDefault();
+                if (form == null) return;
+                shown.Add(form.GetType().Name);
+                form.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<global::ZvitInterface.ExeCryptor.IProtect>("CanProcess", a => global::ZvitInterface.ExeCryptor.KeyChkResult.Ok)
+                    .Serve<IOrg>("GetFolderOrgsList", a => new OrgDS())
+                    .Serve<IReps>("SaveConsProp", a => { saved = new ConsolidationProperty((ConsolidationProperty)a[0]); return null; })
+                    .Serve<IReps>("Consolidate", a => { run = (ConsolidationProperty)a[0]; return null; }))
+                {
+                    var cp = new ConsolidationProperty { Id = Guid.NewGuid(), Name = "Зведена", PerDate = new DateTime(2024, 3, 1), PerType = EPeriodType.Month,
+                        consOrgLinkType = ConsOrgLinkType.list, Forms = new List<ConsolidationForms> { new ConsolidationForms { Code = 101, CharCode = "F1", Name = "Форма" } },
+                        Orgs = new List<ConsolidationOrgs> { new ConsolidationOrgs { Code = 920000881, EDRPOU = "92000881", ShortName = "Перша" } } };
+                    timer.Start();
+                    Assert.True(global::ZvitCorpGUI.Consolidate.Consolidate.Exec(cp));
+                    Assert.Empty(shown);
+                    Assert.Equal(new[] { "92000881" }, saved.Orgs.Select(o => o.EDRPOU));
+                    Assert.Same(cp, run);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
             }
         }
 

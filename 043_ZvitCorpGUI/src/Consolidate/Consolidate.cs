@@ -90,9 +90,8 @@ namespace ZvitCorpGUI.Consolidate
             //  Випробування на присутність переліку організацій для формування звіту
             if (cp.consOrgLinkType == null) cp.consOrgLinkType = ConsOrgLinkType.empty;
             
-            // && binds tighter than ||, so a list type always asks for organisations, while
-            // folderList asks only when none are set yet.
-            if (cp.consOrgLinkType == ConsOrgLinkType.list || cp.consOrgLinkType == ConsOrgLinkType.folderList 
+            // A list or folderList type asks for organisations only when none are set yet.
+            if ((cp.consOrgLinkType == ConsOrgLinkType.list || cp.consOrgLinkType == ConsOrgLinkType.folderList)
                 && (cp.Orgs == null || cp.Orgs.Count < 1) )
             {
                 if (cp.Orgs == null) cp.Orgs = new List<ConsolidationOrgs>();
