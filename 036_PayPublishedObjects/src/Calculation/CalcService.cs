@@ -94,7 +94,10 @@ namespace PayPublishedObjects.Calculation
         {
           sdr = sdr.Substring(0, digits);
           double t = double.Parse(sdr);
-          svalue = s + scel + "," + (t + m).ToString().PadLeft(digits, '0');
+          t += m;
+          // A carry past the kept digits rolls over into the integer part too, e.g. 1.996 becomes 2.00.
+          if (t >= System.Math.Pow(10, digits)) { t = 0; scel = (scels + 1).ToString(); }
+          svalue = s + scel + "," + t.ToString().PadLeft(digits, '0');
         }
         retval = double.Parse(svalue);
       }
