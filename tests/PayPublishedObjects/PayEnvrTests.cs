@@ -92,6 +92,34 @@ namespace Tests.PayPublishedObjects
             }
         }
 
+        /// <summary>A reload of one kind of a firm's personal records (as the advance's deductions ask it) reads that kind again.</summary>
+        [Fact]
+        public void AReloadOfAPersonsPrivilegesReadsThePrivilegesAgain()
+        {
+            const long firm = 920000341;
+            System.Transactions.Transaction.Current = null;
+            long person;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPLICPILGI WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + firm
+                    + "); DELETE FROM PHYSPERSONS WHERE IDORG = " + firm + "; INSERT INTO PHYSPERSONS (IDORG, NOTUSED) VALUES (" + firm + ", 0) RETURNING CODE";
+                person = System.Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            MELVILIAEnvironment.GetObject<IPayEnvr>().ReInitEnvr(firm);
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "INSERT INTO ZRPLICPILGI (IDPERS, CD_PRIV, DT_BEG) VALUES (" + person + ", 1, '2024-01-01')";
+                cmd.ExecuteNonQuery();
+            }
+
+            var manager = global::PayPublishedObjects.Envr.EnvrManager.Instance();
+            manager._EnvrService.ReLoadUnit(firm, (int)global::PayInterface.Units.UNITITEM.PILGI);
+
+            Assert.Single(manager.GetEnvr(firm)._Units.GetPilgi(person));
+        }
+
         private static int AddVo(DbCommand cmd, int num, string name, int method)
         {
             cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"

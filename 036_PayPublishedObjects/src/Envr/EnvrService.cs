@@ -1494,17 +1494,21 @@ namespace PayPublishedObjects.Envr
                     PayData.LicSchet.LICFUNDDataTable fund = ut.GetFunds(firm, 0, 0);
                     unitList.SetTable(fund);
                     break;
-                case 3:
+                case 5:
                     PayData.LicSchet.LICPILGIDataTable pilgi = ut.GetPilgis(firm, 0, 0);
                     unitList.SetTable(pilgi);
                     break;
-                case 4:
+                case 3:
                     PayData.LicSchet.LICSENIORITYDataTable seniority = ut.GetSenioritis(firm, 0, 0);
                     unitList.SetTable(seniority);
                     break;
-                case 5:
+                case 4:
                     PayData.LicSchet.INDPRICESDataTable indPrices = ut.GetIndPrices(firm, 0, 0);
                     unitList.SetTable(indPrices);
+                    break;
+                case 6:
+                    PayData.LicSchet.LICCATZODataTable catzo = ut.GetCatZo(firm, 0, 0);
+                    unitList.SetTable(catzo);
                     break;
             }
         }
