@@ -604,6 +604,7 @@ namespace PayPublishedObjects.Web
                 }
 
                 item.Table.AcceptChanges();
+                ILS.UpdLicSchet(new LicSchetItem(item));
             }
         }
 
