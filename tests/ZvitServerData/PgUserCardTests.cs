@@ -126,5 +126,25 @@ namespace Tests.ZvitServerData
             }
             Assert.Equal(1, expired);
         }
+        /// <summary>
+        /// As strong protection is ticked (UCSecure, the organisation's parameters' security page) and the failed attempts'
+        /// count is erased to type another: the page stays (the empty text went into the whole number and the station ended).
+        /// </summary>
+        [Fact]
+        public void StrongProtectionsCountErasedKeepsThePage()
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (Tests.EvreTix.CompanyParamsTests.ServerObjects())
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var secure = new global::EvreTix.Adm.UCSecure();
+                form.Controls.Add(secure);
+                form.Show();
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)typeof(global::EvreTix.Adm.UCSecure).GetField("uChESecure", flags).GetValue(secure)).Checked = true;
+                var count = (Infragistics.Win.UltraWinEditors.UltraTextEditor)typeof(global::EvreTix.Adm.UCSecure).GetField("uteTryCount", flags).GetValue(secure);
+                count.Text = string.Empty;
+                Assert.Equal(string.Empty, count.Text);
+            }
+        }
     }
 }

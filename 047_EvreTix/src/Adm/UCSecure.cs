@@ -119,9 +119,9 @@ namespace EvreTix.Adm {
                 return;
             }
             this.uChESecure.DataBindings.Add("Checked", this.param, "IsSecure", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
-            this.uTEMinLength.DataBindings.Add("Text", this.param, "MinLength", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
-            this.uTEExpire.DataBindings.Add("Text", this.param, "PassExpire", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
-            this.uteTryCount.DataBindings.Add("Text", this.param, "TryCount", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+            this.uTEMinLength.DataBindings.Add("Text", this.param, "MinLength", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+            this.uTEExpire.DataBindings.Add("Text", this.param, "PassExpire", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+            this.uteTryCount.DataBindings.Add("Text", this.param, "TryCount", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             this.uChEComplex.DataBindings.Add("Checked", this.param, "IsComplexPass", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             this.uceAD.DataBindings.Add("Checked", this.param, "IsActiveDirectory", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             this.uceOnlyAD.DataBindings.Add("Checked", this.param, "IsOnlyActiveDirectory", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
