@@ -272,13 +272,13 @@ namespace PayGUI.PayLicSchet
             predLst.Add("DT_BEG", predVal);
             if(LSEdit.ZrpTabPilgi.Rows.Count > 0)
             {
-                // Builds one NOT_EQUAL predicate on CODE for each row not flagged deleted, so the
-                // handbook query skips those values. ToDictionary throws if two such rows share a
-                // CODE.
+                // Builds one NOT_EQUAL predicate on the handbook's CODE for the benefit code of
+                // each row not flagged deleted, so the handbook query skips the benefits already
+                // assigned; rows sharing a benefit code give one predicate.
                 Dictionary<string, FLT_LIT> exPrivs = LSEdit.ZrpTabPilgi.Rows.Cast<PayData.LicSchet.LICPILGIRow>().Where(
-                    rowCd => rowCd.ISCHANGE < 3)
-                                                 .ToDictionary(rowCd => rowCd.CODE.ToString(), 
-                                                               rowCd => FLT_LIT.NOT_EQUAL);
+                    rowCd => rowCd.ISCHANGE < 3).Select(rowCd => rowCd.CD_PRIV.ToString()).Distinct()
+                                                 .ToDictionary(cdPriv => cdPriv,
+                                                               cdPriv => FLT_LIT.NOT_EQUAL);
                 predLst.Add("CODE", exPrivs);
             }
 
