@@ -98,6 +98,9 @@ namespace PayGUI.PayEnv
                 // num is only refreshed for the payroll source and only written into rows for it.
                 if (type_reestr == 0)
                 {
+                    // The number is reset per row, so a person with no account gets an empty
+                    // number rather than the previous person's.
+                    num = string.Empty;
                     // выбор номера лицевого счета            
                     if (dataSrc.Columns.Contains("NUM"))
                         num = dr["NUM"] == DBNull.Value ? string.Empty : dr["NUM"].ToString();
