@@ -364,10 +364,9 @@ namespace PayGUI.PayEnv
                                             colSname = GetNameByDay(idx, BOARD_FLD.HOUR);
                                             holNameVo = GetNameByDay(idx, BOARD_FLD.SYMBOL);
 
-                                            // d is advanced only at the end of the loop body. If
-                                            // either day column is missing, this continue leaves d
-                                            // unchanged and the loop never ends.
-                                            if (!tabBoard.Columns.Contains(colSname) || !tabBoard.Columns.Contains(colName)) continue;
+                                            // A day whose columns are missing is skipped; d is
+                                            // advanced here too, as at the end of the loop body.
+                                            if (!tabBoard.Columns.Contains(colSname) || !tabBoard.Columns.Contains(colName)) { d = d.AddDays(1); continue; }
 
                                             newDay = row[colName] == DBNull.Value ? 0 : int.Parse(row[colName].ToString());
                                             var time = row[colSname] == DBNull.Value ? 0 : double.Parse(row[colSname].ToString());
