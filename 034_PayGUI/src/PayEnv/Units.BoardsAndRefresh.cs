@@ -127,15 +127,13 @@ namespace PayGUI.PayEnv
                         fld_symb = GetNameByDay(day, BOARD_FLD.SYMBOL);
 
                         //Часы
+                        // hour is read for every day, so the pre-holiday check below sees this
+                        // day's hours even when the board table has no hour column for it.
+                        hour = item.get_hour(day);
                         if (zrpBoard.Columns.Contains(fld_hour))
                         {
-                            hour = item.get_hour(day);
+                            row[fld_hour] = hour;
                         }
-                        // The hour column is written even when the board table has no such column,
-                        // in which case the indexer throws. When the column exists, hour keeps the
-                        // previous day's value only if get_hour is skipped, which cannot happen
-                        // here.
-                        row[fld_hour] = hour;
 
                         //Буквы
                         if (zrpBoard.Columns.Contains(fld_symb))
