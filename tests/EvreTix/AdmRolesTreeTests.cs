@@ -47,5 +47,23 @@ namespace Tests.EvreTix
                 Assert.Equal(new[] { Org.ToString() }, tree.GetCheckedOrgs());
             }
         }
+
+        /// <summary>
+        /// The queued changes of the role's groups and users (GroupsUsersToRoleBuilder, as the role's tree of groups and
+        /// users queues them) put a group queued with no users, and a user queued with no groups, into the role.
+        /// </summary>
+        [Fact]
+        public void AGroupAndAUserQueuedAloneArePutIntoTheRole()
+        {
+            var moved = new List<string>();
+            var builder = new global::EvreTix.Adm.UserAcc.Library.Classes.GroupsUsersToRoleBuilder();
+            builder.AddAction(global::EvreTix.Adm.UserAcc.Library.Classes.ItemActionEx.AddGrpItem, Role, new List<long> { 7 }, new List<long>());
+            builder.AddAction(global::EvreTix.Adm.UserAcc.Library.Classes.ItemActionEx.AddUserItem, Role, new List<long>(), new List<long> { 9 });
+            using (new ServedObjects()
+                .Serve<IManageUsersData>("MoveGroupToRole", a => { moved.Add("group " + a[0] + " to " + a[1]); return null; })
+                .Serve<IManageUsersData>("MoveUserToRole", a => { moved.Add("user " + a[0] + " to " + a[1]); return null; }))
+                builder.Build();
+            Assert.Equal(new[] { "group 7 to " + Role, "user 9 to " + Role }, moved);
+        }
     }
 }

@@ -49,14 +49,14 @@ namespace EvreTix.Adm.UserAcc.Library.Classes
         }
 
         /// <summary>
-        /// An action runs only when both lists are non-empty, even when its kind reads just one of
-        /// them. Example: AddUserItem with an empty group list makes no call.
+        /// An action runs only when the list its kind reads is non-empty: the user list for the
+        /// "User" actions, the group list for the others.
         /// </summary>
         public void Build()
         {
             foreach (var item in _items)
             {
-                if (item.GroupId.Count == 0 || item.UserId.Count == 0)
+                if ((item.ItemActionEx == ItemActionEx.AddUserItem || item.ItemActionEx == ItemActionEx.RemoveUserItem ? item.UserId : item.GroupId).Count == 0)
                     continue;
                 switch (item.ItemActionEx)
                 {
@@ -83,8 +83,8 @@ namespace EvreTix.Adm.UserAcc.Library.Classes
         }
 
         /// <summary>
-        /// Unlike Build(), every action here targets the roleId argument, and only the list its
-        /// kind uses must be non-empty.
+        /// Unlike Build(), every action here targets the roleId argument; as there, only the list
+        /// its kind uses must be non-empty.
         /// </summary>
         public void Build(long roleId)
         {
