@@ -143,9 +143,9 @@ namespace EvreTix
         public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbAddRecord;
         [EvreTix.Adm.UserAcc.Library.Classes.CtrlUsing(ZvitInterface.Adm.SettingsType.DirectoryEntryDeletion)]
         public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbDeleteRecord;
-        [EvreTix.Adm.UserAcc.Library.Classes.CtrlUsing(ZvitInterface.Adm.SettingsType.DirectoryImport)]
-        public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbExport;
         [EvreTix.Adm.UserAcc.Library.Classes.CtrlUsing(ZvitInterface.Adm.SettingsType.DirectoryExport)]
+        public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbExport;
+        [EvreTix.Adm.UserAcc.Library.Classes.CtrlUsing(ZvitInterface.Adm.SettingsType.DirectoryImport)]
         public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbImport;
         [EvreTix.Adm.UserAcc.Library.Classes.CtrlUsing(ZvitInterface.Adm.SettingsType.DirectoryViewEntries)]
         public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbView;        

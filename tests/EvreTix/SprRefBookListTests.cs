@@ -487,5 +487,18 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM HBTAXINSP WHERE NUM IN ('7461', '7462')");
             }
         }
+
+        /// <summary>The rights panel of the reference books (UCAccessRefBookList) stores its export box as the books' export right.</summary>
+        [Fact]
+        public void TheExportBoxIsStoredAsTheExportRight()
+        {
+            using (var panel = new global::EvreTix.UCAccessRefBookList())
+            {
+                panel.MethodSetCBs(true);
+                panel.CbExport.Checked = false;
+                var stored = new global::EvreTix.Adm.UserAcc.Library.Classes.CtrlSerialize().GetCtrlData(panel, 1, SubSystems.SysRstAdm, global::EvreTix.Adm.UserAcc.Library.Interfaces.SubSystemType.Org);
+                Assert.Equal((long)SettingsType.DirectoryExport, Assert.Single(stored).SettingsType);
+            }
+        }
     }
 }
