@@ -186,5 +186,18 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
             }
         }
+
+        /// <summary>The rights panel of the persons' book (UCAccessPersonSpr) stores its box of the export to disk as the export right.</summary>
+        [Fact]
+        public void TheExportBoxIsStoredAsTheExportRight()
+        {
+            using (var panel = new UCAccessPersonSpr())
+            {
+                panel.MethodSetCBs(true);
+                panel.CbExport.Checked = false;
+                var stored = new global::EvreTix.Adm.UserAcc.Library.Classes.CtrlSerialize().GetCtrlData(panel, 1, SubSystems.SysRstAdm, global::EvreTix.Adm.UserAcc.Library.Interfaces.SubSystemType.Org);
+                Assert.Equal((long)global::ZvitInterface.Adm.SettingsType.Export, Assert.Single(stored).SettingsType);
+            }
+        }
     }
 }

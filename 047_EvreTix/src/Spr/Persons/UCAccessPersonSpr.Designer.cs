@@ -24,7 +24,7 @@ namespace EvreTix.Spr.Persons
 
         #region Infragistics.Win.UltraWinEditors.UltraCheckEditor CbExport - 
 
-        [CtrlUsing(SettingsType.ImportFromExcelFile)]
+        [CtrlUsing(SettingsType.Export)]
         public Infragistics.Win.UltraWinEditors.UltraCheckEditor CbExport;
 
         #endregion // Infragistics.Win.UltraWinEditors.UltraCheckEditor CbExport - 
