@@ -283,6 +283,10 @@ namespace EvreTix
 									if (cardcode == FDocData.FCardCode)
 									{
 										CheckDocument(false);
+										if (doc.FStatus == DocStatus.Error)
+										{
+											descrDocHasErrors = true;
+										}
 									}
 									else
 									{

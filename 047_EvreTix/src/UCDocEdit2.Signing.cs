@@ -100,6 +100,10 @@ namespace EvreTix
                                 if (!eFormMode)
                                 {
                                     CheckDocument(false);
+                                    if (docData.FStatus == DocStatus.Error)
+                                    {
+                                        needRecheck = true;
+                                    }
                                 }
                             }
                             else
