@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using ZvitClientInterface.Client;
 using ZvitInterface;
@@ -32,6 +36,38 @@ namespace Tests.EvreTix
             finally
             {
                 Globals.CurrentFirm = firm;
+            }
+        }
+
+        /// <summary>
+        /// The partners chosen for the mail (FormChoosePartners, its OK): two partners of a group, both without a tax
+        /// number, are both chosen; the second was dropped, both being kept under the same empty tax number.
+        /// </summary>
+        [Fact]
+        public void TwoPartnersWithoutATaxNumberAreBothChosen()
+        {
+            var partners = new global::ZvitData.PartnerDS();
+            partners.HBPARTNERGRP.AddHBPARTNERGRPRow(1, Globals.CurrentFirm, "Постачальники", 1);
+            foreach (string num in new[] { "11111111", "22222222" })
+            {
+                global::ZvitData.PartnerDS.HBPARTNERRow partner = partners.HBPARTNER.NewHBPARTNERRow();
+                partner.CODE = Convert.ToInt64(num);
+                partner.NUM = num;
+                partner.NAME = "Партнер " + num;
+                partner.INDTAXNUM = "";
+                partner.IDPARTNERGRP = 1;
+                partners.HBPARTNER.AddHBPARTNERRow(partner);
+            }
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IPartner>("GetPartnerDS", a => partners).Serve<IPartner>("GetPartnerDSByGrp", a => partners))
+            using (var form = new global::EvreTix.CorrespondenceJournal.FormChoosePartners())
+            {
+                form.Show();
+                var grid = (UltraGrid)form.GetType().GetField("ultraGridPartnerInGrp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(2, grid.Rows.Count);
+                foreach (UltraGridRow row in grid.Rows)
+                    row.Cells["PARTNCHECKED"].Value = true;
+                form.GetType().GetMethod("ubOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "11111111", "22222222" }, form.PartnerNums.Values.OrderBy(v => v));
             }
         }
     }

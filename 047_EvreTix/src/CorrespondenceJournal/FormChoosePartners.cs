@@ -109,12 +109,12 @@ namespace EvreTix.CorrespondenceJournal
 
             foreach (UltraGridRow row in ultraGridPartnerInGrp.Rows)
             {
-                // Selections are stored as value = NUM, key = "[IPN]" + INDTAXNUM.
-                // RefreshComboStates restores checkboxes by NUM (the value), while this loop adds
-                // and removes by the tax-number key, so both columns must stay stable for a
-                // partner.
+                // Selections are stored as value = NUM, key = "[IPN]" + INDTAXNUM, or NUM for a
+                // partner without a tax number. RefreshComboStates restores checkboxes by NUM (the
+                // value), while this loop adds and removes by the key, so both columns must stay
+                // stable for a partner.
                 string code = row.Cells["NUM"].Value.ToString();
-                string codeIPN = "[IPN]" + row.Cells["INDTAXNUM"].Value.ToString();
+                string codeIPN = row.Cells["INDTAXNUM"].Value.ToString() != "" ? "[IPN]" + row.Cells["INDTAXNUM"].Value.ToString() : code;
 
                 // New entries are collected in a separate dictionary and added after the checks; a
                 // key already present is never added twice, so Add cannot throw on a duplicate.
@@ -124,7 +124,7 @@ namespace EvreTix.CorrespondenceJournal
                     if (!_PartnerNums.ContainsKey(codeIPN))
                         d.Add(codeIPN, code);
                 }
-                else if (_PartnerNums.ContainsKey(codeIPN))
+                else if (_PartnerNums.ContainsKey(codeIPN) && _PartnerNums[codeIPN] == code)
                 {
                     _PartnerNums.Remove(codeIPN);
                 }
