@@ -102,5 +102,21 @@ namespace Tests.EvreTix
 				Assert.True(placement.Calendar.Parent.ClientRectangle.Contains(placement.Calendar.Bounds));
 			}
 		}
+
+		/// <summary>A rule's tax-ID mapping changed where it stands (as Редагувати changes a field of the same tables) leaves
+		/// the next rule's required mapping as it was.</summary>
+		[Fact]
+		public void AnEditedTaxIdMappingLeavesTheNextRulesMappingAsItWas()
+		{
+			using (new Tests.ZvitCorpGUI.ServedObjects().Serve<global::ZvitInterface.RTFDoc.IRTFs>("get_StatusNames", a => new Dictionary<int, global::ZvitInterface.RTFDoc.RDStatusDescr>()))
+			{
+				var first = new global::ZvitInterface.AutoIncomingQUAVOTRARule();
+				new global::EvreTix.CorrespondenceJournal.Settings.IncomingQUAVOTRA.FormIncomingQUAVOTRARule(first).Dispose();
+				first.Items[0].Fields[0].OutFieldName = "SIDE_EDRPOU_P";
+				var next = new global::ZvitInterface.AutoIncomingQUAVOTRARule();
+				new global::EvreTix.CorrespondenceJournal.Settings.IncomingQUAVOTRA.FormIncomingQUAVOTRARule(next).Dispose();
+				Assert.Equal("SIDE_EDRPOU_K", next.Items[0].Fields[0].OutFieldName);
+			}
+		}
 	}
 }

@@ -309,9 +309,8 @@ namespace EvreTix.CorrespondenceJournal.Settings.IncomingQUAVOTRA
 			{
 				if (!mainItem.Fields.Any(i => i.InFieldName == req.InFieldName))
 				{
-					// The shared static instance is added rather than a copy, so editing this
-					// field in place changes RequiredFields for every later dialog.
-					mainItem.Fields.Add(req);
+					// A copy is added, so editing this field in place leaves RequiredFields as it is.
+					mainItem.Fields.Add(new AutoIncomingQUAVOTRARuleField { InFieldName = req.InFieldName, InName = req.InName, OutFieldName = req.OutFieldName, OutName = req.OutName });
 				}
 			}
 		}
