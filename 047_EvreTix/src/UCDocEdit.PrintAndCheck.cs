@@ -89,7 +89,8 @@ namespace EvreTix
         return;
       if (IsEFormMode)
         eForm.OpenCellDictionary();
-      viewVisualDocument.CallActiveCellDictionary();
+      else
+        viewVisualDocument.CallActiveCellDictionary();
     }
 
     public virtual void AddTableRow()

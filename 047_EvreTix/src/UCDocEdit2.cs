@@ -1090,7 +1090,8 @@ namespace EvreTix
                 return;
             if (IsEFormMode)
                 eForm.OpenCellDictionary();
-            viewVisualDocument.CallActiveCellDictionary();
+            else
+                viewVisualDocument.CallActiveCellDictionary();
         }
 
         public virtual void AddTableRow()
