@@ -115,10 +115,10 @@ namespace EvreTix.Doc
                               {
                                   row["TAB1_A31"] = Ch.Sum.Value;
                               }
-                              else
+                              else if (Ch.bSum)
                               {
-                                  // A missing sum is written as DBNull, so confirming the dialog
-                                  // without a sum clears the amount on every selected row.
+                                  // A sum ticked but left empty is written as DBNull, so it
+                                  // clears the amount on every selected row.
                                   row["TAB1_A31"] = DBNull.Value;
                               }
                               if (!isDecRegNum)
