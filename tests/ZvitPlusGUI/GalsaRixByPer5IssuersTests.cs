@@ -65,6 +65,45 @@ namespace Tests.ZvitPlusGUI
         }
 
         /// <summary>
+        /// The quarterly issuers' report (Звітність емітентів, квартал) of 2015 lists, on top of that year's forms, the
+        /// financial statements' forms in force before 2016, as the annual report of those years does.
+        /// </summary>
+        [Fact]
+        public void TheQuarterOf2015ListsTheFormsInForceBefore2016()
+        {
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, DATEBEG) VALUES (@org, '31500155', 'ТОВ Емітент', 'Емітент', '2013-01-01')", "org", Org);
+                    Globals.CurrentFirm = Org;
+                    var dt = new System.Data.DataTable();
+                    foreach (string c in new[] { "CHK", "CODE", "CHARCODE", "NAME", "MODDATE" })
+                        dt.Columns.Add(c, c == "CHK" ? typeof(int) : c == "CODE" ? typeof(long) : typeof(string));
+                    using (var form = new FormExpDBFIssuers())
+                    {
+                        typeof(FormExpDBFIssuers).GetField("_perDate", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new DateTime(2015, 3, 1));
+                        typeof(FormExpDBFIssuers).GetField("dt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, dt);
+                        form.Show();
+                        var kind = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(FormExpDBFIssuers).GetField("uceEmitTypeNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        kind.SelectedIndex = 1; // the quarter's report, its first quarter
+                        string[] forms = dt.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["CHARCODE"]).ToArray();
+                        Assert.Contains("S0100113", forms);
+                        Assert.Contains("S0100112", forms);
+                        Assert.Contains("S0110010", forms);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            }
+        }
+
+        /// <summary>
         /// The issuers' settings of an annual report from 2014 on (FormDKCPFRSettings, whose option set has lost Банк there) with
         /// Суб'єкт малого підприємництва saved before: it shows checked, and OK returns and saves its value 2 for the export.
         /// </summary>

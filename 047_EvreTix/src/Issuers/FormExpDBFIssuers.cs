@@ -816,18 +816,18 @@ namespace EvreTix.Issuers
                             if (_perDate >= new DateTime(2012, 01, 01)) AddFormData("S0110008", ""); else AddFormData("S0110007", ""); // ПДВ
                         }
                     }
+                }
 
-                    // Before 2016 these extra forms are appended on top of the set picked above,
-                    // for every pre-2016 branch.
-                    if ( _perDate.Year < 2016 )
-                    {
-                        AddFormData("S0100112", string.Empty);
-                        AddFormData("S0100212", string.Empty);
-                        AddFormData("S0100308", string.Empty);
-                        AddFormData("S0100352", string.Empty);
-                        AddFormData("S0104007", string.Empty);
-                        AddFormData("S0110010", string.Empty);
-                    }
+                // Before 2016 these extra forms are appended on top of the set picked above,
+                // for every pre-2016 branch.
+                if ( _perDate.Year < 2016 )
+                {
+                    AddFormData("S0100112", string.Empty);
+                    AddFormData("S0100212", string.Empty);
+                    AddFormData("S0100308", string.Empty);
+                    AddFormData("S0100352", string.Empty);
+                    AddFormData("S0104007", string.Empty);
+                    AddFormData("S0110010", string.Empty);
                 }
 			}
 			else if (uceEmitTypeNew.SelectedIndex ==2)
