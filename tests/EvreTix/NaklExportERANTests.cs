@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using EvreTix.Nakl;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -55,6 +57,51 @@ namespace Tests.EvreTix
                 Assert.Equal("DOCTYPE", docType.Tag);
                 Assert.Equal(folder, Field<UltraTextEditor>(form, "uteSavePath").Text);
             }
+        }
+
+        /// <summary>
+        /// OK with the folder and fields chosen and no documents to export: the export runs off the dialog's thread, and
+        /// its message (nothing to export) is shown on the dialog's own thread, over the dialog.
+        /// </summary>
+        [Fact]
+        public void TheExportsMessageIsShownOnTheDialogsThread()
+        {
+            UserConfig.SaveConfig("FormExportERAN", new Dictionary<string, string> { { "path", Path.GetTempPath() } });
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.INakl));
+            var boxes = new List<bool>();
+            bool pressed = false;
+            try
+            {
+                using (var form = new FormExportERAN(default(global::ZvitInterface.RstCommon.GalsaRixTypes)))
+                using (var timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += delegate
+                    {
+                        if (form.Visible && !pressed)
+                        {
+                            pressed = true; // OK pressed, its close run after this tick
+                            form.BeginInvoke(new MethodInvoker(() => form.DialogResult = DialogResult.OK));
+                        }
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            boxes.Add(box.InvokeRequired);
+                            if (box.InvokeRequired)
+                                box.BeginInvoke(new MethodInvoker(box.Close));
+                            else
+                                box.Close();
+                        }
+                    };
+                    timer.Start();
+                    form.ShowDialog();
+                    timer.Stop();
+                }
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+            }
+            Assert.Equal(new[] { false }, boxes);
         }
     }
 }

@@ -289,6 +289,9 @@ namespace EvreTix.Nakl
                 string savePath = uteSavePath.Text.Trim();
                 // Data value 7 is the FoxPro option; any other value selects dBase III.
                 bool useFoxFormat = Convert.ToInt32(this.uosVersion.Value) == 7;
+                // An invalid date is passed as null, so the period can be left open at either end.
+                DateTime? dateStart = dtStart.IsDateValid ? new DateTime?(dtStart.DateTime) : null;
+                DateTime? dateEnd = dtEnd.IsDateValid ? new DateTime?(dtEnd.DateTime) : null;
                 Exception excExp = null;
                 // The worker cannot throw into this handler, so its exception is captured and
                 // examined after RunInThread returns.
@@ -296,7 +299,7 @@ namespace EvreTix.Nakl
                 {
                     try
                     {
-                        DoExport(lstFld, savePath, useFoxFormat, this._GalsaRixType);
+                        DoExport(lstFld, savePath, dateStart, dateEnd, useFoxFormat, this._GalsaRixType);
                     }
                     catch (Exception ex)
                     {
@@ -329,11 +332,10 @@ namespace EvreTix.Nakl
         /// Each Guid returned by the export is a temporary file. It is copied into savePath and
         /// then removed from temporary storage.
         /// </summary>
-        private void DoExport(List<NaklExpField> expFields, string savePath, bool useFoxFormat, ZvitInterface.RstCommon.GalsaRixTypes galsaRixType)
+        private void DoExport(List<NaklExpField> expFields, string savePath, DateTime? dateStart, DateTime? dateEnd, bool useFoxFormat, ZvitInterface.RstCommon.GalsaRixTypes galsaRixType)
         {
             INakl ndata = ObjHelper.GetNakl;
-            // An invalid date is passed as null, so the period can be left open at either end.
-            List<Guid> lstGuids = ndata.ExportERANData(expFields, Client.Globals.CurrentFirm, dtStart.IsDateValid ? new DateTime?(dtStart.DateTime) : null, dtEnd.IsDateValid ? new DateTime?(dtEnd.DateTime) : null, useFoxFormat, galsaRixType);
+            List<Guid> lstGuids = ndata.ExportERANData(expFields, Client.Globals.CurrentFirm, dateStart, dateEnd, useFoxFormat, galsaRixType);
             if (lstGuids != null && lstGuids.Count > 0)
             {
                 try
@@ -375,12 +377,12 @@ namespace EvreTix.Nakl
                     }
                 }
                 {
-                    MsgBox.Show(this, "Експорт виконано успішно", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ZvitClientInterface.Utils.RunInControlThread(() => MsgBox.Show(this, "Експорт виконано успішно", MessageBoxButtons.OK, MessageBoxIcon.Information), this);
                 }
             }
             else
             {
-                MsgBox.Show(this, "Відсутні дані для експорту", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ZvitClientInterface.Utils.RunInControlThread(() => MsgBox.Show(this, "Відсутні дані для експорту", MessageBoxButtons.OK, MessageBoxIcon.Error), this);
             }
         }
 
