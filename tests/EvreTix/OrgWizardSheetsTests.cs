@@ -106,6 +106,27 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// Завантажити сертифікати з каталогу на диску, a folder typed, another choice and then this one again: Далі hands the
+        /// folder to the certificates' sheet (the path was emptied after the choice had taken it again).
+        /// </summary>
+        [Fact]
+        public void TheFolderTypedBeforeAnotherChoiceGoesOnWithDisc()
+        {
+            using (var wizard = new FormSheetMain())
+            {
+                var org = new ManageOrgInstance();
+                var query = new UCWOCertQuery();
+                ((ISheetSinkProvider)query).CreateSheetSink(org, null).Activate(wizard);
+                Check(query, "rBtLoadFromDisc");
+                query.Controls.Find("ultraTextEditorCertPath", true).Single().Text = _Dir;
+                Check(query, "rBtLoadFromInternet");
+                Check(query, "rBtLoadFromDisc");
+                Assert.IsType<UCWOCertLoadFromDisc>(Next(wizard, query));
+                Assert.Equal(_Dir, org.CertPath);
+            }
+        }
+
+        /// <summary>
         /// Юридична та фактична адреси співпадають ticked on the organisation's sheet (UCWOOrg): the legal address is
         /// copied as the fact address with its phones; they were looked up under the copy's new key, so it had none.
         /// </summary>

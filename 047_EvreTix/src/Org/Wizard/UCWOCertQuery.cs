@@ -206,11 +206,11 @@ namespace EvreTix.Org.Wizard
             // The editor follows the option's state, and checking it revalidates any text already
             // entered.
             ultraTextEditorCertPath.Enabled = r.Checked;
+            certPath = string.Empty;
             if (r.Checked)
             {
                 ultraTextEditorCertPath_ValueChanged(null, null);
             }
-            certPath = string.Empty;
         }
 
         private void rBtLoadFromInternet_CheckedChanged(object sender, EventArgs e)
