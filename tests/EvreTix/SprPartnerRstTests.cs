@@ -368,6 +368,29 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// The protocol's print (UCPartnerDFRep's print, its GridPrintDocument) printed twice: the first page's header takes the
+        /// size it was given, half again, each time (the size grew by half again on every print).
+        /// </summary>
+        [Fact]
+        public void TheProtocolsHeaderKeepsItsSizeFromPrintToPrint()
+        {
+            Type type = typeof(global::EvreTix.Spr.Partner.UCPartnerDFRep).Assembly.GetType("EvreTix.Spr.Partner.GridPrintDocument");
+            using (var doc = (Infragistics.Win.Printing.UltraPrintDocument)Activator.CreateInstance(type, true))
+            using (var page = new System.Drawing.Bitmap(800, 600))
+            using (var graphics = System.Drawing.Graphics.FromImage(page))
+            {
+                type.GetProperty("HeaderCaption").SetValue(doc, "Протокол");
+                type.GetProperty("FontSize").SetValue(doc, 10f);
+                type.GetProperty("CaptFontFamily").SetValue(doc, System.Drawing.FontFamily.GenericSansSerif);
+                typeof(Infragistics.Win.Printing.UltraPrintDocument).GetProperty("PageNumber").SetValue(doc, 1);
+                for (int print = 0; print < 2; print++)
+                    type.GetMethod("OnPageHeaderPrinting", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(doc,
+                        new object[] { new Infragistics.Win.Printing.HeaderFooterPrintingEventArgs(graphics, new System.Drawing.Rectangle(10, 10, 780, 80)) });
+                Assert.Equal(10f, type.GetProperty("FontSize").GetValue(doc));
+            }
+        }
+
+        /// <summary>
         /// Позначити всіх ticks every partner and, cleared, unticks them (the grid's own check column UCHECKED, unticked until
         /// ticked, was a text column of the data set, whose empty text ended the station in FormatException).
         /// </summary>

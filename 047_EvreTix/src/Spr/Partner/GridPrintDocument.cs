@@ -28,13 +28,12 @@ namespace EvreTix.Spr.Partner
             {
                 Rectangle rect = e.RectInsideBorders;
                 float y = rect.Y;
-                // This overwrites the property, so every first-page header grows the size by 1.5
-                // again: 10 becomes 15, then 22.5 on a second print.
-                FontSize = FontSize * 1.5f;
+                // The header is drawn half again as large as FontSize: 10 becomes 15 on every print.
+                float fontSize = FontSize * 1.5f;
                 float x;
 
-                using (Font fnt = new Font(CaptFontFamily, FontSize))
-                using (Font bold = new Font(CaptFontFamily, FontSize, FontStyle.Bold))
+                using (Font fnt = new Font(CaptFontFamily, fontSize))
+                using (Font bold = new Font(CaptFontFamily, fontSize, FontStyle.Bold))
                 {
                     SizeF size = e.Graphics.MeasureString(HeaderCaption, bold);
                     RectangleF titleRect = new RectangleF(
