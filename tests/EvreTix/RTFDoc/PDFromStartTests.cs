@@ -186,7 +186,7 @@ namespace Tests.EvreTix.RTFDoc
                             } },
                         { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     }, () => list.GetType().GetMethod("EditTemplate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null));
-                    Assert.Equal(new[] { "|FIELD1|", "|TAB1_FIELD1|", "|TAB1_FIELD2|" }, fields);
+                    Assert.Equal(new[] { "|FIELD1|", "|TAB1_FIELD1|", "|TAB1_FIELD2|", "|TAB1_FIELD3|", "|TAB1_FIELD4|" }, fields);
                 });
             }
             finally
@@ -347,10 +347,11 @@ namespace Tests.EvreTix.RTFDoc
                             } },
                         { "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick() },
                     }, () => new FormRTFDsgn(tmpl, false, false).ShowDialog());
-                    // the table that shows TAB1's fields (its data rows, of the dialog's 2 by 2), under the ID its description keeps
+                    // the table that shows TAB1's fields (its data rows, of the dialog's 2 by 2), under the ID its description keeps,
+                    // a field in each cell in the order of the cells
                     var data = Assert.Single(tables, t => Equals(t.ID, Convert.ToInt32(tableId)));
                     Assert.True(data.Start > "Акт виконаних робіт ".Length && data.Rows.Count == 2 && data.Columns.Count == 2, data.Start + " " + data.Rows.Count + "x" + data.Columns.Count);
-                    Assert.Contains("|TAB1_FIELD1|", data.Cells.Cast<TXTextControl.TableCell>().Select(c => c.Text));
+                    Assert.Equal(new[] { "|TAB1_FIELD1|", "|TAB1_FIELD2|", "|TAB1_FIELD3|", "|TAB1_FIELD4|" }, data.Cells.Cast<TXTextControl.TableCell>().Select(c => c.Text));
                     Assert.Equal(designed, text);
                 });
             }

@@ -565,41 +565,23 @@ namespace EvreTix.RTFDoc.RTFDsgn
                     // as unavailable.
                     _TxFileHandler.setDocumentDirty(true, false);
                     int index = 0;
-                    // Cells of the data table are walked in order; row 1 is skipped, and each
-                    // later cell is mapped one step back (a first-column cell goes to the last
-                    // column of the previous row), so field k lands in the k-th cell counting from
-                    // row 1 column 1. Example with CollCount 3: cell (2,1) maps to (1,3), cell
-                    // (2,2) to (2,1).
+                    // Cells of the data table are walked in order, so field k lands in the k-th
+                    // cell counting from row 1 column 1. Example with CollCount 3: cell (2,1)
+                    // takes the fourth field.
                     foreach (TableCell cell in _UCRtfDocDsgnContainer.TxTC.Tables.GetItem(nID).Cells)
                     {
-                        if (cell.Row != 1)
-                        {
-                            // Stops once the walk passes row RowCount + 1, the last row whose
-                            // mapped target lies inside the RowCount-row table.
-                            if (cell.Row > (RowCount + 1))
-                                break;
-                            int row = cell.Row;
-                            int col = cell.Column;
-                            if (col == 1)
-                            {
-                                row -= 1;
-                                col = CollCount;
-                            }
-                            else
-                                col -= 1;
-                            _UCRtfDocDsgnContainer.TxTC.Tables.GetItem(nID).Cells.GetItem(row, col).Select();
+                        cell.Select();
 
-                            TextField field = new TextField()
-                            {
-                                Text = (PTabInfo.PropertyTable.GetValue(index) as PropertyXInfo).Name.AddLeftAndRightCharField(),
-                                HighlightMode = TXTextControl.HighlightMode.Always,
-                                HighlightColor = _HighlightColor,
-                                Editable = false,
-                                DoubledInputPosition = true
-                            };
-                            _UCRtfDocDsgnContainer.TxTC.TextFields.Add(field);
-                            index += 1;
-                        }
+                        TextField field = new TextField()
+                        {
+                            Text = (PTabInfo.PropertyTable.GetValue(index) as PropertyXInfo).Name.AddLeftAndRightCharField(),
+                            HighlightMode = TXTextControl.HighlightMode.Always,
+                            HighlightColor = _HighlightColor,
+                            Editable = false,
+                            DoubledInputPosition = true
+                        };
+                        _UCRtfDocDsgnContainer.TxTC.TextFields.Add(field);
+                        index += 1;
                     }
                 }
                 finally
