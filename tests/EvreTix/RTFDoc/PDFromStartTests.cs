@@ -361,6 +361,57 @@ namespace Tests.EvreTix.RTFDoc
             }
         }
 
+        /// <summary>
+        /// Додати графічне поле (the structure pane's uBtAddImgField) on a template just saved, its only change: the
+        /// designer's closing asks whether to save the template with its new field.
+        /// </summary>
+        [Fact]
+        public void AnImageFieldAddedAloneToASavedTemplateIsOfferedForSavingOnClosing()
+        {
+            System.Transactions.Transaction.Current = null;
+            Clean();
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            PDOpenTests.TemplateOfTheFirm(Firm, 0);
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => new User().GetAccessToTmplDogForUser(a[0])).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    var tmpl = ObjHelper.GetRTFTmpl.OpenRTFTemplate("AKT931", Firm, null, global::ZvitClientInterface.Client.Globals.UserID, null);
+                    bool saved = false, unchanged = false;
+                    var asked = new List<string>();
+                    Click(main, null, new Dictionary<string, Action<Form>>
+                    {
+                        { "FormRTFDsgn", f =>
+                            {
+                                var tools = Field<UltraToolbarsManager>(f, "tbManager");
+                                f.BeginInvoke(new Action(() =>
+                                {
+                                    tools.Tools["save"].PerformClick();
+                                    unchanged = !((FormRTFDsgn)f).Modified;
+                                    saved = true;
+                                    typeof(FormRTFDsgn).GetMethod("uBtAddImgField_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                                    f.Close();
+                                }));
+                            } },
+                        // the save's question about the signers, then the closing's
+                        { "MessageBoxForm", f =>
+                            {
+                                if (saved)
+                                    asked.Add(Field<string>(f, "msgbox_text"));
+                                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                            } },
+                    }, () => new FormRTFDsgn(tmpl, false, false).ShowDialog());
+                    Assert.True(unchanged, "the saved template stays changed");
+                    Assert.Single(asked);
+                });
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
         [Fact]
         public void TheRegistersAddOffersTheListsTemplateOnceAndOpensItsDocument()
         {

@@ -351,6 +351,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             pInfo.ExtendedProperties["ImageType"] = 0;
             pInfo.ExtendedProperties["ImageNumber"] = 0;
             pInfo.ExtendedProperties["ImageSide"] = 0;
+            _DataModified = true;
 
             AddField(pInfo, RTFTreeNodeKind.ImgGroup, RTFTreeNodeKind.ImgItm);
 
