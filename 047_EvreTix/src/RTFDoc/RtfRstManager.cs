@@ -1840,8 +1840,9 @@ namespace EvreTix.RTFDoc
                 List<long> additionalDocs = new List<long>();
                 try
                 {
-                    // The map caches per template whether it has a check script. A cached false
-                    // skips the card before it is even opened.
+                    // The map caches per template whether its cards are checked: it has a check
+                    // script or is a bank document's. A cached false skips the card before it is
+                    // even opened.
                     if (hasSrfRcFil && hasCheckScript == false)
                     {
                         continue;
@@ -1857,7 +1858,7 @@ namespace EvreTix.RTFDoc
                         // Counts as checkable if it has a check script, or if signer checking is
                         // on and the template has signer fields.
                         hasCheckScript = template.HasCheckScript || (signerChecker != null && template.SignChekerFields.Count > 0); // редоки только те, которые одновременно содержат скрипт проверки и проверку подписантов
-                        checkedDocs.Add(sourceFile, hasCheckScript);
+                        checkedDocs.Add(sourceFile, hasCheckScript || isBank);
                     }
 
                     if (hasCheckScript == false && isBank == false)

@@ -39,6 +39,29 @@ namespace Tests.EvreTix.RTFDoc
             Assert.False(PDRstUtils.CanProcessSendOperation(RegisterRow(DBNull.Value, false, 6), 5, null));
         }
         /// <summary>
+        /// The register's check of the documents chosen (RtfRstManager.CheckRTFDocs): two bank documents of one template
+        /// with no check script are each checked, as a bank document is for its appendices' errors, and each is stored as
+        /// checked.
+        /// </summary>
+        [Fact]
+        public void EachBankDocumentOfATemplateWithoutACheckScriptIsChecked()
+        {
+            var design = new MELVILIA.Document.RTFDocument(true);
+            MELVILIA.Document.Setter.SetterVisualDocument.SetParam(design, "class", new MELVILIA.Document.MetaInfo.ClassInfo(true));
+            design.InitNewDoc();
+            var checkedCards = new List<long>();
+            using (new Tests.ZvitCorpGUI.ServedObjects()
+                .Serve<IReps>("OpenDocument", a => new ZDocumentImplData { FCardCode = (long)a[0], FTmpl = new global::ZvitInterface.RTFDoc.ZRTFTemplateImplData { CharCode = "BANK_PAY", RtfDocTmpl = design }, FDocument = design })
+                .Serve<IReps>("SaveDocStatus", a => { if ((int)a[1] == (int)DocStatus.Checked) checkedCards.Add((long)a[0]); return null; })
+                .Serve<IReps>("CloseDocument", a => null)
+                .Serve<IAppendixRD>("GetCardcodeByAppxs", a => new List<long>()))
+            {
+                RtfRstManager.CheckRTFDocs(null, new Dictionary<long, string> { { 41, "BANK_PAY" }, { 42, "BANK_PAY" } });
+            }
+            Assert.Equal(new long[] { 41, 42 }, checkedCards);
+        }
+
+        /// <summary>
         /// The register's panel tells the open document's state: its send state, how many stages of its signing
         /// queue have signed (the document's DOCSIGN.SIGNNUM), and each stage, signed or waiting.
         /// </summary>
