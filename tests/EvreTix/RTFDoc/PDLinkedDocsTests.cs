@@ -39,6 +39,20 @@ namespace Tests.EvreTix.RTFDoc
             });
         }
 
+        /// <summary>The choice of what to link (FormChooseAddLinkedRes) opened on creating a new document: a click on its
+        /// other option rebuilds the list of types and keeps the type chosen.</summary>
+        [Fact]
+        public void TheLinkChoiceKeepsItsTypeWhenItsOptionIsClicked()
+        {
+            using (var form = new global::EvreTix.RTFDoc.RTFView.FormChooseAddLinkedRes(true, global::EvreTix.RTFDoc.RTFView.ChooseLinkType.PrimaryDoc))
+            {
+                var options = Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(form, "uOptionSet");
+                ((RadioButton)options.Controls[0]).Checked = true;
+                Assert.Equal(0, options.CheckedIndex);
+                Assert.Equal(global::EvreTix.RTFDoc.RTFView.ChooseLinkType.PrimaryDoc, form.SelectedChooseLinkType);
+            }
+        }
+
         [Fact]
         public void TheSavedDocumentsPanelListsItsLinkedDocuments()
         {

@@ -143,7 +143,7 @@ namespace EvreTix.RTFDoc.RTFView
                 // The current choice is remembered so it survives the rebuild.
                 if (uCEdChoose.SelectedItem != null)
                 {
-                    linkTypeSelected = (ChooseLinkType)uCEdChoose.SelectedItem.DataValue;
+                    linkTypeSelected = (ChooseLinkType)Enum.Parse(typeof(ChooseLinkType), uCEdChoose.SelectedItem.DataValue.ToString());
                 }
 
                 uCEdChoose.BeginUpdate();
