@@ -682,7 +682,6 @@ namespace ZvitServerData
             // below skips such dates.
             System.DateTime tab1_A2 = new System.DateTime();
             System.DateTime tab1_DTVP = new System.DateTime();
-            // A missing received date adds an error-type message but leaves errorCount unchanged.
             if (rdr["TAB1_A2"] == System.DBNull.Value)
             {
                 System.Data.DataRow dataRow11 = dt.NewRow();
@@ -692,6 +691,7 @@ namespace ZvitServerData
                 dataRow11["COLNAME"] = "TAB1_A2";
                 dataRow11["MSGTYPE"] = 1;
                 dt.Rows.Add(dataRow11);
+                errorCount++;
             }
             else
             {

@@ -764,5 +764,29 @@ namespace Tests.ZvitServerData
             Assert.Equal(2, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming));
             Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing));
         }
+
+        /// <summary>The check of a received invoice's line (Utils.CheckNalErrorTab1) with no received date: its error is
+        /// listed and counted.</summary>
+        [Fact]
+        public void ReceivedLineWithoutItsDateIsCountedAsAnError()
+        {
+            var rows = new System.Data.DataTable();
+            foreach (string col in new[] { "D2N16", "DPAREGTM", "DOCDATE", "PKRED", "TAB1_A1", "TAB1_A2", "TAB1_A3", "TAB1_A4", "TAB1_A5", "TAB1_DTVP", "SEND_PERSON", "SENDSTT", "TAB1_WMDTYPE_STR" })
+                rows.Columns.Add(col, col == "TAB1_DTVP" ? typeof(DateTime) : typeof(string));
+            rows.Rows.Add(null, null, null, null, "1", null, "ТОВ Постачальник", "ТОВ Постачальник", "123456789012", new DateTime(2026, 3, 2), null, null, "ПНП");
+            var dt = new System.Data.DataTable();
+            foreach (string col in new[] { "TXT", "LINE", "TAB", "COLNAME", "MSGTYPE" })
+                dt.Columns.Add(col, col == "TXT" || col == "COLNAME" ? typeof(string) : typeof(int));
+            int errors = 0, warnings = 0;
+
+            using (DbDataReader rdr = rows.CreateDataReader())
+            {
+                Assert.True(rdr.Read());
+                global::ZvitServerData.Utils.CheckNalErrorTab1(period, true, new System.Collections.Generic.List<string>(), dt, ref warnings, new System.Collections.Generic.List<string>(), null, ref errors, rdr, 1);
+            }
+
+            Assert.Equal("TAB1_A2", Assert.Single(dt.Rows.Cast<System.Data.DataRow>())["COLNAME"]);
+            Assert.Equal(1, errors);
+        }
     }
 }
