@@ -381,7 +381,7 @@ namespace ZvitServerDataOra
             System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID",
             System.Data.DataRowVersion.Current, null));
             ((Devart.Common.DbCommandBase)(this.cmdUpdateFDMUUSTATUT)).Owner = (object)this;
-            this.daFDMUUEMIS.DeleteCommand = this.cmdSelectFDMUUEMIS;
+            this.daFDMUUEMIS.DeleteCommand = this.cmdDeleteFDMUUEMIS;
             ((System.Data.Common.DataAdapter)(this.daFDMUUEMIS)).FillLoadOption = System.Data.LoadOption.PreserveChanges;
             this.daFDMUUEMIS.InsertCommand = this.cmdInsertFDMUUEMIS;
             this.daFDMUUEMIS.SelectCommand = this.cmdSelectFDMUUEMIS;
