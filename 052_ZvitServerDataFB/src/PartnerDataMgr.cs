@@ -442,12 +442,9 @@ namespace ZvitServerDataFB
                             // row is dropped later on.
                             newCode = Convert.ToInt64(DBConnect.Gen_Id(cn, "GEN_HBPARTNERADR_ID"));
                             dtAdr.Rows[i][col] = newCode;
-                            // A negative code marks a row that was never saved; it is mapped to
-                            // its own new code. Two rows with the same old code make Add throw.
-                            if (curCode < 0)
-                            {
-                                curCode = newCode;
-                            }
+                            // A negative code marks a row that was never saved; it is mapped like
+                            // any other, so its phones follow it. Two rows with the same old code
+                            // make Add throw.
                             dictNewCode.Add(curCode, newCode);
                         }
                         else if (colname.Equals("IDPARTNER"))

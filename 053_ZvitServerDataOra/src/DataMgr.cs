@@ -404,15 +404,10 @@ namespace ZvitServerDataOra
                             OldId = Convert.ToInt64(dtAdr.Rows[i][myField]);
                             NewId = Convert.ToInt64(DBConnect.Gen_Id(con, "GEN_HBPARTNERADR_ID"));
                             dtAdr.Rows[i][myField] = NewId; //всегда вставляем само значение
-                            // A negative CODE is treated as not yet stored (no real old key), so
-                            // the entry maps the new key to itself. Example: CODE -3 becomes new
-                            // key 1050 and is recorded as 1050 -> 1050.
-                            if (OldId < 0)
-                            {
-                                OldId = NewId;
-                            }
-                            // Dictionary.Add throws on a repeated key, so two rows with the same
-                            // non-negative CODE stop the import before anything is written.
+                            // A negative CODE (a row not yet stored) is mapped like any other, so
+                            // phones pointing to it follow it. Dictionary.Add throws on a repeated
+                            // key, so two rows with the same CODE stop the import before anything
+                            // is written.
                             dic.Add(OldId, NewId);
                         }
                         else if (myField.ColumnName.ToUpper().Equals("IDPARTNER"))

@@ -531,14 +531,9 @@ namespace ZvitServerDataPg
                             // inserts it, rather than the database assigning one.
                             newCode = Convert.ToInt64(DBConnect.Gen_Id(con, "GEN_HBPARTNERADR_ID"));
                             dtAdr.Rows[i][column] = newCode;
-                            // A negative old code marks a row that was never saved, so it is keyed
-                            // by its new code instead. For example, old -3 with new 1500 is stored
-                            // as 1500→1500. Two rows with the same non-negative old code would
-                            // make Add throw.
-                            if (oldCode < 0)
-                            {
-                                oldCode = newCode;
-                            }
+                            // A negative old code marks a row that was never saved; it is mapped
+                            // like any other, so its phones follow it. Two rows with the same old
+                            // code would make Add throw.
                             // The entry is added before IDPARTNER is checked. If the row is
                             // rejected later in this pass, the entry is removed again.
                             dictNewCodeAdr.Add(oldCode, newCode);

@@ -954,6 +954,40 @@ namespace Tests.ZvitServerData
                 Assert.Equal(string.Empty, partners.GetEdrpouByIPN("876543210123", org + 1, out dept));
             }
         }
+        /// <summary>A register's partners imported on Firebird (IPartnerData.ImportPartnerRstAdr, whose map
+        /// ImportPartnerRstAdrTel relinks the phones by): an address not yet stored, of a negative code, is stored for its
+        /// partner and mapped from its own code.</summary>
+        [Fact]
+        public void ImportedNewAddressIsMappedFromItsOwnCode()
+        {
+            const long org = Org + 3;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (var partners = Create<IPartnerData>("PartnerDataMgr"))
+            {
+                long code;
+                using (DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM HBPARTNERADR WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", org);
+                    db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", org);
+                    long grp = partners.CheckExistsPartnerGrp(org);
+                    db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM) VALUES (@grp, '66666666')", "grp", grp);
+                    code = Convert.ToInt64(db.ExecuteScalar(con, "SELECT CODE FROM HBPARTNER WHERE IDPARTNERGRP = @grp", "grp", grp));
+                }
+                var imported = new global::ZvitData.PartnerDS();
+                global::ZvitData.PartnerDS.HBPARTNERADRRow adr = imported.HBPARTNERADR.NewHBPARTNERADRRow();
+                adr.CODE = -3;
+                adr.IDPARTNER = 7;
+                adr.JUR = 1;
+                adr.ZIP = "01001";
+                imported.HBPARTNERADR.AddHBPARTNERADRRow(adr);
+
+                Dictionary<long, long> map = partners.ImportPartnerRstAdr(imported.HBPARTNERADR, new Dictionary<long, long> { { 7, code } });
+
+                using (DbConnection con = db.NewConnect())
+                    Assert.Equal(Convert.ToInt64(db.ExecuteScalar(con, "SELECT CODE FROM HBPARTNERADR WHERE IDPARTNER = @code", "code", code)), map[-3]);
+                Assert.Single(map);
+            }
+        }
         /// <summary>The document search on Firebird (the published ISearch over ISearchDocData): a primary document counted
         /// and found by its partner's name in the period, and not by a sum it does not reach.</summary>
         [Fact]

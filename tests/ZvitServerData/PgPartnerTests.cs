@@ -377,5 +377,39 @@ namespace Tests.ZvitServerData
             Assert.Equal("01001", partner.GetPartnerAdrFields(new[] { "ZIP" }, withAddress, true)["ZIP"]);
             Assert.Equal("02002", partner.GetPartnerAdrFields(new[] { "ZIP" }, without, true)["ZIP"]);
         }
+
+        /// <summary>
+        /// A register's partners imported (IPartnerData.ImportPartnerRstAdr, whose map ImportPartnerRstAdrTel relinks the
+        /// phones by): an address not yet stored, of a negative code, is stored for its partner and mapped from its own code.
+        /// </summary>
+        [Fact]
+        public void ImportedNewAddressIsMappedFromItsOwnCode()
+        {
+            IPartner partner = new Partner();
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERADR WHERE IDPARTNER IN (SELECT P.CODE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org)", "org", Org + 14);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 14);
+            var ds = new PartnerDS();
+            PartnerDS.HBPARTNERRow added = ds.HBPARTNER.NewHBPARTNERRow();
+            added.CODE = -1;
+            added.IDPARTNERGRP = partner.CheckExistsPartnerGrp(Org + 14);
+            added.NUM = "66666666";
+            ds.HBPARTNER.AddHBPARTNERRow(added);
+            partner.DataSetUpdate(ds);
+            long code = partner.GetPartnerCodeByEDRPOU("66666666", null, Org + 14);
+            var imported = new PartnerDS();
+            PartnerDS.HBPARTNERADRRow adr = imported.HBPARTNERADR.NewHBPARTNERADRRow();
+            adr.CODE = -3;
+            adr.IDPARTNER = 7;
+            adr.JUR = 1;
+            adr.ZIP = "01001";
+            imported.HBPARTNERADR.AddHBPARTNERADRRow(adr);
+
+            System.Collections.Generic.Dictionary<long, long> map;
+            using (IPartnerData data = DataFactory.GetZInterface<IPartnerData>())
+                map = data.ImportPartnerRstAdr(imported.HBPARTNERADR, new System.Collections.Generic.Dictionary<long, long> { { 7, code } });
+
+            Assert.Equal(new long[] { -3 }, map.Keys.ToArray());
+            Assert.Equal("01001", partner.GetPartnerAdrFields(new[] { "ZIP" }, code, true)["ZIP"]);
+        }
     }
 }
