@@ -44,6 +44,22 @@ namespace Tests.PayGUI
             }
         }
 
+        /// <summary>Editing a record whose date is empty: saving the dialog untouched keeps the date empty.</summary>
+        [Fact]
+        public void AnEmptyDateStaysEmptyWhenTheEditDialogIsSaved()
+        {
+            var table = new DataTable("HBDATES");
+            table.Columns.Add("NAME", typeof(string));
+            table.Columns.Add("DT_END", typeof(DateTime));
+            DataRow row = table.Rows.Add("Відпустка", DBNull.Value);
+            using (var dialog = new HandBookModif(false))
+            {
+                typeof(HandBookModif).GetMethod("LoadForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { row });
+                typeof(HandBookModif).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DBNull.Value, row["DT_END"]);
+            }
+        }
+
         /// <summary>A book whose column rules come as another type than the rules' dictionary: the books' view refuses them.</summary>
         [Fact]
         public void ColumnRulesOfAnotherTypeAreRefused()

@@ -300,8 +300,8 @@ namespace PayGUI.PayTools.HandBook
                     ultraLabel.Location = new Point(picLeft, picTop);
                     this.Controls.Add(ultraLabel);
                     DateTimePicker dt = new DateTimePicker();
-                    // The Text value here gets overridden by the null check below. A DBNull date
-                    // leaves the picker unchecked, and save reads that as "no value". The date is given in the
+                    // The Text value here gets overridden by the null check below. A DBNull date of an
+                    // edited record leaves the picker unchecked, and save reads that as "no value". The date is given in the
                     // picker's long format, which Mono's picker parses exactly (any other text throws there).
                     dt.Text = !isAdd ? string.IsNullOrEmpty(ultraGridRow[i].ToString()) ? string.Empty : Convert.ToDateTime(ultraGridRow[i]).ToLongDateString() : string.Empty;
                     dt.Width = 200;
@@ -313,6 +313,8 @@ namespace PayGUI.PayTools.HandBook
                         dt.Value = Convert.ToDateTime(ultraGridRow[ultraGridRow.Table.Columns[i]]);
                         dt.Checked = true;
                     }
+                    else if (!isAdd)
+                        dt.Checked = false;
                     dt.Name = "dte" + ultraGridRow.Table.Columns[i].ColumnName;
                     dt.Location = new Point(picLeft + ultraLabel.Width, picTop);
                     this.Controls.Add(dt);
