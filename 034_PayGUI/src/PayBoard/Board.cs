@@ -1440,10 +1440,10 @@ namespace PayGUI.PayBoard
         public void RefreshBrd(DataTable tab, DateTime period)
         {
             // Refreshes for another month are ignored. Otherwise the boards, menu and calendar are
-            // rebuilt in the same order as on load.
+            // rebuilt in the same order as on load; without a table the loaded rows are read again.
             if (period != _Period)
                 return;
-            tabBoard = tab;
+            if (tab != null) tabBoard = tab;
             lstBoard.Clear();
             _Caption = "Табель";
             DetermLoadType(tabBoard, _Status, _Period, lstBoard);

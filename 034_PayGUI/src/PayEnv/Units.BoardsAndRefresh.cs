@@ -793,10 +793,9 @@ namespace PayGUI.PayEnv
         {
             foreach (UserControl ctrl in _MainWindow.TabUserControls)
             {
-                // With no person, every board window opened for a person is refreshed. Otherwise
-                // only the window of board.IdPers is refreshed. In the no-person case BoardToTable
-                // is called with a null board item, which throws.
-                if (ctrl is PayGUI.PayBoard.Board) { if ((person == null && (ctrl as PayBoard.Board).Person != 0) || (board != null && (ctrl as PayBoard.Board).Person == board.IdPers)) { (ctrl as PayBoard.Board).RefreshBrd(BoardToTable(person, new List<BoardItem>() { board }), period); } }
+                // With no person, every board window opened for a person is refreshed from its own
+                // rows. Otherwise only the window of board.IdPers is refreshed.
+                if (ctrl is PayGUI.PayBoard.Board) { if ((person == null && (ctrl as PayBoard.Board).Person != 0) || (board != null && (ctrl as PayBoard.Board).Person == board.IdPers)) { (ctrl as PayBoard.Board).RefreshBrd(person == null ? null : BoardToTable(person, new List<BoardItem>() { board }), period); } }
             }
         }
         public void RefreshBrd(ZvitClientInterface.IMainWindow _MainWindow, DateTime period)
