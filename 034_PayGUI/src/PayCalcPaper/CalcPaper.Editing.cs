@@ -117,11 +117,10 @@ namespace PayGUI.PayCalcPaper
                             if (row.Cells.Exists("HAND") && row.Cells["HAND"].Value != null &&
                                 row.Cells["HAND"].Value != System.DBNull.Value)
                             {
-                                // The overtime hour kinds are only looked up for non-manual lines,
-                                // so for a manual line the list is always empty when it reaches
-                                // the next block.
+                                // The overtime hour kinds are only looked up for manual lines, the
+                                // only ones deleted here.
                                 isHand = (bool)row.Cells["HAND"].Value;
-                                if (!isHand)
+                                if (isHand)
                                     hours = GetVoOvertime(_ActiveCdVo);
                             }
 
@@ -139,9 +138,8 @@ namespace PayGUI.PayCalcPaper
                                 if (groupPay != 0 && !groupPays.Contains(groupPay))
                                     groupPays.Add(groupPay);
 
-                                // Because hours is empty for manual lines, this branch and the
-                                // timesheet clearing under it do not run with the current HAND
-                                // handling.
+                                // A manual line of an overtime type clears its hours from the
+                                // timesheet it is tied to.
                                 if(hours.Count > 0)
                                 {
                                     isVoBr = true;
@@ -202,7 +200,7 @@ namespace PayGUI.PayCalcPaper
                         rowGroup.Cells["HAND"].Value != System.DBNull.Value)
                     {
                         isHand = (bool)rowGroup.Cells["HAND"].Value;
-                        if (!isHand)
+                        if (isHand)
                             hours = GetVoOvertime(_ActiveCdVo);
                     }
 
