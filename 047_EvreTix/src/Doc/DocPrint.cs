@@ -97,7 +97,7 @@ namespace EvreTix.Doc
         int _CopyCouter = 1; // Если задано паллельное размножение копий, то на случай
         // если копий больше 1 и задано чтоб копии не собирались по страницам
 
-        const int KERN_INVALID_ADDRESS = -2147467259;
+        const int ERROR_CANCELLED = 1223;
 
         /// <summary>
         /// default constructor
@@ -1138,7 +1138,7 @@ namespace EvreTix.Doc
                     {
                         // Only this one error code is swallowed and treated as a stop of printing;
                         // any other Win32 error is rethrown to the caller.
-                        if (ex.ErrorCode != KERN_INVALID_ADDRESS)
+                        if (ex.NativeErrorCode != ERROR_CANCELLED)
                             throw;
                         _CustomController.IsStopPrinting = true;
                     }
