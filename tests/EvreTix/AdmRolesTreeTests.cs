@@ -7,6 +7,7 @@ using Tests.ZvitCorpGUI;
 using Xunit;
 using ZvitData;
 using ZvitInterface;
+using ZvitInterface.Adm;
 
 namespace Tests.EvreTix
 {
@@ -45,6 +46,46 @@ namespace Tests.EvreTix
                 Assert.True(tree.GetAccess.IsModified);
                 Assert.Equal(new[] { saved, added }, tree.GetAccess[Org.ToString()].Where(u => u.Value.New).Select(u => u.Key).OrderBy(u => u));
                 Assert.Equal(new[] { Org.ToString() }, tree.GetCheckedOrgs());
+            }
+        }
+
+        /// <summary>
+        /// A copy of the role with its subsystems alone ticked in the copy's choice (FormCopyRole, as the roles' Copy
+        /// opens it) opens the role's form (FormEditRolesForUsers) with the old role's stored nodes ticked.
+        /// </summary>
+        [Fact]
+        public void ACopyWithTheSubsystemsOpensWithTheOldRolesNodesTicked()
+        {
+            long saved = (long)SubSystems.FlGovG1;
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM ROLEORGNODE WHERE IDROLE = @role", "role", Role);
+            global::ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '92000871', 'ТОВ Тест')", "org", Org);
+            global::ZvData.DB.ExecuteNC("INSERT INTO ROLEORGNODE (IDROLE, IDORG, IDUNIT, KIND) VALUES (@role, @org, @unit, 0)", "role", Role, "org", Org, "unit", saved);
+            CopyRolesChange change;
+            using (var choice = new FormCopyRole())
+            {
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)typeof(FormCopyRole).GetField("eSubSystemAcc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(choice)).Checked = true;
+                typeof(FormCopyRole).GetMethod("BtnAcceptClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(choice, new object[] { null, System.EventArgs.Empty });
+                change = choice.CopyRolesChange;
+            }
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults()
+                .With(typeof(IManageRolesData), ReportEditorOpenTests.Served(typeof(IManageRolesData), new global::ZvitPublishedObjects.Server.ManageRolesData()))
+                .With(typeof(IManageUsersData), ReportEditorOpenTests.Served(typeof(IManageUsersData), new global::ZvitPublishedObjects.Server.ManageUsersData()));
+            try
+            {
+                using (var form = new FormEditRolesForUsers(true) { IsCopy = true, RoleName = "Копия Тест", OldRoleIdForCopy = Role, RoleId = Role, CopyRolesChange = change })
+                {
+                    var tree = (UCRolesTree)typeof(FormEditRolesForUsers).GetField("ucRolesTree2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    typeof(UCRolesTree).GetMethod("Fill", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, null);
+                    var nodes = tree.Controls.OfType<UltraTree>().Single().Nodes[Org.ToString()].Nodes;
+                    Assert.Equal(System.Windows.Forms.CheckState.Checked, nodes[Org + "/" + saved].CheckedState);
+                }
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
             }
         }
 

@@ -247,80 +247,80 @@ namespace EvreTix.Adm.UserAcc {
                 return;
             }
             // SetCopy takes its arguments in this order: subsystem access, users, groups, blank
-            // access. Read each case by those four arguments, not by its name. A value with no
-            // case below also leaves the flags unchanged.
+            // access. Each case is the mode FormCopyRole gives for those four boxes. A value with
+            // no case below also leaves the flags unchanged.
             switch( this.CopyRolesChange ) {
-                case CopyRolesChange.CopySubSystemsAccessFromRole:
+                case CopyRolesChange.BlankEmpty:
 
                     this.SetCopy(true, true, true, true);
                     break;
 
-                case CopyRolesChange.CopyUsersGroupsBlankAccessFromRole:
+                case CopyRolesChange.RoleEmpty:
                     this.SetCopy(false, false, false, false);
                     break;
 
-                case CopyRolesChange.CopyUsersFromRole:
+                case CopyRolesChange.RoleUser:
 
                     this.SetCopy(false, true, false, false);
                     break;
 
-                case CopyRolesChange.CopyUsersGroupFromRole:
+                case CopyRolesChange.RoleUserGroup:
 
                     this.SetCopy(false, true, true, false);
                     break;
 
-                case CopyRolesChange.CopySubSystemsAndUsersFromRole:
+                case CopyRolesChange.RoleSubSystemAccRoleUser:
 
                     this.SetCopy(true, true, false, false);
                     break;
 
-                case CopyRolesChange.CopySubSystemsAndUsersAndBlankAccessFromRole:
+                case CopyRolesChange.RoleBlankUser:
 
                     this.SetCopy(false, true, false, true);
                     break;
 
-                case CopyRolesChange.CopySubSystemsAndUsersGroupFromRole:
+                case CopyRolesChange.RoleSubSystemAccRoleUserRoleGroup:
 
                     this.SetCopy(true, true, true, false);
                     break;
 
-                case CopyRolesChange.CopyUsersGroupBlankAccessFromRole:
+                case CopyRolesChange.RoleBlankEmptyUserGroups:
 
                     this.SetCopy(false, true, true, true);
                     break;
-                case CopyRolesChange.CopyGroupsFromRole:
+                case CopyRolesChange.RoleGroup:
                     this.SetCopy(false, false, true, false);
 
                     break;
 
-                case CopyRolesChange.CopySubSystemsAccessAndGroupsFromRole:
+                case CopyRolesChange.RoleSubSystemAccRoleGroup:
                     this.SetCopy(true, false, true, false);
 
                     break;
 
-                case CopyRolesChange.CopyGroupsBlankAccessFromRole:
+                case CopyRolesChange.RoleBlankEmptyGroups:
                     this.SetCopy(false, false, true, true);
 
                     break;
 
-                case CopyRolesChange.CopyBlankAccessFromRole:
+                case CopyRolesChange.RoleSubSystemAcc:
                     this.SetCopy(true, false, false, false);
 
                     break;
 
-                case CopyRolesChange.CopySubSystemsAccessAndBlankRole:
+                case CopyRolesChange.RoleBlankEmpty:
                     this.SetCopy(false, false, false, true);
 
                     break;
-                case CopyRolesChange.CopyBlankAccessAndSubSystemsAccessFromRole:
+                case CopyRolesChange.RoleFull:
                     this.SetCopy(true, false, false, true);
 
                     break;
 
-                case CopyRolesChange.CopyBlankAccessGroupsAndSubSystemsAccessFromRole:
+                case CopyRolesChange.RoleSubSystemAccRoleGroupBlank:
                     this.SetCopy(true, false, true, true);
                     break;
-                case CopyRolesChange.CopyUsersBlankAccessAndSubSystemsAccessFromRole:
+                case CopyRolesChange.RoleSubSystemAccRoleUserBlank:
                     this.SetCopy(true,true,false,true);
                     break;
             }
