@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Tests.ZvitCorpGUI;
 using Xunit;
@@ -70,6 +71,47 @@ namespace Tests.EvreTix
             finally
             {
                 global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void UpdateKeepsTheFirmsListWhenTheFileCannotBeRead()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sprshare" + Guid.NewGuid().ToString("N"));
+            var source = new DataTable();
+            source.Columns.Add("NUM", typeof(string));
+            source.Columns.Add("NAME", typeof(string));
+            source.Rows.Add("9200008942", "Леся Українка");
+            new Writer().Write(dir, source);
+            File.WriteAllText(Path.Combine(dir, "PERS.TXT"), "9200008942 Леся Українка");
+            const long Firm = 920000894;
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @firm", "firm", Firm);
+            global::ZvData.DB.ExecuteNC("INSERT INTO HBSHARERS (CODE, NUM, NAME, IDORG) VALUES (nextval('GEN_HBSHARERS_ID'), '9200008941', 'Франко Іван', @firm)", "firm", Firm);
+            var server = new global::ZvitPublishedObjects.Server.PersonSpr();
+            Func<string, Func<object[], object>> forward = m => a => typeof(IPersonSpr).GetMethod(m).Invoke(server, a);
+            long firm = global::ZvitClientInterface.Client.Globals.CurrentFirm;
+            global::ZvitClientInterface.Client.Globals.CurrentFirm = Firm;
+            try
+            {
+                using (new ServedObjects().Serve<IPersonSpr>("ImportShareholders", forward("ImportShareholders")).Serve<IPersonSpr>("DeleteShareholdersByIdOrg", forward("DeleteShareholdersByIdOrg")))
+                {
+                    Type type = typeof(global::EvreTix.Spr.Department.FormDepartment).Assembly.GetType("EvreTix.Spr.HBShareholders.ImportShareholders");
+                    MethodInfo doWork = type.GetMethod("bgw_DoWork", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var info = new ImpShareholdersInfo { Path = Path.Combine(dir, "PERS.TXT"), codePage = CodePage.Default, ImpType = ImpShareholdersType.Update, personsType = PersonsType.Shareholders };
+                    Assert.ThrowsAny<Exception>(() => doWork.Invoke(Activator.CreateInstance(type, true), new object[] { new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(info) }));
+                    Assert.Equal(new[] { "9200008941 Франко Іван " }, Names("HBSHARERS", Firm));
+
+                    info.Path = Path.Combine(dir, "PERS.DBF");
+                    doWork.Invoke(Activator.CreateInstance(type, true), new object[] { new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(info) });
+                    Assert.Equal(new[] { "9200008942 Леся Українка " }, Names("HBSHARERS", Firm));
+                }
+            }
+            finally
+            {
+                global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
+                global::ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @firm", "firm", Firm);
                 Directory.Delete(dir, true);
             }
         }

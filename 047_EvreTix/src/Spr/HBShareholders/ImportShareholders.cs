@@ -168,8 +168,20 @@ namespace EvreTix.Spr.HBShareholders
 
             ImpShareholdersInfo info = (ImpShareholdersInfo)e.Argument;
 
-            // In Update mode the existing list for the current firm is deleted before the file is
-            // read, so if reading or importing fails afterwards, the old list is already gone.
+            e.Result = Import(info, worker);
+        }
+
+        public ImpPersInfoResult Import(ImpShareholdersInfo info, BackgroundWorker bgw)
+        {
+            ImpPersInfoResult ret = new ImpPersInfoResult();
+            int nErrCount = 0, nAddCount = 0, nReplaceCount = 0;
+            var table = TDBFImport.GetDataTable(info.Path, info.codePage);
+            // An IDORG column is added when the file lacks it; the import call receives the
+            // current firm separately.
+            if (!table.Columns.Contains("IDORG"))
+                table.Columns.Add("IDORG", typeof(long));
+            // In Update mode the existing list for the current firm is deleted once the file has
+            // been read, so a file that cannot be read leaves the old list in place.
             if (info.ImpType == ImpShareholdersType.Update)
             {
                 if (info.personsType == PersonsType.Shareholders)
@@ -183,19 +195,6 @@ namespace EvreTix.Spr.HBShareholders
                     iPers.DeleteOtherPersonsByIdOrg(Client.Globals.CurrentFirm);
                 }
             }
-
-            e.Result = Import(info, worker);
-        }
-
-        public ImpPersInfoResult Import(ImpShareholdersInfo info, BackgroundWorker bgw)
-        {
-            ImpPersInfoResult ret = new ImpPersInfoResult();
-            int nErrCount = 0, nAddCount = 0, nReplaceCount = 0;
-            var table = TDBFImport.GetDataTable(info.Path, info.codePage);
-            // An IDORG column is added when the file lacks it; the import call receives the
-            // current firm separately.
-            if (!table.Columns.Contains("IDORG"))
-                table.Columns.Add("IDORG", typeof(long));
             if (info.personsType == PersonsType.Shareholders)
             {
                 iPers.ImportShareholders(table, Client.Globals.CurrentFirm, info.ImpType, ref nErrCount, ref nAddCount, ref nReplaceCount);
