@@ -379,6 +379,7 @@ namespace EvreTix.RTFDoc.RTFView
         public bool CloseQuery()
         {
             UpdateNotation();
+            List<KeyValuePair<long, Guid>> toRelease = new List<KeyValuePair<long, Guid>>();
             foreach(RTFDocNav item in _DocNavList)
             {
                 if (item != null)
@@ -388,22 +389,24 @@ namespace EvreTix.RTFDoc.RTFView
                     Boolean isDocBlocked = item.NavDocData == null || item.NavDocData.IsBlocked;
                     long cardCode = item.NavDocData != null ? item.NavDocData.FCardCode : 0;
                     Guid resID = item.NavDocData != null ? item.NavDocData.DocResourceID : Guid.Empty;
-                    // Each navigator may veto closing. Returning at that point leaves the
-                    // navigators checked later untouched and skips ClearBeforeClose.
+                    // Each navigator may veto closing. Returning at that point leaves every
+                    // document locked and skips ClearBeforeClose.
                     bool res = item.CloseQuery();
                     if (res == false) return res;
                     // Only documents this session did not find blocked are released, so a lock
                     // held by someone else is never removed here.
                     if (cardCode > 0 && !isDocBlocked) // Разлочиваем только незаблокированые
-                    {
-                        if (ResourceLifeTimeManager.IsNetRealization && ResourceLifeTimeManager.ClientLifeTimeResourceInstance.IsResourceExists(resID))
-                        {
-                            ResourceLifeTimeManager.ClientLifeTimeResourceInstance.ReleaseResource(resID);
-                        }
-                        GetReps.CloseDocument(cardCode);
-
-                    }
+                        toRelease.Add(new KeyValuePair<long, Guid>(cardCode, resID));
                 }
+            }
+            // The documents are released only after every navigator has agreed to close.
+            foreach (KeyValuePair<long, Guid> doc in toRelease)
+            {
+                if (ResourceLifeTimeManager.IsNetRealization && ResourceLifeTimeManager.ClientLifeTimeResourceInstance.IsResourceExists(doc.Value))
+                {
+                    ResourceLifeTimeManager.ClientLifeTimeResourceInstance.ReleaseResource(doc.Value);
+                }
+                GetReps.CloseDocument(doc.Key);
             }
             // Settings are saved and navigators disposed only after every navigator has agreed to
             // close.
