@@ -2434,8 +2434,9 @@ namespace EvreTix.RTFDoc
                         {
                             // A D2 form is signed only when its VAT sum is positive. All other
                             // forms are always signed.
-                            if (!NaklFunction.IsD2Form(naklData[0].FormCode) || naklData[0].DocSumPdv > 0)
-                                NaklManager.SignNaklAction(naklData, true, false, cryptTrans: DocSigner.COM_TransId);
+                            NaklMainTableList toSign = new NaklMainTableList();
+                            toSign.AddRange(naklData.Where(n => !NaklFunction.IsD2Form(n.FormCode) || n.DocSumPdv > 0));
+                            NaklManager.SignNaklAction(toSign, true, false, cryptTrans: DocSigner.COM_TransId);
                         }
                     }
 
