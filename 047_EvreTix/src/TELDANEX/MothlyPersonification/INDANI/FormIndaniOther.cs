@@ -401,10 +401,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification.INDANI
             for (int i = 0; i < this.drs.Length; i++)
             {
                 // A row counts as a duplicate when the identity number, the month (compared
-                // trimmed), the rate code and the accrual type all match an existing row. Year,
-                // category and the sums are not part of this key.
+                // trimmed), the year, the rate code and the accrual type all match an existing row.
+                // Category and the sums are not part of this key.
                 if (rowCur["TAB1_NUMIDENT"].ToString() == this.drs[i]["TAB1_NUMIDENT"].ToString() &&
                     rowCur["TAB1_PAY_MNTH"].ToString().Trim() == this.drs[i]["TAB1_PAY_MNTH"].ToString().Trim() &&
+                    rowCur["TAB1_PAY_YEAR"].ToString() == this.drs[i]["TAB1_PAY_YEAR"].ToString() &&
                     rowCur["TAB1_ZIC"].ToString() == this.drs[i]["TAB1_ZIC"].ToString() &&
                     rowCur["TAB1_PAY_TP"].ToString() == this.drs[i]["TAB1_PAY_TP"].ToString())
                 {
