@@ -50,6 +50,33 @@ namespace Tests.EvreTix
         }
 
         [Fact]
+        public void ADescriptionThatFailsToLoadAsRtfIsShownAsPlainText()
+        {
+            try
+            {
+                using (OrgWizardTests.ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO UPDHISTORY (STARTVER, ENDVER, COMM) VALUES ('9.1.0', '9.1.1', @c1)",
+                        "c1", Encoding.ASCII.GetBytes(@"Backups go to D:\'Temp'"));
+                    using (var main = new FormMain())
+                    {
+                        UCUpdHistory.Run(main);
+                        var view = Assert.IsType<UCUpdHistory>(main.TabUserControls.Single());
+                        var grid = (UltraGrid)typeof(UCUpdHistory).GetField("uGridUpdHist", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                        var viewer = (RichTextBox)typeof(UCUpdHistory).GetField("uteCOMMENT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                        grid.ActiveRow = null;
+                        grid.ActiveRow = grid.Rows[0];
+                        Assert.Equal(@"Backups go to D:\'Temp'", viewer.Text.Trim());
+                    }
+                }
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM UPDHISTORY");
+            }
+        }
+
+        [Fact]
         public void TheFormsUpdateJournalListsTheUpdates()
         {
             try

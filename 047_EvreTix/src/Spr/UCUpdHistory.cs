@@ -128,6 +128,7 @@ namespace EvreTix.Spr
                       }
                       catch
                       {
+                        strm.Seek(0, SeekOrigin.Begin);
                         uteCOMMENT.LoadFile(strm, RichTextBoxStreamType.PlainText);
                       };
 
