@@ -829,10 +829,9 @@ namespace PayInterface.Envr
 					}
 					else
 					{
-						// When the schedule code is new, the incoming inner dictionary itself is
-						// stored. The remaining years of that code then hit the existing-key
-						// branch and write into that same dictionary.
-						Calendar.Add(ff.Key, ff.Value);
+						// When the schedule code is new, a dictionary of its own is stored. The
+						// remaining years of that code then hit the existing-key branch.
+						Calendar.Add(ff.Key, new Dictionary<int, CalendarItem> { { kv.Key, kv.Value } });
 					}
 				}
 			}
