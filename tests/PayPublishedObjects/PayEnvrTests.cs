@@ -120,6 +120,19 @@ namespace Tests.PayPublishedObjects
             Assert.Single(manager.GetEnvr(firm)._Units.GetPilgi(person));
         }
 
+        [Fact]
+        public void ASavedUserAccountIsTheOneTheEnvironmentThenHolds()
+        {
+            IPayEnvr envr = MELVILIAEnvironment.GetObject<IPayEnvr>();
+            envr.ReInitEnvr(Firm);
+            var items = new System.Collections.Generic.List<string> { "1" };
+            var account = new global::PayInterface.Calculate.UserAccount().SetBlock("other", "LS", items);
+
+            envr.SetUserAccount(Firm, account);
+
+            Assert.True(envr.IsBlockUAcc(Firm, "me", "LS", items));
+        }
+
         private static int AddVo(DbCommand cmd, int num, string name, int method)
         {
             cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"

@@ -1139,7 +1139,7 @@ namespace PayPublishedObjects.Envr
             PayInterface.Calculate.UserAccount ua = null;
             try
             {                
-                ua = EnvrManager.Instance().GetEnvr(firm)._UserAccount;                                
+                EnvrManager.Instance().GetEnvr(firm)._UserAccount = UAcc;
                 ua = UAcc;
             }
             catch
