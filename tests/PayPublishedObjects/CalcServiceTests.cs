@@ -25,5 +25,21 @@ namespace Tests.PayPublishedObjects
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>A value printed in exponent form falls back to the standard two-digit format.</summary>
+        [Fact]
+        public void AValuePrintedInExponentFormIsRoundedByTheFallback()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("uk-UA");
+            try
+            {
+                Assert.Equal(1.5E+20, CalcService.RoundEx(1.5E+20, 2, false));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -102,9 +102,8 @@ namespace PayPublishedObjects.Calculation
         retval = double.Parse(svalue);
       }
       catch {
-        // Fallback when the string path fails. The format string carries no braces, so it is not a
-        // placeholder format; the nudge of 0.01 of the last kept digit mirrors FrmSum.
-        retval = double.Parse(string.Format("F"+digits.ToString(),value + 0.01 / System.Math.Pow(10, digits)));
+        // Fallback when the string path fails; the nudge of 0.01 of the last kept digit mirrors FrmSum.
+        retval = double.Parse(string.Format("{0:F"+digits.ToString()+"}",value + 0.01 / System.Math.Pow(10, digits)));
       }
       return retval;
     }
