@@ -363,8 +363,7 @@ namespace PayPublishedObjects.Calculation
 
         public double GetCycleHours()
         {
-            // This returns the salary field, not a stored hours value.
-            return Params.dSalary;
+            return Params.dCycleHours;
         }
 
         public bool GetInitVo(int cdvo, int param)
