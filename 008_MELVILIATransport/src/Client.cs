@@ -136,7 +136,7 @@ namespace MELVILIA.Transport
             }
 
             client.Connect();
-            clients.Add(client);
+            lock (_Lock) { clients.Add(client); }
             return client;
         }
 
@@ -185,17 +185,20 @@ namespace MELVILIA.Transport
         /// <returns>Proxy instance.</returns>
         public static T GetProxy<T>()
         {
-            CheckConnectClient();
-
-            if (string.IsNullOrEmpty(_localIp) || _localIp == "127.0.0.1")
+            lock (_Lock)
             {
-                _localIp = IpResolver.GetLocalIp();
+                CheckConnectClient();
+
+                if (string.IsNullOrEmpty(_localIp) || _localIp == "127.0.0.1")
+                {
+                    _localIp = IpResolver.GetLocalIp();
+                }
+
+                CallContext.SetData("PCNAME", Environment.MachineName);
+                CallContext.SetData("PCIP", _localIp);
+
+                return remotingClient!.CreateProxy<T>();
             }
-
-            CallContext.SetData("PCNAME", Environment.MachineName);
-            CallContext.SetData("PCIP", _localIp);
-
-            return remotingClient!.CreateProxy<T>();
         }
 
         /// <summary>
@@ -207,22 +210,25 @@ namespace MELVILIA.Transport
         {
             if (!_isRun) { return null; }
 
-            currentClient++;
-            if (currentClient >= CountClients) { currentClient = 0; }
-            remotingClient = clients[currentClient];
-
-            CheckConnectClient();
-
-            if (string.IsNullOrEmpty(_localIp) || _localIp == "127.0.0.1")
+            lock (_Lock)
             {
-                _localIp = IpResolver.GetLocalIp();
+                currentClient++;
+                if (currentClient >= CountClients) { currentClient = 0; }
+                remotingClient = clients[currentClient];
+
+                CheckConnectClient();
+
+                if (string.IsNullOrEmpty(_localIp) || _localIp == "127.0.0.1")
+                {
+                    _localIp = IpResolver.GetLocalIp();
+                }
+
+                CallContext.SetData("PCNAME", Environment.MachineName);
+                CallContext.SetData("PCIP", _localIp);
+
+                clients[currentClient] = remotingClient;
+                return remotingClient?.CreateProxy(type);
             }
-
-            CallContext.SetData("PCNAME", Environment.MachineName);
-            CallContext.SetData("PCIP", _localIp);
-
-            clients[currentClient] = remotingClient;
-            return remotingClient?.CreateProxy(type);
         }
 
         static void CheckConnectClient()

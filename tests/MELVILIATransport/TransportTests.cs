@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Threading;
 using MELVILIA.Config;
 using MELVILIA.Transport;
 using Xunit;
@@ -79,6 +83,67 @@ namespace Tests.MELVILIATransport
                 MELVILIAEnvironment.UseCoreProxy = false;
                 env.Remove("remote_server");
             }
+        }
+
+        [Fact]
+        public void ProxiesAreHandedOutToManyThreadsWhileThePoolFills()
+        {
+            var ifaces = Path.GetTempFileName();
+            File.WriteAllText(ifaces,
+                "<configuration><MELVILIA><ObjectProvider><TYPE name=\"" + typeof(IEchoService).AssemblyQualifiedName +
+                "\" type=\"" + typeof(EchoService).AssemblyQualifiedName + "\"/></ObjectProvider></MELVILIA></configuration>");
+            CurrentConfig.LoadConfigFullPath(ifaces);
+            File.Delete(ifaces);
+
+            var port = FreePort();
+            var env = MELVILIAEnvironment.CurrEnvironment;
+            env["bindTo"] = "127.0.0.1";
+            env["Protocol"] = "2";
+            MELVILIAEnvironment.ServicePort = port;
+            Server.Start();
+
+            env["host"] = "localhost";
+            env["port"] = port;
+            MELVILIAEnvironment.ChannelProtocol = 2;
+            Client.isWin7 = false;
+            Client.StopAndClear();
+            Client.Start();
+
+            var errors = new ConcurrentQueue<Exception>();
+            var filled = new ManualResetEventSlim();
+            var threads = Enumerable.Range(0, 8).Select(n => new Thread(() =>
+            {
+                int after = 0;
+                while (!filled.IsSet || after++ < 5000)
+                {
+                    try
+                    {
+                        if (Client.GetProxy(typeof(IEchoService)) == null)
+                            errors.Enqueue(new NullReferenceException());
+                    }
+                    catch (Exception ex)
+                    {
+                        errors.Enqueue(ex);
+                    }
+                }
+            })).ToList();
+            threads.ForEach(t => t.Start());
+            Client.StartPull();
+            filled.Set();
+            threads.ForEach(t => t.Join());
+            Assert.Empty(errors);
+
+            var echo = (IEchoService) Client.GetProxy(typeof(IEchoService));
+            Assert.Equal("hello from " + Environment.MachineName, echo.Echo("hello"));
+
+            // Each client of the pool is still there to be let go: none stays connected.
+            Client.StopAndClear();
+            Func<int> connected = () => IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Count(c => c.RemoteEndPoint.Port == port && c.State == TcpState.Established);
+            for (int wait = 0; wait < 100 && connected() > 0; wait++)
+                Thread.Sleep(100);
+            Assert.Equal(0, connected());
+            Client.Start();
         }
     }
 }
