@@ -35,15 +35,15 @@ namespace ZvitServerMonitor
             lock (this)
             {
                 bool firstTimeElapsed = false;
-                // The first tick may come after a short interval set by TimerTick. It resets the
-                // interval to one hour, and only on that first tick is the patches form handed to
+                // A tick may come after a short interval set by TimerTick. Each tick resets the
+                // interval to one hour, and only on the first tick is the patches form handed to
                 // the main window.
+                _Timer.Interval =_ExtendTimeInterval;
                 if (!_FirstTimeElapsed)
                 {
                     //Якщо це перший раз, то зразу ж після завантаження програми відображаємо форму.
                     //Далі - опитуємо сервер кожен годину.
                     _FirstTimeElapsed = true;
-                    _Timer.Interval =_ExtendTimeInterval;
                     firstTimeElapsed = true;
                 }
 
@@ -121,8 +121,7 @@ namespace ZvitServerMonitor
             }
 
             // Setting a 100 ms interval on a timer that is already running makes the next tick
-            // come almost at once. After that tick, timer_Elapsed puts the interval back to one
-            // hour, but only on the first tick.
+            // come almost at once. On that tick, timer_Elapsed puts the interval back to one hour.
             _UpdaterInstance._Timer.Interval = 100;
         }
     }

@@ -58,6 +58,56 @@ namespace Tests.ServerMonitor
         }
 
         [Fact]
+        public void AnAskedCheckForUpdatesLeavesTheHourlyCheck()
+        {
+            string update = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update");
+            Func<string, string> addPackage = name =>
+            {
+                Directory.CreateDirectory(Path.Combine(update, name));
+                File.WriteAllText(Path.Combine(update, name, "UPDATE.CONFIG.XML"),
+                    "<config><PATCH><PATCHHEAD><SRCVERSION>01.00.000</SRCVERSION><DSTVERSION>99.00.000</DSTVERSION>" +
+                    "</PATCHHEAD></PATCH></config>");
+                return name;
+            };
+            FormNewPatchesList patches = null;
+            Func<string, int, bool> listed = (name, ms) =>
+            {
+                DateTime until = DateTime.Now.AddMilliseconds(ms);
+                while (DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    patches = patches ?? ((FormServerMonitor)Globals.MainMonitorWindow).OwnedForms.OfType<FormNewPatchesList>().FirstOrDefault();
+                    if (patches != null && patches.Patches.Contains(name))
+                        return true;
+                    System.Threading.Thread.Sleep(20);
+                }
+                return false;
+            };
+            using (var main = new FormServerMonitor())
+            {
+                IntPtr handle = main.Handle;
+                Globals.MainMonitorWindow = main;
+                try
+                {
+                    // The start checks at once, then the button asks for a check now.
+                    UpdaterTimer.TimerTick();
+                    Assert.True(listed(addPackage("first"), 10000));
+                    string asked = addPackage("asked");
+                    UpdaterTimer.TimerTick();
+                    Assert.True(listed(asked, 10000));
+                    // The next check comes an hour later, not at once again.
+                    Assert.False(listed(addPackage("later"), 2000));
+                }
+                finally
+                {
+                    UpdaterTimer.StopCheckForNewPatches();
+                    Globals.MainMonitorWindow = null;
+                    Directory.Delete(update, true);
+                }
+            }
+        }
+
+        [Fact]
         public void ProxySettingsAreSavedAndCheckedOnTheServer()
         {
             var user = MELVILIAEnvironment.GetObject<ZvitServerMonitorIntf.IUser>();
